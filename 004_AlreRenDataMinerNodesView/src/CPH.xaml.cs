@@ -1,0 +1,24 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Microsoft.Win32;
+
+using AlreRen.DataMinerNodes.ViewModel;
+using AlreRen.Controls.WpfControlLibrary;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    /// <summary>
+    /// Interaction logic for CoxProportionalHazard.xaml
+    /// </summary>
+    public partial class CPH : WindowBaseForNode
+    {
+        /// <summary>
+        /// Builds the window from its XAML; all option controls and bindings are declared there.
+        /// </summary>
+        public CPH()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows.Controls;
+using System.Windows;
+using AlreRen.DataMinerNodes.ViewModel.Supporting.ElementsProperties;
+using AlreRen.DataMinerNodes.ViewModel.Supporting.Delegate;
+
+namespace AlreRen.DataMinerNodes.View.CoxProportionalHazard
+{
+    /// <summary>
+    /// Interaction logic for CoxProportionalHazardOptions.xaml
+    /// </summary>
+    public partial class CoxProportionalHazardOptions  : UserControl
+    {
+        /// <summary>
+        /// The markup declares no named elements, so the code-behind has nothing to wire beyond
+        /// loading it.
+        /// </summary>
+        public CoxProportionalHazardOptions()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.ViewModel.GeneralizedClusterAnalysis;
+
+namespace AlreRen.DataMinerNodes.View.GeneralizedClusterAnalysis {
+	/// <summary>
+	/// Interaction logic for ResultsQuick_GenrealCluster.xaml
+	/// </summary>
+	public partial class ResultsQuick : UserControl {
+		/// <summary>
+		/// Loads the results layout from XAML; nothing else is set up in code.
+		/// </summary>
+		public ResultsQuick() {
+			InitializeComponent();
+		}
+	}
+}

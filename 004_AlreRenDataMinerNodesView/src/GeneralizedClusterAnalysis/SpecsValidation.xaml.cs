@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.ViewModel.GeneralizedClusterAnalysis;
+namespace AlreRen.DataMinerNodes.View.GeneralizedClusterAnalysis {
+	/// <summary>
+	/// Interaction logic for SpecsValidation.xaml
+	/// </summary>
+	public partial class SpecsValidation : UserControl {
+		/// <summary>
+		/// InitializeComponent must come first so the markup's named controls exist before any
+		/// later access.
+		/// </summary>
+		public SpecsValidation() {
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using AlreRen;
+using AlreRen.WpfControlLibrary.Converter;
+
+namespace AlreRen.DataMinerNodes.View.JoiningTreeClustering
+{
+  public partial class JoiningTreeClusteringQuick : UserControl
+  {
+    /// <summary>
+    /// Panel content comes from the XAML; the constructor only loads it.
+    /// </summary>
+    public JoiningTreeClusteringQuick()
+    {
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace AlreRen.DataMinerNodes.View.KMeansClustering
+{
+  public partial class KMeansClusteringAdvanced : UserControl
+  {
+    /// <summary>
+    /// All options for this panel are declared in the XAML.
+    /// </summary>
+    public KMeansClusteringAdvanced()
+    {
+      InitializeComponent();
+    }
+
+  }
+}

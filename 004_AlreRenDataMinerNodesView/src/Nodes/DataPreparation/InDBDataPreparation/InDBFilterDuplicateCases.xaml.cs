@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using AlreRen.DataMinerNodes.ViewModel.Nodes;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
+using AlreRen.DataMinerNodes.ViewModel.ApiRef;
+using AlreRen.DM.Analytics;
+using AlreRen.DM.Data;
+using AlreRen.DM.Analytics.Cs;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Transformations.Commands;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation.Commands;
+
+
+namespace AlreRen.DataMinerNodes.View.Nodes.DataPreparation.InDBDataPreparation
+{
+	public partial class InDBFilterDuplicateCases : WindowBaseForNode
+	{
+		/// <summary>
+		/// Duplicate-case filter dialog for in-database data; its namespace is spelled
+		/// DataPreparation, unlike the sibling DataPreperation dialogs.
+		/// </summary>
+		public InDBFilterDuplicateCases()
+		{
+			// Loads the XAML before the dialog is shown.
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using AlreRen.DataMinerNodes.ViewModel.Nodes;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Commands;
+
+using System.Windows;
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.ViewModel.ApiRef;
+using AlreRen.DM.Analytics;
+
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
+using AlreRen.DM.Data;
+using AlreRen.DM.Analytics.Cs;
+
+namespace AlreRen.DataMinerNodes.View.Nodes.DataPreperation
+{
+	public partial class DefineSample : WindowBaseForNode
+	{
+		/// <summary>
+		/// Sample definition dialog, built on WindowBaseForNode like the other data preparation
+		/// dialogs.
+		/// </summary>
+		public DefineSample()
+		{
+			// Loads the XAML markup before the dialog is displayed.
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation.StratifiedSampling;
+using AlreRen.DM.Analytics;
+using AlreRen.DM.Analytics.Cs;
+using AlreRen.DM.Data;
+using System.Windows;
+using System.Windows.Controls;
+
+
+namespace AlreRen.DataMinerNodes.View.Nodes.DataPreperation.InDBDataPreparation
+{
+	/// <summary>
+	/// Interaction logic for SpecsInDBStratifiedSampling.xaml
+	/// </summary>
+	public partial class SpecsInDBStratifiedSampling : UserControl
+	{
+		/// <summary>
+		/// Specifications panel for in-database stratified sampling; a UserControl to be embedded
+		/// in a host window.
+		/// </summary>
+		public SpecsInDBStratifiedSampling()
+		{
+			// Loads the XAML markup for the embedded panel.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using AlreRen;
+using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables;
+using AlreRen.DataMinerNodes.View;
+using AlreRen.DataMinerNodes.ViewModel;
+using System.Windows;
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables;
+using AlreRen.DataMinerNodes.Model;
+
+namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables
+{
+  /// <summary>
+  /// Interaction logic for Module_non_factortables.xaml
+  /// </summary>
+  public partial class Module : WindowBaseForNode
+  {
+    #region"Konstruktor"
+    public Module() : base()
+    {
+      // The XAML declares no content of its own, so this window shows only what WindowBaseForNode
+      // provides.
+      InitializeComponent();
+    }
+    #endregion
+
+  }
+}

@@ -1,0 +1,27 @@
+using AlreRen;
+using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
+using AlreRen.DataMinerNodes.View;
+using AlreRen.DataMinerNodes.ViewModel;
+using System.Windows;
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
+using AlreRen.DataMinerNodes.Model;
+
+namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables
+{
+  /// <summary>
+  /// Interaction logic for Module_onewayanova.xaml
+  /// </summary>
+  public partial class Module : WindowBaseForNode
+  {
+    #region"Konstruktor"
+    public Module() : base()
+    {
+      // The XAML adds nothing to WindowBaseForNode, so the base class supplies all content.
+      InitializeComponent();
+    }
+
+    #endregion
+
+  }
+}

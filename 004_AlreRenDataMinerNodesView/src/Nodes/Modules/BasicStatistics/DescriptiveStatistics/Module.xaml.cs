@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+
+using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.DescriptiveStatistics;
+
+namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.DescriptiveStatistics
+{
+    public partial class Module : WindowBaseForNode
+    {
+        /// <summary>
+        /// Node window for descriptive statistics; its behaviour comes from the window base class.
+        /// </summary>
+        public Module()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

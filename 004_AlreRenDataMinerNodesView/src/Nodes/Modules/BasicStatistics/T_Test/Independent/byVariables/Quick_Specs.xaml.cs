@@ -1,0 +1,28 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using Convertors = AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Crosstabs.Converters;
+using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.T_Test.Independent.byVariables;
+using AlreRen.WpfControlLibrary;
+using AlreRen.Convertors;
+
+
+namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.T_Test.Independent.byVariables
+{
+    /// <summary>
+    /// Interaction logic for Quick_Specs.xaml
+    /// </summary>
+    public partial class Quick_Specs : UserControl
+    {
+        /// <summary>
+        /// Builds the weighting and divisor panel; the controls exist only after
+        /// InitializeComponent, so code that reads them must run afterwards.
+        /// </summary>
+        public Quick_Specs()
+        {
+            // The two divisor radio buttons share a parent panel, so checking one clears the
+            // other.
+            InitializeComponent();
+        }
+    }
+}

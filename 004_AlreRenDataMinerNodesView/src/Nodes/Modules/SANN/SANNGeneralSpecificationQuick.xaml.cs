@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+using AlreRen.DataMinerNodes.ViewModel.Nodes.NeuralNets;
+
+namespace AlreRen.DataMinerNodes.View.Nodes.Modules.SANN
+{
+    /// <summary>
+    /// Interaction logic for SANNGeneralSpecificationQuick.xaml
+    /// </summary>
+    public partial class SANNGeneralSpecificationQuick : UserControl
+    {
+        public SANNGeneralSpecificationQuick()
+        {
+            InitializeComponent();
+        }
+    }
+}

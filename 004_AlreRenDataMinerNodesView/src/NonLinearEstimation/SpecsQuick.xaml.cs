@@ -1,0 +1,23 @@
+using System.Windows.Controls;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.NonLinearEstimation;
+using AlreRen.DataMinerNodes.Nodes.NonLinearEstimation;
+
+namespace AlreRen.DataMinerNodes.View.NonLinearEstimation
+{
+    /// <summary>
+    /// Interaction logic for SpecsQuick
+    /// </summary>
+    public partial class SpecsQuick : UserControl
+    {
+        #region Constructor SpecsQuick
+        public SpecsQuick( )
+        {
+            // Loads the XAML; its bindings resolve against the DataContext inherited from the
+            // parent.
+            InitializeComponent( );
+        }
+        #endregion
+    }
+
+
+ }

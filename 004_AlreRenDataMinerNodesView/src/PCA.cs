@@ -1,0 +1,16 @@
+using System.Windows;
+using AlreRen.DataMinerNodes.ViewModel;
+using AlreRen.Extensions;
+using AlreRen.Window;
+
+namespace AlreRen.DataMinerNodes.View {
+	/// <summary>
+	/// Interaction logic for PCA.xaml
+	/// </summary>
+	public partial class PCA : WindowBaseForNode {
+		public PCA() {
+			// Loads the XAML layout; named controls exist only after this call.
+			InitializeComponent();
+		}
+	}
+}

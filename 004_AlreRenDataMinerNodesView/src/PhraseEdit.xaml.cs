@@ -1,0 +1,17 @@
+using System.Windows;
+using AlreRen.WpfControlLibrary.Controls;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    public partial class PhraseEdit : WindowBaseForNode
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML, which declares no content, so the window stays
+        /// empty.
+        /// </summary>
+        public PhraseEdit()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using AlreRen.DataMinerNodes.ViewModel;
+using AlreRen.Extensions;
+using AlreRen.Window;
+
+namespace AlreRen.DataMinerNodes.View {
+	/// <summary>
+	/// Interaction logic for RandomForestClassification.xaml
+	/// </summary>
+	public partial class RandomForestClassification : WindowBaseForNode {
+		public RandomForestClassification() {
+			// Loads the window's XAML layout; code touching named controls must follow this call.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Newtonsoft.Json;
+using AlreRen.DataMiner.DMView;
+using AlreRen.DataMiner.DMView.Utils;
+using AlreRen.DataMiner.DMViewModel;
+using AlreRen.DataMinerNodes.Interfaces;
+using AlreRen.DataMinerNodes.Utils;
+using AlreRen.DataMinerNodes.View.UserControls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace AlreRen.DataMinerNodes.View {
+    /// <summary>
+    /// Interaction logic for ScatterPlotsWithBoxPlots2D.xaml
+    /// </summary>
+    public partial class ScatterPlotsWithBoxPlots2D : WindowBaseForNode
+    {
+        /// <summary>
+        /// Only the XAML is loaded here; Newtonsoft.Json and the view-model namespaces are imported
+        /// but not used in this file.
+        /// </summary>
+        public ScatterPlotsWithBoxPlots2D() {
+            // Any later setup that reads named elements must follow this call.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using AlreRen.DataMinerNodes.ViewModel;
+using AlreRen.Extensions;
+using AlreRen.Window;
+
+namespace AlreRen.DataMinerNodes.View {
+	/// <summary>
+	/// Interaction logic for TMPLS.xaml
+	/// </summary>
+	public partial class TMPLS : WindowBaseForNode {
+		public TMPLS() {
+			// Builds the window from XAML; named fields are assigned here.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using AMS_DataMiner.View.UIUtilities;
+using AlreRen.DataMinerNodes.ViewModel;
+using AlreRen.DataMinerNodes.ViewModel.Attributes;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    public partial class CartesianVariables : WindowBaseForNode
+    {
+        /// <summary>
+        /// Code-behind only loads the XAML; settings bind to the view-model.
+        /// </summary>
+        public CartesianVariables()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using AMS_DataMiner.View.UIUtilities;
+namespace AlreRen.DataMinerNodes.View
+{
+    using AlreRen.DataMinerNodes.ViewModel.Attributes;
+    using System.Windows;
+    using System.Windows.Controls;
+
+    public partial class PCCASpecsQuick : UserControl
+    {
+        /// <summary>
+        /// A plain user control, not a window, so it is hosted inside another node dialog.
+        /// </summary>
+        public PCCASpecsQuick()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using AlreRen.WpfControlLibrary;
+using sta_net_DMModel;
+using System.Windows;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    public partial class YCategoryBoundary : WindowBaseForNode
+    {
+        public YCategoryBoundary()
+        {
+            // Loads the markup; anything touching named elements must follow this call.
+            InitializeComponent();
+        }
+    }
+}                

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using AlreRen.WpfControlLibrary;
+using sta_net_DMModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace AlreRen.DataMinerNodes.View
+{   
+    public partial class YHistogramBoundary : WindowBaseForNode
+    {
+        public YHistogramBoundary()
+        {
+            // Builds the window from its markup; named elements are null before this call.
+            InitializeComponent();
+        }
+
+    }
+}                

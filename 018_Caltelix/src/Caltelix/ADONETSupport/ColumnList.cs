@@ -1,0 +1,16 @@
+namespace Caltelix.ADONETSupport
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Index range is 0 to Count-1; Dispose releases the underlying data.
+    /// </summary>
+    [ComVisible(true), Guid("86c68dc8-f2d2-11d4-9ad8-00b0d0759467"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface ColumnList
+    {
+        int Count { get; }
+        ColumnInfo GetItem(int index);
+        void Dispose();
+    }
+}

@@ -1,0 +1,30 @@
+namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
+{
+    /// <summary>
+    /// Enum representing the different methods of arriving at actual values in Logodds Plot
+    /// </summary>
+    public enum LogoddsPlotBinsSettings
+    {
+        /// <summary>
+        /// UseSettings1 is zero and so the default for an unset field.
+        /// </summary>
+        UseSettings1,
+        UseCustomSettings
+    }
+
+    /// <summary>
+    /// Enum representing the different modes in which an WoE project can be opened
+    /// </summary>
+    public enum WoEMode
+    {
+        View,
+        EditStage1,
+        EditStage2,
+        DeployStage1,
+        DeployStage2,
+        /// <summary>
+        /// None comes last, so its value is five, not zero; an unset WoEMode defaults to View.
+        /// </summary>
+        None
+    }
+}

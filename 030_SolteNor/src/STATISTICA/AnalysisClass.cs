@@ -1,0 +1,41 @@
+namespace STATISTICA
+{
+    using System.Runtime.InteropServices;
+
+
+    /// <summary>
+    /// Creatable analysis coclass; events come through AnalysisEvents, and a handler must be
+    /// attached through AnalysisEvents_Event.
+    /// </summary>
+    [GuidAttribute("C9E28003-3D45-11D4-9FF4-00C04FA0D540")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [ComSourceInterfacesAttribute("STATISTICA.AnalysisEvents\0")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    [ComImportAttribute()]
+    public class AnalysisClass : _Analysis
+                                , Analysis
+                                , AnalysisEvents_Event
+    {
+
+        /// <summary>
+        /// Returns an int from the COM call, not a status code checked here.
+        /// </summary>
+        [DispId(1610743814)]
+        public virtual extern int Run();
+
+        [DispId(1610743815)]
+        public virtual extern void GoBack();
+
+        [DispId(1610743824)]
+        public virtual extern void Activate();
+
+        /// <summary>
+        /// Raises BeforeClose, where a handler can cancel, and then OnClose.
+        /// </summary>
+        [DispId(1610743833)]
+        public virtual extern void Close(); 
+
+        [DispId(1610743844)]
+        public virtual extern void ClearSavedOutputs();
+    }
+}

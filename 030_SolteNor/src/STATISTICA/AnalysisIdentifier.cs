@@ -1,0 +1,312 @@
+namespace STATISTICA {
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// Numeric identifiers passed to the host to pick an analysis or graph type. Values are fixed
+    /// by the host, so existing entries must not be renumbered.
+    /// </summary>
+    public enum AnalysisIdentifier {
+        
+        scByGroupAnalysis = 6730,
+        
+        scByGroupGraphAnalysis = 6731,
+        
+        scGeneticFeatureSelection = 6750,
+        
+        scSimulationOfPrediction = 6760,
+        
+        scProceedOptimization = 6770,
+
+        scPROCEEDModelBuilder = 14222,
+        
+        scPNN = 6780,
+
+        scSANN = 6782,
+        
+        scBasicStatistics = 1301,
+        
+        scNonparametrics = 1601,
+        
+        scDistributions = 1645,
+        
+        scMultipleRegression = 1701,
+        
+        scFixedNonlinearRegression = 1748,
+        
+        scNonlinearEstimation = 1791,
+        
+        scTimeSeries = 1901,
+        
+        scFactorAnalysis = 2101,
+        
+        scClusterAnalysis = 2201,
+        
+        scCanonicalAnalysis = 2281,
+        
+        scMultidimensionalScaling = 2321,
+        
+        scReliabilityAndItemAnalysis = 2401,
+        
+        scANOVA = 2601,
+        
+        scDiscriminantAnalysis = 2801,
+        
+        scLogLinearAnalysis = 2901,
+        
+        scSurvivalAnalysis = 3001,
+        
+        scProcessAnalysis = 3101,
+        
+        scQualityControl = 3251,
+        
+        scDesignOfExperiments = 3401,
+        
+        scSEPATH = 3801,
+        
+        scAdvancedPCA = 2144,
+        
+        scCorrespondenceAnalysis = 3907,
+
+        scVarianceComponents = 3951,
+        
+        scQuickTrees = 4001,
+        
+        scGLM = 4100,
+        
+        scGLZ = 4501,
+        
+        scPLS = 4651,
+        
+        scGRM = 4601,
+        
+        scGTrees = 4731,
+        
+        scGDA = 4751,
+        
+        scGCHAID = 4851,
+        
+        scPowerAnalysis = 4900,
+        
+        scGAM = 4950,
+        
+        scNeuralNetworks = 2530,
+        
+        scNeuralNetworkDesigner = 3700,
+        
+        scAssociation = 4400,
+        
+        scGoodnessOfFit = 4801,
+        
+        scDrillDown = 4811,
+        
+        scFeatureSelection = 4870,
+        
+        /// <summary>
+        /// scMarsSplines and scMARSplines are aliases with the same value, 3711; converting 3711 to
+        /// text returns only one of the names.
+        /// </summary>
+        scMarsSplines = 3711,
+        
+        scMARSplines = 3711,
+        
+        scGeneralClusterAnalysis = 4830,
+        
+        scBoostingTrees = 4911,
+        
+        scInteractiveTrees = 4971,
+        
+        scRapidDeploy = 3721,
+        
+        scMachineLearning = 3731,
+        
+        scDocRetrieval = 3762,
+        
+        scTextMining = 3763,
+        
+        scResponseOptimization = 3857,
+        
+        scIndependentComponents = 3865,
+        
+        scQCCVariableLists = 6601,
+        
+        scMSPC = 3390,
+        
+        scPcaPlsMSPC = 3391,
+        
+        scPredictiveQualityControl = 6602,
+        
+        scRootCauseAnalysis = 6603,
+        
+        scCombiningGroups = 4822,
+        
+        scLinkAnalysis = 6670,
+        
+        scRandomForest = 6690,
+        
+        scReliabilitySurvival = 14140,
+        
+        scVEPAC = 14200,
+        
+        scDataMinerRecipe = 25710,
+        
+        scBoxCox = 25691,
+        
+        scMQuality = 25761,
+        
+        /// <summary>
+        /// Hidden from type-library browsing but still usable as a value.
+        /// </summary>
+        [TypeLibVarAttribute(TypeLibVarFlags.FHidden)]
+        scDataAggregationAndAlignment = 25973,
+
+        scETLTimeBased = 25996,
+
+        scETLIDBased = 25997,
+        
+        scGeneralOptimization = 25987,
+        
+        scSimulationAndRisk = 25693,
+        
+        scCox = 6784,
+        
+        /// <summary>
+        /// Graph types occupy the 11000 range: 2D plots from 11002, 3D plots from 11021, matrix and
+        /// icon plots from 11041, categorized plots from 11051.
+        /// </summary>
+        sc2dBoxPlots = 11010,
+        
+        sc2dFunctions = 11017,
+        
+        sc2dHistograms = 11002,
+        
+        sc2dLinePlots = 11012,
+        
+        sc2dCaseLinePlots = 11013,
+        
+        sc2dPies = 11015,
+        
+        sc2dProbabilityPlots = 11006,
+        
+        sc2dRange = 11009,
+        
+        sc2dScatterplots = 11003,
+        
+        sc2dStacked = 11014,
+        
+        /// <summary>
+        /// Shares 11035 with scCategorized3DScatterplots, so the two names refer to the same value.
+        /// </summary>
+        sc3dCategorizedPlots = 11035,
+        
+        sc3dContourPlots = 11033,
+        
+        sc3dCustomFunctions = 11037,
+        
+        sc3dHistograms = 11022,
+        
+        sc3dRangePlots = 11023,
+        
+        sc3dScatterplots = 11031,
+        
+        sc3dSequentialPlots = 11021,
+        
+        sc3dBoxPlots = 11024,
+        
+        sc3dSurfacePlots = 11032,
+        
+        scBarColumn = 11011,
+        
+        scCategorizedBoxPlots = 11057,
+        
+        scCategorizedHistograms = 11051,
+        
+        scCategorizedLinePlots = 11056,
+        
+        scCategorizedMDPlots = 11059,
+        
+        scCategorizedPies = 11058,
+        
+        scCategorizedPPPlots = 11055,
+        
+        scCategorizedProbabilityPlots = 11053,
+        
+        scCategorizedQQPlots = 11054,
+        
+        scCategorizedScatterplots = 11052,
+        
+        scCategorized3DScatterplots = 11035,
+        
+        scCategorizedTernaryPlots = 11036,
+        
+        scIconPlots = 11042,
+        
+        scMatrixPlots = 11041,
+        
+        scMDPlots = 11016,
+        
+        scPPPlots = 11008,
+        
+        scQQPlots = 11007,
+        
+        scScatterplotWithBoxPlots = 11005,
+        
+        scScatterplotWithHistograms = 11004,
+        
+        scTernaryPlots = 11034,
+        
+        scScatterplotWithIcons = 11045,
+        
+        scImagePlots = 11046,
+        
+        sc3dImagePlots = 11047,
+        
+        scMeansPlots = 11048,
+        
+        scCategorizedMeansPlots = 11049,
+        
+        scVariabilityPlots = 11050,
+        
+        sc2dScatterWithErrorPlots = 11018,
+        
+        sc3dWaferPlots = 11038,
+        
+        sc2dBagPlots = 11019,
+        
+        scPCPlots = 11039,
+        
+        scCategorizedPCPlots = 11040,
+        
+        /// <summary>
+        /// The 16000 range holds model-building and reporting tools, with a stepwise variant for
+        /// each method from 16075 to 16080.
+        /// </summary>
+        scWoEInteractiveTrees = 16052,
+        
+        scWoEView = 16053,
+        
+        scStepwiseModelBuilding = 16054,
+        
+        scFeatureSelectionTemplate = 16055,
+        
+        scReportingTable = 16062,
+        
+        scCOXStepwiseModelBuilding = 16075,
+        
+        scGLMStepwiseModelBuilding = 16076,
+        
+        scBTRStepwiseModelBuilding = 16077,
+        
+        scRFRStepwiseModelBuilding = 16078,
+        
+        scBTCStepwiseModelBuilding = 16079,
+        
+        scRFCStepwiseModelBuilding = 16080,
+        
+        scModelConverter = 16181,
+        
+        scLassoRegression = 6785,
+        
+        scInDBInteractiveTrees = 16233,
+    }
+}

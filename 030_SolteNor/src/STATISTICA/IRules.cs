@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace STATISTICA
+{
+    /// <summary>
+    /// Defines the IDL method definitions for the automation object "Rules".
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("C9E2A09A-3D45-11D4-9FF4-00C04FA0D540")]
+    [SuppressMessage("ReSharper", "InconsistentNaming")]
+    public interface IRules
+    {
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743823)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Run();
+        /// <summary>
+        /// The defaults mean no parent window handle, an empty source path, and version zero. The
+        /// window handle is an int, so it holds only 32 bits.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743824)]
+        bool Edit([In] int hwndParent = 0, [In, MarshalAs(UnmanagedType.BStr)] string source_path = "", [In] int source_sdms_ver = 0);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743825)]
+        void Parse();
+        /// <summary>
+        /// Hidden from type-library browsers but still callable through this declaration.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743842)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        void PreloadCacheableData();
+        /// <summary>
+        /// The generated code is returned as a string, and ReferencesArray receives a VARIANT
+        /// filled in by the call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743850)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GenerateCode([In] Language lang, [In, MarshalAs(UnmanagedType.BStr)] string bstrFunctionName, [Out, MarshalAs(UnmanagedType.Struct)] out object ReferencesArray);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743854)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetDependencyReport([In] bool IncludeNestedDependencies);
+    }
+}

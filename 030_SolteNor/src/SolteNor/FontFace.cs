@@ -1,0 +1,104 @@
+namespace SolteNor
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// FontFace
+    /// </summary>
+    [
+        DefaultMember("FaceName"),
+        ComImport,
+        TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable),
+        Guid("C9E2B016-3D45-11d4-9FF4-00C04FA0D540")
+    ]
+    public interface FontFace : _IObjectProp
+    {
+        /// <summary>
+        /// Application
+        /// </summary>
+        [DispId(0x60020000)]
+        STATISTICA._Application Application { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// Parent
+        /// </summary>
+        [DispId(0x60020001)]
+        object Parent { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        /// <summary>
+        /// Name
+        /// </summary>
+        [DispId(0x60020002)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020002)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// GraphDocument
+        /// </summary>
+        [DispId(0x60020003)]
+        Graph GraphDocument { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020003)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// IsCustomized
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030000)]
+        bool IsCustomized();
+        /// <summary>
+        /// ActivateStyle
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030001)]
+        void ActivateStyle();
+
+        /// <summary>
+        /// DefaultStyle
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
+        void DefaultStyle();
+
+        /// <summary>
+        /// CopyToStyle
+        /// </summary>
+        /// <param name="inStyle">inStyle</param>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030003)]
+        void CopyToStyle([In, Optional, MarshalAs(UnmanagedType.Struct)] object inStyle);
+
+        /// <summary>
+        /// Style
+        /// </summary>
+        [DispId(0x60040000)]
+        FontFaceStyle Style { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040000)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040000)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        /// <summary>
+        /// FaceName
+        /// </summary>
+        [DispId(0x00000000)]
+        string FaceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x00000000)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x00000000)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        /// <summary>
+        /// Bold
+        /// </summary>
+        [DispId(0x60040004)]
+        bool Bold { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040004)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040004)] [param: In] set; }
+
+        /// <summary>
+        /// Italic
+        /// </summary>
+        [DispId(0x60040006)]
+        bool Italic { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040006)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040006)] [param: In] set; }
+
+        /// <summary>
+        /// Underline
+        /// </summary>
+        [DispId(0x60040008)]
+        bool Underline { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040008)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040008)] [param: In] set; }
+
+        /// <summary>
+        /// StrikeOut
+        /// </summary>
+        [DispId(0x6004000A)]
+        bool StrikeOut { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004000A)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004000A)] [param: In] set; }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace SpreadsheetImporter
+{
+    /// <summary>
+    /// Dual dispatch interface: every member can be called early-bound through the vtable or
+    /// late-bound through IDispatch, so slot order and DispIds must match the registered type
+    /// library.
+    /// </summary>
+    [ComImport, Guid("6710E854-8F40-4E34-961F-95DA7853B4F2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface _SpreadsheetImporter
+    {
+        /// <summary>
+        /// The getter and setter share one DispId, so late-bound callers see VariableName as a
+        /// single indexed property keyed by fieldNb.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743814)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_VariableName([In] int fieldNb);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743814)]
+        void set_VariableName([In] int fieldNb, [In, MarshalAs(UnmanagedType.BStr)] string name);
+
+        /// <summary>
+        /// Options is exposed the same way, as one indexed property per field, with getter and
+        /// setter sharing a DispId.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743816)]
+        uint get_Options([In] int fieldNb);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743816)]
+        void set_Options([In] int fieldNb, [In] uint val);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743848)]
+        void SetRandomSampling([In] bool bRandomSample, [In] double percentCases);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743851)]
+        void AddTextValue([In] int fieldNb, [In, MarshalAs(UnmanagedType.BStr)] string text, [In] double val);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743853)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Error([In] int index);
+
+        /// <summary>
+        /// The start and end field indexes bound one repeating block, and nbBlocks says how many
+        /// such blocks follow.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743854)]
+        void SplitRepeatingBlocksIntoMultipleCases([In] int fieldIdxStartBlock, [In] int fieldIdxEndBlock, [In] int nbBlocks, [In] uint Options);
+
+        /// <summary>
+        /// The return value is marshalled as IDispatch, so callers get a late-bound object and must
+        /// cast or use dynamic to reach its members.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743855)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Import([In, MarshalAs(UnmanagedType.BStr)] string inputFile, [In, MarshalAs(UnmanagedType.BStr)] string outputFile, [In, Optional, DefaultParameterValue(false)] bool overWrite);
+
+        /// <summary>
+        /// InputFileNamesArray travels as a VARIANT, so a managed array reaches the server as a
+        /// SAFEARRAY inside it; ResultArray comes back the same way.
+        /// </summary>
+        [DispId(1610743856), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object ImportMultiple([In, MarshalAs(UnmanagedType.Struct)] object InputFileNamesArray, [In, MarshalAs(UnmanagedType.BStr)] string OutputSpreadsheetFileName, [In, Optional, DefaultParameterValue(false)] bool overWrite, [In, Optional, DefaultParameterValue(false)] bool AllowPartial, [Optional, MarshalAs(UnmanagedType.Struct)] out object ResultArray);
+
+        /// <summary>
+        /// Import2 takes no output file or overwrite flag, unlike Import.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743859)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Import2([In, MarshalAs(UnmanagedType.BStr)] string inputFile);
+
+        [DispId(1610743860), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object ImportMultiple2([In, MarshalAs(UnmanagedType.Struct)] object InputFileNamesArray, [In, Optional, DefaultParameterValue(false)] bool AllowPartial, [Optional, MarshalAs(UnmanagedType.Struct)] out object ResultArray);
+
+        /// <summary>
+        /// Import3 takes a VARIANT, so the input can be either a file name or a stream object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743865)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Import3([In, MarshalAs(UnmanagedType.Struct)] object inputFileOrStream);
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.InteropServices;
+
+using AlreRen.DataMinerNodes.Model.Support;
+
+using STATISTICADataMiner;
+
+namespace AlreRen.DataMinerNodes.Model
+{
+    /// <summary>
+    /// This class is the base class for all data management nodes (transform data, cluster analysis,...) and provides functionality that is shared
+    /// by all those nodes.
+    /// </summary>
+    public abstract class DataManagementModelBase : ModelBase
+    {
+		#region PROPERTIES
+		public virtual bool HasOutputDataset { get { return true; } }
+        public virtual DMNodeType NodeType { get { return DMNodeType.DM_NODE_RPT_SHEET; } }
+		#endregion
+
+		#region METHODS
+		/// <summary>
+		/// This method returns the first input of the current node as a spreadsheet.
+		/// </summary>
+		protected STATISTICA._Spreadsheet SpreadsheetForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor pInputData)
+        {
+            // Input index 1 is the first input; the last two flags are passed unchanged to the
+            // overload.
+            return SpreadsheetForExecuteFunction(DataMiner, pThisNode, inputDescriptorArray, 1, out pInputData, false, true);
+        }
+		/// <summary>
+		/// This function selects the second input as a spreadsheet.
+		/// </summary>
+		protected STATISTICA._Spreadsheet Spreadsheet2ForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor pInputData)
+        {
+            return SpreadsheetForExecuteFunction(DataMiner, pThisNode, inputDescriptorArray, 2, out pInputData, false, true);
+        }
+		/// <summary>
+		/// This function converts the array of variablenames into a array of variableindexes.
+		/// </summary>
+		protected int[] VariableNamesToVariableIndexes(string[] Var, STATISTICA.InputSpreadsheet pTable)
+        {
+			return VariableNamesToVariableIndexes(Var, pTable, true);
+        }
+        /// <summary>
+        /// This function should be used to provide caption of the window allowing to select variables. It returns the title
+        /// based on parameters from the spreadsheet.
+        /// </summary>
+        /// <param name="pTable">Pointer to input spreadsheet</param>
+        /// <returns>returns caption string</returns>
+        protected String SelectVariablesCaption(STATISTICA.InputSpreadsheet pTable)
+        {
+            // Reduces a path to its file name without extension, e.g. "C:\\data\\credit.sta"
+            // becomes "credit".
+            String CaptionStr = pTable.Name;
+			int v = CaptionStr.LastIndexOf('\\');
+            // v is the start of the file name, just after the last backslash, or 0 when there is
+            // none.
+            if (v == -1) v = 0; else v++;
+			int u = CaptionStr.IndexOf('.', v);
+            // u is the last character before the first dot after v, or the end of the string when
+            // there is no dot.
+            if (u == -1) u = CaptionStr.Length - 1; else u--;
+            // For a name such as "\\.sta", u falls before v, and the full name is kept.
+            if (u>=v) CaptionStr = CaptionStr.Substring(v, u - v + 1);
+            return String.Format(Resource.ID_SELECTVARIABLESFMT, CaptionStr);
+        }
+		/// <summary>
+		/// This method is the same as SpreadsheetForExecuteFunction but it's for the add variables button in the edit window.
+		/// </summary>
+		protected STATISTICA._Spreadsheet SpreadsheetForEditFunction()
+        {
+			bool bOutputChanged = false;
+            STATISTICA.InputDescriptor LInputData = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bOutputChanged);
+            if (LInputData == null)
+            {
+                throw new COMException(Support.ErrorMessages.UnableToGetSpreadsheetStructure, Support.ComExceptionCodes.E_FAIL);
+            }
+            // A database source is first turned into a spreadsheet subset; other sources are cast
+            // and give null if they are not spreadsheets.
+            if (LInputData.DataSource.IsDatabase)
+            {
+                return LInputData.DataSource.SubsetEx2("*", false, true, "", "", "", "", true);
+            }
+
+            return LInputData.DataSource as STATISTICA._Spreadsheet;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+using ProcessDataExplorer.CoreComponents;
+
+namespace ProcessDataExplorer.ViewModel
+{
+    /// <summary>
+    /// Selects between the unit-operation view and the process-data explorer view.
+    /// </summary>
+    public enum ModeEnum { UnitOperationMode, ProcessDataExplorerMode };
+}

@@ -1,0 +1,24 @@
+#pragma warning disable CS1591
+
+namespace STANonparametrics
+{
+    /// <summary>
+    /// Values restart at 0 with scNonBinomial, so Binomial equals Normal, Poisson equals
+    /// Rectangular, and so on; the meaning depends on the context, and a switch over this enum
+    /// cannot list both names of one value.
+    /// </summary>
+    public enum NonDistribution
+    {
+        scNonNormal = 0,
+        scNonRectangular,
+        scNonExponential,
+        scNonGamma,
+        scNonLogNormal,
+        scNonChisquare,
+        scNonOtherDistributions,
+        scNonBinomial = 0,
+        scNonPoisson,
+        scNonGeometric,
+        scNonBernoulli,
+    }
+}

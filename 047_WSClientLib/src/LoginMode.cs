@@ -1,0 +1,10 @@
+namespace WSClientLib
+{
+   /// <summary>
+   /// Values start at 0.
+   /// </summary>
+   public enum LoginMode
+   {
+      loginDefault, loginTryIntegrated, loginSingleAttempt
+   }
+}

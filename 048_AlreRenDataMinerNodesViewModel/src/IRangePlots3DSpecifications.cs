@@ -1,0 +1,69 @@
+using System.Runtime.InteropServices;
+using AlreRen.DataMinerNodes.ViewModel;
+
+namespace AlreRen.DataMinerNodes.ViewModel
+{
+    /// <summary>
+    /// COM identity for the 3D range plot settings; changing the GUID or member order breaks
+    /// late-bound scripts.
+    /// </summary>
+    [Guid("c9e2a3ed-3d45-11d4-9ff4-00c04fa0d540")]
+    [ComVisible(true)]
+    public interface IRangePlots3DSpecifications
+    {
+        #region Properties
+
+        string Variables { get; set; }
+        /// <summary>
+        /// Absolute and relative modes are mutually exclusive but stored as independent booleans.
+        /// </summary>
+        bool ModeRangeAbsolute { get; set; }
+        bool ModeRangeRelative { get; set; }
+
+        STATISTICA.TypeOf3DSequentialPlot GraphType { get; set; }
+
+        string UseGraphStyle { get; set; }
+        string UseDocumentStyle { get; set; }
+
+        string CaseLabelVariable { get; set; }
+        bool HistDisplayCaseLabels { get; set; }
+
+        bool HistDisplayTextLabels { get; set; }
+        bool HistDisplayDefaultTitle { get; set; }
+        bool HistDisplayFootnote { get; set; }
+
+        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+
+        string DisplayTitleText { get; set; }
+        string DisplayFootnoteText { get; set; }
+
+        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+
+        STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
+
+        STATISTICA.ScaleType AxisTypesX { get; set; }
+        STATISTICA.ScaleType AxisTypesY { get; set; }
+
+       /// <summary>
+       /// Case-count and percentage limits apply only when sampling is enabled.
+       /// </summary>
+       int HistAppNumCases { get; set; }
+       int HistAppPercentCases { get; set; }
+
+       bool HistAppxNumCases { get; set; }
+       bool HistAppxPercentCases { get; set; }
+
+        bool HistSamplingEnable { get; set; }
+
+        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+
+        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+
+        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        STATISTICA.LogOption LogBase{ get; set; }
+        bool DisplayProgressBar { get; set; }
+
+        #endregion
+    }
+}

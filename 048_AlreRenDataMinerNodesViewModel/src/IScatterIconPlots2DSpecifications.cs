@@ -1,0 +1,63 @@
+using System.Runtime.InteropServices;
+using AlreRen.DataMinerNodes.ViewModel;
+
+namespace AlreRen.DataMinerNodes.ViewModel
+{
+    /// <summary>
+    /// COM identity for icon plot settings; keep the GUID and member order stable.
+    /// </summary>
+    [Guid("c9e2a26a-3d45-11d4-9ff4-00c04fa0d540")]
+    [ComVisible(true)]
+    public interface IScatterIconPlots2DSpecifications
+    {
+        #region Properties
+
+        string Variables { get; set; }
+
+        STATISTICA.TypeOfIcon GraphType { get; set; }
+
+        string UseGraphStyle { get; set; }
+        string UseDocumentStyle { get; set; }
+
+        string CaseLabelVariable { get; set; }
+        bool HistDisplayCaseLabels { get; set; }
+
+        bool HistDisplayTextLabels { get; set; }
+        bool HistDisplayDefaultTitle { get; set; }
+        bool HistDisplayFootnote { get; set; }
+
+        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+
+        string DisplayTitleText { get; set; }
+        string DisplayFootnoteText { get; set; }
+
+        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+
+        STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
+
+        STATISTICA.ScaleType AxisTypesX { get; set; }
+        STATISTICA.ScaleType AxisTypesY { get; set; }
+
+       /// <summary>
+       /// Sampling limits take effect only with HistSamplingEnable set.
+       /// </summary>
+       int HistAppNumCases { get; set; }
+       int HistAppPercentCases { get; set; }
+
+       bool HistAppxNumCases { get; set; }
+       bool HistAppxPercentCases { get; set; }
+
+        bool HistSamplingEnable { get; set; }
+
+        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+
+        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+
+        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        STATISTICA.LogOption LogBase{ get; set; }
+        bool DisplayProgressBar { get; set; }
+
+        #endregion
+    }
+}

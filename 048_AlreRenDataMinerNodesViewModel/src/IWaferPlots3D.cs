@@ -1,0 +1,35 @@
+namespace AlreRen.DataMinerNodes.ViewModel
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Node-level view of the wafer plot node; Specifications and Home are read-only.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("c9e2a3e5-3d45-11d4-9ff4-00c04fa0d540")]
+    public interface IWaferPlots3D
+    {   
+      Weight Weight
+      { 
+        get;
+        set;
+       } // property
+
+      SelectionCondition SelectionCondition
+      { 
+        get;
+        set;
+       } // property
+
+      WaferPlots3DSpecifications Specifications
+      {
+        get;
+      }  // property
+
+      Home Home
+      {
+        get;
+      } // property
+    }
+}

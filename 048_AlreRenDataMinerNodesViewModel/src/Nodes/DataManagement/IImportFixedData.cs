@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
+{
+    /// <summary>
+    /// COM entry point for the fixed-width import node.
+    /// </summary>
+    [ComVisible(true), Guid("c9e2a3cc-3d45-11d4-9ff4-00c04fa0d540")]
+    public interface IImportFixedData
+    {
+        ImportFixedDataSpecifications Specifications { get; }
+        Home Home { get; }
+    }
+}

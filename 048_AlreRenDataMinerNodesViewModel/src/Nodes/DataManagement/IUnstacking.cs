@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+using STATISTICA;
+
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
+{
+    /// <summary>
+    /// COM entry point for the unstacking node.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("c9e2a326-3d45-11d4-9ff4-00c04fa0d540")]
+    public interface IUnstacking
+    {
+        UnstackingSpecifications Specifications { get; }
+        Home Home { get; }
+    }
+}

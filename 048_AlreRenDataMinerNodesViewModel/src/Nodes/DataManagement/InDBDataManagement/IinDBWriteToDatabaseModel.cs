@@ -1,0 +1,18 @@
+using System;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    using STATISTICA;
+
+    /// <summary>
+    /// UI handler hidden from COM.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IInDBWriteToDatabaseModel
+    {
+        void Variables(object sender, EventArgs e);
+    }
+}

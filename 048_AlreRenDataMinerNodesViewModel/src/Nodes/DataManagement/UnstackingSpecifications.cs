@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
+{
+    /// <summary>
+    /// ComVisible Interface for data access to the node
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("c9e2a325-3d45-11d4-9ff4-00c04fa0d540")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class UnstackingSpecifications : UnstackingSpec, IUnstackingSpecifications
+    {
+        /// <summary>
+        /// Default Constructor
+        /// </summary>
+        public UnstackingSpecifications() { }
+    }
+}

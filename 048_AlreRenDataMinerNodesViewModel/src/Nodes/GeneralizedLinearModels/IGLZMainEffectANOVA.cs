@@ -1,0 +1,51 @@
+#region Using directives
+
+using AlreRen.Solution.ViewModel.DataAccess.Persistence;
+using AlreRen.Solution.ViewModel.DataAccess.Persistence.Filters;
+using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;
+using Configuration = AlreRen.Solution.Resources.Settings.Configuration;
+using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
+
+#endregion
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
+{
+    /// <summary>
+    /// COM-visible root object for a GLZ main-effect ANOVA step. The GUID must never change, and
+    /// reordering members breaks early-bound COM clients.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("c9e2a1fe-3d45-11d4-9ff4-00c04fa0d540")]
+    [System.Runtime.InteropServices.ComVisibleAttribute(true)]
+    public interface IGLZMainEffectANOVA
+    {
+        /// <summary>
+        /// Gets / Sets the weight.
+        /// </summary>
+        Weight Weight { get; set; }
+
+        /// <summary>
+        /// Gets / Sets the SelectionCondition.
+        /// </summary>
+        SelectionCondition SelectionCondition { get; set; }
+
+        /// <summary>
+        /// Gets the specification proterties.
+        /// </summary>
+        GLZMainEffectANOVASpecifications Specifications { get; }
+
+        /// <summary>
+        /// Gets the results proterties.
+        /// </summary>
+        GLZMainEffectANOVAResults Results { get; }
+
+        /// <summary>
+        /// Gets the home proterties.
+        /// </summary>
+        Home Home { get; }
+
+        /// <summary>
+        /// Gets / Sets output document types.
+        /// </summary>
+        DataMiningOutputDocumentTypes OutputDocumentType { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using STATISTICA.Core.Interop;
+using STATISTICA.TalreRix.Interop;
+using Excel = Microsoft.Office.Interop.Excel;
+using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
+using AlreRen.DataMinerNodes.ViewModel.DataModel;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
+using AlreRen.DataMinerNodes.ViewModel.Dialogs;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
+using STATISTICA.Analysis.Interop;
+using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs
+{
+    /// <summary>
+    /// Kept hidden from COM. These handlers use the standard (sender, EventArgs) signature so they
+    /// can be attached directly to dialog events. This graph offers subset selection and case-label
+    /// selection.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IBagPlots2DModel
+    {
+        /// <summary>
+        /// Runs when the multiple-subset selection dialog is requested.
+        /// </summary>
+        void _Parameters__MultipleSubsetSelectionDialog(object sender, EventArgs e); 
+        /// <summary>
+        /// Runs when a variable is to be chosen for case labels.
+        /// </summary>
+        void _Parameters__CaseLabelsVariableSelection(object sender, EventArgs e);
+    }
+}

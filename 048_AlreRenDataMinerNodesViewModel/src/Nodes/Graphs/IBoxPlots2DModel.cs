@@ -1,0 +1,49 @@
+using System;
+using System.Windows;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Excel = Microsoft.Office.Interop.Excel;
+using STATISTICA.Core.Interop;
+using STATISTICA.TalreRix.Interop;
+using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
+using AlreRen.DataMinerNodes.ViewModel.DataModel;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
+using AlreRen.DataMinerNodes.ViewModel.Dialogs;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
+using STATISTICA.Analysis.Interop;
+using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs 
+{
+    /// <summary>
+    /// Hidden from COM. This is a single-axis graph, so there is one subset handler, one
+    /// first-variable-code handler and one pair of boundary handlers.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IBoxPlots2DModel
+    {
+        /// <summary>
+        /// Opens the multiple-subset selection dialog.
+        /// </summary>
+        void _Parameters__MultipleSubsetSelectionDialog(object sender, EventArgs e);
+        /// <summary>
+        /// Selects the first variable code for categorization.
+        /// </summary>
+        void _Parameters__SelectFirstVariableCode(object sender, EventArgs e);
+        /// <summary>
+        /// OK takes the result of the boundary dialog that the Get handler opens.
+        /// </summary>
+        void _Parameters_HistogramBoundaryOK(object sender, EventArgs e);
+        void _Parameters_GetHistogramBoundaryDialog(object sender, EventArgs e);
+        
+        /// <summary>
+        /// Selects the case-label variable.
+        /// </summary>
+        void _Parameters__CaseLabelsVariableSelection(object sender, EventArgs e);
+    }
+}

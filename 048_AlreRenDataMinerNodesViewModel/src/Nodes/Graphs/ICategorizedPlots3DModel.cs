@@ -1,0 +1,43 @@
+using System;
+using STATISTICA.Core.Interop;
+using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
+using AlreRen.DataMinerNodes.ViewModel.DataModel;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
+using AlreRen.DataMinerNodes.ViewModel.Dialogs;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
+using Excel = Microsoft.Office.Interop.Excel;
+using STATISTICA.Analysis.Interop;
+using STATISTICA.TalreRix.Interop;
+using System.Windows.Forms;
+using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs 
+{
+    /// <summary>
+    /// Hidden from COM. This is a single-axis categorization: one first-variable-code handler, one
+    /// subset dialog and one boundary pair.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface ICategorizedPlots3DModel
+    {
+        /// <summary>
+        /// Selects the first variable code for categorization.
+        /// </summary>
+        void _Parameters__SelectFirstVariableCode(object sender, EventArgs e);
+        void _Parameters__MultipleSubsetSelectionDialog(object sender, EventArgs e);
+        /// <summary>
+        /// OK takes the result of the boundary dialog that the Get handler opens.
+        /// </summary>
+        void _Parameters_HistogramBoundaryOK(object sender, EventArgs e);
+        void _Parameters_GetHistogramBoundaryDialog(object sender, EventArgs e);
+
+        /// <summary>
+        /// Selects the case-label variable.
+        /// </summary>
+        void _Parameters__CaseLabelsVariableSelection(object sender, EventArgs e);
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
+using AlreRen.DataMinerNodes.ViewModel.DataModel;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
+using AlreRen.DataMinerNodes.ViewModel.Dialogs;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
+using STATISTICA.Analysis.Interop;
+using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs 
+{
+    /// <summary>
+    /// Hidden from COM. It has two categorizing dimensions, X and Y, each with a
+    /// first-variable-code handler and a boundary pair, but no subset dialog.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IScatterPlotsWithHistograms2DModel
+    {
+        void _Parameters__CaseLabelsVariableSelection(object sender, EventArgs e);
+
+        /// <summary>
+        /// These select the first variable code for X and Y independently.
+        /// </summary>
+        void _Parameters__XCategorySelectFirstVariableCode(object sender, EventArgs e);
+        void _Parameters__YCategorySelectFirstVariableCode(object sender, EventArgs e);
+
+        /// <summary>
+        /// For each dimension, Get opens the boundary dialog and OK accepts it. The unprefixed pair
+        /// is for X and the Y pair is for Y.
+        /// </summary>
+        void _Parameters_HistogramBoundaryOK(object sender, EventArgs e);
+        void _Parameters_GetHistogramBoundaryDialog(object sender, EventArgs e);
+        void _Parameters_YHistogramBoundaryOK(object sender, EventArgs e);
+        void _Parameters_YGetHistogramBoundaryDialog(object sender, EventArgs e);
+    }
+}

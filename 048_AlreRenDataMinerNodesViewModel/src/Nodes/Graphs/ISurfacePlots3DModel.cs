@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
+using AlreRen.DataMinerNodes.ViewModel.DataModel;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
+using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
+using AlreRen.DataMinerNodes.ViewModel.Dialogs;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
+using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
+using STATISTICA.Analysis.Interop;
+using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
+
+namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs 
+{
+    /// <summary>
+    /// Hidden from COM. The only handler is for case-label variable selection, and it has an
+    /// event-handler signature.
+    /// </summary>
+    [ComVisible(false)]
+    public interface ISurfacePlots3DModel
+    {
+        /// <summary>
+        /// Selects the case-label variable.
+        /// </summary>
+        void _Parameters__CaseLabelsVariableSelection(object sender, EventArgs e);
+    }
+}

@@ -1,0 +1,9 @@
+using STATISTICA.TalreRix.Interop;
+using AlreRen.STATISTICA.NET.Include.Support;
+
+namespace AlreRen.DataMinerNodes.ViewModel
+{
+    public partial class ScatterImagePlots2DSpec
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace AlreRen.DataMinerNodes.ViewModel.TWJC {
+    using Analysis;
+
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Windows.Controls;
+
+    using STATISTICA.NET.Include;
+
+    /// <summary>
+    /// COM-exposed class with a fixed GUID. It adds no members and inherits all behaviour from
+    /// TwoWayJoiningClusteringRes.
+    /// </summary>
+    [ComVisible(true), Guid("C9E2A489-3D45-11d4-9FF4-00C04FA0D540")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class TwoWayJoiningClusteringResults : TwoWayJoiningClusteringRes, ITwoWayJoiningClusteringResults {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+using AlreRen.STATISTICA.NET.Include.Command;
+using AlreRen.Office.STATISTICA.Analytic;
+using AlreRen.DataMinerNodes.ViewModel.Support;
+using AlreRen.STATISTICA.NET.Include;
+using AlreRen.DataMinerNodes.ViewModel.WorkflowNodes;
+using AlreRen.Office.STATISTICA.Analytic.Support;
+
+namespace AlreRen.DataMinerNodes.ViewModel
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class ViewModelEventArgs: EventArgs
+    {
+        public object Parameters { get; set; }
+
+        /// <summary>
+        /// Carries the view model that raised the event so the node can read its settings.
+        /// </summary>
+        public ViewModelEventArgs(object viewmodel)
+        {
+            Parameters = viewmodel;
+        }
+    }
+}

@@ -99,103 +99,106 @@ namespace WSClientLib
         // Parameters:
         //   handler:
         //     The delegate for the event-handling function that you want to add.
-        public void add_LostConnection(IWSClientEvents_LostConnectionEventHandler handler)
+        public event IWSClientEvents_LostConnectionEventHandler LostConnection
         {
-            bool lockTaken = false;
-            try
+            add
             {
-                // lockTaken makes sure the finally block exits the monitor only if Enter actually
-                // acquired it. Add and remove lock on this, so their list changes never
-                // interleave.
-                Monitor.Enter(this, ref lockTaken);
-                // The connection point is looked up lazily on the first add. It is looked up again
-                // after remove_LostConnection has released it.
-                if (m_ConnectionPoint == null)
+                bool lockTaken = false;
+                try
                 {
-                    Init();
-                }
-
-                // Each handler gets its own sink and its own Advise cookie. Adding the same
-                // handler twice therefore creates two independent connections.
-                IWSClientEvents_SinkHelper sinkHelper = new IWSClientEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                // Unadvise needs this cookie to disconnect exactly this sink and no other.
-                sinkHelper.m_dwCookie = pdwCookie;
-                sinkHelper.m_LostConnectionDelegate = handler;
-                m_aEventSinkHelpers.Add(sinkHelper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        // Summary:
-        //     Removes an event-handling function from a specified source event.
-        //
-        // Parameters:
-        //   handler:
-        //     The delegate for the event-handling function that you want to remove.
-        //
-        // Remarks:
-        //     When you no longer need to receive events, you must call remove_event for
-        //     each event to disconnect the event sink from the event source.
-        public void remove_LostConnection(IWSClientEvents_LostConnectionEventHandler handler)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                // Removing before any add, or after the last sink was torn down, does nothing.
-                if (m_aEventSinkHelpers == null)
-                {
-                    return;
-                }
-
-                int count = m_aEventSinkHelpers.Count;
-                int index = 0;
-                if (0 < count)
-                {
-                    while (true)
+                    // lockTaken makes sure the finally block exits the monitor only if Enter actually
+                    // acquired it. Add and remove lock on this, so their list changes never
+                    // interleave.
+                    Monitor.Enter(this, ref lockTaken);
+                    // The connection point is looked up lazily on the first add. It is looked up again
+                    // after remove_LostConnection has released it.
+                    if (m_ConnectionPoint == null)
                     {
-                        IWSClientEvents_SinkHelper sinkHelper = (IWSClientEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        // Delegate Equals compares target and method, so a new delegate for the
-                        // same method matches. Only the first match is removed, so a handler added
-                        // twice must be removed twice.
-                        if (sinkHelper.m_LostConnectionDelegate != null && sinkHelper.m_LostConnectionDelegate.Equals(handler))
-                        {
-                            m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            // count was read before RemoveAt, so count <= 1 means the list is now
-                            // empty. The connection point is released and both fields are cleared
-                            // so that the next add runs Init again.
-                            if (count <= 1)
-                            {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
-                                m_ConnectionPoint = null;
-                                m_aEventSinkHelpers = null;
-                            }
+                        Init();
+                    }
 
-                            break;
-                        }
-
-                        index++;
-                        if (index >= count)
-                        {
-                            break;
-                        }
+                    // Each handler gets its own sink and its own Advise cookie. Adding the same
+                    // handler twice therefore creates two independent connections.
+                    IWSClientEvents_SinkHelper sinkHelper = new IWSClientEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                    // Unadvise needs this cookie to disconnect exactly this sink and no other.
+                    sinkHelper.m_dwCookie = pdwCookie;
+                    sinkHelper.m_LostConnectionDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
                     }
                 }
             }
-            finally
+
+            // Summary:
+            //     Removes an event-handling function from a specified source event.
+            //
+            // Parameters:
+            //   handler:
+            //     The delegate for the event-handling function that you want to remove.
+            //
+            // Remarks:
+            //     When you no longer need to receive events, you must call remove_event for
+            //     each event to disconnect the event sink from the event source.
+            remove
             {
-                if (lockTaken)
+                bool lockTaken = false;
+                try
                 {
-                    Monitor.Exit(this);
+                    Monitor.Enter(this, ref lockTaken);
+                    // Removing before any add, or after the last sink was torn down, does nothing.
+                    if (m_aEventSinkHelpers == null)
+                    {
+                        return;
+                    }
+
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
+                    {
+                        while (true)
+                        {
+                            IWSClientEvents_SinkHelper sinkHelper = (IWSClientEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            // Delegate Equals compares target and method, so a new delegate for the
+                            // same method matches. Only the first match is removed, so a handler added
+                            // twice must be removed twice.
+                            if (sinkHelper.m_LostConnectionDelegate != null && sinkHelper.m_LostConnectionDelegate.Equals(value))
+                            {
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // count was read before RemoveAt, so count <= 1 means the list is now
+                                // empty. The connection point is released and both fields are cleared
+                                // so that the next add runs Init again.
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+
+                                break;
+                            }
+
+                            index++;
+                            if (index >= count)
+                            {
+                                break;
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
             }
         }
@@ -545,5 +548,6 @@ namespace WSClientLib
         [DispId(20)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern _Dictionary LiveScore([In][MarshalAs(UnmanagedType.BStr)] string ScriptName, [In][Optional][MarshalAs(UnmanagedType.Interface)] _Dictionary inParams);
+        public virtual extern event IWSClientEvents_LostConnectionEventHandler LostConnection;
     }
 }

@@ -1,4 +1,3 @@
-[assembly: global::System.Reflection.AssemblyVersionAttribute("14.1.0.0")]
 #pragma warning disable 1591
 
 namespace AlreRen.STATISTICA.Solution.Resources.RBMD {

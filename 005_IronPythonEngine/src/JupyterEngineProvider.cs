@@ -5,15 +5,25 @@ namespace IronPythonEngine
     using Statistica.Scripting;
     using Microsoft.CSharp.RuntimeBinder;
 
-    public class JupyterEngineProvider
+    public class JupyterEngineProvider : IScriptEngineFactory
     {
         public JupyterEngineProvider()
         {
         }
 
-        public void Initialize()
+        public string Name
+        {
+            get { return "Jupyter"; }
+        }
+
+        public void Initialize(string config = null)
         {
             JupyterEngine.Initialize();
+        }
+
+        public IEnumerable<EngineInfo> Engines
+        {
+            get { return GetEngines(); }
         }
 
         /// <summary>

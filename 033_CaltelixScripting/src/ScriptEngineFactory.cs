@@ -1,4 +1,4 @@
-namespace Caltelix.Scripting
+namespace Statistica.Scripting
 {
 	using System;
 	using System.Collections;
@@ -45,7 +45,7 @@ namespace Caltelix.Scripting
 			// example because the folder is missing, later calls return early and see an empty
 			// set.
 			s_engineAssemblyNames = new Dictionary<string, string>();
-			string[] files = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + ScriptEnginesDir);
+			string[] files = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ScriptEnginesDir));
 			for (int i = 0; i < files.Length; i++)
 			{
 				// Only .dll files are kept, and each is keyed by its file name without extension.
@@ -96,7 +96,7 @@ namespace Caltelix.Scripting
 
 						foreach (Type ptype in assembly.GetExportedTypes())
 						{
-							if (ptype.IsClass && (ptype.GetInterface("Caltelix.Scripting.IScriptEngineFactory") != null))
+							if (ptype.IsClass && (ptype.GetInterface(typeof(IScriptEngineFactory).FullName) != null))
 							{
 								try
 								{

@@ -1,5 +1,3 @@
-using ScriptCs;
-using ScriptCs.Contracts;
 using System;
 using System.Collections.Generic;
 
@@ -7,11 +5,11 @@ namespace RoslynEngine
 {
     /// <summary>
     /// Script host whose _Ambients dictionary backs the generated global properties, so scripts
-    /// read and write host values through it.
+    /// read and write host values through it. Roslyn scripting runs with it as the globals object.
     /// </summary>
-    public class RE_ScriptHost: ScriptHost
+    public class RE_ScriptHost
     {
-        public RE_ScriptHost(IScriptPackManager scriptPackManager, ScriptEnvironment environment, Dictionary<string, Object> _dict) : base(scriptPackManager, environment)
+        public RE_ScriptHost(Dictionary<string, Object> _dict)
         {
             _Ambients = _dict;
         }

@@ -5,10 +5,8 @@ using System.Text;
 using System.IO;
 using System.Text.RegularExpressions;
 
-using ScriptCs;
-using ScriptCs.Contracts;
-using ScriptCs.Hosting;
-using ScriptCs.Engine.Roslyn;
+using Microsoft.CodeAnalysis.CSharp.Scripting;
+using Microsoft.CodeAnalysis.Scripting;
 using Statistica.Scripting;
 
 namespace RoslynEngine
@@ -36,10 +34,6 @@ namespace RoslynEngine
         /// </summary>
         public void Execute(string Code)
         {
-            var console = new ScriptConsole();
-            var logger = new ColoredConsoleLogProvider(LogLevel.Debug, console);
-            var services = new ScriptServicesBuilder(console, logger)
-                .LogLevel(LogLevel.Debug).Cache(false).Repl(false).ScriptEngine<CSharpScriptEngine>();
             Dictionary<string, Object> _ambientValues = new Dictionary<string, object>(Globals);
             // extarct interop variables
             List<Object> _ob_arr = new List<object>();
@@ -55,13 +49,11 @@ namespace RoslynEngine
             }
             // create script factory
             RE_Factory _REfactory = new RE_Factory(_ambientValues);
-            // set factory
-            services.SetOverride<IScriptHostFactory, RE_Factory>(_REfactory);
-            var builder = services.Build();
-            var scriptExecutor = (ScriptExecutor)builder.Executor;
-            // Empty references, script packs and arguments are passed; the interop assemblies are
-            // added later through #r lines in the script text.
-            scriptExecutor.Initialize(Enumerable.Empty<string>(), Enumerable.Empty<IScriptPack>(), new string[0]);
+            // The interop assemblies are added later through #r lines in the script text; the
+            // references and namespaces here are the ones scripts could use without a #r or using.
+            var options = ScriptOptions.Default
+                .WithReferences(typeof(object).Assembly, typeof(Uri).Assembly, typeof(Enumerable).Assembly, typeof(Microsoft.CSharp.RuntimeBinder.Binder).Assembly)
+                .WithImports("System", "System.Collections.Generic", "System.IO", "System.Linq", "System.Text", "System.Threading.Tasks");
 
             // Save console output to make sure the unnecessary output is not show
             TextWriter prevConsoleOut = Console.Out;
@@ -80,10 +72,10 @@ namespace RoslynEngine
             StringBuilder _constCode = new StringBuilder();
             StringReader _textReader = new StringReader(Code);
             string pushedLine = _textReader.ReadLine();
-            // Matches blank lines, #r and #load directives and line comments. These must stay
-            // ahead of the generated property code, since directives are only valid at the top of
-            // a script.
-            Regex sysinit = new Regex(@"^\s*$|^\s*#r.*$|^\s*#load.*$|^\s*//");
+            // Matches blank lines, #r and #load directives, using directives and line comments.
+            // These must stay ahead of the generated property code, since directives and usings
+            // are only valid at the top of a script.
+            Regex sysinit = new Regex(@"^\s*$|^\s*#r.*$|^\s*#load.*$|^\s*using\s+[^(]*;\s*$|^\s*//");
             // find how many
             int _z = 0;
             // Add Statistica and/or DataMiner here reserved - these are .Net assemblies that are in dependency chain of both main apps
@@ -96,12 +88,12 @@ namespace RoslynEngine
             _reference_statistica = _reference_statistica || File.Exists(Path.Combine(thePath, name1));
             // put first, in most cases first has priority
             if(_reference_statistica)
-                _constCode.AppendLine("#r STATISTICA.Core.Interop.dll");
+                _constCode.AppendLine("#r \"STATISTICA.Core.Interop.dll\"");
             string name2 = @"STATISTICA.DataMiner.Interop.dll";
             bool _reference_miner = File.Exists(name2);
             _reference_miner = _reference_miner || File.Exists(Path.Combine(thePath, name2));
             if (_reference_miner)
-                _constCode.AppendLine("#r STATISTICA.DataMiner.Interop.dll");
+                _constCode.AppendLine("#r \"STATISTICA.DataMiner.Interop.dll\"");
             // _z counts the leading directive lines copied unchanged, so user line numbers can be
             // restored below.
             while (pushedLine != null && sysinit.IsMatch(pushedLine))
@@ -136,10 +128,24 @@ namespace RoslynEngine
                 _constCode.AppendLine(pushedLine);
                 pushedLine = _textReader.ReadLine();
             }
-            scriptExecutor.ScriptEngine.BaseDirectory = AppContext.BaseDirectory.TrimEnd('\\');
-            scriptExecutor.ScriptEngine.CacheDirectory = Path.Combine(AppContext.BaseDirectory, ".cache_directory");
-            // compile this script
-            ScriptResult _res = scriptExecutor.ExecuteScript(_constCode.ToString());
+            // #r paths are looked up in the base directory, then in the working directory
+            options = options.WithMetadataResolver(ScriptMetadataResolver.Default
+                .WithBaseDirectory(thePath).WithSearchPaths(Environment.CurrentDirectory));
+            // compile this script; compile errors and the script's own exception are kept and
+            // thrown after the output has been saved
+            object _returnValue = null;
+            Exception _compileException = null;
+            Exception _executeException = null;
+            try
+            {
+                var _state = CSharpScript.Create(_constCode.ToString(), options, typeof(RE_ScriptHost)).RunAsync(_REfactory.CreateScriptHost(), _ex => true).Result;
+                _returnValue = _state.ReturnValue;
+                _executeException = _state.Exception;
+            }
+            catch (CompilationErrorException _ex)
+            {
+                _compileException = _ex;
+            }
             // Restore console out
             Console.SetOut(prevConsoleOut);
             Console.SetError(prevConsoleErr);
@@ -170,7 +176,7 @@ namespace RoslynEngine
             }
 
             // update downstream document back to the host
-            Globals["DownstreamDocument"] = _ambientValues["DownstreamDocument"] ?? _res.ReturnValue;
+            Globals["DownstreamDocument"] = _ambientValues["DownstreamDocument"] ?? _returnValue;
             // clean ambient values
             foreach (var _key in _ambientValues.Keys.ToList())
             {
@@ -179,28 +185,28 @@ namespace RoslynEngine
                 _ambientValues[_key] = null;
             }
             // Exception handling
-            if (_res.CompileExceptionInfo != null)
+            if (_compileException != null)
             {
-                throw _res.CompileExceptionInfo.SourceException;
+                throw _compileException;
             }
-            else if (_res.ExecuteExceptionInfo != null)
+            else if (_executeException != null)
             {
                 // When an inner exception exists, its details go into an Exceptions report before
                 // rethrowing, so the host shows it alongside the other output.
-                if (_res.ExecuteExceptionInfo.SourceException.InnerException != null)
+                if (_executeException.InnerException != null)
                 {
                     dynamic _app = Globals["Application"];
                     dynamic _outDoc = Globals["OutputContainer"];
                     dynamic _report = _app.Reports.New();
                     // do a bit of formatting 
                     StringBuilder _err_report = new StringBuilder();
-                    _err_report.AppendLine(_res.ExecuteExceptionInfo.SourceException.Message);
-                    _err_report.AppendLine(_res.ExecuteExceptionInfo.SourceException.InnerException.ToString());
+                    _err_report.AppendLine(_executeException.Message);
+                    _err_report.AppendLine(_executeException.InnerException.ToString());
                     _report.SelectionText = _err_report.ToString();
                     _report.Name = "Exceptions";
                     _outDoc.Add(_report);
                 }
-                throw _res.ExecuteExceptionInfo.SourceException;
+                throw _executeException;
             }
         }
         // Properties

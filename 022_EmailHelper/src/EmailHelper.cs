@@ -89,10 +89,9 @@ namespace EmailHelper
                     {
                         if (File.Exists(attachmentFilename))
                         {
-                            // The file extension, dot included, becomes the media type, so
-                            // "report.pdf" is sent as ".pdf/octet-stream" with its bytes
+                            // Every file is sent as application/octet-stream with its bytes
                             // Base64-encoded.
-                            MimePart attachment = new MimePart(Path.GetExtension(attachmentFilename), "octet-stream")
+                            MimePart attachment = new MimePart("application", "octet-stream")
                             {
                                 Content = new MimeContent(File.OpenRead(attachmentFilename), ContentEncoding.Default),
                                 ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),

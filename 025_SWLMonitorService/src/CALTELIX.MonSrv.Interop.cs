@@ -189,6 +189,15 @@ namespace SWLMonitorService
         public virtual extern void AddProfileRunInfo([MarshalAs(UnmanagedType.Struct), In] object prof_run_info, [MarshalAs(UnmanagedType.Struct), In] object un_used_arg);
         #endregion
 
+        #region Events
+        public virtual extern event MonitorRunStatusEvents_OnStartEventHandler OnStart;
+        public virtual extern event MonitorRunStatusEvents_OnEndEventHandler OnEnd;
+        public virtual extern event MonitorRunStatusEvents_OnErrorEventHandler OnError;
+        public virtual extern event MonitorRunStatusEvents_OnStartUpdatingEventHandler OnStartUpdating;
+        public virtual extern event MonitorRunStatusEvents_OnEndUpdatingEventHandler OnEndUpdating;
+        public virtual extern event MonitorRunStatusEvents_OnCancelledEventHandler OnCancelled;
+        #endregion
+
     }
     #endregion
 }

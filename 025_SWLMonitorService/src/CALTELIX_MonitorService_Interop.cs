@@ -127,443 +127,461 @@ namespace SWLMonitorService
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_OnStart(MonitorRunStatusEvents_OnStartEventHandler A_1)
+        public event MonitorRunStatusEvents_OnStartEventHandler OnStart
         {
-            bool lockTaken = false;
-            try
+            add
             {
-                // Locks on this instance, so add and remove for all six events are serialized
-                // against each other. lockTaken makes sure Exit runs only if Enter actually took
-                // the lock.
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
+                bool lockTaken = false;
+                try
                 {
-                    this.Init();
-                }
-                // Each subscription gets its own sink and its own COM connection. Six handlers
-                // across the events mean six Advise calls, and the source calls every sink for
-                // every event.
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                // Advise runs before the delegate is stored or the helper is listed. If it throws,
-                // nothing is recorded and the lock is still released.
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                // The cookie is the only handle Unadvise accepts, so it must be kept on the helper
-                // that was advised.
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnStartDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnStart(MonitorRunStatusEvents_OnStartEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                // The list is null before the first add and after the last remove. Removing then,
-                // or removing a handler that was never added, does nothing.
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    // Locks on this instance, so add and remove for all six events are serialized
+                    // against each other. lockTaken makes sure Exit runs only if Enter actually took
+                    // the lock.
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
                     {
-                        while (true)
+                        this.Init();
+                    }
+                    // Each subscription gets its own sink and its own COM connection. Six handlers
+                    // across the events mean six Advise calls, and the source calls every sink for
+                    // every event.
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    // Advise runs before the delegate is stored or the helper is listed. If it throws,
+                    // nothing is recorded and the lock is still released.
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    // The cookie is the only handle Unadvise accepts, so it must be kept on the helper
+                    // that was advised.
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnStartDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    // The list is null before the first add and after the last remove. Removing then,
+                    // or removing a handler that was never added, does nothing.
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            // Delegate.Equals matches on target and method, so an equal but
-                            // separately created delegate removes the subscription. If one handler
-                            // was added twice, only the first matching sink is removed per call.
-                            if ((helper.m_OnStartDelegate != null) && helper.m_OnStartDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                // The helper is taken off the list before Unadvise. If Unadvise
-                                // throws, the cookie is lost and the sink stays connected without
-                                // being tracked.
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // count is the size before RemoveAt, so a value of 1 means the
-                                // list is now empty. The connection point is released and both
-                                // fields are nulled, and the next add runs Init again.
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                // Delegate.Equals matches on target and method, so an equal but
+                                // separately created delegate removes the subscription. If one handler
+                                // was added twice, only the first matching sink is removed per call.
+                                if ((helper.m_OnStartDelegate != null) && helper.m_OnStartDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    // The helper is taken off the list before Unadvise. If Unadvise
+                                    // throws, the cookie is lost and the sink stays connected without
+                                    // being tracked.
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    // count is the size before RemoveAt, so a value of 1 means the
+                                    // list is now empty. The connection point is released and both
+                                    // fields are nulled, and the next add runs Init again.
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void add_OnEnd(MonitorRunStatusEvents_OnEndEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
-                {
-                    this.Init();
-                }
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnEndDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnEnd(MonitorRunStatusEvents_OnEndEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    if (lockTaken)
                     {
-                        while (true)
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public event MonitorRunStatusEvents_OnEndEventHandler OnEnd
+        {
+            add
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnEndDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnEndDelegate != null) && helper.m_OnEndDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                if ((helper.m_OnEndDelegate != null) && helper.m_OnEndDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void add_OnError(MonitorRunStatusEvents_OnErrorEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
-                {
-                    this.Init();
-                }
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnErrorDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnError(MonitorRunStatusEvents_OnErrorEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    if (lockTaken)
                     {
-                        while (true)
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public event MonitorRunStatusEvents_OnErrorEventHandler OnError
+        {
+            add
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnErrorDelegate != null) && helper.m_OnErrorDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                if ((helper.m_OnErrorDelegate != null) && helper.m_OnErrorDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void add_OnStartUpdating(MonitorRunStatusEvents_OnStartUpdatingEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
-                {
-                    this.Init();
-                }
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnStartUpdatingDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnStartUpdating(MonitorRunStatusEvents_OnStartUpdatingEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    if (lockTaken)
                     {
-                        while (true)
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public event MonitorRunStatusEvents_OnStartUpdatingEventHandler OnStartUpdating
+        {
+            add
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnStartUpdatingDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnStartUpdatingDelegate != null) && helper.m_OnStartUpdatingDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                if ((helper.m_OnStartUpdatingDelegate != null) && helper.m_OnStartUpdatingDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void add_OnEndUpdating(MonitorRunStatusEvents_OnEndUpdatingEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
-                {
-                    this.Init();
-                }
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnEndUpdatingDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnEndUpdating(MonitorRunStatusEvents_OnEndUpdatingEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    if (lockTaken)
                     {
-                        while (true)
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public event MonitorRunStatusEvents_OnEndUpdatingEventHandler OnEndUpdating
+        {
+            add
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnEndUpdatingDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnEndUpdatingDelegate != null) && helper.m_OnEndUpdatingDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                if ((helper.m_OnEndUpdatingDelegate != null) && helper.m_OnEndUpdatingDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void add_OnCancelled(MonitorRunStatusEvents_OnCancelledEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_ConnectionPoint == null)
-                {
-                    this.Init();
-                }
-                MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
-                helper.m_OnCancelledDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(helper);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        public void remove_OnCancelled(MonitorRunStatusEvents_OnCancelledEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if (0 < count)
+                    if (lockTaken)
                     {
-                        while (true)
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public event MonitorRunStatusEvents_OnCancelledEventHandler OnCancelled
+        {
+            add
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    MonitorRunStatusEvents_SinkHelper helper = new MonitorRunStatusEvents_SinkHelper();
+                    int pdwCookie = 0;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnCancelledDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
+                }
+            }
+
+            remove
+            {
+                bool lockTaken = false;
+                try
+                {
+                    Monitor.Enter(this, ref lockTaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
                         {
-                            MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnCancelledDelegate != null) && helper.m_OnCancelledDelegate.Equals(A_1))
+                            while (true)
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
+                                MonitorRunStatusEvents_SinkHelper helper = (MonitorRunStatusEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                if ((helper.m_OnCancelledDelegate != null) && helper.m_OnCancelledDelegate.Equals(value))
                                 {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
                                 }
-                                break;
-                            }
-                            if (++index >= count)
-                            {
-                                break;
+                                if (++index >= count)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
-            }
-            finally
-            {
-                if (lockTaken)
+                finally
                 {
-                    Monitor.Exit(this);
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(this);
+                    }
                 }
             }
         }

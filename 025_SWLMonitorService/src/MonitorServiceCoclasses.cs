@@ -1,0 +1,119 @@
+namespace SWLMonitorService
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interfaces: each carries the Guid of its default interface and names its class,
+    /// so that callers can write new X() and hold the object as X.
+    /// </summary>
+    [ComImport]
+    [Guid("86C68C80-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(MonitorServiceClass))]
+    public interface MonitorService : _MonitorService
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68C81-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(MonitorServiceCreatorClass))]
+    public interface MonitorServiceCreator : _MonitorServiceCreator
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68C82-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(MonitorRunOptionClass))]
+    public interface MonitorRunOption : _MonitorRunOption
+    {
+    }
+
+    /// <summary>
+    /// The default interface _MonitorRunStatus plus the events of its source interface
+    /// MonitorRunStatusEvents.
+    /// </summary>
+    [ComImport]
+    [Guid("86C68C83-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(MonitorRunStatusClass))]
+    public interface MonitorRunStatus : _MonitorRunStatus, MonitorRunStatusEvents_Event
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68CB5-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(LabelCriteriaClass))]
+    public interface LabelCriteria : _LabelCriteria
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68CB6-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(StationCriteriaClass))]
+    public interface StationCriteria : _StationCriteria
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68CC7-F2D2-11D4-9AD8-00B0D0759467")]
+    [CoClass(typeof(CriteriaOptionsClass))]
+    public interface CriteriaOptions : _CriteriaOptions
+    {
+    }
+
+    /// <summary>
+    /// The events of MonitorRunStatusEvents as .NET events; MonitorRunStatusEvents_EventProvider
+    /// connects each handler to the source through its own sink helper.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(MonitorRunStatusEvents), typeof(MonitorRunStatusEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface MonitorRunStatusEvents_Event
+    {
+        event MonitorRunStatusEvents_OnStartEventHandler OnStart;
+        event MonitorRunStatusEvents_OnEndEventHandler OnEnd;
+        event MonitorRunStatusEvents_OnErrorEventHandler OnError;
+        event MonitorRunStatusEvents_OnStartUpdatingEventHandler OnStartUpdating;
+        event MonitorRunStatusEvents_OnEndUpdatingEventHandler OnEndUpdating;
+        event MonitorRunStatusEvents_OnCancelledEventHandler OnCancelled;
+    }
+
+    /// <summary>
+    /// Column and criterion of ExtSQLCriteria.AddCriteria/DeleteCriteria, ExtColumns and
+    /// ExtColumnCriteriaList. No copy in the repository declares them; their Guids are free ids
+    /// of this library's range next to ExtColumns, not confirmed values of the type library.
+    /// </summary>
+    [ComImport]
+    [Guid("86C68C8A-F2D2-11D4-9AD8-00B0D0759467")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface ExtColumn
+    {
+    }
+
+    [ComImport]
+    [Guid("86C68C8B-F2D2-11D4-9AD8-00B0D0759467")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface ExtCriteria
+    {
+    }
+
+    /// <summary>
+    /// Criterion of SVBDataMonitorFiltering and SVBDataMonitorColumnCriteriaList; the Guid is the
+    /// one that TalreRix.SVBDataMonitorCriteria (053) carries.
+    /// </summary>
+    [ComImport]
+    [Guid("86C68D6D-F2D2-11D4-9AD8-00B0D0759467")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface SVBDataMonitorCriteria
+    {
+    }
+
+    /// <summary>
+    /// Entry of _LabelCriteria.AddCriterion; the Guid is the one that TalreRix.LabelCriterion
+    /// (053) carries.
+    /// </summary>
+    [ComImport]
+    [Guid("86C68CA3-F2D2-11D4-9AD8-00B0D0759467")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface LabelCriterion
+    {
+    }
+}

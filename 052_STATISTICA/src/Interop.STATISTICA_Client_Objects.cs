@@ -157,7 +157,7 @@ namespace STATISTICA {
         }
 
         public void Dispose() {
-            Finalize();
+            ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
     }

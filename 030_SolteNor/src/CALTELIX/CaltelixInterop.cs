@@ -1,5 +1,7 @@
 namespace CALTELIX
 {
+    using STATISTICA;
+
     /// <summary>
     /// Imported COM interface for the application's options. It is dual, so early-bound calls go
     /// through the vtable in declaration order. Members must never be reordered, inserted or

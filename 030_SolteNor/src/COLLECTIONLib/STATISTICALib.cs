@@ -57,6 +57,8 @@ namespace COLLECTIONLib
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern XItem get_Item([In, MarshalAs(UnmanagedType.Struct)] object Key);
+        [DispId(3)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; }
     }
 
     /// <summary>
@@ -83,5 +85,7 @@ namespace COLLECTIONLib
         new IEnumerator GetEnumerator();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
         void RemoveAll();
+        [DispId(3)]
+        int Count { [DispId(3)] get; }
     }
 }

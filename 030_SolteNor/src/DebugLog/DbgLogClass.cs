@@ -35,5 +35,7 @@ namespace DebugLog {
         [DispId(9)]
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void FlushQueuedEvents();
+
+        public virtual extern event _IDbgLogEvents_OnLogEntryEventHandler OnLogEntry;
     }
 }

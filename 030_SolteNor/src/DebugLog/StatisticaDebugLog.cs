@@ -94,7 +94,7 @@ namespace DebugLog
 
         public void Dispose()
         {
-            this.Finalize();
+            ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
 

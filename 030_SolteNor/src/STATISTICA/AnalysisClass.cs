@@ -26,8 +26,9 @@ namespace STATISTICA
         [DispId(1610743815)]
         public virtual extern void GoBack();
 
+        // Explicit, because the class also carries the Activate event of AnalysisEvents_Event.
         [DispId(1610743824)]
-        public virtual extern void Activate();
+        extern void _Analysis.Activate();
 
         /// <summary>
         /// Raises BeforeClose, where a handler can cancel, and then OnClose.
@@ -37,5 +38,13 @@ namespace STATISTICA
 
         [DispId(1610743844)]
         public virtual extern void ClearSavedOutputs();
+
+        public virtual extern event AnalysisEvents_ActivateEventHandler Activate;
+        public virtual extern event AnalysisEvents_DeactivateEventHandler Deactivate;
+        public virtual extern event AnalysisEvents_BeforeCloseEventHandler BeforeClose;
+        public virtual extern event AnalysisEvents_OnCloseEventHandler OnClose;
+        public virtual extern event AnalysisEvents_BeforeStartEventHandler BeforeStart;
+        public virtual extern event AnalysisEvents_BeforeOutputEventHandler BeforeOutput;
+        public virtual extern event AnalysisEvents_EndEventHandler End;
     }
 }

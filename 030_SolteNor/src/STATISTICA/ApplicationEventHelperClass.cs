@@ -29,4 +29,8 @@ public class ApplicationEventHelperClass : IApplicationEventHelper, ApplicationE
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(1610743809)]
 	public virtual extern void Disconnect();
+
+	public virtual extern event ApplicationEventHelperEvents_OnActiveDataSetEventHandler OnActiveDataSet;
+	public virtual extern event ApplicationEventHelperEvents_AnalysisBeforeOutputEventHandler AnalysisBeforeOutput;
+	public virtual extern event ApplicationEventHelperEvents_OnFileOutputEventHandler OnFileOutput;
 }

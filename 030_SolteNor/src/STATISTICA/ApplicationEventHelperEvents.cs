@@ -21,7 +21,7 @@ public interface ApplicationEventHelperEvents
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[PreserveSig]
 	[DispId(1)]
-	void OnActiveDataSet([In][MarshalAs(UnmanagedType.Interface)] _Application App, [MarshalAs(UnmanagedType.Interface)] out _Spreadsheet Spreadsheet);
+	void OnActiveDataSet([In][MarshalAs(UnmanagedType.Interface)] _Application App, [MarshalAs(UnmanagedType.Interface)] ref _Spreadsheet Spreadsheet);
 
 	/// <summary>
 	/// Response is read by the application after the handler returns.
@@ -29,7 +29,7 @@ public interface ApplicationEventHelperEvents
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[PreserveSig]
 	[DispId(2)]
-	void AnalysisBeforeOutput([In][MarshalAs(UnmanagedType.Interface)] Analysis an, [In][MarshalAs(UnmanagedType.IDispatch)] object Doc, out AnalysisOutputResponse Response);
+	void AnalysisBeforeOutput([In][MarshalAs(UnmanagedType.Interface)] Analysis an, [In][MarshalAs(UnmanagedType.IDispatch)] object Doc, ref AnalysisOutputResponse Response);
 
 	/// <summary>
 	/// tookOwnership tells the application whether the handler took over the written file.
@@ -37,5 +37,5 @@ public interface ApplicationEventHelperEvents
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[PreserveSig]
 	[DispId(3)]
-	void OnFileOutput([In][MarshalAs(UnmanagedType.BStr)] string Pathname, [In][MarshalAs(UnmanagedType.BStr)] string targetName, out bool tookOwnership);
+	void OnFileOutput([In][MarshalAs(UnmanagedType.BStr)] string Pathname, [In][MarshalAs(UnmanagedType.BStr)] string targetName, ref bool tookOwnership);
 }

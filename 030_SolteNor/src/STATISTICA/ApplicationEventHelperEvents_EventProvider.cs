@@ -220,7 +220,7 @@ namespace STATISTICA
 
         public void Dispose()
         {
-            Finalize();
+            ReleaseConnection();
             // Cleanup has already run, so the finalizer must not run it a second time.
             GC.SuppressFinalize(this);
         }

@@ -7000,7 +7000,7 @@ namespace STATISTICA
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			ReleaseConnection();
 			// The cleanup has just run, so the runtime is told not to run it a second time during
 			// collection.
 			GC.SuppressFinalize(this);

@@ -507,7 +507,7 @@ namespace STATISTICA
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            ReleaseConnection();
             GC.SuppressFinalize(this);
         }
     }

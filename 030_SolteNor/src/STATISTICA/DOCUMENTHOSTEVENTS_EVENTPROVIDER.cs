@@ -163,7 +163,7 @@ namespace STATISTICA
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            ReleaseConnection();
             GC.SuppressFinalize(this);
         }
     }

@@ -1103,7 +1103,7 @@ namespace STATISTICA
 		{
 			// Runs the finalization cleanup right away; SuppressFinalize then stops the collector
 			// from running it a second time.
-			Finalize();
+			ReleaseConnection();
 			GC.SuppressFinalize(this);
 		}
 	}

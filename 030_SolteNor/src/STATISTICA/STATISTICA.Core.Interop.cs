@@ -250,6 +250,9 @@ namespace STATISTICA {
         [DispIdAttribute(1610743828)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void Synchronize();
+
+        public virtual extern event DocumentHostEvents_OnCloseEventHandler OnClose;
+        public virtual extern event DocumentHostEvents_BeforeCloseEventHandler BeforeClose;
     }
     
     [GuidAttribute("F520B3A4-6E80-11DA-B41D-00111171342D")]

@@ -928,7 +928,7 @@ namespace STATISTICA
         {
             // Calls Finalize directly. SuppressFinalize then keeps the garbage collector from
             // calling it a second time for this object.
-            this.Finalize();
+            ReleaseConnection();
             GC.SuppressFinalize(this);
         }
 

@@ -923,7 +923,7 @@ namespace STATISTICA
 
 		public void Dispose()
 		{
-			this.Finalize();
+			ReleaseConnection();
 			// Stops the garbage collector from running the finalizer again after the explicit call
 			// above.
 			global::System.GC.SuppressFinalize(this);

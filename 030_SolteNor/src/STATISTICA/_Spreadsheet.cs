@@ -2587,5 +2587,147 @@ namespace STATISTICA
         [DispId(1610744128)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         bool InsertObject([In, MarshalAs(UnmanagedType.BStr)] string FilePath, [In] int Left = 0, [In] int Top = 0, [In] int right = 0, [In] int bottom = 0);
+        /// <summary>
+        /// DispId 0 makes Name the default member, so late-bound callers that read or assign the
+        /// object itself go through this property.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(0)]
+        string Name {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(0)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(0)]
+            [param: System.Runtime.InteropServices.In()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+
+        /// <summary>
+        /// Every member is dispatched by DispId rather than by vtable position here, so the DispId
+        /// values, not the declaration order, must match the server.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(1610743812)]
+        int NumberOfVariables {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743812)]
+            get;
+        }
+
+        /// <summary>
+        /// Read-only here; change the case count with AddCases, DeleteCases or SetSize.
+        /// </summary>
+        [DispId(0x60020005)]
+        int NumberOfCases {
+          [DispId(0x60020005)]
+          [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+          get;
+        }
+
+        [DispId(1610743814)]
+        int CaseNameLength
+        {
+            [DispId(1610743814)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(1610743814)]
+            [param: In()]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        /// <summary>
+        /// IndexerName exposes this as VariableName(VarNo) to COM; the getter and setter share one
+        /// DispId and differ only by direction.
+        /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("VariableName")]
+        [System.Runtime.InteropServices.DispId(1610743815)]
+        string this[[System.Runtime.InteropServices.In()] int VarNo] {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743815)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743815)]
+            [param: System.Runtime.InteropServices.In()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+
+        /// <summary>
+        /// InputSpreadsheet, Visible and Saved are boolean COM properties, marshaled as
+        /// VARIANT_BOOL by default for these dispatch-based interfaces.
+        /// </summary>
+        [DispId(1610743835)]
+        bool InputSpreadsheet { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743835)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743835)] [param: In()] set; }
+
+        [DispId(1610743884)]
+        int CaseLength { [DispId(1610743884), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610743898)]
+        _Application Application { [DispId(1610743898), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743902)]
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743902)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743902)] [param: In()] set; }
+
+        [DispId(1610743904)]
+        bool Saved
+        {
+            [DispId(1610743904)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [DispId(1610743904)]
+            [param: In()]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        /// <summary>
+        /// Returned as a COM interface pointer; callers hold a live reference into the spreadsheet,
+        /// not a copy of its data.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(1610743920)]
+        STATISTICA.Range EntireRange {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743920)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(0x60020073)]
+        Areas Variables {
+          [DispId(0x60020073)]
+          [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+          [return: MarshalAs(UnmanagedType.Interface)]
+          get;
+        }
+
+        [System.Runtime.InteropServices.DispId(1610743929)]
+        STATISTICA.Range InfoBox {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743929)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+
+        [System.Runtime.InteropServices.DispId(1610743930)]
+        STATISTICA.Range Header {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1610743930)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(1610743983)]
+        Window Window { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743983)] get; }
+
+        [DispId(1610744082)]
+        string LoggingReason { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610744082)] get; [param: In()] [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610744082)] set; }
+
+        // Called by 006 (STATISTICA.DatabaseHelper); their DispIds are not known here.
+        bool LoggingEnabled { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In()] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
+        Areas Cases { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 }

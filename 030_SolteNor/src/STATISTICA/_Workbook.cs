@@ -125,5 +125,14 @@ namespace STATISTICA
         WorkbookItem FindPersistentID([In, MarshalAs(UnmanagedType.BStr)] string ID);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002003e)]
         void SaveToEnterprise([In, MarshalAs(UnmanagedType.BStr)] string AuditLogReason, [In, MarshalAs(UnmanagedType.BStr)] string Comment);
+
+        [DispId(1610743813)]
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743813)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743813)] [param: In()] set; }
+
+        [DispId(1610743827)]
+        WorkbookItem ActiveItem { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743827)] get; }
+
+        [DispId(1610743828)]
+        WorkbookItem Root { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743828)] get; }
     }
 }

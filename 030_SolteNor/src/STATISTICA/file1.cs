@@ -912,7 +912,7 @@ namespace STATISTICA
         {
             // Runs the Finalize teardown directly. GC.SuppressFinalize then keeps the runtime from
             // calling the finalizer again for this object.
-            Finalize();
+            ReleaseConnection();
             GC.SuppressFinalize(this);
         }
     }
@@ -1097,7 +1097,7 @@ namespace STATISTICA
         {
             // Same teardown as the table provider's Dispose, with finalization suppressed
             // afterwards.
-            Finalize();
+            ReleaseConnection();
             GC.SuppressFinalize(this);
         }
     }

@@ -18,7 +18,7 @@ namespace SolteNor
         /// interface; they are redeclared here so the vtable layout matches.
         /// </summary>
         [DispId(0x60010000)]
-        CALTELIX._Application Application { [DispId(0x60010000), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        STATISTICA._Application Application { [DispId(0x60010000), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(0x60010001)]
         object Parent { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60010001)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }

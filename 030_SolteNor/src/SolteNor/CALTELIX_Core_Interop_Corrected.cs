@@ -14,7 +14,7 @@ namespace SolteNor
     public interface _IGStyle
     {
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -74,7 +74,7 @@ namespace SolteNor
     public interface _IObjectBase
     {
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -96,7 +96,7 @@ namespace SolteNor
     public interface _IObjectElement
     {
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -163,7 +163,7 @@ namespace SolteNor
         /// every later slot.
         /// </summary>
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -240,7 +240,7 @@ namespace SolteNor
         /// would send calls to the wrong slot.
         /// </summary>
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]
@@ -298,7 +298,7 @@ namespace SolteNor
     public interface _IObjectPropBase
     {
         [DispId(1610743808)]
-        CALTELIX._Application Application
+        STATISTICA._Application Application
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]

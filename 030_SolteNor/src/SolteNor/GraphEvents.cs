@@ -168,7 +168,7 @@ namespace SolteNor{
 		/// compiler enforces this.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(12)]
-		void OnEODragSelect([In, MarshalAs(UnmanagedType.Interface)] SolteNor.GraphicsObject pObj, [In, MarshalAs(UnmanagedType.Interface)] SolteNor.DragData pDragData, [In] SolteNor.ExtraObjectHandleType htype, [Out] out bool pCancel);
+		void OnEODragSelect([In, MarshalAs(UnmanagedType.Interface)] SolteNor.GraphicsObject pObj, [In, MarshalAs(UnmanagedType.Interface)] SolteNor.DragData pDragData, [In] SolteNor.ExtraObjectHandleType htype, [In, Out] ref bool pCancel);
 		/// <summary>
 		/// Unlike the drag-select event, pApply is ref rather than out, so a handler that leaves it
 		/// alone keeps the value the caller supplied.
@@ -190,7 +190,7 @@ namespace SolteNor{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(16)]
 		void OnToolTipDisplay([In] bool bScale, [In] ref System.Array scale, [In, MarshalAs(UnmanagedType.IDispatch)] object pObject, [In] int nPlotPoints, [In] ref System.Array PlotPoints, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string Text);
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(17)]
-		void OnPointSelect([In, MarshalAs(UnmanagedType.Interface)] SolteNor.PointCollection Points, [Out] out bool Cancel);
+		void OnPointSelect([In, MarshalAs(UnmanagedType.Interface)] SolteNor.PointCollection Points, [In, Out] ref bool Cancel);
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(18)]
 		void OnScaleChange([In, MarshalAs(UnmanagedType.Interface)] SolteNor.Axis pAxis);
 		/// <summary>
@@ -199,21 +199,21 @@ namespace SolteNor{
 		/// are in/out, so their final values go back to the chart.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(19)]
-		void OnCalculateFit2D([In] SolteNor.UserFitMode Mode, [In] int PlotID, [In] int FitID, [In] double xStart, [In] double xStep, [In] int xCut, [In] int dataCount, [In] ref System.Array xValues, [In] ref System.Array yValues, [In, Out] ref int status, out System.Array FitValues, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string FitName);
+		void OnCalculateFit2D([In] SolteNor.UserFitMode Mode, [In] int PlotID, [In] int FitID, [In] double xStart, [In] double xStep, [In] int xCut, [In] int dataCount, [In] ref System.Array xValues, [In] ref System.Array yValues, [In, Out] ref int status, ref System.Array FitValues, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string FitName);
 		/// <summary>
 		/// Same contract as the 2D fit, with an added y grid (yStart, yStep, yCut) and a zValues
 		/// input array.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(20)]
-		void OnCalculateFit3D([In] SolteNor.UserFitMode Mode, [In] int PlotID, [In] int FitID, [In] double xStart, [In] double xStep, [In] int xCut, [In] double yStart, [In] double yStep, [In] int yCut, [In] int dataCount, [In] ref System.Array xValues, [In] ref System.Array yValues, [In] ref System.Array zValues, [In, Out] ref int status, out System.Array FitValues, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string FitName);
+		void OnCalculateFit3D([In] SolteNor.UserFitMode Mode, [In] int PlotID, [In] int FitID, [In] double xStart, [In] double xStep, [In] int xCut, [In] double yStart, [In] double yStep, [In] int yCut, [In] int dataCount, [In] ref System.Array xValues, [In] ref System.Array yValues, [In] ref System.Array zValues, [In, Out] ref int status, ref System.Array FitValues, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string FitName);
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(21)]
-		void OnLegendSelect([In] SolteNor.LegendElement Code, [In, MarshalAs(UnmanagedType.IDispatch)] object pElement, [In, MarshalAs(UnmanagedType.IDispatch)] object pAttribute, [Out] out bool Cancel);
+		void OnLegendSelect([In] SolteNor.LegendElement Code, [In, MarshalAs(UnmanagedType.IDispatch)] object pElement, [In, MarshalAs(UnmanagedType.IDispatch)] object pAttribute, [In, Out] ref bool Cancel);
 		/// <summary>
 		/// The first four parameters are marshalled as VARIANTs (UnmanagedType.Struct), so their
 		/// runtime types depend on what the chart puts inside them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(22)]
-		void OnGroupingSelect([In, MarshalAs(UnmanagedType.Struct)] object CategoryNames, [In, MarshalAs(UnmanagedType.Struct)] object ClassNames, [In, MarshalAs(UnmanagedType.Struct)] object Types, [In, MarshalAs(UnmanagedType.Struct)] object Roles, [In, MarshalAs(UnmanagedType.IDispatch)] object Plot, [Out] out bool Cancel);
+		void OnGroupingSelect([In, MarshalAs(UnmanagedType.Struct)] object CategoryNames, [In, MarshalAs(UnmanagedType.Struct)] object ClassNames, [In, MarshalAs(UnmanagedType.Struct)] object Types, [In, MarshalAs(UnmanagedType.Struct)] object Roles, [In, MarshalAs(UnmanagedType.IDispatch)] object Plot, [In, Out] ref bool Cancel);
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(23)]
 		void OnReferenceLineMoved([In] int AxisID, [In] double NewValue, [In] double OldValue, [In, MarshalAs(UnmanagedType.IDispatch)] object ReferenceLine);
 	}

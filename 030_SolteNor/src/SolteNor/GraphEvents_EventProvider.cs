@@ -1813,7 +1813,7 @@ namespace SolteNor
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            ReleaseConnection();
             // Skips later finalization, since cleanup has already run through the Finalize call
             // above.
             System.GC.SuppressFinalize(this);

@@ -16,7 +16,7 @@ namespace SolteNor
         /// cover the plot-specific ones. Keep new members in the matching range.
         /// </summary>
         [DispId(0x60020000)]
-        CALTELIX._Application Application { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0x60020000)] get; }
+        STATISTICA._Application Application { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0x60020000)] get; }
 
         [DispId(0x60020001)]
         object Parent { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0x60020001)] get; }

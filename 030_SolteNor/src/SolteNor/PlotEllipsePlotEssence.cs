@@ -22,7 +22,7 @@ namespace SolteNor
 		/// interface, so they must stay first.
 		/// </summary>
 		[DispId(0x60020000)]
-		CALTELIX._Application Application {
+		STATISTICA._Application Application {
 			[DispId(0x60020000)]
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.Interface)]
@@ -166,7 +166,7 @@ namespace SolteNor
 		/// unchanged.
 		/// </summary>
 		[DispId(0x60020000)]
-		CALTELIX._Application Application {
+		STATISTICA._Application Application {
 			[DispId(0x60020000)]
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.Interface)]

@@ -58,7 +58,7 @@ namespace SolteNor {
         /// </summary>
         [System.Runtime.CompilerServices.IndexerName("Font")]
         [DispId(1610809345)]
-        GraphicsFontStyle this[[In()] TitleType value]
+        GraphicsFontStyle this[[In()] TitleType Type]
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Interface)]

@@ -19,7 +19,7 @@ namespace SolteNor {
         /// whole vtable in order. The inherited block comes first, then this type's own members.
         /// </summary>
         [DispId(1610743808)]
-        new CALTELIX._Application Application {
+        new STATISTICA._Application Application {
             [DispId(1610743808)]
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -14,7 +14,7 @@ namespace SolteNor {
     public interface Size : _IObjectProp {
 
         [DispId(1610743808)]
-        new CALTELIX._Application Application {
+        new STATISTICA._Application Application {
             [DispId(1610743808)]
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall)]

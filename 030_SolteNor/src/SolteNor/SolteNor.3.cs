@@ -216,9 +216,10 @@ public virtual extern  void Save();
 [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions) (4096)))]
 public virtual extern  bool SaveAs([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(((int) (0)))] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object Overwrite);
 
+// Explicit, because the class also carries the Activate event of GraphEvents_Event.
 [System.Runtime.InteropServices.DispIdAttribute(1610743817)]
 [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions) (4096)))]
-public virtual extern  void Activate();
+extern  void _Graph.Activate();
 
 /// <summary>
 /// Both arguments are optional VARIANTs with no default value. When omitted, they are passed as
@@ -542,5 +543,29 @@ public virtual extern  ulong get_PointState(
         [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions) (4096)))]
         public virtual extern  string StripFormatting(
                 [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Text);
+
+public virtual extern event GraphEvents_OpenEventHandler Open;
+public virtual extern event GraphEvents_ActivateEventHandler Activate;
+public virtual extern event GraphEvents_DeactivateEventHandler Deactivate;
+public virtual extern event GraphEvents_SelectionChangeEventHandler SelectionChange;
+public virtual extern event GraphEvents_BeforeDoubleClickEventHandler BeforeDoubleClick;
+public virtual extern event GraphEvents_BeforeRightClickEventHandler BeforeRightClick;
+public virtual extern event GraphEvents_BeforeCloseEventHandler BeforeClose;
+public virtual extern event GraphEvents_BeforeSaveEventHandler BeforeSave;
+public virtual extern event GraphEvents_BeforePrintEventHandler BeforePrint;
+public virtual extern event GraphEvents_OnCloseEventHandler OnClose;
+public virtual extern event GraphEvents_BeforeAddToWorkbookEventHandler BeforeAddToWorkbook;
+public virtual extern event GraphEvents_OnEODragSelectEventHandler OnEODragSelect;
+public virtual extern event GraphEvents_OnEODragEventHandler OnEODrag;
+public virtual extern event GraphEvents_OnEODragEndEventHandler OnEODragEnd;
+public virtual extern event GraphEvents_CaseStatesChangeEventHandler CaseStatesChange;
+public virtual extern event GraphEvents_OnToolTipDisplayEventHandler OnToolTipDisplay;
+public virtual extern event GraphEvents_OnPointSelectEventHandler OnPointSelect;
+public virtual extern event GraphEvents_OnScaleChangeEventHandler OnScaleChange;
+public virtual extern event GraphEvents_OnCalculateFit2DEventHandler OnCalculateFit2D;
+public virtual extern event GraphEvents_OnCalculateFit3DEventHandler OnCalculateFit3D;
+public virtual extern event GraphEvents_OnLegendSelectEventHandler OnLegendSelect;
+public virtual extern event GraphEvents_OnGroupingSelectEventHandler OnGroupingSelect;
+public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnReferenceLineMoved;
         }
 }

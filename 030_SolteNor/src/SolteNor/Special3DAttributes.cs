@@ -13,7 +13,7 @@ namespace SolteNor {
     public interface Special3DAttributes : _IObjectElement {
 
         [DispId(1610743808)]
-        new CALTELIX._Application Application {
+        new STATISTICA._Application Application {
             [DispId(1610743808)]
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall)]

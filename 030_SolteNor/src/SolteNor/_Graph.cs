@@ -177,13 +177,12 @@ namespace SolteNor
         void DecreaseFont();
 
         /// <summary>
-        /// Orientation carries a C# default while the later parameters use DefaultParameterValue
-        /// attributes; both forms let callers omit them. Width 2159 and Length 2794 are the default
-        /// page size in the server's units.
+        /// All parameters after FileName use DefaultParameterValue attributes, so callers can omit
+        /// them. Width 2159 and Length 2794 are the default page size in the server's units.
         /// </summary>
         [DispId(1610743876)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        bool SaveAsPDFCustom([MarshalAs(UnmanagedType.BStr)][In] string FileName, [In] STATISTICA.PDFOrientation Orientation = STATISTICA.PDFOrientation.scPDFLandscape, [In][Optional][DefaultParameterValue(2159)] int Width, [Optional][DefaultParameterValue(2794)][In] int Length, [Optional][In][DefaultParameterValue(true)] bool Overwrite);
+        bool SaveAsPDFCustom([MarshalAs(UnmanagedType.BStr)][In] string FileName, [In][Optional][DefaultParameterValue(STATISTICA.PDFOrientation.scPDFLandscape)] STATISTICA.PDFOrientation Orientation, [In][Optional][DefaultParameterValue(2159)] int Width, [Optional][DefaultParameterValue(2794)][In] int Length, [Optional][In][DefaultParameterValue(true)] bool Overwrite);
 
         /// <summary>
         /// Out parameters are filled by the server; the unit matches whatever SetMargins expects,

@@ -1,0 +1,26 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 041_ProcessDataExplorer;
+    // 041_ProcessDataExplorer held the fullest one.
+    [Guid("C9E2A028-3D45-11D4-9FF4-00C04FA0D540")]
+    [ComImport]
+    public interface AnalysisOption
+    {
+      [DispId(1610743812)]
+      bool AutoMinimize
+      {
+        [DispId(1610743812)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [DispId(1610743812)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        set;
+      }
+    }
+}

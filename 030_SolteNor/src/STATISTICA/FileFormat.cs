@@ -1,0 +1,18 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
+    /// <summary>
+    /// Values are positional from zero, so the order must match the host's type library and new
+    /// members may only go at the end.
+    /// </summary>
+    public enum FileFormat : int
+    {
+        scSTA, scSTG, scSTR, scSTW, scSMX, scSTA5, scXLS, scXLSX, scDBF, scPOR, scWK1, scWK3, scWQ1, scTXT, scHTML, scRTF,
+        scXML, scBMP, scJPG, scPNG, scWMF, scGIF, scXMLVerbose, scXMLOld, scEMF, scTIFF, scXMLVerbose2, scSVG, scSTACompressed, scSTACompressedBase64, scYAML
+    }
+}

@@ -1,0 +1,54 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
+    /// <summary>
+    /// Value is the default member with DISPID 0, so an indexer-style read or write on a cell range
+    /// goes through Value.
+    /// </summary>
+    [ComImport]
+    [Guid("C9E2A008-3D45-11D4-9FF4-00C04FA0D540")]
+    [DefaultMember("Value")]
+    public interface Range : System.Collections.IEnumerable
+    {
+        /// <summary>
+        /// The getter and setter marshal a VARIANT, so cell contents arrive as object and need a
+        /// check or conversion before use.
+        /// </summary>
+        [DispId(0)]
+        object Value
+        {
+            [DispId(0)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            get;
+            [DispId(0)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.Struct)]
+            set;
+        }
+
+        [DispId(1610743810)]
+        string Text
+        {
+            [DispId(1610743810)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(1610743861)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Clear();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743895)]
+        void AutoFit();
+    }
+}

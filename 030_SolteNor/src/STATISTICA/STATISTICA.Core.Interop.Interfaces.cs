@@ -1,0 +1,107 @@
+namespace STATISTICA
+{
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Interfaces that this library's members return or take and that no decompiled copy holds.
+    // Their members are not known from these files; the Guids were made up for this build.
+
+    [ComImport]
+    [Guid("69A02D44-4559-53F2-9EE2-E583185863B3")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface BackgroundImage
+    {
+    }
+
+    [ComImport]
+    [Guid("86D89860-DE6A-52F3-A9FF-0519AF8926D0")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface CaseWeight
+    {
+    }
+
+    [ComImport]
+    [Guid("9210CBE1-EDA1-530D-A260-9D10CD80ACC2")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface DBTable
+    {
+    }
+
+    [ComImport]
+    [Guid("1B51BE17-46FB-5931-B7D8-9C3EF965C7BD")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface GraphOption
+    {
+    }
+
+    [ComImport]
+    [Guid("4B730902-AAF8-5499-B071-A4C6B2F54427")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface InDBAnalyticsInfo
+    {
+    }
+
+    [ComImport]
+    [Guid("3A036DD6-11C9-5C8B-9E7F-7361AA67A526")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface MacroOption
+    {
+    }
+
+    [ComImport]
+    [Guid("56F0F888-7DC6-5525-AF74-0C746434BF5F")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface MonitorInfo
+    {
+    }
+
+    [ComImport]
+    [Guid("5F002245-DA90-56B0-B9E2-FB98568F3089")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface NamedProperties
+    {
+    }
+
+    [ComImport]
+    [Guid("A6856B6D-9F96-55C9-9767-1CC897A295B0")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface OutputOption
+    {
+    }
+
+    [ComImport]
+    [Guid("26574ED1-1BB1-57E8-9C56-C97605D2131E")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface QueryParameters
+    {
+    }
+
+    [ComImport]
+    [Guid("7BF290D9-7837-5613-AABF-82F432A608B3")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface StatsGraphsCategory
+    {
+    }
+
+    [ComImport]
+    [Guid("670B5081-52F9-593F-A52A-41BF9DF2691B")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface StatsGraphsOptions
+    {
+    }
+
+    [ComImport]
+    [Guid("93B8D4F2-330D-5B0A-BFAC-B2BC7270B5F5")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface TextValuesManager
+    {
+    }
+
+    [ComImport]
+    [Guid("EA192AE7-743A-5DEA-B713-4EB7D072805D")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface WorkbookOption
+    {
+    }
+}

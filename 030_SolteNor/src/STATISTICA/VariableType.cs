@@ -1,0 +1,25 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 021_Statistica; 021_Statistica held the fullest one.
+
+    /// <summary>
+    /// The numeric values must match the application's own enumeration, because they pass through
+    /// COM unchanged.
+    /// </summary>
+    public enum VariableType
+    {
+
+        scDouble = 0,
+
+        scText = 1,
+
+        scInteger = 2,
+
+        scByte = 3,
+    }
+}

@@ -1,0 +1,22 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 041_ProcessDataExplorer;
+    // 041_ProcessDataExplorer held the fullest one.
+    /// <summary>
+    /// Values are implicit and run 0 to 4 in declaration order. Inserting or reordering members
+    /// shifts the numbers the server receives.
+    /// </summary>
+    public enum WorkbookPlacement
+    {
+      scWorkbookFirstChild,
+      scWorkbookLastChild,
+      scWorkbookPreviousSibling,
+      scWorkbookNextSibling,
+      scWorkbookDefaultPlacement, // 0x00000004
+    }
+}

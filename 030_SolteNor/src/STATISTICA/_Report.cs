@@ -1,0 +1,30 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Gathered from the copies in 041_ProcessDataExplorer;
+    // 041_ProcessDataExplorer held the fullest one.
+    [ComImport, Guid("C9E2A019-3D45-11D4-9FF4-00C04FA0D540")]
+    public interface _Report
+    {
+        [DispId(1610743843)]
+        bool TreeVisible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743843)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743843)]
+            [param: In]
+            set;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispId(1610743881)]
+        ReportObject InsertFile([In][MarshalAs(UnmanagedType.BStr)] string FilePath);
+    }
+}

@@ -1,0 +1,73 @@
+namespace SolteNor
+{
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Enumerations that this library's interfaces use and that no decompiled copy holds. Only the
+    // members named in these files are known; each gets the next value from zero.
+
+    public enum AxisPositions
+    {
+    }
+
+    public enum AxisProportion
+    {
+    }
+
+    public enum CompoundScaleStep
+    {
+    }
+
+    public enum ConnectLabelsType
+    {
+    }
+
+    public enum ContourLinesDefinitionType
+    {
+    }
+
+    public enum ContourType
+    {
+    }
+
+    public enum CoordinateSystem
+    {
+    }
+
+    public enum FitDistConfBandsLevelType
+    {
+    }
+
+    public enum Plot2DAxAssign
+    {
+    }
+
+    public enum Plot2DScale
+    {
+    }
+
+    public enum Plot2DType
+    {
+    }
+
+    public enum PolynomialOrder
+    {
+    }
+
+    public enum ReconnectType
+    {
+    }
+
+    public enum SplineType
+    {
+    }
+
+    public enum SurfaceTopStyle
+    {
+    }
+
+    public enum TextAnchorPos
+    {
+    }
+}

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Web.Http;
 using System.Web.Http.Cors;
 using System.Web.Http.ExceptionHandling;
-using System.Web.OData.Formatter;
-using System.Web.OData.Formatter.Deserialization;
 using EntLite.Models;
 using System.Diagnostics;
 using System.Web.OData.Extensions;

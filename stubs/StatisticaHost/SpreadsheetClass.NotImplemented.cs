@@ -16,7 +16,6 @@ namespace StatisticaHost
         Range _Spreadsheet.InfoBox { get { throw new NotImplementedException(); } }
         Range _Spreadsheet.Header { get { throw new NotImplementedException(); } }
         Window _Spreadsheet.Window { get { throw new NotImplementedException(); } }
-        string _Spreadsheet.LoggingReason { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void _Spreadsheet.Moniker(uint Assign, out object Object) { throw new NotImplementedException(); }
         void _Spreadsheet.WorkbookInfo(out string WorkbookObject, out string GUID) { throw new NotImplementedException(); }
         string _Spreadsheet.get_VariableMissingDataText(int VarNo) { throw new NotImplementedException(); }
@@ -213,7 +212,6 @@ namespace StatisticaHost
         _Spreadsheet _Spreadsheet.MergeVariablesMatchingEx(object Input, SpreadsheetType1 Type, SpreadsheetType2 unmatched1, SpreadsheetType2 unmatched2, SpreadsheetType3 MatchBy, object MatchVariables1, object MatchVariables2, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool DropMultiples1, bool DropMultiples2, bool CopyFormatting1, bool CopyFormatting2, bool VerifySorted, bool PreserveOrder, bool CurrentIsSorted, bool MergeIsSorted, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_AllowTextLabels(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.set_AllowTextLabels(int VarNo, bool Allow) { throw new NotImplementedException(); }
-        object _Spreadsheet.GetVData(GetVDataType TypeOfData, int InitialVar, int NumberOfVars) { throw new NotImplementedException(); }
         bool _Spreadsheet.SaveAsPDFCustom(string FileName, PDFOrientation Orientation, int Width, int Length, bool Overwrite) { throw new NotImplementedException(); }
         int _Spreadsheet.get_CaseNameIndex(string CaseName) { throw new NotImplementedException(); }
         int _Spreadsheet.PersistInGIT() { throw new NotImplementedException(); }
@@ -229,13 +227,11 @@ namespace StatisticaHost
         bool _Spreadsheet.get_IsVirtualVariable(int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_IsVariableLengthText(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.SetStringTable(IStringTable p, object variableLenTextVarNumbers, object virtualLengths) { throw new NotImplementedException(); }
-        _Spreadsheet _Spreadsheet.CloneVirtual() { throw new NotImplementedException(); }
         bool _Spreadsheet.IsValidFormula(string formula, out object errorMsg, out object varsInUse, out object errPosBegin, out object errPosEnd) { throw new NotImplementedException(); }
         bool _Spreadsheet.Log(int category, int Action, bool allow_cancel, string old_val, string new_val, string misc, string Reason, int FirstCase, int firstVar, int LastCase, int lastVar) { throw new NotImplementedException(); }
         bool _Spreadsheet.SaveAsVersion6(string Name, object Overwrite) { throw new NotImplementedException(); }
         bool _Spreadsheet.SaveAsVersion61(string Name, object Overwrite) { throw new NotImplementedException(); }
         bool _Spreadsheet.SaveAsVersion7_11(string Name, object Overwrite) { throw new NotImplementedException(); }
-        object _Spreadsheet.GetData2(int StartCase, int nbCases, int StartVar, int nbVars, GetDataOptions flags) { throw new NotImplementedException(); }
         bool _Spreadsheet.ShowVariableSpecsDialog(int VarNo, bool bForRecording, out string RecordedMacro) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportTextEnh(string FileName, int TextEncoding, int FirstRow, int LastRow, int FirstColumn, int LastColumn, string RowSeparator, string ColSeparator, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool includeHeaderAndInfoBox, bool UseLongVariableNames, bool UseTextLabels, bool UseDisplay, bool EnglishNumbers, bool OverWriteFile) { throw new NotImplementedException(); }
         void _Spreadsheet.SetVariableTypes(object Vars, object types, object lengths) { throw new NotImplementedException(); }

@@ -1,6 +1,6 @@
 using EntLite.Models;
+using EntLite.Utils;
 
-using Microsoft.OData.Core;
 
 using System;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.OData.Edm;
-using Microsoft.OData.Edm.Library;
 
 
 namespace EntLite.Models

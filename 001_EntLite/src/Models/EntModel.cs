@@ -1,4 +1,3 @@
-using EntLite.Models.Entities;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;

@@ -1,6 +1,7 @@
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure.Interception;
+using EntLite.Utils;
 
 namespace EntLite.Models
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 
-namespace EntLite.Models.Entities
+namespace EntLite.Models
 {
     ///<summary>
     /// The File entity is a file without the binary data

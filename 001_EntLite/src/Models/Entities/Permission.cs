@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Security.Cryptography;
 
-namespace EntLite.Models.Entities
+namespace EntLite.Models
 {
     public partial class Permission
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Security.Cryptography;
 
-namespace EntLite.Models.Entities
+namespace EntLite.Models
 {
     ///<summary>
     /// Represents application user.

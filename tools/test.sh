@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 # Debian packages: Mono runs the net48 assemblies and tests, Xvfb the WinForms parts; the Jupyter engine's
 # kernels run on Debian's python3 with jupyter_client and ipykernel.
 need=()
-for p in mono-complete xvfb xauth libgdiplus python3-jupyter-client python3-ipykernel postgresql; do
+for p in mono-complete xvfb xauth libgdiplus python3-jupyter-client python3-ipykernel postgresql odbc-postgresql unixodbc; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -15,11 +15,14 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
-# PostgreSQL on 127.0.0.1 for the database tests: EntLite's database and role (the tests make their own schema).
+# PostgreSQL on 127.0.0.1 for the database tests: EntLite's database and role (its tests make their own schema),
+# and stat_test for DatabaseHelper, ADONETSupport and QueryData (their tests make and drop their own tables).
 SU="su postgres -c"; [ "$(id -u)" -eq 0 ] || SU="sudo -u postgres sh -c"
 pg_ctlcluster 15 main start 2>/dev/null || true
 $SU "psql -tc \"SELECT 1 FROM pg_roles WHERE rolname='entlite'\"" | grep -q 1 || $SU "psql -qc \"CREATE ROLE entlite LOGIN PASSWORD 'entlite' CREATEDB\""
 $SU "psql -tc \"SELECT 1 FROM pg_database WHERE datname='entlite'\"" | grep -q 1 || $SU "createdb -O entlite entlite"
+$SU "psql -tc \"SELECT 1 FROM pg_roles WHERE rolname='stat_test'\"" | grep -q 1 || $SU "psql -qc \"CREATE ROLE stat_test LOGIN PASSWORD 'stat_test'\""
+$SU "psql -tc \"SELECT 1 FROM pg_database WHERE datname='stat_test'\"" | grep -q 1 || $SU "createdb -O stat_test stat_test"
 
 export MONO_IOMAP=all
 dotnet build Statistica.sln -nologo -v q

@@ -1,25 +1,24 @@
 using System;
 using System.Runtime.InteropServices;
-using STATISTICA.Core.Interop;
 
 namespace STATISTICA.DatabaseHelper
 {
     [ComVisible(false)]
     public class BaseWriter
     {
-        public string CreateTableString(string TableName, enDbType DatabaseType, STATISTICA.Core.Interop.Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
+        public string CreateTableString(string TableName, enDbType DatabaseType, Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
         {
             WriterSupportFunctions NewWriter = new WriterSupportFunctions(DatabaseType, Source, bLabelsAsText, bUseDATETIME2);
             return NewWriter.BuildCreateTableString(TableName, false);
         }
 
-        public string CreateTableString(string TableName, DatabaseType DatabaseType, STATISTICA.Core.Interop.Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
+        public string CreateTableString(string TableName, DatabaseType DatabaseType, Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
         {
             WriterSupportFunctions NewWriter = new WriterSupportFunctions(ConvertDatabaseType(DatabaseType), Source, bLabelsAsText, bUseDATETIME2);
             return NewWriter.BuildCreateTableString(TableName, false);
         }
 
-        public string CreateTempTableString(string TableName, DatabaseType DatabaseType, STATISTICA.Core.Interop.Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
+        public string CreateTempTableString(string TableName, DatabaseType DatabaseType, Spreadsheet Source, bool bLabelsAsText, bool bUseDATETIME2)
         {
             WriterSupportFunctions NewWriter = new WriterSupportFunctions(ConvertDatabaseType(DatabaseType), Source, bLabelsAsText, bUseDATETIME2);
             return NewWriter.BuildCreateTableString(TableName, true);

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using STATISTICA.Core.Interop;
 using System.IO;
 using System.Resources;
 using System.Reflection;
@@ -328,9 +327,9 @@ namespace STATISTICA.DatabaseHelper
 				{
 					throw new Exception(m_oResources.GetString("ID_DatabaseHelper_SpreadsheetFailure"));
 				}
-				Array arrVariableFormats = (Array)sprSource.GetVData(GetVDataType.vTypeVariableFormat, 1, sprSource.NumberOfVariables);
-				Array arrVariableWidths = (Array)sprSource.GetVData(GetVDataType.vTypeLabelsWidthDefined, 1, sprSource.NumberOfVariables);
-				Array arrVariableTypes = (Array)sprSource.GetVData(GetVDataType.vTypeVariableType, 1, sprSource.NumberOfVariables);
+				Array arrVariableFormats = (Array)sprSource.GetVData(GetVDataType.scVDataVariableFormatString, 1, sprSource.NumberOfVariables);
+				Array arrVariableWidths = (Array)sprSource.GetVData(GetVDataType.scVDataTextLabelMaxLength, 1, sprSource.NumberOfVariables);
+				Array arrVariableTypes = (Array)sprSource.GetVData(GetVDataType.scVDataVariableType, 1, sprSource.NumberOfVariables);
 				string strFields = "";
 				for (int iCount = 1; iCount <= sprSource.NumberOfVariables; iCount++)
 				{
@@ -490,15 +489,15 @@ namespace STATISTICA.DatabaseHelper
 				{
 					strType = "";
 					strWidth = "";
-					if (bLabelsAsText == true && (int)((Array)sprSource.GetVData(GetVDataType.vTypeVariableNamesAsText, i, 1)).GetValue(1) > 0)
+					if (bLabelsAsText == true && (int)((Array)sprSource.GetVData(GetVDataType.scVDataNumberOfTextLabels, i, 1)).GetValue(1) > 0)
 					{
 						strType = "varchar";
-						strWidth = ((int)((Array)sprSource.GetVData(GetVDataType.vTypeLabelsWidthDefined, i, 1)).GetValue(1)).ToString();
+						strWidth = ((int)((Array)sprSource.GetVData(GetVDataType.scVDataTextLabelMaxLength, i, 1)).GetValue(1)).ToString();
 					}
 					else
 					{
 						strType = "varchar";
-						VariableType VarType = (VariableType)((Array)sprSource.GetVData(GetVDataType.vTypeVariableType, i, 1)).GetValue(1);
+						VariableType VarType = (VariableType)((Array)sprSource.GetVData(GetVDataType.scVDataVariableType, i, 1)).GetValue(1);
 						switch (VarType)
 						{
 							case VariableType.scByte:
@@ -511,7 +510,7 @@ namespace STATISTICA.DatabaseHelper
 								strWidth = "30";
 								break;
 							default:
-								strWidth = ((int)((Array)sprSource.GetVData(GetVDataType.vTypeVariableWidth, i, 1)).GetValue(1)).ToString();
+								strWidth = ((int)((Array)sprSource.GetVData(GetVDataType.scVDataVariableTypeLength, i, 1)).GetValue(1)).ToString();
 								break;
 						}
 					}

@@ -356,10 +356,10 @@ namespace STATISTICA.DatabaseHelper
                     {
                         switch (oWSF.SpreadsheetInfo.varTypes[k])
                         {
-                            case VariableType.scVarByte:
+                            case VariableType.scByte:
                                 oParameter.DbType = DbType.Int32;
                                 break;
-                            case VariableType.scVarLong:
+                            case VariableType.scDouble:
                                 // this is a date column, so create a string column, of length 30...
                                 if (oWSF.SpreadsheetInfo.bDateColumns[k])
                                 {
@@ -371,10 +371,10 @@ namespace STATISTICA.DatabaseHelper
                                     oParameter.DbType = DbType.Double;
                                 }
                                 break;
-                            case VariableType.scVarShort:
+                            case VariableType.scInteger:
                                 oParameter.DbType = DbType.Int32;
                                 break;
-                            case VariableType.scVarText:
+                            case VariableType.scText:
                                 oParameter.DbType = DbType.String;
                                 oParameter.Size = oWSF.SpreadsheetInfo.iVarTypeLengths[k];
                                 break;
@@ -415,9 +415,9 @@ namespace STATISTICA.DatabaseHelper
                             GetDataOptions opts;
 
                             if (bLabelsAsText)
-                                opts = GetDataOptions.scWithTextLabelsAndMissingData;
+                                opts = GetDataOptions.scLabelsAsText;
                             else
-                                opts = GetDataOptions.scWithMissingData;
+                                opts = GetDataOptions.scGetDataDefault;
 
                             // Clips the final block so it does not read past the last case, for
                             // example start 901 of 1000 cases gives 100 rows.
@@ -473,7 +473,7 @@ namespace STATISTICA.DatabaseHelper
                             {
                                 strColumnValue = "NULL";
                             }
-                            else if (oWSF.SpreadsheetInfo.varTypes[j - 1] == VariableType.scVarText
+                            else if (oWSF.SpreadsheetInfo.varTypes[j - 1] == VariableType.scText
                                 || (bLabelsAsText && (oWSF.SpreadsheetInfo.iTextLabelCounts[j - 1] > 0)))
                             {
                                 strColumnValue = ((string)arrSpreadData[i, j]);
@@ -587,12 +587,13 @@ namespace STATISTICA.DatabaseHelper
                         oConnection.Close();
                     }
                 }
-                if (sprSource != null)
+                // A spreadsheet that is no COM object (an in-process host) has no wrapper to release.
+                if (sprSource != null && Marshal.IsComObject(sprSource))
                 {
                     Marshal.ReleaseComObject(sprSource);
                     sprSource = null;
                 }
-                if (spClone != null)
+                if (spClone != null && Marshal.IsComObject(spClone))
                 {
                     Marshal.ReleaseComObject(spClone);
                     spClone = null;

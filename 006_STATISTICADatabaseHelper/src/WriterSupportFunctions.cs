@@ -85,8 +85,8 @@ namespace STATISTICA.DatabaseHelper
         public string DelimitIdentifiers(string s)
         {
             // Identifiers are written with [ ] and converted only when the target uses different
-            // delimiters. When the delimiters are null, the brackets are left in place.
-            if ((m_LDelimiter != null) && (m_RDelimiter != null) && (m_LDelimiter != "[") && (m_RDelimiter != "]"))
+            // delimiters. When the delimiters are null, the brackets are removed.
+            if ((m_LDelimiter != "[") && (m_RDelimiter != "]"))
                 s = s.Replace("[", m_LDelimiter).Replace("]", m_RDelimiter);
             return s;
         }
@@ -113,7 +113,7 @@ namespace STATISTICA.DatabaseHelper
 
             // Names from GetUniqueVarNames are already delimited, but the table name gets the raw
             // delimiters, which are empty when null.
-            sbCreateTable.Append(CreateTableCommand(TempTable) + m_LDelimiter + TableName + m_RDelimiter + " (");
+            sbCreateTable.Append(CreateTableCommand(TempTable) + " " + m_LDelimiter + TableName + m_RDelimiter + " (");
 
             for (int i = 0; i < uniqueVarNames.Length; i++)
             {
@@ -224,13 +224,13 @@ namespace STATISTICA.DatabaseHelper
             {
                 switch (m_spInfo.varTypes[VarNumber])
                 {
-                    case VariableType.scVarByte:
+                    case VariableType.scByte:
                         sTypeString = " INTEGER";
                         break;
-                    case VariableType.scVarShort:
+                    case VariableType.scInteger:
                         sTypeString = " INTEGER";
                         break;
-                    case VariableType.scVarLong:
+                    case VariableType.scDouble:
                         if (BaseWriter.IsSTADate(m_spInfo.strVarFormats[VarNumber]))
                         {
                             // we care about the type of data being sent; note
@@ -245,7 +245,7 @@ namespace STATISTICA.DatabaseHelper
                             sTypeString = DoubleDataType();
                         }
                         break;
-                    case VariableType.scVarText:
+                    case VariableType.scText:
                         // set the length according to the maximum string
                         // size of the spreadsheet
                         sTypeString = StringDataType(m_spInfo.iVarTypeLengths[VarNumber]);
@@ -338,9 +338,7 @@ namespace STATISTICA.DatabaseHelper
             string s = " FLOAT";
             switch (m_DBType)
             {
-                case enDbType.scSQLServer:
                 case enDbType.scMySQL:
-                case enDbType.scSQLServerPDW:
                 case enDbType.scHive:
                     s = " DOUBLE";
                     break;
@@ -385,7 +383,7 @@ namespace STATISTICA.DatabaseHelper
                 iVarCount = spSource.NumberOfVariables;
                 Array tempArray;
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVNames, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataVariableName, iStartVar, iEndVar - iStartVar + 1);
                 strVarNames = new string[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -393,7 +391,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVLengths, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataVariableTypeLength, iStartVar, iEndVar - iStartVar + 1);
                 iVarTypeLengths = new int[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -401,7 +399,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVFormats, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataVariableFormatString, iStartVar, iEndVar - iStartVar + 1);
                 strVarFormats = new string[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -409,7 +407,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVTextLabelCounts, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataNumberOfTextLabels, iStartVar, iEndVar - iStartVar + 1);
                 iTextLabelCounts = new int[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -417,7 +415,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVTextLabelLengths, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataTextLabelMaxLength, iStartVar, iEndVar - iStartVar + 1);
                 iTextLabelLengths = new int[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -425,7 +423,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVMissingValues, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataVariableMissingData, iStartVar, iEndVar - iStartVar + 1);
                 dMissingDataValues = new double[tempArray.GetLength(0)];
                 Array.Copy(tempArray,
                            tempArray.GetLowerBound(0),
@@ -433,7 +431,7 @@ namespace STATISTICA.DatabaseHelper
                            0,
                            tempArray.GetLength(0));
 
-                tempArray = (Array)spSource.GetVData(GetVDataType.scGetVTypes, iStartVar, iEndVar - iStartVar + 1);
+                tempArray = (Array)spSource.GetVData(GetVDataType.scVDataVariableType, iStartVar, iEndVar - iStartVar + 1);
                 varTypes = new VariableType[tempArray.GetLength(0)];
                 // GetValue(i) assumes the returned array is 1-based, as the COM SAFEARRAY is.
                 for (int i = 1; i <= tempArray.Length; i++)
@@ -456,14 +454,14 @@ namespace STATISTICA.DatabaseHelper
                     {
                         switch (varTypes[i])
                         {
-                            case VariableType.scVarLong:
+                            case VariableType.scDouble:
                                 // figure out if we got a date / time
                                 if (BaseWriter.IsSTADateOrTime(strVarFormats[i]))
                                 {
                                     bDateColumns[i] = true;
                                 }
                                 break;
-                            case VariableType.scVarText:
+                            case VariableType.scText:
                                 bTextColumns[i] = true;
                                 break;
                         }

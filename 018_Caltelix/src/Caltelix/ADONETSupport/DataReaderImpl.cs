@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using Statistica.ADONETSupport;
 namespace Caltelix.ADONETSupport
 {
     /// <summary>
@@ -285,7 +286,7 @@ namespace Caltelix.ADONETSupport
             }
             if (cmdTextIsStoredProcedure)
             {
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
             }
 
             if (paramList != null)

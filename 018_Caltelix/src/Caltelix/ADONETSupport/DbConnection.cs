@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Runtime.InteropServices;
+using Statistica.ADONETSupport;
 
 namespace Caltelix.ADONETSupport
 {
@@ -332,7 +333,7 @@ namespace Caltelix.ADONETSupport
             cmd.CommandText = cmdText;
             if (isStoredProcedure)
             {
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
             }
             System.Data.SqlClient.SqlCommandBuilder.DeriveParameters(cmd);
 
@@ -356,7 +357,7 @@ namespace Caltelix.ADONETSupport
             cmd.CommandText = cmdText;
             if (isStoredProcedure)
             {
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
             }
             System.Data.OleDb.OleDbCommandBuilder.DeriveParameters(cmd);
 

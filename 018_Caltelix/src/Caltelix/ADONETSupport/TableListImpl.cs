@@ -226,7 +226,7 @@ namespace Caltelix.ADONETSupport
         /// assembly needs no reference to those provider assemblies. The order of checks decides
         /// which reader of the schema table is used.
         /// </summary>
-        public void open(DbConnection cnt)
+        public void open(System.Data.Common.DbConnection cnt)
         {
             if (cnt is SqlConnection)
             {
@@ -258,7 +258,7 @@ namespace Caltelix.ADONETSupport
             }
         }
 
-        private void openForSqlClient(DbConnection cnt)
+        private void openForSqlClient(System.Data.Common.DbConnection cnt)
         {
             // Restricting on the current database limits the list to tables of that catalog.
             string[] restrictionValues = new string[] { cnt.Database };
@@ -266,7 +266,7 @@ namespace Caltelix.ADONETSupport
             this._cnt_type = Caltelix.ADONETSupport.Util.ConnectionType.CT_SQL_CLIENT;
         }
 
-        private void openForOracleClient(DbConnection cnt)
+        private void openForOracleClient(System.Data.Common.DbConnection cnt)
         {
             string str = null;
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
@@ -290,7 +290,7 @@ namespace Caltelix.ADONETSupport
         /// Returns false only when the provider rejects the restriction array with E_INVALIDARG and
         /// always_throw is false; every other OLE DB error is rethrown.
         /// </summary>
-        private bool doOpenForOleDb(DbConnection cnt, string[] res, bool always_throw)
+        private bool doOpenForOleDb(System.Data.Common.DbConnection cnt, string[] res, bool always_throw)
         {
             try
             {
@@ -307,7 +307,7 @@ namespace Caltelix.ADONETSupport
             return false;
         }
 
-        private void openForOleDb(DbConnection cnt)
+        private void openForOleDb(System.Data.Common.DbConnection cnt)
         {
             // Some OLE DB providers report no Database, so the catalog falls back to Initial
             // Catalog, then to Data Source.
@@ -341,7 +341,7 @@ namespace Caltelix.ADONETSupport
             this._cnt_type = Caltelix.ADONETSupport.Util.ConnectionType.CT_OLEDB;
         }
 
-        private void openForOdbc(DbConnection cnt)
+        private void openForOdbc(System.Data.Common.DbConnection cnt)
         {
             string[] restrictionValues = new string[2];
             // The second slot stays null so tables of every schema in the catalog are returned.
@@ -359,7 +359,7 @@ namespace Caltelix.ADONETSupport
             this._cnt_type = Caltelix.ADONETSupport.Util.ConnectionType.CT_ODBC;
         }
 
-        private void openForMySql(DbConnection cnt)
+        private void openForMySql(System.Data.Common.DbConnection cnt)
         {
             string[] restrictionValues = null;
             if (!string.IsNullOrEmpty(cnt.Database))
@@ -374,7 +374,7 @@ namespace Caltelix.ADONETSupport
             this._cnt_type = Caltelix.ADONETSupport.Util.ConnectionType.CT_MYSQL;
         }
 
-        private void openForOther(DbConnection cnt)
+        private void openForOther(System.Data.Common.DbConnection cnt)
         {
             string[] restrictionValues = null;
             try
@@ -393,7 +393,7 @@ namespace Caltelix.ADONETSupport
             this._cnt_type = Caltelix.ADONETSupport.Util.ConnectionType.CT_OTHER;
         }
 
-        private void openForOdpNet(DbConnection cnt)
+        private void openForOdpNet(System.Data.Common.DbConnection cnt)
         {
             string str = null;
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();

@@ -300,7 +300,7 @@ namespace Caltelix.ADONETSupport
             for (int i = 0; i < count; i ++)
             {
                 _DbParameter p = paramList[i];
-                DbParameter parameter = fac.CreateParameter();
+                System.Data.Common.DbParameter parameter = fac.CreateParameter();
                 parameter.ParameterName = p.ParameterName;
                 if (p.DbType == DbType.PT_ORACLE_REF_CURSOR)
                     setOracleDbTypeAsRefCursor(parameter);

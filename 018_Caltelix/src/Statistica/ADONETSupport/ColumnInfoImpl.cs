@@ -1,4 +1,5 @@
 using System;
+using Caltelix.ADONETSupport;
 
 namespace Statistica.ADONETSupport
 {

@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.Odbc;
+using Caltelix.ADONETSupport;
+using DbConnection = System.Data.Common.DbConnection;
 
 namespace Statistica.ADONETSupport
 {

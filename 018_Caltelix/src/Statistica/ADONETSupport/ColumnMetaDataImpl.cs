@@ -1,3 +1,5 @@
+using Caltelix.ADONETSupport;
+
 namespace Statistica.ADONETSupport
 {
   /// <summary>

@@ -1,5 +1,8 @@
 using System;
 using System.Data.Common;
+using Caltelix.ADONETSupport;
+using DbConnection = System.Data.Common.DbConnection;
+using DbParameter = Caltelix.ADONETSupport.DbParameter;
 
 namespace Statistica.ADONETSupport
 {

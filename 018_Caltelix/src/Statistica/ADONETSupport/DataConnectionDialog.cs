@@ -4,6 +4,7 @@ using System;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
+using Caltelix.ADONETSupport;
 
 namespace Statistica.ADONETSupport
 {

@@ -114,223 +114,238 @@ namespace TalreRix
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_OnStart(TalreRix.UserGroupReporterEvents_OnStartEventHandler handler)
+        public event TalreRix.UserGroupReporterEvents_OnStartEventHandler OnStart
         {
-            // lock(this) serializes every add and remove on this provider, so Init, Advise and the
-            // list updates never interleave across threads.
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
-                int cookie = 0;
-                // Each subscription gets its own sink and its own Advise, so adding the same
-                // handler twice gives two sinks and two calls per event. The delegate is set only
-                // after Advise returns. An event raised in between reaches a sink whose delegate
-                // is still null, and the sink's null check drops it.
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                // Only this delegate is set, so this sink answers OnStart alone. The other
-                // callbacks on it return at once.
-                EvSink.m_OnStartDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnStart(TalreRix.UserGroupReporterEvents_OnStartEventHandler handler)
-        {
-            lock(this)
-            {
-                // The list is null before the first add and after the last remove. Removing then
-                // does nothing, as does removing a handler that was never added.
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                // lock(this) serializes every add and remove on this provider, so Init, Advise and the
+                // list updates never interleave across threads.
+                lock(this)
                 {
-                    TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    // Sinks made for other events have a null delegate here and are skipped.
-                    // Delegate equality compares target and method. Only the first match is
-                    // removed, so a handler added twice needs two removes.
-                    if (sinkHelper.m_OnStartDelegate == null ||  sinkHelper.m_OnStartDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    // cnt is the count before RemoveAt, and it covers sinks for every event of
-                    // this source. So this branch runs only when the last sink of any kind is
-                    // gone. Releasing the connection point and nulling the list sends the next add
-                    // back through Init.
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    // Each subscription gets its own sink and its own Advise, so adding the same
+                    // handler twice gives two sinks and two calls per event. The delegate is set only
+                    // after Advise returns. An event raised in between reaches a sink whose delegate
+                    // is still null, and the sink's null check drops it.
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    // Only this delegate is set, so this sink answers OnStart alone. The other
+                    // callbacks on it return at once.
+                    EvSink.m_OnStartDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    // The list is null before the first add and after the last remove. Removing then
+                    // does nothing, as does removing a handler that was never added.
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        // Sinks made for other events have a null delegate here and are skipped.
+                        // Delegate equality compares target and method. Only the first match is
+                        // removed, so a handler added twice needs two removes.
+                        if (sinkHelper.m_OnStartDelegate == null ||  sinkHelper.m_OnStartDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        // cnt is the count before RemoveAt, and it covers sinks for every event of
+                        // this source. So this branch runs only when the last sink of any kind is
+                        // gone. Releasing the connection point and nulling the list sends the next add
+                        // back through Init.
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnEnd(TalreRix.UserGroupReporterEvents_OnEndEventHandler handler)
+        public event TalreRix.UserGroupReporterEvents_OnEndEventHandler OnEnd
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnEndDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnEnd(TalreRix.UserGroupReporterEvents_OnEndEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnEndDelegate == null ||  sinkHelper.m_OnEndDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    // cnt <= 1 means the list is now empty. The next add_OnEnd or any other add
-                    // calls Init again.
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnEndDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnEndDelegate == null ||  sinkHelper.m_OnEndDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        // cnt <= 1 means the list is now empty. The next add_OnEnd or any other add
+                        // calls Init again.
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnSetHeader(TalreRix.UserGroupReporterEvents_OnSetHeaderEventHandler handler)
+        public event TalreRix.UserGroupReporterEvents_OnSetHeaderEventHandler OnSetHeader
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnSetHeaderDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnSetHeader(TalreRix.UserGroupReporterEvents_OnSetHeaderEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnSetHeaderDelegate == null ||  sinkHelper.m_OnSetHeaderDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnSetHeaderDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnSetHeaderDelegate == null ||  sinkHelper.m_OnSetHeaderDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnUser(TalreRix.UserGroupReporterEvents_OnUserEventHandler handler)
+        public event TalreRix.UserGroupReporterEvents_OnUserEventHandler OnUser
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnUserDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnUser(TalreRix.UserGroupReporterEvents_OnUserEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnUserDelegate == null ||  sinkHelper.m_OnUserDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnUserDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnUserDelegate == null ||  sinkHelper.m_OnUserDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnGroup(TalreRix.UserGroupReporterEvents_OnGroupEventHandler handler)
+        public event TalreRix.UserGroupReporterEvents_OnGroupEventHandler OnGroup
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnGroupDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnGroup(TalreRix.UserGroupReporterEvents_OnGroupEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    // Only the first matching OnGroup helper is removed. The loop breaks after it,
-                    // so later indices are never read after RemoveAt.
-                    if (sinkHelper.m_OnGroupDelegate == null ||  sinkHelper.m_OnGroupDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.UserGroupReporterEvents_SinkHelper EvSink = new TalreRix.UserGroupReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnGroupDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.UserGroupReporterEvents_SinkHelper sinkHelper = (TalreRix.UserGroupReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        // Only the first matching OnGroup helper is removed. The loop breaks after it,
+                        // so later indices are never read after RemoveAt.
+                        if (sinkHelper.m_OnGroupDelegate == null ||  sinkHelper.m_OnGroupDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
@@ -347,7 +362,7 @@ namespace TalreRix
         {
             // Runs the finalization cleanup now. SuppressFinalize then keeps the GC from running
             // it a second time.
-            this.Finalize();
+            ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -432,168 +447,180 @@ namespace TalreRix
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_OnStart(TalreRix.ObjectReporterEvents_OnStartEventHandler handler)
+        public event TalreRix.ObjectReporterEvents_OnStartEventHandler OnStart
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
-                int cookie = 0;
-                // As in the user/group provider, each add advises a new sink. The delegate is
-                // assigned after Advise, so an early event is dropped by the null check.
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnStartDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnStart(TalreRix.ObjectReporterEvents_OnStartEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    // Helpers for other events have a null delegate and are skipped. Only the
-                    // first helper matching this handler is removed.
-                    if (sinkHelper.m_OnStartDelegate == null ||  sinkHelper.m_OnStartDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    // cnt was taken before RemoveAt and spans all events, so the connection point
-                    // is released only when no sink of any event remains.
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    // As in the user/group provider, each add advises a new sink. The delegate is
+                    // assigned after Advise, so an early event is dropped by the null check.
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnStartDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        // Helpers for other events have a null delegate and are skipped. Only the
+                        // first helper matching this handler is removed.
+                        if (sinkHelper.m_OnStartDelegate == null ||  sinkHelper.m_OnStartDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        // cnt was taken before RemoveAt and spans all events, so the connection point
+                        // is released only when no sink of any event remains.
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnEnd(TalreRix.ObjectReporterEvents_OnEndEventHandler handler)
+        public event TalreRix.ObjectReporterEvents_OnEndEventHandler OnEnd
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnEndDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnEnd(TalreRix.ObjectReporterEvents_OnEndEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnEndDelegate == null ||  sinkHelper.m_OnEndDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnEndDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnEndDelegate == null ||  sinkHelper.m_OnEndDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnSetHeader(TalreRix.ObjectReporterEvents_OnSetHeaderEventHandler handler)
+        public event TalreRix.ObjectReporterEvents_OnSetHeaderEventHandler OnSetHeader
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnSetHeaderDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnSetHeader(TalreRix.ObjectReporterEvents_OnSetHeaderEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnSetHeaderDelegate == null ||  sinkHelper.m_OnSetHeaderDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnSetHeaderDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnSetHeaderDelegate == null ||  sinkHelper.m_OnSetHeaderDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
 
-        public void add_OnObject(TalreRix.ObjectReporterEvents_OnObjectEventHandler handler)
+        public event TalreRix.ObjectReporterEvents_OnObjectEventHandler OnObject
         {
-            lock(this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(EvSink, out cookie);
-                EvSink.m_dwCookie = cookie;
-                EvSink.m_OnObjectDelegate = handler;
-                m_aEventSinkHelpers.Add(EvSink);
-            }
-        }
-
-        public void remove_OnObject(TalreRix.ObjectReporterEvents_OnObjectEventHandler handler)
-        {
-            lock(this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int cnt = m_aEventSinkHelpers.Count;
-                for (int index=0;index<cnt;index++)
+                lock(this)
                 {
-                    TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnObjectDelegate == null ||  sinkHelper.m_OnObjectDelegate != handler)
-                        continue;
-                    m_aEventSinkHelpers.RemoveAt(index);
-                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    if (cnt <= 1)
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    TalreRix.ObjectReporterEvents_SinkHelper EvSink = new TalreRix.ObjectReporterEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(EvSink, out cookie);
+                    EvSink.m_dwCookie = cookie;
+                    EvSink.m_OnObjectDelegate = value;
+                    m_aEventSinkHelpers.Add(EvSink);
+                }
+            }
+
+            remove
+            {
+                lock(this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index=0;index<cnt;index++)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        TalreRix.ObjectReporterEvents_SinkHelper sinkHelper = (TalreRix.ObjectReporterEvents_SinkHelper) m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnObjectDelegate == null ||  sinkHelper.m_OnObjectDelegate != value)
+                            continue;
+                        m_aEventSinkHelpers.RemoveAt(index);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        if (cnt <= 1)
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
                     }
-                    break;
                 }
             }
         }
@@ -607,7 +634,7 @@ namespace TalreRix
 
         public void Dispose()
         {
-            this.Finalize();
+            ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
     }

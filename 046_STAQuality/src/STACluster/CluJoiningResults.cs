@@ -11,7 +11,7 @@ namespace STACluster
     /// </summary>
     [ComImport, DefaultMember("Name"), Guid("C9E2C04E-3D45-11D4-9FF4-00C04FA0D540")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface CluJoiningResults : STAMSLib.STAMSOffice.StaAnalysisDialog
+    public interface CluJoiningResults : StaAnalysisDialog
     {
         /// <summary>
         /// DispId 0 is the default member, matching DefaultMember("Name"), so late-bound callers

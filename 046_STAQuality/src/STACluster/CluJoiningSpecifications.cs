@@ -13,7 +13,7 @@ namespace STACluster
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("C9E2C04D-3D45-11D4-9FF4-00C04FA0D540"), DefaultMember("Name")]
     [ComImport()]
-    public interface CluJoiningSpecifications : STAMSLib.STAMSOffice.StaAnalysisDialog
+    public interface CluJoiningSpecifications : StaAnalysisDialog
     {
         [DispId(0)]
         string Name

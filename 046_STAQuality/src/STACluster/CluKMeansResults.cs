@@ -13,7 +13,7 @@ namespace STACluster
     [ComImport]
     [Guid("C9E2C050-3D45-11D4-9FF4-00C04FA0D540")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
-    public interface CluKMeansResults : STATISTICA.Analysis.StaAnalysisDialog
+    public interface CluKMeansResults : StaAnalysisDialog
     {
         /// <summary>
         /// Redeclared with new so this interface carries its own DispId 0 slot. DefaultMember marks

@@ -13,7 +13,7 @@ namespace STACluster
     [ComImport]
     [Guid("C9E2C04F-3D45-11D4-9FF4-00C04FA0D540")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
-    public interface CluKMeansSpecifications : STATISTICA.Analysis.StaAnalysisDialog
+    public interface CluKMeansSpecifications : StaAnalysisDialog
     {
         [DispId(0)]
         new string Name

@@ -13,7 +13,7 @@ namespace STACluster
     [ComImport]
     [Guid("C9E2C04C-3D45-11D4-9FF4-00C04FA0D540")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
-    public interface CluStartup : STATISTICA.Analysis.StaAnalysisDialog
+    public interface CluStartup : StaAnalysisDialog
     {
         /// <summary>
         /// DefaultMember and DispId 0 make Name the value a script gets when it uses the dialog

@@ -9,7 +9,7 @@ namespace STAMSPC
     [global::System.Reflection.DefaultMemberAttribute("Name")]
     [global::System.Runtime.InteropServices.GuidAttribute("C9E2C33F-3D45-11D4-9FF4-00C04FA0D540")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public interface MSPCStartup : STASTAT.StaAnalysisDialog
+    public interface MSPCStartup : StaAnalysisDialog
     {
         
         /// <summary>

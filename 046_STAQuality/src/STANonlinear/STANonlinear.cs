@@ -15,7 +15,7 @@ namespace STANonlinear
 	[DefaultMember("Name")]
 	[TypeLibType((System.Int16)(((System.Int16)(TypeLibTypeFlags.FDual)) | ((System.Int16)(TypeLibTypeFlags.FDispatchable))))]
 	[Guid("C9E2C0F0-3D45-11D4-9FF4-00C04FA0D540")]
-	public interface NlnUserDefined : STADialogs.StaAnalysisDialog
+	public interface NlnUserDefined : StaAnalysisDialog
 	{
 		/// <summary>
 		/// DispIds 0 to 12 redeclare the StaAnalysisDialog members with "new" so that they occupy
@@ -179,7 +179,7 @@ namespace STANonlinear
 	[DefaultMember("Name")]
 	[TypeLibType((System.Int16)(((System.Int16)(TypeLibTypeFlags.FDual)) | ((System.Int16)(TypeLibTypeFlags.FDispatchable))))]
 	[Guid("C9E2C0EF-3D45-11D4-9FF4-00C04FA0D540")]
-	public interface NlnStartup : STADialogs.StaAnalysisDialog
+	public interface NlnStartup : StaAnalysisDialog
 	{
 		[DispId(0)]
 		new string Name
@@ -308,7 +308,7 @@ namespace STANonlinear
 	[DefaultMember("Name")]
 	[TypeLibType((System.Int16)(((System.Int16)(TypeLibTypeFlags.FDual)) | ((System.Int16)(TypeLibTypeFlags.FDispatchable))))]
 	[Guid("C9E2C0F4-3D45-11D4-9FF4-00C04FA0D540")]
-	public interface NlnResults : STADialogs.StaAnalysisDialog
+	public interface NlnResults : StaAnalysisDialog
 	{
 		[DispId(0)]
 		new string Name

@@ -48,68 +48,71 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_SampleOutOfControl(IQCEvents_SampleOutOfControlEventHandler A_1)
+        public event IQCEvents_SampleOutOfControlEventHandler SampleOutOfControl
         {
-            // Locking the instance serializes every add and remove, so Init, the sink list and the
-            // teardown never interleave.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                // Every add creates its own sink and makes its own Advise call, even for a
-                // delegate already added. Adding the same handler twice gives two connections, and
-                // it needs two removes.
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                // The sink is recorded only after Advise returns. If Advise throws, the list does
-                // not grow.
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                // The cookie is the only handle Unadvise accepts, so it is stored with the sink
-                // for the matching remove.
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_SampleOutOfControlDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_SampleOutOfControl(IQCEvents_SampleOutOfControlEventHandler A_1)
-        {
-            lock (this)
-            {
-                // The list is null when nothing has been added or when the last handler was
-                // removed. Removing in that state does nothing.
-                if (m_aEventSinkHelpers == null)
-                    return;
-                // The count is taken before removal. The loop breaks right after one RemoveAt, so
-                // the shifted indexes are never read.
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Locking the instance serializes every add and remove, so Init, the sink list and the
+                // teardown never interleave.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    // Delegate.Equals matches the same target and method. Sinks added for other
-                    // events have this field null and are skipped. Only the first matching sink is
-                    // removed per call.
-                    if (tmpSink.m_SampleOutOfControlDelegate != null && tmpSink.m_SampleOutOfControlDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    // Every add creates its own sink and makes its own Advise call, even for a
+                    // delegate already added. Adding the same handler twice gives two connections, and
+                    // it needs two removes.
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    // The sink is recorded only after Advise returns. If Advise throws, the list does
+                    // not grow.
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    // The cookie is the only handle Unadvise accepts, so it is stored with the sink
+                    // for the matching remove.
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_SampleOutOfControlDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                lock (this)
+                {
+                    // The list is null when nothing has been added or when the last handler was
+                    // removed. Removing in that state does nothing.
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    // The count is taken before removal. The loop breaks right after one RemoveAt, so
+                    // the shifted indexes are never read.
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        // nCount is the size before removal, so a value of 1 means the sink just
-                        // removed was the last one of any event kind. For example, with 3 sinks
-                        // the connection stays open; with 1 it is released, and the next add runs
-                        // Init again.
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        // Delegate.Equals matches the same target and method. Sinks added for other
+                        // events have this field null and are skipped. Only the first matching sink is
+                        // removed per call.
+                        if (tmpSink.m_SampleOutOfControlDelegate != null && tmpSink.m_SampleOutOfControlDelegate.Equals(value))
                         {
-                            // Releases this runtime callable wrapper's reference to the connection
-                            // point. The field is cleared afterwards, so no later call uses the
-                            // released wrapper.
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            // nCount is the size before removal, so a value of 1 means the sink just
+                            // removed was the last one of any event kind. For example, with 3 sinks
+                            // the connection stays open; with 1 it is released, and the next add runs
+                            // Init again.
+                            if (nCount <= 1)
+                            {
+                                // Releases this runtime callable wrapper's reference to the connection
+                                // point. The field is cleared afterwards, so no later call uses the
+                                // released wrapper.
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -117,50 +120,53 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_SampleOutsideWarningLimits(IQCEvents_SampleOutsideWarningLimitsEventHandler A_1)
+        public event IQCEvents_SampleOutsideWarningLimitsEventHandler SampleOutsideWarningLimits
         {
-            // Uses the same advise steps as add_SampleOutOfControl. The new sink carries only the
-            // SampleOutsideWarningLimits delegate.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_SampleOutsideWarningLimitsDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_SampleOutsideWarningLimits(IQCEvents_SampleOutsideWarningLimitsEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl and matches on the
-            // SampleOutsideWarningLimits field. Removing the last sink of any event closes the
-            // shared connection.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl. The new sink carries only the
+                // SampleOutsideWarningLimits delegate.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_SampleOutsideWarningLimitsDelegate != null && tmpSink.m_SampleOutsideWarningLimitsDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_SampleOutsideWarningLimitsDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl and matches on the
+                // SampleOutsideWarningLimits field. Removing the last sink of any event closes the
+                // shared connection.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_SampleOutsideWarningLimitsDelegate != null && tmpSink.m_SampleOutsideWarningLimitsDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -168,49 +174,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_RunsViolation(IQCEvents_RunsViolationEventHandler A_1)
+        public event IQCEvents_RunsViolationEventHandler RunsViolation
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the RunsViolation
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_RunsViolationDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_RunsViolation(IQCEvents_RunsViolationEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the RunsViolation
-            // field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the RunsViolation
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_RunsViolationDelegate != null && tmpSink.m_RunsViolationDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_RunsViolationDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the RunsViolation
+                // field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_RunsViolationDelegate != null && tmpSink.m_RunsViolationDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -218,49 +227,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_ObsOutsideSpecs(IQCEvents_ObsOutsideSpecsEventHandler A_1)
+        public event IQCEvents_ObsOutsideSpecsEventHandler ObsOutsideSpecs
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the ObsOutsideSpecs
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_ObsOutsideSpecsDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_ObsOutsideSpecs(IQCEvents_ObsOutsideSpecsEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the ObsOutsideSpecs
-            // field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the ObsOutsideSpecs
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_ObsOutsideSpecsDelegate != null && tmpSink.m_ObsOutsideSpecsDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_ObsOutsideSpecsDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the ObsOutsideSpecs
+                // field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_ObsOutsideSpecsDelegate != null && tmpSink.m_ObsOutsideSpecsDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -268,48 +280,51 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_OnUpdate(IQCEvents_OnUpdateEventHandler A_1)
+        public event IQCEvents_OnUpdateEventHandler OnUpdate
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the OnUpdate
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_OnUpdateDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_OnUpdate(IQCEvents_OnUpdateEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the OnUpdate field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the OnUpdate
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_OnUpdateDelegate != null && tmpSink.m_OnUpdateDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_OnUpdateDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the OnUpdate field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_OnUpdateDelegate != null && tmpSink.m_OnUpdateDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -317,49 +332,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_BeginAlarmChecking(IQCEvents_BeginAlarmCheckingEventHandler A_1)
+        public event IQCEvents_BeginAlarmCheckingEventHandler BeginAlarmChecking
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the
-            // BeginAlarmChecking delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_BeginAlarmCheckingDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_BeginAlarmChecking(IQCEvents_BeginAlarmCheckingEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the
-            // BeginAlarmChecking field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the
+                // BeginAlarmChecking delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_BeginAlarmCheckingDelegate != null && tmpSink.m_BeginAlarmCheckingDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_BeginAlarmCheckingDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the
+                // BeginAlarmChecking field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_BeginAlarmCheckingDelegate != null && tmpSink.m_BeginAlarmCheckingDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -367,49 +385,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_EndAlarmChecking(IQCEvents_EndAlarmCheckingEventHandler A_1)
+        public event IQCEvents_EndAlarmCheckingEventHandler EndAlarmChecking
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the EndAlarmChecking
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_EndAlarmCheckingDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_EndAlarmChecking(IQCEvents_EndAlarmCheckingEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the
-            // EndAlarmChecking field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the EndAlarmChecking
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_EndAlarmCheckingDelegate != null && tmpSink.m_EndAlarmCheckingDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_EndAlarmCheckingDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the
+                // EndAlarmChecking field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_EndAlarmCheckingDelegate != null && tmpSink.m_EndAlarmCheckingDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -417,49 +438,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_StartInteractiveBrushing(IQCEvents_StartInteractiveBrushingEventHandler A_1)
+        public event IQCEvents_StartInteractiveBrushingEventHandler StartInteractiveBrushing
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the
-            // StartInteractiveBrushing delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_StartInteractiveBrushingDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_StartInteractiveBrushing(IQCEvents_StartInteractiveBrushingEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the
-            // StartInteractiveBrushing field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the
+                // StartInteractiveBrushing delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_StartInteractiveBrushingDelegate != null && tmpSink.m_StartInteractiveBrushingDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_StartInteractiveBrushingDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the
+                // StartInteractiveBrushing field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_StartInteractiveBrushingDelegate != null && tmpSink.m_StartInteractiveBrushingDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -467,49 +491,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_EndInteractiveBrushing(IQCEvents_EndInteractiveBrushingEventHandler A_1)
+        public event IQCEvents_EndInteractiveBrushingEventHandler EndInteractiveBrushing
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the
-            // EndInteractiveBrushing delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_EndInteractiveBrushingDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_EndInteractiveBrushing(IQCEvents_EndInteractiveBrushingEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the
-            // EndInteractiveBrushing field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the
+                // EndInteractiveBrushing delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_EndInteractiveBrushingDelegate != null && tmpSink.m_EndInteractiveBrushingDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_EndInteractiveBrushingDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the
+                // EndInteractiveBrushing field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_EndInteractiveBrushingDelegate != null && tmpSink.m_EndInteractiveBrushingDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -517,49 +544,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_BeforePopupDisplay(IQCEvents_BeforePopupDisplayEventHandler A_1)
+        public event IQCEvents_BeforePopupDisplayEventHandler BeforePopupDisplay
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the
-            // BeforePopupDisplay delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_BeforePopupDisplayDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_BeforePopupDisplay(IQCEvents_BeforePopupDisplayEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the
-            // BeforePopupDisplay field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the
+                // BeforePopupDisplay delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_BeforePopupDisplayDelegate != null && tmpSink.m_BeforePopupDisplayDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_BeforePopupDisplayDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the
+                // BeforePopupDisplay field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_BeforePopupDisplayDelegate != null && tmpSink.m_BeforePopupDisplayDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -567,49 +597,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_BeforePrompt(IQCEvents_BeforePromptEventHandler A_1)
+        public event IQCEvents_BeforePromptEventHandler BeforePrompt
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the BeforePrompt
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_BeforePromptDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_BeforePrompt(IQCEvents_BeforePromptEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the BeforePrompt
-            // field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the BeforePrompt
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_BeforePromptDelegate != null && tmpSink.m_BeforePromptDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_BeforePromptDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the BeforePrompt
+                // field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_BeforePromptDelegate != null && tmpSink.m_BeforePromptDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -617,49 +650,52 @@ namespace STAQuality
         /// <summary>
         /// Advise event sink
         /// </summary>
-        public void add_BeforeWrite(IQCEvents_BeforeWriteEventHandler A_1)
+        public event IQCEvents_BeforeWriteEventHandler BeforeWrite
         {
-            // Uses the same advise steps as add_SampleOutOfControl, with only the BeforeWrite
-            // delegate set on the sink.
-            lock (this)
+            add
             {
-                if (m_ConnectionPoint == null)
-                    Init();
-                IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(tmpSink, out dwCookie);
-                tmpSink.m_dwCookie = dwCookie;
-                tmpSink.m_BeforeWriteDelegate = A_1;
-                m_aEventSinkHelpers.Add(tmpSink);
-            }
-        }
-        /// <summary>
-        /// Unadvise event sink
-        /// </summary>
-        public void remove_BeforeWrite(IQCEvents_BeforeWriteEventHandler A_1)
-        {
-            // Uses the same teardown as remove_SampleOutOfControl, matching on the BeforeWrite
-            // field.
-            lock (this)
-            {
-                if (m_aEventSinkHelpers == null)
-                    return;
-                int nCount = m_aEventSinkHelpers.Count;
-                
-                for (int i = 0; i < nCount; i++)
+                // Uses the same advise steps as add_SampleOutOfControl, with only the BeforeWrite
+                // delegate set on the sink.
+                lock (this)
                 {
-                    IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (tmpSink.m_BeforeWriteDelegate != null && tmpSink.m_BeforeWriteDelegate.Equals(A_1))
+                    if (m_ConnectionPoint == null)
+                        Init();
+                    IQCEvents_SinkHelper tmpSink = new IQCEvents_SinkHelper();
+                    int dwCookie = 0;
+                    m_ConnectionPoint.Advise(tmpSink, out dwCookie);
+                    tmpSink.m_dwCookie = dwCookie;
+                    tmpSink.m_BeforeWriteDelegate = value;
+                    m_aEventSinkHelpers.Add(tmpSink);
+                }
+            }
+            /// <summary>
+            /// Unadvise event sink
+            /// </summary>
+            remove
+            {
+                // Uses the same teardown as remove_SampleOutOfControl, matching on the BeforeWrite
+                // field.
+                lock (this)
+                {
+                    if (m_aEventSinkHelpers == null)
+                        return;
+                    int nCount = m_aEventSinkHelpers.Count;
+                
+                    for (int i = 0; i < nCount; i++)
                     {
-                        m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
-                        if (nCount <= 1)
+                        IQCEvents_SinkHelper tmpSink = (IQCEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (tmpSink.m_BeforeWriteDelegate != null && tmpSink.m_BeforeWriteDelegate.Equals(value))
                         {
-                            Marshal.ReleaseComObject(m_ConnectionPoint);
-                            m_ConnectionPoint = null;
-                            m_aEventSinkHelpers = null;
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                            if (nCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
                         }
-                        break;
                     }
                 }
             }
@@ -678,7 +714,7 @@ namespace STAQuality
         {
             // Runs the finalization logic now, and the next line keeps the garbage collector from
             // running it a second time.
-            this.Finalize();
+            ReleaseConnection();
             System.GC.SuppressFinalize(this);
         }
     }

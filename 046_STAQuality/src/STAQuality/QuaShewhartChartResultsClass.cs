@@ -188,5 +188,18 @@ namespace STAQuality
 		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		public extern virtual object RunsTestsType([In] int iChartType);
+
+		public virtual extern event IQCEvents_SampleOutOfControlEventHandler SampleOutOfControl;
+		public virtual extern event IQCEvents_SampleOutsideWarningLimitsEventHandler SampleOutsideWarningLimits;
+		public virtual extern event IQCEvents_RunsViolationEventHandler RunsViolation;
+		public virtual extern event IQCEvents_ObsOutsideSpecsEventHandler ObsOutsideSpecs;
+		public virtual extern event IQCEvents_OnUpdateEventHandler OnUpdate;
+		public virtual extern event IQCEvents_BeginAlarmCheckingEventHandler BeginAlarmChecking;
+		public virtual extern event IQCEvents_EndAlarmCheckingEventHandler EndAlarmChecking;
+		public virtual extern event IQCEvents_StartInteractiveBrushingEventHandler StartInteractiveBrushing;
+		public virtual extern event IQCEvents_EndInteractiveBrushingEventHandler EndInteractiveBrushing;
+		public virtual extern event IQCEvents_BeforePopupDisplayEventHandler BeforePopupDisplay;
+		public virtual extern event IQCEvents_BeforePromptEventHandler BeforePrompt;
+		public virtual extern event IQCEvents_BeforeWriteEventHandler BeforeWrite;
 	}
 }

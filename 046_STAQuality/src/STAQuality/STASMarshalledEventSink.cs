@@ -46,17 +46,17 @@ namespace STAQuality {
 		/// Setting Cancel to true asks the engine to skip the alarm checking it is about to begin.
 		/// </summary>
 		[PreserveSig, DispId(6)]
-		void BeginAlarmChecking([In, MarshalAs(UnmanagedType.IDispatch)] Object Obj, out Boolean Cancel);
+		void BeginAlarmChecking([In, MarshalAs(UnmanagedType.IDispatch)] Object Obj, ref Boolean Cancel);
 
 		[PreserveSig, DispId(7)]
 		void EndAlarmChecking([In, MarshalAs(UnmanagedType.IDispatch)] Object Obj);
 
 		/// <summary>
-		/// The handler reports its result through Status. It is an out parameter, so every handler
-		/// must assign it before returning.
+		/// The handler reports its result through Status. It is an out parameter of the handler
+		/// delegate, so every handler must assign it before returning.
 		/// </summary>
 		[PreserveSig, DispId(8)]
-		void StartInteractiveBrushing([In] ref Array SampleID, [In] ref Array PartId, out StatusCode Status);
+		void StartInteractiveBrushing([In] ref Array SampleID, [In] ref Array PartId, ref StatusCode Status);
 
 		[PreserveSig, DispId(9)]
 		void EndInteractiveBrushing();
@@ -66,20 +66,20 @@ namespace STAQuality {
 		/// or cancel the popup.
 		/// </summary>
 		[PreserveSig, DispId(10)]
-		void BeforePopupDisplay([In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string DisplayText, out Boolean Cancel);
+		void BeforePopupDisplay([In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string DisplayText, ref Boolean Cancel);
 
 		/// <summary>
 		/// nType says whether the prompt is for a cause, an action, an inclusion code or a comment.
 		/// </summary>
 		[PreserveSig, DispId(11)]
-		void BeforePrompt([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string PromptText, out StatusCode nStatus);
+		void BeforePrompt([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string PromptText, ref StatusCode nStatus);
 
 		/// <summary>
 		/// WriteText can be changed before it is stored, and setting Cancel to true suppresses the
 		/// write.
 		/// </summary>
 		[PreserveSig, DispId(12)]
-		void BeforeWrite([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string WriteText, out Boolean Cancel);
+		void BeforeWrite([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string WriteText, ref Boolean Cancel);
 	}
 
 	/// <summary>
@@ -129,4 +129,28 @@ namespace STAQuality {
 	/// </summary>
 	[ComVisible(false)]
 	public delegate void IQCEvents_StartInteractiveBrushingEventHandler([In] ref Array SampleID, [In] ref Array PartId, out StatusCode Status);
+
+	/// <summary>
+	/// Delegate for "OnUpdate".
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IQCEvents_OnUpdateEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] Object Obj, [In, MarshalAs(UnmanagedType.BStr)] string SampleIDFrom, [In, MarshalAs(UnmanagedType.BStr)] string PartIDFrom, [In, MarshalAs(UnmanagedType.BStr)] string SampleIDTo, [In, MarshalAs(UnmanagedType.BStr)] string PartIDTo);
+
+	/// <summary>
+	/// Delegate for "BeforePopupDisplay".
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IQCEvents_BeforePopupDisplayEventHandler([In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string DisplayText, out Boolean Cancel);
+
+	/// <summary>
+	/// Delegate for "BeforePrompt".
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IQCEvents_BeforePromptEventHandler([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string PromptText, out StatusCode nStatus);
+
+	/// <summary>
+	/// Delegate for "BeforeWrite".
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IQCEvents_BeforeWriteEventHandler([In] InputType nType, [In, MarshalAs(UnmanagedType.BStr)] string SampleID, [In, MarshalAs(UnmanagedType.BStr)] string PartId, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string WriteText, out Boolean Cancel);
 }

@@ -143,23 +143,5 @@ namespace STARandomForest {
             set;
         }
     }
-    
-    /// <summary>
-    /// The value 2 marks this as a hidden type-library type. The enum's numeric values are what
-    /// cross COM, so they must not be renumbered.
-    /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    public enum TypeOfTreeAnalysis {
-        
-        /// <summary>
-        /// The value 0 is the enum default, so an uninitialised TypeOfTreeAnalysis field holds this
-        /// member.
-        /// </summary>
-        stStatisticalLearningMachineTrees = 0,
-        
-        stClassificationTrees = 1,
-        
-        stRegressionTrees = 2,
-    }
 }
 #pragma warning restore 1591

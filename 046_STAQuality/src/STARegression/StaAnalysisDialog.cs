@@ -22,7 +22,7 @@ namespace STARegression
         string Name
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(0)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
         }
@@ -35,7 +35,7 @@ namespace STARegression
         object Application
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(1)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
@@ -44,7 +44,7 @@ namespace STARegression
         object Parent
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(2)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
@@ -54,11 +54,11 @@ namespace STARegression
         /// implementation to step into.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int OK();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void Cancel();
         
         /// <summary>
@@ -70,7 +70,7 @@ namespace STARegression
         object ResultsSelection
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(5)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -80,7 +80,7 @@ namespace STARegression
         object ResultsSelectionOption
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(6)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -90,7 +90,7 @@ namespace STARegression
         object ResultsVariables
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(7)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -103,7 +103,7 @@ namespace STARegression
         int ResultsOption
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(8)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             set;
         }
@@ -112,7 +112,7 @@ namespace STARegression
         object ResultsCodes
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(9)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -126,7 +126,7 @@ namespace STARegression
         string ResultsSaveFileName
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(10)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             set;
@@ -136,7 +136,7 @@ namespace STARegression
         object ResultsValues
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(11)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -146,7 +146,7 @@ namespace STARegression
         object ResultsOutputFields
         {
             [global::System.Runtime.InteropServices.DispIdAttribute(12)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;

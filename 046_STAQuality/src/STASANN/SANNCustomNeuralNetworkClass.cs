@@ -182,5 +182,7 @@ namespace STASANN
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809417)]
         public virtual extern void SaveNetworksPMML4_2([MarshalAs(UnmanagedType.BStr), In] string filename = "");
+
+        public virtual extern event SANNEvents_OnTrainingProgressEventHandler OnTrainingProgress;
     }
 }

@@ -11,12 +11,12 @@ namespace STASANN
 	{
 		/// <summary>
 		/// The host raises this during training. PreserveSig keeps the return value as a raw
-		/// HRESULT instead of turning failures into exceptions. The sink must always assign action,
-		/// since the out value decides whether training continues, finishes, moves to the next
+		/// HRESULT instead of turning failures into exceptions. A handler must assign action,
+		/// since the value passed back decides whether training continues, finishes, moves to the next
 		/// network or is cancelled; percentComplete reports progress.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1)]
-		void OnTrainingProgress([MarshalAs(UnmanagedType.BStr), In] string message1, [MarshalAs(UnmanagedType.BStr), In] string message2, [MarshalAs(UnmanagedType.BStr), In] string message3, [In] double percentComplete, [ComAliasName("STASANN.SANNOnTrainingAction")] out SANNOnTrainingAction action);
+		void OnTrainingProgress([MarshalAs(UnmanagedType.BStr), In] string message1, [MarshalAs(UnmanagedType.BStr), In] string message2, [MarshalAs(UnmanagedType.BStr), In] string message3, [In] double percentComplete, [ComAliasName("STASANN.SANNOnTrainingAction")] ref SANNOnTrainingAction action);
 	}
 
 	// Summary:

@@ -19,7 +19,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(0)]
         new string Name {
             [global::System.Runtime.InteropServices.DispIdAttribute(0)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
         }
@@ -27,7 +27,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
         new object Application {
             [global::System.Runtime.InteropServices.DispIdAttribute(1)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
@@ -35,23 +35,23 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
         new object Parent {
             [global::System.Runtime.InteropServices.DispIdAttribute(2)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
         
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         new int OK();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         new void Cancel();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(5)]
         new object ResultsSelection {
             [global::System.Runtime.InteropServices.DispIdAttribute(5)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -60,7 +60,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(6)]
         new object ResultsSelectionOption {
             [global::System.Runtime.InteropServices.DispIdAttribute(6)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -69,7 +69,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(7)]
         new object ResultsVariables {
             [global::System.Runtime.InteropServices.DispIdAttribute(7)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -78,7 +78,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(8)]
         new int ResultsOption {
             [global::System.Runtime.InteropServices.DispIdAttribute(8)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             set;
         }
@@ -86,7 +86,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(9)]
         new object ResultsCodes {
             [global::System.Runtime.InteropServices.DispIdAttribute(9)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -95,7 +95,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(10)]
         new string ResultsSaveFileName {
             [global::System.Runtime.InteropServices.DispIdAttribute(10)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             set;
@@ -104,7 +104,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(11)]
         new object ResultsValues {
             [global::System.Runtime.InteropServices.DispIdAttribute(11)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -113,7 +113,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(12)]
         new object ResultsOutputFields {
             [global::System.Runtime.InteropServices.DispIdAttribute(12)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             set;
@@ -126,10 +126,10 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
         int NewAnalysis {
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             set;
         }
@@ -137,10 +137,10 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030002)]
         int Deployment {
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030002)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030002)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             set;
         }
@@ -153,11 +153,11 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.ComAliasNameAttribute("STASANN.SANNTypeOfAnalysis")]
         SANNTypeOfAnalysis TypeOfAnalysis {
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.ComAliasNameAttribute("STASANN.SANNTypeOfAnalysis")]
             get;
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: global::System.Runtime.InteropServices.InAttribute()]
             [param: global::System.Runtime.InteropServices.ComAliasNameAttribute("STASANN.SANNTypeOfAnalysis")]
             set;
@@ -169,12 +169,12 @@ namespace STASANN {
         /// use DispId 0x60030006.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         string get_LoadNetworkFiles();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void set_LoadNetworkFiles([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         
         /// <summary>
@@ -182,7 +182,7 @@ namespace STASANN {
         /// data is passed as a BSTR.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030008)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void OpenNetworkFromTextStream(
                         [global::System.Runtime.InteropServices.InAttribute()] int index, 
                         [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string data);
@@ -193,7 +193,7 @@ namespace STASANN {
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030009)]
         object NetworkFileSpreadsheet {
             [global::System.Runtime.InteropServices.DispIdAttribute(0x60030009)]
-            [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
@@ -218,23 +218,23 @@ namespace STASANN {
         /// reached through the same dispatch slots.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int OK();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
 
         /// <summary>
         /// Same get_/set_ pattern as LoadNetworkFiles: string out, VARIANT in, one shared DispId.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_ModelListView();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void set_ModelListView([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         
         /// <summary>
@@ -242,7 +242,7 @@ namespace STASANN {
         /// than in SANNClusterNeuralNetworkClass, so the two classes cannot share DispId constants.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030002)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GoToResults();
         
         /// <summary>
@@ -251,11 +251,11 @@ namespace STASANN {
         /// on its side.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030005)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksPMML([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksC([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         /// <summary>
@@ -263,7 +263,7 @@ namespace STASANN {
         /// may write adjusted values back, so read them after the call.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003003C)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CheckNumberOfHiddenUnitsMLP(
                         [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref int MinHiddenUnits, 
                         [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref int MaxHiddenUnits);
@@ -272,37 +272,37 @@ namespace STASANN {
         /// Same in/out contract as the MLP check, for radial basis function networks.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003003D)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CheckNumberOfHiddenUnitsRBF(
                         [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref int MinHiddenUnits, 
                         [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref int MaxHiddenUnits);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030043)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksSAS([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030044)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksCSharp([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030045)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksSQL([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030046)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksJava([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030047)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksUDF([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030048)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksTeradata([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030049)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksJavaMapReduce([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
 
         /// <summary>
@@ -310,8 +310,10 @@ namespace STASANN {
         /// SaveNetworksPMML.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003004A)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksPMML4_2([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
+
+        public virtual extern event SANNEvents_OnTrainingProgressEventHandler OnTrainingProgress;
     }
 
     /// <summary>
@@ -328,32 +330,32 @@ namespace STASANN {
     public class SANNClusterNeuralNetworkClass : object, _SANNClusterNeuralNetwork, SANNClusterNeuralNetwork, SANNEvents_Event {
         
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int OK();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string get_ModelListView();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030000)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void set_ModelListView([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030002)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GoToResults();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030005)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksPMML([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksC([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         /// <summary>
@@ -361,27 +363,27 @@ namespace STASANN {
         /// class; copy DispIds only from this class's own type library entry.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002A)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksSAS([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002B)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksCSharp([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002C)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksSQL([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002D)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksJava([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002E)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksUDF([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0x6003002F)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksTeradata([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
         
         /// <summary>
@@ -389,12 +391,14 @@ namespace STASANN {
         /// fixed by the server.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030034)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksJavaMapReduce([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(0x60030035)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveNetworksPMML4_2([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string filename);
+
+        public virtual extern event SANNEvents_OnTrainingProgressEventHandler OnTrainingProgress;
     }
 
     #pragma warning restore 1591

@@ -104,6 +104,8 @@ namespace STASANN
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030048)][return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object ActivationFunctions();
+
+        public virtual extern event SANNEvents_OnTrainingProgressEventHandler OnTrainingProgress;
     }
     /// <summary>
     /// Dual interface for the cluster network dialog. It has no hidden unit checks, and its export

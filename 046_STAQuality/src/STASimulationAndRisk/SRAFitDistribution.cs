@@ -9,7 +9,7 @@ namespace STASimulationAndRisk
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("C9E2C397-3D45-11D4-9FF4-00C04FA0D540")]
     [System.Runtime.InteropServices.TypeLibType(((System.Int16)((System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable))))]
-    public interface SRAFitDistribution : STATISTICA.StaAnalysisDialog
+    public interface SRAFitDistribution : StaAnalysisDialog
     {
         /// <summary>
         /// The base dialog members (DispIds 0 to 12) are declared again here because a ComImport

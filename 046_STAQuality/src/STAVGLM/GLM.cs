@@ -15,7 +15,7 @@ namespace STAVGLM {
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
-    public interface GLMSpecifications : STAANALYSISLib.StaAnalysisDialog {
+    public interface GLMSpecifications : StaAnalysisDialog {
         
         #region Methods and Properties
         
@@ -526,7 +526,7 @@ namespace STAVGLM {
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
-    public interface GLMStartup : STAANALYSISLib.StaAnalysisDialog {
+    public interface GLMStartup : StaAnalysisDialog {
         
         #region Methods and Properties
         

@@ -1,0 +1,16 @@
+namespace STACluster
+{
+    /// <summary>
+    /// Distance measures; same values as __MIDL___MIDL_itf_Cluster_0000_0000_0005.
+    /// </summary>
+    public enum CluDistanceMeasure
+    {
+        scCluSquaredEuclidean = 0, // Squared Euclidean distances
+        scCluEuclidean = 1, // Euclidean distances
+        scCluCityBlock = 2, // City-block (Manhattan) distances
+        scCluChebychev = 3, // Chebychev distance metric
+        scCluPower = 4, // Power: SUM(ABS(x-y)**p)**1/r
+        scCluPercentDisagreement = 5, // Percent disagreement
+        scCluPearson = 6 // 1-Pearson r
+    };
+}

@@ -1,0 +1,12 @@
+namespace STASimulationAndRisk {
+	
+	/// <summary>
+	/// Constants for enum SRAOptions; same values as __MIDL___MIDL_itf_SimulationAndRisk_0000_0000_0001.
+	/// </summary>
+	public enum SRAOptions {
+		scSRAFitDistribution = 0,
+		scSRARunSimulation = 1,
+		scSRADesignSimulation = 2,
+		scSRASimulationProfiler = 3,
+	}
+}

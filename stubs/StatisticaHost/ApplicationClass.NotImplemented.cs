@@ -111,19 +111,14 @@ namespace StatisticaHost
         AddIns _Application.AddIns { get { throw new NotImplementedException(); } }
         object _Application.Dictionary { get { throw new NotImplementedException(); } }
         string _Application.Path { get { throw new NotImplementedException(); } }
-        object _Application.DebugLog { get { throw new NotImplementedException(); } }
         object _Application.Collection { get { throw new NotImplementedException(); } }
         Analysis _Application.Analysis(AnalysisIdentifier AnalysisID, object Input) { throw new NotImplementedException(); }
-        ProgressBar _Application.AddProgressBar(string Name, int MinCounter, int MaxCounter, bool IncludeCancelButton, bool Cycle) { throw new NotImplementedException(); }
         object _Application.get_Parm2Ex(int x1) { throw new NotImplementedException(); }
         void _Application.CheckOutLicense(string featureName) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }
-        _Spreadsheet _Application.SpreadsheetFromStaSpreadsheet(object staSpreadsheet) { throw new NotImplementedException(); }
-        object _Application.StaSpreadsheetFromSpreadsheet(_Spreadsheet Spreadsheet) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput2(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool makeNewSubFolder, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
-        void _Application.AddAnalysisWarning(string Message, string name1, string name2, string macrodetails) { throw new NotImplementedException(); }
         bool _Application.MessageWait(int waitMillis) { throw new NotImplementedException(); }
     }
 }

@@ -39,18 +39,26 @@ namespace StatisticaHost
         }
 
         // Cells [case, variable] indexed from 1: numbers as double (missing data as its code unless
-        // scMDAsEmpty), text as string.
+        // scMDAsEmpty; dates and times as DateTime with scDatesAsDates), text as string. With
+        // scIncludeCaseNames the case names come first, in column 1.
         public object GetData2(int StartCase, int nbCases, int StartVar, int nbVars, GetDataOptions flags = GetDataOptions.scGetDataDefault)
         {
-            var data = (object[,])Array.CreateInstance(typeof(object), new[] { nbCases, nbVars }, new[] { 1, 1 });
+            int first = (flags & GetDataOptions.scIncludeCaseNames) != 0 ? 2 : 1;
+            var data = (object[,])Array.CreateInstance(typeof(object), new[] { nbCases, nbVars + first - 1 }, new[] { 1, 1 });
             for (int c = 0; c < nbCases; c++)
+            {
+                if (first == 2)
+                    data[c + 1, 1] = get_CaseName(StartCase + c);
                 for (int v = 0; v < nbVars; v++)
                 {
                     object cell = Var(StartVar + v).Cells[Case(StartCase + c)];
                     if ((flags & GetDataOptions.scMDAsEmpty) != 0 && get_MissingData(StartCase + c, StartVar + v))
                         cell = null;
-                    data[c + 1, v + 1] = cell ?? (Var(StartVar + v).Type == VariableType.scText ? "" : null);
+                    else if ((flags & GetDataOptions.scDatesAsDates) != 0 && cell is double && (get_IsDate(StartVar + v) || get_IsTime(StartVar + v)))
+                        cell = DateTime.FromOADate((double)cell);
+                    data[c + 1, v + first] = cell ?? (Var(StartVar + v).Type == VariableType.scText ? "" : null);
                 }
+            }
             return data;
         }
 

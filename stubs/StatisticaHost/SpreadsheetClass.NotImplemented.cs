@@ -8,19 +8,13 @@ namespace StatisticaHost
     public partial class SpreadsheetClass
     {
         bool _Spreadsheet.InputSpreadsheet { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        int _Spreadsheet.CaseLength { get { throw new NotImplementedException(); } }
         bool _Spreadsheet.Visible { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _Spreadsheet.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        Range _Spreadsheet.EntireRange { get { throw new NotImplementedException(); } }
-        Areas _Spreadsheet.Variables { get { throw new NotImplementedException(); } }
-        Range _Spreadsheet.InfoBox { get { throw new NotImplementedException(); } }
-        Range _Spreadsheet.Header { get { throw new NotImplementedException(); } }
         Window _Spreadsheet.Window { get { throw new NotImplementedException(); } }
         void _Spreadsheet.Moniker(uint Assign, out object Object) { throw new NotImplementedException(); }
         void _Spreadsheet.WorkbookInfo(out string WorkbookObject, out string GUID) { throw new NotImplementedException(); }
         string _Spreadsheet.get_VariableMissingDataText(int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_CaseQualified(int CaseNo) { throw new NotImplementedException(); }
-        int _Spreadsheet.get_NumberOfTextLabels(int VarNo) { throw new NotImplementedException(); }
         string _Spreadsheet.get_TextLabel(int VarNo, double Value) { throw new NotImplementedException(); }
         string _Spreadsheet.get_TextLabelDescription(int VarNo, double Value) { throw new NotImplementedException(); }
         object _Spreadsheet.get_TextLabelValue(int VarNo, string Label, bool CaseInsensitive) { throw new NotImplementedException(); }
@@ -32,7 +26,6 @@ namespace StatisticaHost
         void _Spreadsheet.TransposeData() { throw new NotImplementedException(); }
         void _Spreadsheet.SelectedCase(int CaseNo, out Array Cases, out bool Selected) { throw new NotImplementedException(); }
         void _Spreadsheet.SelectedCaseWithWeights(int CaseNo, out Array Cases, out bool Selected, out bool CaseWeights, out double Weight, out int VarNo) { throw new NotImplementedException(); }
-        string _Spreadsheet.StripFormatting(string InStr) { throw new NotImplementedException(); }
         void _Spreadsheet.SetRecordset(object obj, int Options) { throw new NotImplementedException(); }
         object _Spreadsheet.GetRecordset() { throw new NotImplementedException(); }
         void _Spreadsheet.GetUniqueValues(int VarNo, bool EvalSelectionConditions, out Array Values, out object Labels) { throw new NotImplementedException(); }
@@ -83,8 +76,6 @@ namespace StatisticaHost
         void _Spreadsheet.TransposeFile(bool TextToDouble) { throw new NotImplementedException(); }
         bool _Spreadsheet.AnalyzeSelectionConditions(string IncludeExpression, string IncludeList, string ExcludeExpression, string ExcludeList) { throw new NotImplementedException(); }
         void _Spreadsheet.GetUniqueValues2(int VarNo, bool EvalSelectionConditions, bool putDisplayTextInLLabels, out Array Values, out object Labels) { throw new NotImplementedException(); }
-        bool _Spreadsheet.get_IsDate(int varNb) { throw new NotImplementedException(); }
-        bool _Spreadsheet.get_IsTime(int varNb) { throw new NotImplementedException(); }
         void _Spreadsheet.SubsetSplitSpreadsheetEnh(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, double dProb, bool bQuickRand, bool bUseSpreadsheetSelCond, bool bUseCaseWiseMDDeletion, bool CopyFormatting, bool Exact, bool ExactN, out _Spreadsheet LeftSpreadsheet, out _Spreadsheet RightSpreadsheet) { throw new NotImplementedException(); }
         object _Spreadsheet.ParseVariableList(string Vars) { throw new NotImplementedException(); }
         InputSpreadsheet _Spreadsheet.RecodeToIntegerValues(RecodeToIntegerValuesOptions flags, object varsToRecode, int startingCodeValue, out object arrayOfNewVariables, out object arrayOfMappingSpreadsheets) { throw new NotImplementedException(); }
@@ -103,9 +94,7 @@ namespace StatisticaHost
         Range _Spreadsheet.get_Range(object Cells) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Cells(int Row, int Column) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Variable(int VarNo) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_Case(int VarNo) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_CellsRange(int FirstRow, int FirstColumn, int LastRow, int LastColumn) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_VariableHeaderCell(object Var) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeader(object FromVar, object ToVar) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeaderEx(object FromVar, object ToVar, object FromRow, object ToRow) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_CaseHeaderCell(int CaseNo) { throw new NotImplementedException(); }
@@ -120,7 +109,6 @@ namespace StatisticaHost
         void _Spreadsheet.ShiftVariables(object Var, int Lag) { throw new NotImplementedException(); }
         void _Spreadsheet.StandardizeVariables(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, int weightVar) { throw new NotImplementedException(); }
         void _Spreadsheet.ReplaceMD(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, int weightVar) { throw new NotImplementedException(); }
-        _Spreadsheet _Spreadsheet.get_Subset(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList) { throw new NotImplementedException(); }
         void _Spreadsheet.RankVariables(object Variables, RankAssignment Rank1, RankTieResolution Ties, RankType Type, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, int weightVar) { throw new NotImplementedException(); }
         void _Spreadsheet.SortData(object Key1, object Order1, object By1, object Key2, object Order2, object By2, object Key3, object Order3, object By3, object Key4, object Order4, object By4, object Key5, object Order5, object By5, object Key6, object Order6, object By6, object Key7, object Order7, object By7) { throw new NotImplementedException(); }
         void _Spreadsheet.Recalculate(object Variable, object FirstCase, object LastCase) { throw new NotImplementedException(); }
@@ -135,11 +123,8 @@ namespace StatisticaHost
         void _Spreadsheet.SelectCaseNamesOnly() { throw new NotImplementedException(); }
         void _Spreadsheet.SelectVariableNamesOnly() { throw new NotImplementedException(); }
         void _Spreadsheet.UnMarkAll() { throw new NotImplementedException(); }
-        bool _Spreadsheet.get_DisplayAttribute(SpreadsheetDisplayType Attribute) { throw new NotImplementedException(); }
-        void _Spreadsheet.set_DisplayAttribute(SpreadsheetDisplayType Attribute, bool display) { throw new NotImplementedException(); }
         GridBorder _Spreadsheet.get_Gridline(int Index) { throw new NotImplementedException(); }
         void _Spreadsheet.ApplyLayout(string LayoutName) { throw new NotImplementedException(); }
-        void _Spreadsheet.AutoFitCase() { throw new NotImplementedException(); }
         Array _Spreadsheet.get_Data() { throw new NotImplementedException(); }
         void _Spreadsheet.set_Data(ref Array Array) { throw new NotImplementedException(); }
         Array _Spreadsheet.get_VData(int VarNo) { throw new NotImplementedException(); }
@@ -148,8 +133,6 @@ namespace StatisticaHost
         void _Spreadsheet.set_CData(int CaseNo, ref Array Vector) { throw new NotImplementedException(); }
         void _Spreadsheet.AddEvent(string FileName) { throw new NotImplementedException(); }
         void _Spreadsheet.RunEvent() { throw new NotImplementedException(); }
-        object _Spreadsheet.get_ContentData(FileFormat FileFormat) { throw new NotImplementedException(); }
-        void _Spreadsheet.VariableSetTextType(int VarNo, int Length) { throw new NotImplementedException(); }
         object _Spreadsheet.get_MappedSubset(object Vars) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportText(string FileName, int FirstRow, int LastRow, int FirstColumn, int LastColumn, int Separator, bool UseTextLabels, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool OverWriteFile) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportXLS(string FileName, int FirstRow, int LastRow, int FirstColumn, int LastColumn, bool UseTextLabels, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool OverWriteFile) { throw new NotImplementedException(); }
@@ -161,7 +144,6 @@ namespace StatisticaHost
         void _Spreadsheet.RemoveTextLabel(int VarNo, object LabelOrValue) { throw new NotImplementedException(); }
         void _Spreadsheet.Transform(object Formulas, string sep, SpreadSheetTransformOption opt) { throw new NotImplementedException(); }
         void _Spreadsheet.SewssOpt(int Option, object Data1, object Data2) { throw new NotImplementedException(); }
-        void _Spreadsheet.ImportData(FileFormat FileFormat, object Data) { throw new NotImplementedException(); }
         void _Spreadsheet.Protect(bool bProtect, string Password) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.DeleteCasesWithMissingData(object VarList) { throw new NotImplementedException(); }
         void _Spreadsheet.SetTextValuesManager(ref int ident, TextValuesManager tvm, out TextValuesManager tvmold) { throw new NotImplementedException(); }
@@ -174,7 +156,6 @@ namespace StatisticaHost
         _Spreadsheet _Spreadsheet.MergeVariablesEx(object Input, SpreadsheetType1 mergeType, object keys1, object keys2, string outFile, bool bOverwrite, object SortOrders, object SortTypes, SpreadsheetType2 unmatched1, SpreadsheetType2 unmatched2, bool bDropMultiples1, bool bDropMultiples2, bool applySelCond1, bool applySelCond2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, object selectedVars1, object selectedVars2, bool bCopyFormatting1, bool bCopyFormatting2) { throw new NotImplementedException(); }
         void _Spreadsheet.ConcatenateVariables(object VarList, int destVarOrInsertAfter, bool createNewVariable, object TextOperationFlags, string prefix, string Separator) { throw new NotImplementedException(); }
         void _Spreadsheet.TransformWithExtraOptions2(object Formulas, string sep, SpreadSheetTransformOptionII opt, bool bCalculateAll, bool bReplaceFormula, bool bAllowCreateNewVariables) { throw new NotImplementedException(); }
-        void _Spreadsheet.AutoFitVariables(bool Height, bool Width, bool ExpandOnly) { throw new NotImplementedException(); }
         void _Spreadsheet.RecodeGroups(int sourceVariable, int destVariable, object Groups, object NewValues) { throw new NotImplementedException(); }
         string _Spreadsheet.get_PrintHeader(PrintHeaderPlacement Placement) { throw new NotImplementedException(); }
         void _Spreadsheet.set_PrintHeader(PrintHeaderPlacement Placement, string Text) { throw new NotImplementedException(); }
@@ -190,12 +171,10 @@ namespace StatisticaHost
         void _Spreadsheet.ColorByCategory(bool bShowDialog, bool bSetColor, bool bSetMarker, object CatVarNumber, object TypeOfCategory, object CategoryData1, object CategoryData2, object CaseStateVarNumber, object ColorPalette, object MarkerPalette) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeVariablesMatching(object Input, SpreadsheetType1 Type, SpreadsheetType2 unmatched1, SpreadsheetType2 unmatched2, SpreadsheetType3 MatchBy, object MatchVariables1, object MatchVariables2, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool DropMultiples1, bool DropMultiples2, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeVariablesConcatenate(object Input, SpreadsheetType2 Unmatched, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
-        _Spreadsheet _Spreadsheet.MergeVariablesCartesian(object Input, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeTextLabels(object Input, SpreadsheetType5 Recode, object MatchVariables1, object MatchVariables2, object OutputVariables, bool CopyFormatting, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeCasesEx(object Input, SpreadsheetType4 Recode, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool MatchByVarName, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         int _Spreadsheet.VariableNumber(string Name) { throw new NotImplementedException(); }
         object _Spreadsheet.GetData(int StartCase, int nbCases, int StartVar, int nbVars, bool LabelsAsText) { throw new NotImplementedException(); }
-        void _Spreadsheet.SetData(int StartCase, int StartVar, object Data) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportSAS(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportSPSS(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportJMP(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
@@ -241,7 +220,6 @@ namespace StatisticaHost
         bool _Spreadsheet.ExportTextEnhEx(string FileName, int TextEncoding, int FirstRow, int LastRow, int FirstColumn, int LastColumn, string RowSeparator, string ColSeparator, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool includeHeaderAndInfoBox, bool UseLongVariableNames, bool UseTextLabels, bool UseDisplay, bool EnglishNumbers, bool LikeExcel, bool OverWriteFile) { throw new NotImplementedException(); }
         void _Spreadsheet.ExpropriateStaSpreadsheet(object staSpreadsheet, ExpropriateSpreadsheetOptions Options) { throw new NotImplementedException(); }
         void _Spreadsheet.Swap(_Spreadsheet ss) { throw new NotImplementedException(); }
-        bool _Spreadsheet.get_IsEmpty(bool SingleCase) { throw new NotImplementedException(); }
         bool _Spreadsheet.InsertObject(string FilePath, int Left, int Top, int right, int bottom) { throw new NotImplementedException(); }
         event SpreadsheetEvents_BeforeAddToWorkbookEventHandler SpreadsheetEvents_Event.BeforeAddToWorkbook { add { } remove { } }
         event SpreadsheetEvents_BeforeCloseEventHandler SpreadsheetEvents_Event.BeforeClose { add { } remove { } }

@@ -50,5 +50,34 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743895)]
         void AutoFit();
+
+        // Font and RawData are called by 039_Statistica (SBDF) and stand in no copy; their DispIds
+        // are not known from any copy and were taken from the unused ones after Text.
+        [DispId(1610743811)]
+        StaFont Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [DispId(1610743811)]
+            get;
+        }
+
+        /// <summary>
+        /// The cells of the range as one byte array (a SAFEARRAY in a VARIANT), each variable's value
+        /// at its place in the case; setting it writes them back.
+        /// </summary>
+        [DispId(1610743812)]
+        object RawData
+        {
+            [DispId(1610743812)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            get;
+            [DispId(1610743812)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.Struct)]
+            set;
+        }
     }
 }

@@ -164,6 +164,16 @@ namespace STATISTICA
         public virtual extern int get_NumberOfSupplementaryDataCodes([In] int varListIdx, [In] int varIdx);
         [DispId(0x60020037), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Map();
+        [DispId(0x60020000)]
+        public virtual extern InputSpreadsheet DataSource
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
+            [param: In, MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
     }
 
     /// <summary>

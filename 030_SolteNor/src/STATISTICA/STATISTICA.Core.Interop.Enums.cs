@@ -99,6 +99,8 @@ namespace STATISTICA
 
     public enum SpreadsheetDisplayType
     {
+        // Called by 039_Statistica (CompareSBDF); its value is not known from any copy.
+        scDisplayVariableLongNames,
     }
 
     public enum SpreadsheetLockType

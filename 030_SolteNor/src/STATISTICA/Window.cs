@@ -15,7 +15,7 @@ namespace STATISTICA
       /// Returned as IDispatch, so callers need late binding to use it.
       /// </summary>
       [DispId(1610743833)]
-      object Dictionary
+      dynamic Dictionary
       {
         [DispId(1610743833)]
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -261,5 +261,15 @@ namespace STATISTICA
         /// </summary>
         [DispId(1610744038)]
         bool MessageWait([In] int waitMillis);
+
+        // LogDebug and LogError are called by 039_Statistica (SpotfireUploader) and stand in no
+        // copy; their DispIds are not known from any copy and were taken after the last one above.
+        [DispId(1610744039)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void LogDebug([In][MarshalAs(UnmanagedType.BStr)] string Message);
+
+        [DispId(1610744040)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void LogError([In][MarshalAs(UnmanagedType.BStr)] string Message);
     }
 }

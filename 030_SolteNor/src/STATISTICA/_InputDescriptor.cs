@@ -174,5 +174,16 @@ namespace STATISTICA
 
         [DispId(0x60020037), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Map();
+
+        [DispId(0x60020000)]
+        InputSpreadsheet DataSource
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020000)]
+            [param: In, MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
     }
 }

@@ -26,5 +26,32 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(1610743881)]
         ReportObject InsertFile([In][MarshalAs(UnmanagedType.BStr)] string FilePath);
+
+        // No copy holds these two; their DispIds were made up for this build.
+        [DispId(0)]
+        string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(1610743900)]
+        string SelectionText
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743900)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743900)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
     }
 }

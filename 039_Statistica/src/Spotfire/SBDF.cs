@@ -491,11 +491,13 @@ namespace Statistica.Spotfire
 
         internal static void SafeReleaseComObject<T>(ref T obj)
         {
-            // ReleaseComObject throws for objects that are not COM objects. After this call the
-            // caller's reference is set to null, so releasing twice does nothing.
+            // Only COM objects have a wrapper to release; an object of a host running in process has
+            // none. After this call the caller's reference is set to null, so releasing twice does
+            // nothing.
             if (obj != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = default(T);
             }
         }
@@ -918,10 +920,16 @@ namespace Statistica.Spotfire
                 {
                     // The spreadsheet is created straight from its COM class ID, without an
                     // application object. This differs from Import, which creates it through
-                    // app.Spreadsheets.New().
-                    spr = (STATISTICA.Spreadsheet)System.Activator.CreateInstance(
-                        System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"))
-                    );
+                    // app.Spreadsheets.New(). A host running in process (as under Mono, which
+                    // creates no COM class from a CLSID) has its spreadsheet class loaded under
+                    // that CLSID; otherwise COM creates it.
+                    System.Guid spreadsheetClsid = new System.Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540");
+                    string interopName = typeof(STATISTICA.Spreadsheet).Assembly.GetName().Name;
+                    System.Type spreadsheetType = System.AppDomain.CurrentDomain.GetAssemblies()
+                        .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == interopName))
+                        .SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.IsClass && t.GUID == spreadsheetClsid)
+                        ?? System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(spreadsheetClsid);
+                    spr = (STATISTICA.Spreadsheet)System.Activator.CreateInstance(spreadsheetType);
 
                     //Read the headers, to make sure these is actually a SBDF file
                     SbdfFileHeader.Read(binaryReader1);
@@ -1108,10 +1116,10 @@ namespace Statistica.Spotfire
             // Source Files seem to be different
             if (bSignificantDifferences)
             {
-                spr.Header[1, 1] = "There are differences";
+                spr.Header.Value = "There are differences";
             }
             else {
-                spr.Header[1, 1] = "Compares the same";
+                spr.Header.Value = "Compares the same";
                 // When nothing differs, only the first case is kept.
                 spr.DeleteCases(2, spr.NumberOfCases);
             }

@@ -357,6 +357,8 @@ namespace Statistica.Spotfire
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 m_Token = JsonConvert.DeserializeObject<OAuthToken>(response.Content);
+                // RestSharp's basic authenticator would replace the bearer header of every later request.
+                m_RestClient.Authenticator = null;
                 WriteDebug($"Token received, length of {m_Token.AccessToken.Length} characters");
             }
             else

@@ -29,11 +29,11 @@ namespace Statistica.DataInterchange.Avro
         {
             var schemaBuilder = BuildSchema(ss, bIncludeCaseNames);
 
-            global::Avro.RecordSchema recordSchema = Schema.Parse(schemaBuilder.GetSchema()) as global::Avro.RecordSchema;
+            global::Avro.RecordSchema recordSchema = global::Avro.Schema.Parse(schemaBuilder.GetSchema()) as global::Avro.RecordSchema;
             using (IFileWriter<GenericRecord> fileWriter = DataFileWriter<GenericRecord>.OpenWriter(new GenericWriter<GenericRecord>(recordSchema), stream))
             {
                 int caseCount = 1;
-                GetDataOptions dataOptions = GetDataOptions.scIncludeVariableNames | GetDataOptions.scIncludeMissingDataCodes | GetDataOptions.scIncludeNumbersAsDates;
+                GetDataOptions dataOptions = GetDataOptions.scMixedLabels | GetDataOptions.scMDAsEmpty | GetDataOptions.scDatesAsDates;
                 // This condition must match the one in BuildSchema. Otherwise the data columns and
                 // schema fields shift against each other.
                 if (bIncludeCaseNames && ss.CaseNameLength > 0)
@@ -70,13 +70,13 @@ namespace Statistica.DataInterchange.Avro
         }
         protected static bool VarHasLabels(_Spreadsheet ss, int nVar) 
         {
-            var varType = ss.VariableType[nVar];
+            var varType = ss.get_VariableType(nVar);
             if(varType == VariableType.scText)
             {
                 return false;
             }
             // Text variables are excluded because labels apply only to numeric columns.
-            return ss.NumberOfTextLabels[nVar] > 0;
+            return ss.get_NumberOfTextLabels(nVar) > 0;
         }
         protected static PrimitiveTypeSchema.PrimitiveSchemaType VarTypeToSchemaType(VariableType type)
         {
@@ -98,15 +98,15 @@ namespace Statistica.DataInterchange.Avro
             List<TypeSchema> types = new List<TypeSchema>();
             // Null is always the first branch so missing values can be written as null.
             types.Add(new PrimitiveTypeSchema(PrimitiveTypeSchema.PrimitiveSchemaType.Null));
-            VariableType colType = ss.VariableType[nVar];
+            VariableType colType = ss.get_VariableType(nVar);
             if (colType == VariableType.scText)
             {
                 types.Add(new PrimitiveTypeSchema(PrimitiveTypeSchema.PrimitiveSchemaType.String));
             }
             else
             {
-                bool isDate = ss.IsDate[nVar];
-                bool isTime = ss.IsTime[nVar];
+                bool isDate = ss.get_IsDate(nVar);
+                bool isTime = ss.get_IsTime(nVar);
                 if (VarHasLabels(ss, nVar))
                 {
                     // Labelled numeric columns also allow strings so label text can be stored in
@@ -136,18 +136,18 @@ namespace Statistica.DataInterchange.Avro
             FieldSchema fieldSchema = new FieldSchema(ss[nVar], types.ToArray());
             if (colType != VariableType.scText)
             {
-                fieldSchema.Format = ss.VariableFormatString[nVar];
-                fieldSchema.MDValue = ss.VariableMissingData[nVar];
+                fieldSchema.Format = ss.get_VariableFormatString(nVar);
+                fieldSchema.MDValue = ss.get_VariableMissingData(nVar);
             }
             //Adding variables to avro schema to interpert when importing later
             fieldSchema.VariableType = (int)colType;
             if (colType == VariableType.scText)
             {
-                fieldSchema.VariableLength = ss.VariableTypeLength[nVar];
+                fieldSchema.VariableLength = ss.get_VariableTypeLength(nVar);
             }
-            if (!string.IsNullOrEmpty(ss.VariableLongName[nVar]))
+            if (!string.IsNullOrEmpty(ss.get_VariableLongName(nVar)))
             {
-                fieldSchema.LongName = ss.StripFormatting(ss.VariableLongName[nVar]);
+                fieldSchema.LongName = ss.StripFormatting(ss.get_VariableLongName(nVar));
             }
             return fieldSchema;
         }
@@ -159,7 +159,9 @@ namespace Statistica.DataInterchange.Avro
             schema.InfoBox = ss.StripFormatting(ss.InfoBox.Text);
             if (bIncludeCaseNames && ss.CaseNameLength > 0)
             {
-                FieldSchema casenames = new FieldSchema("Statistica.CaseName", PrimitiveTypeSchema.PrimitiveSchemaType.Null,
+                // Apache.Avro 1.12 takes only letters, digits and '_' in a field name. Importer finds
+                // this field by its "statistica.casename" property, not by its name.
+                FieldSchema casenames = new FieldSchema("Statistica_CaseName", PrimitiveTypeSchema.PrimitiveSchemaType.Null,
                        PrimitiveTypeSchema.PrimitiveSchemaType.String);
                 // 1 is written as the case-name column's "statistica.vartype". Importer never
                 // reads this property for that field; it reads only "statistica.varlen" there.

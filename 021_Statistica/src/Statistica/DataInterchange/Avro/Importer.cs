@@ -50,7 +50,7 @@ namespace Statistica.DataInterchange.Avro
                     if (caseCount > spreadsheet.NumberOfCases)
                         spreadsheet.AddCases(spreadsheet.NumberOfCases, spreadsheet.NumberOfCases);
                     if (casenameField != null)
-                        spreadsheet.CaseName[caseCount] = (string)row[casenameField.Name];
+                        spreadsheet.set_CaseName(caseCount, (string)row[casenameField.Name]);
                     for (int j = 0; j < sNames.Length; j++)
                     {
                         // Values are looked up by column name, so the record fields must use the
@@ -159,7 +159,7 @@ namespace Statistica.DataInterchange.Avro
         }
         private static Spreadsheet CreateSpreadsheet(_Application app, RecordSchema schema)
         {
-            Spreadsheet ss = app.Spreadsheets.New(schema.Name);
+            Spreadsheet ss = (Spreadsheet)app.Spreadsheets.New(schema.Name);
             string infobox = GetProperty(schema, "statistica.infobox");
             if (!string.IsNullOrEmpty(infobox))
                 ss.InfoBox.Value = infobox;
@@ -205,7 +205,7 @@ namespace Statistica.DataInterchange.Avro
                     }
                     if(!string.IsNullOrEmpty(GetProperty(field, "statistica.longname")))
                     {
-                        ss.VariableLongName[counter] = GetProperty(field, "statistica.longname");
+                        ss.set_VariableLongName(counter, GetProperty(field, "statistica.longname"));
                     }
                     if(!varType.HasValue)
                     {
@@ -226,11 +226,11 @@ namespace Statistica.DataInterchange.Avro
                         // writes only for non-text columns.
                         continue;
                     }
-                    ss.VariableType[counter] = varType.Value;
+                    ss.set_VariableType(counter, varType.Value);
                     if (!string.IsNullOrEmpty(GetProperty(field, "statistica.mdvalue")))
-                        ss.VariableMissingData[counter] = double.Parse(GetProperty(field, "statistica.mdvalue"));
+                        ss.set_VariableMissingData(counter, double.Parse(GetProperty(field, "statistica.mdvalue")));
                     if (!String.IsNullOrEmpty(format))
-                        ss.VariableFormatString[counter] = format;
+                        ss.set_VariableFormatString(counter, format);
                 }
             }
             return ss;

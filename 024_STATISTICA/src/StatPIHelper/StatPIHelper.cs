@@ -1806,7 +1806,7 @@ namespace StatPIHelper
                         variableTypeLength[i] = results[i].Length;
                     }
                 }
-                staSS.SetData(rowItem, 1, 1, results.ToArray());
+                staSS.SetData(rowItem, 1, results.ToArray());
             }
             // The rebuilt sheet replaces the caller's reference, so callers must use the value
             // returned through ref rather than the object they passed in.
@@ -1896,7 +1896,7 @@ namespace StatPIHelper
         public string SpreadsheetToString(_Spreadsheet spreadsheet)
         {
             AddLogEntry("Entering StatPIHelper::SpreadsheetToString().", DebugLog.LogLevel.scLogLevelDetailed);
-            return spreadsheet.get_ContentData(FileFormat.scSTACompressedBase64);
+            return (string)spreadsheet.get_ContentData(FileFormat.scSTACompressedBase64);
         }
 
         /// <summary>
@@ -2662,9 +2662,11 @@ namespace StatPIHelper
         {
             AddLogEntry("Entering StatPIHelper::GetNewSpreadsheet().", DebugLog.LogLevel.scLogLevelDetailed);
             StaDocuments staSpreadsheets = statistica.Spreadsheets;
-            _Spreadsheet newSS = staSpreadsheets.New("");
+            _Spreadsheet newSS = (_Spreadsheet)staSpreadsheets.New("");
             // Only the collection wrapper is released. The new sheet is returned to the caller.
-            Marshal.ReleaseComObject(staSpreadsheets);
+            // A collection that is no COM object (an in-process host) has no wrapper to release.
+            if (Marshal.IsComObject(staSpreadsheets))
+                Marshal.ReleaseComObject(staSpreadsheets);
             staSpreadsheets = null;
             return newSS;
         }

@@ -20,9 +20,10 @@ namespace StaSpreadsheetLib
         /// the type library, because late-bound callers dispatch by that number and a mismatch
         /// would reach a different method. forWrite defaults to false when omitted.
         /// </summary>
+        // Explicit, because the class also carries the Open event of SpreadsheetEvents_Event.
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(1610743808)]
-        public virtual extern void Open([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string PathName, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Optional, global::System.Runtime.InteropServices.DefaultParameterValue(false)] bool forWrite);
+        extern void global::StaSpreadsheetLib.IStaSpreadsheet.Open([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string PathName, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Optional, global::System.Runtime.InteropServices.DefaultParameterValue(false)] bool forWrite);
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(1610743809)]
@@ -612,5 +613,25 @@ namespace StaSpreadsheetLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(1610743933)]
         public virtual extern void Statistics([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Vars, [global::System.Runtime.InteropServices.In] int FirstCase, [global::System.Runtime.InteropServices.In] int LastCase, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object means, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object stdDevs, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object mins, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object maxes, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object Ns, [global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.Optional][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] out object sums);
+
+        #region Events
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_OpenEventHandler Open;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_ActivateEventHandler Activate;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_DeactivateEventHandler Deactivate;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_SelectionChangeEventHandler SelectionChange;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_DataChangedEventHandler DataChanged;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_StructureChangedEventHandler StructureChanged;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeCloseEventHandler BeforeClose;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeSaveEventHandler BeforeSave;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforePrintEventHandler BeforePrint;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_OnCloseEventHandler OnClose;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeAddToWorkbookEventHandler BeforeAddToWorkbook;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_OnQueryRunCompleteEventHandler OnQueryRunComplete;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_OnQueryRunErrorEventHandler OnQueryRunError;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeDataChangeEventHandler BeforeDataChange;
+        public virtual extern event global::STATISTICA.SpreadsheetEvents_BeforeStructureChangeEventHandler BeforeStructureChange;
+        #endregion
     }
 }

@@ -119,6 +119,9 @@ namespace STATISTICADataMiner
 	public delegate void DataMinerEvents_BeforeCloseEventHandler([In, Out] ref bool Cancel);
 	
 	[ComVisible(false)]
+	public delegate void DataMinerEvents_BeforeDoubleClickEventHandler([In] int x, [In] int y, [In] ref bool Cancel);
+	
+	[ComVisible(false)]
 	public delegate void DataMinerEvents_BeforeExecuteEventHandler([In] ref bool Cancel);
 	
 	[ComVisible(false)]
@@ -134,6 +137,9 @@ namespace STATISTICADataMiner
 	public delegate void DataMinerEvents_BeforeRouteOutputEventHandler([In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Creator, [In, MarshalAs(UnmanagedType.Struct)] ref object docs, [In] ref bool Cancel);
 	
 	[ComVisible(false)]
+	public delegate void DataMinerEvents_BeforeRightClickEventHandler([In] int x, [In] int y, [In] ref bool Cancel);
+	
+	[ComVisible(false)]
 	public delegate void DataMinerEvents_BeforeSaveEventHandler([In] bool SaveAsUI, [In] ref bool Cancel);
 	
 	[ComVisible(false)]
@@ -144,6 +150,12 @@ namespace STATISTICADataMiner
 	
 	[ComVisible(false)]
 	public delegate void DataMinerEvents_OnCloseEventHandler();
+	
+	[ComVisible(false)]
+	public delegate void DataMinerEvents_OnConnectNodesEventHandler([In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Parent, [In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Child);
+	
+	[ComVisible(false)]
+	public delegate void DataMinerEvents_OnDisconnectNodesEventHandler([In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Parent, [In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Child);
 	
 	[ComVisible(false)]
 	public delegate void DataMinerEvents_OnRemoveNodeEventHandler([In, MarshalAs(UnmanagedType.Interface)] DataMinerNode Node);

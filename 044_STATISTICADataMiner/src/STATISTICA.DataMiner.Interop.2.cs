@@ -59,6 +59,76 @@ namespace STATISTICADataMiner {
     [TypeLibType((TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable))]
     [ComImport]
     public interface _DataMiner {
+        /// <summary>
+        /// Application, Name and GlobalDictionary are moved in from the copy in
+        /// 003_SparkEngine/src/STATISTICADataMiner/TempDataMiner.cs, with its DispIds.
+        /// </summary>
+        [DispId(1610743808)]
+        STATISTICA._Application Application {
+            [DispId(1610743808)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(0)]
+        string Name {
+            [DispId(0)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(0)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(1610743829)]
+        object GlobalDictionary {
+            [DispId(1610743829)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+        /// <summary>
+        /// Parent through SimplifiedUIMask: properties that the callers (002, 014, 034) read and
+        /// no copy holds, so their DispIds are not known here and none is given.
+        /// </summary>
+        STATISTICA._Application Parent {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        string FullName {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        bool Saved {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+        STATISTICA.Window Window {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        DataMinerNode InputNode {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        string SimplifiedUIMask {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [DispId(1610743815)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Save();

@@ -22,7 +22,15 @@ namespace STATISTICADataMiner
         scDMAnalysisConfig = 7,
         scDMInputVariable = 8,
         [TypeLibVar(TypeLibVarFlags.FHidden)]
-        scDMLastDependencyType = 8
+        scDMLastDependencyType = 8,
+        // names the enterprise copy tool (009) uses for the same kinds
+        DMDependencyDataConfiguration = scDMDataConfig,
+        DMDependencyRule = scDMRuleset,
+        DMDependencyModel = scDMModel,
+        DMDependencyDocument = scDMDocument,
+        DMDependencyHDFSServer = scDMHDFSServer,
+        DM_DEP_HDFS_SERVER = scDMHDFSServer,
+        DMDependencyAnalysisConfiguration = scDMAnalysisConfig
 
     };
 
@@ -116,7 +124,28 @@ namespace STATISTICADataMiner
         scDMResultMacroNode,
         [TypeLibVar(TypeLibVarFlags.FHidden)]
         scDMLastType = 13,
-        scDMAllNodeTypes
+        scDMAllNodeTypes,
+        /// <summary>
+        /// Node types that the property grid (036) picks out; no copy here gives their numbers, so
+        /// they follow scDMAllNodeTypes.
+        /// </summary>
+        scDMScriptingNode,
+        scWorkbookNodeAutomation2,
+        scWorkbookNodeInteractive2,
+        /// <summary>
+        /// The names of a later type library that 002 (stat.exe) uses, on the node types they
+        /// stand for here; enterprise data sources have no type of their own here.
+        /// </summary>
+        dmNodeAll = scDMAllNodeTypes,
+        dmNodeDataSource = scDMInputSpreadsheetNode,
+        dmNodeExternalData = scDMExcelInputNode,
+        dmNodeQuery = scDMInPlaceDBNode,
+        dmNodeSpreadsheet = scDMResultInputSpreadsheetNode,
+        dmNodeResultSpreadsheet = scDMResultSpreadsheetNode,
+        dmNodeReportingDocument = scDMResultWorkbookNode,
+        dmNodeEnterpriseData,
+        /// <summary>The name the enterprise copy tool (009) uses for the nodes that run a DMI file.</summary>
+        dmpFileNode = scDMAnalysisNode
 
     };
 

@@ -46,6 +46,8 @@ namespace Statistica.Scripting
 			// set.
 			s_engineAssemblyNames = new Dictionary<string, string>();
 			string[] files = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ScriptEnginesDir));
+			// Engines load in file-name order, which GetFiles does not promise on every file system.
+			Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 			for (int i = 0; i < files.Length; i++)
 			{
 				// Only .dll files are kept, and each is keyed by its file name without extension.

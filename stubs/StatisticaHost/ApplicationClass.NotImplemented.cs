@@ -103,22 +103,14 @@ namespace StatisticaHost
         event ApplicationEvents_MacroErrorAlertEventHandler ApplicationEvents_Event.MacroErrorAlert { add { } remove { } }
         event ApplicationEvents_MacroCodeChangedEventHandler ApplicationEvents_Event.MacroCodeChanged { add { } remove { } }
         Analysis _Application.ActiveAnalysis { get { throw new NotImplementedException(); } }
-        StaDocuments _Application.Workbooks { get { throw new NotImplementedException(); } }
-        StaDocuments _Application.Reports { get { throw new NotImplementedException(); } }
-        StatisticaOption _Application.Option { get { throw new NotImplementedException(); } }
         int _Application.Handle { get { throw new NotImplementedException(); } }
         string _Application.this[int x1, string x2] { get { throw new NotImplementedException(); } }
         AddIns _Application.AddIns { get { throw new NotImplementedException(); } }
-        object _Application.Dictionary { get { throw new NotImplementedException(); } }
-        string _Application.Path { get { throw new NotImplementedException(); } }
-        object _Application.Collection { get { throw new NotImplementedException(); } }
         Analysis _Application.Analysis(AnalysisIdentifier AnalysisID, object Input) { throw new NotImplementedException(); }
         object _Application.get_Parm2Ex(int x1) { throw new NotImplementedException(); }
         void _Application.CheckOutLicense(string featureName) { throw new NotImplementedException(); }
-        ApplicationOutput _Application.RouteOutput(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput2(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool makeNewSubFolder, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
-        bool _Application.MessageWait(int waitMillis) { throw new NotImplementedException(); }
     }
 }

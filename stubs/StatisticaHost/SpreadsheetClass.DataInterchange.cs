@@ -76,6 +76,12 @@ namespace StatisticaHost
         // [case, variable]. Null or DBNull is missing data, a date its day number.
         public void SetData(int StartCase, int StartVar, object Data)
         {
+            // a single value goes into the one cell
+            if (!(Data is Array))
+            {
+                SetCell(StartCase, StartVar, Data);
+                return;
+            }
             Array data = (Array)Data;
             if (data.Rank == 1)
             {

@@ -10,7 +10,6 @@ namespace StatisticaHost
         bool _Spreadsheet.InputSpreadsheet { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _Spreadsheet.Visible { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _Spreadsheet.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        Window _Spreadsheet.Window { get { throw new NotImplementedException(); } }
         void _Spreadsheet.Moniker(uint Assign, out object Object) { throw new NotImplementedException(); }
         void _Spreadsheet.WorkbookInfo(out string WorkbookObject, out string GUID) { throw new NotImplementedException(); }
         string _Spreadsheet.get_VariableMissingDataText(int VarNo) { throw new NotImplementedException(); }
@@ -82,8 +81,6 @@ namespace StatisticaHost
         object _Spreadsheet.get_DateValue(int CaseNo, int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.TryGetDateValue(int CaseNo, int VarNo, out object DateValue) { throw new NotImplementedException(); }
         void _Spreadsheet.Save() { throw new NotImplementedException(); }
-        bool _Spreadsheet.SaveAs(string Name, object Overwrite) { throw new NotImplementedException(); }
-        void _Spreadsheet.Close(object SaveChanges, object FileName) { throw new NotImplementedException(); }
         void _Spreadsheet.Activate() { throw new NotImplementedException(); }
         void _Spreadsheet.GoTo(int CaseNo, int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.PrintOut() { throw new NotImplementedException(); }
@@ -196,7 +193,6 @@ namespace StatisticaHost
         int _Spreadsheet.PersistInGIT() { throw new NotImplementedException(); }
         object _Spreadsheet.OptimalTextVariableWidths(object Variables) { throw new NotImplementedException(); }
         void _Spreadsheet.SetTextVariableWidths(object lengths, object Variables) { throw new NotImplementedException(); }
-        string _Spreadsheet.SaveCopyAs(string Name, bool Overwrite) { throw new NotImplementedException(); }
         void _Spreadsheet.AddVirtualVariables(object Data, int nInsertAfterVar, bool MaskExisting) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportTextEx(string FileName, int FirstRow, int LastRow, int FirstColumn, int LastColumn, int Separator, bool UseTextLabels, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool OverWriteFile, bool UseDisplay, bool EnglishNumbers, bool includeHeaderAndInfoBox) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeCasesEx2(object Input, SpreadsheetType4 Recode, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool MatchByVarName, bool DropUnMatchVar, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
@@ -217,7 +213,6 @@ namespace StatisticaHost
         bool _Spreadsheet.AppendXLSX(string FileName, int FirstRow, int LastRow, int FirstColumn, int LastColumn, bool UseTextLabels, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool VariableLongNames, bool ExportFormatting, bool Append, string SheetName) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeVariablesMatchingEx2(object Input, SpreadsheetType1 Type, SpreadsheetType2 unmatched1, SpreadsheetType2 unmatched2, SpreadsheetType3 MatchBy, bool MatchLikeSQL, object MatchVariables1, object MatchVariables2, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool DropMultiples1, bool DropMultiples2, bool CopyFormatting1, bool CopyFormatting2, bool VerifySorted, bool PreserveOrder, bool CurrentIsSorted, bool MergeIsSorted, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         void _Spreadsheet.SaveToEnterprise(string AuditLogReason, string Comment) { throw new NotImplementedException(); }
-        bool _Spreadsheet.ExportTextEnhEx(string FileName, int TextEncoding, int FirstRow, int LastRow, int FirstColumn, int LastColumn, string RowSeparator, string ColSeparator, bool CaseNamesToFirstColumn, bool VariableNamesToFirstRow, bool includeHeaderAndInfoBox, bool UseLongVariableNames, bool UseTextLabels, bool UseDisplay, bool EnglishNumbers, bool LikeExcel, bool OverWriteFile) { throw new NotImplementedException(); }
         void _Spreadsheet.ExpropriateStaSpreadsheet(object staSpreadsheet, ExpropriateSpreadsheetOptions Options) { throw new NotImplementedException(); }
         void _Spreadsheet.Swap(_Spreadsheet ss) { throw new NotImplementedException(); }
         bool _Spreadsheet.InsertObject(string FilePath, int Left, int Top, int right, int bottom) { throw new NotImplementedException(); }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using ScriptHost;
 using Statistica.Scripting;
+using StatisticaHost;
 using Xunit;
 
 namespace Scripting.Tests
@@ -19,14 +20,14 @@ namespace Scripting.Tests
                 Environment.SetEnvironmentVariable("JUPYTER_PYTHON", "/usr/bin/python3");
         }
 
-        static string Run(string code, string extension, params string[] language)
+        static string Run(string code, string extension, params string[] args)
         {
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
             File.WriteAllText(file, code);
             var output = new StringWriter();
-            var args = new List<string> { file };
-            args.AddRange(language);
-            Program.Run(args.ToArray(), output);
+            var all = new List<string> { file };
+            all.AddRange(args);
+            Program.Run(all.ToArray(), output);
             File.Delete(file);
             return output.ToString();
         }
@@ -61,15 +62,15 @@ namespace Scripting.Tests
         public void CSharpScriptSeesGlobalsAndHandsBackDownstreamDocument()
         {
             var engine = new ScriptEngineBroker(null).GetEngine("C#");
-            var reports = new List<Report>();
-            engine.Globals["Application"] = new Application();
+            var reports = new StaDocCollectionClass();
+            engine.Globals["Application"] = new HostApplication();
             engine.Globals["OutputContainer"] = reports;
             engine.Globals["InputContainer"] = new object[] { "a", "b" };
             engine.Globals["DownstreamDocument"] = null;
             engine.Execute("using System.Linq;\nConsole.Write(InputContainer.Count);\nDownstreamDocument = string.Concat(InputContainer);");
             Assert.Equal("ab", engine.Globals["DownstreamDocument"]);
-            Assert.Equal("Output", reports[0].Name);
-            Assert.Equal("2", reports[0].SelectionText);
+            Assert.Equal("Output", ((ReportClass)reports[1]).Name);
+            Assert.Equal("2", ((ReportClass)reports[1]).SelectionText);
         }
 
         [Fact]
@@ -87,6 +88,90 @@ namespace Scripting.Tests
             var output = Run(code, extension);
             Assert.Contains("--- Error ---", output);
             Assert.Contains(error, output);
+        }
+
+        // PythonEngine (028): the .py script runs on this machine's python3, named by PythonEngine.XML
+        [Fact]
+        public void PythonScriptRunsOnPython3AndItsOutputIsAReport()
+        {
+            var output = Run("import sys\nprint('cpython', sys.version_info[0])\n", ".py", "Python 3");
+            Assert.Contains("--- Output ---" + Environment.NewLine + "cpython 3", output);
+        }
+
+        [Fact]
+        public void PythonScriptIsCancelledFromTheProgressBar()
+        {
+            var started = DateTime.Now;
+            var output = Run("import time\nprint('started', flush=True)\ntime.sleep(60)\n", ".py", "Python 3", "--cancel-after", "1");
+            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30));
+            Assert.Contains("--- Error ---" + Environment.NewLine + "Exception: The user canceled the execution of the Python script.", output);
+        }
+
+        // WinWrapEngine (043) on the WinWrap Basic stand-in
+        [Fact]
+        public void SvbScriptRunsWithItsUsesModuleAndAddsAReport()
+        {
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Greeting.svb"), "Function Greeting(n)\n\tGreeting = \"Hello from SVB, \" & n & \" reports\"\nEnd Function\n");
+            var output = Run("'#Uses \"Greeting.svb\"\nSub SVBAnalysisNode(InputContainer, OutputContainer, DownstreamDocument())\n\tDim r As Report\n\tSet r = Application.Reports.New\n\tr.Name = \"SVB\"\n\tr.SelectionText = Greeting(Application.Reports.Count)\n\tOutputContainer.Add r\nEnd Sub\n", ".svb");
+            Assert.Contains("--- SVB ---" + Environment.NewLine + "Hello from SVB, 1 reports", output);
+        }
+
+        [Fact]
+        public void SvbScriptWithASyntaxErrorIsRefused()
+        {
+            var output = Run("Sub SVBAnalysisNode(InputContainer, OutputContainer, DownstreamDocument())\n\tIf True Then\nEnd Sub\n", ".svb");
+            Assert.Contains("Exception: The SVB macro has a syntax error.", output);
+        }
+
+        [Fact]
+        public void RScriptRunsThroughTheSvbWrapperMacro()
+        {
+            var output = Run("print(1 + 1)\n", ".r");
+            Assert.Matches("--- R ---" + Environment.NewLine + "source\\(\"[^\"]+\"\\)", output);
+        }
+
+        // SparkEngine (003) on the Livy stand-in
+        const string Sales = "staOut = Seq((1, \"north\", 12.5), (2, \"south\", 7.25)).toDF(\"id\", \"region\", \"sales\")\nprintln(\"rows: \" + staOut.count)\n";
+
+        [Fact]
+        public void ScalaRunsOnLivyAndItsDataFrameComesBackAsASpreadsheet()
+        {
+            var output = Run(Sales, ".scala");
+            Assert.Contains("rows: 2", output);
+            Assert.Contains("--- Downstream: Spreadsheet ", output);
+            Assert.Contains("id\tregion\tsales" + Environment.NewLine + "1\tnorth\t12.5" + Environment.NewLine + "2\tsouth\t7.25", output);
+        }
+
+        [Fact]
+        public void ClosingTheSparkNodeDeletesItsLivySession()
+        {
+            using (var livy = new LivyServer.LivyServer())
+            {
+                var app = new HostApplication();
+                ((ServerOptionClass)app.Option.Server).LivyServerURL = livy.Url;
+                ((StatisticaOptionClass)app.Option).ById[56212] = "{}";
+                var workspace = new DataMinerClass(app);
+                var node = new DataMinerNodeClass(workspace, 1, "Spark");
+                var engine = new ScriptEngineBroker(null).GetEngine("Spark Scala");
+                var events = (IEngineEvents)engine;
+                events.PostLoad(workspace, node);
+                engine.Globals["Application"] = app;
+                engine.Globals["OutputContainer"] = new StaDocCollectionClass();
+                engine.Globals["NodeParameters"] = new Dictionary<string, object>();
+                engine.Globals["Host"] = node;
+                engine.Globals["ScriptLanguage"] = engine.Name;
+                engine.Execute(Sales);
+                Assert.Single(livy.SessionIds);
+                events.OnClose(workspace, node);
+                Assert.Empty(livy.SessionIds);
+            }
+        }
+
+        [Fact]
+        public void ScalaErrorFromSparkIsReported()
+        {
+            var output = Run("println(total)\n", ".scala");
+            Assert.Contains("--- Error ---" + Environment.NewLine + "Exception: not found: value total", output);
         }
     }
 }

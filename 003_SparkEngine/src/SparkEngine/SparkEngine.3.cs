@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using STATISTICADataMiner;
 using RestSharp;
-using Spark;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Security;

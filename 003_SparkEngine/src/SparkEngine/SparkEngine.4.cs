@@ -19,7 +19,7 @@ namespace SparkEngine
             Dictionary<string, object> parameterizerData = new Dictionary<string, object>();
             if (pThisNode != null && pThisNode.ParametersObject != null)
                 {
-                dynamic nodeData = pThisNode.ParametersObject.NodeData;
+                dynamic nodeData = ((dynamic)pThisNode.ParametersObject).NodeData;
                 foreach (var tab in nodeData.Tabs)
                     {
                     // Case-insensitive match on either the tab name or its ID; only the first

@@ -185,7 +185,7 @@ namespace SparkEngine
 
         private void MarkAllSparkScriptNodesDirty()
         {
-            DataMinerNodes nodes = dataMiner[DMNodeType.scDMAllNodeTypes];
+            DataMinerNodes nodes = dataMiner.get_Nodes(DMNodeType.scDMAllNodeTypes);
             if (nodes != null)
             {
                 string sSparkNodeGuids = string.Empty;

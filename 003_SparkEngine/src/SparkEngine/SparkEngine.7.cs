@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using STATISTICA = Statistica.Scripting.Proxy.Interop;
 using Statistica.Scripting;
-using STATISTICADataMiner = Statistica.Scripting.Proxy.Interop.DataMiner;
 using RestSharp;
 using Newtonsoft.Json;
 using YamlDotNet.RepresentationModel;
@@ -120,13 +118,13 @@ namespace SparkEngine
                 sb.Append("\"\"\"{");
                 for (int j = 1; j <= nVars; j++)
                 {
-                    string val = s.Text[i, j];
+                    string val = s.get_Text(i, j);
                     // Missing cells become JSON null, which the nullable schema fields accept.
-                    if (s.MissingData[i, j])
+                    if (s.get_MissingData(i, j))
                     {
                         val = "null";
                     }
-                    else if (s.VariableType[j] == STATISTICA.VariableType.scText || s.NumberOfTextLabels[j]>0)
+                    else if (s.get_VariableType(j) == STATISTICA.VariableType.scText || s.get_NumberOfTextLabels(j)>0)
                     {
                         val = "\"" + EscapeScalaString(val) + "\"";
                     }
@@ -145,11 +143,11 @@ namespace SparkEngine
             for (int j = 1; j <= nVars; j++)
             {
                 sb.Append("StructField(\"" + j + "\",");
-                if (s.VariableType[j] == STATISTICA.VariableType.scText || s.NumberOfTextLabels[j] > 0)
+                if (s.get_VariableType(j) == STATISTICA.VariableType.scText || s.get_NumberOfTextLabels(j) > 0)
                 {
                     sb.Append("String");
                 }
-                else if (s.VariableType[j] == STATISTICA.VariableType.scInteger)
+                else if (s.get_VariableType(j) == STATISTICA.VariableType.scInteger)
                 {
                     sb.Append("Integer");
                 }
@@ -171,7 +169,7 @@ namespace SparkEngine
             // toDF then applies the real names by position.
             for (int j = 1; j <= nVars; j++)
             {
-                cols += "\"" + EscapeScalaString(s.Variable[j]) + "\",";
+                cols += "\"" + EscapeScalaString(s[j]) + "\",";
             }
             cols = cols.TrimEnd(new char[] { ',' });
             sb.Append("val colNames = Seq(" + cols + ")\n");

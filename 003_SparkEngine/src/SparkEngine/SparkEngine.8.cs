@@ -67,10 +67,10 @@ namespace SparkEngine
                 // or boolean, becomes double.
                 if (oField["type"].GetType() == typeof(JValue))
                 {
-                    oSpreadsheet.VariableType[i + 1] =
-                        oField["type"].ToString() == "string" ? VariableType.scString :
+                    oSpreadsheet.set_VariableType(i + 1,
+                        oField["type"].ToString() == "string" ? VariableType.scText :
                         oField["type"].ToString() == "integer" ? VariableType.scInteger :
-                        VariableType.scDouble;
+                        VariableType.scDouble);
 
                 }
                 else
@@ -83,17 +83,17 @@ namespace SparkEngine
                         // Complex types record their class or type name in the long name so the
                         // nested structure stays visible.
                         if (oType.TryGetValue("class", out oTypeName) || oType.TryGetValue("type", out oTypeName))
-                            oSpreadsheet.VariableLongName[i + 1] = oTypeName.ToString();
+                            oSpreadsheet.set_VariableLongName(i + 1, oTypeName.ToString());
                     }
 
-                    oSpreadsheet.VariableType[i + 1] = VariableType.scDouble;
-                    oSpreadsheet.VariableMeasurementType[i + 1, false] = MeasurementType.scMeasureTypeUnspecified;
+                    oSpreadsheet.set_VariableType(i + 1, VariableType.scDouble);
+                    oSpreadsheet.set_VariableMeasurementType(i + 1, false, MeasurementType.scMeasureTypeUnspecified);
                 }
             }
 
             if (!bGetData)
             {
-                oSpreadsheet.InfoBox.StaFont.Bold = true;
+                oSpreadsheet.InfoBox.Font.Bold = true;
                 oSpreadsheet.InfoBox.Value = Properties.Resources.NOTE_SCHEMA_ONLY;
             }
             else
@@ -129,9 +129,10 @@ namespace SparkEngine
                     foreach (KeyValuePair<string, JToken> kvp in oRow)
                     {
                         // Nested objects and arrays cannot be stored as cell values, so they are
-                        // written as a formatted "[OBJECT]" marker instead.
+                        // written as a formatted "[OBJECT]" marker instead. A plain value goes as its own
+                        // value: not every runtime's COM marshaler turns a JValue into a VARIANT (Mono's does not).
                         oSpreadsheet.SetData(nItem + 1, int.Parse(kvp.Key),
-                            kvp.Value.Type == JTokenType.Object || kvp.Value.Type == JTokenType.Array ? sHtmlValueEx : kvp.Value);
+                            kvp.Value.Type == JTokenType.Object || kvp.Value.Type == JTokenType.Array ? sHtmlValueEx : ((JValue)kvp.Value).Value);
                     }
                 }
             }

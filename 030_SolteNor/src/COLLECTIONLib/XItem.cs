@@ -10,7 +10,17 @@ namespace COLLECTIONLib
     [ComImport]
     [Guid("484BCA14-4B91-5162-942A-A101A7DF63D6")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface XItem
+    public interface XItem : IXItem
     {
+    }
+
+    // The item's value, which 002 (stat.exe) reads from a cached document's entry.
+    [ComImport]
+    [Guid("3C8E0B52-6B1A-5C1E-9E51-5B7C0F1A2D11")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IXItem
+    {
+        [DispId(0)]
+        object Value { [return: MarshalAs(UnmanagedType.Struct)][DispId(0)] get; }
     }
 }

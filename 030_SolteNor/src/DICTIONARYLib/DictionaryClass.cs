@@ -66,5 +66,10 @@ namespace DICTIONARYLib
         public virtual extern object get_KeysFromSuffix([In, MarshalAs(UnmanagedType.Struct)] ref object KeySuffix);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020015)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string WriteYaml();
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(0x60020020)]
+        public virtual extern object Keys { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x60020021)]
+        public virtual extern bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
     }
 }

@@ -101,5 +101,11 @@ namespace DICTIONARYLib {
         [DispId(1610743829)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string WriteYaml();
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        /// <summary>All keys, as an array.</summary>
+        [DispId(0x60020020)]
+        object Keys { [return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
+        [DispId(0x60020021)]
+        bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
     }
 }

@@ -36,5 +36,11 @@ namespace DebugLog {
         
         [TypeLibVarAttribute(TypeLibVarFlags.FHidden)]
         scSpecialLevelStartBitFlag = 8,
+        // the names of other versions that 016 (Data Miner Recipe) uses
+        Error = scLogLevelCritical,
+        Exception = scLogLevelCritical,
+        Info = scLogLevelInformational,
+        Detail = scLogLevelDetailed,
+        Debug = scLogEverything
     }
 }

@@ -39,6 +39,18 @@ namespace STATISTICA
         [DispId(1610743844)]
         public virtual extern void ClearSavedOutputs();
 
+        [DispId(1610743808)]
+        public virtual extern Application Application { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743810)]
+        public virtual extern object Dialog { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        [DispId(1610743830)]
+        public virtual extern bool Minimize { get; [param: In] set; }
+
+        [DispId(1610743840)]
+        public virtual extern AnalysisOption AnalysisOption { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         public virtual extern event AnalysisEvents_ActivateEventHandler Activate;
         public virtual extern event AnalysisEvents_DeactivateEventHandler Deactivate;
         public virtual extern event AnalysisEvents_BeforeCloseEventHandler BeforeClose;

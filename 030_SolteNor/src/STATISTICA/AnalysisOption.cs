@@ -22,5 +22,11 @@ namespace STATISTICA
         [param: In]
         set;
       }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747031)]
+        bool ShowWarnings { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747031)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747031)] set; }
+
+        [DispId(1610747032)]
+        bool DisplayProgressBar { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747032)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747032)] set; }
     }
 }

@@ -26,5 +26,26 @@ namespace STATISTICA
         [DispId(1610743842)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _Spreadsheet Run([In] bool InPlace, [In] bool RemoveFlaggedVariables);
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747100)]
+        InputSpreadsheet Spreadsheet { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] set; }
+
+        [DispId(1610747101)]
+        object InputVariables { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747101)] set; }
+
+        [DispId(1610747102)]
+        object OutputVariables { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747102)] set; }
+
+        [DispId(1610747103)]
+        object RecodeActions { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747103)] set; }
+
+        [DispId(1610747104)]
+        object RecodeValues { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747104)] set; }
+
+        [DispId(1610747105)]
+        bool NonNumericAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747105)] set; }
+
+        [DispId(1610747106)]
+        bool WhiteSpaceAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747106)] set; }
     }
 }

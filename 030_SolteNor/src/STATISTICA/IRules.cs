@@ -48,5 +48,15 @@ namespace STATISTICA
         [DispId(1610743854)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDependencyReport([In] bool IncludeNestedDependencies);
+        // Called by 009 (SYRANIX): the rules text and the enterprise paths it references. DispIds are
+        // not known from these files.
+        [DispId(1610743860)]
+        string Rules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] set; }
+        [DispId(1610743861)]
+        object ReferencedDocuments { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743861)] get; }
+        [DispId(1610743862)]
+        object ReferencedModels { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743862)] get; }
+        [DispId(1610743863)]
+        object ReferencedRules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743863)] get; }
     }
 }

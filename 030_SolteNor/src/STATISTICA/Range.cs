@@ -79,5 +79,23 @@ namespace STATISTICA
             [param: MarshalAs(UnmanagedType.Struct)]
             set;
         }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747040)]
+        void ApplyFormat([In, MarshalAs(UnmanagedType.BStr)] string Format);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747041)]
+        void RowsAutoFit();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747042)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Border get_Border([In] BorderPart Part);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747043)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object get_CellValue([In] int CaseNo, [In] int VarNo);
     }
 }

@@ -52,5 +52,14 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetDependencyReport([In] bool IncludeNestedDependencies);
+
+        [DispId(1610743860)]
+        public virtual extern string Rules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] set; }
+        [DispId(1610743861)]
+        public virtual extern object ReferencedDocuments { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743861)] get; }
+        [DispId(1610743862)]
+        public virtual extern object ReferencedModels { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743862)] get; }
+        [DispId(1610743863)]
+        public virtual extern object ReferencedRules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743863)] get; }
     }
 }

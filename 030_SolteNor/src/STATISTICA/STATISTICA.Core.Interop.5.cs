@@ -569,6 +569,8 @@ namespace STATISTICA
         scSortOptionAscending,
 
         scSortOptionDescending,
+        // the names of other versions that 016 (Data Miner Recipe) uses
+        SortColumn = scSortOptionAscending
     }
     
     /// <summary>

@@ -91,7 +91,14 @@ namespace STATISTICA
 
     [ComImport]
     [Guid("C9E2A006-3D45-11D4-9FF4-00C04FA0D540")]
+    [CoClass(typeof(SpreadsheetClass))]
     public interface Spreadsheet : _Spreadsheet, SpreadsheetEvents_Event
+    {
+    }
+
+    // The spreadsheet coclass, which 003 (SparkEngine) creates with `new Spreadsheet()`; only its class ID.
+    [ComImport, Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class SpreadsheetClass
     {
     }
 

@@ -9,6 +9,8 @@ namespace STATISTICA
 
     public enum AnalysisOutputResponse
     {
+        // the one value 002 (stat.exe) uses: the host routes the output as usual
+        scOutputResponseDefault = 0,
     }
 
     public enum AutoSaveActionType
@@ -43,6 +45,10 @@ namespace STATISTICA
 
     public enum MeasurementType
     {
+        scMeasureTypeUnspecified,
+        // Called by 016 (Data Miner Recipe); their values are not known from any copy.
+        mtContinuous = 1,
+        mtCategorical = 2
     }
 
     public enum MenuAnimationStyle
@@ -101,10 +107,15 @@ namespace STATISTICA
     {
         // Called by 039_Statistica (CompareSBDF); its value is not known from any copy.
         scDisplayVariableLongNames,
+        // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+        Autofit
     }
 
     public enum SpreadsheetLockType
     {
+        // Called by 016 (Data Miner Recipe); their values are not known from any copy.
+        sprLCKReadOnly = 1,
+        slDataCasesWithLongNames = 2
     }
 
     public enum TVMResult
@@ -169,5 +180,7 @@ namespace STATISTICA
 
     public enum WorkbookLockUILevel
     {
+        // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+        wbLockUIUp
     }
 }

@@ -59,7 +59,7 @@ namespace STATISTICA
     [ComImport]
     [Guid("5F002245-DA90-56B0-B9E2-FB98568F3089")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface NamedProperties
+    public interface NamedProperties : INamedProperties
     {
     }
 
@@ -68,6 +68,15 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface OutputOption
     {
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743808)]
+        string WorkbookPath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
+
+        [DispId(1610743809)]
+        AnalysisOutputPlacement Placement { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743809)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743809)] set; }
+
+        [DispId(1610743810)]
+        bool AutoPlaceResultInWorkbook { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
     }
 
     [ComImport]

@@ -283,6 +283,9 @@ namespace STATISTICA {
         
         scSpreadsheet = 1,
         
+        // the name 002 (stat.exe) uses
+        scDocTypeSpreadsheet = scSpreadsheet,
+        
         scGraph = 2,
         
         scReport = 3,

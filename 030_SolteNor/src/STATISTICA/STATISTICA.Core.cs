@@ -283,7 +283,10 @@ namespace STATISTICA
 		scDoubleLine,
 		scDottedLine,
 		scDashDotLine,
-		scDashDotDotLine
+		scDashDotDotLine,
+	    // the names of other versions that 016 (Data Miner Recipe) uses
+	    lpContinuous = scSolidThinLine,
+	    lpDash = scDashDotLine
 	}
 	/// <summary>
 	/// Vtable order rule as in LineCaseProfiles. From AggregateSpan on, the ids differ from
@@ -496,7 +499,9 @@ namespace STATISTICA
 		scRecodeMDToMedian,
 		scRecodeMDToMode,
 		scFlagMD,
-		scRecodeMDToValueAndFlag
+		scRecodeMDToValueAndFlag,
+	    // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+	    mdSetUserMissingCodes = 7
 	}
 	/// <summary>
 	/// Positional values 0 to 3, with 0 meaning no word-processor output. Keep the existing order,

@@ -75,7 +75,9 @@ public enum SpreadsheetSortOrder
 public enum SpreadsheetSortType
 {
 	scSortByNumeric,
-	scSortByText
+	scSortByText,
+    // the names of other versions that 016 (Data Miner Recipe) uses
+    AscendingFromTopToBottom = scSortByNumeric
 }
 
 public enum SpreadsheetTabBehavior

@@ -29,5 +29,17 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
       }
+      // Called by 002 (stat.exe); its DispId is not known from these files.
+      [DispId(1610743850)]
+      TextEncoding DefaultTextEncoding { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743850)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743850)] set; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747033)]
+        bool LoggingEnabled { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747033)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747033)] set; }
+
+        [DispId(1610747034)]
+        bool LoggingPromptComments { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747034)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747034)] set; }
+
+        [DispId(1610747035)]
+        int MaxNumberOfTextLabels { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747035)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747035)] set; }
     }
 }

@@ -19,5 +19,25 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
       }
+      // Called by 002 (stat.exe); its DispId is not known from these files.
+      [DispId(1610743829)]
+      OutputOption Output { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743829)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+      [DispId(1610743830)]
+      DataMinerOption DataMiner { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743830)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+      // Called by 003 (SparkEngine); Server's DispId is the one in the CALTELIX twin, the option by ID's was
+      // made up for this build.
+      [DispId(1610743859)]
+      ServerOption Server { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743859)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+      /// <summary>
+      /// An option by its numeric ID, as a VARIANT.
+      /// </summary>
+      [DispId(0)]
+      object this[[In] uint OptionID] { [return: MarshalAs(UnmanagedType.Struct)][DispId(0)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747030)]
+        AnalysisOption Analysis { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747030)] get; }
     }
 }

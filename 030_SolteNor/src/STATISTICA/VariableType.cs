@@ -21,5 +21,10 @@ namespace STATISTICA
         scInteger = 2,
 
         scByte = 3,
+        // the names of other versions that 016 (Data Miner Recipe) uses
+        Real = scDouble,
+        vt_Numeric = scDouble,
+        StringData = scText,
+        Integer = scInteger
     }
 }

@@ -22,5 +22,20 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.IDispatch)]
         get;
       }
+      // Called by 002 (stat.exe); its DispId is not known from these files.
+      [DispId(1610743860)]
+      DocumentType Type { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743860)] get; }
+
+      [DispId(1610743861)]
+      string DocumentId { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743861)] get; }
+
+      /// <summary>A copy of the window's document, as IDispatch.</summary>
+      [MethodImpl(MethodImplOptions.InternalCall)]
+      [DispId(1610743862)]
+      [return: MarshalAs(UnmanagedType.IDispatch)]
+      object Clone();
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747110)]
+        int Handle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747110)] get; }
     }
 }

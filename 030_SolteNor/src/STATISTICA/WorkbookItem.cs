@@ -36,5 +36,33 @@ namespace STATISTICA
       [DispId(1610743816)]
       [MethodImpl(MethodImplOptions.InternalCall)]
       void Select([In] bool SelectItem = true, [In] STATISTICA.WorkbookSelectionMode Mode = STATISTICA.WorkbookSelectionMode.scWorkbookSelectSingle);
+      // Called by 002 (stat.exe); its DispId is not known from these files.
+      [DispId(1610743820)]
+      WorkbookItemType Type { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743820)] get; }
+
+      [DispId(1610743821)]
+      bool Lock { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743821)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743821)] set; }
+
+      /// <summary>The document the item holds, as IDispatch.</summary>
+      [DispId(1610743822)]
+      object Object { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743822)] get; }
+
+      [DispId(1610743823)]
+      WorkbookItem Child { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743823)] get; }
+
+      [DispId(1610743824)]
+      WorkbookItem Next { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743824)] get; }
+
+      [DispId(1610743825)]
+      [MethodImpl(MethodImplOptions.InternalCall)]
+      [return: MarshalAs(UnmanagedType.IDispatch)]
+      object Extract([In] WorkbookExtractOptions Options);
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747070)]
+        WorkbookItem Parent { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747070)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747071)]
+        void Delete();
     }
 }

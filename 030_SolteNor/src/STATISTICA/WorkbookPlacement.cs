@@ -18,5 +18,21 @@ namespace STATISTICA
       scWorkbookPreviousSibling,
       scWorkbookNextSibling,
       scWorkbookDefaultPlacement, // 0x00000004
+      // the names of other versions that 002 (stat.exe) uses
+      scWorkbookPlacementAsFirstChild = scWorkbookFirstChild,
+      scWorkbookPlacementAsLastChild = scWorkbookLastChild,
+      wpInsideFirstElement = scWorkbookFirstChild,
+      wpInsideLastElement = scWorkbookLastChild,
+      wpAfter = scWorkbookNextSibling,
+        // the names of other versions that 016 (Data Miner Recipe) uses
+        atFirst = scWorkbookFirstChild,
+        wbInsertInside = scWorkbookLastChild,
+        wbInsertAbove = scWorkbookPreviousSibling,
+        wbInsertBelow = scWorkbookNextSibling,
+        Before = scWorkbookPreviousSibling,
+        wpBeforeTarget = scWorkbookPreviousSibling,
+        wpSameLevelBefore = scWorkbookPreviousSibling,
+        wpSameLevelAfter = scWorkbookNextSibling,
+        PLACEMENT_AFTER = scWorkbookNextSibling
     }
 }

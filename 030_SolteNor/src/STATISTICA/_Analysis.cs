@@ -27,5 +27,18 @@ namespace STATISTICA
 
         [DispId(1610743844)]
         void ClearSavedOutputs();
+
+        // Called by 041 (ProductTraceabilityLib); DispIds are free ids, not known from these files.
+        [DispId(1610743808)]
+        Application Application { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743808)] get; }
+
+        [DispId(1610743810)]
+        object Dialog { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743810)] get; }
+
+        [DispId(1610743830)]
+        bool Minimize { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743830)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743830)] set; }
+
+        [DispId(1610743840)]
+        AnalysisOption AnalysisOption { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743840)] get; }
     }
 }

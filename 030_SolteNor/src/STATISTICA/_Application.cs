@@ -167,7 +167,7 @@ namespace STATISTICA
         ApplicationOutput RouteOutput([In][MarshalAs(UnmanagedType.Struct)] object docs, [In][Optional][DefaultParameterValue("STATISTICA Application")][MarshalAs(UnmanagedType.BStr)] string topFolderName, [In][Optional][DefaultParameterValue(false)] bool makeNewTopFolder, [In][Optional][DefaultParameterValue("")][MarshalAs(UnmanagedType.BStr)] string subFolderName, [In][Optional][DefaultParameterValue(false)] bool newMultipleWorkbook, [In][Optional][MarshalAs(UnmanagedType.Struct)] object Location, [In][Optional][MarshalAs(UnmanagedType.Struct)] object itemTitle);
 
         [DispId(1610743948)]
-        object Dictionary
+        dynamic Dictionary
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -271,5 +271,65 @@ namespace STATISTICA
         [DispId(1610744040)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void LogError([In][MarshalAs(UnmanagedType.BStr)] string Message);
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743823)]
+        StaDocuments Macros { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743823)] get; }
+
+        [DispId(1610743824)]
+        StaDocuments Graphs { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743824)] get; }
+
+        [DispId(1610743825)]
+        StaDocuments DataMinerDocs { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743825)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743840)]
+        void Quit();
+
+        // Called by 009 (SYRANIX): the application's process and a service it hosts (the rules
+        // engine), by class ID. DispIds are not known from these files.
+        [DispId(1610743842)]
+        int ProcessID { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743842)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743843)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object get_ExternalService([In, MarshalAs(UnmanagedType.Struct)] object ServiceID);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743841)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Open([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool Visible = false, [In] bool ReadOnly = false);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610744000)]
+        void ClearAnalysisWarnings();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610744001)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        _Spreadsheet GetAnalysisErrorReport([In] bool Visible);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610744002)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object SaveToByteArray([In, MarshalAs(UnmanagedType.IDispatch)] object Document);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610744003)]
+        void SWSInfo([In, MarshalAs(UnmanagedType.BStr)] string UserName, [In, MarshalAs(UnmanagedType.BStr)] string Password, [In, MarshalAs(UnmanagedType.BStr)] string Domain, [In, MarshalAs(UnmanagedType.BStr)] string Server, [In, MarshalAs(UnmanagedType.BStr)] string Database, [In, MarshalAs(UnmanagedType.BStr)] string AppName);
+
+        // Called by 042 (AlreRen.Workspaces): the active input spreadsheet, or null. Its DispId is not
+        // known from these files.
+        [DispId(1610743828)]
+        Spreadsheet ActiveDataSet { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743828)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747020)]
+        StaDocuments InPlaceDBDocs { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747020)] get; }
+
+        [DispId(1610747021)]
+        StaDocuments DocumentHosts { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747021)] get; }
+
+        [DispId(1610747022)]
+        ProcessMD ProcessMD { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747022)] get; }
     }
 }

@@ -44,5 +44,14 @@ namespace STATISTICA
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(0x60020014)]
 		void Synchronize();
+	    // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+	    [DispId(1610747080)]
+	    string Pathname { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747080)] get; }
+
+	    /// <summary>The data of the document (a worksheet range) as a spreadsheet.</summary>
+	    [MethodImpl(MethodImplOptions.InternalCall)]
+	    [DispId(1610747081)]
+	    [return: MarshalAs(UnmanagedType.IDispatch)]
+	    object get_DataSet([In] int Sheet, [In] int FirstRow, [In] int FirstColumn, [In] int LastRow, [In] int LastColumn, [In] int Options, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CaseNames, [In, Optional, MarshalAs(UnmanagedType.Struct)] object VariableNames, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Range);
 	}
 }

@@ -53,5 +53,15 @@ namespace STATISTICA
             [param: In, MarshalAs(UnmanagedType.BStr)]
             set;
         }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747050)]
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747050)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747050)] set; }
+
+        [DispId(1610747051)]
+        Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747051)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747052)]
+        void SelectAll();
     }
 }

@@ -2729,5 +2729,39 @@ namespace STATISTICA
         bool LoggingEnabled { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In()] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
 
         Areas Cases { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610744600)]
+        string FullName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610744600)] get; }
+
+        /// <summary>The workbook item holding the spreadsheet; throws when it is in no workbook.</summary>
+        [DispId(1610744601)]
+        WorkbookItem WorkbookItem { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610744601)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747001)]
+        string FullName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747001)] get; }
+
+        [DispId(1610747002)]
+        bool IsDatabase { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747002)] get; }
+
+        [DispId(1610747003)]
+        bool Protected { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747003)] get; }
+
+        [DispId(1610747004)]
+        SpreadsheetLockType LockFlags { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747004)] get; }
+
+        [DispId(1610747005)]
+        bool LoggingPromptForReason { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747005)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747005)] set; }
+
+        [DispId(1610747006)]
+        int MaximumColumnWidth { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747006)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747006)] set; }
+
+        [DispId(1610747007)]
+        int CaseNameWidth { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747007)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747007)] set; }
+
+        [DispId(1610747008)]
+        SelectionCondition SelectionCondition { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747008)] get; }
+
+        [DispId(1610747009)]
+        VarBundles VarBundle { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747009)] get; }
     }
 }

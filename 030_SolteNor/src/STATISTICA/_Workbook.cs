@@ -134,5 +134,21 @@ namespace STATISTICA
 
         [DispId(1610743828)]
         WorkbookItem Root { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743828)] get; }
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(0)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(0)] get; }
+
+        [DispId(1610743900)]
+        string FullName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743900)] get; }
+
+        [DispId(1610743901)]
+        string Path { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743901)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747060)]
+        Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747060)] get; }
+
+        /// <summary>The item with the given name.</summary>
+        [DispId(1610747061)]
+        WorkbookItem this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747061)] get; }
     }
 }

@@ -353,6 +353,8 @@ namespace SpreadsheetImporter
     {
         siFixed = 0,
         siFree = 1,
+        // the delimited mode 002 (stat.exe) imports CSV in
+        imDelimited = siFree,
     }
 
     /// <summary>
@@ -485,6 +487,21 @@ namespace SpreadsheetImporter
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object Import3(
             [MarshalAs(UnmanagedType.Struct)] [In] object inputFileOrStream);
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743900)]
+        public virtual extern object StatisticaApp { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] set; }
+        [DispId(1610743901)]
+        public virtual extern ImportModeEnum Mode { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743901)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743901)] set; }
+        [DispId(1610743902)]
+        public virtual extern string VariableDelimiters { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743902)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743902)] set; }
+        [DispId(1610743903)]
+        public virtual extern string CaseDelimiters { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743903)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743903)] set; }
+        [DispId(1610743904)]
+        public virtual extern bool ConsecutiveVariableDelimitersAsMD { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743904)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743904)] set; }
+        [DispId(1610743905)]
+        public virtual extern bool AutoDetectFirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743905)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743905)] set; }
+        [DispId(1610743906)]
+        public virtual extern bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
     }
 
     /// <summary>

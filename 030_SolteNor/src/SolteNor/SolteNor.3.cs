@@ -567,5 +567,8 @@ public virtual extern event GraphEvents_OnCalculateFit3DEventHandler OnCalculate
 public virtual extern event GraphEvents_OnLegendSelectEventHandler OnLegendSelect;
 public virtual extern event GraphEvents_OnGroupingSelectEventHandler OnGroupingSelect;
 public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnReferenceLineMoved;
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743900)]
+        public virtual extern GraphObject GraphObject { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743900)] get; }
         }
 }

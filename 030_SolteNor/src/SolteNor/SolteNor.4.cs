@@ -61,6 +61,8 @@ namespace SolteNor {
         scgIconGraph = 7,
 
         scgGraphTable = 8,
+        // the name 002 (stat.exe) uses for a 2D graph
+        gctNative = scg2DGraph,
     }
 
     /// <summary>

@@ -294,5 +294,11 @@ namespace SolteNor
         [DispId(1610743899)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string StripFormatting([In][MarshalAs(UnmanagedType.BStr)] string Text);
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743900)]
+        GraphObject GraphObject { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743900)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747130)]
+        STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
     }
 }

@@ -83,5 +83,26 @@ namespace SpreadsheetImporter
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743865)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object Import3([In, MarshalAs(UnmanagedType.Struct)] object inputFileOrStream);
+        // Called by 002 (stat.exe); its DispId is not known from these files.
+        [DispId(1610743900)]
+        object StatisticaApp { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] set; }
+
+        [DispId(1610743901)]
+        ImportModeEnum Mode { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743901)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743901)] set; }
+
+        [DispId(1610743902)]
+        string VariableDelimiters { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743902)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743902)] set; }
+
+        [DispId(1610743903)]
+        string CaseDelimiters { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743903)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743903)] set; }
+
+        [DispId(1610743904)]
+        bool ConsecutiveVariableDelimitersAsMD { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743904)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743904)] set; }
+
+        [DispId(1610743905)]
+        bool AutoDetectFirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743905)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743905)] set; }
+
+        [DispId(1610743906)]
+        bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
     }
 }

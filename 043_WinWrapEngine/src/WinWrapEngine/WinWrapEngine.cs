@@ -121,6 +121,7 @@ namespace WinWrapEngine
 
 
             BasicNoUIObj SVBNoUIObj = app.CreateSVBNoUIObject;
+            SVBNoUIObj.ReadMacro += BasicNoUIObj_ReadMacro;
 
             Dictionary<string, object> extraDictionaryVariables = (Dictionary<string, object>)(Globals["NodeParameters"]);
 
@@ -176,7 +177,7 @@ namespace WinWrapEngine
             // A one-element array is passed so the macro can replace element 0 by reference; it is
             // read back after the call.
             STATISTICA.InputDescriptor[] DownstreamDataSource = new STATISTICA.InputDescriptor[1];
-            DownstreamDataSource[0] = new STATISTICA.InputDocument();
+            DownstreamDataSource[0] = new STATISTICA.InputDescriptor();
 
             object inputCollection = Globals["InputContainer"];
 

@@ -1,0 +1,80 @@
+namespace STATISTICA
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // Types that 016 (Data Miner Recipe) uses and no copy has: a range's border, a spreadsheet's
+    // variable bundles, and the outlier recoding options. Declared in the style of the other files
+    // here; the Guids and DispIds were made up for this build.
+
+    /// <summary>Sides of a range whose border can be set.</summary>
+    public enum BorderPart
+    {
+        bpLeft = 0,
+        bpRight = 1,
+        bpTop = 2,
+        bpBottom = 3,
+    }
+
+    [ComImport, Guid("5B1E2D40-7C61-4E0A-9A51-0016D7A10001")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface Border
+    {
+        [DispId(1610743808)]
+        LinePattern LinePattern { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
+    }
+
+    /// <summary>
+    /// The named lists of variables (bundles) of a spreadsheet, indexed from 1.
+    /// </summary>
+    [ComImport, Guid("5B1E2D40-7C61-4E0A-9A51-0016D7A10002")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface VarBundles
+    {
+        [DispId(1610743808)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743809)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ItemName([In] int Index);
+
+        /// <summary>The bundle's variables as a variable list, e.g. "1-3 7".</summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743810)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ItemVars([In] int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743811)]
+        void Add([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.BStr)] string Variables);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743812)]
+        void Remove([In] int Index);
+    }
+
+    /// <summary>Tests of Spreadsheet.RecodeOutliers.</summary>
+    public enum OutlierTestType
+    {
+        oltStdDev = 0,
+        oltCatIQR = 1,
+    }
+
+    /// <summary>What Spreadsheet.RecodeOutliers makes of an outlier.</summary>
+    public enum OutlierRecodeType
+    {
+        orcMakeBlank = 0,
+        // the names of another version
+        MEASURED_TO_BLANK = orcMakeBlank,
+        MEASURED_TO_BOUNDARY = 1,
+        MEASURED_TO_NUMBER = 2,
+    }
+
+    /// <summary>How Spreadsheet.RecodeOutliers marks a recoded cell.</summary>
+    public enum OutlierMarkType
+    {
+        omtNone = 0,
+    }
+}

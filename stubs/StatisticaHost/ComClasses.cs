@@ -1,0 +1,73 @@
+// Stand-in for the host's COM class registrations: `new` of a STATISTICA, DICTIONARYLib or COLLECTIONLib
+// coclass, or CoCreateInstance with its class ID, makes one of this stand-in's objects. Under Mono on Linux
+// the COM library is the native stand-in stubs/native/libole32.so (beside this assembly), which hands each
+// class ID to the factory registered here.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace StatisticaHost
+{
+    public static class ComClasses
+    {
+        private delegate int Factory(IntPtr clsid, out IntPtr ppv);
+
+        [DllImport("ole32.dll")]
+        private static extern void StubRegisterClassFactory(Factory factory);
+
+        private static readonly Dictionary<Guid, Func<object>> classes = new Dictionary<Guid, Func<object>>();
+        private static Factory factory;
+
+        /// <summary>Makes objects of the class ID with create from now on.</summary>
+        public static void Register(Guid clsid, Func<object> create)
+        {
+            lock (classes)
+            {
+                classes[clsid] = create;
+                if (factory == null && Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    factory = Create;
+                    try
+                    {
+                        StubRegisterClassFactory(factory);
+                    }
+                    catch (DllNotFoundException)
+                    {
+                        // without the native stand-in beside this assembly, `new` of a coclass fails as before
+                    }
+                }
+            }
+        }
+
+        private static int Create(IntPtr clsid, out IntPtr ppv)
+        {
+            ppv = IntPtr.Zero;
+            Func<object> create;
+            lock (classes)
+                if (!classes.TryGetValue((Guid)Marshal.PtrToStructure(clsid, typeof(Guid)), out create))
+                    return unchecked((int)0x80040154); // REGDB_E_CLASSNOTREG
+            ppv = Marshal.GetIUnknownForObject(create());
+            return 0;
+        }
+
+        /// <summary>The stand-in object behind a COM wrapper of it, or the object itself.</summary>
+        public static object Unwrap(object o)
+        {
+            if (o != null && Marshal.IsComObject(o))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(o);
+                try
+                {
+                    object managed = Marshal.GetObjectForIUnknown(unk);
+                    if (!Marshal.IsComObject(managed))
+                        return managed;
+                }
+                finally
+                {
+                    Marshal.Release(unk);
+                }
+            }
+            return o;
+        }
+    }
+}

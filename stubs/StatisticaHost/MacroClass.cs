@@ -1,0 +1,129 @@
+// Stand-in for the STATISTICA host application: macros and the Macros collection. A macro keeps its
+// name, file and code; the stand-in has no SVB interpreter, so Execute runs nothing and only counts
+// the runs.
+using System;
+using System.IO;
+using STATISTICA;
+
+namespace StatisticaHost
+{
+    public class MacroClass : STATISTICA.Macro
+    {
+        public MacroClass(string name, string fullName, string code)
+        {
+            Name = name;
+            FullName = fullName;
+            Code = code;
+        }
+
+        public string Name { get; private set; }
+
+        public string FullName { get; private set; }
+
+        public string Code { get; set; }
+
+        public MacroType Type => MacroType.scMacroTypeMacro;
+
+        /// <summary>How often Execute was called.</summary>
+        public int Runs { get; private set; }
+
+        public void Execute() => Runs++;
+
+        public void Close(object SaveChanges = null, object FileName = null)
+        {
+        }
+
+        public bool SaveAs(string Name, object Overwrite = null)
+        {
+            File.WriteAllText(Name, Code ?? "");
+            FullName = Path.GetFullPath(Name);
+            return true;
+        }
+    }
+
+    /// <summary>The open macros; Open reads a macro file.</summary>
+    public class MacrosClass : DocumentsClass
+    {
+        public MacrosClass(_Application application) : base("Macros", application)
+        {
+        }
+
+        public override object New(object Parameter = null)
+        {
+            var macro = new MacroClass(Parameter as string ?? "Macro" + (Count + 1), "", "");
+            documents.Add(macro);
+            return macro;
+        }
+
+        public override object Open(string FileName, bool Visible = false)
+        {
+            var macro = new MacroClass(Path.GetFileNameWithoutExtension(FileName), Path.GetFullPath(FileName), File.ReadAllText(FileName));
+            documents.Add(macro);
+            return macro;
+        }
+    }
+
+    /// <summary>The options that stat.exe sets and reads; the rest are not kept.</summary>
+    public class StatisticaOptionClass : StatisticaOption
+    {
+        public SpreadsheetOption Spreadsheet { get; } = new SpreadsheetOptionClass();
+
+        public OutputOption Output { get; } = new OutputOptionClass();
+
+        public DataMinerOption DataMiner { get; } = new DataMinerOptionClass();
+
+        public ServerOption Server { get; } = new ServerOptionClass();
+
+        /// <summary>Options by numeric ID (the Spark engine's Livy session settings are 56212); unset ones are empty.</summary>
+        public readonly System.Collections.Generic.Dictionary<uint, object> ById = new System.Collections.Generic.Dictionary<uint, object>();
+
+        public object this[uint OptionID] => ById.TryGetValue(OptionID, out object value) ? value : "";
+    }
+
+    public class OutputOptionClass : OutputOption
+    {
+        public string WorkbookPath { get; set; } = "";
+
+        public AnalysisOutputPlacement Placement { get; set; } = AnalysisOutputPlacement.scOutputToWindow;
+
+        public bool AutoPlaceResultInWorkbook { get; set; }
+    }
+
+    public class SpreadsheetOptionClass : SpreadsheetOption
+    {
+        public TextEncoding DefaultTextEncoding { get; set; } = TextEncoding.scTextEncodingUTF8;
+
+        bool STATISTICA.SpreadsheetOption.AutoRecalculate { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.SpreadsheetOption.UseExcelJulianDate { get { throw new NotImplementedException(); } }
+    }
+
+    public class DataMinerOptionClass : DataMinerOption
+    {
+        public bool UseDocTitleInOutputId { get; set; } = true;
+
+        STATISTICA._Application STATISTICA.DataMinerOption.Application { get { throw new NotImplementedException(); } }
+        STATISTICA._Application STATISTICA.DataMinerOption.Parent { get { throw new NotImplementedException(); } }
+        STATISTICA.DMReportNodeRouting STATISTICA.DataMinerOption.ReportNodeRouting { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.BackgroundColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.TextColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.DirtyNodeColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.ReportConnectionColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.OtherConnectionColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.OpenPreviouslyOpenAtStartup { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.EmbedInputFiles { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.ShowFixedToolbar { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.EmbedResultsFiles { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        string STATISTICA.DataMinerOption.NodeBrowserFile { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.UseLargeIcons { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.AutoConnectSelected { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.UseGdiPlus { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.ScriptedNodesUseModernUI { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.LegacyConnectionDrawing { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.InDBAnalyticsQueryTimeoutMinutes { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.OutputCustomizationDisabled { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        string STATISTICA.DataMinerOption.ScriptPath { get { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.DeleteIntermediateResults { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool STATISTICA.DataMinerOption.NodeMetaDataCache { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int STATISTICA.DataMinerOption.IntervalCheckEnterpriseRevision { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+    }
+}

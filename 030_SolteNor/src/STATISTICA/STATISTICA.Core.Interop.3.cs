@@ -174,6 +174,9 @@ namespace STATISTICA
             [param: In, MarshalAs(UnmanagedType.Interface)]
             set;
         }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747090)]
+        public virtual extern bool IsDeployment { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747090)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747090)] set; }
     }
 
     /// <summary>

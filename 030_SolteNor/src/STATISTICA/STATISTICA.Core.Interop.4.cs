@@ -698,4 +698,19 @@ public class ProcessMDClass : IProcessMD, ProcessMD {
     [DispId(1610743842)]
     public extern virtual _Spreadsheet Run([In] bool InPlace,
         [In] bool RemoveFlaggedVariables);
+    // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+    [DispId(1610747100)]
+    public virtual extern InputSpreadsheet Spreadsheet { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] set; }
+    [DispId(1610747101)]
+    public virtual extern object InputVariables { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747101)] set; }
+    [DispId(1610747102)]
+    public virtual extern object OutputVariables { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747102)] set; }
+    [DispId(1610747103)]
+    public virtual extern object RecodeActions { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747103)] set; }
+    [DispId(1610747104)]
+    public virtual extern object RecodeValues { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610747104)] set; }
+    [DispId(1610747105)]
+    public virtual extern bool NonNumericAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747105)] set; }
+    [DispId(1610747106)]
+    public virtual extern bool WhiteSpaceAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747106)] set; }
 }

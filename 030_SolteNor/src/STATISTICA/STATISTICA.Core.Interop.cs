@@ -253,6 +253,13 @@ namespace STATISTICA {
 
         public virtual extern event DocumentHostEvents_OnCloseEventHandler OnClose;
         public virtual extern event DocumentHostEvents_BeforeCloseEventHandler BeforeClose;
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747080)]
+        public virtual extern string Pathname { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747080)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747081)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        public virtual extern object get_DataSet([In] int Sheet, [In] int FirstRow, [In] int FirstColumn, [In] int LastRow, [In] int LastColumn, [In] int Options, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CaseNames, [In, Optional, MarshalAs(UnmanagedType.Struct)] object VariableNames, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Range);
     }
     
     [GuidAttribute("F520B3A4-6E80-11DA-B41D-00111171342D")]

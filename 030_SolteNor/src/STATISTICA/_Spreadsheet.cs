@@ -2737,9 +2737,6 @@ namespace STATISTICA
         [DispId(1610744601)]
         WorkbookItem WorkbookItem { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610744601)] get; }
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
-        [DispId(1610747001)]
-        string FullName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747001)] get; }
-
         [DispId(1610747002)]
         bool IsDatabase { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747002)] get; }
 

@@ -570,5 +570,8 @@ public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnRefer
         // Called by 002 (stat.exe); its DispId is not known from these files.
         [DispId(1610743900)]
         public virtual extern GraphObject GraphObject { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743900)] get; }
+            // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+            [DispId(1610747130)]
+            public virtual extern STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
         }
 }

@@ -22,7 +22,7 @@ namespace AlreRen.WpfControlLibrary
              bool ifDefMD = (System.Convert.ToDouble(value) == GetDefaultMD());
             
              if ( ifNaN || ifDefMD)
-                 return WoE.Messages.ID_NOTAPPLICABLE;
+                 return AlreRen.STATISTICA.Solution.Resources.WoE.Messages.ID_NOTAPPLICABLE;
              // The original object is returned, not a formatted string, so the binding target does
              // the formatting.
              return value;

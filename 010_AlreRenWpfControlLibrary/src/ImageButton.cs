@@ -8,7 +8,7 @@ namespace AlreRen.WpfControlLibrary
     /// Button whose template must contain the parts _Image, _Button and _AccessText.
     /// </summary>
     [TemplatePartAttribute(Name = "_Image", Type = typeof(Image))]
-    public class ImageButton : Button
+    public partial class ImageButton : Button
     {
         private Image _Image;
         private AccessText _AccessText;

@@ -88,7 +88,9 @@ namespace STATISTICADataMiner
         scDMPlacementAcquisition,
 	scDMPlacementTransform,
 	scDMPlacementAnalysis,
-	scDMPlacementReport
+	scDMPlacementReport,
+        /// <summary>The name AlreRen.Workspaces (042) gives its nodes' placement: between acquisition and report.</summary>
+        DM_NODE_MIDDLE = scDMPlacementTransform
 
     };
 
@@ -145,8 +147,18 @@ namespace STATISTICADataMiner
         dmNodeReportingDocument = scDMResultWorkbookNode,
         dmNodeEnterpriseData,
         /// <summary>The name the enterprise copy tool (009) uses for the nodes that run a DMI file.</summary>
-        dmpFileNode = scDMAnalysisNode
-
+        dmpFileNode = scDMAnalysisNode,
+        /// <summary>The name AlreRen.Workspaces (042) gives its utility nodes, which take input and give no dataset.</summary>
+        DM_NODE_UTIL = scDMAnalysisNode,
+        // the names of other versions that 016 (Data Miner Recipe) uses
+        DATA_SOURCE = scDMInputSpreadsheetNode,
+        dmInputNode = scDMInputSpreadsheetNode,
+        ANALYSIS = scDMAnalysisNode,
+        BasicStatsNode = scDMAnalysisNode,
+        dmPredictorNode = scDMAnalysisNode,
+        SpreadsheetNode = scDMResultSpreadsheetNode,
+        REPORT = scDMResultWorkbookNode,
+        OUTPUT_REPORT = scDMResultReportNode
     };
 
     public enum DMOutputIdType

@@ -38,7 +38,17 @@ namespace AlreRen.WpfControlLibrary.Dialog {
             /// <summary>
             ///     Uzavřeno.
             /// </summary>
-            Close
+            Close,
+            // The same answers under the names of the save/discard dialog (ShowSaveDiscardDialog):
+            // first button saves, second saves as a project file, third discards, closing cancels.
+            Save = Button1,
+            SaveAS = Button2,
+            Discard = Button3,
+            Cancel = Close,
+            DLGRETURN_YES = Button1,
+            DLGRETURN_SAVEPROJ = Button2,
+            DLGRETURN_NO = Button3,
+            DLGRETURN_CANCEL = Close
         };
         /// <summary>
         ///     Stylová struktura ikony <c>WPFMessageBox</c> okna.

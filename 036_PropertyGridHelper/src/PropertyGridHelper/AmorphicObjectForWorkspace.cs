@@ -72,7 +72,7 @@ namespace PropertyGridHelper
                 return;
             }
             int iCurrMainOrder = 0;
-            foreach (DataMinerNode i in m_dmObj[DMNodeType.scDMAllNodeTypes])
+            foreach (DataMinerNode i in m_dmObj.get_Nodes(DMNodeType.scDMAllNodeTypes))
             {
                 DMNodeType nodeType = i.Type;
                 // Only these four node kinds get an entry; all other node kinds in the workspace

@@ -1,4 +1,4 @@
-using AlreRen.CALTELIX.Solution.Resources.GenericCodeNode;
+using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,4 @@
-using AlreRen.CALTELIX.Solution.Resources.GenericCodeNode;
+using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

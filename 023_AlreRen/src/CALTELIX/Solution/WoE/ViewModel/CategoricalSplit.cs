@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Windows;
 using AlreRen.CALTELIX.Solution.WoE.ViewModel.Support;
-using AlreRen.CALTELIX.NET.Include.Command;
+using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows.Controls;
 using AlreRen.CALTELIX.Solution.Resources.WoE;
 using System.ComponentModel;

@@ -18,15 +18,15 @@ using AlreRen.CALTELIX.Arx;
 using AlreRen.CALTELIX.Arx.Engines;
 using AlreRen.CALTELIX.ArxCLI;
 using AlreRen.CALTELIX.Engines;
-using AlreRen.CALTELIX.NET.Include.Command;
-using AlreRen.CALTELIX.NET.Include.Support;
+using AlreRen.STATISTICA.NET.Include.Command;
+using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.CALTELIX.NET.Include.Chart;
 using AlreRen.CALTELIX.NET.Include.Graph;
 using AlreRen.CALTELIX.NET.Include.Graph.Type;
 using AlreRen.CALTELIX.NET.Include.Graph.Plot;
 using AlreRen.CALTELIX.NET.Include.Graph.Plot.Parameter;
 using AlreRen.CALTELIX.NET.Include.UI;
-using AlreRen.CALTELIX.NET.Include.ViewModel;
+using AlreRen.STATISTICA.NET.Include.ViewModel;
 
 using STAStandardViewModelLib.ViewModel;
 

@@ -1366,5 +1366,172 @@ namespace AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder {
                 return ResourceManager.GetString("ID_WRONGVALIDATIONVAR", resourceCulture);
             }
         }
+            public static string ID_ANALYSIS {
+            get {
+                return ResourceManager.GetString("ID_ANALYSIS", resourceCulture);
+            }
+        }
+        
+        public static string ID_BACKWARD {
+            get {
+                return ResourceManager.GetString("ID_BACKWARD", resourceCulture);
+            }
+        }
+        
+        public static string ID_BACKWARDELIMINATIONESTIMATES {
+            get {
+                return ResourceManager.GetString("ID_BACKWARDELIMINATIONESTIMATES", resourceCulture);
+            }
+        }
+        
+        public static string ID_DIRECT {
+            get {
+                return ResourceManager.GetString("ID_DIRECT", resourceCulture);
+            }
+        }
+        
+        public static string ID_ENTRY {
+            get {
+                return ResourceManager.GetString("ID_ENTRY", resourceCulture);
+            }
+        }
+        
+        public static string ID_EXTENDEDPERMARGIALRESULTS {
+            get {
+                return ResourceManager.GetString("ID_EXTENDEDPERMARGIALRESULTS", resourceCulture);
+            }
+        }
+        
+        public static string ID_LINEAR {
+            get {
+                return ResourceManager.GetString("ID_LINEAR", resourceCulture);
+            }
+        }
+        
+        public static string ID_LOGISTIC {
+            get {
+                return ResourceManager.GetString("ID_LOGISTIC", resourceCulture);
+            }
+        }
+        
+        public static string ID_MARGIALANALYSIS {
+            get {
+                return ResourceManager.GetString("ID_MARGIALANALYSIS", resourceCulture);
+            }
+        }
+        
+        public static string ID_MODELADJ_R2 {
+            get {
+                return ResourceManager.GetString("ID_MODELADJ_R2", resourceCulture);
+            }
+        }
+        
+        public static string ID_MODELADJ_R2WITHOUTTERM {
+            get {
+                return ResourceManager.GetString("ID_MODELADJ_R2WITHOUTTERM", resourceCulture);
+            }
+        }
+        
+        public static string ID_MODELR2 {
+            get {
+                return ResourceManager.GetString("ID_MODELR2", resourceCulture);
+            }
+        }
+        
+        public static string ID_MODELR2WITHOUTTERM {
+            get {
+                return ResourceManager.GetString("ID_MODELR2WITHOUTTERM", resourceCulture);
+            }
+        }
+        
+        public static string ID_MODELSUMMARY {
+            get {
+                return ResourceManager.GetString("ID_MODELSUMMARY", resourceCulture);
+            }
+        }
+        
+        public static string ID_PARTIALADJ_R2 {
+            get {
+                return ResourceManager.GetString("ID_PARTIALADJ_R2", resourceCulture);
+            }
+        }
+        
+        public static string ID_PARTIALR2 {
+            get {
+                return ResourceManager.GetString("ID_PARTIALR2", resourceCulture);
+            }
+        }
+        
+        public static string ID_PVALUE {
+            get {
+                return ResourceManager.GetString("ID_PVALUE", resourceCulture);
+            }
+        }
+        
+        public static string ID_REMOVAL {
+            get {
+                return ResourceManager.GetString("ID_REMOVAL", resourceCulture);
+            }
+        }
+        
+        public static string ID_SDR2 {
+            get {
+                return ResourceManager.GetString("ID_SDR2", resourceCulture);
+            }
+        }
+        
+        public static string ID_SELECTEDLOGISTICBATCHBACKWAD {
+            get {
+                return ResourceManager.GetString("ID_SELECTEDLOGISTICBATCHBACKWAD", resourceCulture);
+            }
+        }
+        
+        public static string ID_SELECTEDLOGISTICBATCHFORWARD {
+            get {
+                return ResourceManager.GetString("ID_SELECTEDLOGISTICBATCHFORWARD", resourceCulture);
+            }
+        }
+        
+        public static string ID_STEPWISE {
+            get {
+                return ResourceManager.GetString("ID_STEPWISE", resourceCulture);
+            }
+        }
+        
+        public static string ID_USERABORTED {
+            get {
+                return ResourceManager.GetString("ID_USERABORTED", resourceCulture);
+            }
+        }
+        
+        public static string ID_USINGFULLSAMPLE {
+            get {
+                return ResourceManager.GetString("ID_USINGFULLSAMPLE", resourceCulture);
+            }
+        }
+        
+        public static string ID_USINGSAMPLE {
+            get {
+                return ResourceManager.GetString("ID_USINGSAMPLE", resourceCulture);
+            }
+        }
+        
+        public static string ID_VGLM_AUTOMATIC_DISTRIBUTION {
+            get {
+                return ResourceManager.GetString("ID_VGLM_AUTOMATIC_DISTRIBUTION", resourceCulture);
+            }
+        }
+        
+        public static string ID_WITH {
+            get {
+                return ResourceManager.GetString("ID_WITH", resourceCulture);
+            }
+        }
+        
+        public static string ID_WITHOUT {
+            get {
+                return ResourceManager.GetString("ID_WITHOUT", resourceCulture);
+            }
+        }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AlreRen.CALTELIX.NET.Include.Command;
+using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Windows;

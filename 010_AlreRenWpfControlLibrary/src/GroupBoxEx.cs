@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace AlreRen.WpfControlLibrary
+{
+    /// <summary>
+    /// The group box of the node dialogs.
+    /// </summary>
+    public class GroupBoxEx : GroupBox
+    {
+    }
+}

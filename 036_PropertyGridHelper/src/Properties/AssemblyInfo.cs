@@ -1,0 +1,4 @@
+using System.Windows;
+
+// Default styles (PropertyGrid, GCNPropertyGrid) come from this assembly's Themes/Generic.xaml.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]

@@ -73,7 +73,7 @@ namespace AlreRen.Workspaces.ViewModels
 		#endregion
 
 		#region Database
-		private string PromptForConnectionString(string currentConnectionString)
+		internal static string PromptForConnectionString(string currentConnectionString)
 		{
 			// Prompt for a connection string
 			MSDASC.DataLinks DLg = new MSDASC.DataLinks();

@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Win32;
 using STAEMAddInLib;
+using EntConnInfo = AlreRen.Workspaces.ViewModels.DatabaseWritebackNodeViewModel.EntConnInfo;
 
 namespace AlreRen.Workspaces.ViewModels
 {

@@ -25,7 +25,7 @@ namespace AlreRen.Workspaces.ViewModels
 			// count starts at 1, so the tabs are "Sheet 1" to "Sheet 3". Items[1] is "Sheet 2",
 			// activated at construction.
 			var activeItem = (IActivate) Items[1];
-			activeItem.Activate();
+			activeItem.ActivateAsync(default);
 		}
 
 		public void OpenTab()

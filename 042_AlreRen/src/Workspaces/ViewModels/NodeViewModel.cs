@@ -54,7 +54,7 @@ namespace AlreRen.Workspaces.ViewModels
 			MessageBox.Show(string.Format("ApplyChanges[base] saved state: {0}", _node.Operation.Serialize()));
 
 			// Closes with a true dialog result.
-			TryClose(true);
+			TryCloseAsync(true);
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using TalreRix;
-using SYRANIX.My;
+using Resources = SYRANIX.My.Resources;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

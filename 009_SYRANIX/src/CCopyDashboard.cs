@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using TalreRix;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using SYRANIX.My;
+using Resources = SYRANIX.My.Resources;
 
 namespace SYRANIX
 {
@@ -304,6 +304,51 @@ namespace SYRANIX
                 return PerformCopy;
             }
             return PerformCopy;
+        }
+
+        /// <summary>
+        /// Rebuilds the destination rows from the source rows. A child dashboard is linked to its
+        /// copy in the destination, and a task to the task of the same name in the destination
+        /// taskset. A reference that cannot be found there is logged and stops the copy.
+        /// </summary>
+        private bool CopyDashboard()
+        {
+            m_Logger.CurrentOperation = Resources.Resources.str234;
+            m_DestDashboard.Rows.RemoveAll();
+            foreach (DashboardRow currentRow in m_SourceDashboard.Rows)
+            {
+                DashboardRow destRow = m_DestDashboard.Rows.Add();
+                foreach (DashboardRowItem currentRowItem in currentRow)
+                {
+                    if (currentRowItem.ObjectType == DashboardRowItemType.DashRI_Object)
+                    {
+                        Dashboard destChild = m_SourceItems.FindDashboard(Dest_OM, (Dashboard)currentRowItem.Object);
+                        if (destChild is null)
+                        {
+                            m_Logger.AddToLog(Strings.Replace(Resources.Resources.str260, "%1", modSupport.PathNoRoot(((Dashboard)currentRowItem.Object).FullPath), 1, -1, CompareMethod.Text), CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+                            return false;
+                        }
+                        destRow.AddObject(destChild);
+                    }
+                    else
+                    {
+                        Taskset destTaskset = m_SourceItems.FindTaskset(Dest_OM, currentRowItem.Taskset);
+                        if (destTaskset is null)
+                        {
+                            m_Logger.AddToLog(Resources.Resources.str219 + " " + modSupport.PathNoRoot(currentRowItem.Taskset.FullPath), CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+                            return false;
+                        }
+                        object destTask = modSupport.FindTask(currentRowItem.Task, destTaskset);
+                        if (destTask is null)
+                        {
+                            m_Logger.AddToLog(Resources.Resources.str235 + " " + Conversions.ToString(NewLateBinding.LateGet(currentRowItem.Task, null, "Name", new object[0], null, null, null)), CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+                            return false;
+                        }
+                        destRow.AddTask(destTaskset, destTask);
+                    }
+                }
+            }
+            return true;
         }
 
         /// <summary>

@@ -50,6 +50,117 @@ m_SourceProfile = value;
 }
 }
 
+		/// <summary>
+		/// Checks that the data configuration can be copied: its approved revision when one is
+		/// required, its database connection on the destination or among the selected items, and
+		/// the standard profiles its queries are made from. Every problem is logged.
+		/// </summary>
+		public bool ValidateSelections()
+		{
+			bool result = default(bool);
+			try
+			{
+				this.m_Logger.CurrentItemObject = m_SourceProfile;
+				if (m_SourceItems.GetLatestApproved)
+				{
+					if (Conversions.ToBoolean(NewLateBinding.LateGet(Source_OM.Profiles.get_ItemByID(m_SourceProfile.ID), null, "HasApprovedRevision", new object[0], null, null, null)))
+					{
+						m_SourceProfile = (ExternalProfile) Source_OM.Profiles.get_ItemByRevision(m_SourceProfile.ID, -100);
+					}
+					else if (m_SourceItems.FailIfNoApproved)
+					{
+						m_Logger.AddToLog("This object does not have an approved revision. Please ask the person maintaining this object to approve it or use the Latest version instead of Latest Approved.", CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+						return false;
+					}
+				}
+
+				m_SourceItems.ValidateSystemViewPath(m_SourceProfile.Path, m_Logger);
+
+				// The connection is looked up by name, as PerformCopy does. One that is selected
+				// for copying will be there by the time the profile is copied.
+				if (m_SourceProfile.ExternalDatabaseConnection != null)
+				{
+					ExternalDatabaseConnection oConn = m_SourceProfile.ExternalDatabaseConnection;
+					if (modConnection.FindConnection(Dest_OM, oConn.Name) == null && !m_SourceItems.Contains(oConn))
+					{
+						m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str183 + " " + oConn.Name, CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+						return false;
+					}
+				}
+
+				bool bMissingObject = false;
+				foreach (ExternalQuery oQuery in m_SourceProfile.Queries)
+				{
+					if (oQuery.SourceStandardProfileInfo != null && oQuery.SourceStandardProfileInfo.Profile != null)
+					{
+						object oProfile = oQuery.SourceStandardProfileInfo.Profile;
+						if (m_SourceItems.FindProfile(Dest_OM, oProfile) == null && !m_SourceItems.Contains(oProfile))
+						{
+							m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str148 + " " + modSupport.GetItemDescription(oProfile), CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+							bMissingObject = true;
+						}
+					}
+				}
+				if (bMissingObject)
+				{
+					return false;
+				}
+
+				m_DestProfile = (ExternalProfile) m_SourceItems.FindProfile(Dest_OM, m_SourceProfile);
+				if (m_DestProfile == null)
+				{
+					m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str182, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO);
+				}
+				else
+				{
+					m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str184, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO);
+				}
+				result = true;
+			}
+			catch (Exception ex) {
+				ProjectData.SetProjectError(ex);
+				m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str151, CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+				m_Logger.AddException(ex, CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+				ProjectData.ClearProjectError();
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Rebuilds the destination queries in source order, so that monitors can pair queries by
+		/// position. Columns are matched by FindDestColumn; a column the destination query lacks is
+		/// added, and every column then takes the source column's settings.
+		/// </summary>
+		private void CopyExternalQueries(ExternalQueries oSourceQueries, ExternalQueries oDestQueries)
+		{
+			this.m_Logger.CurrentOperation = SYRANIX.My.Resources.Resources.str189;
+			oDestQueries.RemoveAll();
+			foreach (ExternalQuery oSourceQuery in oSourceQueries)
+			{
+				ExternalQuery oDestQuery = oDestQueries.Add(oSourceQuery.Name);
+				if (m_bCreatedFromStdProfile)
+				{
+					oDestQuery.SQL = MapIDs(oSourceQuery.SQL);
+				}
+				else
+				{
+					oDestQuery.SQL = oSourceQuery.SQL;
+				}
+				int dupCount = CountDuplicteColumnByName(oSourceQuery);
+				for (int i = 1; i <= oSourceQuery.Columns.Count; i++)
+				{
+					ExternalColumn oSourceColumn = oSourceQuery.Columns[i];
+					ExternalColumn oDestColumn = FindDestColumn(oDestQuery, oSourceQuery, i, dupCount);
+					if (oDestColumn == null)
+					{
+						oDestColumn = oDestQuery.Columns.Add(oSourceColumn.Name, oSourceColumn.Type);
+					}
+					CopyExternalColumn(oSourceColumn, oDestColumn);
+				}
+				CopySetInfo(oSourceQuery.SetInfo, oDestQuery.SetInfo);
+			}
+		}
+
 		private string GetRevisionComment(long id, long revisionNumber, ObjectManager OM)
 		{
 			return modSupport.GetRevisionComment(
@@ -273,7 +384,7 @@ m_SourceProfile = value;
 				// The production unit link follows the source. The profile is added to the
 				// matching destination unit, or removed from its destination unit when the source
 				// has none. The destination folder must exist, because myUnit is not null-checked.
-				SPCFolder unit = (SPCFolder) Source_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(m_SourceProfile);
+				SPCFolder unit = (SPCFolder) Source_OM.ProductTraceabilityHelper[m_SourceProfile];
 				if ((unit != null))
 				{
 					SPCFolder myUnit = Dest_OM.FindFolder(modSupport.PathWithDestRoot(unit.Path, Dest_OM));
@@ -284,7 +395,7 @@ m_SourceProfile = value;
 				}
 				else
 				{
-					unit = (SPCFolder) Dest_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(m_DestProfile);
+					unit = (SPCFolder) Dest_OM.ProductTraceabilityHelper[m_DestProfile];
 					if ((unit != null))
 					{
 						if (unit.UnitOperationInfo.Participants.get_Contain(m_DestProfile))
@@ -323,7 +434,7 @@ m_SourceProfile = value;
 				int loopTo1 = q.Columns.Count;
 				for (j = i + 1; j <= loopTo1; j++)
 				{
-					if (Strings.StrComp(q.Columns.get_Item(i).Name, q.Columns.get_Item(j).Name, Microsoft.VisualBasic.CompareMethod.Text) == 0)
+					if (Strings.StrComp(q.Columns[i].Name, q.Columns[j].Name, Microsoft.VisualBasic.CompareMethod.Text) == 0)
 					{
 						ctr++;
 						break;
@@ -398,7 +509,7 @@ m_SourceProfile = value;
 		{
             if (dstQuery.SourceStandardProfileInfo != null)
 			{
-				return dstQuery.Columns.get_Item(srcColumnIndex);
+				return dstQuery.Columns[srcColumnIndex];
 			}
 			else
 			{
@@ -406,17 +517,17 @@ m_SourceProfile = value;
 				{
 					ExternalColumn oFind = null;
 					
-					oFind = FindColumnByNameAndType(dstQuery, srcQuery.Columns.get_Item(srcColumnIndex).Name, srcQuery.Columns.get_Item(srcColumnIndex).Type);
+					oFind = FindColumnByNameAndType(dstQuery, srcQuery.Columns[srcColumnIndex].Name, srcQuery.Columns[srcColumnIndex].Type);
 					
 					if (oFind == null)
 					{
-						oFind = FindColumnByName(dstQuery, srcQuery.Columns.get_Item(srcColumnIndex).Name);
+						oFind = FindColumnByName(dstQuery, srcQuery.Columns[srcColumnIndex].Name);
 					}
 					
 					return oFind;
 				}
 				
-				return dstQuery.Columns.get_Item(srcColumnIndex);
+				return dstQuery.Columns[srcColumnIndex];
 			}
 		}
 

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using STATISTICA.DataMiner.Interop;
-using STATISTICA.Core.Interop;
-using STATISTICA.SPC.Interop;
-using STATISTICA.TalreRix.Interop;
 
 namespace SYRANIX
 {

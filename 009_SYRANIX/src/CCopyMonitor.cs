@@ -575,7 +575,7 @@ namespace SYRANIX
                 // The loop runs to the new variable's own property count, and each value is read
                 // from the source at the same 1-based index.
                 for (int x = 1; x <= oAdditionVar.IQCProperties.Count; x++)
-                    oAdditionVar.IQCProperties.set_Value(x, RuntimeHelpers.GetObjectValue(oSourceAdditionalVariable.IQCProperties.get_Value(x)));
+                    oAdditionVar.IQCProperties[x] = RuntimeHelpers.GetObjectValue(oSourceAdditionalVariable.IQCProperties[x]);
                 modSupport.CopyProps(oSourceAdditionalVariable.StaticSpec, oAdditionVar.StaticSpec, true);
                 modSupport.CopyProps(oSourceAdditionalVariable.IQCOptions,
                             oAdditionVar.IQCOptions, true);
@@ -904,6 +904,15 @@ namespace SYRANIX
         }
 
         /// <summary>
+        /// Copies the monitor's own named properties, those the steps above do not cover.
+        /// </summary>
+        private void CopyOtherMonitorProperties()
+        {
+            m_Logger.CurrentOperation = SYRANIX.My.Resources.Resources.str157;
+            modSupport.CopyProps(m_SourceMonitor.Properties, m_DestMonitor.Properties, true);
+        }
+
+        /// <summary>
         /// Cached source root name. An empty value means it has not been loaded yet, and it is read
         /// from Source_OM on first use.
         /// </summary>
@@ -996,7 +1005,7 @@ namespace SYRANIX
                                 // again.
                                 STATISTICADataMiner.DataMiner dmpApp = (STATISTICADataMiner.DataMiner)modSupport.StatApp(Source_OM, m_SourceItems.SourceConnectionString, m_Logger).DataMinerDocs.New();
                                 dmpApp.ImportXML(sConfigData, false);
-                                foreach (STATISTICADataMiner.DataMinerNode node in dmpApp.Nodes[STATISTICADataMiner.DMNodeType.dmpFileNode])
+                                foreach (STATISTICADataMiner.DataMinerNode node in dmpApp.get_Nodes(STATISTICADataMiner.DMNodeType.dmpFileNode))
                                 {
                                     if (node.DMIFile.Equals("Rules.DMI", StringComparison.InvariantCultureIgnoreCase))
                                     {

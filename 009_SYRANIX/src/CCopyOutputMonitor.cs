@@ -116,6 +116,104 @@ namespace SYRANIX
 			return modSupport.GetRevisionComment((TalreRix.RevisionHistory)NewLateBinding.LateGet(OM.Monitors.get_ItemByID(checked((int)id)), null, "RevisionHistory", new object[0], null, null, null), revisionNumber);
 		}
 
+		// this function copies the output monitor to the destination server, creating it when it
+		// does not exist there, and approves the copy when the approved source revision was used
+		public bool PerformCopy()
+		{
+			bool PerformCopy = false;
+			bool bWasApproved = false;
+			int lRevNumber = 0;
+			try {
+				m_Logger.CurrentItemObject = m_SourceMonitor;
+				if (m_SourceItems.GetLatestApproved) {
+					if (Conversions.ToBoolean(NewLateBinding.LateGet(this.Source_OM.Monitors.get_ItemByID(m_SourceMonitor.ID), null, "HasApprovedRevision", new object[0], null, null, null))) {
+						lRevNumber = Conversions.ToInteger(NewLateBinding.LateGet(this.Source_OM.Monitors.get_ItemByID(m_SourceMonitor.ID), null, "ApprovedRevision", new object[0], null, null, null));
+						m_SourceMonitor = (TalreRix.OutputMonitor)this.Source_OM.Monitors.get_ItemByRevision(m_SourceMonitor.ID, lRevNumber);
+						bWasApproved = true;
+					}
+					else if (m_SourceItems.FailIfNoApproved) {
+						m_Logger.AddToLog("This object does not have an approved revision. Please ask the person maintaining this object to approve it or use the Latest version instead of Latest Approved.", CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+						return false;
+					}
+				}
+				if (!m_SourceItems.CreateFolderIfNecessary(m_SourceMonitor.Path))
+					return false;
+
+				m_DestMonitor = (TalreRix.OutputMonitor)m_SourceItems.FindMonitor(this.Dest_OM, m_SourceMonitor, true);
+				bool bCreate = m_DestMonitor == null;
+
+				TalreRix.MonitorUpdateInfo oUpdateInfo = new TalreRix.MonitorUpdateInfoClass();
+				oUpdateInfo.AuditLogReason = modLogging.g_AuditLoggingReason;
+				try {
+					if (!bWasApproved)
+						lRevNumber = Conversions.ToInteger(NewLateBinding.LateGet(this.Source_OM.Monitors.get_ItemByID(m_SourceMonitor.ID), null, "Revision", new object[0], null, null, null));
+					// the copy is skipped when the destination already holds this source revision
+					if (!m_SourceItems.ForceUpdate && lRevNumber != 0) {
+						try {
+							long lDestRevision = Conversions.ToLong(NewLateBinding.LateGet(this.Dest_OM.Monitors.get_ItemByID(m_DestMonitor.ID), null, "Revision", new object[0], null, null, null));
+							if (lDestRevision > 0L && modSupport.RevisionAlreadyExists(lRevNumber, this.Source_OM.RootFolder.Name, GetRevisionComment(m_DestMonitor.ID, lDestRevision, this.Dest_OM))) {
+								m_Logger.AddToLog(string.Format(SYRANIX.My.Resources.Resources.SDMSUpdateSkipped, lRevNumber), CLogger.eLOG_LEVEL.LOG_LEVEL_INFO);
+								return true;
+							}
+						}
+						catch (Exception exc) {
+							ProjectData.SetProjectError(exc);
+							ProjectData.ClearProjectError();
+						}
+					}
+					oUpdateInfo.AuditLogReason = modSupport.MakeChangeReason(oUpdateInfo.AuditLogReason, GetRevisionComment(m_SourceMonitor.ID, lRevNumber, this.Source_OM), this.Source_OM, lRevNumber);
+				}
+				catch (Exception exc) {
+					ProjectData.SetProjectError(exc);
+					oUpdateInfo.AuditLogReason = modSupport.MakeDefaultChangeReason(oUpdateInfo.AuditLogReason);
+					ProjectData.ClearProjectError();
+				}
+
+				if (bCreate) {
+					m_Logger.CurrentOperation = SYRANIX.My.Resources.Resources.str173;
+					TalreRix.MonitorCreateInfo oCreateInfo = new TalreRix.MonitorCreateInfoClass();
+					oCreateInfo.AuditLogReason = modLogging.g_AuditLoggingReason;
+					oCreateInfo.OutputMonitor = true;
+					oCreateInfo.Name = m_SourceMonitor.Name;
+					oCreateInfo.Folder = modSupport.PathWithDestRoot(m_SourceMonitor.Path, this.Dest_OM);
+					m_DestMonitor = (TalreRix.OutputMonitor)(object)this.Dest_OM.Monitors.AddEx(oCreateInfo);
+				}
+				m_DestMonitor.AutoSave = false;
+				m_DestMonitor.Description = m_SourceMonitor.Description;
+
+				// the component monitors have to exist on the destination already
+				if (!CopyComponentMonitors(m_SourceMonitor.Component, m_DestMonitor.Component))
+					return false;
+				CopyScheduleInfo(m_SourceMonitor.ScheduleInfo, m_DestMonitor.ScheduleInfo);
+
+				modSupport.CopyAccessPermissions(m_SourceMonitor.AccessControlList, m_DestMonitor.AccessControlList, this.Dest_OM, m_SourceItems.AlwaysUpdateACL, m_SourceItems.RemoveMissingAccountsFromDestination);
+
+				m_Logger.CurrentOperation = SYRANIX.My.Resources.Resources.str176;
+				if (!bCreate)
+					oUpdateInfo.BumpDocumentVersion = true;
+				m_DestMonitor.SaveEx(oUpdateInfo);
+
+				if (!bCreate)
+					modSupport.GetSPC(this.Dest_OM).AddLogEntry("change", "", "monitor", Conversions.ToString(m_DestMonitor.ID), "", "", "", "", 0, 0, m_DestMonitor.Name);
+
+				m_Logger.CurrentOperation = SYRANIX.My.Resources.Resources.ApprovingOutputMonitor;
+				if (m_SourceItems.GetLatestApproved & m_SourceItems.AutoApprove & bWasApproved)
+					this.Dest_OM.Monitors.Approve(m_DestMonitor.ID, Conversions.ToInteger(NewLateBinding.LateGet(this.Dest_OM.Monitors.get_ItemByID(m_DestMonitor.ID), null, "Revision", new object[0], null, null, null)), SYRANIX.My.Resources.Resources.ApprovedByMigrationUtility, m_SourceItems.ApprovalType, false, 0);
+
+				if (bCreate)
+					m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str174, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO);
+				else
+					m_Logger.AddToLog(SYRANIX.My.Resources.Resources.str175, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO);
+				PerformCopy = true;
+			}
+			catch (Exception exc) {
+				ProjectData.SetProjectError(exc);
+				m_Logger.AddException(exc, CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+				ProjectData.ClearProjectError();
+			}
+			return PerformCopy;
+		}
+
 		private bool CopyComponentMonitors(TalreRix.OutputMonitorComponent oSourceComponent, TalreRix.OutputMonitorComponent oDestComponent)
 		{
 			// add the same monitors as found in the source to the

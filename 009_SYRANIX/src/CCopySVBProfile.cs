@@ -283,7 +283,7 @@ namespace SYRANIX
 						// Unit-operation membership follows the source. The destination profile
 						// joins the matching destination folder, or leaves its current one when
 						// the source has none.
-						SPCFolder sPCFolder = (SPCFolder)this.Source_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(this.m_SourceProfile);
+						SPCFolder sPCFolder = (SPCFolder)this.Source_OM.ProductTraceabilityHelper[this.m_SourceProfile];
 						if (sPCFolder != null)
 						{
 							// Assumes FindFolder finds the folder under the destination root. A
@@ -297,7 +297,7 @@ namespace SYRANIX
 						}
 						else
 						{
-							sPCFolder = (SPCFolder)this.Dest_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(this.m_DestProfile);
+							sPCFolder = (SPCFolder)this.Dest_OM.ProductTraceabilityHelper[this.m_DestProfile];
 							if (sPCFolder != null)
 							{
 								if (sPCFolder.UnitOperationInfo.Participants.get_Contain(this.m_DestProfile))

@@ -274,7 +274,7 @@ internal class CCopyStdProfile
 
 		public bool ParticipatesInProductTraceability()
 		{
-			TalreRix.SPCFolder sourceUnitOperation = (TalreRix.SPCFolder)Source_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(m_SourceProfile);
+			TalreRix.SPCFolder sourceUnitOperation = (TalreRix.SPCFolder)Source_OM.ProductTraceabilityHelper[m_SourceProfile];
 			if ((sourceUnitOperation != null)) return true;
 
 			return false;
@@ -742,7 +742,7 @@ internal class CCopyStdProfile
 
 				//add profile to same sop(s)/uo as src
 				TalreRix.SPCFolder srcUnitOperation;
-				srcUnitOperation = (TalreRix.SPCFolder)Source_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(m_SourceProfile);
+				srcUnitOperation = (TalreRix.SPCFolder)Source_OM.ProductTraceabilityHelper[m_SourceProfile];
 
 				if ((srcUnitOperation != null)) {
 					// The destination unit operation must exist at the mapped path. The profile is
@@ -754,7 +754,7 @@ internal class CCopyStdProfile
 					}
 				} else {
 					//remove if extra profile is already associated
-					TalreRix.SPCFolder destUnitOperation = (TalreRix.SPCFolder)Dest_OM.ProductTraceabilityHelper.get_AssociatedUnitOperation(m_DestProfile);
+					TalreRix.SPCFolder destUnitOperation = (TalreRix.SPCFolder)Dest_OM.ProductTraceabilityHelper[m_DestProfile];
 					if ((destUnitOperation != null))
 						if (destUnitOperation.UnitOperationInfo.Participants.get_Contain(m_DestProfile)) {
 							destUnitOperation.UnitOperationInfo.Participants.Remove(m_DestProfile);

@@ -235,6 +235,54 @@ namespace SYRANIX
       return functionReturnValue;
     }
 
+    // rebuild the destination tasks from the source tasks, each on the destination copy of its monitor
+    private bool CopyTasks(Taskset oSource, Taskset oDest)
+    {
+      m_Logger.CurrentOperation = My.Resources.Resources.str225;
+      oDest.Tasks.RemoveAll();
+      foreach (Task oSourceTask in oSource.Tasks)
+      {
+        Monitor DestMonitor = (Monitor) m_SourceItems.FindMonitor(Dest_OM, oSourceTask.Monitor, true);
+        if (DestMonitor is null)
+        {
+          m_Logger.AddToLog(My.Resources.Resources.str214 + " " + modSupport.PathNoRoot(oSourceTask.Monitor.FullPath), CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+          return false;
+        }
+        Task oDestTask = oDest.Tasks.Add(DestMonitor);
+        oDestTask.Name = oSourceTask.Name;
+        oDestTask.Enabled = oSourceTask.Enabled;
+      }
+      return true;
+    }
+
+    // copy the alarm rules of each task; a rule is kept only when the column it watches exists in
+    // the data configuration of the destination monitor
+    private void CopyAlarmRules()
+    {
+      m_Logger.CurrentOperation = My.Resources.Resources.str226;
+      IEnumerator oDestTasks = m_DestTaskset.Tasks.GetEnumerator();
+      foreach (Task oSourceTask in m_SourceTaskset.Tasks)
+      {
+        if (!oDestTasks.MoveNext())
+          break;
+        Task oDestTask = (Task) oDestTasks.Current;
+        oDestTask.AlarmRules.RemoveAll();
+        foreach (TaskAlarmRule oRule in oSourceTask.AlarmRules)
+        {
+          object oColumn = null;
+          object oProf = oDestTask.Monitor.Profile;
+          if (oProf is SVBProfile)
+            oColumn = FindColumn((SVBProfile) oProf, oRule.ColumnName);
+          else if (oProf is ExternalProfile)
+            oColumn = FindColumn((ExternalProfile) oProf, oRule.QueryName, oRule.ColumnName);
+          if (oColumn is null)
+            m_Logger.AddToLog(My.Resources.Resources.str226 + " " + oRule.ColumnName, CLogger.eLOG_LEVEL.LOG_LEVEL_WARNING);
+          else
+            oDestTask.AlarmRules.Add(oRule.QueryName, oRule.ColumnName, oRule.Condition);
+        }
+      }
+    }
+
     private void CopyScheduleInfo()
     {
       m_DestTaskset.ScheduleInfo.StartDate = m_SourceTaskset.ScheduleInfo.StartDate;

@@ -1325,7 +1325,7 @@ namespace SYRANIX
                                 {
                                     if (modSupport.IsColumnCharacteristic(oCol))
                                     {
-                                        sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oCol.CharID).get_Value("ChartOptSVBAlarmHandlerName"));
+                                        sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oCol.CharID)["ChartOptSVBAlarmHandlerName"]);
                                         if (Operators.CompareString(sAlarmHandler, "", false) != 0)
                                         {
                                             if (sAlarmHandler.ToLower().StartsWith("enterprise://", StringComparison.Ordinal))
@@ -1348,7 +1348,7 @@ namespace SYRANIX
                             {
                                 if (oInput.IsCharacteristic)
                                 {
-                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(((TalreRix.Characteristic)oInput.Object).ID).get_Value("ChartOptSVBAlarmHandlerName"));
+                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(((TalreRix.Characteristic)oInput.Object).ID)["ChartOptSVBAlarmHandlerName"]);
                                     if (Operators.CompareString(sAlarmHandler, "", false) != 0)
                                     {
                                         if (sAlarmHandler.ToLower().StartsWith("enterprise://", StringComparison.Ordinal))
@@ -1370,7 +1370,7 @@ namespace SYRANIX
                             {
                                 if (modSupport.IsColumnCharacteristic(oCol))
                                 {
-                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oCol.CharID).get_Value("ChartOptSVBAlarmHandlerName"));
+                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oCol.CharID)["ChartOptSVBAlarmHandlerName"]);
                                     if (Operators.CompareString(sAlarmHandler, "", false) != 0)
                                     {
                                         if (sAlarmHandler.ToLower().StartsWith("enterprise://", StringComparison.Ordinal))
@@ -1393,7 +1393,7 @@ namespace SYRANIX
                             {
                                 if (oVar.IQCVariable)
                                 {
-                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oVar.CharID).get_Value("ChartOptSVBAlarmHandlerName"));
+                                    sAlarmHandler = Conversions.ToString(oAnalysisConfig.get_IQCOptionsByCharID(oVar.CharID)["ChartOptSVBAlarmHandlerName"]);
                                     if (Operators.CompareString(sAlarmHandler, "", false) != 0)
                                     {
                                         if (sAlarmHandler.ToLower().StartsWith("enterprise://", StringComparison.Ordinal))
@@ -1471,7 +1471,7 @@ namespace SYRANIX
                                 if (doObjectAddition)
                                 {
                                     m_Logger.AddToLog("Rule: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_DEBUG);
-                                    object oMonitorDepRule = m_SourceOM.Monitors[sDependencyPath];
+                                    object oMonitorDepRule = m_SourceOM.Monitors.get_Item(sDependencyPath);
                                     if (AddItem(oMonitorDepRule))
                                         m_Logger.AddToLog3("Added rule dependency: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO, oMonitorDepRule);
                                 }
@@ -1482,7 +1482,7 @@ namespace SYRANIX
                                     if (doObjectAddition)
                                     {
                                         m_Logger.AddToLog("Model: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_DEBUG);
-                                        object oMonitorDepModel = m_SourceOM.Monitors[sDependencyPath];
+                                        object oMonitorDepModel = m_SourceOM.Monitors.get_Item(sDependencyPath);
                                         if (AddItem(oMonitorDepModel))
                                             m_Logger.AddToLog3("Added model dependency: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO, oMonitorDepModel);
                                     }
@@ -1515,7 +1515,7 @@ namespace SYRANIX
                                                 if (doObjectAddition)
                                                 {
                                                     m_Logger.AddToLog("DM Analysis Config: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_DEBUG);
-                                                    object oDMAnalysisConfig = m_SourceOM.Monitors[sDependencyPath];
+                                                    object oDMAnalysisConfig = m_SourceOM.Monitors.get_Item(sDependencyPath);
                                                     if (AddItem(oDMAnalysisConfig))
                                                         m_Logger.AddToLog3("Added analysis configuration dependency: " + sDependencyPath, CLogger.eLOG_LEVEL.LOG_LEVEL_INFO, oDMAnalysisConfig);
                                                 }
@@ -1562,7 +1562,7 @@ namespace SYRANIX
                             try
                             {
                                 m_Logger.AddToLog(Conversions.ToString(Operators.ConcatenateObject("Model: ", NewLateBinding.LateIndexGet(vaDependentModels, new object[] { l }, null))), CLogger.eLOG_LEVEL.LOG_LEVEL_DEBUG);
-                                var oMonitor0 = (TalreRix.Monitor)m_SourceOM.Monitors[NewLateBinding.LateIndexGet(vaDependentModels, new object[] { l }, null)];
+                                var oMonitor0 = (TalreRix.Monitor)m_SourceOM.Monitors.get_Item(NewLateBinding.LateIndexGet(vaDependentModels, new object[] { l }, null));
                                 if (AddItem(oMonitor0))
                                     m_Logger.AddToLog3(Conversions.ToString(Operators.ConcatenateObject("Added model dependency: ", NewLateBinding.LateIndexGet(vaDependentModels, new object[] { l }, null))), CLogger.eLOG_LEVEL.LOG_LEVEL_INFO, oMonitor0);
                             }
@@ -1581,7 +1581,7 @@ namespace SYRANIX
                             try
                             {
                                 m_Logger.AddToLog(Conversions.ToString(Operators.ConcatenateObject("Rule: ", NewLateBinding.LateIndexGet(vaDependentMonitors, new object[] { w }, null))), CLogger.eLOG_LEVEL.LOG_LEVEL_DEBUG);
-                                var oMonitor1 = (TalreRix.Monitor)m_SourceOM.Monitors[NewLateBinding.LateIndexGet(vaDependentMonitors, new object[] { w }, null)];
+                                var oMonitor1 = (TalreRix.Monitor)m_SourceOM.Monitors.get_Item(NewLateBinding.LateIndexGet(vaDependentMonitors, new object[] { w }, null));
                                 if (AddItem(oMonitor1))
                                     m_Logger.AddToLog3(Conversions.ToString(Operators.ConcatenateObject("Added rule dependency: ", NewLateBinding.LateIndexGet(vaDependentMonitors, new object[] { w }, null))), CLogger.eLOG_LEVEL.LOG_LEVEL_INFO, oMonitor1);
                             }
@@ -2389,7 +2389,7 @@ namespace SYRANIX
                     folderDst = m_DestOM.FindFolder(modSupport.PathNoRoot(sCurrentPath));
                     if (folderSrc is object && folderDst is object)
                     {
-                        var oInfo = new TalreRix.ProductTraceabilityUpdateInfoClass();
+                        TalreRix.ProductTraceabilityUpdateInfo oInfo = new TalreRix.ProductTraceabilityUpdateInfoClass();
                         oInfo.AuditLogReason = modLogging.g_AuditLoggingReason;
                         folderDst.UnitOperationInfo.AutoSave = false;
                         folderDst.UnitOperationInfo.Enabled = folderSrc.UnitOperationInfo.Enabled;
@@ -2400,7 +2400,7 @@ namespace SYRANIX
                             bool doUpdate = false;
                             if (oDstIcon is null)
                             {
-                                var oCreateInfo = new TalreRix.IconCreateInfoClass();
+                                TalreRix.IconCreateInfo oCreateInfo = new TalreRix.IconCreateInfoClass();
                                 oCreateInfo.AuditLogReason = modLogging.g_AuditLoggingReason;
                                 oCreateInfo.Name = oSrcIcon.Name;
                                 oDstIcon = DestOM.Icons.AddEx(oCreateInfo);

@@ -607,6 +607,92 @@ namespace SYRANIX
 		}
 		
 		/// <summary>
+		/// Logs on to the chosen data source with the enterprise account, or with integrated
+		/// sign-on, and closes the dialog once connected. A failed logon keeps the dialog open.
+		/// </summary>
+		private void  cmdOK_Click(System.Object eventSender, System.EventArgs eventArgs)
+		{
+			if (cmbDSN.SelectedIndex < 0)
+			{
+				MessageBox.Show(SYRANIX.My.Resources.Resources.str112, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			
+			m_DSN = cmbDSN.Text;
+			m_UID = txtUser.Text;
+			m_PWD = txtPWD.Text;
+			m_bUseIntegrated = chkUseIntegratedAuthentication.CheckState == System.Windows.Forms.CheckState.Checked;
+			m_SEWSSUser = txtSEWSSUser.Text;
+			m_SEWSSPwd = txtSEWSSPassword.Text;
+			
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			try
+			{
+				// An empty enterprise user makes ConnectToEnterprise use integrated sign-on.
+				m_OM = modSupport.ConnectToEnterprise(ConnectionString, m_bUseIntegrated ? "" : m_SEWSSUser, m_bUseIntegrated ? "" : m_SEWSSPwd);
+				m_SPC = modSupport.GetSPC(m_OM);
+				m_ValidConnection = true;
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				this.Close();
+			}
+			catch(Exception excep)
+			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				m_ValidConnection = false;
+				MessageBox.Show(SYRANIX.My.Resources.Resources.str113 + "\r\n\r\n" + excep.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+			}
+		}
+		
+		/// <summary>
+		/// Fills the data source list with the ODBC data sources (user and system) that the driver
+		/// manager knows, and selects the first one.
+		/// </summary>
+		private void  GetDSNsAndDrivers()
+		{
+			const short SQL_FETCH_NEXT = 1;
+			const int SQL_SUCCESS = 0;
+			const int SQL_SUCCESS_WITH_INFO = 1;
+			IntPtr henv = IntPtr.Zero;
+			string sDSNItem = new string(' ', 1024);
+			string sDRVItem = new string(' ', 1024);
+			short iDSNLen = 0;
+			short iDRVLen = 0;
+			
+			cmbDSN.Items.Clear();
+			try
+			{
+				if (SQLAllocEnv(ref henv) != -1)
+				{
+					int iRet = SQLDataSources(henv, SQL_FETCH_NEXT, ref sDSNItem, 1024, ref iDSNLen, ref sDRVItem, 1024, ref iDRVLen);
+					while (iRet == SQL_SUCCESS || iRet == SQL_SUCCESS_WITH_INFO)
+					{
+						string sDSN = Microsoft.VisualBasic.Strings.Left(sDSNItem, iDSNLen);
+						if (sDSN.Trim() != "")
+						{
+							cmbDSN.Items.Add(sDSN);
+						}
+						sDSNItem = new string(' ', 1024);
+						sDRVItem = new string(' ', 1024);
+						iRet = SQLDataSources(henv, SQL_FETCH_NEXT, ref sDSNItem, 1024, ref iDSNLen, ref sDRVItem, 1024, ref iDRVLen);
+					}
+				}
+			}
+			catch(Exception excep)
+			{
+				// Without an ODBC driver manager the list stays empty.
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
+				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+			}
+			
+			if (cmbDSN.Items.Count > 0)
+			{
+				cmbDSN.SelectedIndex = 0;
+			}
+		}
+		
+		/// <summary>
 		/// Refilling the list picks up data sources added since the form opened. The wait cursor is
 		/// reset only if the call returns without throwing.
 		/// </summary>

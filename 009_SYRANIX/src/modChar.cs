@@ -50,7 +50,7 @@ namespace SYRANIX
 					object rtn_array;
 					// The folder listing is a late-bound array, so its bounds and each element's
 					// "name" are read through VB late binding rather than a typed collection.
-					rtn_array = folder.List[TalreRix.FolderObjectType.spcFolderObjChar];
+					rtn_array = folder.get_List(TalreRix.FolderObjectType.spcFolderObjChar);
 					for (int j = Information.LBound( (Array)rtn_array, 1); j <= Information.UBound( (Array)rtn_array, 1); j++)
 					{
 						if (Strings.StrComp(Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateIndexGet(rtn_array, new object[] {j}, null), null, "name", new object[0], null, null, null)), src_char.Name, CompareMethod.Text) == 0)
@@ -98,7 +98,7 @@ namespace SYRANIX
 				short src_dl_id = (short) src_char.DefectLabelID;
 				if (src_dl_id != 0)
 				{
-					TalreRix.Label src_dl_label = src_om.Labels.ItemByID[src_dl_id];
+					TalreRix.Label src_dl_label = src_om.Labels.get_ItemByID(src_dl_id);
 					if (! DoValidateDefectLabel(dst_om, src_dl_label, oLogger, oSourceItems))
 					{
 						return false;
@@ -135,9 +135,9 @@ namespace SYRANIX
 				// version is used unless FailIfNoApproved is set.
 				if (oSourceItems.GetLatestApproved)
 				{
-					if (src_om.Characteristics.ItemByID[src_char.ID].HasApprovedRevision)
+					if (src_om.Characteristics.get_ItemByID(src_char.ID).HasApprovedRevision)
 					{
-						src_char = src_om.Characteristics.ItemByRevision[src_char.ID, (int) TalreRix.ApprovedDocVersionNumber.spcLatestApprovedRevision];
+						src_char = src_om.Characteristics.get_ItemByRevision(src_char.ID, (int) TalreRix.ApprovedDocVersionNumber.spcLatestApprovedRevision);
 					}
 					else
 					{
@@ -191,7 +191,7 @@ namespace SYRANIX
 				{
 					
 					//find dst defect label
-					TalreRix.Label src_dl_label = src_om.Labels.ItemByID[src_dl_id];
+					TalreRix.Label src_dl_label = src_om.Labels.get_ItemByID(src_dl_id);
 					TalreRix.Label dst_dl_label = modLabel.FindLabel(dst_om, src_dl_label);
 					if (dst_dl_label == null)
 					{
@@ -202,7 +202,7 @@ namespace SYRANIX
 					}
 					
 					//assign destination defect label
-					dst_char.DefectLabel = dst_dl_label.ID;
+					dst_char.set_DefectLabel(dst_dl_label.ID);
 				}
 				
 			}
@@ -222,12 +222,12 @@ namespace SYRANIX
 			// The property value holds a source label ID as a short. A missing or null property
 			// clears the same property on the destination, so a stale label reference copied
 			// earlier by CopyProps does not survive.
-			if ((src_prop.HasProperty[lab_prop_name]) & ! (src_prop.Value[lab_prop_name] == null))
+			if ((src_prop.get_HasProperty(lab_prop_name)) & ! (src_prop[lab_prop_name] == null))
 			{
 				
 				//get src cause label
-				short src_cl_id = Conversions.ToShort( src_prop.Value[lab_prop_name]);
-				TalreRix.Label src_cl_label = src_om.Labels.ItemByID[src_cl_id];
+				short src_cl_id = Conversions.ToShort( src_prop[lab_prop_name]);
+				TalreRix.Label src_cl_label = src_om.Labels.get_ItemByID(src_cl_id);
 				TalreRix.Label dst_cl_label = modLabel.FindLabel(dst_om, src_cl_label);
 				if (dst_cl_label == null)
 				{
@@ -236,12 +236,12 @@ namespace SYRANIX
 				}
 				
 				//assign destination cause label
-				dst_prop.Value[lab_prop_name] = dst_cl_label.ID;
+				dst_prop[lab_prop_name] = dst_cl_label.ID;
 				
 			}
 			else
 			{
-				if (dst_prop.HasProperty[lab_prop_name])
+				if (dst_prop.get_HasProperty(lab_prop_name))
 				{
 					//remove
 					dst_prop.Remove(lab_prop_name);
@@ -261,7 +261,7 @@ namespace SYRANIX
 		/// </summary>
 		private static string GetRevisionComment(long id, long revisionNumber, TalreRix.ObjectManager OM)
 		{
-			return modSupport.GetRevisionComment(OM.Characteristics.ItemByID[Convert.ToInt32(id)].RevisionHistory, revisionNumber);
+			return modSupport.GetRevisionComment(OM.Characteristics.get_ItemByID(Convert.ToInt32(id)).RevisionHistory, revisionNumber);
 		}
 		
 		//Function: CopyChar
@@ -289,10 +289,10 @@ namespace SYRANIX
 				// revision comments and written into the change reason.
 				if (sourceItems.GetLatestApproved)
 				{
-					if (src_om.Characteristics.ItemByID[src_char.ID].HasApprovedRevision)
+					if (src_om.Characteristics.get_ItemByID(src_char.ID).HasApprovedRevision)
 					{
-						src_char = src_om.Characteristics.ItemByRevision[src_char.ID, (int) TalreRix.ApprovedDocVersionNumber.spcLatestApprovedRevision];
-						src_rev = src_om.Characteristics.ItemByID[src_char.ID].ApprovedRevision;
+						src_char = src_om.Characteristics.get_ItemByRevision(src_char.ID, (int) TalreRix.ApprovedDocVersionNumber.spcLatestApprovedRevision);
+						src_rev = src_om.Characteristics.get_ItemByID(src_char.ID).ApprovedRevision;
 						getLatestApproved = true;
 					}
 					else
@@ -327,7 +327,7 @@ namespace SYRANIX
 					
 					if (! getLatestApproved)
 					{
-						src_rev = src_om.Characteristics.ItemByID[src_char.ID].Revision;
+						src_rev = src_om.Characteristics.get_ItemByID(src_char.ID).Revision;
 					}
 					
 					
@@ -341,7 +341,7 @@ namespace SYRANIX
 						try
 						{
 							//get the revision number
-							long dest_rev = dst_om.Characteristics.ItemByID[dst_char.ID].Revision;
+							long dest_rev = dst_om.Characteristics.get_ItemByID(dst_char.ID).Revision;
 							
 							if (dest_rev > 0L)
 							{
@@ -456,7 +456,7 @@ namespace SYRANIX
 				// merely requested.
 				if (sourceItems.GetLatestApproved && sourceItems.AutoApprove && getLatestApproved)
 				{
-					dst_om.Characteristics.Approve(dst_char.ID, dst_om.Characteristics.ItemByID[dst_char.ID].Revision, SYRANIX.My.Resources.Resources.ApprovedByMigrationUtility, sourceItems.ApprovalType, false, 0);
+					dst_om.Characteristics.Approve(dst_char.ID, dst_om.Characteristics.get_ItemByID(dst_char.ID).Revision, SYRANIX.My.Resources.Resources.ApprovedByMigrationUtility, sourceItems.ApprovalType, false, 0);
 				}
 				
 				
@@ -497,7 +497,7 @@ namespace SYRANIX
 				{
 					if (inputItem.IsCharacteristic)
 					{
-						TalreRix.Characteristic tmp_char = OM.Characteristics.ItemByID[inputItem.ID];
+						TalreRix.Characteristic tmp_char = OM.Characteristics.get_ItemByID(inputItem.ID);
 						count = (short) (count + 1);
 						// The array grows by one element per characteristic input, preserving the
 						// earlier entries. A profile with no characteristic inputs returns an

@@ -72,12 +72,12 @@ namespace SYRANIX
 		public static bool IsPromptForReasonRequired(SPCLib.CssSPC oSPC)
 		{
 		    // Either flag on its own is enough. `|` evaluates both lookups, with no short-circuit.
-		    return oSPC.LogSettingFlag[LOG_PromptForReason] > 0 | oSPC.LogSettingFlag[LOG_ForceOn] > 0;
+		    return oSPC.get_LogSettingFlag(LOG_PromptForReason) > 0 | oSPC.get_LogSettingFlag(LOG_ForceOn) > 0;
 		}
 
 		public static bool IsDataEntryOperationLoggingOn(SPCLib.CssSPC oSPC)
 		{
-		    return oSPC.LogSettingFlag[Log_DataEntryOperation] > 0 | oSPC.LogSettingFlag[LOG_ForceOn] > 0;
+		    return oSPC.get_LogSettingFlag(Log_DataEntryOperation) > 0 | oSPC.get_LogSettingFlag(LOG_ForceOn) > 0;
 		}
 	}
 }

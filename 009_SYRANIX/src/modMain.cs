@@ -309,7 +309,7 @@ namespace SYRANIX
 					// The fallback uses the full ENTERPRISE_OBJECT path as the key. Its failure is
 					// reported with the object path only, and the inner message is dropped.
 					if (!redirect)
-                        enterpriseObject = RuntimeHelpers.GetObjectValue(objMgrSource.Monitors[options.sSourceObject]);
+                        enterpriseObject = RuntimeHelpers.GetObjectValue(objMgrSource.Monitors.get_Item(options.sSourceObject));
                 }
                 catch (Exception ex)
                 {

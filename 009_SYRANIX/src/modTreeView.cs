@@ -290,15 +290,15 @@ namespace SYRANIX
 					// CauseLabels and ActionLabels are read as a single label ID each; a value
 					// that does not convert to an integer throws and the whole characteristic is
 					// reported as failed.
-					bool flag3 = char_.Properties.get_Value("CauseLabels") != null;
+					bool flag3 = char_.Properties["CauseLabels"] != null;
 					if (flag3)
 					{
-						AddLabToCharNode(char_, OM.Labels.get_ItemByID(Conversions.ToInteger(char_.Properties.get_Value("CauseLabels"))), oNode);
+						AddLabToCharNode(char_, OM.Labels.get_ItemByID(Conversions.ToInteger(char_.Properties["CauseLabels"])), oNode);
 					}
-					bool flag4 = char_.Properties.get_Value("ActionLabels") != null;
+					bool flag4 = char_.Properties["ActionLabels"] != null;
 					if (flag4)
 					{
-						AddLabToCharNode(char_, OM.Labels.get_ItemByID(Conversions.ToInteger(char_.Properties.get_Value("ActionLabels"))), oNode);
+						AddLabToCharNode(char_, OM.Labels.get_ItemByID(Conversions.ToInteger(char_.Properties["ActionLabels"])), oNode);
 					}
 					flag = true;
 				}
@@ -594,10 +594,10 @@ namespace SYRANIX
 						i
 					}, null))))
 					{
-						object obj2 = OM.HDFSServers.get_Item(NewLateBinding.LateIndexGet(source, new object[1]
+						object obj2 = OM.HDFSServers[NewLateBinding.LateIndexGet(source, new object[1]
 						{
 							i
-						}, null));
+						}, null)];
 						TreeNode treeNode = oNode.Nodes.Add(Conversions.ToString(NewLateBinding.LateGet(obj2, null, "Name", new object[0], null, null, null)), Conversions.ToString(NewLateBinding.LateGet(obj2, null, "Name", new object[0], null, null, null)), modSupport.GetImageKey(obj2), modSupport.GetImageKey(obj2));
 						treeNode.@Tag = (obj2);
 						collection.Add("", Conversions.ToString(NewLateBinding.LateIndexGet(source, new object[1]

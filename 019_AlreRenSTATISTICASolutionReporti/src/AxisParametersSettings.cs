@@ -894,7 +894,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             // ParentNode has to be set first, because the view model is looked up through it. The
             // node passed in must be a VariableAxisTreeNode, or the cast throws.
             ParentNode = pParent;
-            MainViewModel pViewModel = VariableParentNode.AxisTreeObject.ViewModelMain;
+            ReportingTableDialog pViewModel = VariableParentNode.AxisTreeObject.ViewModelMain;
             // Every command carries this instance, so the main view model edits these settings
             // directly. OK and Cancel are not assigned here and stay null.
             AxisColumnHeaderStyleCommand = new RelayCommand(pViewModel.Execute,

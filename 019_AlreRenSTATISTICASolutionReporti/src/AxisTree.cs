@@ -1,4 +1,3 @@
-using AlreRen.STATISTICA.Solution.ReportingTable.View;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -220,10 +219,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             Root.ChildNodes.Clear();
         }
 
-        public virtual void Macro(MacroBuilder mac, string parentobject, object parameters, object returnvalues)
+        public virtual void Macro(MacroBuilder mac, string parentobject, object parameters = null, object returnvalues = null)
         {
             Root.MacroChildNodes(mac, parentobject);
         }
+
+        /// <summary>An axis is reached through its dialog (e.g. oReportingTable.Rows), not a variable of its own.</summary>
+        public string ObjectName { get { return null; } }
 
         public VariableAxisTreeNode CreateNode(object VarIdent)
         {

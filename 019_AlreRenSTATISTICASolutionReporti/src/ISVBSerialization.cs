@@ -24,6 +24,6 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 		/// </param>
 		/// <param name="parameters">Additional parameters that may be needed to serialize the object.</param>
 		/// <param name="returnvalues">Any values that were calculated or gathered during the serialize process.</param>
-		void Macro(AlreRen.STATISTICA.Solution.ReportingTable.ViewModel.MacroBuilder mac, string parentobject, Object parameters, Object returnvalues);
+		void Macro(AlreRen.STATISTICA.Solution.ReportingTable.ViewModel.MacroBuilder mac, string parentobject, Object parameters = null, Object returnvalues = null);
 	}
 }

@@ -642,6 +642,12 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             }
         }
 
+        /// <summary>The same as Execute(new object[] { sender, e }).</summary>
+        public void Execute(object sender, ViewModelEventArgs e)
+        {
+            Execute(new object[] { sender, e });
+        }
+
         public void OnDoubleClick(object Sender, EventArgs e)
         {
             object[] parameter = new object[] { Sender, e };
@@ -898,6 +904,9 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
         /// interleave.
         /// </summary>
         static int s_scriptvarno = 0;
+
+        /// <summary>The macro variable that holds the dialog (see Macro).</summary>
+        public string ObjectName { get { return "oReportingTable"; } }
 
         /// <summary>
         /// Export to Basic

@@ -189,6 +189,11 @@ namespace SWLMonitorService
         public virtual extern void AddProfileRunInfo([MarshalAs(UnmanagedType.Struct), In] object prof_run_info, [MarshalAs(UnmanagedType.Struct), In] object un_used_arg);
         #endregion
 
+        [DispId(0x60020001)]
+        public virtual extern object Result { [return: MarshalAs(UnmanagedType.IDispatch)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x60020002)]
+        public virtual extern string ErrorMessage { [return: MarshalAs(UnmanagedType.BStr)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         #region Events
         public virtual extern event MonitorRunStatusEvents_OnStartEventHandler OnStart;
         public virtual extern event MonitorRunStatusEvents_OnEndEventHandler OnEnd;

@@ -1,5 +1,6 @@
 namespace SWLMonitorService
 {
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     /// <summary>
@@ -84,15 +85,29 @@ namespace SWLMonitorService
     [ComImport]
     [Guid("86C68C8A-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [CoClass(typeof(ExtColumnClass))]
     public interface ExtColumn
     {
+        // Members called by 041 (query and column that a criterion filters); DispIds are free ids.
+        [DispId(1610743808)]
+        string QueryName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
+        [DispId(1610743810)]
+        string ColumnName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] set; }
     }
 
     [ComImport]
     [Guid("86C68C8B-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [CoClass(typeof(ExtCriteriaClass))]
     public interface ExtCriteria
     {
+        // Members called by 041 (one SQL condition: "and"/"or", operator, literal); DispIds are free ids.
+        [DispId(1610743808)]
+        string AndOr { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
+        [DispId(1610743810)]
+        string Operator { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] set; }
+        [DispId(1610743812)]
+        string Value { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743812)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743812)] set; }
     }
 
     /// <summary>
@@ -102,8 +117,12 @@ namespace SWLMonitorService
     [ComImport]
     [Guid("86C68D6D-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [CoClass(typeof(SVBDataMonitorCriteriaClass))]
     public interface SVBDataMonitorCriteria
     {
+        // Called by 041 (the value a column must match); the DispId is a free id.
+        [DispId(1610743808)]
+        string Value { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
     }
 
     /// <summary>

@@ -49,5 +49,13 @@ namespace SWLMonitorService
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020016)]
         void AddProfileRunInfo([MarshalAs(UnmanagedType.Struct), In] object prof_run_info, [MarshalAs(UnmanagedType.Struct), In] object un_used_arg);
+        /// <summary>
+        /// The run's output (a data-only run gives its spreadsheet) and the error text of a failed
+        /// run; called by 041. DispIds are free ids in the gap before Cancel.
+        /// </summary>
+        [DispId(0x60020001)]
+        object Result { [return: MarshalAs(UnmanagedType.IDispatch)][MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)] get; }
+        [DispId(0x60020002)]
+        string ErrorMessage { [return: MarshalAs(UnmanagedType.BStr)][MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020002)] get; }
     }
 }

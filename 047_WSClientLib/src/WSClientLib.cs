@@ -269,6 +269,25 @@ namespace WSClientLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _Dictionary LiveScore([In][MarshalAs(UnmanagedType.BStr)] string ScriptName, [In][Optional][MarshalAs(UnmanagedType.Interface)] _Dictionary inParams);
+
+        // The job client of this session; called by 041 (ProductTraceabilityLib). The DispId is a free id.
+        [DispId(21)]
+        WSJobClient JobClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(21)] get; }
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(22)]
+        WSRepositoryClient RepositoryClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(22)] get; }
+
+        [DispId(23)]
+        string HostName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(23)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(23)] set; }
+
+        [DispId(24)]
+        ushort HostPort { [MethodImpl(MethodImplOptions.InternalCall)][DispId(24)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(24)] set; }
+
+        [DispId(25)]
+        string SitePath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(25)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(25)] set; }
+
+        [DispId(26)]
+        string IISExtensionPath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(26)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(26)] set; }
     }
     /// <summary>
     /// Dispatch-only sink interface. LostConnection must keep DispId 1 so that the server's event
@@ -442,7 +461,11 @@ namespace WSClientLib
         jobReleaseForced,
         jobResulted,
         jobScriptError,
-        jobJSNone
+        jobJSNone,
+        // the names of another version that 016 (Data Miner Recipe) uses
+        eJSCompleted = jobCompleted,
+        eJSCriticalError = jobScriptError,
+        eJSSavedAndDeleted = jobDeleted
     }
     /// <summary>
     /// Numbering starts at 1, so 0 is not a defined action.
@@ -548,6 +571,20 @@ namespace WSClientLib
         [DispId(20)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern _Dictionary LiveScore([In][MarshalAs(UnmanagedType.BStr)] string ScriptName, [In][Optional][MarshalAs(UnmanagedType.Interface)] _Dictionary inParams);
+
+        [DispId(21)]
+        public virtual extern WSJobClient JobClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
         public virtual extern event IWSClientEvents_LostConnectionEventHandler LostConnection;
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(22)]
+        public virtual extern WSRepositoryClient RepositoryClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(22)] get; }
+        [DispId(23)]
+        public virtual extern string HostName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(23)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(23)] set; }
+        [DispId(24)]
+        public virtual extern ushort HostPort { [MethodImpl(MethodImplOptions.InternalCall)][DispId(24)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(24)] set; }
+        [DispId(25)]
+        public virtual extern string SitePath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(25)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(25)] set; }
+        [DispId(26)]
+        public virtual extern string IISExtensionPath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(26)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(26)] set; }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using STATISTICA;
-using AlreRen.DataMinerNodes.Extensions;
-using STATISTICA.NET.ModelInterface.Model;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;

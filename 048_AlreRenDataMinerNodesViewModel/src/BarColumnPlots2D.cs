@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using STATISTICA;
-using STATISTICA.NET.ModelInterface.Model;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;

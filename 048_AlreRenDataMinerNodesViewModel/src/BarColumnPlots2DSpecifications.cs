@@ -6,7 +6,6 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using STATISTICA;
-using _Extensions = AlreRen.DataMinerNodes.Extensions;
 using _Graphs = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
 using System.Runtime.InteropServices;
 

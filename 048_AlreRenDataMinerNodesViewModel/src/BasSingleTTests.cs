@@ -4,17 +4,10 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Windows;
-using STATISTICA.Analysis.Interop;
-using DataAPIResultNames = STATISTICA.Analysis.Interop.DataAPIResultNames;
-using SPCExtensionDataAPIValues = STATISTICA.TalreRix.Interop.SPCExtensionDataAPIValues;
-using STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Input_Validation;
-using AlreRen.DataMinerNodes.Gateway;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using AlreRen.DataMinerNodes.Framework;
+using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -1,15 +1,8 @@
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Windows;
-using STATISTICA.Analysis.Interop;
-using DataAPIResultNames = STATISTICA.Analysis.Interop.DataAPIResultNames;
-using SPCExtensionDataAPIValues = STATISTICA.TalreRix.Interop.SPCExtensionDataAPIValues;
-using STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Input_Validation;
-using AlreRen.DataMinerNodes.Gateway;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STATISTICA.NET.Include.Display;
 using AlreRen.DataMinerNodes.ViewModel.Correlations;
 
 namespace AlreRen.DataMinerNodes.ViewModel

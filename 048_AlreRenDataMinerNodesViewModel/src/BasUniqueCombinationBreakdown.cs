@@ -4,10 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.Data.OLEDB.Datasource;
-using STATISTICA.TalreRix.Interop;
 using System.Reflection;
-using STATISTICA.Core.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

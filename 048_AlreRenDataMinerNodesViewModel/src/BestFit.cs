@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Interop = STATISTICA.Core.Interop;
 using Xml = System.Xml;
 using System.Xml.Serialization;
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.AppSupport;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Linq;

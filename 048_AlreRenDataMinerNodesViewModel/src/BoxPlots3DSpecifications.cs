@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.STDBaseClasses;
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;

@@ -3,12 +3,9 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.Data.OLEDB.Datasource;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Breakdown;
-using STATISTICA.TalreRix.Interop;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -2,12 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Data.OLEDB.Datasource;
 using STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel.Breakdown;
-using STATISTICA.TalreRix.Interop;
 using System.Xml.Serialization;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

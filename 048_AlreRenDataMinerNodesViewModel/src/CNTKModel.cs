@@ -3,19 +3,10 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Windows;
-using STATISTICA.Analysis.Interop;
-using DataAPIResultNames = STATISTICA.Analysis.Interop.DataAPIResultNames;
-using SPCExtensionDataAPIValues = STATISTICA.TalreRix.Interop.SPCExtensionDataAPIValues;
-using STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Input_Validation;
-using AlreRen.DataMinerNodes.Gateway;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STATISTICA.NET.Include.Display;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
 using AlreRen.DataMinerNodes.ViewModel.CNTK;
-using AlreRen.STATISTICA.NET.Include.Utilities;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -7,15 +7,6 @@ using System.Xml.Serialization;
 namespace AlreRen.DataMinerNodes.ViewModel
 {
 
-    /// <summary>
-    /// Interface for categorized box plot specifications.
-    /// </summary>
-    [ComVisible(true)]
-    [Guid(InterfaceGUID.GraphicsCategorizedBoxPlots2DSpecifications)]
-    public interface ICategorizedBoxPlots2DSpecifications
-    {
-    }
-
 
     /// <summary>
     /// Specifications for categorized box plots
@@ -31,16 +22,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
     }
 
-
-    /// <summary>
-    /// Interface for categorized box plots
-    /// </summary>
-    [ComVisible(true)]
-    [Guid(InterfaceGUID.GraphicsCategorizedBoxPlots2D)]
-    public interface ICategorizedBoxPlots2D
-    {
-       
-    }
 
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Xml.Serialization;
 
 using System.Linq;
-using AlreRen.STATISTICA.NET.Include.CommandAdvanced;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;

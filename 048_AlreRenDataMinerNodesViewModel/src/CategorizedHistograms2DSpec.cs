@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows;
-using AlreRen.STATISTICA.API.DataTree;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 

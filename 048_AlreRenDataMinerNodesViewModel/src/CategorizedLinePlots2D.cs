@@ -1,20 +1,10 @@
-using AlreRen.DataMinerNodes.ViewModel.Interfaces;
 using System;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STATISTICA.Analysis.DataMiningAnalysis;
-using STATISTICA.Common;
-using AlreRen.DataMinerNodes.ViewModel.Commands;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Events;
-using AlreRen.DataMinerNodes.ViewModel.HtmlMaps;
-using AlreRen.DataMinerNodes.ViewModel.Models;
-using AlreRen.DataMinerNodes.ViewModel.MultiFile;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using STATISTICA.Analysis;
-using STATISTICA.DataAccess;
 using System.Xml.Serialization;
 
 

@@ -7,11 +7,8 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Windows;
 
-using AlreRen.DataMinerNodes.Model;
-using StatisticaConnector;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.SolutionResources;
 
 using Newtonsoft.Json.Linq;
 

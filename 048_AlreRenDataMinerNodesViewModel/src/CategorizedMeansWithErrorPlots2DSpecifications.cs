@@ -6,8 +6,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Windows;
 
-using AlreRen.DataMinerNodes.Model;
-using StatisticaConnector;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

@@ -4,15 +4,11 @@ using System.Runtime.CompilerServices;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
 using STATISTICA;
-using STATISTICA.ExternalTools.SWL;
-using STATISTICA.Localizer;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.TalreRix;
 using Resource = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMiner;
 #if DM
 using AlreRen.DataMiner.Graphs;
 using STATISTICA.Workflow;
@@ -21,7 +17,6 @@ using AlreRen.DataMiner.SystemServices;
 
 // ReSharper disable RedundantUsingDirective
 using AlreRen.STATISTICA.NET.Include;
-using STATISTICA.Spec;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
@@ -191,9 +186,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (GraphType)
                 {
-                    case STATISTICA.TypeOfMissingDataAndRangePlot.MissingDataGraph: return 0;
-                    case STATISTICA.TypeOfMissingDataAndRangePlot.MissingOutlierGraph: return 1;
-                    case STATISTICA.TypeOfMissingDataAndRangePlot.MissingAndOutlierGraph: return 2;
+                    case global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingDataGraph: return 0;
+                    case global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingOutlierGraph: return 1;
+                    case global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingAndOutlierGraph: return 2;
                     default: throw new Exception();
                 }
             }
@@ -201,9 +196,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case 0: GraphType = STATISTICA.TypeOfMissingDataAndRangePlot.MissingDataGraph; break;
-                    case 1: GraphType = STATISTICA.TypeOfMissingDataAndRangePlot.MissingOutlierGraph; break;
-                    case 2: GraphType = STATISTICA.TypeOfMissingDataAndRangePlot.MissingAndOutlierGraph; break;
+                    case 0: GraphType = global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingDataGraph; break;
+                    case 1: GraphType = global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingOutlierGraph; break;
+                    case 2: GraphType = global::STATISTICA.TypeOfMissingDataAndRangePlot.MissingAndOutlierGraph; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("MissingDataComboBox");
@@ -211,7 +206,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("QuickLabel");
             }
         }
-        public STATISTICA.TypeOfMissingDataAndRangePlot GraphType
+        public global::STATISTICA.TypeOfMissingDataAndRangePlot GraphType
         {
             get
             {
@@ -223,7 +218,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("GraphType");
             }
         }
-        STATISTICA.TypeOfMissingDataAndRangePlot m_iGraphType;
+        global::STATISTICA.TypeOfMissingDataAndRangePlot m_iGraphType;
 
         [XmlIgnore]
         public bool OutliersEnabled
@@ -716,8 +711,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (BoundariesDefintion)
                 {
-                    case STATISTICA.TypeBoundaryDef.BoundariesIntervalEnds: return 0;
-                    case STATISTICA.TypeBoundaryDef.BoundariesMidpoints: return 1;
+                    case global::STATISTICA.TypeBoundaryDef.BoundariesIntervalEnds: return 0;
+                    case global::STATISTICA.TypeBoundaryDef.BoundariesMidpoints: return 1;
                     default: throw new Exception();
                 }
             }
@@ -725,8 +720,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case 0: BoundariesDefintion = STATISTICA.TypeBoundaryDef.BoundariesIntervalEnds; break;
-                    case 1: BoundariesDefintion = STATISTICA.TypeBoundaryDef.BoundariesMidpoints; break;
+                    case 0: BoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BoundariesIntervalEnds; break;
+                    case 1: BoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BoundariesMidpoints; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("BoundariesDefinitionIndex");

@@ -3,7 +3,6 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Services.Recording;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -248,14 +248,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
             set { OnPropertyChanged("EnableEnterUpperBoundary"); }
         }
 
-        STATISTICA.TypeBoundaryDef m_BoundariesDefintion;
+        global::STATISTICA.TypeBoundaryDef m_BoundariesDefintion;
         /// <summary>
         /// Required.
         /// Specifies how the boundary values should be interpreted:
         /// BdLower: Lower limits; each category bound includes the lower limit;
         /// BdUpper: Upper limits; each category bound includes the upper limit
         /// </summary>
-        public STATISTICA.TypeBoundaryDef BoundariesDefintion
+        public global::STATISTICA.TypeBoundaryDef BoundariesDefintion
         {
             get
             {
@@ -275,8 +275,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (BoundariesDefintion)
                 {
-                    case STATISTICA.TypeBoundaryDef.BdLower: return 0;
-                    case STATISTICA.TypeBoundaryDef.BdUpper: return 1;
+                    case global::STATISTICA.TypeBoundaryDef.BdLower: return 0;
+                    case global::STATISTICA.TypeBoundaryDef.BdUpper: return 1;
                     // Only BdLower and BdUpper map to combo indices. Any other enum value throws,
                     // so the bound combo box never receives an out-of-range index.
                     default: throw new Exception();
@@ -288,8 +288,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 // throws before anything is changed.
                 switch (value)
                 {
-                    case 0: BoundariesDefintion = STATISTICA.TypeBoundaryDef.BdLower; break;
-                    case 1: BoundariesDefintion = STATISTICA.TypeBoundaryDef.BdUpper; break;
+                    case 0: BoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BdLower; break;
+                    case 1: BoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BdUpper; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("BoundariesDefinitionIndex");
@@ -459,14 +459,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
             set { OnPropertyChanged("YEnableEnterUpperBoundary"); }
         }
 
-        STATISTICA.TypeBoundaryDef m_YBoundariesDefintion;
+        global::STATISTICA.TypeBoundaryDef m_YBoundariesDefintion;
         /// <summary>
         /// Required.
         /// Specifies how the Y boundary values should be interpreted:
         /// BdLower: Lower limits; each category bound includes the lower limit;
         /// BdUpper: Upper limits; each category bound includes the upper limit
         /// </summary>
-        public STATISTICA.TypeBoundaryDef YBoundariesDefintion
+        public global::STATISTICA.TypeBoundaryDef YBoundariesDefintion
         {
             get
             {
@@ -487,8 +487,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 // Same two-way mapping as BoundariesDefinitionIndex; any other value throws.
                 switch (YBoundariesDefintion)
                 {
-                    case STATISTICA.TypeBoundaryDef.BdLower: return 0;
-                    case STATISTICA.TypeBoundaryDef.BdUpper: return 1;
+                    case global::STATISTICA.TypeBoundaryDef.BdLower: return 0;
+                    case global::STATISTICA.TypeBoundaryDef.BdUpper: return 1;
                     default: throw new Exception();
                 }
             }
@@ -496,8 +496,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case 0: YBoundariesDefintion = STATISTICA.TypeBoundaryDef.BdLower; break;
-                    case 1: YBoundariesDefintion = STATISTICA.TypeBoundaryDef.BdUpper; break;
+                    case 0: YBoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BdLower; break;
+                    case 1: YBoundariesDefintion = global::STATISTICA.TypeBoundaryDef.BdUpper; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("YBoundariesDefinitionIndex");
@@ -529,9 +529,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 // makes the getter throw.
                 switch (GraphType)
                 {
-                    case STATISTICA.TypeProbabilityPlot.tpScatterplotY__X: return 0;
-                    case STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__X: return 1;
-                    case STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__Z: return 2;                
+                    case global::STATISTICA.TypeProbabilityPlot.tpScatterplotY__X: return 0;
+                    case global::STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__X: return 1;
+                    case global::STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__Z: return 2;                
 
                     default: throw new Exception();
                 }
@@ -540,19 +540,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case 0: GraphType = STATISTICA.TypeProbabilityPlot.tpScatterplotY__X; break;
-                    case 1: GraphType = STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__X; break;
-                    case 2: GraphType = STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__Z; break;
+                    case 0: GraphType = global::STATISTICA.TypeProbabilityPlot.tpScatterplotY__X; break;
+                    case 1: GraphType = global::STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__X; break;
+                    case 2: GraphType = global::STATISTICA.TypeProbabilityPlot.tpDifferencesY_X__Z; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("GraphTypesIndex");
             }
         }
-        private STATISTICA.TypeProbabilityPlot m_iGraphType;
+        private global::STATISTICA.TypeProbabilityPlot m_iGraphType;
         /// <summary>
         /// Required. Graph type.
         /// </summary>
-        public STATISTICA.TypeProbabilityPlot GraphType
+        public global::STATISTICA.TypeProbabilityPlot GraphType
         {
             get
             {
@@ -601,11 +601,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// The confidence level defaults to 99.9%, which is combo index 3.
         /// </summary>
-        private STATISTICA.TypeFitDistConfBandsLevel m_ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBL999;
+        private global::STATISTICA.TypeFitDistConfBandsLevel m_ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBL999;
         /// <summary>
         /// Required. Specifies the confidence level for displaying confidence bands for the fitted function. 
         /// </summary>
-        public STATISTICA.TypeFitDistConfBandsLevel ConfBandsLevel
+        public global::STATISTICA.TypeFitDistConfBandsLevel ConfBandsLevel
         {
             get
             {
@@ -626,11 +626,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 // level CBL999 is index 3.
                 switch (ConfBandsLevel)
                 {
-                    case STATISTICA.TypeFitDistConfBandsLevel.CBL90: return 0;
-                    case STATISTICA.TypeFitDistConfBandsLevel.CBL95: return 1;
-                    case STATISTICA.TypeFitDistConfBandsLevel.CBL99: return 2;
-                    case STATISTICA.TypeFitDistConfBandsLevel.CBL999: return 3;
-                    case STATISTICA.TypeFitDistConfBandsLevel.CBLCustom: return 4;
+                    case global::STATISTICA.TypeFitDistConfBandsLevel.CBL90: return 0;
+                    case global::STATISTICA.TypeFitDistConfBandsLevel.CBL95: return 1;
+                    case global::STATISTICA.TypeFitDistConfBandsLevel.CBL99: return 2;
+                    case global::STATISTICA.TypeFitDistConfBandsLevel.CBL999: return 3;
+                    case global::STATISTICA.TypeFitDistConfBandsLevel.CBLCustom: return 4;
                     default: throw new Exception();
                 }
             }
@@ -638,11 +638,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case 0: ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBL90; break;
-                    case 1: ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBL95; break;
-                    case 2: ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBL99; break;
-                    case 3: ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBL999; break;
-                    case 4: ConfBandsLevel = STATISTICA.TypeFitDistConfBandsLevel.CBLCustom; break;
+                    case 0: ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBL90; break;
+                    case 1: ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBL95; break;
+                    case 2: ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBL99; break;
+                    case 3: ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBL999; break;
+                    case 4: ConfBandsLevel = global::STATISTICA.TypeFitDistConfBandsLevel.CBLCustom; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("ConfBandsLevelIndex");

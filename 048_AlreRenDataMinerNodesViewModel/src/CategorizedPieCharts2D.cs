@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.Dialogs;
-using AlreRen.SoftwareLicense;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -2,10 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.Dialogs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Windows;
-using AlreRen.SoftwareLicense;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

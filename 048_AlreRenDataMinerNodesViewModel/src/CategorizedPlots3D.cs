@@ -6,7 +6,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
     using System.Xml.Serialization;
 
     using DataMiningAnalysis;
-    using DataMiningAnalysis.DataSupport;
     using Support;
 
     /// <summary>

@@ -1,9 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
-using STATISTICA.Analysis.Interop;
-using STATISTICA.TalreRix.Interop;
-using AlreRen.SolutionResources;
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;

@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using sta;
-using AlreRen.DataMinerNodes.Support;
-using STA_Net;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

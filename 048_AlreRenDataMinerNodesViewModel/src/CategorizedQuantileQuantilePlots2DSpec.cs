@@ -7,7 +7,6 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using SSCommand = AlreRen.STATISTICA.NET.Include.Command;
 
 using Resources = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using DefaultParameters = AlreRen.DataMinerNodes.DefaultParameterValues;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using sta;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;

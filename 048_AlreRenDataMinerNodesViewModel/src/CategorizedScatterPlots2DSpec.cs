@@ -2,14 +2,10 @@ using System;
 using System.Windows;
 using System.Xml.Serialization;
 using STATISTICA;
-using STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.Interop;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.Server;
-using AlreRen.STATISTICA.Server.Analysis.Factory;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

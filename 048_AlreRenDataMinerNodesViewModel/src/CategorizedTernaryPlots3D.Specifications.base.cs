@@ -2,7 +2,6 @@ using STATISTICA;
 using System;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.CommonClasses;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows;

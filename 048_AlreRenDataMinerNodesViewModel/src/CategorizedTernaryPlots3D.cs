@@ -2,9 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using STATISTICA.DataMiner.ViewModel.UIBindings;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Dialogs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel

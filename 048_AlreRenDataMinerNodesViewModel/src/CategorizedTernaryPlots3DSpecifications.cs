@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using STATISTICA.DataMiner.ViewModel.UIBindings;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -173,11 +173,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             Specifications = new ContourPlots3DSpecifications();
         }
-        public ContourPlots3D(AlreRen.STATISTICA.NET.Include.CommonViewModelComponents.UserInterface.IModel model) : this()
+        public ContourPlots3D(IModel model) : this()
         {
             WireCommands(model);
         }
-        public override void WireCommands(AlreRen.STATISTICA.NET.Include.CommonViewModelComponents.UserInterface.IModel model)
+        public override void WireCommands(IModel model)
         {
             base.WireCommands(model);
             Specifications.WireCommands(this);

@@ -7,11 +7,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.STATISTICA.NET.Include.CommonViewModelComponents.UserInterface;
 using Newtonsoft.Json;
-using STATISTICA.NET.Solution.NodeResource;
-using AlreRen.STATISTICA.NET.Include.ImportFromDataDirectToModel;
-using AlreRen.STATISTICA.NET.Include.CommonViewModelComponents.DataModelStandard;
 namespace AlreRen.DataMinerNodes.ViewModel
 {
     #region Contour Plots 3D Specifications
@@ -136,7 +132,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
     /// </summary>
     [Serializable]
     [ComVisible(true), ClassInterface(ClassInterfaceType.None), GuidAttribute("c9e2a469-3d45-11d4-9ff4-00c04fa0d540")]
-    public class DistributionsContourPlots3D : ViewModelBase, Nodes.Graphs.IDisplayDistributionsList
+    public class DistributionsContourPlots3D : ViewModelBase, IDisplayDistributionsList
     {
         #region Class Members
         [XmlAttribute]

@@ -4,11 +4,9 @@ using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.SWL.ActionMessages;
 
 using AlreRen.DataMinerNodes.ViewModel.TablesAndBanners;
 
-using    AlreRen.STATISTICA.NET.Include.MVVM;
 using System.Collections.Generic;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Windows;
-using sta_net_solution_resources;
 using System.Collections.Generic;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ExploratoryAnalysis.Tables.NonfactorialTables;
 using STATISTICA;
-using STATISTICAProcedures;
 using System.Runtime.InteropServices;
-using STATISTICA.Charting;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 

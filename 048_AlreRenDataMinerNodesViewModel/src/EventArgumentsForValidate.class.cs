@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.DataMinerNodes.ViewModel.WorkflowNodes;
-using AlreRen.Office.STATISTICA.Analytic;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.Support.Macro_Support;
 
 #pragma warning disable 1591
 

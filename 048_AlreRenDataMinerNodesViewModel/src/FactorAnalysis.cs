@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.SWI.Server.Outputs.WebFlowOutput;
-using AlreRen.STATISTICA.API.Analysis;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel

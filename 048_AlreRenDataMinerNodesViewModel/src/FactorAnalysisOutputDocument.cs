@@ -1,12 +1,7 @@
 using System.Runtime.InteropServices;
-using STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Command.Undo;
-using WPFViewModels;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using REE = AlreRen.DataMinerNodes.Gateway.EEFunctions;
-using STATISTICA.NET.Include.Commands;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.FrequencyTables;
-using AlreRen.SWL.ActionMessages;
 
-using    AlreRen.STATISTICA.NET.Include.MVVM;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel

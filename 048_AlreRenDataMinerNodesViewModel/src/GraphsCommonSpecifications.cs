@@ -2653,19 +2653,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 get
                 {
                     // Indexes 0 to 3 map to polynomial orders 2 to 5. Other values throw.
-                    if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.Order2Quadratic)
+                    if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.scQuadraticOrder)
                     {
                         return 0;
                     }
-                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.Order3Cubic)
+                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.scCubicOrder)
                     {
                         return 1;
                     }
-                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.Order4)
+                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.scQuarticOrder)
                     {
                         return 2;
                     }
-                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.Order5)
+                    else if (PolynomialOrder == global::STATISTICA.PolynomialOrderType.scQuinticOrder)
                     {
                         return 3;
                     }
@@ -2678,19 +2678,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 {
                     if (value == 0)
                     {
-                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.Order2Quadratic;
+                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.scQuadraticOrder;
                     }
                     else if (value == 1)
                     {
-                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.Order3Cubic;
+                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.scCubicOrder;
                     }
                     else if (value == 2)
                     {
-                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.Order4;
+                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.scQuarticOrder;
                     }
                     else if (value == 3)
                     {
-                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.Order5;
+                        PolynomialOrder = global::STATISTICA.PolynomialOrderType.scQuinticOrder;
                     }
                     else
                     {
@@ -2707,11 +2707,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 {
 
                     // Index 0 is the natural log and index 1 is log10. Other values throw.
-                    if (LogBase == global::STATISTICA.LogOption.OptionLogNatural)
+                    if (LogBase == global::STATISTICA.LogOption.scLogOptionLogBase)
                     {
                         return 0;
                     }
-                    else if (LogBase == global::STATISTICA.LogOption.OptionLog10)
+                    else if (LogBase == global::STATISTICA.LogOption.scLogOptionTenBase)
                     {
                         return 1;
 
@@ -2725,11 +2725,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 {
                     if (value == 0)
                     {
-                        LogBase = global::STATISTICA.LogOption.OptionLogNatural;
+                        LogBase = global::STATISTICA.LogOption.scLogOptionLogBase;
                     }
                     else if (value == 1)
                     {
-                        LogBase = global::STATISTICA.LogOption.OptionLog10;
+                        LogBase = global::STATISTICA.LogOption.scLogOptionTenBase;
                     }
                     else
                     {

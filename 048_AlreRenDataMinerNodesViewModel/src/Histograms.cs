@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using STATISTICA.Analysis.Interop;
-using AlreRen.ConstantsInterop;
-using AlreRen.DataMinerNodes.ViewModel.Attributes;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

@@ -1,9 +1,7 @@
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.Models;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
-    using ISTA;
 
     //--------------------------------------------------------------------------
     //     BoxPlots3D

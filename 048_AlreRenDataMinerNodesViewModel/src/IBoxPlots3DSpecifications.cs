@@ -1,11 +1,9 @@
 using System.Runtime.CompilerServices;
 using STATISTICA;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.Models;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
-    using ISTA;
 
     //--------------------------------------------------------------------------
     //     BoxPlots3DSpecifications

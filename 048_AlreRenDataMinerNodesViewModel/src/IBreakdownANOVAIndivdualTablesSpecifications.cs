@@ -1,11 +1,9 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.Models;
 using STATISTICA;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
-    using ISTA;
 
     //--------------------------------------------------------------------------
     //     BreakdownANOVAIndivdualTablesSpecifications

@@ -65,8 +65,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistIntervalAuto { get; set; }
         bool YHistIntervalAuto { get; set; }
         bool VHistIntervalAuto { get; set; }
-        STATISTICA.TypeOfHistogramFit FitType { get; set; }
-        STATISTICA.HistogramYAxisOption YAxisOption { get; set; }
+        global::STATISTICA.TypeOfHistogramFit FitType { get; set; }
+        global::STATISTICA.HistogramYAxisOption YAxisOption { get; set; }
         bool CumulativeCounts { get; set; }
         bool BreaksBetweenColumns { get; set; }
         bool ShowPercentages { get; set; }
@@ -94,14 +94,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// "Defintion" is part of the exported member name, as in the Y and X variants below. It
         /// cannot be renamed without breaking callers.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
         bool YSpecifyBoundaryRange { get; set; }
         bool YEnterUpperBoundary { get; set; }
         double YBoundaryMin { get; set; }
         double YBoundaryInterval { get; set; }
         double YBoundaryMax { get; set; }
         string YBoundaryText { get; set; }
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
         /// <summary>
         /// The unprefixed boundary group comes first, and the X and Y groups repeat its shape. All
         /// groups keep the same member order within themselves.
@@ -112,19 +112,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
         double XBoundaryInterval { get; set; }
         double XBoundaryMax { get; set; }
         string XBoundaryText { get; set; }
-        STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
         string CaseLabelVariable { get; set; }
         bool HistDisplayCaseLabels { get; set; }
         bool HistDisplayTextLabels { get; set; }
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
         /// <summary>
         /// The count and percent sampling values go with the two approximate-mode flags that
         /// follow, and HistSamplingEnable gates all of them.
@@ -134,11 +134,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistAppxNumCases { get; set; }
         bool HistAppxPercentCases { get; set; }
         bool HistSamplingEnable { get; set; }
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
         bool DisplayProgressBar { get; set; }
     }
 }

@@ -66,14 +66,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// "Defintion" is the exported spelling and must be kept for existing callers.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
         bool YSpecifyBoundaryRange { get; set; }
         bool YEnterUpperBoundary { get; set; }
         double YBoundaryMin { get; set; }
         double YBoundaryInterval { get; set; }
         double YBoundaryMax { get; set; }
         string YBoundaryText { get; set; }
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
         string UseGraphStyle { get; set; }
         string UseDocumentStyle { get; set; }
         string CaseLabelVariable { get; set; }
@@ -81,13 +81,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistDisplayTextLabels { get; set; }
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
         /// <summary>
         /// HistSamplingEnable gates the sampling count and percentage. The two approximate flags
         /// choose which of them applies.
@@ -97,11 +97,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistAppxNumCases { get; set; }
         bool HistAppxPercentCases { get; set; }
         bool HistSamplingEnable { get; set; }
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
         bool DisplayProgressBar { get; set; }
     }
 }

@@ -112,14 +112,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// "Defintion" is the exported spelling, and so are the Y and X variants below. It must not
         /// be renamed.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
         bool YSpecifyBoundaryRange { get; set; }
         bool YEnterUpperBoundary { get; set; }
         double YBoundaryMin { get; set; }
         double YBoundaryInterval { get; set; }
         double YBoundaryMax { get; set; }
         string YBoundaryText { get; set; }
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
         /// <summary>
         /// The X boundary group comes after Y here, unlike its position in the histogram interface.
         /// </summary>
@@ -129,7 +129,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         double XBoundaryInterval { get; set; }
         double XBoundaryMax { get; set; }
         string XBoundaryText { get; set; }
-        STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
         string UseGraphStyle { get; set; }
         string UseDocumentStyle { get; set; }
         string CaseLabelVariable { get; set; }
@@ -137,13 +137,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistDisplayTextLabels { get; set; }
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
         /// <summary>
         /// HistSamplingEnable gates these sampling values. The approximate flags choose count or
         /// percentage.
@@ -153,11 +153,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistAppxNumCases { get; set; }
         bool HistAppxPercentCases { get; set; }
         bool HistSamplingEnable { get; set; }
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
         bool DisplayProgressBar { get; set; }
     }
 }

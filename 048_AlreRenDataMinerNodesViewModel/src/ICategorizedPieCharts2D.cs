@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.DataMining_UI;
 using STATISTICA;
 using System;
 
@@ -51,7 +50,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string ThirdVariableCode { get; set; }
 
-        STATISTICA.TypeOfPiePlot GraphType { get; set; }
+        global::STATISTICA.TypeOfPiePlot GraphType { get; set; }
 
         /// <summary>
         /// X, Y and V each repeat the same set of sort, interval and boundary options. When
@@ -144,7 +143,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         int ExplodedSliceNumUpDown { get; set; }
 
-        STATISTICA.PieLegendStyle PieLegend { get; set; }
+        global::STATISTICA.PieLegendStyle PieLegend { get; set; }
 
         bool SpecifyBoundaryRange { get; set; }
 
@@ -166,7 +165,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The member name is spelled as it stands. Callers bind to that exact spelling, so
         /// correcting it would break existing scripts.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
 
         bool YSpecifyBoundaryRange { get; set; }
 
@@ -180,7 +179,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string YBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
 
         bool XSpecifyBoundaryRange { get; set; }
 
@@ -194,7 +193,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string XBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XBoundariesDefintion { get; set; }
 
         string UseGraphStyle { get; set; }
 
@@ -210,19 +209,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
 
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
 
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         /// <summary>
         /// The sampling settings hold a case count and a percentage as separate ints, each with its
@@ -238,15 +237,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
 
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
 
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
 
         bool DisplayProgressBar { get; set; }
 

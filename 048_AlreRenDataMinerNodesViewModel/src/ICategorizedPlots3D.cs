@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.DataMining_UI;
 using STATISTICA;
 using System;
 
@@ -39,9 +38,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string FourthVariableCode { get; set; }
 
-        STATISTICA.TypeOf3DScatterPlot GraphType { get; set; }
+        global::STATISTICA.TypeOf3DScatterPlot GraphType { get; set; }
 
-        STATISTICA.TypeOf3DXYZFit FitType { get; set; }
+        global::STATISTICA.TypeOf3DXYZFit FitType { get; set; }
         
         bool IntervalsIntegerMode { get; set; }
 
@@ -104,7 +103,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The member name is spelled as it stands, and late-bound scripts depend on that exact
         /// spelling.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
 
         string UseGraphStyle { get; set; }
 
@@ -120,19 +119,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
 
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
 
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         int HistAppNumCases { get; set; }
 
@@ -144,15 +143,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
 
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
 
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
 
         bool DisplayProgressBar { get; set; }
     }

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.DataMining_UI;
 using STATISTICA;
 using System;
 
@@ -191,7 +190,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// The member name is spelled as it stands, and callers bind to that exact spelling.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
 
         bool YSpecifyBoundaryRange { get; set; }
 
@@ -205,7 +204,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string YBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
 
         string UseGraphStyle { get; set; }
 
@@ -221,19 +220,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
 
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
 
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         /// <summary>
         /// The sampling case count and percentage are separate ints, each paired with its own bool
@@ -249,15 +248,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
 
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
 
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
 
         bool DisplayProgressBar { get; set; }
     }

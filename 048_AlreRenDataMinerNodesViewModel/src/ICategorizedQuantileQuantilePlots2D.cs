@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.DataMining_UI;
 using STATISTICA;
 using System;
 
@@ -45,7 +44,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// FitType is qualified with STATISTICA here, but it names the same TypeOfDistribution enum
         /// used by the probability-probability plots.
         /// </summary>
-        STATISTICA.TypeOfDistribution FitType { get; set; }
+        global::STATISTICA.TypeOfDistribution FitType { get; set; }
 
         bool XUnsorted { get; set; }
 
@@ -212,7 +211,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The member name is spelled as it stands, and late-bound callers rely on that exact
         /// spelling.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion { get; set; }
 
         bool YSpecifyBoundaryRange { get; set; }
 
@@ -226,7 +225,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         string YBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YBoundariesDefintion { get; set; }
 
         string UseGraphStyle { get; set; }
 
@@ -242,19 +241,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
 
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
 
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         /// <summary>
         /// The sampling case count and percentage are separate ints, each with its own bool flag.
@@ -269,15 +268,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
 
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
 
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
 
         bool DisplayProgressBar { get; set; }
     }

@@ -20,9 +20,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         string FifthVariableCode {get; set;}
 
-        STATISTICA.TypeOfTernary GraphType {get; set;}
+        global::STATISTICA.TypeOfTernary GraphType {get; set;}
 
-        STATISTICA.TypeOfTernaryFit FitType {get; set;}
+        global::STATISTICA.TypeOfTernaryFit FitType {get; set;}
 
         bool IntervalsIntegerMode {get; set;}
 
@@ -79,7 +79,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// BoundariesDefintion keeps this spelling for the same reason; callers use the name as
         /// written.
         /// </summary>
-        STATISTICA.TypeBoundaryDef BoundariesDefintion {get; set;}
+        global::STATISTICA.TypeBoundaryDef BoundariesDefintion {get; set;}
 
         string UseGraphStyle {get; set;}
 
@@ -95,19 +95,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote {get; set;}
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph {get; set;}
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph {get; set;}
 
         string DisplayTitleText {get; set;}
 
         string DisplayFootnoteText {get; set;}
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph {get; set;}
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph {get; set;}
 
-        STATISTICA.ScaleAxis ScaleAxisGraph {get; set;}
+        global::STATISTICA.ScaleAxis ScaleAxisGraph {get; set;}
 
-        STATISTICA.ScaleType AxisTypesX {get; set;}
+        global::STATISTICA.ScaleType AxisTypesX {get; set;}
 
-        STATISTICA.ScaleType AxisTypesY {get; set;}
+        global::STATISTICA.ScaleType AxisTypesY {get; set;}
 
         /// <summary>
         /// HistAppNumCases is a case count and HistAppPercentCases a percent, both ints. The two
@@ -123,15 +123,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable {get; set;}
 
-        STATISTICA.PlotCoordinate CoordinateSystem {get; set;}
+        global::STATISTICA.PlotCoordinate CoordinateSystem {get; set;}
 
-        STATISTICA.PlotOrientation XYAxisPosition {get; set;}
+        global::STATISTICA.PlotOrientation XYAxisPosition {get; set;}
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle {get; set;}
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle {get; set;}
 
-        STATISTICA.PolynomialOrderType PolynomialOrder {get; set;}
+        global::STATISTICA.PolynomialOrderType PolynomialOrder {get; set;}
 
-        STATISTICA.LogOption LogBase {get; set;}
+        global::STATISTICA.LogOption LogBase {get; set;}
 
         /// <summary>
         /// Kept last, so new members go below it to keep earlier slots stable.

@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool OverlaidContourPlot { get; set;}
 
-        STATISTICA.TypeOf3DXYZFit FitType { get; set;}
+        global::STATISTICA.TypeOf3DXYZFit FitType { get; set;}
 
         /// <summary>
         /// Typed as object, so COM passes it as a variant and the type is checked only at run time.
@@ -125,9 +125,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Defintion is spelled as it stands, and the COM name depends on it.
         /// </summary>
-        STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set;}
+        global::STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set;}
 
-        STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set;}
+        global::STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set;}
 
         string CaseLabelVariable { get; set;}
 
@@ -139,19 +139,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistDisplayFootnote { get; set;}
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set;}
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set;}
 
         string DisplayTitleText { get; set;}
 
         string DisplayFootnoteText { get; set;}
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set;}
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set;}
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set;}
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set;}
 
-        STATISTICA.ScaleType AxisTypesX { get; set;}
+        global::STATISTICA.ScaleType AxisTypesX { get; set;}
 
-        STATISTICA.ScaleType AxisTypesY { get; set;}
+        global::STATISTICA.ScaleType AxisTypesY { get; set;}
 
         int HistAppNumCases { get; set;}
 
@@ -163,15 +163,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set;}
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set;}
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set;}
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set;}
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set;}
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set;}
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set;}
 
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set;}
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set;}
 
-        STATISTICA.LogOption LogBase { get; set;}
+        global::STATISTICA.LogOption LogBase { get; set;}
 
         bool DisplayProgressBar { get; set;}
 

@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using STATISTICAAX;
 using AlreRen.DataMinerNodes.ViewModel;
 
 using Ssta = STATISTICA; //STATISTICA ENTERPRISE
-using AlreRen.NetViewModel;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel

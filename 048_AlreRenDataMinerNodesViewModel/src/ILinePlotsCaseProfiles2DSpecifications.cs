@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using Ssta = STATISTICA;
 using Newtonsoft.Json;
-using STATISTICAAX;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -1,10 +1,8 @@
 using AlreRen.DataMinerNodes.ViewModel.Nodes.PredictorScreening;
 using System;
 using STATISTICA;
-using STATISTICAProcedures;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using sta_net_solution_resources;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel

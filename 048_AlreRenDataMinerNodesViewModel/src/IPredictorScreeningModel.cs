@@ -1,7 +1,4 @@
 using STATISTICA;
-using sta_net_solution_resources;
-using STATISTICAProcedures;
-using STATISTICAProcedures.Bundles.SWLStats;
 using System;
 using System.Windows;
 using System.Runtime.InteropServices;
@@ -9,7 +6,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel;
-using STATISTICA.Charting;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -18,7 +18,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// whatever the consuming plot routine expects.
         /// </summary>
         string Variables { get; set; }
-        STATISTICA.TypeOfDistribution DistributionType { get; set; }
+        global::STATISTICA.TypeOfDistribution DistributionType { get; set; }
 
         /// <summary>
         /// Distribution parameters come either from the data or from the custom fit values below;
@@ -35,7 +35,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool CustomFit { get; set; }
 
         bool DisplayConfBands { get; set; }
-        STATISTICA.TypeFitDistConfBandsLevel ConfBandsLevel { get; set; }
+        global::STATISTICA.TypeFitDistConfBandsLevel ConfBandsLevel { get; set; }
         /// <summary>
         /// Rank and N adjustments feed the plotting positions used to place the sorted observations
         /// against the chosen distribution.
@@ -154,8 +154,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         double YCatBoundaryMax { get; set; }
         string YCatBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
-        STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
 
         string CaseLabelVariable { get; set; }
         bool HistDisplayCaseLabels { get; set; }
@@ -164,17 +164,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
        /// <summary>
        /// Count and percentage limits pair with the two approximate flags below and only matter
@@ -188,13 +188,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase{ get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase{ get; set; }
         bool DisplayProgressBar { get; set; }
 
         /// <summary>

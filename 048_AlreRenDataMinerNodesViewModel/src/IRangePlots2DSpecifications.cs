@@ -22,9 +22,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool ModeRangeAbsolute { get; set; }
         bool ModeRangeRelative { get; set; }
 
-        STATISTICA.TypeOfRangePlot GraphType { get; set; }
+        global::STATISTICA.TypeOfRangePlot GraphType { get; set; }
 
-        STATISTICA.TypeOfFit FitType { get; set; }
+        global::STATISTICA.TypeOfFit FitType { get; set; }
 
         /// <summary>
         /// Shifted and overlaid multiple-plot modes are exclusive alternatives held as separate
@@ -43,16 +43,16 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
-        STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph{ get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
        /// <summary>
        /// Sampling limits take effect only with HistSamplingEnable; the approximate flags choose
@@ -66,13 +66,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase{ get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase{ get; set; }
         bool DisplayProgressBar { get; set; }
 
         #endregion

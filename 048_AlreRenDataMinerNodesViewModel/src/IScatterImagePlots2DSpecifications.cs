@@ -15,7 +15,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// Whether points are drawn alongside the image; ImageUsage sets how the image is used.
         /// </summary>
         bool ShowPointWithImage { get; set; }
-        STATISTICA.TypeOfImageUsage ImageUsage { get; set; }
+        global::STATISTICA.TypeOfImageUsage ImageUsage { get; set; }
         string UseGraphStyle { get; set; }
         string UseDocumentStyle { get; set; }
 
@@ -86,8 +86,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         double YCatBoundaryMax { get; set; }
         string YCatBoundaryText { get; set; }
 
-        STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
-        STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
 
         string CaseLabelVariable { get; set; }
         bool HistDisplayCaseLabels { get; set; }
@@ -96,17 +96,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool HistDisplayDefaultTitle { get; set; }
         bool HistDisplayFootnote { get; set; }
 
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         string DisplayTitleText { get; set; }
         string DisplayFootnoteText { get; set; }
 
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
-        STATISTICA.ScaleType AxisTypesX { get; set; }
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         /// <summary>
         /// Count and percentage limits apply only with sampling enabled.
@@ -119,13 +119,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         bool HistSamplingEnable { get; set; }
 
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
         bool DisplayProgressBar { get; set; }
 
         /// <summary>

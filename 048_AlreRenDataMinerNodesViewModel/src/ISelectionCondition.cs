@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// COM-visible case selection; the Guid must stay stable for registered clients.

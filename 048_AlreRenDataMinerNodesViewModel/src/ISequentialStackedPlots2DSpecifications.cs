@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// Settings contract for sequential stacked plots; it repeats the common graph-option members

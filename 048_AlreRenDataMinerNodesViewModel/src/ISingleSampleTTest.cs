@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// COM settings for the single-sample t-test node; the Guid identifies the interface to

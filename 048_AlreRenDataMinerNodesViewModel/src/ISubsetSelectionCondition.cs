@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// COM contract for one subset condition within a multiple-subset selection.

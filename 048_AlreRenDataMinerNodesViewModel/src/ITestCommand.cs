@@ -1,8 +1,7 @@
 namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// COM description of a test command, naming a control and a context-menu tag.

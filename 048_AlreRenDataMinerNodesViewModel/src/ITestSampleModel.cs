@@ -1,7 +1,7 @@
 namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System.Runtime.InteropServices;
-    using STATISTICA;
+    using global::STATISTICA;
     
     /// <summary>
     /// Event handlers of the test-sample model, hidden from COM.

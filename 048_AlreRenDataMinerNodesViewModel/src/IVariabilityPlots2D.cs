@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// Node-level view of the variability plot node; Specifications and Home are read-only.

@@ -2,8 +2,7 @@
 {
     using System;
     using System.Runtime.InteropServices;
-    using STATISTICA;
-    using AWrapper;
+    using global::STATISTICA;
 
     /// <summary>
     /// Settings for 2D variability plots, plus the common graph-option members.

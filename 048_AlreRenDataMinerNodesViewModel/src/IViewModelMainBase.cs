@@ -1,14 +1,13 @@
 namespace AlreRen.DataMinerNodes.ViewModel
 {
     using System.Runtime.InteropServices;
-    using AWrapper;
 
     /// <summary>
     /// COM base for node view models: validation and model access.
     /// </summary>
     [ComVisible(true)]
     [Guid("c9e2a140-3d45-11d4-9ff4-00c04fa0d540")]
-    public interface IViewModelMainBase
+    public interface IViewModelMainBase : System.ComponentModel.INotifyPropertyChanged
     {
         bool Validate();
 

@@ -1,13 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Utilities;
-using STATISTICA.NET.Include.Utilities.SpcExtension;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using System.Windows;
 using STATISTICA;
-using STATISTICA.Analysis;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -1,5 +1,3 @@
-using AlreRen.SWI.Server.Inputs;
-using AlreRen.DataMinerNodes.ViewModel.Dashboard;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System;
 using System.Runtime.InteropServices;
@@ -178,12 +176,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// </summary>
 		public override global::STATISTICA.MeasurementType getFirstVariableMeasureType()
 		{
-			return global::STATISTICA.MeasurementType.Continuous;
+			return global::STATISTICA.MeasurementType.mtContinuous;
 		}
 
 		public override global::STATISTICA.MeasurementType getSecondVariableMeasureType()
 		{
-			return global::STATISTICA.MeasurementType.Continuous;
+			return global::STATISTICA.MeasurementType.mtContinuous;
 		}
 	}
 }

@@ -5,15 +5,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Ctrl;
-using STATISTICA.NET.Include.Macro;
-using STATISTICA.NET.Include.Datatable;
-using STATISTICA.NET.Include.FileIO;
-using STATISTICA.NET.Include.Report;
-using SCI = STATISTICA.NET.Include.Interface;
-using STATISTICA.NET.Include.Utility;
-using SAG = STATISTICA.NET.Include.Interface.Graph;
-using SAD = STATISTICA.NET.Include.Interface.Display;
 using System.Windows.Interop;
 using System.Xml;
 

@@ -6,18 +6,8 @@ using System.Xml.Schema;
 using System.Runtime.InteropServices;
 using System.Windows;
 
-using AlreRen.DataMinerNodes.ViewModel.Utils;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Macro;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using STATISTICA.NET.Include.Report;
-using STATISTICA.NET.Include.Datatable;
-using PuStatistica = STATISTICA.NET.Include.Interface.Plugin.Statistica;
-using STATISTICA.NET.Include.Ctrl;
-using STATISTICA.NET.Datatable;
-using SAG = STATISTICA.NET.Include.Interface.Graph;
-using SCI = STATISTICA.NET.Include.Interface;
-using NET = STATISTICA.NET.Include.Ctrl;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression;

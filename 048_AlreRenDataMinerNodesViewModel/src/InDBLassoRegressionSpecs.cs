@@ -4,21 +4,10 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Ctrl;
-using STATISTICA.NET.Include.Macro;
-using STATISTICA.NET.Include.Datatable;
-using STATISTICA.NET.Include.FileIO;
-using STATISTICA.NET.Include.Report;
-using SCI = STATISTICA.NET.Include.Interface;
-using STATISTICA.NET.Include.Utility;
-using SAG = STATISTICA.NET.Include.Interface.Graph;
-using SAD = STATISTICA.NET.Include.Interface.Display;
 using System.Windows.Interop;
 using STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Utils;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Generalized;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression;
 
 namespace AlreRen.DataMinerNodes.ViewModel
@@ -328,16 +317,16 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public override MeasurementType getFirstVariableMeasureType()
         {
             if (LassoLogisticRegression)
-                return MeasurementType.Categorical;
+                return MeasurementType.mtCategorical;
             else
-                return MeasurementType.Continuous;
+                return MeasurementType.mtContinuous;
         }
 
         public override MeasurementType getSecondVariableMeasureType()
-        { return MeasurementType.Categorical; }
+        { return MeasurementType.mtCategorical; }
 
         public override MeasurementType getThirdVariableMeasureType()
-        { return MeasurementType.Continuous; }
+        { return MeasurementType.mtContinuous; }
 
         public InDBLassoRegressionSpecs() 
         {

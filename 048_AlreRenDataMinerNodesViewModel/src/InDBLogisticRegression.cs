@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Support.BKLaunchers;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using STATISTICA;
-using AlreRen.STATISTICA.Solution.Property;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Linq;
 using System.Collections.Generic;
@@ -207,17 +205,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// Gets the type of data in the first selected variable.
         /// </summary>
         /// <returns>The type of data present in the variable.</returns>
-        public override MeasurementType getFirstVariableMeasureType() { return MeasurementType.misCategorical; }
+        public override MeasurementType getFirstVariableMeasureType() { return MeasurementType.mtCategorical; }
         /// <summary>
         /// Gets the type of data in the second selected variable.
         /// </summary>
         /// <returns>The type of data present in the variable.</returns>
-        public override MeasurementType getSecondVariableMeasureType() { return MeasurementType.misCategorical; }
+        public override MeasurementType getSecondVariableMeasureType() { return MeasurementType.mtCategorical; }
         /// <summary>
         /// Gets the type of data in the third selected variable.
         /// </summary>
         /// <returns>The type of data present in the variable.</returns>
-        public override MeasurementType getThirdVariableMeasureType() { return MeasurementType.misContinuous; }
+        public override MeasurementType getThirdVariableMeasureType() { return MeasurementType.mtContinuous; }
     }
 
     /// <summary>

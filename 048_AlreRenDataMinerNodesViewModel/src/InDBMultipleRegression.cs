@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Support.BKLaunchers;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using STATISTICA;
-using AlreRen.STATISTICA.Solution.Property;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Linq;
 using System.Collections.Generic;
@@ -123,12 +121,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// Gets the type of data in the first selected variable.
         /// </summary>
         /// <returns>The type of data present in the variable.</returns>
-        public override MeasurementType getFirstVariableMeasureType() { return MeasurementType.misContinuous; }
+        public override MeasurementType getFirstVariableMeasureType() { return MeasurementType.mtContinuous; }
         /// <summary>
         /// Gets the type of data in the second selected variable.
         /// </summary>
         /// <returns>The type of data present in the variable.</returns>
-        public override MeasurementType getSecondVariableMeasureType() { return MeasurementType.misContinuous; }
+        public override MeasurementType getSecondVariableMeasureType() { return MeasurementType.mtContinuous; }
     }
 
     /// <summary>

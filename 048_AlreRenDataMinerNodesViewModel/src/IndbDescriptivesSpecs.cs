@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.API.Commons;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
@@ -495,7 +494,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
 		public override global::STATISTICA.MeasurementType getFirstVariableMeasureType()
 		{
-			return global::STATISTICA.MeasurementType.Continuous;
+			return global::STATISTICA.MeasurementType.mtContinuous;
 		}
 
 		/// <summary>

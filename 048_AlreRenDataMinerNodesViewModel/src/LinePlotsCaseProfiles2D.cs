@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.Utilities;
-using STATISTICA.NET.Include.Utilities.SpcExtension;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using System.Windows;
 using STATISTICA;
-using STATISTICA.Analysis;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
@@ -15,7 +12,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     #region LinePlotsCaseProfiles2DSpecifications
     /// <summary>
-    /// ILinePlotsCaseProfiles2DModel <see cref="STATISTICA.Analysis.ILinePlotsCaseProfiles2DModel"/>
+    /// ILinePlotsCaseProfiles2DModel <see cref="global::STATISTICA.Analysis.ILinePlotsCaseProfiles2DModel"/>
     /// </summary>
     [Guid("c9e2a3fd-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]

@@ -1,7 +1,4 @@
-using AlreRen.Api.Common;
-using AlreRen.Api.System;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.STAWIN.Script;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 

@@ -1,5 +1,4 @@
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.DataBank;
 using System.Xml.Serialization;
 using System;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;

@@ -3,17 +3,12 @@ using System.Web.Script.Serialization;
 
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Support.DataAccess.Extensions;
 
 using System.Xml.Serialization;
 
 using System.Runtime.InteropServices;
 
-using SASR = AlreRen.DataMinerNodes.ViewModel.Support.AutostarterResult;
-using SASM = AlreRen.DataMinerNodes.ViewModel.Support.AutostarterMessage;
-using AMR = AlreRen.DataMinerNodes.ViewModel.Support.AnalysisManagerResource;
 using Newtonsoft.Json;
-using AlreRen.DataMinerNodes.ViewModel.Support.DataAccess;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

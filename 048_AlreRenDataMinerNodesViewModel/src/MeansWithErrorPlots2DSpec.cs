@@ -2,7 +2,6 @@ using System;
 using STATISTICA;
 using AlreRen.STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.ViewModel.Outputs;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using System.Windows;

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using System.Runtime.InteropServices;
 
-using SUI = AlreRen.DataMinerNodes.ViewModel.Support.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

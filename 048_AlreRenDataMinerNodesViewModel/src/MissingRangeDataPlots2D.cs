@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using System.Windows.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.Sta.Scripting;
-using AlreRen.Analysis.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.Sta.Scripting;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel

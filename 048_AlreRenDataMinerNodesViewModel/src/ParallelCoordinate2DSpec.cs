@@ -6,20 +6,14 @@ using System.Windows;
 using Newtonsoft.Json;
 
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.ControlServices.InteropServices;
-using STATISTICA.Analysis.Interop;
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.Commands;
-using AlreRen.DataMinerNodes.ViewModel.TableTypes;
 
 
 using STATISTICA;
 
-using AlreRen.STATISTICA.NET.Include.ControlServices.Spreadsheet;
 using System.Timers;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

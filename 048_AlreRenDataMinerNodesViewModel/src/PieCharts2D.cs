@@ -8,10 +8,7 @@ using AlreRen.STATISTICA.NET.Include.Command;
 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.Commands;
-using AlreRen.DataMinerNodes.ViewModel.TableTypes;
 
-using AlreRen.STATISTICA.NET.Include.ControlServices.InteropServices;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel

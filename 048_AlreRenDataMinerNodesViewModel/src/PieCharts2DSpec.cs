@@ -6,8 +6,6 @@ using STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml.Serialization;
-using AlreRen.Util.Native;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.ControlServices.DialogServices;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -3,9 +3,7 @@ using System;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Linq;
-using AlreRen.DataMinerNodes.ViewModel.FeatureSelection;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STD = AlreRen.DataMinerNodes.DataMiningDefinition;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows;
-using AlreRen.DataMinerNodes.ViewModel.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Styles;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.VariableSelection;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel

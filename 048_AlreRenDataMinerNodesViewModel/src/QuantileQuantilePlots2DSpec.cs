@@ -5,7 +5,6 @@ using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using System.Xml.Serialization;
 using System.Windows;
-using AlreRen.DataMinerNodes.ViewModel.ModelHelperComponents;
 using STATISTICA;
 //QuantileQuantilePlots2DSpec
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using STATISTICA.Serialization;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel;

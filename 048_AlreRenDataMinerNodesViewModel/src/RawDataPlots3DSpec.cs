@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using STATISTICA;
-using AlreRen.DataMinerNodes.ViewModel.CommonBase.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Support;

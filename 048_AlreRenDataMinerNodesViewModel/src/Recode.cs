@@ -8,9 +8,7 @@ using System.Xml.Serialization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using STATISTICA.DataMinerNodes.ViewModel.NodeInformation;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Interfaces;
 using System.ComponentModel;
 
 namespace AlreRen.DataMinerNodes.ViewModel {
@@ -22,7 +20,7 @@ namespace AlreRen.DataMinerNodes.ViewModel {
         [System.Runtime.InteropServices.ComVisible(true)]
         [System.Runtime.InteropServices.Guid("c9e2a114-3d45-11d4-9ff4-00c04fa0d540")]
         [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-        public class Recode : ViewModelMainBase, Interfaces.IRecode {
+        public class Recode : ViewModelMainBase, IRecode {
             /// <summary>
             /// These six parallel arrays are the persisted form of the rows. Index i in every array
             /// belongs to row i, so all six must keep the same length and order.
@@ -721,7 +719,7 @@ namespace AlreRen.DataMinerNodes.ViewModel {
             /// Afterwards exactly one add row exists. If more than one is found, all of them are
             /// removed and a single fresh one is appended with this object as its owner.
             /// </summary>
-            public override void WireCommands(Interfaces.IModel model) {
+            public override void WireCommands(IModel model) {
                 base.WireCommands(model);
                 foreach (RecodeItem item in this.ItemCollection) {
                     item.WireCommands(this);
@@ -855,12 +853,12 @@ namespace AlreRen.DataMinerNodes.ViewModel {
             /// </summary>
             public int KIterations = 1;
             public bool RepeatUntillAllRecoded;
-            public STATISTICA.MeasurementType[] MeasurementType;
+            public global::STATISTICA.MeasurementType[] MeasurementType;
             public SelectionCondition SelectionConditions = new SelectionCondition();
             public bool UseCaseWeight;
-            public STATISTICA.OutlierTestType[] OutlierTestType;
+            public global::STATISTICA.OutlierTestType[] OutlierTestType;
             public double[] ParametersArray;
-            public STATISTICA.OutlierRecodeType[] OutlierRecodeType;
+            public global::STATISTICA.OutlierRecodeType[] OutlierRecodeType;
             public string[] Value;
             public int[] OutlierMarkType;
             public string OutputVariables = "";

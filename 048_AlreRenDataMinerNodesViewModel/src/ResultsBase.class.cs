@@ -2,11 +2,8 @@ using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Office.STATISTICA.Analytic;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.DataMinerNodes.ViewModel.WorkflowNodes;
-using AlreRen.Office.STATISTICA.Analytic.Support;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 using AlreRen.STATISTICA.NET.Include.Support;
 

@@ -4,11 +4,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
     using System.Xml.Serialization;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
-    using AlreRen.Analysis;
-    using AlreRen.Analysis.LanguageExecution.LanguageServices;
-    using COLLEC7Lib;
     using COLLECTIONLib;
-    using STATISTICA.Core.Interop;
     using AlreRen.DataMinerNodes.ViewModel.Support;
     using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
 

@@ -1,7 +1,6 @@
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Include.ModalDialog;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System;
 using System.Runtime.InteropServices;

@@ -1,4 +1,3 @@
-using STATISTICA.TalreRix.Interop;
 using AlreRen.STATISTICA.NET.Include.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -3,8 +3,6 @@ using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.File;
-using AlreRen.STATISTICA.NET.Include.ModalDialog;
 using AlreRen.STATISTICA.NET.Include.Support;
 using Newtonsoft.Json;
 

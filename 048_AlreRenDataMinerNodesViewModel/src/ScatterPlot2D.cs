@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using STATISTICA.Analysis.Interop;
-using AlreRen.ConstantsInterop;
-using AlreRen.DataMinerNodes.ViewModel.Attributes;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
@@ -113,7 +110,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
             // A rectangular matrix plot needs a third variable list, so a missing one reopens
             // variable selection just as a missing first variable does.
-            if (this.Specifications.GraphType == STATISTICA.TypeOfScatterPlot.MatrixPlotRectangular && 
+            if (this.Specifications.GraphType == global::STATISTICA.TypeOfScatterPlot.MatrixPlotRectangular && 
                 this.Specifications.ThirdVariableString == null )
                 throw new ValidateOnOKException()
                 {

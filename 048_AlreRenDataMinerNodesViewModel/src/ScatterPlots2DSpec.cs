@@ -1,12 +1,10 @@
 using System;
-using AlreRen.STATISTICA.NET.Include.Data;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using System.Collections;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.NET.Include.Command.MVVM;
 using AlreRen.STATISTICA.NET.Include.Support;
 using STATISTICA;
 using System.Windows.Controls;

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Util;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -1,10 +1,8 @@
 using System;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.NET.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using STATISTICA;
-using STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -1,22 +1,14 @@
 using System;
 #if (!STA_INTERFACE_VIEWCREATORHELPER)
-using System.ServiceModel;
 #else
 using AlreRen.CoreEngine.ServiceModelHelpers;
 #endif
-using AlreRen.STATISTICA.NET.DocumentControl;
-using AlreRen.STATISTICA.NET.Analytic.UtilityMiscellaneous;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.SelectArea;
-using AlreRen.STATISTICA.NET.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.STATISTICA.Spex;
 using System.Windows;
 using STATISTICA;
-using AlreRen.STATISTICA.Analytic.UtilityChart;
-using STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -1,9 +1,7 @@
 using System;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.NET.Serialization;
 using STATISTICA;
-using STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -1,5 +1,4 @@
 using System;
-using AlreRen.STATISTICA.NET.Data;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include.ViewModel;

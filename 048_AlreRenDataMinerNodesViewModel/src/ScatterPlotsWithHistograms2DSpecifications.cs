@@ -2,10 +2,7 @@ using System;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Runtime.InteropServices;
 using STATISTICA;
-using AlreRen.STATISTICA.NET.Serialization;
-using AlreRen.STATISTICA.Spex;
 using STATISTICA;
-using STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -14,7 +14,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
     /// int.MinValue marks unset; for B64 this keeps it from being serialized.
     /// </summary>
     private int m_Ignore = int.MinValue;
-    private STATISTICA.TypeOfSubset m_Type;
+    private global::STATISTICA.TypeOfSubset m_Type;
     private string m_Condition;
     private int m_iB64 = int.MinValue;
     private string m_CaseNumber;
@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
       }
     }
 
-    public STATISTICA.TypeOfSubset Type
+    public global::STATISTICA.TypeOfSubset Type
     {
       get { return m_Type; }
       set { m_Type = value; }

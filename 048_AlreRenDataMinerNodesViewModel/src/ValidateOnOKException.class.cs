@@ -1,11 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Office.STATISTICA.Analytic;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.DataMinerNodes.ViewModel.WorkflowNodes;
-using AlreRen.Office.STATISTICA.Analytic.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Collections.ObjectModel;
 
-using STATISTICA.Core.Interop;
-using STATISTICA.Analysis.Interop;
 
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

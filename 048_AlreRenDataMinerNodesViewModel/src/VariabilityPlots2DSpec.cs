@@ -5,11 +5,8 @@ using STATISTICA;
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Data.OLEDB.Datasource;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using STATISTICA.TalreRix.Interop;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Interop.DataMiningModels;
 using System.ComponentModel;
 using System.Reflection;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
@@ -14,12 +13,6 @@ using System.IO;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
-    /// <summary>
-    /// Interface for everything in ViewModels
-    /// </summary>
-    public interface IViewModelMainBase : INotifyPropertyChanged
-    {
-    }
 
 
     /// <summary>

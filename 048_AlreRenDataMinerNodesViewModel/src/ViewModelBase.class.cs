@@ -6,10 +6,7 @@ using System.ComponentModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.Office.STATISTICA.Analytic;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.DataMinerNodes.ViewModel.WorkflowNodes;
-using AlreRen.Office.STATISTICA.Analytic.Support;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 
 namespace AlreRen.DataMinerNodes.ViewModel

@@ -1,6 +1,3 @@
-using STAConst;
-using STAException;
-using STAWrapper;
 using System;
 using System.IO.IsolatedStorage;
 using System.Resources;
@@ -17,8 +14,6 @@ using
 
 Common;
  
-using STATISTICA.Core.Interop;
-using STATISTICA.TalreRix.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
@@ -379,12 +374,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Property to set XCatBoundariesDefintion, it contains all information sheet for selected/entered boundaries
         /// </summary>
-        STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef XCatBoundariesDefintion { get; set; }
 
         /// <summary>
         /// Property to set YCatBoundariesDefintion, it contains all information sheet for selected/entered boundaries
         /// </summary>
-        STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
+        global::STATISTICA.TypeBoundaryDef YCatBoundariesDefintion { get; set; }
 
         /// <summary>
         /// Property to set CaseLabelVariable
@@ -414,7 +409,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Property to set PositionOfTitleGraph
         /// </summary>
-        STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
+        global::STATISTICA.PositionOfTitle PositionOfTitleGraph { get; set; }
 
         /// <summary>
         /// Property to set DisplayTitleText
@@ -429,22 +424,22 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Property to set CaseLabelTypeGraph
         /// </summary>
-        STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
+        global::STATISTICA.CaseLabelType CaseLabelTypeGraph { get; set; }
 
         /// <summary>
         /// Property to set ScaleAxisGraph
         /// </summary>
-        STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
+        global::STATISTICA.ScaleAxis ScaleAxisGraph { get; set; }
 
         /// <summary>
         /// Property to set AxisTypesX
         /// </summary>
-        STATISTICA.ScaleType AxisTypesX { get; set; }
+        global::STATISTICA.ScaleType AxisTypesX { get; set; }
 
         /// <summary>
         /// Property to set AxisTypesY
         /// </summary>
-        STATISTICA.ScaleType AxisTypesY { get; set; }
+        global::STATISTICA.ScaleType AxisTypesY { get; set; }
 
         // Aggregation Sampling
 
@@ -478,27 +473,27 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Property to set CoordinateSystem
         /// </summary>
-        STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
+        global::STATISTICA.PlotCoordinate CoordinateSystem { get; set; }
 
         /// <summary>
         /// Property to set XYAxisPosition
         /// </summary>
-        STATISTICA.PlotOrientation XYAxisPosition { get; set; }
+        global::STATISTICA.PlotOrientation XYAxisPosition { get; set; }
 
         /// <summary>
         /// Property to set DisplayFitExpressionInTitle
         /// </summary>
-        STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
+        global::STATISTICA.FitExpressionOption DisplayFitExpressionInTitle { get; set; }
 
         /// <summary>
         /// Property to set PolynomialOrder
         /// </summary>
-        STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
+        global::STATISTICA.PolynomialOrderType PolynomialOrder { get; set; }
 
         /// <summary>
         /// Property to set LogBase
         /// </summary>
-        STATISTICA.LogOption LogBase { get; set; }
+        global::STATISTICA.LogOption LogBase { get; set; }
 
         // Other options
 

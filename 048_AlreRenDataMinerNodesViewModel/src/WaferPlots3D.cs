@@ -2,17 +2,11 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Data.Workspace;
-using AlreRen.Data.OLEDB.Datasource;
-using STATISTICA.TalreRix.Interop;
-using STATISTICA.Analysis.Interop;
 using System.Xml.XPath;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.Integration.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

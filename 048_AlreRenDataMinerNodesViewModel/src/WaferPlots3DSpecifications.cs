@@ -3,9 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.Data.OLEDB.Datasource;
-using STATISTICA.TalreRix.Interop;
-using STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

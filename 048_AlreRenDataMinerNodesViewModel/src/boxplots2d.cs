@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using STATISTICA.Analysis.Interop;
-using STATISTICA.Core.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STATISTICA.COM;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel

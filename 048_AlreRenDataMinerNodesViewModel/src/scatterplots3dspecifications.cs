@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.NET.Include.Data;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel;

@@ -11,9 +11,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Utils;
-using AlreRen.DataMinerNodes.Utils;
-using AlreRen.SWLSPC.Extension;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {

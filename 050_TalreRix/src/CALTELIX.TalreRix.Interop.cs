@@ -59,7 +59,10 @@ namespace TalreRix
 		/// Static is 2 even though it is listed last; DateTime (3) and Query (4) sit above it, so
 		/// do not renumber members by their order here.
 		/// </summary>
-		swcLabelListType_Static = 2
+		swcLabelListType_Static = 2,
+		// names the copy tool (009) uses: a list read from an external database
+		spcLabelExternalDBList = 4,
+		SPC_LIST_EXT_DB = 4,
 	}
 
 	public enum LabelType
@@ -74,7 +77,10 @@ namespace TalreRix
 		swcCause,
 		swcAction,
 		swcComment,
-		swcInclude
+		swcInclude,
+		// names the copy tool (009) uses
+		ssLabelString = swcSample,
+		ssLabelTransPiece = swcPiece,
 	}
 
 	/// <summary>

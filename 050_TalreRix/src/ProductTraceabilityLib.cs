@@ -53,6 +53,11 @@ namespace TalreRix {
         swcAggregatedSDColumn = 19,
         
         swcAggregatedSampleSizeColumn = 20,
+        // names the copy tool (009) uses
+        Date = swcTimeStampColumn,
+        DefectColumn = 21,
+        CharBoundProperty = 22,
+        CharBoundPropertyList = 23,
     }
 
     /// <summary>
@@ -62,7 +67,7 @@ namespace TalreRix {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.Guid("86C68CA1-F2D2-11D4-9AD8-00B0D0759467")]
-    public interface ExternalColumns : System.Collections.IEnumerable {
+    public partial interface ExternalColumns : System.Collections.IEnumerable {
         
         [System.Runtime.InteropServices.DispId(1610743808)]
         int Count {
@@ -104,7 +109,7 @@ namespace TalreRix {
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Reflection.DefaultMember("Name")]
     [System.Runtime.InteropServices.Guid("86C68C95-F2D2-11D4-9AD8-00B0D0759467")]
-    public interface ExternalProfile {
+    public partial interface ExternalProfile {
         
         [System.Runtime.InteropServices.DispId(0)]
         string Name {
@@ -153,7 +158,7 @@ namespace TalreRix {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.Guid("86C68C9E-F2D2-11D4-9AD8-00B0D0759467")]
-    public interface ExternalQueries : System.Collections.IEnumerable {
+    public partial interface ExternalQueries : System.Collections.IEnumerable {
         
         [System.Runtime.InteropServices.DispId(1610743808)]
         int Count {
@@ -202,7 +207,7 @@ namespace TalreRix {
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Reflection.DefaultMember("Name")]
     [System.Runtime.InteropServices.Guid("86C68C9F-F2D2-11D4-9AD8-00B0D0759467")]
-    public interface ExternalQuery {
+    public partial interface ExternalQuery {
         
         [System.Runtime.InteropServices.DispId(0)]
         string Name {
@@ -267,13 +272,28 @@ namespace TalreRix {
         swcBinaryDocument = 128,
         
         swcStandardProfileSequence = 256,
+        // names the copy tool (009) uses for the same values
+        fobj_Chars = 1,
+        spcFolderObjChar = 1,
+        fobj_Profiles = 2,
+        fobj_Monitors = 4,
+        SPC_FO_FOLDER = 8,
+        fobj_Dashboards = 16,
+        fobj_Tasksets = 32,
+        fobj_Labels = 64,
+        spcFolderObjLabel = 64,
+        fobj_Documents = 128,
+        fobj_StandardProfileSeqs = 256,
+        /// <summary>Every kind of item a folder holds, its subfolders not included.</summary>
+        fobj_All = 503,
+        cOBJECT_SYSTEMVIEW_ALL = 503,
     }
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Reflection.DefaultMember("Name")]
     [System.Runtime.InteropServices.Guid("86C68C94-F2D2-11D4-9AD8-00B0D0759467")]
-    public interface Monitor {
+    public partial interface Monitor {
         
         [System.Runtime.InteropServices.DispId(0)]
         string Name {
@@ -341,7 +361,7 @@ namespace TalreRix {
         [System.Runtime.InteropServices.DispId(1610743809)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object FindBatches([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string UserDefinedBatchId);
+        dynamic FindBatches([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string UserDefinedBatchId);
 
         /// <summary>
         /// This lookup takes the internal integer ID and returns a single Batch interface, unlike

@@ -49,11 +49,11 @@ namespace TalreRix
         bool Versioning { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743818)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743818)] [param: In] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E0-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class BinaryDocumentCreateInfoClass : BinaryDocumentCreateInfo
+    public class BinaryDocumentCreateInfoClass : System.ContextBoundObject, BinaryDocumentCreateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -85,11 +85,11 @@ namespace TalreRix
         bool OverWrite { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743814)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743814)] [param: In] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E1-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class BinaryDocumentUpdateInfoClass : BinaryDocumentUpdateInfo
+    public class BinaryDocumentUpdateInfoClass : System.ContextBoundObject, BinaryDocumentUpdateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -119,11 +119,11 @@ namespace TalreRix
         string Folder { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743816)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743816)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E2-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class CharacteristicCreateInfoClass : CharacteristicCreateInfo
+    public class CharacteristicCreateInfoClass : System.ContextBoundObject, CharacteristicCreateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -147,11 +147,11 @@ namespace TalreRix
         string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E3-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class CharacteristicUpdateInfoClass : CharacteristicUpdateInfo
+    public class CharacteristicUpdateInfoClass : System.ContextBoundObject, CharacteristicUpdateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -197,11 +197,11 @@ namespace TalreRix
         string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743810)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743810)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E4-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class IconCreateInfoClass : IconCreateInfo
+    public class IconCreateInfoClass : System.ContextBoundObject, IconCreateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -219,14 +219,14 @@ namespace TalreRix
     [ComImport]
     [Guid("86C68E0E-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface LabelCreateInfo
+    public partial interface LabelCreateInfo
     {
     }
 
     [ComImport]
     [Guid("86C68E0F-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface LabelUpdateInfo
+    public partial interface LabelUpdateInfo
     {
     }
 
@@ -240,11 +240,11 @@ namespace TalreRix
         string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E5-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class ProductTraceabilityUpdateInfoClass : ProductTraceabilityUpdateInfo
+    public class ProductTraceabilityUpdateInfoClass : System.ContextBoundObject, ProductTraceabilityUpdateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -268,11 +268,11 @@ namespace TalreRix
         bool SVBProfile { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743816)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743816)] [param: In] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E6-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class ProfileCreateInfoClass : ProfileCreateInfo
+    public class ProfileCreateInfoClass : System.ContextBoundObject, ProfileCreateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -298,11 +298,11 @@ namespace TalreRix
         bool BumpDocumentVersion { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743810)] [param: In] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E7-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class ProfileUpdateInfoClass : ProfileUpdateInfo
+    public class ProfileUpdateInfoClass : System.ContextBoundObject, ProfileUpdateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -320,11 +320,11 @@ namespace TalreRix
         string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E8-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class RemoveInfoClass : RemoveInfo
+    public class RemoveInfoClass : System.ContextBoundObject, RemoveInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -344,11 +344,11 @@ namespace TalreRix
         string Folder { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743812)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743812)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905E9-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class StandardProfileSequenceCreateInfoClass : StandardProfileSequenceCreateInfo
+    public class StandardProfileSequenceCreateInfoClass : System.ContextBoundObject, StandardProfileSequenceCreateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
@@ -368,11 +368,11 @@ namespace TalreRix
         string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [ComImport]
+    [StandInCoClass]
     [Guid("6AC905EA-F2D2-11D4-9AD8-00B0D0759467")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class StandardProfileSequenceUpdateInfoClass : StandardProfileSequenceUpdateInfo
+    public class StandardProfileSequenceUpdateInfoClass : System.ContextBoundObject, StandardProfileSequenceUpdateInfo
     {
         [DispId(1610743808)]
         public virtual extern string AuditLogReason { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }

@@ -24,7 +24,7 @@ namespace TalreRix
     [ComImport]
     [Guid("86C68E1E-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface ApprovalType
+    public partial interface ApprovalType
     {
     }
 
@@ -108,21 +108,21 @@ namespace TalreRix
     [ComImport]
     [Guid("86C68E2A-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface Sample
+    public partial interface Sample
     {
     }
 
     [ComImport]
     [Guid("86C68E2B-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface SPCFolder
+    public partial interface SPCFolder
     {
     }
 
     [ComImport]
     [Guid("86C68E2C-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface StandardProfile
+    public partial interface StandardProfile
     {
     }
 
@@ -136,7 +136,7 @@ namespace TalreRix
     [ComImport]
     [Guid("86C68E2E-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface Taskset
+    public partial interface Taskset
     {
     }
 

@@ -11,7 +11,7 @@ namespace TalreRix {
     [Guid("86C68C99-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType((TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable))]
     [DefaultMember("Name")]
-    public interface AccessControlItem
+    public partial interface AccessControlItem
     {
 
         [DispId(0)]

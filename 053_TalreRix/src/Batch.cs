@@ -36,7 +36,7 @@ namespace TalreRix {
         /// NextBatches, by contrast, is typed as Batches.
         /// </summary>
         [DispId(1610743810)]
-        object PreviousBatches {
+        dynamic PreviousBatches {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743810)]
             [return: MarshalAs(UnmanagedType.Struct)]

@@ -49,7 +49,7 @@ namespace TalreRix {
         /// because each property's put counts toward the numbering.
         /// </summary>
         [DispId(1610743812)]
-        object StartTime {
+        dynamic StartTime {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743812)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -65,7 +65,7 @@ namespace TalreRix {
         /// The same VARIANT handling as StartTime, and DispIds again skip the put slot.
         /// </summary>
         [DispId(1610743814)]
-        object StopTime {
+        dynamic StopTime {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743814)]
             [return: MarshalAs(UnmanagedType.Struct)]

@@ -11,7 +11,7 @@ namespace TalreRix
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("86C68C97-F2D2-11D4-9AD8-00B0D0759467")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface Characteristic
+    public partial interface Characteristic
     {
         
         /// <summary>

@@ -155,6 +155,17 @@ namespace TalreRix
         swcRules = 6,
         swcReportingTable = 7,
         swcProcessDataExplorer = 8,
+        // the names of a later type library that 002 (stat.exe) uses; PMML models are deployed by
+        // Rapid Deployment
+        svbWorkspace = swcDataMinerWorkspace,
+        svbRules = swcRules,
+        svbPMML = swcRapidDeployment,
+        // names the copy tool (009) uses: a DataMiner workspace, rules, the visual monitor setup
+        svbmModel = swcDataMinerWorkspace,
+        eSVBRulesResults = swcDataMinerWorkspace,
+        svbmAnalysisConfiguration = swcRules,
+        eSVBModelResults = swcRules,
+        SPC_SMON_VISUAL_SETUP = swcADEMonitor,
     }
 
     [ComImport, Guid("86C68CD4-F2D2-11D4-9AD8-00B0D0759467"), TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]

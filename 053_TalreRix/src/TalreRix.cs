@@ -140,7 +140,7 @@ namespace TalreRix
   [ComImport()]
   [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   [Guid("86C68C98-F2D2-11D4-9AD8-00B0D0759467")]
-  public interface Properties
+  public partial interface Properties
   {
     
     [DispId(1610743808)]

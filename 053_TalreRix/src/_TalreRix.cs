@@ -61,7 +61,11 @@ namespace TalreRix
         swcAggregatedAttribute = 2,
         swcAggregatedVariable = 3,
         swcAttribute = 1,
-        swcVariable = 0
+        swcVariable = 0,
+        // names the copy tool (009) uses
+        spcVariableChart = 0,
+        spcAttributeChart = 1,
+        SPC_CT_DEF = 1,
     }
 
     [ComImport, Guid("86C68C93-F2D2-11D4-9AD8-00B0D0759467"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -177,7 +181,12 @@ namespace TalreRix
     public enum CodeType
     {
         swcCodeType_Embedded = 0,
-        swcCodeType_Linked = 1
+        swcCodeType_Linked = 1,
+        // names the copy tool (009) uses
+        ctLinkedDocument = 1,
+        cstLink = 1,
+        eswlCodeTypeBinaryDocument = 1,
+        eswlCodeTypeEmbeddedText = 0,
     }
 
     /// <summary>

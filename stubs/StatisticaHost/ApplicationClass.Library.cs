@@ -23,7 +23,6 @@ namespace StatisticaHost
 
         public StaDocuments Graphs { get; } = new DocumentsClass("Graphs");
 
-        public StaDocuments DataMinerDocs => throw new NotImplementedException("The stand-in runs no workspaces");
 
         public StatisticaOption Option => option ?? (option = new StatisticaOptionClass());
 

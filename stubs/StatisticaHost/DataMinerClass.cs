@@ -8,7 +8,7 @@ using STATISTICADataMiner;
 
 namespace StatisticaHost
 {
-    public class DataMinerClass : DataMiner
+    public partial class DataMinerClass : DataMiner
     {
         private readonly _Application application;
 
@@ -30,25 +30,18 @@ namespace StatisticaHost
 
         public DataMinerNodes get_Nodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => new DataMinerNodesClass(Nodes.ToList());
 
-        string _DataMiner.FullName { get { throw new NotImplementedException(); } }
         bool _DataMiner.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         Window _DataMiner.Window { get { throw new NotImplementedException(); } }
         DataMinerNode _DataMiner.InputNode { get { throw new NotImplementedException(); } }
         string _DataMiner.SimplifiedUIMask { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        void _DataMiner.Save() { throw new NotImplementedException(); }
-        bool _DataMiner.SaveAs(string Name, object Overwrite) { throw new NotImplementedException(); }
-        void _DataMiner.Close(object SaveChanges, object FileName) { throw new NotImplementedException(); }
         void _DataMiner.Activate() { throw new NotImplementedException(); }
-        void _DataMiner.Execute() { throw new NotImplementedException(); }
         void _DataMiner.RemoveNode(DataMinerNode Node) { throw new NotImplementedException(); }
         void _DataMiner.RemoveNodes(DataMinerNodes Nodes) { throw new NotImplementedException(); }
-        DataMinerNode _DataMiner.CreateNode(DMNodeType Type, object CreationData) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.get_LeafNodes(DMNodeType Type) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.FindNodes(object FindInfo) { throw new NotImplementedException(); }
         DataMinerNode _DataMiner.GetNodeFromId(int Id) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.get_SelectedNodes() { throw new NotImplementedException(); }
         void _DataMiner.set_SelectedNodes(object Nodes) { throw new NotImplementedException(); }
-        void _DataMiner.EnableTVMInDataSources() { throw new NotImplementedException(); }
         void _DataMiner.DisableTVMInDataSources() { throw new NotImplementedException(); }
         string _DataMiner.ExportXML(int options) { throw new NotImplementedException(); }
         void _DataMiner.ImportXML(object xml, bool bReplace) { throw new NotImplementedException(); }

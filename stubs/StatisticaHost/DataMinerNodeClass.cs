@@ -9,7 +9,7 @@ using STATISTICADataMiner;
 
 namespace StatisticaHost
 {
-    public class DataMinerNodeClass : DataMinerNode
+    public partial class DataMinerNodeClass : DataMinerNode
     {
         private readonly DataMinerClass parent;
 
@@ -58,9 +58,6 @@ namespace StatisticaHost
         }
 
         _Application DataMinerNode.Application { get { throw new NotImplementedException(); } }
-        DMNodeType DataMinerNode.Type { get { throw new NotImplementedException(); } }
-        object DataMinerNode.Parameters { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        InputDescriptor DataMinerNode.InputDescriptor { get { throw new NotImplementedException(); } }
         string DataMinerNode.Code { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool DataMinerNode.Selected { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool DataMinerNode.EmbedDocument { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
@@ -84,7 +81,6 @@ namespace StatisticaHost
         string DataMinerNode.OriginalDocumentPathname { get { throw new NotImplementedException(); } }
         bool DataMinerNode.IsInputNodeType { get { throw new NotImplementedException(); } }
         void DataMinerNode.Execute() { throw new NotImplementedException(); }
-        DataMinerNode DataMinerNode.AddChild(DataMinerNode pChild) { throw new NotImplementedException(); }
         void DataMinerNode.RemoveChild(DataMinerNode pChild) { throw new NotImplementedException(); }
         bool DataMinerNode.IsParentOf(DataMinerNode Node, bool bRecurse) { throw new NotImplementedException(); }
         bool DataMinerNode.IsChildOf(DataMinerNode Node, bool bRecurse) { throw new NotImplementedException(); }

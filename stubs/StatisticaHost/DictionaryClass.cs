@@ -7,7 +7,7 @@ using DICTIONARYLib;
 
 namespace StatisticaHost
 {
-    public class DictionaryClass : DICTIONARYLib.Dictionary
+    public partial class DictionaryClass : DICTIONARYLib.Dictionary
     {
         private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
 

@@ -7,7 +7,7 @@ namespace StatisticaHost
 {
     // The class ID by which stat.exe (002) creates it.
     [System.Runtime.InteropServices.Guid("C9E28011-3D45-11D4-9FF4-00C04FA0D540")]
-    public class InputDescriptorClass : InputDescriptor
+    public partial class InputDescriptorClass : InputDescriptor
     {
         private InputSpreadsheet dataSource;
 
@@ -26,11 +26,6 @@ namespace StatisticaHost
         string _InputDescriptor.get_SpecialCodeString(InputDescriptorCodeType Type) { throw new NotImplementedException(); }
         InDBAnalyticsInfo _InputDescriptor.get_InDBAnalyticsInfo(bool bCreateIfNotExist) { throw new NotImplementedException(); }
         string _InputDescriptor.get_IDVariable() { throw new NotImplementedException(); }
-        System.Array _InputDescriptor.get_ContinuousDependentVariables() { throw new NotImplementedException(); }
-        System.Array _InputDescriptor.get_CategoricalDependentVariables() { throw new NotImplementedException(); }
-        void _InputDescriptor.set_CategoricalDependentVariables(object Array) { throw new NotImplementedException(); }
-        System.Array _InputDescriptor.get_ContinuousPredictors() { throw new NotImplementedException(); }
-        System.Array _InputDescriptor.get_CategoricalPredictors() { throw new NotImplementedException(); }
         System.Array _InputDescriptor.get_PredictorCodes(int IVindex) { throw new NotImplementedException(); }
         System.Array _InputDescriptor.get_DependentVariableCodes(int IVindex) { throw new NotImplementedException(); }
         int _InputDescriptor.get_CountsVariable() { throw new NotImplementedException(); }
@@ -39,9 +34,6 @@ namespace StatisticaHost
         bool _InputDescriptor.get_SpecialCodeDefined(InputDescriptorCodeType Type) { throw new NotImplementedException(); }
         System.Array _InputDescriptor.get_SupplementaryData(int idx) { throw new NotImplementedException(); }
         void _InputDescriptor.set_SourceId(object IdArray) { throw new NotImplementedException(); }
-        void _InputDescriptor.set_ContinuousDependentVariables(object Array) { throw new NotImplementedException(); }
-        void _InputDescriptor.set_ContinuousPredictors(object Array) { throw new NotImplementedException(); }
-        void _InputDescriptor.set_CategoricalPredictors(object Array) { throw new NotImplementedException(); }
         void _InputDescriptor.set_DependentVariableCodes(int IVindex, object Array) { throw new NotImplementedException(); }
         void _InputDescriptor.set_PredictorCodes(int IVindex, object Array) { throw new NotImplementedException(); }
         void _InputDescriptor.set_CountsVariable(object varNb) { throw new NotImplementedException(); }

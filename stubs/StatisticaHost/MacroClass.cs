@@ -1,16 +1,19 @@
 // Stand-in for the STATISTICA host application: macros and the Macros collection. A macro keeps its
-// name, file and code; the stand-in has no SVB interpreter, so Execute runs nothing and only counts
-// the runs.
+// name, file and code; Execute runs its Sub Main on the host's Basic interpreter (stubs/WinWrapBasic,
+// a plain subset of SVB) with Application known to it.
 using System;
 using System.IO;
 using STATISTICA;
 
 namespace StatisticaHost
 {
-    public class MacroClass : STATISTICA.Macro
+    public partial class MacroClass : STATISTICA.Macro
     {
-        public MacroClass(string name, string fullName, string code)
+        private readonly ApplicationClass application;
+
+        public MacroClass(string name, string fullName, string code, ApplicationClass application = null)
         {
+            this.application = application;
             Name = name;
             FullName = fullName;
             Code = code;
@@ -27,7 +30,21 @@ namespace StatisticaHost
         /// <summary>How often Execute was called.</summary>
         public int Runs { get; private set; }
 
-        public void Execute() => Runs++;
+        public void Execute()
+        {
+            Runs++;
+            if (application == null)
+                return;
+            var basic = application.CreateSVBNoUIObject;
+            basic.Code = Code;
+            basic.LoadModule("");
+            var main = basic.CreateHandler("Sub Main()");
+            if (main.Exists)
+            {
+                var arguments = new object[0];
+                main.Call(ref arguments);
+            }
+        }
 
         public void Close(object SaveChanges = null, object FileName = null)
         {
@@ -50,21 +67,21 @@ namespace StatisticaHost
 
         public override object New(object Parameter = null)
         {
-            var macro = new MacroClass(Parameter as string ?? "Macro" + (Count + 1), "", "");
+            var macro = new MacroClass(Parameter as string ?? "Macro" + (Count + 1), "", "", Application as ApplicationClass);
             documents.Add(macro);
             return macro;
         }
 
         public override object Open(string FileName, bool Visible = false)
         {
-            var macro = new MacroClass(Path.GetFileNameWithoutExtension(FileName), Path.GetFullPath(FileName), File.ReadAllText(FileName));
+            var macro = new MacroClass(Path.GetFileNameWithoutExtension(FileName), Path.GetFullPath(FileName), File.ReadAllText(FileName), Application as ApplicationClass);
             documents.Add(macro);
             return macro;
         }
     }
 
     /// <summary>The options that stat.exe sets and reads; the rest are not kept.</summary>
-    public class StatisticaOptionClass : StatisticaOption
+    public partial class StatisticaOptionClass : StatisticaOption
     {
         public SpreadsheetOption Spreadsheet { get; } = new SpreadsheetOptionClass();
 
@@ -89,7 +106,7 @@ namespace StatisticaHost
         public bool AutoPlaceResultInWorkbook { get; set; }
     }
 
-    public class SpreadsheetOptionClass : SpreadsheetOption
+    public partial class SpreadsheetOptionClass : SpreadsheetOption
     {
         public TextEncoding DefaultTextEncoding { get; set; } = TextEncoding.scTextEncodingUTF8;
 
@@ -97,7 +114,7 @@ namespace StatisticaHost
         bool STATISTICA.SpreadsheetOption.UseExcelJulianDate { get { throw new NotImplementedException(); } }
     }
 
-    public class DataMinerOptionClass : DataMinerOption
+    public partial class DataMinerOptionClass : DataMinerOption
     {
         public bool UseDocTitleInOutputId { get; set; } = true;
 
@@ -110,7 +127,6 @@ namespace StatisticaHost
         int STATISTICA.DataMinerOption.ReportConnectionColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int STATISTICA.DataMinerOption.OtherConnectionColor { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool STATISTICA.DataMinerOption.OpenPreviouslyOpenAtStartup { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        bool STATISTICA.DataMinerOption.EmbedInputFiles { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool STATISTICA.DataMinerOption.ShowFixedToolbar { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool STATISTICA.DataMinerOption.EmbedResultsFiles { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         string STATISTICA.DataMinerOption.NodeBrowserFile { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }

@@ -8,7 +8,7 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    public class RangeClass : Range
+    public partial class RangeClass : Range
     {
         private readonly Func<object> getValue;
         private readonly Action<object> setValue;

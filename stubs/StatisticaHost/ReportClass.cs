@@ -6,7 +6,7 @@ namespace StatisticaHost
 {
     // The class ID by which stat.exe (002) creates it.
     [System.Runtime.InteropServices.Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540")]
-    public class ReportClass : STATISTICA.Report
+    public partial class ReportClass : STATISTICA.Report
     {
         public ReportClass()
         {

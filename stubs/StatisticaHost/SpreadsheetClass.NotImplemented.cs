@@ -8,7 +8,6 @@ namespace StatisticaHost
     public partial class SpreadsheetClass
     {
         bool _Spreadsheet.InputSpreadsheet { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        bool _Spreadsheet.Visible { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _Spreadsheet.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void _Spreadsheet.Moniker(uint Assign, out object Object) { throw new NotImplementedException(); }
         void _Spreadsheet.WorkbookInfo(out string WorkbookObject, out string GUID) { throw new NotImplementedException(); }
@@ -27,7 +26,6 @@ namespace StatisticaHost
         void _Spreadsheet.SelectedCaseWithWeights(int CaseNo, out Array Cases, out bool Selected, out bool CaseWeights, out double Weight, out int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.SetRecordset(object obj, int Options) { throw new NotImplementedException(); }
         object _Spreadsheet.GetRecordset() { throw new NotImplementedException(); }
-        void _Spreadsheet.GetUniqueValues(int VarNo, bool EvalSelectionConditions, out Array Values, out object Labels) { throw new NotImplementedException(); }
         void _Spreadsheet.Statistics(object Vars, out Array Mean, out Array StdDev, out Array Min, out Array Max, out Array N) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.get_SubsetRandomSampling(object Variables, RandomSamplingType samplingType, double PctOrNumberOfCases, bool bWithReplacement, bool bUseSpreadsheetCaseWeights) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.get_SubsetSystematicRandomSampling(object Variables, int sampleSize) { throw new NotImplementedException(); }
@@ -80,7 +78,6 @@ namespace StatisticaHost
         InputSpreadsheet _Spreadsheet.RecodeToIntegerValues(RecodeToIntegerValuesOptions flags, object varsToRecode, int startingCodeValue, out object arrayOfNewVariables, out object arrayOfMappingSpreadsheets) { throw new NotImplementedException(); }
         object _Spreadsheet.get_DateValue(int CaseNo, int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.TryGetDateValue(int CaseNo, int VarNo, out object DateValue) { throw new NotImplementedException(); }
-        void _Spreadsheet.Save() { throw new NotImplementedException(); }
         void _Spreadsheet.Activate() { throw new NotImplementedException(); }
         void _Spreadsheet.GoTo(int CaseNo, int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.PrintOut() { throw new NotImplementedException(); }
@@ -91,7 +88,6 @@ namespace StatisticaHost
         Range _Spreadsheet.get_Range(object Cells) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Cells(int Row, int Column) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Variable(int VarNo) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_CellsRange(int FirstRow, int FirstColumn, int LastRow, int LastColumn) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeader(object FromVar, object ToVar) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeaderEx(object FromVar, object ToVar, object FromRow, object ToRow) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_CaseHeaderCell(int CaseNo) { throw new NotImplementedException(); }
@@ -170,7 +166,6 @@ namespace StatisticaHost
         _Spreadsheet _Spreadsheet.MergeVariablesConcatenate(object Input, SpreadsheetType2 Unmatched, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeTextLabels(object Input, SpreadsheetType5 Recode, object MatchVariables1, object MatchVariables2, object OutputVariables, bool CopyFormatting, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeCasesEx(object Input, SpreadsheetType4 Recode, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool MatchByVarName, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
-        int _Spreadsheet.VariableNumber(string Name) { throw new NotImplementedException(); }
         object _Spreadsheet.GetData(int StartCase, int nbCases, int StartVar, int nbVars, bool LabelsAsText) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportSAS(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
         bool _Spreadsheet.ExportSPSS(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
@@ -178,7 +173,6 @@ namespace StatisticaHost
         bool _Spreadsheet.ExportMTW(string FileName, object Variables, string InputSelFileName, string OutputSelFileName, string IncludeExpr, string IncludeCases, string ExcludeExpr, string ExcludeCases, bool OverWriteFile) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.MergeVariablesVerifySort(object Input, SpreadsheetType1 mergeType, object keys1, object keys2, string outFile, bool bOverwrite, object SortOrders, object SortTypes, SpreadsheetType2 unmatched1, SpreadsheetType2 unmatched2, bool bDropMultiples1, bool bDropMultiples2, bool applySelCond1, bool applySelCond2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, object selectedVars1, object selectedVars2, bool bCopyFormatting1, bool bCopyFormatting2) { throw new NotImplementedException(); }
         bool _Spreadsheet.SaveAsPDFEx(string FileName, bool Portrait, bool Overwrite) { throw new NotImplementedException(); }
-        void _Spreadsheet.Lock(string Password, SpreadsheetLockType LockFlags) { throw new NotImplementedException(); }
         void _Spreadsheet.Unlock(string Password) { throw new NotImplementedException(); }
         string _Spreadsheet.GetLogEntries(int FirstIndex, int Count) { throw new NotImplementedException(); }
         _Spreadsheet _Spreadsheet.ExportLog(int iFirstEntry, int iLastEntry) { throw new NotImplementedException(); }

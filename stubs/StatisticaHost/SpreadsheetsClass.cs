@@ -7,7 +7,7 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    public class SpreadsheetsClass : StaDocuments
+    public partial class SpreadsheetsClass : StaDocuments
     {
         private readonly _Application application;
         private readonly List<SpreadsheetClass> spreadsheets = new List<SpreadsheetClass>();
@@ -46,9 +46,5 @@ namespace StatisticaHost
             spreadsheets.Add(spreadsheet);
             return spreadsheet;
         }
-
-        public object Open(string FileName, bool Visible = false) => throw new NotImplementedException();
-
-        public object OpenReadOnly(string FileName, bool Visible = false) => throw new NotImplementedException();
     }
 }

@@ -4,7 +4,7 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    public class WindowClass : Window
+    public partial class WindowClass : Window
     {
         public dynamic Dictionary { get; } = new DictionaryClass();
 

@@ -1,6 +1,6 @@
 // Stand-in for the STATISTICA host application: workbooks, their items (a tree of folders and
 // documents), and the Workbooks collection. The stand-in's .stw file is XML: a <Workbook> of <Item>s,
-// each with its Type and Name; a report's item holds its text, a macro's its code, a spreadsheet's the
+// each with its Type (the WorkbookItemType's number) and Name; a report's item holds its text, a macro's its code, a spreadsheet's the
 // spreadsheet's content (see SpreadsheetClass.get_ContentData). Graphs are not kept.
 using System;
 using System.Collections;
@@ -13,7 +13,7 @@ using STATISTICA;
 namespace StatisticaHost
 {
     [System.Runtime.InteropServices.Guid("C9E28016-3D45-11D4-9FF4-00C04FA0D540")]
-    public class WorkbookClass : STATISTICA.Workbook
+    public partial class WorkbookClass : STATISTICA.Workbook
     {
         private readonly _Application application;
         private readonly WorkbookItemClass root;
@@ -132,9 +132,7 @@ namespace StatisticaHost
         event STATISTICA.WorkbookEvents_BeforeInsertObjectEventHandler STATISTICA.WorkbookEvents_Event.BeforeInsertObject { add { } remove { } }
         event STATISTICA.WorkbookEvents_BeforeMultiItemActivateEventHandler STATISTICA.WorkbookEvents_Event.BeforeMultiItemActivate { add { } remove { } }
         event STATISTICA.WorkbookEvents_BeforeMultiItemDisplayEventHandler STATISTICA.WorkbookEvents_Event.BeforeMultiItemDisplay { add { } remove { } }
-        bool STATISTICA._Workbook.Visible { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         STATISTICA.WorkbookItem STATISTICA._Workbook.ActiveItem { get { throw new NotImplementedException(); } }
-        void STATISTICA._Workbook.Activate() { throw new NotImplementedException(); }
         void STATISTICA._Workbook.PrintOut(bool PrintOnlySelected, bool ShowPrintDialog) { throw new NotImplementedException(); }
         void STATISTICA._Workbook.Cut() { throw new NotImplementedException(); }
         void STATISTICA._Workbook.Copy() { throw new NotImplementedException(); }
@@ -152,14 +150,12 @@ namespace StatisticaHost
         string STATISTICA._Workbook.get_PrintFooter(STATISTICA.PrintFooterPlacement Placement) { throw new NotImplementedException(); }
         void STATISTICA._Workbook.set_PrintFooter(STATISTICA.PrintFooterPlacement Placement, string Text) { throw new NotImplementedException(); }
         bool STATISTICA._Workbook.SaveAsVersion6(string Name, object Overwrite) { throw new NotImplementedException(); }
-        STATISTICA.WorkbookLockUILevel STATISTICA._Workbook.GetLockUI() { throw new NotImplementedException(); }
-        void STATISTICA._Workbook.SetLockUI(STATISTICA.WorkbookLockUILevel LockLevel, object Password) { throw new NotImplementedException(); }
         void STATISTICA._Workbook.ExportHTML(string FileName, object ImageWidth, object ImageHeight) { throw new NotImplementedException(); }
         STATISTICA.WorkbookItem STATISTICA._Workbook.FindPersistentID(string ID) { throw new NotImplementedException(); }
         void STATISTICA._Workbook.SaveToEnterprise(string AuditLogReason, string Comment) { throw new NotImplementedException(); }
     }
 
-    public class WorkbookItemClass : WorkbookItem
+    public partial class WorkbookItemClass : WorkbookItem
     {
         private readonly WorkbookClass workbook;
         private readonly object document;
@@ -214,7 +210,7 @@ namespace StatisticaHost
 
         internal XElement ToXml()
         {
-            var e = new XElement("Item", new XAttribute("Type", Type), new XAttribute("Name", Name ?? ""));
+            var e = new XElement("Item", new XAttribute("Type", (int)Type), new XAttribute("Name", Name ?? ""));
             if (document is _Report report) e.Add(new XElement("Text", report.SelectionText ?? ""));
             else if (document is _Macro macro) e.Add(new XElement("Code", macro.Code ?? ""));
             else if (document is SpreadsheetClass spreadsheet) e.Add(new XElement("Content", spreadsheet.get_ContentData(FileFormat.scSTACompressedBase64)));
@@ -224,7 +220,7 @@ namespace StatisticaHost
 
         internal static WorkbookItemClass FromXml(WorkbookClass workbook, _Application application, XElement e)
         {
-            var type = (WorkbookItemType)Enum.Parse(typeof(WorkbookItemType), (string)e.Attribute("Type"));
+            var type = (WorkbookItemType)(int)e.Attribute("Type");
             string name = (string)e.Attribute("Name");
             object document = null;
             if (type == WorkbookItemType.scWorkbookItemTypeReport)

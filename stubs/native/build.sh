@@ -7,3 +7,4 @@ gcc -shared -fPIC -O2 -Wl,-soname,ole32.dll -o bin/libole32.so ole32.c
 gcc -shared -fPIC -O2 -o bin/libstl_util.so stl_util.c
 gcc -shared -fPIC -O2 -o bin/libkernel32.so kernel32.c
 gcc -shared -fPIC -O2 -o bin/libuser32.so user32.c
+gcc -shared -fPIC -O2 -o bin/libsta_dmr.so sta_dmr.c

@@ -1,14 +1,60 @@
-/* Stands in for the window station and desktop functions of user32.dll that stat.exe (002) calls to
- * log its desktop heap and names: there are no Windows desktops here, so the queries fail (a heap of
- * 0 and empty names) and no desktop can be made. */
-#include <stddef.h>
-void *GetThreadDesktop(unsigned int thread) { return NULL; }
-void *GetProcessWindowStation(void) { return NULL; }
+/* Stands in for the Windows calls of user32.dll that the programs here make:
+ * - stat.exe (002) asks for its desktop and window station (names and desktop heap, which it logs)
+ *   and may make a desktop of its own: there is one desktop, "Default", in the window station
+ *   "WinSta0", with the default heap of 5120 KB; no further desktops can be made.
+ * - the Data Miner Recipe (016) sets the title of, shows, enables and sends messages to the host's
+ *   windows, found by handle: there are no such windows, so every call fails. */
+#include <stdint.h>
+#include <string.h>
+
+/* stat.exe (002) */
+#define UOI_NAME 2
+#define UOI_HEAPSIZE 5
+static char desktop, station;                 /* their handles are these addresses */
+
+void *GetThreadDesktop(unsigned int thread) { return &desktop; }
+void *GetProcessWindowStation(void) { return &station; }
+
 int GetUserObjectInformationW(void *obj, int index, void *info, unsigned int length, unsigned int *needed)
 {
-    if (needed) *needed = 0;
+    if (index == UOI_HEAPSIZE && obj == &desktop) {
+        *needed = 4;
+        if (length < 4 || info == 0) return 0;
+        *(int32_t *)info = 5120;
+        return 1;
+    }
+    if (index == UOI_NAME && (obj == &desktop || obj == &station)) {
+        const char *name = obj == &desktop ? "Default" : "WinSta0";
+        *needed = (unsigned int)strlen(name) + 1;
+        if (info == 0 || length < *needed) return 0;
+        memcpy(info, name, *needed);
+        return 1;
+    }
+    *needed = 0;
     return 0;
 }
-void *CreateDesktopExW(const void *name, const void *device, void *devmode, unsigned int flags, unsigned int access, void *sa, unsigned int heap, void *reserved) { return NULL; }
+
+void *CreateDesktopExW(const void *name, const void *device, void *devmode, unsigned int flags, unsigned int access, void *sa, unsigned int heap, void *reserved) { return 0; }
 int SetThreadDesktop(void *desktop) { return 0; }
-int CloseDesktop(void *desktop) { return 1; }
+int CloseDesktop(void *desktop) { return 0; }
+
+/* Data Miner Recipe (016) */
+int SetWindowTextW(void *hwnd, const void *text) { return 0; }
+int SetWindowText(void *hwnd, const void *text) { return 0; }
+int PostMessage(int hwnd, int msg, int wparam, int lparam) { return 0; }
+int PostMessageW(int hwnd, int msg, int wparam, int lparam) { return 0; }
+int SendMessage(int hwnd, int msg, int wparam, int lparam) { return 0; }
+int SendMessageW(int hwnd, int msg, int wparam, int lparam) { return 0; }
+int ShowWindow(void *hwnd, int cmd) { return 0; }
+int EnableWindow(void *hwnd, int enable) { return 0; }
+/* ... and its progress dialog keeps itself above the host's window: there is none to find. */
+void *GetParent(void *hwnd) { return 0; }
+int GetWindowRect(void *hwnd, void *rect) { return 0; }
+void *GetWindow(void *hwnd, unsigned int cmd) { return 0; }
+int IsWindowVisible(void *hwnd) { return 0; }
+int SetWindowPos(void *hwnd, void *after, int x, int y, int cx, int cy, unsigned int flags) { return 0; }
+void *GetForegroundWindow(void) { return 0; }
+int SetForegroundWindow(void *hwnd) { return 0; }
+void *GetActiveWindow(void) { return 0; }
+void *GetFocus(void) { return 0; }
+

@@ -61,7 +61,7 @@ namespace DataInterchange.Tests
             Spreadsheet back = Statistica.DataInterchange.Avro.Importer.Import(app, path);
             Assert.Equal(Rows(original), Rows(back));
             Assert.Equal("Sample data", back.Header.Text);
-            Assert.Equal(SpreadsheetClass.DefaultMissingData, back.get_VariableMissingData(1));
+            Assert.Equal(StatisticaHost.SpreadsheetClass.DefaultMissingData, back.get_VariableMissingData(1));
         }
 
         [Fact]

@@ -4,13 +4,15 @@ namespace ComHelper
     {
         /// <summary>
         /// Releases a COM reference and clears the caller's variable so it cannot be released or
-        /// used a second time; a null reference is left untouched.
+        /// used a second time; a null reference is left untouched. An object of a host running in
+        /// process is no COM object and has no wrapper to release.
         /// </summary>
         public static void SafeRelease<T>(ref T obj)
         {
             if (obj != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = default(T);
             }
         }

@@ -129,7 +129,7 @@ namespace CompareAutomatedTest
 
         private String SVGfromGraph(Graph graph)
         {
-            return (string)((_Graph)graph).ContentData[STATISTICA.FileFormat.svg];
+            return (string)((_Graph)graph).get_ContentDataEx(STATISTICA.FileFormat.svg);
 
         }
 
@@ -276,7 +276,7 @@ namespace CompareAutomatedTest
         {
             var conv = System.ComponentModel.TypeDescriptor.GetConverter(typeof(Bitmap));
 
-            var content = ((_Graph)graph).ContentData[STATISTICA.FileFormat.png];
+            var content = ((_Graph)graph).get_ContentDataEx(STATISTICA.FileFormat.png);
             byte[] bytes = (byte[])content;
             return (Bitmap)conv.ConvertFrom(bytes);
         }

@@ -270,7 +270,7 @@ namespace CompareAutomatedTest
                 {
                     // Project items are not counted, so the count covers only the content items
                     // visited.
-                    if (itemBaseline.Type != STATISTICA.WorkbookItemType.wiProject)
+                    if (itemBaseline.Type != STATISTICA.WorkbookItemType.scWorkbookItemTypeProject)
                     {
                         Helper.CurrentCount++;
                     }
@@ -297,7 +297,7 @@ namespace CompareAutomatedTest
                     {
                         switch (itemBaseline.Type)
                         {
-                            case STATISTICA.WorkbookItemType.wiSpreadsheet:
+                            case STATISTICA.WorkbookItemType.scWorkbookItemTypeSpreadsheet:
                                 // A false return from a comparer ends the walk: the item
                                 // references are released and set to null, so the loop condition
                                 // fails and the continue exits rather than advancing.
@@ -315,7 +315,7 @@ namespace CompareAutomatedTest
                                 }
                                 break;
 
-                            case STATISTICA.WorkbookItemType.wiGraph:
+                            case STATISTICA.WorkbookItemType.scWorkbookItemTypeGraph:
                                 if (!CompareGraphValues(itemBaseline, itemCurrent))
                                 {
                                     // we are done
@@ -331,7 +331,7 @@ namespace CompareAutomatedTest
                                 break;
 
 
-                            case STATISTICA.WorkbookItemType.wiReport:
+                            case STATISTICA.WorkbookItemType.scWorkbookItemTypeReport:
                                 if (!CompareReportValues(itemBaseline, itemCurrent))
                                 {
                                     // we are done
@@ -346,7 +346,7 @@ namespace CompareAutomatedTest
                                 }
                                 break;
 
-                            case STATISTICA.WorkbookItemType.wiMacro:
+                            case STATISTICA.WorkbookItemType.scWorkbookItemTypeMacro:
                                 if (!CompareMacroValues(itemBaseline, itemCurrent))
                                 {
                                     // we are done
@@ -361,7 +361,7 @@ namespace CompareAutomatedTest
                                 }
                                 break;
 
-                            case STATISTICA.WorkbookItemType.wiForeignDocument:
+                            case STATISTICA.WorkbookItemType.scWorkbookItemTypeForeignDocument:
                                 Helper.Report("Not comparing non-STA document: " + itemBaseline.Name);
                                 break;
                         }
@@ -675,7 +675,7 @@ namespace CompareAutomatedTest
         /// </summary>
         public static STATISTICA.WorkbookItem InsertReport(STATISTICA.Workbook workbook, STATISTICA.WorkbookItem wbItemFolder, string text)
         {
-            STATISTICA.Report rpt = new STATISTICA.ReportClass();
+            STATISTICA.Report rpt = (STATISTICA.Report)Sta.CreateComObject(typeof(STATISTICA.ReportClass));
             rpt.SelectionText = text;
             var item = workbook.InsertObject(rpt, wbItemFolder, STATISTICA.WorkbookPlacement.wpInsideFirstElement);
             ComHelper.ComHelper.SafeRelease(ref rpt);

@@ -5,12 +5,9 @@ using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.WpfControlLibrary;
 using System.Windows;
 using System.Windows.Controls;
-using StaGr = STATISTICA.Graph;
 using System.Xml.Serialization;
 
 using Sta = STATISTICA;
-using AlreRen.STATISTICA.Graph.Simple2D;
-using AlreRen.STATISTICA.Graph;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {

@@ -1,8 +1,8 @@
-using AlreRen.STATISTICA.Analysis;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
+using ProgressBar = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views.ProgressBar;
 using STATISTICA;
 using SolteNor;
 using System;

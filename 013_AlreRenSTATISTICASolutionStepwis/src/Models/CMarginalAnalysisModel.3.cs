@@ -7,6 +7,7 @@ using STATISTICA;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
+using ProgressBar = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views.ProgressBar;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System.Threading;
 using DICTIONARYLib;
@@ -242,22 +243,22 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                 ssLocal = (InputSpreadsheet)ssLocal.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName(Parameters.SelectedDep, ssModelData));
                             }
                             Analysis coxsReg = AlreRen.STATISTICA.NET.Include.Support.Funcs.CreateAnalysisNoRecording(Parameters.App, global::STATISTICA.AnalysisIdentifier.STA_LIN_REG, ssLocal);
-                            coxsReg.Dialog.Vars = arrVarIndices[0];
+                            ((dynamic)coxsReg.Dialog).Vars = arrVarIndices[0];
                             if (Parameters.GetSelectedDependent() != string.Empty)
                             {
-                                coxsReg.Dialog.DepVars = Parameters.GetSelectedDependent();
+                                ((dynamic)coxsReg.Dialog).DepVars = Parameters.GetSelectedDependent();
                             }
                             // A fixed constant is requested only when the model has an intercept,
                             // and its fixed value is 0 in both cases.
-                            coxsReg.Dialog.ConstantIsFixedAndEquals = (float)(!Parameters.Nointercept ? 1 : 0);
-                            coxsReg.Dialog.ConstantIsFixedAndEqualsValue = (float)(!Parameters.Nointercept ? 0 : 0); 
+                            ((dynamic)coxsReg.Dialog).ConstantIsFixedAndEquals = (float)(!Parameters.Nointercept ? 1 : 0);
+                            ((dynamic)coxsReg.Dialog).ConstantIsFixedAndEqualsValue = (float)(!Parameters.Nointercept ? 0 : 0); 
                             iRobust = -1;
                             if (Parameters.RobustEstimation)
                             {
                                 // The analysis' own robust method is remembered here so that line
                                 // 265 can put it back after the non-robust fit is read.
-                                iRobust = coxsReg.Dialog.RobustOptions_Method;
-                                coxsReg.Dialog.RobustOptions_Method = 0;
+                                iRobust = ((dynamic)coxsReg.Dialog).RobustOptions_Method;
+                                ((dynamic)coxsReg.Dialog).RobustOptions_Method = 0;
                             }
                             
                             if (Parameters.SensAnalysis)

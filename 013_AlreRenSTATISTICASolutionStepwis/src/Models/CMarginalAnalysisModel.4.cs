@@ -7,12 +7,14 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Interop;
 using STABTrees;
+using TypeOfTreeAnalysis = STABTrees.TypeOfTreeAnalysis;
 using STATISTICA;
 using STAVGLM;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
+using ProgressBar = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views.ProgressBar;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {

@@ -1,4 +1,5 @@
 using AlreRen.STATISTICA.NET.Include;
+using Support = AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;

@@ -1,4 +1,3 @@
-using Common.Wpf.Graph.Scatter.Complex;
 using STATISTICA;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
@@ -10,7 +9,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows;
-using _Graph = STATISTICA._Graph;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {
@@ -25,7 +23,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         {
             if (ssModelSummary == null)
             {
-                ssModelSummary = new SpreadsheetClass();
+                ssModelSummary = new Spreadsheet();
                 // A new spreadsheet comes with default cases. Everything from case 2 on is deleted
                 // so that exactly one case remains.
                 ssModelSummary.DeleteCases(2, ssModelSummary.NumberOfCases);
@@ -319,7 +317,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         // sheets.
                         if (Parameters.Result == VarFunc.ResultsFlag.Marginal)
                         {
-                            ss = new SpreadsheetClass();
+                            ss = new Spreadsheet();
                             CreateMarginalTable(Parameters, ref ss);
 
                             if (Parameters.m_WorkspaceNode != null)

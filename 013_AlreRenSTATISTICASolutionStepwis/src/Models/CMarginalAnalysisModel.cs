@@ -4,17 +4,15 @@ using System.Collections.ObjectModel;
 using System.Linq;
 
 using STATISTICA;
-using SERIALIZE = AlreRen.STATISTICA.NET.Include.Serialize;
+using SERIALIZE = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
 using SUPPORT = AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.NET.Include.Serialize;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Globalization;
 
-using VarFunc = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.VariableFunctions;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {

@@ -7,6 +7,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models {
     using ViewModels;
 
     using AlreRen.STATISTICA.NET.Include;
+    using Support = AlreRen.STATISTICA.NET.Include.Support;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using STAVGLZ;

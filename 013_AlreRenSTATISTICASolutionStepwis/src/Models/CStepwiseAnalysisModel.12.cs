@@ -3,18 +3,11 @@ using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using System.Windows;
 using STATISTICA;
-using STATISTICA.Output;
-using STATISTICA.Concrete;
-using STATISTICA.MacroApplication;
-using STATISTICA.Workspace;
 using System.Runtime.Serialization.Formatters.Binary;
-using STATISTICA.Resources;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using System.Globalization;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.GeneralPurpose;
-using STATISTICA.Analysis;
 using System.Windows.Controls;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
@@ -140,7 +133,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
             STARandomForest.RandomForestResults Result = (STARandomForest.RandomForestResults)pRun.Dialog;
             // Only the first importance spreadsheet is read, because of the break.
-            foreach (Spreadsheet item in Result.SpreadsheetOfImportanceOfPredictors)
+            foreach (Spreadsheet item in (StaDocuments)Result.SpreadsheetOfImportanceOfPredictors)
             {
               for (int j = 1; j <= item.NumberOfCases; j++)
               {
@@ -183,7 +176,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
               ssKfold.set_Value(irun, index++, dParms[0]);
             }
 
-            foreach (Spreadsheet item in Result.RiskEstimate)
+            foreach (Spreadsheet item in (StaDocuments)Result.RiskEstimate)
             {
               // Row 1 holds the training risk and row 2 the testing risk. Column 1 is the estimate
               // and column 2 its standard error, which matches the header order.

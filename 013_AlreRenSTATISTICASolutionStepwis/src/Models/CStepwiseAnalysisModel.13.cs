@@ -4,17 +4,13 @@ using System.Collections.ObjectModel;
 using STATISTICA;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using AlreRen.STATISTICA.NET.Include;
+using Support = AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 //STATISTICA.Analysis.Interop
 using STAVGLM; //General Linear Model Specific classes
-using STAVGCM; //Constrained Linear Model Specific classes
 using STAVGLZ; //BRC Specific classes
-using STAMulReg; //General Multiple Regression Specific classes
-using STADA; //DA Specific classes
-using STACHAID; //CHAID Specific Classes
 using STARandomForest;
 using STABTrees;
-using STAGAR;
 using STACoxPH; //CoxPH Specific classes
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
@@ -465,7 +461,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 if (mainViewModel.m_WorkspaceNode == null)
                 {
                     //Add output to a new document if not added to workspace
-                    Spreadsheet s = mainViewModel.App.RouteOutput2(osd,                        
+                    ApplicationOutput s = mainViewModel.App.RouteOutput2(osd,                        
                         mainViewModel.StepwiseModelName,
                         false,
                         SMBResource.ID_MODELRESULTS,

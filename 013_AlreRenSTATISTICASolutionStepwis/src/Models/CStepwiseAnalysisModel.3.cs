@@ -1,11 +1,7 @@
 using STACoxPH;
-using STACommon;
-using STAADDANREG;
-using STAGLZ;
-using STANNET;
 using STATISTICA;
-using STATISTICA.NET.Include;
-using STATISTICA.NET.Include.Support;
+using AlreRen.STATISTICA.NET.Include;
+using AlreRen.STATISTICA.NET.Include.Support;
 using SolteNor;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;

@@ -3,21 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using DICTIONARYLib;
-using DirectoryService;
-using environ.tools;
 using STACoxPH;
 using STAVGLM;
-using STAMLR;
-using STARESULTSLib;
-using STASPREADSHEETLib;
-using STASPREADSHEETTOOLSLib;
-using STATHREADINTERFACELib;
-using STATREELib;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
-using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Logic;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
-using static AlreRen.STATISTICA.NET.Include.Support.ExtensionsMethods;
 using Support = AlreRen.STATISTICA.NET.Include.Support;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
@@ -65,10 +55,10 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             // Only the first goodness-of-fit sheet is read, at column 1, rows 1 to
                             // 4. Parameters.SomersD gets the same value as ModelRsqr, and
                             // Parameters.KSStat the same value as ModelAic.
-                            Parameters.SomersD = ModelRsqr = (double)ss.Value[4, 1];
-                            Parameters.KSStat = ModelAic = (double)ss.Value[2, 1];
-                            Model2Ll = (double)ss.Value[1, 1];
-                            ModelSbc = (double)ss.Value[3, 1];
+                            Parameters.SomersD = ModelRsqr = (double)ss.get_Value(4, 1);
+                            Parameters.KSStat = ModelAic = (double)ss.get_Value(2, 1);
+                            Model2Ll = (double)ss.get_Value(1, 1);
+                            ModelSbc = (double)ss.get_Value(3, 1);
                             UpdateModelSummarySpreadsheetCox(Parameters);
                             break;
                         }
@@ -85,12 +75,12 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                 var tt = new CStepwiseAnalysis()
                                 {
                                     m_iVarNo = index[0],
-                                    m_sVarName = _ss.StripFormatting(_ss.CaseName[i]),
-                                    m_dEstimate = (double)_ss.Value[i, iOffset + 1],
-                                    m_dHazardRatio = (double)_ss.Value[i, iOffset + 7],
-                                    m_dChi2Prob = (double)_ss.Value[i, iOffset + 4],
-                                    m_dStdErr = (double)_ss.Value[i, iOffset + 2],
-                                    m_dChi2 = (double)_ss.Value[i, iOffset + 3],
+                                    m_sVarName = _ss.StripFormatting(_ss.get_CaseName(i)),
+                                    m_dEstimate = (double)_ss.get_Value(i, iOffset + 1),
+                                    m_dHazardRatio = (double)_ss.get_Value(i, iOffset + 7),
+                                    m_dChi2Prob = (double)_ss.get_Value(i, iOffset + 4),
+                                    m_dStdErr = (double)_ss.get_Value(i, iOffset + 2),
+                                    m_dChi2 = (double)_ss.get_Value(i, iOffset + 3),
                                     m_iDF = 1,
                                     m_iLev = 0
                                 };
@@ -112,17 +102,17 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                 // A categorical predictor owns every consecutive row whose
                                 // stripped case name equals its name. A predictor with no matching
                                 // row adds nothing but still moves iGridNumber on.
-                                while (i <= _ss.NumberOfCases && string.Compare(s, _ss.StripFormatting(_ss.CaseName[i])) == 0)
+                                while (i <= _ss.NumberOfCases && string.Compare(s, _ss.StripFormatting(_ss.get_CaseName(i))) == 0)
                                 {
                                     var tt = new CStepwiseAnalysis();
                                     tt.m_iVarNo = index[0];
-                                    tt.m_sEffect = _ss.StripFormatting(_ss.Text[i, 1]);
-                                    tt.m_sVarName = _ss.StripFormatting(_ss.CaseName[i]);
-                                    tt.m_dEstimate = (double)_ss.Value[i, iOffset + 1];
-                                    tt.m_dHazardRatio = (double)_ss.Value[i, iOffset + 7];
-                                    tt.m_dChi2Prob = (double)_ss.Value[i, iOffset + 4];
-                                    tt.m_dStdErr = (double)_ss.Value[i, iOffset + 2];
-                                    tt.m_dChi2 = (double)_ss.Value[i, iOffset + 3];
+                                    tt.m_sEffect = _ss.StripFormatting(_ss.get_Text(i, 1));
+                                    tt.m_sVarName = _ss.StripFormatting(_ss.get_CaseName(i));
+                                    tt.m_dEstimate = (double)_ss.get_Value(i, iOffset + 1);
+                                    tt.m_dHazardRatio = (double)_ss.get_Value(i, iOffset + 7);
+                                    tt.m_dChi2Prob = (double)_ss.get_Value(i, iOffset + 4);
+                                    tt.m_dStdErr = (double)_ss.get_Value(i, iOffset + 2);
+                                    tt.m_dChi2 = (double)_ss.get_Value(i, iOffset + 3);
                                     // The degrees of freedom and level count come from the stored
                                     // level count, not from the rows counted in this loop.
                                     tt.m_iDF = lLev[iGridNumber];
@@ -267,8 +257,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 					var sss = (global::STATISTICA.StaDocuments)dlg.WholeModelR;
 					foreach (global::STATISTICA.Spreadsheet _ss in sss)
 					{
-						ModelBRsqr = (double)_ss.Value[1, 2];
-						ModelBAdjRsqr = (double)_ss.Value[1, 3];
+						ModelBRsqr = (double)_ss.get_Value(1, 2);
+						ModelBAdjRsqr = (double)_ss.get_Value(1, 3);
 						break;
 					}
 				}

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using STATISTICA;
 using AlreRen.STATISTICA.NET.Include;
+using Support = AlreRen.STATISTICA.NET.Include.Support;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {

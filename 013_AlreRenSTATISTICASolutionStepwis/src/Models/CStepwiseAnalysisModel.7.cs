@@ -4,9 +4,11 @@ using System.Linq;
 using System.Reflection;
 using STARandomForest;
 using STABTrees;
+using TypeOfTreeAnalysis = STARandomForest.TypeOfTreeAnalysis;
 using SRes = AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder.SMBResource;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using STATISTICA;
+using AnalysisIdEnum = STATISTICA.AnalysisIdentifier;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System.Windows;
 

@@ -135,7 +135,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
                 StaDocuments docs = dlgBas.Summary as StaDocuments;
 
-                Spreadsheet ss = new SpreadsheetClass();
+                Spreadsheet ss = new Spreadsheet();
                 SuspendLogging susp = new SuspendLogging(ss, "Creating result spreadsheet");
                 ss.Header.Value = String.Format("{0} {1} {2}", SMBResource.ID_BOOTSTRAP, (Parameters.LinearBootstrapPercentileCI) ? SMBResource.ID_PERCENTILE : SMBResource.ID_BIASCORRECTED, SMBResource.ID_CONFINTERVAL);
                 ss.InfoBox.Value = String.Format("{0} {1}", SMBResource.ID_BOOTSTRAP, SMBResource.ID_STATISTIC);
@@ -226,7 +226,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         double[] dJackAlpha1 = new double[ssKfold.NumberOfVariables];
                         double[] dJackAlpha2 = new double[ssKfold.NumberOfVariables];
                         // calculate bias correction
-                        Spreadsheet ssJack = new SpreadsheetClass();
+                        Spreadsheet ssJack = new Spreadsheet();
                         // One jackknife row per case of the source spreadsheet, and one column per
                         // bootstrap statistic.
                         ssJack.SetSize(Parameters.SS.NumberOfCases, ssKfold.NumberOfVariables);

@@ -13,8 +13,6 @@ using DICTIONARYLib;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {
-	using SpreadsheetVariables = System.Collections.Generic.SortedDictionary<int, CSpreadsheetVariable>;
-    using SpreadsheetCountN = System.Collections.Generic.SortedDictionary<string, CSpreadsheetVarCounts>;
 
     public partial class CStepwiseAnalysisModel : System.Collections.ObjectModel.ObservableCollection<CStepwiseAnalysis>
     {
@@ -140,7 +138,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
 	    public CStepwiseAnalysisModel()
         {
-            ModelSummarySpreadsheet = new SpreadsheetClass();
+            ModelSummarySpreadsheet = new Spreadsheet();
 
             ModelSummarySpreadsheet.Header.Value = SMBResource.ID_MODELBUILDING;
             ModelSummarySpreadsheet.InfoBox.Value = SMBResource.ID_STEPNUMBER;

@@ -3,7 +3,6 @@ using System;
 using System.Windows;
 using System.Windows.Interop;
 using STATISTICA;
-using STATISTICA.DataMiner;
 using SolteNor;
 using System.Runtime.InteropServices;
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models

@@ -1,9 +1,6 @@
 using AlreRen.STATISTICA.NET.Include.Support;
-using CHAID = STACHAID;
 using GLM = STAVGLM;
 using GLZ = STAVGLZ;
-using PLS = STAPLS;
-using FDA = STAFDA;
 using CoxPH = STACoxPH;
 using STATISTICA;
 using System;
@@ -12,6 +9,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
+using ProgressBar = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views.ProgressBar;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
 using System.Windows.Documents;
 using System.Threading;

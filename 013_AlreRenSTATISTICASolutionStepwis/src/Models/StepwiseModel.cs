@@ -1,4 +1,5 @@
 using AlreRen.STATISTICA.NET.Include.View;
+using AlreRen.STATISTICA.NET.Include.Support;
 using Support = AlreRen.STATISTICA.NET.Include.Support;
 using SMBResources = AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder.SMBResource;
 using System;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using sta = Statistica;
 
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
@@ -1492,7 +1491,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         /// ShouldSerialize method and no XmlIgnore, so XmlSerializer writes it for every analysis
         /// type.
         /// </summary>
-        private string m_sFinalizeModelText;
         public string FinalizeModelText
         {
             get

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Window = System.Windows.Window;
 using System.Xml.Serialization;
 using System.Windows.Input;
 using System.Data;
@@ -13,9 +14,7 @@ using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
-using XmlResourceUtil = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models.XmlResourceUtil;
 
-using SolnInternals  = AlreRen.STATISTICA.Solution.Internals;
 using SolnUtilities = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models.VarFunc;
 using AlreRen.STATISTICA.Solution;
 

@@ -1,10 +1,4 @@
-using STATISTICA.Analysis;
-using AlreRen.Dialog.Int;
-using AlreRen.Graphics;
-using AlreRen.STATISTICA.NET.Include.AnalysisManager;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Utils;
-using AlreRen.STATISTICA.NET.Include.VisualObjects.Report;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
 using System;

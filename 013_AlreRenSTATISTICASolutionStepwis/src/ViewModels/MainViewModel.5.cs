@@ -5,28 +5,19 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using STATISTICA;
-using AlreRen.STATISTICA.NET.Base;
-using AlreRen.STATISTICA.NET.Base.Data;
-using AlreRen.STATISTICA.NET.Base.Genuine;
-using AlreRen.STATISTICA.NET.Base.Storage;
-using AlreRen.STATISTICA.NET.Graphics1;
-using AlreRen.STATISTICA.NET.Plot;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.MFC;
-using AlreRen.STATISTICA.NET.Statistic;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
-using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models.VarFunc;
+using ProgressBar = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views.ProgressBar;
+using static AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models.VarFunc;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using StdInclude;
 using System.Threading;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.Solution.Resources.StepwiseModelBuilder;
-using AlreRen.STATISTICA.Analysis;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 {

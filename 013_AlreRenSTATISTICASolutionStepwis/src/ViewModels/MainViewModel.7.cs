@@ -1,22 +1,15 @@
 #region Using directives
 
 using Maps = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
-using DSW = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Properties;
 using Sm = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
-using Xmp = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Presets;
-using Cm = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Commands;
-using Wiz = AlreRen.WpfControlLibrary.Wizard;
 using Sta = STATISTICA;
-using StaGr = STATISTICA.Graph;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
-using AlreRen.STATISTICA.Graph.Simple2D;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.WpfControlLibrary.Utils;
 using AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Views;
 
 #endregion

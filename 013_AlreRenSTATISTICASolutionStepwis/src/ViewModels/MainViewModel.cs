@@ -33,8 +33,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         [XmlIgnore]
         internal Analysis ContainerAnalysis { get; set; }
         [XmlIgnore]
-        internal IntPtr ContainerHWnD { get; set; }
-        [XmlIgnore]
         public _Application App
         {
             get
@@ -175,14 +173,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         private int m_iMeanError = 10;
         private int m_iTrainingError = 5;
 
-        /// <summary>
-        /// Private and unlisted in XML; only the field below stores the choice.
-        /// </summary>
-        enum PriorProbabilities
-        {
-            Equal,
-            Specified
-        }
         PriorProbabilities m_Priors = PriorProbabilities.Equal;
 
         /// <summary>
@@ -196,11 +186,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         int m_iMarginalSelection = -1;
         int m_iModelSelection = -1;
 
-        public enum MissclassificationCost
-        {
-            Equal,
-            Specified
-        }
         private MissclassificationCost m_MissclassficationCost = MissclassificationCost.Equal;
         private double[] m_listUserSpecifiedPriorProbabilities;
         private string m_sMisClassificationCost;

@@ -1,9 +1,7 @@
 #region Using directives
 
 using Maps = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels;
-using DSW  = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Properties;
 using Sm   = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models;
-using Cm   = AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Commands;
 
 
 using System.Windows;

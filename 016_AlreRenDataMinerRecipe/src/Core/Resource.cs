@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using AlreRen.DataMinerRecipe.Engine;
 using AlreRen.DataMinerRecipe.View;
 using E = System.Collections;
+using Message = AlreRen.DataMinerRecipe.View.Message;
 
 namespace AlreRen.DataMinerRecipe.Core {
 	/// <summary>

@@ -78,8 +78,9 @@ namespace AlreRen.DataMinerRecipe.Core
         #endregion
 
         #region sta_dmr
+        // The object arguments are VARIANTs, as .NET passes them by default; the MarshalAs says so for Mono.
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        public static extern bool TableVariantToArray(ref object spreadsheet, Object vars, int[] pVars, int[] pNVars);
+        public static extern bool TableVariantToArray([MarshalAs(UnmanagedType.Struct)] ref object spreadsheet, [MarshalAs(UnmanagedType.Struct)] Object vars, int[] pVars, int[] pNVars);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         internal static extern bool SelectDataSourceDlg(ref object oSpreadsheet, bool bBringToFront);
@@ -88,10 +89,10 @@ namespace AlreRen.DataMinerRecipe.Core
         internal static extern bool IsDocumentHostExcelSpreadsheet(ref object oSpreadsheet, ref object oPathName);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        internal static extern bool GetInitKeywordVariant(ref object iFlag, ref object nodename, ref object Key, ref object lpDefault, ref object lpValue);
+        internal static extern bool GetInitKeywordVariant([MarshalAs(UnmanagedType.Struct)] ref object iFlag, [MarshalAs(UnmanagedType.Struct)] ref object nodename, [MarshalAs(UnmanagedType.Struct)] ref object Key, [MarshalAs(UnmanagedType.Struct)] ref object lpDefault, [MarshalAs(UnmanagedType.Struct)] ref object lpValue);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        internal static extern bool PutInitKeywordVariant(ref object iFlag, ref object nodename, ref object Key, ref object lpDefault, ref object lpValue);
+        internal static extern bool PutInitKeywordVariant([MarshalAs(UnmanagedType.Struct)] ref object iFlag, [MarshalAs(UnmanagedType.Struct)] ref object nodename, [MarshalAs(UnmanagedType.Struct)] ref object Key, [MarshalAs(UnmanagedType.Struct)] ref object lpDefault, [MarshalAs(UnmanagedType.Struct)] ref object lpValue);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         internal static extern bool PARSE_TEXT_TO_SPECFORMAT(ref object strText, int iFlag);
@@ -160,7 +161,7 @@ namespace AlreRen.DataMinerRecipe.Core
 
             for (int i = 1; i <= spr.NumberOfVariables; i++)
             {
-                string varname = spr.StripFormatting(spr.get_VariableName(i));
+                string varname = spr.StripFormatting(spr[i]);
 
                 // A variable is kept when it is in selectedvar; otherwise it is deleted when
                 // deletedvars is null or lists it. With both lists null every variable is deleted.
@@ -494,7 +495,7 @@ namespace AlreRen.DataMinerRecipe.Core
                 analysis.Run();
 
                 descriptiveAnalysis = (BasDescriptiveStatistics)analysis.Dialog;
-                descriptiveAnalysis.Variables = vars;
+                descriptiveAnalysis.set_Variables(vars);
                 descriptiveAnalysis.Skewness = 1;
                 descriptiveAnalysis.Kurtosis = 1;
                 descriptiveAnalysis.Median = 1;
@@ -541,7 +542,7 @@ namespace AlreRen.DataMinerRecipe.Core
                 {
                     // Names are compared after StripFormatting, so the list must contain
                     // unformatted names.
-                    string variable = spreadsheet.StripFormatting(spreadsheet.get_VariableName(i));
+                    string variable = spreadsheet.StripFormatting(spreadsheet[i]);
 
                     if (!variables.Contains(variable))
                     {
@@ -677,7 +678,7 @@ namespace AlreRen.DataMinerRecipe.Core
 
                 STATISTICADataMiner.DataMinerNode pmmlnode = dataminerdoc.CreateNode(STATISTICADataMiner.DMNodeType.dmPredictorNode, dmifilepath);
 
-                DICTIONARYLib.Dictionary nodedict = pmmlnode.Parameters;
+                DICTIONARYLib.Dictionary nodedict = (DICTIONARYLib.Dictionary)pmmlnode.Parameters;
                 // Each entry value must be an ObjectWithKey; any other type makes the cast throw.
                 foreach (DictionaryEntry entry in dict)
                 {
@@ -722,14 +723,14 @@ namespace AlreRen.DataMinerRecipe.Core
         public static void DefineInputDescriptorNode(ref STATISTICA.InputDescriptor id, ref Spreadsheet spr, ref string[] ContinuousDependentVariables, ref string[] CategoricalDependentVariables, ref string[] ContinuousPredictors, ref string[] CategoricalPredictors)
         {
             int[] ContVarsIndex = VariablesIndexArray(ref ContinuousDependentVariables, ref spr);
-            id.ContinuousDependentVariables = ContVarsIndex;
+            id.set_ContinuousDependentVariables(ContVarsIndex);
             int[] CatVarsIndex = VariablesIndexArray(ref CategoricalDependentVariables, ref spr);
-            id.CategoricalDependentVariables = CatVarsIndex;
+            id.set_CategoricalDependentVariables(CatVarsIndex);
 
             int[] ContPredVarsIndex = VariablesIndexArray(ref ContinuousPredictors, ref spr);
-            id.ContinuousPredictors = ContPredVarsIndex;
+            id.set_ContinuousPredictors(ContPredVarsIndex);
             int[] CatPredVarsIndex = VariablesIndexArray(ref CategoricalPredictors, ref spr);
-            id.CategoricalPredictors = CatPredVarsIndex;
+            id.set_CategoricalPredictors(CatPredVarsIndex);
         }
 
         /// <summary>
@@ -780,7 +781,7 @@ namespace AlreRen.DataMinerRecipe.Core
             STATISTICADataMiner.DataMiner foundpredictioninanotherworkspace = (STATISTICADataMiner.DataMiner)(pp.Application).DataMinerDocs.Open(dmfilepath, false);
 
             if (step != null)
-                step.SetGlobalDictionary(foundpredictioninanotherworkspace.GlobalDictionary);
+                step.SetGlobalDictionary((DICTIONARYLib.Dictionary)foundpredictioninanotherworkspace.GlobalDictionary);
 
             // Globals are pushed in before Execute and read back after it, so the step sees any
             // values the workspace changed.
@@ -792,7 +793,7 @@ namespace AlreRen.DataMinerRecipe.Core
             document = spredictornode.Document;
 
             if (step != null)
-                step.GetGlobalDictionary(foundpredictioninanotherworkspace.GlobalDictionary);
+                step.GetGlobalDictionary((DICTIONARYLib.Dictionary)foundpredictioninanotherworkspace.GlobalDictionary);
 
             CommonFunctions.ReleaseComObject(ref spredictornode);
             CommonFunctions.ReleaseComObject(ref spredictornodes);
@@ -953,7 +954,7 @@ namespace AlreRen.DataMinerRecipe.Core
             int i = 1;
             foreach (ColumnHeader ch in lv.Columns)
             {
-                ((STATISTICA.Spreadsheet)spr).set_VariableName(i, ch.Text);
+                ((STATISTICA.Spreadsheet)spr)[i] = ch.Text;
                 i++;
             }
 
@@ -1244,6 +1245,27 @@ namespace AlreRen.DataMinerRecipe.Core
             
         }
 
+        /// <summary>
+        /// Puts the lift charts (graphs) of the workbook of one more model after those in the
+        /// first model's workbook, each named for the model.
+        /// </summary>
+        internal static void MergeLiftCharts(ref STATISTICA.Workbook original, ref STATISTICA.Workbook newone, string nameforlegend)
+        {
+            if (original == null || newone == null)
+                return;
+            ArrayList graphs = null;
+            STASTISTICAWorkbookFunctions.ExtractItems(ref newone, ref graphs, false, WorkbookExtractOptions.WorkbookExtractItems, WorkbookItemType.wbitGraphItem);
+            if (graphs == null)
+                return;
+            foreach (object graph in graphs)
+            {
+                WorkbookItem item = original.InsertObject(graph, original.Root, WorkbookPlacement.wbInsertInside);
+                if (item != null && nameforlegend != null)
+                    item.Name = nameforlegend;
+                CommonFunctions.ReleaseComObject(ref item);
+            }
+        }
+
         internal static void MergeWorkbookResultsFromRapidDeployment(ref STATISTICA.Workbook original, ref STATISTICA.Workbook newone, bool bLastItem)
         {
             if (original != null && newone != null)
@@ -1329,7 +1351,7 @@ namespace AlreRen.DataMinerRecipe.Core
 
             for (int i = 1; i <= spreadsheet.NumberOfVariables; i++)
             {
-                Variable var = spreadsheet.get_Variable(i);
+                Range var = spreadsheet.get_Variable(i);
                 var.AutoFit();
             }
 

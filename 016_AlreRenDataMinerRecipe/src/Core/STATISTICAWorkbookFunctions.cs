@@ -239,6 +239,26 @@ namespace AlreRen.DataMinerRecipe.Core
 			ExtractSpreadsheet(ref wkb, ref spr, option,1);
 		}
         /// <summary>
+        /// Extracts the first spreadsheet of the workbook whose name contains namepart (ignoring
+        /// case); spr is left as it is when there is none.
+        /// </summary>
+        public static void ExtractFirstSpreadsheeet(ref STATISTICA.Workbook wkb, ref STATISTICA.Spreadsheet spr, STATISTICA.WorkbookExtractOptions option, string namepart)
+        {
+            ArrayList list = null;
+            ExtractItems(ref wkb, ref list, false, option, STATISTICA.WorkbookItemType.wbitSpreadsheetItem);
+            if (list == null) return;
+            foreach (object o in list)
+            {
+                STATISTICA.Spreadsheet candidate = (STATISTICA.Spreadsheet)o;
+                if (candidate.Name != null && candidate.Name.IndexOf(namepart, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                {
+                    spr = candidate;
+                    break;
+                }
+            }
+            list.Clear();
+        }
+        /// <summary>
         /// Extract a certain item from the workbook given the key and value para.
         /// </summary>
         /// <param name="wkb">Workbook.</param>

@@ -310,7 +310,7 @@ namespace AlreRen.DataMinerRecipe.Engine
             {
                 // extract any trailing control numbers
                   if (vardictionary.GetAtKeyCheckAllItems(new VariableDataKey(
-                      spr.StripFormatting(spr.get_VariableName(iv + 1)), iv + 1)) == null)
+                      spr.StripFormatting(spr[iv + 1]), iv + 1)) == null)
                   {
                       vb[counter] = iv + 1;
                       counter++;
@@ -384,7 +384,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 int[] ContinuousDeps = new int[int.Parse(ContinuousDependentVariables.GetValue(0).ToString())];
                 for (int i = 0; i < ContinuousDeps.Length; i++)
                     ContinuousDeps[i] = i + 1;
-               id.ContinuousDependentVariables = ContinuousDeps;
+               id.set_ContinuousDependentVariables(ContinuousDeps);
         }
 
         /// <summary>
@@ -395,11 +395,11 @@ namespace AlreRen.DataMinerRecipe.Engine
         /// <param name="dmfilepath">filepath of the DataMiner Workspace document</param>
         public bool ExecuteDataminerWorkspace(string dmfilepath, ref string messageID)
         {
-            DataMiner dataminerdoc = (DataMiner)
+            STATISTICADataMiner.DataMiner dataminerdoc = (STATISTICADataMiner.DataMiner)
                 ProjectProperties.Application.DataMinerDocs.Open(dmfilepath, false);
 
             dataminerdoc.Execute();
-            DataMinerNodes dns = dataminerdoc.Nodes[DMNodeType.SpreadsheetNode];
+            DataMinerNodes dns = dataminerdoc.get_Nodes(DMNodeType.SpreadsheetNode);
 
             // Spreadsheet nodes in the executed workspace are indexed from 1. This step takes the
             // first node as the testing subset and the second as the training subset, so it

@@ -5,6 +5,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AlreRen.DataMinerRecipe.Core;
+using Enums = AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Model;
 using DMRModel = AlreRen.DataMinerRecipe.Model;
 using DMRCore = AlreRen.DataMinerRecipe.Core;
@@ -892,7 +893,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
             // Only the first nvars[0] entries of VarList are used. The name is cleaned of
             // formatting and then looked up again to get its current column number.
             for (int i = 0; i < nvars[0]; i++) {
-                variableName = spreadsheet.StripFormatting(spreadsheet.get_VariableName(VarList[i]));
+                variableName = spreadsheet.StripFormatting(spreadsheet[VarList[i]]);
                 n = spreadsheet.VariableNumber(variableName);
                 DataDefObj.AddVariable(new VariableData(variableName, n, role, type));
             }
@@ -1094,7 +1095,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                         // Names are stored without formatting, in the order the dialog returned
                         // them.
                         for (; j < lVarNo[0]; j++) {
-                            curVarName = spreadsheet.StripFormatting(spreadsheet.get_VariableName(ListOfVariables[j]));
+                            curVarName = spreadsheet.StripFormatting(spreadsheet[ListOfVariables[j]]);
                             DataDefObj.LabelVariables.Add(curVarName);
                         }
                     }
@@ -1309,10 +1310,9 @@ namespace AlreRen.DataMinerRecipe.Engine {
             // An existing working copy is deleted first so the new subset replaces it.
             if (System.IO.File.Exists(CurrentDataSpreadsheetNameOnly)) System.IO.File.Delete(CurrentDataSpreadsheetNameOnly);
         
-            // Copies every variable into the working file: the first argument runs from 1 to the
-            // variable count, so a file with 12 variables gives "1-12". The third argument is
-            // passed as "1-3" exactly as written.
-            STATISTICA._Spreadsheet _subset=spr.get_Subset("1-"  + (spr.NumberOfVariables).ToString(), "", "1-3", "", "");
+            // Copies every variable and every case into the working file: the first argument runs
+            // from 1 to the variable count, so a file with 12 variables gives "1-12".
+            STATISTICA._Spreadsheet _subset=spr.get_Subset("1-"  + (spr.NumberOfVariables).ToString(), "", "", "", "");
             _subset.SaveAs(CurrentDataSpreadsheetNameOnly, true);
             CommonFunctions.ReleaseComObject(ref _subset);
 

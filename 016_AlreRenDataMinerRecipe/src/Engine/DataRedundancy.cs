@@ -46,9 +46,9 @@ namespace AlreRen.DataMinerRecipe.Engine {
         /// </summary>
         internal override string DataMinerFilePath(STATISTICA.AnalysisIdentifier id) {
             string dataminerFileName = null;
-            if (this.Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.Correlations)
+            if ((STATISTICA.AnalysisIdentifier?)this.Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.Correlations)
                 dataminerFileName = AlreRenCore.ConstantResource.ID_STATISTICA_DataMinerFile_DataRedundancy_CorrelationMAtrix;
-            else if (this.Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.NonParametricCorrelationsC)
+            else if ((STATISTICA.AnalysisIdentifier?)this.Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.NonParametricCorrelationsC)
                 dataminerFileName = AlreRenCore.ConstantResource.ID_STATISTICA_DataMinerFile_DataRedundancy_NonparametricCorrelationMAtrix;
             else dataminerFileName = null;
             if (dataminerFileName != null)
@@ -203,14 +203,14 @@ namespace AlreRen.DataMinerRecipe.Engine {
                         if (Math.Abs((double)rng.get_CellValue(1, c)) >= Double.Parse(Step.Dictionary(null).GetValueAtKey("PLevelForHighlighting").ToString())) {
                                                    
                             row = table.NewRow();
-                            row[ColumnNames[0]] = spr.StripFormatting(spr.get_VariableName(r));
-                            row[ColumnNames[1]] = spr.StripFormatting(spr.get_VariableName(c));
+                            row[ColumnNames[0]] = spr.StripFormatting(spr[r]);
+                            row[ColumnNames[1]] = spr.StripFormatting(spr[c]);
                             // A missing coefficient leaves the cell as DBNull. The row is still
                             // added.
                             if (!spr.get_MissingData(r, c)) row[ColumnNames[2]] = (double)rng.get_CellValue(1, c);
                             // By default the first variable of the pair is proposed for deletion.
                             // Automatic mode keeps this default.
-                            row[ColumnNames[3]] = spr.StripFormatting(spr.get_VariableName(r));
+                            row[ColumnNames[3]] = spr.StripFormatting(spr[r]);
                             row[ColumnNames[4]] = countid++;
                             table.Rows.Add(row);
                      
@@ -351,11 +351,11 @@ namespace AlreRen.DataMinerRecipe.Engine {
                         resources.GetObject("groupBoxMethod.Text").ToString(),
                         resources.GetObject("radioButtonNone.Text").ToString()));
                 else {
-                    if (Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.Correlations)
+                    if ((STATISTICA.AnalysisIdentifier?)Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.Correlations)
                         AL.Add(new AlreRenCore.ObjectWithKey(
                             resources.GetObject("groupBoxMethod.Text").ToString(),
                             resources.GetObject("radioButtonCorrelationCoefficient.Text").ToString()));
-                    else if (Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.NonParametricCorrelationsC)
+                    else if ((STATISTICA.AnalysisIdentifier?)Step.AnalysisIdentifier == STATISTICA.AnalysisIdentifier.NonParametricCorrelationsC)
                         AL.Add(new AlreRenCore.ObjectWithKey(
                             resources.GetObject("groupBoxMethod.Text").ToString(),
                             resources.GetObject("radioButtonSpearmanRankCorrelation.Text").ToString()));

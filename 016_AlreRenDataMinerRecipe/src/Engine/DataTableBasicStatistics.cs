@@ -125,7 +125,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
             int j = 1;
             foreach (DataColumn col in DataTable.Columns) {
                 ((STATISTICA.Spreadsheet)spr).set_VariableType(j, Core.STATISTICAFunctionsAddIn.VarType(col.DataType));
-                ((STATISTICA.Spreadsheet)spr).set_VariableName(j, col.ColumnName);
+                ((STATISTICA.Spreadsheet)spr)[j] = col.ColumnName;
                 j++;
             }
             j = 1;

@@ -530,7 +530,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 {
                     deployModel.AssignedVariables += (AssignedVars[cntAssignVars] == 0 ? zeroString : AssignedVars[cntAssignVars].ToString()) + " ";
                     deployModel.AssignedVariableNames += (AssignedVars[cntAssignVars] == 0 ? zeroString :
-                                            ((Spreadsheet)dbsprD).StripFormatting(((Spreadsheet)dbsprD).get_VariableName(AssignedVars[cntAssignVars]))) + " ";
+                                            ((Spreadsheet)dbsprD).StripFormatting(((Spreadsheet)dbsprD)[AssignedVars[cntAssignVars]])) + " ";
                 }
                 deployModel.AssignedVariables = deployModel.AssignedVariables.Trim();
                 deployModel.AssignedVariableNames = deployModel.AssignedVariableNames.Trim();

@@ -129,7 +129,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 				return;
 
 			int nCategories = NumberOfCategories(((_Spreadsheet)spr).NumberOfVariables, m_ModelLoadSequence.Count);
-			bool bDepVarIsDiscrete = TargetVariableType == TypeOfVariable.Categorical;
+			bool bDepVarIsDiscrete = TargetVariableType == Core.Enums.TypeOfVariable.Categorical;
 			string[] varNames = new string[2];
 			ArrayList selectedModels = new ArrayList();
 			string[] validModelsList = new string[m_ModelLoadSequence.Count];
@@ -142,8 +142,8 @@ namespace AlreRen.DataMinerRecipe.Engine
 			{
 				if (nModel == 1)
 				{
-					varNames[0] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr).get_VariableName(1));
-					varNames[1] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr).get_VariableName(2));
+					varNames[0] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr)[1]);
+					varNames[1] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr)[2]);
 					// Column 1 is taken as the observed target and column 2 as the first model's
 					// prediction.
 					validModelsList[nModel-1] = varNames[1];
@@ -155,7 +155,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 					// Later models start nCategories columns after the previous one. For example,
 					// with 2 categories, model 3 starts at column 2 + 2*2 = 6.
 					varIndex[1] = 2 + (nModel - 1) * nCategories;
-					validModelsList[nModel-1] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr).get_VariableName(varIndex[1]));
+					validModelsList[nModel-1] = ((_Spreadsheet)spr).StripFormatting(((_Spreadsheet)spr)[varIndex[1]]);
 				}
 				nModel++;
 			}

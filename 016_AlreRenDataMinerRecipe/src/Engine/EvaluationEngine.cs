@@ -506,7 +506,7 @@ namespace AlreRen.DataMinerRecipe.Engine
             int j = 1;
             Spreadsheet sprCost = null;
             AlreRen.DataMinerRecipe.Core.STASTISTICAWorkbookFunctions.ExtractFirstSpreadsheeet(ref doc, ref sprCost, WorkbookExtractOptions.woSpreadsheetsWithStringInName, MissclassificationCosts.optionname);
-            ModelBuilding model = ModelBuildingStep;
+            AlreRen.DataMinerRecipe.Model.ModelBuilding model = ModelBuildingStep;
             foreach (ObjectWithKey objvalue in m_ModelLoadSequence)
             {
                 string key = objvalue.key.ToString();
@@ -537,11 +537,11 @@ namespace AlreRen.DataMinerRecipe.Engine
         {
             // In data-mining analyses, global dictionaries are pushed only when the flag is 1.
             // Other analysis types always get them.
-            if (ModelStep.AnalysisIdentifier == AnalysisIdentifier.aidDataMining && !(m_DataMinerAnalysis == 1))
+            if ((AnalysisIdentifier?)ModelStep.AnalysisIdentifier == AnalysisIdentifier.aidDataMining && !(m_DataMinerAnalysis == 1))
                     return;
     
             // The model-building step is taken as the node just before this one.
-            ModelBuilding mdl = (ModelBuilding)ProjectProperties.get_StepModel(Node.PreviousSibling);
+            AlreRen.DataMinerRecipe.Model.ModelBuilding mdl = (AlreRen.DataMinerRecipe.Model.ModelBuilding)ProjectProperties.get_StepModel(Node.PreviousSibling);
             for (int i = 0; i < mdl.Models.Count; i++)
             {
                 KeyValueCustomCollection list = ((SingleModel)mdl.Models.GetValueAtIndex(i)).GlobalDictionary;
@@ -559,10 +559,10 @@ namespace AlreRen.DataMinerRecipe.Engine
         
         internal override void AddPMMLFilesToDictionary(System.Collections.ArrayList listOfModelsID)
         {
-            if (ModelStep.AnalysisIdentifier != AnalysisIdentifier.aidDataMining)
+            if ((AnalysisIdentifier?)ModelStep.AnalysisIdentifier != AnalysisIdentifier.aidDataMining)
                 return;
 
-            ModelBuilding mdl = ModelBuildingStep;
+            AlreRen.DataMinerRecipe.Model.ModelBuilding mdl = ModelBuildingStep;
             if (!(mdl != null && mdl.Models != null) || !(mdl.Models.Count > 0))
                 return;
             
@@ -602,7 +602,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                     }
                 }
             }
-            if (ModelStep.AnalysisIdentifier == AnalysisIdentifier.aidDataMining)
+            if ((AnalysisIdentifier?)ModelStep.AnalysisIdentifier == AnalysisIdentifier.aidDataMining)
             {
                 // The trailing separator is removed. For example, "a.pmml|b.pmml|" becomes
                 // "a.pmml|b.pmml".
@@ -684,7 +684,7 @@ namespace AlreRen.DataMinerRecipe.Engine
         
         private void SetCostForModels()
         {
-            ModelBuilding mb = ModelBuildingStep;
+            AlreRen.DataMinerRecipe.Model.ModelBuilding mb = ModelBuildingStep;
             for (int i = 0; i < mb.Models.Count; i++)
             {
                 SingleModel sm = (SingleModel)mb.Models[i].Value;

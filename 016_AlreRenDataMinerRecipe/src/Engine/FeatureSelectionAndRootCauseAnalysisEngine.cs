@@ -74,7 +74,7 @@ namespace AlreRen.DataMinerRecipe.Engine
         /// <param name="messageID">if there is an error, the err identifier</param>
         public override void RunAndValidate(ref string messageID)
         {
-            DataDefinition DataDefinitionModel = ProjectProperties.DataDefinitionModel;
+            Model.DataDefinition DataDefinitionModel = ProjectProperties.DataDefinitionModel;
             ArrayList selectedpredictors_prevnode = ModelNodeForPreviousNodesForSelectedPredictors.SelectedPredictors;
             // A null AnalysisIdentifier means no ranking method was chosen, so this step takes
             // over the previous step's predictor list unchanged and opens no data file.

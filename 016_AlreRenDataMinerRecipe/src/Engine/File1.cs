@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 return null;
 
             //Open the old data miner file
-            DataMiner dm = (DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilename, false);
+            STATISTICADataMiner.DataMiner dm = (STATISTICADataMiner.DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilename, false);
             //Access the data source node
             DataMinerNodes dmNodes = dm.get_Nodes(DMNodeType.DATA_SOURCE);
             // Only the first data source node is edited, since nodes are 1-based. Workspaces with
@@ -115,10 +115,10 @@ namespace AlreRen.DataMinerRecipe.Engine
 
         internal virtual void DefineInputDescriptorNode(ref InputDescriptor id, ref int[] ContinuousDependentVariables, ref int[] CategoricalDependentVariables, ref int[] ContinuousPredictors, ref int[] CategoricalPredictors)
         {
-            id.ContinuousDependentVariables = ContinuousDependentVariables;
-            id.CategoricalDependentVariables = CategoricalDependentVariables;
-            id.ContinuousPredictors = ContinuousPredictors;
-            id.CategoricalPredictors = CategoricalPredictors;
+            id.set_ContinuousDependentVariables(ContinuousDependentVariables);
+            id.set_CategoricalDependentVariables(CategoricalDependentVariables);
+            id.set_ContinuousPredictors(ContinuousPredictors);
+            id.set_CategoricalPredictors(CategoricalPredictors);
         }
 
         internal virtual bool ModifyAnalysisNode(string dmfilename, ref Core.KeyValueCustomCollection keyval)
@@ -127,7 +127,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 return false;
 
             //Open the old data miner file
-            DataMiner dm = (DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilename, false);
+            STATISTICADataMiner.DataMiner dm = (STATISTICADataMiner.DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilename, false);
             //Access the analysis node
             DataMinerNodes dmNodes = dm.get_Nodes(DMNodeType.ANALYSIS);
             DataMinerNode datAnalNode = dmNodes[1];
@@ -397,7 +397,7 @@ namespace AlreRen.DataMinerRecipe.Engine
             // The workspace must be opened before the global dictionary hooks run, and
             // SetGlobalDictionary runs before Execute so that derived classes can feed values into
             // the run.
-            DataMiner dminer = (DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilepath, false);
+            STATISTICADataMiner.DataMiner dminer = (STATISTICADataMiner.DataMiner)m_ProjectProperties.Application.DataMinerDocs.Open(dmfilepath, false);
 
             Dictionary dictionary = (Dictionary)dminer.GlobalDictionary;
             SetGlobalDictionary(dictionary);

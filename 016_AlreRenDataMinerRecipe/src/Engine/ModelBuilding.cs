@@ -134,7 +134,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                         /** Model ID in recipe is DM## Where ## is numeric number starting from 01**/
                         SingleModel model = null;
                         ModelBuildingFactory step = (ModelBuildingFactory)(ModelStep);
-                        string modelid = step.NewModel(AnalysisIdentifier.STA_Custom, out model);
+                        string modelid = step.NewModel(AnalysisIdentifier.STA_Custom, ref model);
                         if (model.GlobalDictionary == null)
                             model.GlobalDictionary = new KeyValueCustomCollection();
 
@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 SingleModel modeldetail = null;
                 ModelBuildingFactory step = (ModelBuildingFactory)(ModelStep);
 
-                string modelid = step.NewModel((AnalysisIdentifier)key, out modeldetail);
+                string modelid = step.NewModel((AnalysisIdentifier)key, ref modeldetail);
                 string modelname = modeldetail.ModelName;
                 /** 
                  * Create user defined dictionary on, only if it has not being used before 
@@ -317,7 +317,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     try {
                         // You have to call this function immediately after Dim'ing your callback
                         if (pfnCancelProc() != (int)ExternalCancelState.ExternalCancel) {
-                            ExecuteDataminerWorkspace(workspaceFileName, out wkb, false, true, true, out m_ProgressBarCancel.iDMHandle);
+                            ExecuteDataminerWorkspace(workspaceFileName, ref wkb, false, true, true, ref m_ProgressBarCancel.iDMHandle);
                         } else
                             bBuildFailed = true;
                         m_ProgressBarCancel.iDMHandle = null;
@@ -411,7 +411,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
             /***
              * Model on Web server
              ***/
-            string modelid = step.NewModel((AnalysisIdentifier)key, out model);
+            string modelid = step.NewModel((AnalysisIdentifier)key, ref model);
             // The job carries the model id in AdditionalInfo. Web results and DeleteModel find the
             // model again through this value.
             job.AdditionalInfo = modelid;
@@ -446,7 +446,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 return null;
             
             object spr = ((_Application)Application).Spreadsheets.Open(DataFile, false);
-            DataDefinition definemodel = ProjectProperties.DataDefinitionModel;
+            Model.DataDefinition definemodel = ProjectProperties.DataDefinitionModel;
             ArrayList predictorListBasedFromPreviousModels = ModelNodeForPreviousNodesForSelectedPredictors.SelectedPredictors;
             ArrayList splittedlist = null;
             // Slots 2 and 3 of the split list hold the continuous and categorical predictors. If
@@ -517,7 +517,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
         internal void DeleteFolder(string name) {
             NodeTag tag = Node;
             WorkbookItem nodeItem = null; 
-            if (ProjectProperties.Project.ResultWorkbook.CheckIfItemExists(ref tag, ref nodeItem, WorkbookItemType.Unknown)) {
+            if (ProjectProperties.Project.ResultWorkbook.CheckIfItemExists(ref tag, ref nodeItem, WorkbookItemType.Unknown, null)) {
                 if (nodeItem != null) {
                     WorkbookItem temp = nodeItem.Child, child = null;
                     while (temp != null && child == null) {
@@ -574,7 +574,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 // So, save only one Deployment code which is being used to build model.
                 WorkbookItem item = workbook.Root.Child;
                 if (modelType != AnalysisIdentifier.STA_SANN) // Handle SANN
-                    STASTISTICAWorkbookFunctions.ExtractItemWithDictionaryId(ref item, out oDeploymentCodeItem, WorkbookExtractOptions.startFromCurrentSelection, WorkbookItemType.Report, ModelBuildingFactory.DeploymentCodeDictionaryValue, ModelBuildingFactory.PMMLCodeDictionaryValue);
+                    STASTISTICAWorkbookFunctions.ExtractItemWithDictionaryId(ref item, ref oDeploymentCodeItem, WorkbookExtractOptions.startFromCurrentSelection, WorkbookItemType.Report, ModelBuildingFactory.DeploymentCodeDictionaryValue, ModelBuildingFactory.PMMLCodeDictionaryValue);
                 if ((oDeploymentCodeItem != null && oDeploymentCodeItem is Report) || (modelType == AnalysisIdentifier.STA_SANN && directoryforpmml != null)) {
                     Report rep = null;
                     string selectText = null;
@@ -609,7 +609,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     if (iNumberOfModelsProcessed > 1 && modelType == AnalysisIdentifier.STA_SANN) {
                         if (m_ListOfNNModelBuilt == null) m_ListOfNNModelBuilt = new ArrayList();
                         SingleModel model1 = null;
-                        model.SelectedModelID = model.NewModel(modelType, out model1);
+                        model.SelectedModelID = model.NewModel(modelType, ref model1);
                         if (model.GlobalDictionary == null)
                             model.GlobalDictionary = new KeyValueCustomCollection();
                         dictionary = model.GlobalDictionary;
@@ -791,7 +791,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
             // Add to Foloder with modelid-Modelname. Add deploy code document to result storage unit            
             WorkbookItem foleder = null;
 
-            ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(out foleder, Node, modelid + "-" + model.ModelName);
+            ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(ref foleder, Node, modelid + "-" + model.ModelName);
             if (foleder != null) {
                 NodeTag ProjectCurrentNodeTag = Node;
                 // Update repName for Mege document as we need to have a unique document
@@ -933,7 +933,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 }
                 tempFilename = PrepareDMWorkSpace(analysis);
                 Workbook wkb = null;
-                if (tempFilename != null) bResultOk = ExecuteDataminerWorkspace(tempFilename, out wkb, true);
+                if (tempFilename != null) bResultOk = ExecuteDataminerWorkspace(tempFilename, ref wkb, true);
                 else bResultOk = false;
                 if (bResultOk) {
                     // The first successful model supplies the training workbook, and each later
@@ -953,7 +953,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 if (bResultOk && ProjectProperties.IsValidationSampleExists && numberOfModels >= 1) {
                     m_Validation = true; // Build for validation now
                     tempFilename = PrepareDMWorkSpace(analysis);
-                    bResultOk = ExecuteDataminerWorkspace(tempFilename, out wkb, true);
+                    bResultOk = ExecuteDataminerWorkspace(tempFilename, ref wkb, true);
                     if (bResultOk) {
                         if (numberOfModels == 1) ValidationSampleResultsWorksbook = wkb;
                         else
@@ -1057,17 +1057,17 @@ namespace AlreRen.DataMinerRecipe.Engine {
 
                 // Extraction order matters. The first spreadsheet from the current selection is
                 // taken as the predictions, and the next one as the error rates.
-                STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref wkb, out predictionspreadsheet, WorkbookExtractOptions.startFromCurrentSelection, 1);
-                STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref wkb, out predErrorRate, WorkbookExtractOptions.startFromCurrentSelection, 1);
+                STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref wkb, ref predictionspreadsheet, WorkbookExtractOptions.startFromCurrentSelection, 1);
+                STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref wkb, ref predErrorRate, WorkbookExtractOptions.startFromCurrentSelection, 1);
                 if (predErrorRate != null) {
                     SuspendLogging suspender = new SuspendLogging(predErrorRate, null);
 
                     // Set coulumn name CASE names for predictedSpread Sheet
                     for (int iCnt = 0; iCnt < listofmodels.Count; iCnt++) {
-                        predErrorRate.VariableName[iCnt + 1] = listofmodels[iCnt].ToString();
+                        predErrorRate[iCnt + 1] = listofmodels[iCnt].ToString();
                         // The error rate of each model is in row 1, with model i (counting from 0)
                         // in column i+1. A missing cell becomes NaN, not 0.
-                        double errorRate = (predErrorRate.MissingData[1, iCnt + 1]) ? Double.NaN : predErrorRate.Value[1, iCnt + 1];
+                        double errorRate = (predErrorRate.get_MissingData(1, iCnt + 1)) ? Double.NaN : predErrorRate.get_Value(1, iCnt + 1);
                         // Categorical error rates arrive as a fraction and are stored as a
                         // percent. For example, 0.125 is stored as 12.5. NaN is left unchanged.
                         if (TargetVariableType == TypeOfVariable.Categorical && !Double.IsNaN(errorRate))
@@ -1086,17 +1086,17 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     for (int n = 1; n <= listofmodels.Count; n++) {
                         SingleModel modeldetails = (SingleModel)(step.Models.GetAtKey(listofmodels[n - 1]).Value);
                         string modelid = ColumnName(listofmodels[n - 1].ToString(), true);
-                        predictionspreadsheet.VariableName[(n * 2)] = modelid;
-                        predictionspreadsheet.VariableName[(n * 2) + 1] = ColumnName(listofmodels[n - 1].ToString(), false);
+                        predictionspreadsheet[(n * 2)] = modelid;
+                        predictionspreadsheet[(n * 2) + 1] = ColumnName(listofmodels[n - 1].ToString(), false);
                         // Only the prediction columns, with formatting removed, are correlated
                         // against the observed column.
-                        varsforcorrelationcoefficient[n - 1] = predictionspreadsheet.StripFormatting(predictionspreadsheet.get_VariableName(n * 2));
+                        varsforcorrelationcoefficient[n - 1] = predictionspreadsheet.StripFormatting(predictionspreadsheet[n * 2]);
 
                         if (TargetVariableType == TypeOfVariable.Categorical) {                            
                             string sAppendTextToFolder = "(" + (trainingsample ? View.ApplicationResource.ID_STATISTICA_TrainingSample : View.ApplicationResource.ID_STATISTICA_TestingSample) + ")";
                             if (!ProjectProperties.IsValidationSampleExists)
                                 sAppendTextToFolder = null;
-                            ComputeCrossTabulation(ref predictionspreadsheet, predictionspreadsheet.StripFormatting(predictionspreadsheet.get_VariableName(1)), modelid, listofmodels[n - 1].ToString() + "-" + modeldetails.ModelName, sAppendTextToFolder); // Text buffer does not care about spreadsheet columns and hance use directly here.
+                            ComputeCrossTabulation(ref predictionspreadsheet, predictionspreadsheet.StripFormatting(predictionspreadsheet[1]), modelid, listofmodels[n - 1].ToString() + "-" + modeldetails.ModelName, sAppendTextToFolder); // Text buffer does not care about spreadsheet columns and hance use directly here.
                         }
                     }
 
@@ -1115,8 +1115,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
         /// <param name="bTraining"></param>
         protected void ComputeCorrelationCoefficient(ref Spreadsheet predictionspreadsheet, ref string[] varsforcorrelationcoefficient, bool bTraining) {
             Spreadsheet outputCorMatrix = null;
-            DataMiningAddIn.CreateCorrelationMatrix(ProjectProperties, predictionspreadsheet, out outputCorMatrix,
-                new string[] { predictionspreadsheet.StripFormatting(predictionspreadsheet.get_VariableName(1)) },
+            DataMiningAddIn.CreateCorrelationMatrix(ProjectProperties, predictionspreadsheet, ref outputCorMatrix,
+                new string[] { predictionspreadsheet.StripFormatting(predictionspreadsheet[1]) },
                 varsforcorrelationcoefficient);
             if (outputCorMatrix != null) {
                 // Extract modelname and Correlation coefficient values to be inseted on model object.
@@ -1139,11 +1139,11 @@ namespace AlreRen.DataMinerRecipe.Engine {
         // Calculate cross tabulation for each model
         protected void ComputeCrossTabulation(ref Spreadsheet spr, string observed, string predicted, string foldername, string appendText) {
             object outputReport = null;
-            string summary = DataMiningAddIn.CreateCrossTabulation(ProjectProperties, spr, out outputReport, observed, predicted);
+            string summary = DataMiningAddIn.CreateCrossTabulation(ProjectProperties, spr, ref outputReport, observed, predicted);
 
             // Get item to store results
             WorkbookItem targetItem = null;
-            ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(out targetItem, Node, foldername);
+            ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(ref targetItem, Node, foldername);
             // Without a validation sample appendText is null, so the item carries no sample
             // suffix.
             string targetName = ApplicationResource.ID_STATISTICA_ModelBuilding_CrossTabulation + ((appendText == null) ? "" : appendText); // Item ID for cross tab
@@ -1347,13 +1347,13 @@ namespace AlreRen.DataMinerRecipe.Engine {
         }
         private void PrpeareResultsWorkbook(ref Workbook wkb, ref Spreadsheet spr, ref ArrayList listofmodels, AnalysisIdentifier id) {
             string key = null;
-            string dependentVariable = spr.StripFormatting(spr.get_VariableName(1));
+            string dependentVariable = spr.StripFormatting(spr[1]);
             string predictedValueOfAnalysis = null;
             object outputreport = null;
             string[] continuousVariablesFromModel = null;
             string[] categoricalVariablesFromModel = null;
             bool depvartypecont = true;
-            DataDefinition definemodel = ProjectProperties.DataDefinitionModel;
+            Model.DataDefinition definemodel = ProjectProperties.DataDefinitionModel;
             DependentVariable(ref continuousVariablesFromModel, ref categoricalVariablesFromModel, ref definemodel);
             // depvartypecont is cleared when the target is continuous. The plotting helpers
             // receive it as depvartypecat and use it to choose which argument slots get the
@@ -1426,10 +1426,10 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 proposedvariables1 = new string[] { pred };
 
             if (depvartypecat)
-                key = DrawPlot(spr, ref Empty, ref proposedvariables1, ref Empty, ref proposedvariables2, out outputwkb, false, id, dictionaryKey);
+                key = DrawPlot(spr, ref Empty, ref proposedvariables1, ref Empty, ref proposedvariables2, ref outputwkb, false, id, dictionaryKey);
             else
-                key = DrawPlot(spr, ref proposedvariables1, ref Empty, ref proposedvariables2, ref Empty, out outputwkb, false, id, dictionaryKey);
-            STASTISTICAWorkbookFunctions.ExtractItem(ref outputwkb, out res, WorkbookExtractOptions.startFromCurrentSelection, 1, WorkbookItemType.Graph2D);
+                key = DrawPlot(spr, ref proposedvariables1, ref Empty, ref proposedvariables2, ref Empty, ref outputwkb, false, id, dictionaryKey);
+            STASTISTICAWorkbookFunctions.ExtractItem(ref outputwkb, ref res, WorkbookExtractOptions.startFromCurrentSelection, 1, WorkbookItemType.Graph2D);
             CommonFunctions.ReleaseComObject(ref outputwkb);
             m_LocalAnalysis = localAnalysis;
             return key;
@@ -1460,9 +1460,9 @@ namespace AlreRen.DataMinerRecipe.Engine {
             } else if (id == AnalysisIdentifier.STA_NormalProbaPlot)
                 plotvariables1 = new int[] { iCnt2 };
 
-            if (depvartypecat) filename = ModifyVariables(filename, ref Empty, ref plotvariables1, ref Empty, ref plotvariables2, out inputwkb, false);
-            else filename = ModifyVariables(filename, ref plotvariables1, ref Empty, ref plotvariables2, ref Empty, out inputwkb, false);
-            STASTISTICAWorkbookFunctions.ExtractItem(ref inputwkb, out res, WorkbookExtractOptions.startFromCurrentSelection, 1, WorkbookItemType.Graph2D);
+            if (depvartypecat) filename = ModifyVariables(filename, ref Empty, ref plotvariables1, ref Empty, ref plotvariables2, ref inputwkb, false);
+            else filename = ModifyVariables(filename, ref plotvariables1, ref Empty, ref plotvariables2, ref Empty, ref inputwkb, false);
+            STASTISTICAWorkbookFunctions.ExtractItem(ref inputwkb, ref res, WorkbookExtractOptions.startFromCurrentSelection, 1, WorkbookItemType.Graph2D);
             CommonFunctions.ReleaseComObject(ref inputwkb);
             m_LocalAnalysis = localAnalysis;
             return filename;
@@ -1542,7 +1542,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                             object reporttemp = outputReport; // To tackle 2 level pointer thing
                             DataMiningAddIn.ReportSaveTypeGlobal(10, ref reporttemp);
                             outputReport.Visible = true;
-                            outputReport.Activate();
+                            ((_Report)outputReport).Activate();
                             bModelCode = false;
                         }
                     } else
@@ -1561,11 +1561,11 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     tag = null;
                     
                     WorkbookItem child = null;
-                    if (model_foler_item != null && ProjectProperties.Project.ResultWorkbook.CheckIfItemExists(model_foler_item, out child, ref tag, WorkbookItemType.Unknown, modelid + "-" + modeldetails.ModelName)) {
+                    if (model_foler_item != null && ProjectProperties.Project.ResultWorkbook.CheckIfItemExists(model_foler_item, ref child, ref tag, WorkbookItemType.Unknown, modelid + "-" + modeldetails.ModelName)) {
                         if (child != null) {
                             object objectToView = null;
                             // fetch depcodeitem
-                            STASTISTICAWorkbookFunctions.ExtractItemWithDictionaryId(ref child, out objectToView, WorkbookExtractOptions.doDeepSearch, (oCode as string == "SVB") ? WorkbookItemType.Macro : WorkbookItemType.Report,
+                            STASTISTICAWorkbookFunctions.ExtractItemWithDictionaryId(ref child, ref objectToView, WorkbookExtractOptions.doDeepSearch, (oCode as string == "SVB") ? WorkbookItemType.Macro : WorkbookItemType.Report,
                                 ModelBuildingFactory.DeploymentCodeDictionaryValue, oCode as string);
                             if (objectToView != null) {
                                 /***
@@ -1583,7 +1583,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                                     Report codeReport = objectToView as Report;
                                     if (codeReport != null) {
                                         codeReport.Visible = true;
-                                        codeReport.Activate();
+                                        ((_Report)codeReport).Activate();
                                         bModelCode = false;
                                     }
                                     CommonFunctions.ReleaseComObject(ref codeReport);
@@ -1676,7 +1676,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
 
             Spreadsheet SummaryForNeuralNetworks = null; // Detailed summary on all networks built.
 
-            STASTISTICAWorkbookFunctions.ExtractFirstSpreadsheeet(ref document, out SummaryForNeuralNetworks, WorkbookExtractOptions.startFromCurrentSelection);
+            STASTISTICAWorkbookFunctions.ExtractFirstSpreadsheeet(ref document, ref SummaryForNeuralNetworks, WorkbookExtractOptions.startFromCurrentSelection);
             if (SummaryForNeuralNetworks != null && modelids != null) {
                 int Cnt = 1;
                 // Column 1 of row k of the summary is overwritten with the k-th model id.
@@ -1699,7 +1699,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 foreach (string modelid in modelids) {
                     modeldetails = ((ModelBuildingFactory)(ModelStep)).GetModelAtKey(modelid);
                     if (modeldetails != null) {
-                        ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(out folder, Node, modelid + "-" + modeldetails.ModelName);
+                        ProjectProperties.Project.ResultWorkbook.AddChildFolderTo(ref folder, Node, modelid + "-" + modeldetails.ModelName);
                         if (folder != null) {
                             // Row Cnt of the summary belongs to modelids[Cnt-1], so each model
                             // folder gets only its own row.

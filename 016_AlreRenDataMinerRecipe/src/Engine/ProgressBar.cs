@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 			// Despite the name, this runs on the calling thread. ShowAsyncProgress is what shows
 			// the dialog asynchronously.
 			StartProgressBarInSeperateThread(m_ProgressBarObject);
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
 		}
 		protected void StartProgressBarInSeperateThread(object objProgresBar)
 		{
@@ -80,7 +80,7 @@ namespace AlreRen.DataMinerRecipe.Engine
             GC.WaitForPendingFinalizers();
 
             //needed to properly paint the dialog
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
             #endregion
 			// Options are restored last, after the dialog is gone. This runs even when no dialog
 			// was open.
@@ -119,7 +119,7 @@ namespace AlreRen.DataMinerRecipe.Engine
             if (ProgresBar != null)
                 ProgresBar.SetMessage(message);
 
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
         protected AlreRen.DataMinerRecipe.View.ApplicationView AppView
 		{
@@ -151,7 +151,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 else
                     this.Stop();
                 //this is not visible, so force to close the dialog properly
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             }
         }
 

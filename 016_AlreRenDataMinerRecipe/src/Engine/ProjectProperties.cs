@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using STATISTICA;
 
 using AlreRen.DataMinerRecipe.Core;
-using AlreRen.DataMinerRecipe.Properties;
 using AlreRen.DataMinerRecipe.View;
 using AlreRen.DataMinerRecipe.Model;
 using AlreRen.DataMinerRecipe.Engine;
@@ -517,7 +516,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 				Model.DataCleaning dcModel = (Model.DataCleaning)get_StepModel(Project.FirstNode.NextSibling);
 				if (dcModel != null && dcModel.IsValidated)
 				{
-					if (dcModel.ValidationSampling != null && dcModel.ValidationSampling.SamplingMethod != Sampling.Method._0_None)
+					if (dcModel.ValidationSampling != null && dcModel.ValidationSampling.SamplingMethod != Core.Enums.ValidationSamplingMethod.NotDefined)
 					{
 						string sTestFileName = TestingDataFileName;
 						// The shortcut is taken only when both sample files still exist; otherwise
@@ -1340,7 +1339,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 					Model.DataCleaning dataCngModel = (Model.DataCleaning)get_StepModel(Project.FirstNode.NextSibling);
 					// The cleaning step's validation sample is used only when it exists and
 					// sampling is on; otherwise the current data file is used.
-					if (File.Exists(datafilename) && dataCngModel != null && dataCngModel.ValidationSampling != null && dataCngModel.ValidationSampling.SamplingMethod != Sampling.Method._0_None)
+					if (File.Exists(datafilename) && dataCngModel != null && dataCngModel.ValidationSampling != null && dataCngModel.ValidationSampling.SamplingMethod != Core.Enums.ValidationSamplingMethod.NotDefined)
 						return datafilename;
 				}
 
@@ -1365,7 +1364,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 				if (Project != null && Project.FirstNode != null && Project.FirstNode.NextSibling != null)
 				{
 					Model.DataCleaning dataCngModel = (Model.DataCleaning)get_StepModel(Project.FirstNode.NextSibling);
-					if (dataCngModel != null && dataCngModel.ValidationSampling != null && dataCngModel.ValidationSampling.SamplingMethod != Sampling.Method._0_None)
+					if (dataCngModel != null && dataCngModel.ValidationSampling != null && dataCngModel.ValidationSampling.SamplingMethod != Core.Enums.ValidationSamplingMethod.NotDefined)
 						return true;
 				}
 				return false;

@@ -319,7 +319,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 // the end.
                 spr.SetSize(Rows.Count, NumberofColumnsForReport);
                 for (int i = 1; i <= NumberofColumnsForReport; i++)
-                    spr.set_VariableName(i, "");
+                    spr[i] = "";
                 int j = 1;
                 foreach (object o in Rows)
                 {
@@ -456,7 +456,7 @@ namespace AlreRen.DataMinerRecipe.Engine
         /// The node's variable is put into the continuous array or the categorical array, depending
         /// on its type; the other array is left as it was.
         /// </summary>
-        internal virtual void DependentVariable(ref string[] condepvar, ref string[] catdepvar, ref DataDefinition dd)
+        internal virtual void DependentVariable(ref string[] condepvar, ref string[] catdepvar, ref Model.DataDefinition dd)
         {
             string[] depvar = { Node.VariableName };
             if (((VariableData)dd.Variables.GetAtKeyCheckAllItems(

@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 {
                     try
                     {
-                        m_JobClient = (WSClient)m_ProjectProperties.Application.AddIns.get_AddIn("AlreRen.WebSTATISTICA.Client");
+                        m_JobClient = (WSClient)m_ProjectProperties.Application.AddIns["AlreRen.WebSTATISTICA.Client"];
                     }
                     catch
                     {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Data;
 using System.ComponentModel.Design;
 using System.Text;
-using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerRecipe.Interfaces;

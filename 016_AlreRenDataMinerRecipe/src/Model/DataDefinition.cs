@@ -3,6 +3,7 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerRecipe.Core;
+using Enums = AlreRen.DataMinerRecipe.Core.Enums;
 
 namespace AlreRen.DataMinerRecipe.Model
 {

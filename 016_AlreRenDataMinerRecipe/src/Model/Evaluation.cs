@@ -133,6 +133,11 @@ namespace AlreRen.DataMinerRecipe.Model
 	        }
         }
 
+        /// <summary>
+        /// The evaluation workbook's spreadsheet of costs has this in its name.
+        /// </summary>
+        internal const string optionname = "Cost";
+
         public MissclassificationCosts()
         {
 

@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using STATISTICA;
 using System.IO;
-using STATISTICA.DataMiner;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
 using AlreRen.DataMinerRecipe.Core;
+using Enums = AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Engine;
 using AlreRen.DataMinerRecipe.XML;
 using AlreRen.DataMinerRecipe.View;

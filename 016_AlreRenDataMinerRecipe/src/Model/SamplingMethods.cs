@@ -1,5 +1,6 @@
 using System;
 using AlreRen.DataMinerRecipe.Core;
+using Enums = AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.View;
 
 namespace AlreRen.DataMinerRecipe.Model

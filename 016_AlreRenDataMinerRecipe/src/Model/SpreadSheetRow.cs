@@ -19,6 +19,10 @@ namespace AlreRen.DataMinerRecipe.Model
 
 		internal SpreadsheetRow()
 		{}
+		internal SpreadsheetRow(object key, object values)
+		{
+			Construct(key,values,null,null);
+		}
 		internal SpreadsheetRow(object key, object values, object format)
 		{
 			Construct(key,values,format,null);

@@ -5,8 +5,6 @@ using AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Core;
 using STATISTICA;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerRecipe.Core.Attributes;
-using AlreRen.DataMinerRecipe.Core.Types;
 using DICTIONARYLib;
 using SolteNor;
 using AlreRen.DataMinerRecipe.Engine;
@@ -222,7 +220,7 @@ namespace AlreRen.DataMinerRecipe.Model
 
       try
       {
-        folder = Workbook.InsertFolder( (object)location, WorkbookPlacement.wbInsertInside );
+        folder = Workbook.InsertFolder( location, WorkbookPlacement.wbInsertInside );
 
         if (node != null)
           folder.Name = node.NodeName;
@@ -650,9 +648,9 @@ namespace AlreRen.DataMinerRecipe.Model
     {
       WorkbookItem newItem = null;
       if( item.Type == WorkbookItemType.witFolder )
-        newItem = destination.InsertFolder( (object)desitem, placement );
+        newItem = destination.InsertFolder( desitem, placement );
       else
-        newItem = destination.InsertObject( item.Extract(WorkbookExtractOptions.wbExtractClone), (object)desitem, placement );
+        newItem = destination.InsertObject( item.Extract(WorkbookExtractOptions.wbExtractClone), desitem, placement );
       // Each copied item also gets its source's dictionary, so id tags survive the copy.
       newItem.Name = item.Name;
       CopyDictionaryForItem( ref item, ref newItem );

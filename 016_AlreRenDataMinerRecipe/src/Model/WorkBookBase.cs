@@ -5,15 +5,12 @@ using STATISTICA;
 using AlreRen.DataMinerRecipe.Core.Enums;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerRecipe.Core;
-using AlreRen.DataMinerRecipe.Core.Types;
-using AlreRen.DataMinerRecipe.Core.Attributes;
 using System.IO;
 using DICTIONARYLib;
 using SolteNor;
 using System.Collections.Generic;
 using AlreRen.DataMinerRecipe.View;
 using System.Windows.Forms;
-using STWSTATISTICACLIENTLib;
 using AlreRen.DataMinerRecipe.Engine;
 
 #endregion
@@ -336,6 +333,15 @@ namespace AlreRen.DataMinerRecipe.Model
     }
 
     #endregion
+
+    /// <summary>
+    /// Shows or hides the results workbook.
+    /// </summary>
+    public void Visible(bool visible)
+    {
+      if( Workbook != null )
+        Workbook.Visible = visible;
+    }
 
     /// <summary>
     /// Hides the workbook before releasing it unless bDisposed is set. Errors are swallowed so

@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerRecipe.Core;
 using AlreRen.DataMinerRecipe.Engine;
-using AlreRen.DataMinerRecipe.Plugins;
 using AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Interfaces;
 using Analysis = STATISTICA.Analysis;
-using Message = AlreRen.DataMinerRecipe.Core.Message;
+using Message = AlreRen.DataMinerRecipe.View.Message;
 
 namespace AlreRen.DataMinerRecipe.View
 {

@@ -5,7 +5,6 @@ using AlreRen.DataMinerRecipe.Core;
 using AlreRen.DataMinerRecipe.Interfaces;
 using AlreRen.DataMinerRecipe.Model;
 using AlreRen.DataMinerRecipe.Engine;
-using AlreRen.DataMinerRecipe.View.Controls;
 using DataDefnition = AlreRen.DataMinerRecipe.Model.DataDefinition;
 
 namespace AlreRen.DataMinerRecipe.View

@@ -140,12 +140,12 @@ namespace AlreRen.DataMinerRecipe.View
 
             if (radioButtonNone.Checked)
             {
-                ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = null;
+                ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = null;
             }
             else
             {
-                if (radioButtonCorrelationCoefficient.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_REMOVAL;
-                else ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_SPEARMAN;
+                if (radioButtonCorrelationCoefficient.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_REMOVAL;
+                else ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_SPEARMAN;
 
                 EnableRunAndValidateButton();
 
@@ -292,10 +292,10 @@ namespace AlreRen.DataMinerRecipe.View
             {
                 if (radioButtonNone.Checked)
                 {
-                    ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = null;
+                    ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = null;
                 }
-                else if (radioButtonCorrelationCoefficient.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_REMOVAL;
-                else if (radioButtonSpearmanRankCorrelation.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_SPEARMAN;
+                else if (radioButtonCorrelationCoefficient.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_REMOVAL;
+                else if (radioButtonSpearmanRankCorrelation.Checked) ((AlreRen.DataMinerRecipe.Model.DataRedundancy)ProjectProperties.get_StepModel(Node)).AnalysisIdentifier = AnalysisIdentifier.DATAMINING_PREPROCESS_DATA_REDUNDANCY_CORELATION_SPEARMAN;
             }
         }
 

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 
 using AlreRen.DataMinerRecipe.Core;
 using AlreRen.DataMinerRecipe.Model;
-using AlreRen.DataMinerRecipe.Controller;
 using AlreRen.DataMinerRecipe.XML;
 using AlreRen.DataMinerRecipe.Engine;
 

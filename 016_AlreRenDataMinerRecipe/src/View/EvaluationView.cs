@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AlreRen.DataMinerRecipe.Core.Enums;
-using AlreRen.DataMinerRecipe.Core.Utility;
 using AlreRen.DataMinerRecipe.Engine;
-using AlreRen.DataMinerRecipe.View.Includes;
 using AlreRen.DataMinerRecipe.Model;
-using AlreRen.DataMinerRecipe.Nodes;
 using AlreRen.Core;
 using Image=System.Drawing.Image;
 using AlreRen.DataMinerRecipe.Core;
@@ -28,7 +25,7 @@ namespace AlreRen.DataMinerRecipe.View
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EvaluationView));
-            this.listViewEvaluationViewModelsResults = new AlreRen.DataMinerRecipe.ListViewDMR();
+            this.listViewEvaluationViewModelsResults = new AlreRen.DataMinerRecipe.View.ListViewDMR();
             this.labelEvaluationViewSelectModel = new System.Windows.Forms.Label();
             this.buttonEvaluationViewEvaluateModels = new System.Windows.Forms.Button();
             this.labelDefineMatrix = new System.Windows.Forms.Label();
@@ -165,7 +162,7 @@ namespace AlreRen.DataMinerRecipe.View
             if (listViewEvaluationViewModelsResults != null)
                 listViewEvaluationViewModelsResults.Items.Clear();
             
-            foreach (DictionaryEntry Pair in ((ModelBuilding)ProjectProperties.get_StepModel(Node.PreviousSibling)).Models)
+            foreach (DictionaryEntry Pair in ((AlreRen.DataMinerRecipe.Model.ModelBuilding)ProjectProperties.get_StepModel(Node.PreviousSibling)).Models)
             {
                 String[] array = ModelRowValues(Pair.Value);
                 if (array != null)

@@ -6,16 +6,11 @@ using System.Data;
 using STATISTICA;
 using System.Resources;
 using System.Windows.Forms;
-using STATISTICA.Analysis;
-using STATISTICA.Core;
-using STATISTICA.DataMiner;
 using AlreRen.DataMinerRecipe.Core;
 using AlreRen.DataMinerRecipe.Core.Enums;
-using AlreRen.DataMinerRecipe.View.Custom;
 using AlreRen.DataMinerRecipe.Engine;
 using AlreRen.DataMinerRecipe.Model;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerRecipe.Core.Api;
 
 namespace AlreRen.DataMinerRecipe.View
 {
@@ -497,7 +492,7 @@ namespace AlreRen.DataMinerRecipe.View
                         13,
                         //Minimum Child Node Size to Stop
                         1,
-                        ModelBuilding.DeploymentCodeDictionaryValue
+                        AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue
  };
                 }
             else
@@ -524,7 +519,7 @@ namespace AlreRen.DataMinerRecipe.View
                         1,
                         //Priors
                         1,
-                        ModelBuilding.DeploymentCodeDictionaryValue
+                        AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue
                        
                     };
                 }

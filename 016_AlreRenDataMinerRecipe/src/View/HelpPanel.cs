@@ -34,6 +34,14 @@ namespace AlreRen.DataMinerRecipe.View
         }
 
         /// <summary>
+        /// Commands of the host's help call (WinHelp's): HELP_CONTEXT shows the topic of a help id.
+        /// </summary>
+        internal enum HelpCommands
+        {
+            HELP_CONTEXT = 1
+        }
+
+        /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using AlreRen.DataMinerRecipe.Core;
 using STATISTICA;
-using STATISTICA.Execution;
 using AlreRen.DataMinerRecipe.View;
 
 namespace AlreRen.DataMinerRecipe.View
@@ -479,6 +478,64 @@ namespace AlreRen.DataMinerRecipe.View
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// One row per job of this dialog, in the order of its list: submit time, status, running
+		/// time, completion and job name; then, not shown, the job ID (5), the script error (6),
+		/// the status code (7) and the job's name for messages (8).
+		/// </summary>
+		private void AddRowsToListView()
+		{
+			listViewJobStatus.Items.Clear();
+			System.Array jobInfo = new object[m_ListOfJobs.Count];
+			bool bInfo = get_JobInfoOfAllJobs(ref jobInfo);
+			for (int i = 0; i < m_ListOfJobs.Count; i++)
+			{
+				AlreRen.DataMinerRecipe.Model.WebSTATISTICAJobDescription job = (AlreRen.DataMinerRecipe.Model.WebSTATISTICAJobDescription)m_ListOfJobs[i];
+				object info = bInfo ? jobInfo.GetValue(i) : null;
+				string name = job.AdditionalInfo == null ? job.ID : job.AdditionalInfo.ToString();
+				ListViewItem item = new ListViewItem(job.JobSubmitted.ToString());
+				if (info != null)
+				{
+					WSClientLib.JobInfo ji = (WSClientLib.JobInfo)info;
+					item.SubItems.Add(ji.StatusString);
+					item.SubItems.Add(ji.TimeRunning.ToString());
+					item.SubItems.Add(ji.Progress_PercentComplete.ToString() + "%");
+					item.SubItems.Add(name);
+					item.SubItems.Add(job.ID);
+					item.SubItems.Add(ji.ScriptErrorString);
+					item.SubItems.Add(((int)ji.Status).ToString());
+				}
+				else
+				{
+					item.SubItems.Add("");
+					item.SubItems.Add("");
+					item.SubItems.Add("");
+					item.SubItems.Add(name);
+					item.SubItems.Add(job.ID);
+					item.SubItems.Add("");
+					item.SubItems.Add(((int)WebSTATISTICAClient.JobClient.JobClient.CheckJobStatus(job.ID)).ToString());
+				}
+				item.SubItems.Add(name);
+				listViewJobStatus.Items.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// Downloads the results workbook of a finished job (saved under KeyToResultsWorkbook in
+		/// its results) into the working directory; returns the local file, or null.
+		/// </summary>
+		private string ResultsWorkbook(string JobID)
+		{
+			object page = null;
+			WSClientLib._Dictionary results = WebSTATISTICAClient.JobClient.JobClient.GetJobResults(JobID, out page);
+			if (results == null) return null;
+			object key = KeyToResultsWorkbook;
+			object remote = results.get_Item(ref key);
+			if (remote == null) return null;
+			string local = TempResultsWorkbookName(remote.ToString());
+			return WebSTATISTICAClient.JobClient.RepositoryClient.GetFile(remote.ToString(), local, true);
 		}
 
 		private string SaveResultsWorkbook(string JobID)

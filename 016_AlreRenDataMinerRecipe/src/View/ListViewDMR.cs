@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerRecipe.View
             AssignHandle(hHeader);
         }
 
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             switch (m.Msg)
             {

@@ -191,10 +191,10 @@ namespace AlreRen.DataMinerRecipe.View
                 if (continuous)
                 {
                     // It's important to have all the deployment keys at the end, since AFTER settings are applied to the UI, deployment settings are checked for change (making sure that it does not trigger recached from the ADDI level).
-                    return new string[] { "Pruning", "MinimumNToStop", "MinimumChildNodeSizeToStop", "MaximumNumberOfNodes", "MaximumNumberOfLevelsInTree", "UseVFoldCrossValidation", "NumberOfSurrogates", "VValueForVFoldCrossValidation", "StandardErrorRule", "SeedForVFoldCrossValidation", "LevelOfDetail", ModelBuilding.KeyDeploymentId };
+                    return new string[] { "Pruning", "MinimumNToStop", "MinimumChildNodeSizeToStop", "MaximumNumberOfNodes", "MaximumNumberOfLevelsInTree", "UseVFoldCrossValidation", "NumberOfSurrogates", "VValueForVFoldCrossValidation", "StandardErrorRule", "SeedForVFoldCrossValidation", "LevelOfDetail", AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId };
                 }
 
-                return new string[] { "Pruning", "MinimumNToStop", "MinimumChildNodeSizeToStop", "MaximumNumberOfNodes", "MaximumNumberOfLevelsInTree", "UseVFoldCrossValidation", "NumberOfSurrogates", "VValueForVFoldCrossValidation", "StandardErrorRule", "SeedForVFoldCrossValidation", "LevelOfDetail", "Priors", "GoodnessOfFitMeasure", ModelBuilding.KeyDeploymentId };
+                return new string[] { "Pruning", "MinimumNToStop", "MinimumChildNodeSizeToStop", "MaximumNumberOfNodes", "MaximumNumberOfLevelsInTree", "UseVFoldCrossValidation", "NumberOfSurrogates", "VValueForVFoldCrossValidation", "StandardErrorRule", "SeedForVFoldCrossValidation", "LevelOfDetail", "Priors", "GoodnessOfFitMeasure", AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId };
             }
         }
 
@@ -236,7 +236,7 @@ namespace AlreRen.DataMinerRecipe.View
                             1,
                             this.Seed,
                             0,
-                            ModelBuilding.DeploymentCodeDictionaryValue // Deployment
+                            AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue // Deployment
                         };
                 }
 
@@ -257,7 +257,7 @@ namespace AlreRen.DataMinerRecipe.View
                                0,
                                1,
                                0,
-                               ModelBuilding.DeploymentCodeDictionaryValue // Deployment
+                               AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue // Deployment
                            };
             }
         }

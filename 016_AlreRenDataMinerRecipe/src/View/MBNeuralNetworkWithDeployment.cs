@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using AlreRen.DataMinerRecipe.Core;
-using AlreRen.DataMinerRecipe.Core.Services;
 using AlreRen.DataMinerRecipe.Core.Enums;
 using STATISTICA;
 using AlreRen.DataMinerRecipe.Model;
@@ -162,7 +161,7 @@ namespace AlreRen.DataMinerRecipe.View
 					"NetworksToTrain" ,
 					"NetworksToRetain",
 					"ErrorFunction",
-					ModelBuilding.KeyDeploymentId
+					AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId
 					};
 				}
 				else
@@ -184,7 +183,7 @@ namespace AlreRen.DataMinerRecipe.View
 					"NetworksToTrain" ,
 					"NetworksToRetain",
 					"ErrorFunction",
-					ModelBuilding.KeyDeploymentId
+					AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId
 					};
 				}
             }
@@ -226,7 +225,7 @@ namespace AlreRen.DataMinerRecipe.View
 						5,                                  //"NetworksToTrain", 
 						1,                                  //"NetworksToRetaine",
 						2,                                  // "ErrorFunction"
-						ModelBuilding.DeploymentCodeDictionaryValue
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue
 					};
 				}
 				else
@@ -249,7 +248,7 @@ namespace AlreRen.DataMinerRecipe.View
 						5,                                  //"NetworksToTrain", 
 						1,                                  //"NetworksToRetaine",
 						4,                                  // "ErrorFunction"  4 = Cross entropy
-						ModelBuilding.DeploymentCodeDictionaryValue
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue
 					};
 				}
 			}

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using AlreRen.DataMinerRecipe.Core;
-using AlreRen.DataMinerRecipe.Core.Services;
-using AlreRen.DataMinerRecipe.Core.Tools;
 using AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Model;
-using AlreRen.DataMinerRecipe.Core.PmmlReaders;
 
 using STATISTICA;
 
@@ -136,7 +133,7 @@ namespace AlreRen.DataMinerRecipe.View
 						"MaximumNumberOfNodes",
 						"MinimumChildNodeSizeToStop",
 						"NumberOfAdditiveTrees",
-						ModelBuilding.KeyDeploymentId
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId
 					};
 				}
 				else
@@ -156,7 +153,7 @@ namespace AlreRen.DataMinerRecipe.View
 						"MinimumChildNodeSizeToStop",
 						"NumberOfAdditiveTrees",
 						"PriorProbabilities",
-						ModelBuilding.KeyDeploymentId
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.KeyDeploymentId
 					};
 				}
             }
@@ -189,7 +186,7 @@ namespace AlreRen.DataMinerRecipe.View
 						(int)100,                                      // MaximumNumberOfNodes
 						(int)5,                                        // MinimumChildNodeSizeToStop
 						(int)100,                                      // NumberOfAdditiveTrees
-						ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
 					};
 				}
 				else
@@ -209,7 +206,7 @@ namespace AlreRen.DataMinerRecipe.View
 						(int)5,                                        // MinimumChildNodeSizeToStop
 						(int)100,                                      // NumberOfAdditiveTrees
 						1,                                             // PriorProbabilities
-						ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
+						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
 					};
 				}
             }

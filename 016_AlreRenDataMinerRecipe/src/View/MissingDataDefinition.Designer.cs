@@ -2,7 +2,6 @@ namespace AlreRen.DataMinerRecipe.View
 {
     using System.Runtime.InteropServices;
 
-    [ComVisible(false)]
     partial class MissingDataDefinition
     {
         private System.ComponentModel.IContainer components = null;

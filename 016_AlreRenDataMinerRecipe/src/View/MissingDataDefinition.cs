@@ -68,7 +68,7 @@ namespace AlreRen.DataMinerRecipe.View
             m_MissingDataDefinition.NonNumericValueAsMD = checkBoxNonnumericdata.Checked;
             m_MissingDataDefinition.WhiteSpaceAsMD = checkBoxWhiteSpaceAsMD.Checked;
             m_MissingDataDefinition.CopyFormatting = checkBoxCopyFormatting.Checked;
-            m_MissingDataDefinition.CategoricalMDAction = radioButtonCategoricalDeleteMD.Checked ? MissingDataAction.DeleteMDCases : MissingDataAction.RecodeToMostFrequentCategory;
+            m_MissingDataDefinition.CategoricalMDAction = radioButtonCategoricalDeleteMD.Checked ? MissingDataAction.DeleteMDCases : MissingDataAction.RecodeToFrequentCategory;
             m_MissingDataDefinition.ContinuousMDAction = radioButtonContinuousDeleteMD.Checked ? MissingDataAction.DeleteMDCases : MissingDataAction.RecodeToMean;
             // The other values are still saved while automatic imputation disables their group.
             m_MissingDataDefinition.AutomaticImputation = checkBoxAutomaticImputation.Checked;

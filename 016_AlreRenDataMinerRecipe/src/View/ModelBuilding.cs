@@ -636,7 +636,7 @@ namespace AlreRen.DataMinerRecipe.View
 				int r = ModelBuild.Submit(modelType);
 				// Submission stops at the first error. It also stops when the client is missing or
 				// no longer logged in, so the remaining methods are not sent.
-				if (r == (int)StepEngine.RetCode.kError)
+				if (r == (int)AlreRen.DataMinerRecipe.Engine.StepEngine.RetCode.kError)
 				{
 					break;
 				}
@@ -740,7 +740,7 @@ namespace AlreRen.DataMinerRecipe.View
 
 		private void listViewModelBuildingListOfModels_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Delete)
+			if (e.KeyCode == System.Windows.Forms.Keys.Delete)
 			{
 				if (listViewModelBuildingListOfModels.SelectedItems != null && listViewModelBuildingListOfModels.SelectedItems.Count > 0)
 				{
@@ -924,7 +924,7 @@ namespace AlreRen.DataMinerRecipe.View
 		{
 			get
 			{
-				return AlreRen.DataMinerRecipe.Core.HelpIds.ID_HelpTextID_ModelBuilding;
+				return HelpIds.ID_HelpTextID_ModelBuilding;
 			}
 		}
 
@@ -935,7 +935,7 @@ namespace AlreRen.DataMinerRecipe.View
 		{
 			get
 			{
-				return AlreRen.DataMinerRecipe.Core.HelpIds.ID_HelpID_ModelBuilding;
+				return HelpIds.ID_HelpID_ModelBuilding;
 			}
 		}
 		#endregion

@@ -346,7 +346,7 @@ namespace AlreRen.DataMinerRecipe.View
                 {
                     // Names are stored without formatting, in the order the selection dialog
                     // returned them.
-                    varList.Add(fullDataSpreadsheet.StripFormatting(fullDataSpreadsheet.get_VariableName(varNumbers[i])));
+                    varList.Add(fullDataSpreadsheet.StripFormatting(fullDataSpreadsheet[varNumbers[i]]));
                 }
             }
 

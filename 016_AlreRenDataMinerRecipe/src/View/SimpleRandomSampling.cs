@@ -131,7 +131,7 @@ namespace AlreRen.DataMinerRecipe.View
             }
         }
 
-        DataDefinition DataDefinition
+        AlreRen.DataMinerRecipe.Model.DataDefinition DataDefinition
         { 
             get
             {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using AlreRen.DataMinerRecipe.Control;
 
 namespace AlreRen.DataMinerRecipe.View
 {

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.ComponentModel.Design;
 using AlreRen.DataMinerRecipe.Engine;
-using AlreRen.DataMinerRecipe.Data;
 using AlreRen.DataMinerRecipe.Core;
 using AlreRen.DataMinerRecipe.Core.Enums;
 using AlreRen.DataMinerRecipe.Model;

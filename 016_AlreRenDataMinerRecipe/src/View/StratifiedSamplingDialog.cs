@@ -335,8 +335,7 @@ namespace AlreRen.DataMinerRecipe.View
                     {
                         // Names are read from sp, so the spreadsheet must be released only after
                         // this loop.
-                        strvar.Add(((STATISTICA._Spreadsheet)sp).StripFormatting(((STATISTICA._Spreadsheet)sp).
-                                                                                            get_VariableName(variableNumbersBrought[i])));
+                        strvar.Add(((STATISTICA._Spreadsheet)sp).StripFormatting(((STATISTICA._Spreadsheet)sp)[variableNumbersBrought[i]]));
                     }
 
                     if (m_Sampling.StratifiedSamplingSettings.StrataVariables == null)
@@ -489,7 +488,7 @@ namespace AlreRen.DataMinerRecipe.View
         /// </summary>
         /// <param name="ss">ссылка на класс Стратифицированного Семплинга </param>
         /// <returns> true - в случае корректного определения страт, в противном случае  - false</returns>
-        private bool IsStratificationGroupValid(StratifiedSampling ss)
+        private bool IsStratificationGroupValid(AlreRen.DataMinerRecipe.Model.StratifiedSampling ss)
         {
             // Returns true only when there are groups, the count string has at least as many
             // values as groups, and the running sum becomes positive.

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using AlreRen.DataMinerRecipe.Engine;
 using AlreRen.DataMinerRecipe.Model;
+using AlreRen.DataMinerRecipe.Core;
 using System.Runtime.InteropServices;
 
 namespace AlreRen.DataMinerRecipe.View

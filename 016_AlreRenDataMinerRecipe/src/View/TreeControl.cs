@@ -215,7 +215,7 @@ namespace AlreRen.DataMinerRecipe.View
                     // as well as recoloured.
                     SetOnlyImage(ref tn,  node.Color);
                     if (node.Color == NodeColor.Red)
-                        ((StepBase)ProjectProp[node]).ClearStep();
+                        ((StepBase)ProjectProp.get_StepEngine(node)).ClearStep();
                 }
 
             }
@@ -272,7 +272,7 @@ namespace AlreRen.DataMinerRecipe.View
         public override void SetImageForNode(ref TreeNode tn, ref ArrayList nodeList, NodeColor color)
         {
             base.SetImageForNode(ref tn, ref nodeList, color);
-            ((StepBase)ProjectProp[tn.Tag]).SetImageIndex(color, ref nodeList);
+            ((StepBase)ProjectProp.get_StepEngine(tn.Tag)).SetImageIndex(color, ref nodeList);
             ChangeTreeNodesColor(ref nodeList);
         }
 
@@ -411,7 +411,7 @@ namespace AlreRen.DataMinerRecipe.View
                 // recolours or clears them.
                 base.SelectedStepImageIndex = value;
                 ArrayList arr = new ArrayList();
-                ((StepBase)ProjectProp[this.SelectedNode.Tag ]).SetImageIndex(value, ref arr);
+                ((StepBase)ProjectProp.get_StepEngine(this.SelectedNode.Tag )).SetImageIndex(value, ref arr);
                 ChangeTreeNodesColor(ref arr);
             }
         }

@@ -169,7 +169,7 @@ namespace AlreRen.DataMinerRecipe.View
         {
             get
             {
-                return (StepBase)ProjectProperties.StepEngine(Node);
+                return (StepBase)ProjectProperties.get_StepEngine(Node);
             }
         }
 
@@ -177,11 +177,19 @@ namespace AlreRen.DataMinerRecipe.View
         {
             get
             {
-                return (StepModelBase)ProjectProperties.StepModel(Node);
+                return (StepModelBase)ProjectProperties.get_StepModel(Node);
             }
         }
 
         public virtual object AnalysisIdentifier { get { return this.Model.AnalysisIdentifier; } }
+
+        /// <summary>
+        /// The dialog's title: the name of the method it sets up.
+        /// </summary>
+        protected string SetTitle
+        {
+            set { this.Text = value; }
+        }
 
         /// <summary>
         /// Pages are checked in tab order, and the first invalid page stops the loop. Pages before

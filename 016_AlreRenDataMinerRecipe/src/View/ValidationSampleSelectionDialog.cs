@@ -395,7 +395,7 @@ namespace AlreRen.DataMinerRecipe.View
                 {
                     // Spreadsheet variables are numbered from 1. Names match ignoring case,
                     // surrounding spaces and formatting in the spreadsheet name.
-                    if (String.Compare(m_VariableName.Trim(), spreadsheet.StripFormatting(spreadsheet.get_VariableName(i).Trim()), true) == 0)
+                    if (String.Compare(m_VariableName.Trim(), spreadsheet.StripFormatting(spreadsheet[i].Trim()), true) == 0)
                     {
                         // SelVars and nselcurvar are passed to the selection call as the preset
                         // choice and receive the user's choice.

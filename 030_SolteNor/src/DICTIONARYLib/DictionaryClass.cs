@@ -71,5 +71,8 @@ namespace DICTIONARYLib
         public virtual extern object Keys { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x60020021)]
         public virtual extern bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747140)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747140)] get; }
     }
 }

@@ -1,6 +1,7 @@
 namespace DICTIONARYLib {
 
     using System;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
 
@@ -107,5 +108,8 @@ namespace DICTIONARYLib {
         object Keys { [return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
         [DispId(0x60020021)]
         bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
+        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        [DispId(1610747140)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747140)] get; }
     }
 }

@@ -15,6 +15,9 @@ namespace STATISTICA
         scSTA, scSTG, scSTR, scSTW, scSMX, scSTA5, scXLS, scXLSX, scDBF, scPOR, scWK1, scWK3, scWQ1, scTXT, scHTML, scRTF,
         scXML, scBMP, scJPG, scPNG, scWMF, scGIF, scXMLVerbose, scXMLOld, scEMF, scTIFF, scXMLVerbose2, scSVG, scSTACompressed, scSTACompressedBase64, scYAML,
         // the names 002 (stat.exe) uses
-        png = scPNG, svg = scSVG
+        png = scPNG, svg = scSVG,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        ftGraphBMP = scBMP,
+        ftColumnsInCol = 31,
     }
 }

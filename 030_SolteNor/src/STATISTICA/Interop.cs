@@ -207,7 +207,9 @@ namespace STATISTICA
         scVDataVariableFormatString,
         scVDataNumberOfTextLabels,
         scVDataVariableMissingData,
-        scVDataTextLabelMaxLength
+        scVDataTextLabelMaxLength,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        visCategories,
     }
 
     public enum GraphDisplayFitExpressionOpt

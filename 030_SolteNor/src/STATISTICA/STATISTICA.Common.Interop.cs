@@ -17,6 +17,11 @@ namespace STATISTICA
     {
         scRandomSamplingPercentOfCases = 0,
         scRandomSamplingApproximateNumberOfCases = 1,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        Percent = scRandomSamplingPercentOfCases,
+        STS_PERCENTAGE = scRandomSamplingPercentOfCases,
+        RSCOUNTEXACTSAMPLE = 2,
+        rsWithReplacement = 3,
     }
 
     /// <summary>

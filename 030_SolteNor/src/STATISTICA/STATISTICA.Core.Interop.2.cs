@@ -222,6 +222,17 @@ namespace STATISTICA
         scLeftPercent,
         scLeftPercentRightNumber,
         scLeftNumberRightPercent,
+        // named by the graph node view models (048)
+        YAXIS_FREQUENCY,
+        YAXIS_PERCENT,
+        YAXIS_PROBABILITY,
+        YAXIS_CUMULATIVE,
+        Counts,
+        Percentages,
+        Fraction_Probability,
+        Show_fitted_frequency_counts,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        THYO_Density,
     }
     /// <summary>
     /// The values are implicit, 0 to 3 in declaration order; scHorzCenter is 2, so it does not

@@ -177,7 +177,10 @@ public enum PlotMarkerType {
 
 public enum PlotOrientation {
     scAxisStandard = 0,
-    scAxisReverse = 1
+    scAxisReverse = 1,
+    // named by the graph node view models (048)
+    PlotVertical = 2,
+    PlotHorizontal = 3
 }
 
 public enum PolynomialOrderType {
@@ -198,7 +201,12 @@ public enum PositionOfTitle {
     scTitleOff = 0,
     scTitleTop = 1,
     scTitleLeft = 2,
-    scTitleRight = 3
+    scTitleRight = 3,
+    // named by the graph node view models (048)
+    PositionInternalLeft = 4,
+    PositionExternal = 5,
+    PositionInternalCenter = 6,
+    PositionInternalRight = 7
 }
 
 /// <summary>

@@ -19,6 +19,18 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface CaseWeight
     {
+        // Called by the Reporting Table (019, 031); their DispIds are not known from these files.
+        [DispId(1610743808)]
+        bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
+
+        /// <summary>The weight variable (name or number).</summary>
+        [DispId(1610743810)]
+        object Variable { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)][DispId(1610743810)] set; }
+
+        /// <summary>The host's case weight dialog.</summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743812)]
+        void Edit();
     }
 
     [ComImport]

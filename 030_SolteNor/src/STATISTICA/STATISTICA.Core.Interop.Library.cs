@@ -79,18 +79,10 @@ namespace STATISTICA
     using System.Runtime.InteropServices;
 
     // Enums and coclasses that 002 (stat.exe) uses and no copy has. Values follow the order of the
-    // names. The
-    // coclasses' Guids were made up for this build; stat.exe creates them by CLSID.
+    // names. The coclasses' Guids were made up for this build; stat.exe creates them by CLSID.
 
     public enum WorkbookItemType
     {
-        scWorkbookItemTypeFolder = 0,
-        scWorkbookItemTypeSpreadsheet = 1,
-        scWorkbookItemTypeGraph = 2,
-        scWorkbookItemTypeReport = 3,
-        scWorkbookItemTypeMacro = 4,
-        scWorkbookItemTypeProject = 5,
-        scWorkbookItemTypeForeignDocument = 6,
         // the names of other versions that 016 (Data Miner Recipe) uses
         Unknown = -1, // any item type
         _0_Folder = scWorkbookItemTypeFolder,
@@ -105,6 +97,7 @@ namespace STATISTICA
         wbt_Spreadsheet = scWorkbookItemTypeSpreadsheet,
         witSpreadsheet = scWorkbookItemTypeSpreadsheet,
         wiTypeFile = scWorkbookItemTypeSpreadsheet,
+        wiSpreadsheet = scWorkbookItemTypeSpreadsheet,
         Graph2D = scWorkbookItemTypeGraph,
         wbitGraphItem = scWorkbookItemTypeGraph,
         witGraph = scWorkbookItemTypeGraph,
@@ -114,6 +107,15 @@ namespace STATISTICA
         Macro = scWorkbookItemTypeMacro,
         witMacro = scWorkbookItemTypeMacro,
         witLayout = 7, // a layout item; its value is not known from any copy
+        // the names 002 (stat.exe) uses, last: they are the names ToString gives (Mono takes the last
+        // of several names of one value), which 002 cuts the item kind out of
+        scWorkbookItemTypeFolder = 0,
+        scWorkbookItemTypeSpreadsheet = 1,
+        scWorkbookItemTypeGraph = 2,
+        scWorkbookItemTypeReport = 3,
+        scWorkbookItemTypeMacro = 4,
+        scWorkbookItemTypeProject = 5,
+        scWorkbookItemTypeForeignDocument = 6,
     }
 
     public enum WorkbookExtractOptions

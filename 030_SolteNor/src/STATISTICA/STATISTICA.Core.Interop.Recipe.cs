@@ -15,6 +15,20 @@ namespace STATISTICA
         bpRight = 1,
         bpTop = 2,
         bpBottom = 3,
+        // called by the Reporting Table (019, 031); the diagonals' values are not known from any copy
+        bpDiagonal1 = 4,
+        bpDiagonal2 = 5,
+        // the names of other versions
+        LeftBorder = bpLeft,
+        RightBorder = bpRight,
+        TopBorder = bpTop,
+        BottomBorder = bpBottom,
+        Diagonal1Border = bpDiagonal1,
+        Diagonal2Border = bpDiagonal2,
+        BorderLeft = bpLeft,
+        BorderRight = bpRight,
+        BorderTop = bpTop,
+        BorderBottom = bpBottom,
     }
 
     [ComImport, Guid("5B1E2D40-7C61-4E0A-9A51-0016D7A10001")]
@@ -23,6 +37,10 @@ namespace STATISTICA
     {
         [DispId(1610743808)]
         LinePattern LinePattern { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
+
+        // Called by the Reporting Table (019); its DispId is not known from these files.
+        [DispId(1610743810)]
+        int Color { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
     }
 
     /// <summary>

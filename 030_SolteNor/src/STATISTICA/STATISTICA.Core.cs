@@ -286,7 +286,9 @@ namespace STATISTICA
 		scDashDotDotLine,
 	    // the names of other versions that 016 (Data Miner Recipe) uses
 	    lpContinuous = scSolidThinLine,
-	    lpDash = scDashDotLine
+	    lpDash = scDashDotLine,
+	    // the name the Reporting Table (031) uses
+	    None = scNoLine
 	}
 	/// <summary>
 	/// Vtable order rule as in LineCaseProfiles. From AggregateSpan on, the ids differ from

@@ -107,7 +107,10 @@ public enum SpreadsheetType2
 	scMergeFillWithMD,
 	scMergeDelete,
 	scMergeCartesian,
-	scMergeAbort
+	scMergeAbort,
+	// named by 013 (Stepwise Model Builder); values not confirmed
+	InputSpreadsheet = 4,
+	tpInput = InputSpreadsheet,
 }
 
 public enum SpreadsheetType3

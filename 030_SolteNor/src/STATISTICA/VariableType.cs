@@ -25,6 +25,9 @@ namespace STATISTICA
         Real = scDouble,
         vt_Numeric = scDouble,
         StringData = scText,
-        Integer = scInteger
+        Integer = scInteger,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        VTNUMERIC = scDouble,
+        svReal = scDouble,
     }
 }

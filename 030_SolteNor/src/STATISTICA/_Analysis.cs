@@ -40,5 +40,27 @@ namespace STATISTICA
 
         [DispId(1610743840)]
         AnalysisOption AnalysisOption { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743840)] get; }
+
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610743850)]
+        object DataFile { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743850)] get; }
+
+        [DispId(1610743851)]
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743851)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743851)] set; }
+
+        [DispId(1610743852)]
+        bool WarnOnDataChange { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743852)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743852)] set; }
+
+        /// <summary>
+        /// The id of the module the analysis was created for.
+        /// </summary>
+        [DispId(1610743853)]
+        AnalysisIdentifier StatisticaModule { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743853)] get; }
+
+        /// <summary>
+        /// Run without recording the step in the analysis macro; returns what Run returns.
+        /// </summary>
+        [DispId(1610743854)]
+        int ExecuteNoRecording();
     }
 }

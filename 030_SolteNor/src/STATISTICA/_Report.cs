@@ -63,5 +63,8 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747052)]
         void SelectAll();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747053)]
+        void Activate();
     }
 }

@@ -49,6 +49,8 @@ namespace SolteNor
         scgFitUserDefined = 33,
         scgFitCustomFunction = 34,
         scgFit2DOrthogonal = 35,
-        scgFitHistGaussKernel = 36
+        scgFitHistGaussKernel = 36,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        ftLoess = scgFit2DLowess,
     }
 }

@@ -25,7 +25,9 @@ namespace SolteNor
         scgPlotLegendAuto = 0,
         scgPlotLegendOff = 1,
         scgPlotLegendOn = 2,
-        scgPlotLegendLong = 3
+        scgPlotLegendLong = 3,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        psplLegendYesNameOnly = 4,
     }
 
     /// <summary>

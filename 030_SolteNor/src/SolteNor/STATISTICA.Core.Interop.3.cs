@@ -157,7 +157,9 @@ namespace SolteNor
     {
         scgExportExDestAuto,
         scgExportExDestInline,
-        scgExportExDestNone
+        scgExportExDestNone,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        edsFile = 3,
     }
 
     /// <summary>
@@ -168,7 +170,9 @@ namespace SolteNor
     {
         scgExportExDetailNone,
         scgExportExDetailBrushing = 50,
-        scgExportExDetailFull = 100
+        scgExportExDetailFull = 100,
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        edlDisplaySize = 1,
     }
 
     /// <summary>

@@ -49,6 +49,8 @@ namespace SolteNor
 
     public enum Plot2DType
     {
+        // named by 013 (Stepwise Model Builder); values not confirmed
+        psp2Line,
     }
 
     public enum PolynomialOrder

@@ -539,6 +539,10 @@ namespace Statistica.Engine
             process.StartInfo.FileName = enginePath;
             // Argument order is "listen <full pipe path> <options>"; listen mode and the pipe path
             // come first.
+            // Mono on Unix splits the argument string the way a shell does, so a backslash escapes the
+            // next character there and the pipe path needs them doubled.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                pipeName = pipeName.Replace("\\", "\\\\");
             process.StartInfo.Arguments = "listen " + pipeName;
             process.StartInfo.Arguments += " " + commandLineArgs;
             process.StartInfo.CreateNoWindow = true;
@@ -559,6 +563,10 @@ namespace Statistica.Engine
             // can be deleted on Dispose.
             process.StartInfo.EnvironmentVariables["TMP"] = _tmp_path;
             process.StartInfo.EnvironmentVariables["TEMP"] = _tmp_path;
+            // Mono on Unix keeps a named pipe as a socket in TMPDIR (else TMP): keep it where this
+            // process looks for it.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                process.StartInfo.EnvironmentVariables["TMPDIR"] = Path.GetTempPath();
 
             logger.Debug(string.Format("StatServer: Starting Statistica Engine [{0}] with command line [{1}]", process.StartInfo.FileName, process.StartInfo.Arguments));
 			process.Start();
@@ -603,7 +611,9 @@ namespace Statistica.Engine
                     System.Threading.Thread.Sleep(500);
                     pipe.Connect(0);
 
-                    pipe.ReadMode = PipeTransmissionMode.Message;
+                    // Message mode exists only on Windows; replies are read up to '\n' either way.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        pipe.ReadMode = PipeTransmissionMode.Message;
 
                     return pipe;
                 }

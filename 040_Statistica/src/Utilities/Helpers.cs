@@ -10,7 +10,7 @@ namespace Statistica.Utilities
         /// <summary>
         /// Any whitespace counts, including tabs and newlines. A null value makes Regex throw.
         /// </summary>
-        public static string QuoteStringIfSpaces(string x)
+        public static string QuoteStringIfSpaces(this string x)
         {
             if (!Regex.IsMatch(x, @"\s"))
                 return x;

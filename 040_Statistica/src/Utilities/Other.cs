@@ -78,4 +78,52 @@ namespace Statistica.Utilities
             }
         }
     }
+
+    /// <summary>
+    /// For use in a using block around a SemaphoreSlim. Dispose releases the semaphore only if this
+    /// object still holds it; Detach hands the held semaphore on to another owner.
+    /// </summary>
+    public class SemaphoreSlimLock : IDisposable
+    {
+        public bool HasLock { get; private set; }
+        SemaphoreSlim locked;
+        public SemaphoreSlimLock(SemaphoreSlim semaphore, int timeout_millis)
+        {
+            if (semaphore.Wait(timeout_millis))
+            {
+                HasLock = true;
+                locked = semaphore;
+            }
+        }
+        /// <summary>
+        /// Takes over a semaphore that is already held, such as one returned by Detach.
+        /// </summary>
+        public SemaphoreSlimLock(SemaphoreSlim semaphore, bool hasLock)
+        {
+            if (hasLock && semaphore != null)
+            {
+                HasLock = true;
+                locked = semaphore;
+            }
+        }
+        /// <summary>
+        /// Gives up ownership without releasing; returns the held semaphore, or null if none is held.
+        /// </summary>
+        public SemaphoreSlim Detach()
+        {
+            var ret = locked;
+            locked = null;
+            HasLock = false;
+            return ret;
+        }
+        public void Dispose()
+        {
+            if (HasLock)
+            {
+                locked.Release();
+                locked = null;
+                HasLock = false;
+            }
+        }
+    }
 }

@@ -399,6 +399,10 @@ namespace Statistica.Utilities
             // Configure STAT process
             ret.StartInfo.FileName = enginePath;
             // Here pipeName is the full "\\.\pipe\name" form built by DoInit.
+            // Mono on Unix splits the argument string the way a shell does, so a backslash escapes the
+            // next character there and the pipe path needs them doubled.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                pipeName = pipeName.Replace("\\", "\\\\");
             ret.StartInfo.Arguments = "listen " + pipeName;
             ret.StartInfo.Arguments += " " + commandLineArgs;
             ret.StartInfo.CreateNoWindow = true;
@@ -417,6 +421,10 @@ namespace Statistica.Utilities
             // files end up where Dispose deletes them.
             ret.StartInfo.EnvironmentVariables["TMP"] = _tmp_path;
             ret.StartInfo.EnvironmentVariables["TEMP"] = _tmp_path;
+            // Mono on Unix keeps a named pipe as a socket in TMPDIR (else TMP): keep it where this
+            // process looks for it.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                ret.StartInfo.EnvironmentVariables["TMPDIR"] = Path.GetTempPath();
 
             // Start STAT process
             ret.Start();
@@ -514,7 +522,9 @@ namespace Statistica.Utilities
                 }
 
                 // Set message mode
-                ret.ReadMode = PipeTransmissionMode.Message;
+                // Message mode exists only on Windows; replies are read up to '\n' either way.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    ret.ReadMode = PipeTransmissionMode.Message;
 
                 return ret;
             } while (check_cancelled == null || !check_cancelled());

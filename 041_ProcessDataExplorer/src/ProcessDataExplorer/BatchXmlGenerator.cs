@@ -227,7 +227,7 @@ namespace ProcessDataExplorer
                 {
                     for (int i = 1; i <= samplePiece.DataCount; i++)
                     {
-                        LabelData piece = samplePiece[i] as LabelData;
+                        LabelData piece = samplePiece.get_DataItem(i) as LabelData;
                         if (piece != null)
                         {
                             Label label = piece.Label;
@@ -265,7 +265,7 @@ namespace ProcessDataExplorer
                 // IconId 0.
                 if (id == 0) continue;
 
-                Icon icon = _om.Icons[id];
+                Icon icon = _om.Icons.get_ItemByID(id);
 
                 XElement xIconEntry = new XElement(g_BatchGenealogyNamespace + "IconEntry");
 
@@ -278,7 +278,7 @@ namespace ProcessDataExplorer
                 xIconEntry.Add(xType);
 
                 XElement xIcon = new XElement(g_BatchGenealogyNamespace + "Bytes");
-                xIcon.Value = Convert.ToBase64String(icon.Data);
+                xIcon.Value = Convert.ToBase64String((byte[])icon.Data);
                 xIconEntry.Add(xIcon);
 
                 xIcons.Add(xIconEntry);

@@ -23,7 +23,7 @@ namespace ProcessDataExplorer
                 try
                 {
                     om.Reconnect(oApp);
-                    om["objects.allow_all"] = true; //this is required to gain access to batches (fix for STW)
+                    om.set_Param("objects.allow_all", true); //this is required to gain access to batches (fix for STW)
                     // First() throws if FindBatches finds nothing; that lands in the empty catch,
                     // so the call still returns an empty string.
                     var batch = ((TalreRix.BatchItem)((object[])om.ProductTraceabilityHelper.FindBatches(sId)).First()).Parent;

@@ -63,7 +63,7 @@ namespace ProcessDataExplorer
                 objMgr.Reconnect(oApplication);
                 // Permission switch set on every object manager connection in this program before
                 // its helper is queried.
-                objMgr["objects.allow_all"] = true;
+                objMgr.set_Param("objects.allow_all", true);
                 // First() throws when no batch matches; the catch below turns that into a message
                 // box.
                 TalreRix.BatchItem bi = (TalreRix.BatchItem)((object[])objMgr.ProductTraceabilityHelper.FindBatches(args.String)).First();

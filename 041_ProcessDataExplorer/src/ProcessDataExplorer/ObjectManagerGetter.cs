@@ -32,7 +32,7 @@ namespace ProcessDataExplorer
                 if(null != oApp )
                 {
                     om.Reconnect(oApp);
-                    om["objects.allow_all"] = true;
+                    om.set_Param("objects.allow_all", true);
                 }
                 // If anything above throws, _OM stays null and ObjectManager returns null, so
                 // callers must check it.

@@ -127,7 +127,7 @@ namespace ProcessDataExplorer
 
             try
             {
-                var spcServer = (ICssSPC)ObjectManager["spcserver"];
+                var spcServer = (ICssSPC)ObjectManager.get_Param("spcserver");
                 // The setting is read as UTF-16 text; an empty byte array leaves the result null
                 // so callers fall back to their defaults. Any failure from the server call is
                 // swallowed and also yields null.
@@ -243,7 +243,7 @@ namespace ProcessDataExplorer
                     // The unit operation comes from the first match; every returned batch is added
                     // under that one unit operation.
                     object unitOp = (first as TalreRix.BatchItem).Parent.UnitOperation.ID;
-                    state.BatchSpec.UnitOp = unitOp;
+                    state.BatchSpec.UnitOp = (int)unitOp;
                     foreach (TalreRix.BatchItem item in objects)
                     {
                         state.BatchSpec.Batches.Add(new BatchGenealogy.Web.Batch(item));
@@ -327,8 +327,8 @@ namespace ProcessDataExplorer
                 summarySpreadsheet[3] = PTLib.StartTime;
                 summarySpreadsheet[4] = PTLib.StopTime;
                 // Columns 3 and 4 hold times and use the date format.
-                summarySpreadsheet.VariableFormatString[3] = PTLib.DateFormatString;
-                summarySpreadsheet.VariableFormatString[4] = PTLib.DateFormatString;
+                summarySpreadsheet.set_VariableFormatString(3, PTLib.DateFormatString);
+                summarySpreadsheet.set_VariableFormatString(4, PTLib.DateFormatString);
 
                 // Spreadsheet rows and columns are 1-based.
                 int row = 1;
@@ -356,7 +356,7 @@ namespace ProcessDataExplorer
                 {
                     title = string.Format(PTLib.AnnotationsFormatString, docTitle);
                     
-                    summarySpreadsheet = application.Spreadsheets.New(title);
+                    summarySpreadsheet = (STATISTICA._Spreadsheet)application.Spreadsheets.New(title);
                     summarySpreadsheet.InputSpreadsheet = false;
                     summarySpreadsheet.Header.Value = title;
 

@@ -73,7 +73,7 @@ namespace ProcessDataExplorer
         {
             this.Analysis = (STATISTICA.Analysis)Analysis;
             m_ObjectManager.Reconnect(Application);
-            m_ObjectManager["objects.allow_all"] = true;
+            m_ObjectManager.set_Param("objects.allow_all", true);
             m_hwndAnalysisWindow = iWindowHandle;
             Client.ProcessTreeView control = new Client.ProcessTreeView(this);
             System.Windows.Size availsize = new System.Windows.Size(System.Double.MaxValue, System.Double.MaxValue);
@@ -140,7 +140,7 @@ namespace ProcessDataExplorer
 
         private void ProcessTreeView_DoubleClickLabel(object sender, EventArgs e)
         {
-            Label la = (Label)sender;
+            System.Windows.Controls.Label la = (System.Windows.Controls.Label)sender;
             BatchLabelEditDlg dlg = new BatchLabelEditDlg();
             dlg.textBox1.Text = la.Content.ToString();
             dlg.textBox1.Select(0, dlg.textBox1.Text.Length);
@@ -169,7 +169,7 @@ namespace ProcessDataExplorer
                 foreach (TalreRix.BatchItem bi in res)
                     state.BatchSpec.Batches.Add(new BatchGenealogy.Web.Batch(bi));
                 ProcessDataExplorer.Model.IBatchGenealogyServiceProxy gs = new Model.BatchGenealogyServiceProxy(app, ObjectManager);
-                Window win = tree.Parent as Window;
+                System.Windows.Window win = tree.Parent as System.Windows.Window;
                 if(win != null )
                     win.WindowState = WindowState.Minimized;
                 ProductTraceabilityLauncher explorerLauncher = new ProductTraceabilityLauncher();
@@ -265,7 +265,7 @@ namespace ProcessDataExplorer
                 if (annotations.Count > 0)
                 {
                     sReportTitle = string.Format(PTResourceLib.PTLib.AnnotationsFormatString, DocTitle);
-                    STATISTICA._Spreadsheet annotationSheet = app.Spreadsheets.New(sReportTitle);
+                    STATISTICA._Spreadsheet annotationSheet = (STATISTICA._Spreadsheet)app.Spreadsheets.New(sReportTitle);
                     annotationSheet.InputSpreadsheet = false;
                     annotationSheet.Header.Value = sReportTitle;
                     annotationSheet[1] = PTResourceLib.PTLib.UserBatchID;
@@ -295,7 +295,7 @@ namespace ProcessDataExplorer
             }
         }
 
-        internal bool DisplayDialog(Window w)
+        internal bool DisplayDialog(System.Windows.Window w)
         {
             // Auto-minimize is turned off while a modal dialog is up and then restored even if the
             // dialog throws, so the analysis window stays visible behind it.

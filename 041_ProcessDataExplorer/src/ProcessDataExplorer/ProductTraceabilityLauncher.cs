@@ -21,10 +21,12 @@ using System.Reflection;
 using ProcessDataExplorer.Helpers;
 using System.Diagnostics;
 
-using STASInterop;
 
 using Batch = BatchGenealogy.Web.Batch;
 using BatchItem = TalreRix.BatchItem;
+using LabelCriteria = SWLMonitorService.LabelCriteria;
+using DateTimeCriterion = SWLMonitorService.DateTimeCriterion;
+using SVBDataMonitorCriteria = SWLMonitorService.SVBDataMonitorCriteria;
 
 namespace ProcessDataExplorer
 {
@@ -97,7 +99,7 @@ namespace ProcessDataExplorer
                 {
                     try
                     {
-                        var sp = app.ActiveSpreadsheetEx(true);
+                        var sp = (_Spreadsheet)app.get_ActiveSpreadsheetEx(true);
 
                         if (null != sp)
                         {
@@ -324,7 +326,7 @@ namespace ProcessDataExplorer
                 var vm = (ProcessDataExplorerViewModel)dlg.DataContext;
                 // Modify traceability loops back only if the batch selection is confirmed. If it
                 // is cancelled, the current dialog's choice is returned.
-                if (vm.SelectedOperation == ProcessDataExplorerViewModel.SelectedOperationEnum.ModifyTraceabilityFeature && SelectBatches(hwndParent, app, om, service, state.BatchSpec, /* allow multiselect */ true))
+                if (vm.SelectedOperation == ProcessDataExplorerViewModel.SelectedOperationEnum.Back && SelectBatches(hwndParent, app, om, service, state.BatchSpec, /* allow multiselect */ true))
                 {
                     // This will reloop back & the dialog will refresh itself with a new set of params.
                     continue;
@@ -574,7 +576,7 @@ namespace ProcessDataExplorer
                 om.Reconnect(document);
 
                 // Allow to access protected objects and objects in the manager
-                om["objects.allow_all"] = true;
+                om.set_Param("objects.allow_all", true);
 
                 ProcessDataExplorerState state = new ProcessDataExplorerState();
 
@@ -706,7 +708,7 @@ namespace ProcessDataExplorer
                 {
                     string annotationsSheetName = PTLib.BatchAnnotations;
 
-                    batchSS = app.Spreadsheets.New(annotationsSheetName);
+                    batchSS = (_Spreadsheet)app.Spreadsheets.New(annotationsSheetName);
 
                     batchSS.Header.Value = annotationsSheetName;
 
@@ -748,23 +750,23 @@ namespace ProcessDataExplorer
         {
             if (column_item is ProcessDataExplorer.Model.Label)
             {
-                return om.Labels[(column_item as ProcessDataExplorer.Model.Label).Id].Name;
+                return om.Labels.get_ItemByID((column_item as ProcessDataExplorer.Model.Label).Id).Name;
             }
             else if (column_item is ProcessDataExplorer.Model.Characteristic)
             {
-                return om.Characteristics[(column_item as ProcessDataExplorer.Model.Characteristic).Id].Name;
+                return om.Characteristics.get_ItemByID((column_item as ProcessDataExplorer.Model.Characteristic).Id).Name;
             }
             else if (column_item is ProcessDataExplorer.Model.ExternalColumn)
             {
                 var extProf = column_item as ProcessDataExplorer.Model.ExternalColumn;
 
-                return om.Profiles[extProf.ProfileId].Queries.ItemByID[extProf.QueryId].Columns[extProf.Id].TargetName;
+                return ((TalreRix.ExternalProfile)om.Profiles.get_ItemByID(extProf.ProfileId)).Queries.get_ItemByID(extProf.QueryId).Columns[extProf.Id].TargetName;
             }
             else if (column_item is ProcessDataExplorer.Model.SVBProfileColumn)
             {
                 var svbProf = column_item as ProcessDataExplorer.Model.SVBProfileColumn;
 
-                return om.Profiles[svbProf.ProfileId].Columns[svbProf.Id].TargetName;
+                return (string)((TalreRix.SVBProfile)om.Profiles.get_ItemByID(svbProf.ProfileId)).Columns.get_Item(svbProf.Id).TargetName;
             }
 
             throw new Exception(PTLib.UnexpectedType);
@@ -808,7 +810,7 @@ namespace ProcessDataExplorer
             // The add-in client is cached on the first server run and reused afterward.
             if (null == _wsClient)
             {
-                _wsClient = app.AddIns["AlreRen.WebSTATISTICACore.Client"];
+                _wsClient = (WSClient)app.AddIns["AlreRen.WebSTATISTICACore.Client"];
             }
 
             if (null == _wsClient)
@@ -818,7 +820,7 @@ namespace ProcessDataExplorer
 
             if (false == _wsClient.IsLoggedIn())
             {
-                _wsClient.InteractiveLogin(DialogResultType.scDialogResultOKCancel);
+                _wsClient.InteractiveLogin((int)InteractiveLoginFlag.loginDefault);
 
                 if (false == _wsClient.IsLoggedIn())
                 {
@@ -847,7 +849,7 @@ namespace ProcessDataExplorer
             {
                 if (om.SystemOptions.AuditLog.MonitorRun)
                 {
-                    ICssSPC spc = app.Parm2Ex[2039];
+                    ICssSPC spc = (ICssSPC)app.get_Parm2Ex(2039);
 
                     var unitOpFolderName = om.FindFolder(state.BatchSpec.UnitOp).Name;
                     var unitOpID = state.BatchSpec.UnitOp;
@@ -861,7 +863,7 @@ namespace ProcessDataExplorer
                         batchIdsList.Add(batch.DisplayText);
                     }
                     
-                    var batchIdsConcat = batchIdsList.ListToString();
+                    var batchIdsConcat = Support.ListToString(batchIdsList);
 
                     var message = string.Format("Unit Op: [{0}] Batches: [{1}]", unitOpFolderName, batchIdsConcat);
 
@@ -932,7 +934,7 @@ namespace ProcessDataExplorer
 
             foreach (var prof_desc in profiles)
             {
-                object prof = om.Profiles[prof_desc.Id];
+                object prof = om.Profiles.get_ItemByID(prof_desc.Id);
                 string prof_name = (string)prof.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, null, prof, null);
 
                 SPCFolder unitOp = Support.GetAssociatedUnitOp(om, prof);
@@ -987,15 +989,15 @@ namespace ProcessDataExplorer
                         // is used only when no batch-id column exists.
                         if (null != batch_id_column)
                         {
-                            rd._batch_id_column_name = batch_id_column.TargetName;
+                            rd._batch_id_column_name = (string)batch_id_column.TargetName;
                             dtCriteria = null;
                             sqlCriteria = GetSVBProfileCriteria(app, om, prof_desc as ProcessDataExplorer.Model.SVBProfile, unit_op_to_batches[unitOp.ID], rd._batch_id_column_name);
                         }
                         else if (null != timestamp_column)
                         {
-                            rd._timestamp_column_name = timestamp_column.TargetName;
+                            rd._timestamp_column_name = (string)timestamp_column.TargetName;
 
-                            if (false == timestamp_column.Filterable)
+                            if (false == (bool)timestamp_column.Filterable)
                             {
                                 throw new Exception(string.Format(PTLib.TimestampMustBeFilterable, prof_name));
                             }
@@ -1006,13 +1008,13 @@ namespace ProcessDataExplorer
                         TalreRix.SVBProfileColumn prev_batch_id_column = GetColumnByRole(om, prof_desc as ProcessDataExplorer.Model.SVBProfile, ProductTraceabilityRole.swcProductTraceabilityRole_PreviousBatchId);
                         if (null != prev_batch_id_column)
                         {
-                            rd._prev_batch_id_column_name = prev_batch_id_column.TargetName;
+                            rd._prev_batch_id_column_name = (string)prev_batch_id_column.TargetName;
                         }
 
                         TalreRix.SVBProfileColumn weight_column = GetColumnByRole(om, prof_desc as ProcessDataExplorer.Model.SVBProfile, ProductTraceabilityRole.swcProductTraceabilityRole_Weight);
                         if (null != weight_column)
                         {
-                            rd._weight_column_name = weight_column.TargetName;
+                            rd._weight_column_name = (string)weight_column.TargetName;
                         }
                     }
                     else if (prof_desc is ProcessDataExplorer.Model.ExternalProfile)
@@ -1022,7 +1024,7 @@ namespace ProcessDataExplorer
                         // instead of blocking.
                         if(false == app.Interactive)
                         {
-                            foreach (ExternalQuery eq in (om.Profiles[prof_desc.Id] as TalreRix.ExternalProfile).Queries )
+                            foreach (ExternalQuery eq in (om.Profiles.get_ItemByID(prof_desc.Id) as TalreRix.ExternalProfile).Queries )
                             {
                                 foreach (TalreRix.ExternalColumn ec in eq.Columns)
                                 {
@@ -1566,7 +1568,7 @@ namespace ProcessDataExplorer
                 }
 
                 result_out = null;
-                if (state.OperationMode == OperationModeEnum.Unweighted)
+                if (state.OperationMode == OperationModeEnum.Aggregated)
                 {
                     List<_Spreadsheet> processed_data;
                     result_out = RunUnweightedAggregation(app, om, raw_data, batch_and_primary_batch, state.DebugMode, out processed_data);
@@ -1641,7 +1643,7 @@ namespace ProcessDataExplorer
 
                     if (om.SystemOptions.AuditLog.MonitorRun)
                     {
-                        ICssSPC spc = app.Parm2Ex[2039];
+                        ICssSPC spc = (ICssSPC)app.get_Parm2Ex(2039);
 
                         var unitOpFolderName = om.FindFolder(state.BatchSpec.UnitOp).Name;
                         var unitOpID = state.BatchSpec.UnitOp;
@@ -1655,7 +1657,7 @@ namespace ProcessDataExplorer
                             batchIdsList.Add(batch.DisplayText);
                         }
 
-                        var batchIdsConcat = batchIdsList.ListToString();
+                        var batchIdsConcat = Support.ListToString(batchIdsList);
 
                         var message = string.Format("Unit Op: [{0}] Batches: [{1}]", unitOpFolderName, batchIdsConcat);
 
@@ -1858,7 +1860,7 @@ namespace ProcessDataExplorer
 
         private _Spreadsheet CreateBatchMergeSpreadsheet(STATISTICA.Application app, SortedSet<Tuple<Batch, Batch>> batch_and_primary_batch)
         {
-            _Spreadsheet ss = app.Spreadsheets.New(PTLib.BatchRelationships);
+            _Spreadsheet ss = (_Spreadsheet)app.Spreadsheets.New(PTLib.BatchRelationships);
             ss.SetSize(batch_and_primary_batch.Count, 2);
 
             ss[1] = PTLib.batch_id;
@@ -1954,7 +1956,7 @@ namespace ProcessDataExplorer
                 throw new Exception(status.ErrorMessage);
             }
 
-            _Spreadsheet output = status.Result;
+            _Spreadsheet output = (_Spreadsheet)status.Result;
 
             // The result spreadsheet is taken before the run status is deleted. bPurge false is
             // passed so that the output stays usable.
@@ -2004,7 +2006,7 @@ namespace ProcessDataExplorer
 
         private TalreRix.ExternalColumn GetColumnByRole(ObjectManager om, ProcessDataExplorer.Model.ExternalProfile prof_desc, ProductTraceabilityRole role)
         {
-            foreach (ExternalQuery query in om.Profiles[prof_desc.Id].Queries)
+            foreach (ExternalQuery query in ((TalreRix.ExternalProfile)om.Profiles.get_ItemByID(prof_desc.Id)).Queries)
             {
                 foreach (TalreRix.ExternalColumn col in query.Columns)
                 {
@@ -2020,7 +2022,7 @@ namespace ProcessDataExplorer
 
         private TalreRix.ExternalColumn GetTimestampColumn(ObjectManager om, ProcessDataExplorer.Model.ExternalProfile prof_desc)
         {
-            foreach (ExternalQuery query in om.Profiles[prof_desc.Id].Queries)
+            foreach (ExternalQuery query in ((TalreRix.ExternalProfile)om.Profiles.get_ItemByID(prof_desc.Id)).Queries)
             {
                 foreach (TalreRix.ExternalColumn col in query.Columns)
                 {
@@ -2037,7 +2039,7 @@ namespace ProcessDataExplorer
         private string GetSQLCriteria(STATISTICA.Application app, ObjectManager om, TalreRix.ExternalProfile prof, HashSet<Batch> batches, TalreRix.ExternalColumn batch_id_column)
         {
             MonitorServiceCreator monSvcCrtr = (MonitorServiceCreator) new SWLMonitorService.MonitorServiceCreator();
-            MonitorService monSvc = monSvcCrtr[app];
+            MonitorService monSvc = monSvcCrtr.get_CurrentServiceEx(app);
             if (null == monSvc)
             {
                 // When no current monitor service exists, one is created from the session values
@@ -2046,7 +2048,7 @@ namespace ProcessDataExplorer
                 monSvc = monSvcCrtr.CreateBySession(app[2037, ""], int.Parse(app[2038, ""]), app, false);
             }
 
-            ExtSQLCriteria criteria = monSvc[prof.ID];
+            ExtSQLCriteria criteria = monSvc.get_ProfileExtSQLCriteria(prof.ID);
 
             if (null == criteria)
             {
@@ -2075,7 +2077,7 @@ namespace ProcessDataExplorer
                 }
             }
 
-            return criteria[0];
+            return (string)criteria.get_Content(0);
         }
 
         private string GetDateTimeCriteria(STATISTICA.Application app, ObjectManager om, HashSet<Batch> batches)
@@ -2122,7 +2124,7 @@ namespace ProcessDataExplorer
             dt.FixedFrom = start.Value;
             dt.FixedTo = stop.Value;
 
-            return dt[0];
+            return (string)dt.get_Content(0);
         }
 
         private string GetDateTimeCriteria(STATISTICA.Application app, ObjectManager om, HashSet<Batch> batches, TalreRix.ExternalColumn timestamp_column)
@@ -2183,7 +2185,7 @@ namespace ProcessDataExplorer
             dt.FixedFrom = start.Value;
             dt.FixedTo = stop.Value;
 
-            return dt[0];
+            return (string)dt.get_Content(0);
         }
 
         private string GetExtLabelCriteria(STATISTICA.Application app, ObjectManager om, TalreRix.ExternalProfile prof, HashSet<Batch> batches, TalreRix.ExternalColumn batch_id_column)
@@ -2199,12 +2201,12 @@ namespace ProcessDataExplorer
                 }
             }
 
-            return criteria[0];
+            return (string)criteria.get_Content(0);
         }
 
         private TalreRix.SVBProfileColumn GetColumnByRole(ObjectManager om, ProcessDataExplorer.Model.SVBProfile prof_desc, ProductTraceabilityRole role)
         {
-            foreach (TalreRix.SVBProfileColumn col in om.Profiles[prof_desc.Id].Columns)
+            foreach (TalreRix.SVBProfileColumn col in ((TalreRix.SVBProfile)om.Profiles.get_ItemByID(prof_desc.Id)).Columns)
             {
                 if (col.ProductTraceabilityRole == role)
                 {
@@ -2217,9 +2219,9 @@ namespace ProcessDataExplorer
 
         private TalreRix.SVBProfileColumn GetTimestampColumn(ObjectManager om, ProcessDataExplorer.Model.SVBProfile prof_desc)
         {
-            foreach (TalreRix.SVBProfileColumn col in om.Profiles[prof_desc.Id].Columns)
+            foreach (TalreRix.SVBProfileColumn col in ((TalreRix.SVBProfile)om.Profiles.get_ItemByID(prof_desc.Id)).Columns)
             {
-                if (col.TargetType == ExternalColumnTargetType.swcTimeStampColumn)
+                if ((ExternalColumnTargetType)col.TargetType == ExternalColumnTargetType.swcTimeStampColumn)
                 {
                     return col;
                 }
@@ -2231,20 +2233,20 @@ namespace ProcessDataExplorer
         private string GetSVBProfileCriteria(STATISTICA.Application app, ObjectManager om, ProcessDataExplorer.Model.SVBProfile prof_desc, HashSet<Batch> batches, string batch_id_column_name)
         {
             MonitorServiceCreator monSvcCrtr = (MonitorServiceCreator) new SWLMonitorService.MonitorServiceCreator();
-            MonitorService monSvc = monSvcCrtr[app];
+            MonitorService monSvc = monSvcCrtr.get_CurrentServiceEx(app);
             if (null == monSvc)
             {
                 monSvc = monSvcCrtr.CreateBySession(app[2037, ""], int.Parse(app[2038, ""]), app, false);
             }
 
-            SVBDataMonitorFiltering criteria = monSvc.get_ProfileSVBDataMonitorFiltering(prof_desc.Id);
+            SVBDataMonitorFiltering criteria = monSvc.get_ProfileSVBDataMonitorFiltering(prof_desc.Id, 0);
 
             if (null == criteria)
             {
                 string prof_name = "unknown";
                 try
                 {
-                    object prof = om.Profiles[prof_desc.Id];
+                    object prof = om.Profiles.get_ItemByID(prof_desc.Id);
                     prof_name = (string)prof.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, null, prof, null);
                 }
                 catch (Exception) { }
@@ -2262,7 +2264,7 @@ namespace ProcessDataExplorer
                 }
             }
 
-            return criteria[0];
+            return (string)criteria.get_Content(0);
         }
 
         private string GetStdProfInputItemNameByRole(ObjectManager om, ProcessDataExplorer.Model.StandardProfile prof_desc, BatchGenealogy.Web.TraceabilityRole role)
@@ -2280,14 +2282,14 @@ namespace ProcessDataExplorer
                         continue;
                     }
 
-                    TalreRix.Label lbl = om.Labels[col_item.Id]; // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
+                    TalreRix.Label lbl = om.Labels.get_ItemByID(col_item.Id); // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
 
                     col_name = lbl.Name;
                     break;
                 }
                 else if (col_item is ProcessDataExplorer.Model.Characteristic && col_item.TraceabilityRole == role)
                 {
-                    TalreRix.Characteristic cht = om.Characteristics[col_item.Id]; // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
+                    TalreRix.Characteristic cht = om.Characteristics.get_ItemByID(col_item.Id); // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
 
                     col_name = cht.Name;
                     break;
@@ -2296,7 +2298,7 @@ namespace ProcessDataExplorer
 
             if (null == col_name)
             {
-                foreach (var item in om.Profiles[prof_desc.Id].InputDescription)
+                foreach (StandardProfileInputItem item in ((TalreRix.StandardProfile)om.Profiles.get_ItemByID(prof_desc.Id)).InputDescription)
                 {
                     if (item.IsLabel)
                     {
@@ -2336,7 +2338,7 @@ namespace ProcessDataExplorer
                     col_item.TraceabilityRole != BatchGenealogy.Web.TraceabilityRole.BatchId &&
                     col_item.TraceabilityRole != BatchGenealogy.Web.TraceabilityRole.ReferenceBatchId)
                 {
-                    TalreRix.Label lbl = om.Labels[col_item.Id]; // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
+                    TalreRix.Label lbl = om.Labels.get_ItemByID(col_item.Id); // THIS NAME CAN BE CHANGED VIA SPC SO WE NEED TO SNAG THE CURRENT NAME TO DECLARE THIS INSTANCE
 
                     // The other labels are added with empty values, presumably so they are
                     // returned as columns without filtering on them.
@@ -2355,7 +2357,7 @@ namespace ProcessDataExplorer
                 }
             }
 
-            return criteria[0];
+            return (string)criteria.get_Content(0);
         }
        
        

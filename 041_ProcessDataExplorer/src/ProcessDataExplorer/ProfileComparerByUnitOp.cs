@@ -25,8 +25,8 @@ namespace ProcessDataExplorer
 
         public int Compare(Profile p1, Profile p2)
         {
-            object o1 = _om.Profiles[p1.Id];
-            object o2 = _om.Profiles[p2.Id];
+            object o1 = _om.Profiles.get_ItemByID(p1.Id);
+            object o2 = _om.Profiles.get_ItemByID(p2.Id);
 
             var unit_op_1 = Support.GetAssociatedUnitOp(_om, o1);
             var unit_op_2 = Support.GetAssociatedUnitOp(_om, o2);

@@ -1,5 +1,4 @@
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STATISTICA.NET.DataMinerNodes.ModelLayer;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;

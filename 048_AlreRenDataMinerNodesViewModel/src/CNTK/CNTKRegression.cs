@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.MinerUtility;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

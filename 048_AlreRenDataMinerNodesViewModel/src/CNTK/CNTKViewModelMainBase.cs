@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
-using AlreRen.DataMinerNodes.MinerUtility;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.CNTK

@@ -1,7 +1,3 @@
-using STAConst;
-using STATISTICA.Core.Interop;
-using STATISTICA.Enums;
-using STATISTICA.TalreRix.Interop;
 using System;
 using System.Resources;
 using System.Runtime.CompilerServices;
@@ -11,9 +7,9 @@ using System.Windows.Controls;
 using System.IO.IsolatedStorage;
 using System.Web.Script.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.CNTK;
-using Common;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
+using Common;
 
 namespace AlreRen.DataMinerNodes.ViewModel.CNTK
 {

@@ -1,12 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.STATISTICA.NET.Include.UIRessources;
 
 using System.Xml.Serialization;
 
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Dialog;
-using ALRERENLib;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Correlations
 {

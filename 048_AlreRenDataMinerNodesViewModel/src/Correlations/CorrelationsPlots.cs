@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.NET.Include.Dialog;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Correlations
 {

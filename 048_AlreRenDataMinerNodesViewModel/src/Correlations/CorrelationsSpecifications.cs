@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Filter;
-using AlreRen.DataMinerNodes.ViewModel.DataAccess;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.NET.Include.MVVM;
 using System.Xml.Schema;
 using System.Linq;
 

@@ -1,6 +1,3 @@
-using STATISTICA.Core.Interop;
-using STATISTICA.Enums;
-using STATISTICA.TalreRix.Interop;
 using System;
 using System.IO.IsolatedStorage;
 using System.Resources;

@@ -2,7 +2,6 @@ using System;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Interface;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STN = AlreRen.Node;
 
 namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
 {
@@ -1651,10 +1650,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
         {
             string[] Arr1, Arr2, Arr3;
 
-            Arr1 = MergeArrays(getFirstVariableMeasureType() == global::STATISTICA.MeasurementType.Continuous ? FirstVariableList : null,
-                                getSecondVariableMeasureType() == global::STATISTICA.MeasurementType.Continuous ? SecondVariableList : null);
-            Arr2 = MergeArrays(getThirdVariableMeasureType() == global::STATISTICA.MeasurementType.Continuous ? ThirdVariableList : null,
-                                getFourthVariableMeasureType() == global::STATISTICA.MeasurementType.Continuous ? FourthVariableList : null);
+            Arr1 = MergeArrays(getFirstVariableMeasureType() == global::STATISTICA.MeasurementType.mtContinuous ? FirstVariableList : null,
+                                getSecondVariableMeasureType() == global::STATISTICA.MeasurementType.mtContinuous ? SecondVariableList : null);
+            Arr2 = MergeArrays(getThirdVariableMeasureType() == global::STATISTICA.MeasurementType.mtContinuous ? ThirdVariableList : null,
+                                getFourthVariableMeasureType() == global::STATISTICA.MeasurementType.mtContinuous ? FourthVariableList : null);
             Arr3 = MergeArrays(Arr1, Arr2);
 
             return Arr3;
@@ -1664,10 +1663,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
         {
             string[] Arr1, Arr2, Arr3;
 
-            Arr1 = MergeArrays(getFirstVariableMeasureType() == global::STATISTICA.MeasurementType.Categorical ? FirstVariableList : null,
-                                getSecondVariableMeasureType() == global::STATISTICA.MeasurementType.Categorical ? SecondVariableList : null);
-            Arr2 = MergeArrays(getThirdVariableMeasureType() == global::STATISTICA.MeasurementType.Categorical ? ThirdVariableList : null,
-                                getFourthVariableMeasureType() == global::STATISTICA.MeasurementType.Categorical ? FourthVariableList : null);
+            Arr1 = MergeArrays(getFirstVariableMeasureType() == global::STATISTICA.MeasurementType.mtCategorical ? FirstVariableList : null,
+                                getSecondVariableMeasureType() == global::STATISTICA.MeasurementType.mtCategorical ? SecondVariableList : null);
+            Arr2 = MergeArrays(getThirdVariableMeasureType() == global::STATISTICA.MeasurementType.mtCategorical ? ThirdVariableList : null,
+                                getFourthVariableMeasureType() == global::STATISTICA.MeasurementType.mtCategorical ? FourthVariableList : null);
             Arr3 = MergeArrays(Arr1, Arr2);
 
             return Arr3;

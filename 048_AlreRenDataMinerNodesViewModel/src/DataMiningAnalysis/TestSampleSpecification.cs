@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.Utilities;
 namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
 {
     /// <summary>

@@ -1,8 +1,3 @@
-using STAConst;
-using STAException;
-using STATISTICA.Core.Interop;
-using STATISTICA.Enums;
-using STATISTICA.TalreRix.Interop;
 using System;
 using System.IO.IsolatedStorage;
 using System.Resources;
@@ -19,7 +14,6 @@ using
 
 Common;
  
-using ModelClassLibrary;
 
 namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
 {

@@ -1,9 +1,4 @@
 using STACluster;
-using STAConst;
-using STAException;
-using STATISTICA.Core.Interop;
-using STATISTICA.Enums;
-using STATISTICA.TalreRix.Interop;
 using System;
 using System.IO.IsolatedStorage;
 using System.Resources;
@@ -14,8 +9,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Controls;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using ModelClassLibrary;
-using Common;
 
 namespace AlreRen.DataMinerNodes.ViewModel.JTC
 {

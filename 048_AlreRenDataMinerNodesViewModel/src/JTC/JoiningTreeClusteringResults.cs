@@ -1,16 +1,9 @@
 using Newtonsoft.Json;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
 using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.JTC
 {
-    [Guid("c9e2a481-3d45-11d4-9ff4-00c04fa0d540")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComVisible(true)]
-    public interface IJoiningTreeClusteringResults
-    {
-    }
 
     /// <summary>
     /// COM-visible wrapper over JoiningTreeClusteringRes with no behaviour of its own.

@@ -7,10 +7,6 @@ using Newtonsoft.Json;
 using STACluster;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.TreeView;
-using AlreRen.DataMinerNodes.ViewModel.Support.Properties;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
-using STAAdsrExtLib;
 using System.Runtime.InteropServices;
 
 namespace AlreRen.DataMinerNodes.ViewModel.KMC

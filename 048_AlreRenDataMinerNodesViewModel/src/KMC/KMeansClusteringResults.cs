@@ -1,18 +1,11 @@
 using Newtonsoft.Json;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
 using System;
 using System.Runtime.InteropServices;
 
 namespace AlreRen.DataMinerNodes.ViewModel.KMC
 {
-    [Guid("c9e2a483-3d45-11d4-9ff4-00c04fa0d540")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComVisible(true)]
-    public interface IKMeansClusteringResults
-    {
-    }
 
     /// <summary>
     /// COM-visible wrapper; all behaviour comes from KMeansClusteringRes.

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using STAAdsrExtLib;
 using STACluster;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System;
@@ -14,12 +13,6 @@ using MessageBox = System.Windows.MessageBox;
 
 namespace AlreRen.DataMinerNodes.ViewModel.KMC
 {
-    [Guid("c9e2a481-3d45-11d4-9ff4-00c04fa0d540")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComVisible(true)]
-    public interface IKMeansClusteringSpecifications
-    {
-    }
 
     /// <summary>
     /// COM-visible wrapper; all behaviour comes from KMeansClusteringSpecs.

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using AlreRen.DataMinerNodes.ViewModel.Foundation;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.ModelComparison;
 using AlreRen.STATISTICA.NET.Include.Attributes;
 

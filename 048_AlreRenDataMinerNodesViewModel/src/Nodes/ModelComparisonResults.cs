@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using STATISTICA.TalreRix.Interop;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.Analysis.Interop;
-using AlreRen.STATISTICA.NET.Utility;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes
 {

@@ -3,16 +3,12 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Xml;
-using AlreRen.STATISTICA.Core.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.Analysis.Interop;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows;
 using System.IO;
-using AlreRen.STATISTICA.AnalysisServer.ViewModel.ViewModel.WebService;
-using STATISTICA.Analysis.Interop;
-using AlreRen.STATISTICA.NET.Utility;
 using System.Linq;
+using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes
 {

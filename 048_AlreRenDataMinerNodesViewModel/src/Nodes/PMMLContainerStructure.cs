@@ -1,15 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.Core.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.Analysis.Interop;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows;
 using System.IO;
-using AlreRen.STATISTICA.AnalysisServer.ViewModel.ViewModel.WebService;
-using STATISTICA.Analysis.Interop;
-using AlreRen.STATISTICA.NET.Utility;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes
 {

@@ -1,5 +1,5 @@
+using Command = AlreRen.STATISTICA.NET.Include.Command;
 namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
-	using Analysis;
 
     using System;
 	using System.Collections.Generic;
@@ -12,7 +12,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
     using AlreRen.DataMinerNodes.ViewModel.Support;
 
     using Resource = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-    using XMLSerializationIdentifiers = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications.XMLSerializationIdentifiers;
+    // the nonlinear module's own enums (046, STANonlinear) under the names this file uses
+    using NonlinearMethods = global::STANonlinear.NlnMethod;
+    using InputFileTypes = global::STANonlinear.NlnInputFileContains;
+    using EstimationMethods = global::STANonlinear.NlnIterativeMethod;
 
 	/// <summary>
 	/// Settings for the nonlinear estimation node. Setters raise change notifications for every
@@ -122,8 +125,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 					if (Results != null) {
 						// Logit and probit force ScaleMSErrorTo1 on. This only happens when a
 						// results object is reachable through ParametersObject.
-						if (value == NonlinearMethods.scNlnQuickLogitRegression
-							|| value == NonlinearMethods.scNlnQuickProbitRegression) {
+						if (value == NonlinearMethods.scNlnLogisticRegression
+							|| value == NonlinearMethods.scNlnProbitRegression) {
 							Results.ScaleMSErrorTo1 = true;
 						}
 					}
@@ -295,8 +298,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 		public bool IsQuickRegression {
 			get {
 				bool ret = false;
-				if (SelectedNonlinearMethod == NonlinearMethods.scNlnQuickLogitRegression
-					|| SelectedNonlinearMethod == NonlinearMethods.scNlnQuickProbitRegression) {
+				if (SelectedNonlinearMethod == NonlinearMethods.scNlnLogisticRegression
+					|| SelectedNonlinearMethod == NonlinearMethods.scNlnProbitRegression) {
 					ret = true;
 				}
 				return ret;
@@ -306,7 +309,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 		[XmlIgnore]
 		public bool IsQuickProbitRegression {
 			get {
-				return (SelectedNonlinearMethod == NonlinearMethods.scNlnQuickProbitRegression);
+				return (SelectedNonlinearMethod == NonlinearMethods.scNlnProbitRegression);
 			}
 		}
 
@@ -977,7 +980,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 				bool ret = true;
 				// Disabled for logit, even though selecting logit also turns the option on in the
 				// results. Disabled without asymptotic standard errors as well.
-				if (SelectedNonlinearMethod == NonlinearMethods.scNlnQuickLogitRegression
+				if (SelectedNonlinearMethod == NonlinearMethods.scNlnLogisticRegression
 					|| !AsymptoticStandardErrors) {
 					ret = false;
 				}
@@ -996,7 +999,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 				switch (SelectedNonlinearMethod) {
 					case NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares:
 						return true;
-					case NonlinearMethods.scNlnQuickProbitRegression:
+					case NonlinearMethods.scNlnProbitRegression:
 						return false;
 					default:
 						return AsymptoticStandardErrors;

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using STATISTICA.Core.Interop;
-using AlreRen.DataMinerNodes.ViewModel.MacroViewLanguage;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System;
 using System.Collections.Generic;
@@ -9,7 +7,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.MacroViewLanguage.Validations;
 using AlreRen.STATISTICA.NET.Include.Command;
 using Console = System.Console;
 

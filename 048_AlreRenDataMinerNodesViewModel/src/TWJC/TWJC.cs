@@ -1,12 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using STATISTICA;
-using STATISTICA.Core;
-using STATISTICA.Core.Interop;
-using STATISTICA.InterfaceSupport;
-using STATISTICA.SolutionResources;
-using AlreRen.DataMinerNodes.ViewModel.ConstraintsGraph;
-using AlreRen.DataMinerNodes.ViewModel.GPA;
 using System.Windows.Markup;
 using System.Resources;
 using System.Windows;

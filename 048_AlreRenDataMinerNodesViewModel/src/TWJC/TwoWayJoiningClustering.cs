@@ -4,14 +4,9 @@ using System.Windows;
 using System.Xml.Serialization;
 
 using Newtonsoft.Json;
-using STAAlgLib;
 using STACluster;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.TreeView;
-using AlreRen.DataMinerNodes.ViewModel.Support.Properties;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
-using STAAdsrExtLib;
 using System.Runtime.InteropServices;
 
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC

@@ -1,9 +1,7 @@
-using STAAlgLib;
 
 using Newtonsoft.Json;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
 using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC
 {

@@ -1,5 +1,4 @@
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC {
-    using Analysis;
 
     using System;
     using System.Runtime.InteropServices;

@@ -1,24 +1,11 @@
 using Newtonsoft.Json;
-using STAAlgLib;
 using STACluster;
-using STAAdsrExtLib;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.NamedMatrix;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC
 {
-    /// <summary>
-    /// Empty COM interface; the GUID and IUnknown layout are what COM clients bind to, so changing
-    /// them breaks existing registrations.
-    /// </summary>
-    [Guid("c9e2a493-3d45-11d4-9ff4-00c04fa0d540")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [ComVisible(true)]
-    public interface ITwoWayJoiningClusteringSpecifications
-    {
-    }
 
 #region SpecsClass
     /// <summary>

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Xml.Serialization;
 
-using AlreRen.STATISTICA.NET.Include.Dialog;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.UIRessources;
-using ALRERENLib;
 
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;
 

@@ -1,17 +1,11 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using STATISTICA;
-using STATISTICA.Core;
-using STATISTICA.Core.Interop;
-using STATISTICA.InterfaceSupport;
-using STATISTICA.SolutionResources;
-using AlreRen.DataMinerNodes.ViewModel.ConstraintsGraph;
 using System.Windows.Markup;
 using System.Resources;
 using System.Windows;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using STATISTICA.Analysis.Interop;
 namespace AlreRen.DataMinerNodes.ViewModel.T_Test
 {
     public enum ReferenceValues

@@ -1,15 +1,6 @@
 using System;
-using AlreRen.DataMinerNodes.Base.Controls.Attachments.ValidateAttachments;
-using AlreRen.DataMinerNodes.Base.Controls.ParametersObject;
-using AlreRen.DataMinerNodes.Base.Validation;
-using AlreRen.STATISTICA.Core.Interop;
 using AlreRen.STATISTICA.NET.Include.Attributes;
-using AlreRen.STATISTICA.NET.Include.Attributes.Parameters;
-using AlreRen.STATISTICA.NET.Include.Attributes.Xml;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Common;
-using AlreRen.widespline;
-using ModelInterface = AlreRen.DataMinerNodes.Base.Controls.ParametersObject.ModelInterface;
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;
 
 

@@ -1,17 +1,10 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using STATISTICA;
-using STATISTICA.Core;
-using STATISTICA.Core.Interop;
-using STATISTICA.InterfaceSupport;
-using STATISTICA.SolutionResources;
-using AlreRen.DataMinerNodes.ViewModel.ConstraintsGraph;
 using System.Windows.Markup;
 using System.Resources;
 using System.Windows;
 using System.Web.UI.WebControls;
-using STATISTICA.Core.Runtime.KeywordsSupport;
-using STATISTICA.Analysis.Interop;
 using System.Xml.Serialization;
 namespace AlreRen.DataMinerNodes.ViewModel.TablesAndBanners
 {

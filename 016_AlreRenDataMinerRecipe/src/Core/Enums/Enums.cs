@@ -32,6 +32,7 @@ namespace AlreRen.DataMinerRecipe.Core.Enums
 	public enum ValidationSamplingMethod
 	{
 		NotDefined = 0,
+		None = NotDefined, // the name of another version, used by the data cleaning view
 
 		// Assign a fixed percentage of cases to the validation sample.
 		PercentageOfCases = 1,
@@ -175,7 +176,10 @@ namespace AlreRen.DataMinerRecipe.Core.Enums
         Red = 0,
         Yellow,
         Green,
-        Option
+        Option,
+        // the names of another version: a step that cannot run yet, one that is defined
+        White = Red,
+        Orange = Yellow
 	}
 
 	[Guid("3D57DCA6-6614-4FE9-9941-665A408A89DB")]

@@ -4,6 +4,7 @@ using System.Linq;
 
 using TalreRix;
 using BatchGenealogy.Web;
+using Batch = BatchGenealogy.Web.Batch;
 using PTResourceLib;
 using System.IO;
 using System.Diagnostics;
@@ -29,7 +30,7 @@ namespace ProcessDataExplorer.Model
 
             // Parm2Ex[2039] is expected to yield the SPC object; if the cast fails, obj is null
             // and the next line throws.
-            var obj = app.Parm2Ex[2039] as SPCLib.ICssSPC;
+            var obj = app.get_Parm2Ex(2039) as SPCLib.ICssSPC;
             m_perm = obj.SPCGetPermissions();
         }
 
@@ -45,7 +46,7 @@ namespace ProcessDataExplorer.Model
         /// at 1 in every query, so a column is told apart only by its ParentId together with its
         /// Id.
         /// </summary>
-        private void ProcessExtProfile(ExternalProfile extProf, int folderId, ref List<SysViewItem> list)
+        private void ProcessExtProfile(TalreRix.ExternalProfile extProf, int folderId, ref List<SysViewItem> list)
         {
             foreach (ExternalQuery query in extProf.Queries)
             {
@@ -61,7 +62,7 @@ namespace ProcessDataExplorer.Model
 
                 // Columns carry no id of their own, so their 1-based position is used instead.
                 int columnId = 1;
-                foreach (ExternalColumn column in query.Columns)
+                foreach (TalreRix.ExternalColumn column in query.Columns)
                 {
                     SysViewItem columnItem = new SysViewItem();
                     columnItem.Id = columnId++;
@@ -81,7 +82,7 @@ namespace ProcessDataExplorer.Model
         /// The input description is a 1-based collection. Entries that are neither a label nor a
         /// characteristic are skipped without adding an item.
         /// </summary>
-        private void ProcessStdProfile(StandardProfile stdProf, int folderId, ref List<SysViewItem> list)
+        private void ProcessStdProfile(TalreRix.StandardProfile stdProf, int folderId, ref List<SysViewItem> list)
         {
             var inputDesc = stdProf.InputDescription;
             for (int i = 1; i <= inputDesc.Count; i++)
@@ -89,7 +90,7 @@ namespace ProcessDataExplorer.Model
                 StandardProfileInputItem obj = inputDesc[i];
                 if (obj.IsLabel)
                 {
-                    Label label = obj.Object as Label;
+                    TalreRix.Label label = obj.Object as TalreRix.Label;
 
                     SysViewItem labelItem = new SysViewItem();
                     labelItem.Id = label.ID;
@@ -104,7 +105,7 @@ namespace ProcessDataExplorer.Model
                 }
                 else if (obj.IsCharacteristic)
                 {
-                    Characteristic ch = obj.Object as Characteristic;
+                    TalreRix.Characteristic ch = obj.Object as TalreRix.Characteristic;
 
                     SysViewItem chItem = new SysViewItem();
                     chItem.Id = ch.ID;
@@ -124,12 +125,12 @@ namespace ProcessDataExplorer.Model
         /// SVB columns use their 1-based position as Id, so the Id is unique only within one
         /// profile.
         /// </summary>
-        private void ProcessSvbProfile(SVBProfile svbProf, int folderId, ref List<SysViewItem> list)
+        private void ProcessSvbProfile(TalreRix.SVBProfile svbProf, int folderId, ref List<SysViewItem> list)
         {
             var cols = svbProf.Columns;
             for (int i = 1; i <= cols.Count; i++)
             {
-                var col = cols[i];
+                var col = cols.get_Item(i);
 
                 SysViewItem item = new SysViewItem();
                 item.Id = i;
@@ -191,7 +192,7 @@ namespace ProcessDataExplorer.Model
             // Load only profiles into the tree if we have specified this unit op
             if (!bUnitOpMode & bThis)
             {
-                dynamic profList = folder[FolderObjectType.swcProfile];
+                dynamic profList = folder.get_List(FolderObjectType.swcProfile);
 
                 // Each profile object is tested against all three profile types in turn. A profile
                 // is listed only when it has an associated unit op and the user is not denied
@@ -199,11 +200,11 @@ namespace ProcessDataExplorer.Model
                 foreach (dynamic profObj in profList)
                 {
                     {
-                        ExternalProfile extProf = profObj as ExternalProfile;
+                        TalreRix.ExternalProfile extProf = profObj as TalreRix.ExternalProfile;
                         {
                             if (extProf != null && Support.GetAssociatedUnitOp(m_om, extProf) != null)
                             {
-                                if (isSysAdmin() || extProf.AccessControlList.CheckAccess() != ObjectAccessFlags.oafDeny)
+                                if (isSysAdmin() || extProf.AccessControlList.CheckAccess() != (int)ObjectAccessFlags.oafDeny)
                                 {
                                     SysViewItem extProfItem = new SysViewItem();
 
@@ -227,8 +228,8 @@ namespace ProcessDataExplorer.Model
                     }
 
                     {
-                        StandardProfile stdProf = profObj as StandardProfile;
-                        if (stdProf != null && (isSysAdmin() || stdProf.AccessControlList.CheckAccess() != ObjectAccessFlags.oafDeny)
+                        TalreRix.StandardProfile stdProf = profObj as TalreRix.StandardProfile;
+                        if (stdProf != null && (isSysAdmin() || stdProf.AccessControlList.CheckAccess() != (int)ObjectAccessFlags.oafDeny)
                             && Support.GetAssociatedUnitOp(m_om, stdProf) != null)
                         {
                             SysViewItem stdProfItem = new SysViewItem();
@@ -249,8 +250,8 @@ namespace ProcessDataExplorer.Model
                     }
 
                     {
-                        SVBProfile svbProf = profObj as SVBProfile;
-                        if (svbProf != null && (isSysAdmin() || svbProf.AccessControlList.CheckAccess() != ObjectAccessFlags.oafDeny)
+                        TalreRix.SVBProfile svbProf = profObj as TalreRix.SVBProfile;
+                        if (svbProf != null && (isSysAdmin() || svbProf.AccessControlList.CheckAccess() != (int)ObjectAccessFlags.oafDeny)
                             && Support.GetAssociatedUnitOp(m_om, svbProf) != null)
                         {
                             SysViewItem svbProfItem = new SysViewItem();
@@ -311,11 +312,11 @@ namespace ProcessDataExplorer.Model
         /// Follows NextBatches recursively. The set removes duplicate unit ops, but visited batches
         /// are not tracked, so a cycle in the genealogy would recurse without end.
         /// </summary>
-        private void GetNextUnitOpsFromBatch(Batch batch, HashSet<int> unit_op_folder_ids)
+        private void GetNextUnitOpsFromBatch(TalreRix.Batch batch, HashSet<int> unit_op_folder_ids)
         {
             unit_op_folder_ids.Add(batch.UnitOperation.ID);
 
-            foreach (Batch next_batch in batch.NextBatches)
+            foreach (TalreRix.Batch next_batch in batch.NextBatches)
             {
                 GetNextUnitOpsFromBatch(next_batch, unit_op_folder_ids);
             }
@@ -324,14 +325,14 @@ namespace ProcessDataExplorer.Model
         /// <summary>
         /// Mirror of the downstream walk over PreviousBatches; the same cycle caveat applies.
         /// </summary>
-        private void GetPrevUnitOpsFromBatch(Batch batch, HashSet<int> unit_op_folder_ids)
+        private void GetPrevUnitOpsFromBatch(TalreRix.Batch batch, HashSet<int> unit_op_folder_ids)
         {
             unit_op_folder_ids.Add(batch.UnitOperation.ID);
 
             dynamic prevBatches = batch.PreviousBatches;
             foreach (object obj in prevBatches)
             {
-                Batch prev_batch = (Batch)obj;
+                TalreRix.Batch prev_batch = (TalreRix.Batch)obj;
                 GetPrevUnitOpsFromBatch(prev_batch, unit_op_folder_ids);
             }
         }
@@ -347,7 +348,7 @@ namespace ProcessDataExplorer.Model
 
             foreach (Batch batch in batches)
             {
-                Batch spc_batch = null;
+                TalreRix.Batch spc_batch = null;
 
                 // Load batch either based on its id or on its customer batch id
                 if (batch.Id > 0)
@@ -440,7 +441,7 @@ namespace ProcessDataExplorer.Model
 
         public int DeployAnalysisConfig(IntPtr hwndParent, string xml)
         {
-            var obj = m_app.Parm2Ex[2039] as SPCLib.ICssSPC;
+            var obj = m_app.get_Parm2Ex(2039) as SPCLib.ICssSPC;
             int permissions = obj.SPCGetPermissions();
 
             // The bitmask 67108896 covers bit 32, the admin bit, plus one more flag bit. Having
@@ -472,7 +473,7 @@ namespace ProcessDataExplorer.Model
 
         public int DeployDataConfig(IntPtr hwndParent, string xml)
         {
-            var obj = m_app.Parm2Ex[2039] as SPCLib.ICssSPC;
+            var obj = m_app.get_Parm2Ex(2039) as SPCLib.ICssSPC;
             int permissions = obj.SPCGetPermissions();
 
             // The bitmask 100663296 is two flag bits, and either one is enough. The admin bit 32
@@ -531,10 +532,10 @@ namespace ProcessDataExplorer.Model
                     return true;
                 }
 
-                if (ret is SVBProfile)
+                if (ret is TalreRix.SVBProfile)
                 {
-                    SVBProfile svb_prof = (SVBProfile)ret;
-                    pde_xml = svb_prof.CodeParameter;
+                    TalreRix.SVBProfile svb_prof = (TalreRix.SVBProfile)ret;
+                    pde_xml = (string)svb_prof.CodeParameter;
                     // Only the presence of the root element name is checked; the XML itself is not
                     // validated here.
                     if (pde_xml != null && pde_xml.Contains("ProcessDataExplorerState")) return true;

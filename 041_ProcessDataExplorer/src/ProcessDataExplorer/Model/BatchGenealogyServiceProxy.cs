@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using TalreRix;
 using BatchGenealogy.Web;
+using Batch = BatchGenealogy.Web.Batch;
 
 namespace ProcessDataExplorer.Model
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using ProcessDataExplorer;
 using BatchGenealogy.Web;
 using TalreRix;
-using ProcessDataExplorer.CoreComponents;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using DICTIONARYLib;
@@ -16,7 +15,7 @@ using System.ServiceModel;
 
 namespace ProcessDataExplorer.Model
 {
-    public enum OperationModeEnum { Standard, Weighted };
+    public enum OperationModeEnum { Aggregated, Weighted };
 
     /// <summary>
     /// Asynchronous members report through a callback that receives either the result or the

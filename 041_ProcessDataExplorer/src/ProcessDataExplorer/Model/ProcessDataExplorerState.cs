@@ -46,7 +46,7 @@ namespace ProcessDataExplorer.Model
             Profiles = new List<Profile>();
             IncludeRawData = true;
             ShowFiltering = false;
-            OperationMode = OperationModeEnum.Standard;
+            OperationMode = OperationModeEnum.Aggregated;
         }
 
         #endregion

@@ -75,7 +75,7 @@ namespace ProcessDataExplorer.ViewModel
             this._allItems = allItems;
             this._parent = null;
 
-            // Roles that carry values can take any aggregation. A stored Unknown starts with Mean
+            // Roles that carry values can take any aggregation. A stored None starts with Mean
             // checked. A stored Mode sets both the Mean and the Mode flags.
             if (model.TraceabilityRole == BatchGenealogy.Web.TraceabilityRole.Measurement ||
                 model.TraceabilityRole == BatchGenealogy.Web.TraceabilityRole.StartTime ||
@@ -84,7 +84,7 @@ namespace ProcessDataExplorer.ViewModel
                 model.TraceabilityRole == BatchGenealogy.Web.TraceabilityRole.Annotation)
             {
                 this.IsAggregationTypeMean = model.AggregationType == BatchGenealogy.Web.AggregationType.Mean ||
-                    model.AggregationType == BatchGenealogy.Web.AggregationType.Unknown ||
+                    model.AggregationType == BatchGenealogy.Web.AggregationType.None ||
                     model.AggregationType == BatchGenealogy.Web.AggregationType.Mode;
                 this.IsAggregationTypeMedian = model.AggregationType == BatchGenealogy.Web.AggregationType.Median;
                 this.IsAggregationTypeMode = model.AggregationType == BatchGenealogy.Web.AggregationType.Mode;

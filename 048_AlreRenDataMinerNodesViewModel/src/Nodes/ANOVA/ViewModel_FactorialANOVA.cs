@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include;
-using DynamicList = AlreRen.STATISTICA.NET.Include.Collections.Generic.DynamicList<string>;
-using AlreRen.STATISTICA.NET.Include.WFExt;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STBTM = AlreRen.STATISTICA._BoosedTreeMachine;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
 {

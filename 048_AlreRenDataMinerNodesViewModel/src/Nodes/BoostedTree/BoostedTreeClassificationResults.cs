@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Exceptions;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.BoostedTree
 {

@@ -3,7 +3,6 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Windows;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Exceptions;
 using System.Xml.Serialization;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.BoostedTree

@@ -1,6 +1,5 @@
 using AlreRen.STATISTICA.NET.Include.Command;
 using STAC = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using STBTM = AlreRen.STATISTICA._BoosedTreeMachine; 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;

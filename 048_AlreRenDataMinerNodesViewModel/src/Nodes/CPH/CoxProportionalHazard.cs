@@ -238,7 +238,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
         }
 
         [System.Xml.Serialization.XmlIgnore]
-        public override DataMiningAnalysis.DownstreamDocumentSpecification OutputDocumentForDownstreamView
+        public override DownstreamDocumentSpecification OutputDocumentForDownstreamView
         {
             get
             {

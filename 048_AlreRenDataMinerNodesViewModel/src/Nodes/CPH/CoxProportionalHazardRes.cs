@@ -1,11 +1,7 @@
 using System;
-using STATISTICA.NET.Include.Graph;
 using System.Windows;
-using STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.CommonIDs;
-using AlreRen.STATISTICA.NET.Include.Graph;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml;

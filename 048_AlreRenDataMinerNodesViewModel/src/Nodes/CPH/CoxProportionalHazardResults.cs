@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using DataMinerVM;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
 {

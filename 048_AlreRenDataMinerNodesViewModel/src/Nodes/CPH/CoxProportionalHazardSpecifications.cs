@@ -1,4 +1,3 @@
-using AlreRen.STATISTICA.Interop;
 
 using System;
 using System.Runtime.InteropServices;

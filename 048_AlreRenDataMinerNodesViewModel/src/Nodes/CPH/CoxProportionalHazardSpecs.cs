@@ -5,10 +5,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows;
 
-using STATISTICA.SWL;
 
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Analysis;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;

@@ -1,13 +1,7 @@
 using System;
 using System.Xml.XPath;
 
-using AlreRen.DataMinerNodes.ViewModel.Foundation;
-using AlreRen.STATISTICA.NET.Common.Interfaces;
 using STACluster;
-using STATISTICADataModule;
-using STATalreRixLib;
-using STAAnalysis;
-using STACoreLib;
 using System.Runtime.InteropServices;
 
 

@@ -1,7 +1,5 @@
 using System;
 
-using AlreRen.DataMinerNodes.ViewModel.Foundation;
-using AlreRen.STATISTICA.NET.Common.Interfaces;
 using System.Runtime.InteropServices;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Canonical

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.Interop;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Correspondence

@@ -5,14 +5,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
     using System.Runtime.InteropServices;
     using AlreRen.STATISTICA.NET.Include.Command;
     using AlreRen.DataMinerNodes.ViewModel.Support;
-    using AlreRen.DataMinerNodes.ViewModel.Management;
-    using AlreRen.DataMinerNodes.ViewModel.Interop;
     using AlreRen.DataMinerNodes.ViewModel;
-    using AlreRen.STATISTICA.NET.Include.ViewModels;
     using System.Xml.Serialization;
-    using AlreRen.STATISTICA.NET.Bindings.Options;
     using System.Windows;
-    using AlreRen.STATISTICA.NET.Include.Extensions;
     
     /// <summary>
     /// COM-visible settings type whose fixed GUID identifies it to COM clients. Changing the GUID

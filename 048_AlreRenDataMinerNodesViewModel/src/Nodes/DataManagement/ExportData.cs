@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel.Design;
 using System.Globalization;
 using System.Windows;
-using STDataMiner;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
 
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Helpers;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 using TalreRix;

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Extensions;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Windows;
 using System;

@@ -4,7 +4,6 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 	using System.Web.Script.Serialization;
 	using System.Xml.Serialization;
 	using AlreRen.DataMinerNodes.ViewModel.Support;
-	using AlreRen.DataMinerNodes.ViewModel.Commands.FileOps;
 
 	using COLLECTIONLib;
 	using SpreadsheetImporter;

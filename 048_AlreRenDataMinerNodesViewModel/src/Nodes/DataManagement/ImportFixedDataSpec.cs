@@ -1,5 +1,4 @@
 using System;
-using STDataMiner;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 {

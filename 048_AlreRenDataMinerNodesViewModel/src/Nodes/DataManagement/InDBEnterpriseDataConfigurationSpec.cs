@@ -1,5 +1,4 @@
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.API.Variables;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System;

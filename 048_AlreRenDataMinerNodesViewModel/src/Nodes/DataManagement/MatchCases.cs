@@ -1,13 +1,7 @@
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using STAT_FILE_MERGE_CASESLib;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.AnalysisTools;
-using STATISTICA_OBJECTLib;
-using AlreRen.DataMinerNodes.ViewModel.Help;
-using CM=STATISTICA.CommandManager;
-using STATISTICA.CommandManager;
 using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 {

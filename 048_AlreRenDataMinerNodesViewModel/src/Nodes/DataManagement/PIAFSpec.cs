@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using STATISTICA.Core.Interop;
-using STATISTICA.TalreRix.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using Newtonsoft.Json;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using STATISTICA.Core.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using Newtonsoft.Json;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.Rules;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 

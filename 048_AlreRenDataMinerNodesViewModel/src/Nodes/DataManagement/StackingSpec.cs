@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.Stacking;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.Subset;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement

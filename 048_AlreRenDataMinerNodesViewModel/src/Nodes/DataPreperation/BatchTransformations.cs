@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.STATISTICA.NET.Include.ViewModel.CopyModel;
-using AlreRen.STATISTICA.NET.Include.Serialization;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

@@ -1,6 +1,5 @@
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {
-	using AlreRen.DataMinerNodes.ViewModel.Nodes.General;
 	using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 	public class DataHealthCheckSpec : Specifications

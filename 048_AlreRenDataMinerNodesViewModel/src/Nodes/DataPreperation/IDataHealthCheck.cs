@@ -12,7 +12,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
     [Guid("c9e2a397-3d45-11d4-9ff4-00c04fa0d540")]
     public interface IDataHealthCheck
     {
-        DataHealthCheckSpecifications Specifications { get; }
+        DataHealthCheckSpec Specifications { get; }
         Home Home { get; }
         DataMiningOutputDocumentTypes OutputDocumentType { get; set; }
 

@@ -1,6 +1,4 @@
-using AlreRen.Util;
 using System;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation

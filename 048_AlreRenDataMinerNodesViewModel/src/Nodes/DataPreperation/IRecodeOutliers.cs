@@ -1,8 +1,6 @@
 using System;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {
@@ -39,7 +37,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
         /// Fully qualified here; it names the same shared SelectionCondition type the other nodes
         /// use.
         /// </summary>
-        AlreRen.DataMinerNodes.SelectionCondition SelectionCondition { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionCondition { get; set; }
 
         String OutputVariables { get; set; }
         Boolean CopyFormatting { get; set; }

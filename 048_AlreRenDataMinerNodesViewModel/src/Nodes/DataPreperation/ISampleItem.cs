@@ -1,7 +1,5 @@
 using System;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
-using AlreRen.Util;
 using AlreRen.DataMinerNodes;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {

@@ -1,9 +1,7 @@
 using System;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {

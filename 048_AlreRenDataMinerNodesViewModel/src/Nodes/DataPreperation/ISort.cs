@@ -1,8 +1,6 @@
 using System;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {

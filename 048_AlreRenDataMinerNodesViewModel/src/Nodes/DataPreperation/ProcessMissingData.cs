@@ -3,9 +3,6 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.STATISTICA.NET.Include.ViewModel.CopyModel;
-using AlreRen.STATISTICA.NET.Include.Model;
-using AlreRen.STATISTICA.NET.Include.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation

@@ -1,10 +1,5 @@
 using System;
-using STATISTICA.Analysis.Interop;
-using STATISTICA.Core.Interop;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.STATISTICA.NET.Include.ViewModel.CopyModel;
-using AlreRen.STATISTICA.NET.Include.Model;
-using AlreRen.STATISTICA.NET.Include.Serialization;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

@@ -1,13 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.STATISTICA.NET.Include.Model;
-using AlreRen.STATISTICA.NET.Include.Serialization;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.ViewModel.CopyModel;
-using STATISTICA.Core.Interop;
-using STATISTICA.TalreRix.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation

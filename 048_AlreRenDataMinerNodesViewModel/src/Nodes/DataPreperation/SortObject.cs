@@ -1,6 +1,5 @@
 #region using
 
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Performance;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using STATISTICA;
 using System;

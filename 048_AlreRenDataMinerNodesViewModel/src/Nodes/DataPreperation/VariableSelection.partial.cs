@@ -1,6 +1,5 @@
 #region using
 
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Performance;
 using System;
 using System.Runtime.InteropServices;
 

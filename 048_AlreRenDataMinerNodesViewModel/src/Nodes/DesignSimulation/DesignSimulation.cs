@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         {
         } 
 
-        public DesignSimulation(STATISTICA.NET.Include.Command.IModel model)
+        public DesignSimulation(IModel model)
             : this()
         {
             // Commands are wired after the base construction, and Specifications receives this
@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         /// <summary>
         /// Wire commands and delegates
         /// </summary>
-        public override void WireCommands(STATISTICA.NET.Include.Command.IModel model)
+        public override void WireCommands(IModel model)
         {
             base.WireCommands(model);
             Specifications.WireCommands(this);

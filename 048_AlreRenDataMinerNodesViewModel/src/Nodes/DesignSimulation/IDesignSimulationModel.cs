@@ -1,5 +1,4 @@
 using AlreRen.DataMinerNodes;
-using AlreRen.Util;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -1,12 +1,10 @@
 using System;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
 {
     using System;
     using System.Runtime.InteropServices;
     using AlreRen.DataMinerNodes;
-    using AlreRen.DataMinerNodes.Model.Persistence;
 
     /// <summary>
     /// Output choices for distribution fitting.

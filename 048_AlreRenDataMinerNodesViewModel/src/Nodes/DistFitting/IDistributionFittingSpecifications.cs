@@ -1,6 +1,5 @@
 using System;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Utility;
-using AlreRen.DataMinerNodes.Common.Utilities;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Collections.Generic;

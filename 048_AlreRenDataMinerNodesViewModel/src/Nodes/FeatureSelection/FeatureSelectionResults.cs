@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.NET.Include.Utility;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection
 {

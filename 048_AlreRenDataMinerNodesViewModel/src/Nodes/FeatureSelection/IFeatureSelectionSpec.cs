@@ -1,5 +1,4 @@
 using System;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
 

@@ -1,11 +1,8 @@
-using AlreRen.DataAccess;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Windows;
 using System.Xml.Serialization;
-using STATISTICA.Analysis;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.ViewModel.General;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
 {

@@ -1,6 +1,5 @@
 using System;
 
-using AlreRen.DataMinerNodes.ViewModel.Analyzer;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM

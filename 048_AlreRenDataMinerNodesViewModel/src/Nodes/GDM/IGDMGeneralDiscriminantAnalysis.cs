@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using AlreRen.DataMinerNodes.ViewModel.Node;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM

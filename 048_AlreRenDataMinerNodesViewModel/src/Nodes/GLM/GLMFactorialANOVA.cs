@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.OutputSheets;
 
 using STATISTICA;
 
@@ -39,7 +38,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GLM
     [ComVisible(true)]
     [Guid("c9e2a1ea-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class GLMFactorialANOVA : DataMiningAnalysis.DataMiningViewModelMainBase, IGLMFactorialANOVA
+    public class GLMFactorialANOVA : DataMiningViewModelMainBase, IGLMFactorialANOVA
     {
         [XmlIgnore]
         public override DataMiningAnalysis.Specifications QuickSpecifications

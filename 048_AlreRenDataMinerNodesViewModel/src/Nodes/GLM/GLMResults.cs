@@ -4,12 +4,6 @@ using System.Xml.Serialization;
 
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputParameters;
-using AlreRen.DataMinerNodes.ViewModel.Resources;
-using AlreRen.DataMinerNodes.ViewModel.InputParameters;
-using AlreRen.Serialization.Xml;
-using STAAT = STATISTICA.Analysis.Interop;
-using STSWLSE = STATISTICA.TalreRix.Interop;
 using Newtonsoft.Json;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GLM

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Application;
 using System.Windows;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GLM

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using STATISTICA.Analysis.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GOF
 {

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
-using AlreRen.STATISTICA.NET.Include.KeywordManager.Interfaces;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GOF {

@@ -1,13 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Controls.Custom;
-using AlreRen.DataMinerNodes.ViewModel.OutputSheets;
 using STATISTICA;
-using Data = STATISTICA.Data;
-using Document = STATISTICA.Document;
 using System.Xml.Serialization;
-using STATISTICA.Outputs;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 
@@ -52,7 +47,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GOF
                 // While a macro is being recorded, both variable selections go out as one quoted
                 // string: MacroValue of each, joined by " | ". Otherwise the stored macro string
                 // is used.
-                if (IsFlagSet(STATISTICA.Dtl.XMLSerializationIdentifiers.xmlrecordMacro))
+                if (IsFlagSet(global::STATISTICA.Dtl.XMLSerializationIdentifiers.xmlrecordMacro))
                     return string.Format("\"{0} | {1}\"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay));
                 else
                     return m_VariablesStringForMacro;

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using STATISTICA.Interop.BACKBONE;
 
 using AlreRen.STATISTICA.NET.Include.Support;
 
-using STATISTICA.TalreRix.Interop;
 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;
@@ -299,7 +297,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis
     [Guid("c9e2a1d9-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    public class DisplayDistributionsList : AlreRen.STATISTICA.NET.Include.Support.ViewModelBase
+    public class DisplayDistributionsList : AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase
     {
         private string m_PredVariable;
         public string PredVariable

@@ -1,15 +1,11 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Xml.Serialization;
-using STATISTICA.TalreRix.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.StateMachine;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCA;
 using System.Collections.Generic;
-using AlreRen.STATISTICA.NET.Include.Message;
 using System;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis

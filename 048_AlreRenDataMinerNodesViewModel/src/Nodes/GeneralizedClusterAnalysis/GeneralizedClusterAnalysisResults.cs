@@ -3,8 +3,6 @@ using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System;
 using System.Windows;
 using System.Xml.Serialization;
-using STATISTICA.TalreRix.Interop;
-using AlreRen.DataMinerNodes.ViewModel.StateMachine;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis
 {

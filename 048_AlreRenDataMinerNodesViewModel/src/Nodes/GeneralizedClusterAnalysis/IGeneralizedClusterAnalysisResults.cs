@@ -1,10 +1,6 @@
 #region Using directives
 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence.Filters;
-using Configuration = AlreRen.Solution.Resources.Settings.Configuration;
-using AlreRen.Solution.ViewModel.DataAccess;
 using AlreRen.DataMinerNodes.ViewModel;
 #endregion
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using STATISTICA.Interop.BACKBONE;
 
 using AlreRen.STATISTICA.NET.Include.Support;
 
-using STATISTICA.TalreRix.Interop;
 
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 

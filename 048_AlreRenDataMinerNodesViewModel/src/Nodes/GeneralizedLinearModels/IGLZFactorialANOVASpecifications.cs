@@ -1,9 +1,6 @@
 #region Using directives
 
 using System.Xml.Serialization;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence.Filters;
-using Configuration = AlreRen.Solution.Resources.Settings.Configuration;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 #endregion

@@ -2,10 +2,6 @@
 
 using System;
 using System.Xml.Serialization;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence.Filters;
-using Configuration = AlreRen.Solution.Resources.Settings.Configuration;
-using AlreRen.DataMiner.Kernel.Nodes.Analytic;
 
 #endregion
 

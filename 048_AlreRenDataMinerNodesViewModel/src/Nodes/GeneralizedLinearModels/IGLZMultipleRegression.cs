@@ -1,9 +1,6 @@
 #region Using directives
 
-using AlreRen.Solution.ViewModel.DataAccess.Persistence;
-using AlreRen.Solution.ViewModel.DataAccess.Persistence.Filters;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;
-using Configuration = AlreRen.Solution.Resources.Settings.Configuration;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 #endregion

@@ -1,21 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using AlreRen.DataMinerNodes.DataModel.Nodes.GeneralizedLinearModels;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.DataModel;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
-using AlreRen.DataMinerNodes.ViewModel.Dialogs;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
-using STATISTICA.Analysis.Interop;
-using STATISTICA.Core.Interop;
-using STATISTICA.DefaultValues.Interop;
-using STATISTICA.TalreRix.Interop;
-using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
 {

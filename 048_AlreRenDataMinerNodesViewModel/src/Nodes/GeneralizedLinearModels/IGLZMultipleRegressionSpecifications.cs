@@ -1,18 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
-using AlreRen.DataMinerNodes.ViewModel.Dialogs;
-using STATISTICA.DefaultValues.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.DataModel;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
-using AlreRen.DataMinerNodes.ViewModel.EventArguments;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
-using STATISTICA.Analysis.Interop;
-using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels 
 {

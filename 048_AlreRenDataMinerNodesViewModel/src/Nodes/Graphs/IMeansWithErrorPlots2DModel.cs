@@ -1,18 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using AlreRen.DataMinerNodes.DataModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.DataModel;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Classification;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.Events;
-using AlreRen.DataMinerNodes.ViewModel.DataModel.SubsetOperations;
-using AlreRen.DataMinerNodes.ViewModel.Dialogs;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.Layout;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.VariableAdditionalInformation;
-using AlreRen.DataMinerNodes.ViewModel.Visualization.VariablePropertyGrid;
-using STATISTICA.Analysis.Interop;
-using VMSwitch = AlreRen.DataMinerNodes.ViewModel.Nodes.Switch;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs 
 {

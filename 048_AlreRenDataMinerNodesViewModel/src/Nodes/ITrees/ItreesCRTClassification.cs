@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.STATISTICA.NET.Include;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;

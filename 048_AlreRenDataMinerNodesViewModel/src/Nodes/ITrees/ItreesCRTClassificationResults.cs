@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;
 using System.Windows;
-using STATISTICA.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees

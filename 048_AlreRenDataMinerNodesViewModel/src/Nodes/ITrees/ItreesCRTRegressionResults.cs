@@ -5,7 +5,6 @@ using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Xml.Serialization;
 using System.Windows;
-using STATISTICA.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.STATISTICA.NET.Include;
 using System.Windows;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;

@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Modes;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Misc;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees
 {

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
-using AlreRen.Razor.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMiningAnalysis;
-using SCL = STATISTICA.Common.Localization.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression
 {

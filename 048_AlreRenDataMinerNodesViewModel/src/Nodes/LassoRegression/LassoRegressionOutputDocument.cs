@@ -1,4 +1,3 @@
-using SCL = STATISTICA.Common.Localization.Interop; 
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression
 {

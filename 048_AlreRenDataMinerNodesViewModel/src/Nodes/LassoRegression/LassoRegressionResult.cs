@@ -1,8 +1,4 @@
 using System;
-using AlreRen.Razor.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMiningAnalysis;
-using SCL = STATISTICA.Common.Localization.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression
 {

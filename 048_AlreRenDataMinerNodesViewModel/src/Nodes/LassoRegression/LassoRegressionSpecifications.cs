@@ -1,7 +1,4 @@
 using System;
-using AlreRen.Razor.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression
 {

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.DataMining;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;
 using System.Runtime.InteropServices;

@@ -2,14 +2,12 @@ using System.Windows;
 using System;
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Command;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using Resource = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using System.Collections.Generic;
-using AlreRen.STATISTICA.NET.Include.SystemFunctions;
 using AlreRen.STATISTICA.NET.Include.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MARSplines

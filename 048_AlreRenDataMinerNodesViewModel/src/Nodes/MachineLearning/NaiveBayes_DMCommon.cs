@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -174,9 +173,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 
         SNNNaiveBayesClassifiersResults Results { get; }
 
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Weight Weight { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.Weight Weight { get; set; }
 
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.SelectionCondition SelectionCondition { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionCondition { get; set; }
 
         DataMiningOutputDocumentTypes OutputDocumentType { get; set; }
 

@@ -1,5 +1,4 @@
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.STATISTICA.NET.Include.SystemFunctions;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.SystemFunctions;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System;
 using System.Xml.Serialization;

@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.STATISTICA.Analysis.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {

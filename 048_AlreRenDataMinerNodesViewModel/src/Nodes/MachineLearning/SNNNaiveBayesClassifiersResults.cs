@@ -9,8 +9,8 @@ using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;
 
 using AlreRen.STATISTICA.NET.Include;
+using Command = AlreRen.STATISTICA.NET.Include.Command;
 
-using AlreRen.DataMinerNodes.ViewModel.Indexing;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {

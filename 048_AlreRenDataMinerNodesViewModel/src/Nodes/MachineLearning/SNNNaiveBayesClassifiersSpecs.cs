@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;
 
-using AlreRen.DataMinerNodes.ViewModel.Indexing;
 using AlreRen.STATISTICA.NET.Include;
+using Command = AlreRen.STATISTICA.NET.Include.Command;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Collections.ObjectModel;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMiner.IDL;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.STATISTICA.NET.Include.Command;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Baml2006;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {

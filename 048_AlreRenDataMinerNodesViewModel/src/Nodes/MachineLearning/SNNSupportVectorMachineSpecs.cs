@@ -3,10 +3,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.Razor.Support.Resource;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using SCL = STATISTICA.Common.Localization.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {

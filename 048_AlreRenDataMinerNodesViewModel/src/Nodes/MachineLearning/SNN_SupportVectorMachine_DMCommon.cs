@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
@@ -15,10 +14,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
     {
         AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning.SNNSupportVectorMachineSpecs Specs { get; }
         AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning.SNNSupportVectorMachineResults Results { get; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Weight Weight { get; set; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.SelectionCondition SelectionCondition { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.Weight Weight { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionCondition { get; set; }
         DataMiningOutputDocumentTypes OutputDocumentType { get; set; }
-        AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning.Home Home { get; }
+        AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
     }
 
     /// <summary>

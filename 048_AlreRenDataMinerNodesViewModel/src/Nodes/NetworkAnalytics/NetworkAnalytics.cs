@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Node;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.DataMining;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 

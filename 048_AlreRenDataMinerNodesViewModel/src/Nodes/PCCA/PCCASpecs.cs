@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
-using STATISTICA.Analysis.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Toolbar;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Interop;
 using Newtonsoft.Json;
 using System.Runtime.InteropServices;
 

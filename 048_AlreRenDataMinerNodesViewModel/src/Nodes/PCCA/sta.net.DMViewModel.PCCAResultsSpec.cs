@@ -225,7 +225,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PCCA
         }
         /// <summary>
         /// Returns the object of PCCASpecs class.
-        /// Returned object will be used as a parameter of the PCCA (STATISTICA.Analysis.Interop.PCCA) class constructor.
+        /// Returned object will be used as a parameter of the PCCA (global::STATISTICA.Analysis.Interop.PCCA) class constructor.
         /// </summary>
         [XmlIgnore]
         public PCCASpecs QuickSpecification

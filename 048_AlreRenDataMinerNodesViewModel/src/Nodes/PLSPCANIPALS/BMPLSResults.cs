@@ -1,13 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using PMMLParser;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.ParamsProcessor;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Control.ViewModels;
-using VariableDefinition = AlreRen.ParamsProcessor.VariableDefinition;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using PMMLParser;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.ParamsProcessor;
 using AlreRen.STATISTICA.NET.Include.Command;
-using VariableDefinition = AlreRen.ParamsProcessor.VariableDefinition;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {

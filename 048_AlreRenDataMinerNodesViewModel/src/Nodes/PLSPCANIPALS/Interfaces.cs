@@ -1,5 +1,4 @@
 using STAMSPC;
-using AlreRen.DataMinerNodes.ViewModel.Application;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System;
 using System.Runtime.InteropServices;

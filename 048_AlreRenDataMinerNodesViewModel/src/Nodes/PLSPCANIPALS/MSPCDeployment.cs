@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using PMMLParser;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using PMMLParser;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.ParamsProcessor;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Control.ViewModels;
-using VariableDefinition = AlreRen.ParamsProcessor.VariableDefinition;
+using AnalysisNodes = AlreRen.DataMinerNodes.ViewModel.Nodes.PMMLParser.AnalysisNodes;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {

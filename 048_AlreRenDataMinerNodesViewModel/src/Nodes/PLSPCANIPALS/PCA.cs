@@ -5,12 +5,10 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Runtime.InteropServices;
-using STATISTICA.Analysis.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml;
 using AlreRen.STATISTICA.NET.Include;
 using System.Diagnostics.CodeAnalysis;
-using STATISTICA.AnalysisResultType;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS

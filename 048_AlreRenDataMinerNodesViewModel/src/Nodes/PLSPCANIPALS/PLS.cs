@@ -7,11 +7,9 @@ using System.Xml;
 using AlreRen.STATISTICA.NET.Include;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
-using STATISTICA.Analysis.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using STATISTICA.AnalysisResultType;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {

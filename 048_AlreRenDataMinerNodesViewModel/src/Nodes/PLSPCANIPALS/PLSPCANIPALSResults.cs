@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Scripting.Managed;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using Resource = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-using Information = AlreRen.DataMinerNodes.ViewModel.Support.Information;
-using AlreRen.DataMinerNodes.ViewModel.Controls.Document;
-using AlreRen.DataMinerNodes.Xml.Support;
 using System.Collections.ObjectModel;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.DataMinerNodes.ViewModel.Support.Common;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {

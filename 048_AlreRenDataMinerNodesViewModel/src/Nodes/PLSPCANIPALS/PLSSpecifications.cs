@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.XmlUtilities;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS

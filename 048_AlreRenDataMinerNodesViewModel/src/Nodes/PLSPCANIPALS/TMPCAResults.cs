@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.Common;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.STATISTICA.NET.Include.Command;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS

@@ -2,9 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Support.XmlUtilities;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Utilities;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {
 	// -----------------------------------------------------------------------

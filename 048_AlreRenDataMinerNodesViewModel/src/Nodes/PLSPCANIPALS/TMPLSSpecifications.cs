@@ -1,17 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.NET.Base;
 using AlreRen.STATISTICA.NET.Include;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using AlreRen.DataMining.Nodes.ViewModel;
-using AlreRen.DataMining.Nodes.ViewModel.Support;
-using AlreRen.DataMining.Nodes.ViewModel.DataMiningAnalysis;
-using AlreRen.Statistica.Chartcast.ViewModel;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Collections.Generic;
-using AlreRen.CommonUI;
-using AlreRen.STATISTICA.NET.Resources;
 
 using AlreRen.DataMinerNodes.ViewModel.Support;
 

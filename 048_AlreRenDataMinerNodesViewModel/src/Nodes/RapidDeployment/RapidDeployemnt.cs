@@ -4,12 +4,6 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using System.Xml.Serialization;
-    using AlreRen.DataMinerNodes.ViewModel.Analysis.NeuralNets.GRNN;
-    using AlreRen.DataMinerNodes.ViewModel.Analysis.ClusterAnalysis;
-    using AlreRen.DataMinerNodes.ViewModel.Analysis.NeuralNets.RBFN;
-    using AlreRen.DataMinerNodes.ViewModel.Analysis.NeuralNets.RadialBasisFunctionNetwork;
-    using AlreRen.DataMinerNodes.ViewModel.Analysis.GeneralPredictiveModel;
-    using AlreRen.Serialization;
     using System.Windows;
     using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
     using AlreRen.STATISTICA.NET.Include.Command;

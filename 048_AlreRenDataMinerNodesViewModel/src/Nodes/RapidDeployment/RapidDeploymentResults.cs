@@ -2,14 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Xml.Serialization;
-using STARapidDeployment = STATISTICA.Analysis.Interop.RapidDeployment;
-using Analysis = STATISTICA.Analysis.Interop;
 
 
 using AlreRen.STATISTICA.NET.Include.Command;
-using DA = AlreRen.DataMiner.STATISTICA.NET.Include.DataManagement;
-using AlreRen.STATISTICA.NET.Const;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.GraphControl;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
 {

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using ST = STATISTICA;
-using STATISTICA.Analysis.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.PMMLUtil.Util;
-using AlreRen.ViewModelFramework;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN

@@ -1,12 +1,7 @@
 using System.Xml.Serialization;
-using STATISTICA.Analysis.Interop;
 using ST = STATISTICA;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.ViewModelFramework;
-using AlreRen.DataMinerNodes.ViewModel.Support.StatisticaInteraction.Common;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.Support.Common;
-using SANNClassificationNativeStorage = AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.Support.ClassificationWizard.SANNClassificationNativeStorage;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 {

@@ -316,9 +316,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 OnPropertyChanged("ContinuousTargetsDisplay");
             }
         }
-        private Support.TextDisplay m_ContinuousTargetsDisplay = new Support.TextDisplay();
+        private TextDisplay m_ContinuousTargetsDisplay = new TextDisplay();
         [XmlIgnore]
-        public Support.TextDisplay ContinuousTargetsDisplay
+        public TextDisplay ContinuousTargetsDisplay
         {
             get
             {
@@ -333,7 +333,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                     }
                     if (m_ContinuousTargetsDisplay == null)
                     {
-                        m_ContinuousTargetsDisplay = new Support.TextDisplay();
+                        m_ContinuousTargetsDisplay = new TextDisplay();
                     }
                 }
                 return m_ContinuousTargetsDisplay;
@@ -391,9 +391,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 OnPropertyChanged("CategoricalTargetsDisplay");
             }
         }
-        private Support.TextDisplay m_CategoricalTargetsDisplay = new Support.TextDisplay();
+        private TextDisplay m_CategoricalTargetsDisplay = new TextDisplay();
         [XmlIgnore]
-        public Support.TextDisplay CategoricalTargetsDisplay
+        public TextDisplay CategoricalTargetsDisplay
         {
             get
             {
@@ -405,7 +405,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                     }
                     if (m_CategoricalTargetsDisplay == null)
                     {
-                        m_CategoricalTargetsDisplay = new Support.TextDisplay();
+                        m_CategoricalTargetsDisplay = new TextDisplay();
                     }
                 }
                 return m_CategoricalTargetsDisplay;
@@ -465,9 +465,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 OnPropertyChanged("IsMDHandlingGroupboxEnabled");
             }
         }
-        private Support.TextDisplay m_ContinuousInputsDisplay = new Support.TextDisplay();
+        private TextDisplay m_ContinuousInputsDisplay = new TextDisplay();
         [XmlIgnore]
-        public Support.TextDisplay ContinuousInputsDisplay
+        public TextDisplay ContinuousInputsDisplay
         {
             get
             {
@@ -479,7 +479,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                     }
                     if (m_ContinuousInputsDisplay == null)
                     {
-                        m_ContinuousInputsDisplay = new Support.TextDisplay();
+                        m_ContinuousInputsDisplay = new TextDisplay();
                     }
                 }
                 return m_ContinuousInputsDisplay;
@@ -538,9 +538,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 OnPropertyChanged("IsMDHandlingGroupboxEnabled");
             }
         }
-        private Support.TextDisplay m_CategoricalInputsDisplay = new Support.TextDisplay();
+        private TextDisplay m_CategoricalInputsDisplay = new TextDisplay();
         [XmlIgnore]
-        public Support.TextDisplay CategoricalInputsDisplay
+        public TextDisplay CategoricalInputsDisplay
         {
             get
             {
@@ -552,7 +552,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                     }
                     if (m_CategoricalInputsDisplay == null)
                     {
-                        m_CategoricalInputsDisplay = new Support.TextDisplay();
+                        m_CategoricalInputsDisplay = new TextDisplay();
                     }
                 }
                 return m_CategoricalInputsDisplay;
@@ -973,15 +973,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
             }
         }
 
-        Support.TextDisplay m_SANNTestingSampleDisplay = new Support.TextDisplay();
-        Support.TextDisplay m_SANNTrainingSampleDisplay = new Support.TextDisplay();
-        Support.TextDisplay m_SANNValidationSampleDisplay = new Support.TextDisplay();
+        TextDisplay m_SANNTestingSampleDisplay = new TextDisplay();
+        TextDisplay m_SANNTrainingSampleDisplay = new TextDisplay();
+        TextDisplay m_SANNValidationSampleDisplay = new TextDisplay();
 
         /// <summary>
         /// Requires InputDescriptor to be set. Appends the chosen code to the variable text, so
         /// variable text "S" with code "1" shows as "S-1" in all three text forms.
         /// </summary>
-        private Support.TextDisplay ConstructSampleDisplay(TestSampleSpecification sampSpec)
+        private TextDisplay ConstructSampleDisplay(TestSampleSpecification sampSpec)
         {
             var td = InputDescriptor.TextDisplayForVariables(sampSpec.VariableForAnalysisString);
             td.LongText = td.LongText + "-" + sampSpec.CodeSelected;
@@ -991,7 +991,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         }
 
         [XmlIgnore]
-        public Support.TextDisplay SANNTestingSampleDisplay
+        public TextDisplay SANNTestingSampleDisplay
         {
             get
             {
@@ -1014,7 +1014,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         }
 
         [XmlIgnore]
-        public Support.TextDisplay SANNTrainingSampleDisplay
+        public TextDisplay SANNTrainingSampleDisplay
         {
             get
             {
@@ -1034,7 +1034,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
             }
         }
         [XmlIgnore]
-        public Support.TextDisplay SANNValidationSampleDisplay
+        public TextDisplay SANNValidationSampleDisplay
         {
             get
             {

@@ -363,15 +363,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         /// Specifications, Results and Home are get-only; callers change settings through the
         /// returned objects rather than by replacing them.
         /// </summary>
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Weight Weight { get; set; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.SelectionCondition SelectionCondition { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.Weight Weight { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionCondition { get; set; }
         /// <summary>
         /// Specifications and Results return the concrete class types rather than their interfaces,
         /// so the classes themselves have to stay visible to COM for these getters to marshal.
         /// </summary>
         SANNTimeSeriesClassificationSpec Specifications { get; }
         SANNTimeSeriesClassificationResults Results { get; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Home Home { get; }
+        AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
         /// <summary>
         /// OutputDocumentType uses the same enum type as the regression node, so adding a value
         /// there affects both time-series analyses.
@@ -832,11 +832,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         /// the Specifications and Results types and the GUID, so the two have to stay in step for
         /// code that treats them alike.
         /// </summary>
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Weight Weight { get; set; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.SelectionCondition SelectionCondition { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.Weight Weight { get; set; }
+        AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionCondition { get; set; }
         SANNTimeSeriesRegressionSpec Specifications { get; }
         SANNTimeSeriesRegressionResults Results { get; }
-        AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Home Home { get; }
+        AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
         SANNRegressionClassificationOutputDocumentTypes OutputDocumentType { get; set; }
     }
     // =======================================================================================

@@ -76,7 +76,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
       return copyObject;
     }
 
-    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.IModel model)
+    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.IModel model)
     {
       base.WireCommands(model);
       Specifications.WireCommands(this);
@@ -141,7 +141,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 				// Built lazily once; later Results changes do not refresh the list.
 				if (m_DownstreamDocumentSpecification == null)
 				{
-					List<AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
+					List<AlreRen.DataMinerNodes.ViewModel.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
 					OutputDocumentForDownstreamView = new DataMiningAnalysisDownStreamDocumentView(this, outList);
 				}
 
@@ -150,7 +150,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 		}
 
 		[XmlIgnore]
-		public override AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem OutputDocumentForDownStream
+		public override AlreRen.DataMinerNodes.ViewModel.OutputItem OutputDocumentForDownStream
 		{
 			get
 			{

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Win32.SafeHandles;
-using AlreRen.STATISTICA.Spc.Extension;
-using AlreRen.STATISTICA.Analysis;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml.Serialization;
-using sta_node;
 
 //**************************************************************************
 //This is a generated file. Do not change it by hand. Generated from: SANNGeneralResultsDescription.cs, SANNRegressionClassificationResultsDescription.cs

@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
     /// The base model is wired before the children because both children are wired against this
     /// node.
     /// </summary>
-    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.IModel model)
+    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.IModel model)
     {
       base.WireCommands(model);
       Specifications.WireCommands(this);
@@ -166,7 +166,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 				// cached, so a later Results swap does not rebuild it.
 				if (m_DownstreamDocumentSpecification == null)
 				{
-					List<AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
+					List<AlreRen.DataMinerNodes.ViewModel.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
 					OutputDocumentForDownstreamView = new DataMiningAnalysisDownStreamDocumentView(this, outList);
 				}
 
@@ -175,7 +175,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 		}
 
 		[XmlIgnore]
-		public override AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem OutputDocumentForDownStream
+		public override AlreRen.DataMinerNodes.ViewModel.OutputItem OutputDocumentForDownStream
 		{
 			get
 			{

@@ -80,7 +80,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
       return copyObject;
     }
 
-    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.IModel model)
+    public override void WireCommands(AlreRen.DataMinerNodes.ViewModel.IModel model)
     {
       base.WireCommands(model);
       Specifications.WireCommands(this);
@@ -149,7 +149,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 				// The choice list is built once from the current Results and cached.
 				if (m_DownstreamDocumentSpecification == null)
 				{
-					List<AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
+					List<AlreRen.DataMinerNodes.ViewModel.OutputItem> outList = SANNRegressionClassificationOutputDocument.SANNRegressionClassificationOutputDocumentTypeList(Results);
 					OutputDocumentForDownstreamView = new DataMiningAnalysisDownStreamDocumentView(this, outList);
 				}
 
@@ -158,7 +158,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 		}
 
 		[XmlIgnore]
-		public override AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.OutputItem OutputDocumentForDownStream
+		public override AlreRen.DataMinerNodes.ViewModel.OutputItem OutputDocumentForDownStream
 		{
 			get
 			{

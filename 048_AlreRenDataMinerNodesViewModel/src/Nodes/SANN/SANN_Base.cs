@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using STATISTICA.Analysis.Interop;
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.Model.Drivers;
-using AlreRen.DataMiner.Nodes.SANN.ViewModel.Base;
-using AlreRen.DataMinerNodes.Model.Utilities;
-using AlreRen.OutputManager;
-using AlreRen.DataMinerNodes.ViewModel.Windows;
-using AlreRen.DataMinerNodes.Model.Base;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 {

@@ -5,13 +5,9 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Windows;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Model.Common;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Xml;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.NET.Include.Delegate;
-using AlreRen.STATISTICA.NET.Include.Model.Common.Model;
-using AlreRen.STATISTICA.NET.Include.Silos;
 using System;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining

@@ -232,7 +232,8 @@ namespace Statistica.Engine.Application
 			{
 				foreach (string key in staDict.Keys as Array)
 				{
-					dictionary[key] = staDict[key];
+					object k = key;
+					dictionary[key] = staDict.get_Item(ref k);
 				}
 			}
 
@@ -248,7 +249,8 @@ namespace Statistica.Engine.Application
 			{
 				foreach (string key in staDict.Keys as Array)
 				{
-					dictionary[key] = staDict[key];
+					object k = key;
+					dictionary[key] = staDict.get_Item(ref k);
 				}
 			}
 

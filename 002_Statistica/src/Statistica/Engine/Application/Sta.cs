@@ -243,7 +243,8 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            if (filename.IndexOf("enterprise:") == 0 || filename[0] == '/')
+            // A leading '/' marks an enterprise path only where local paths do not start with it.
+            if (filename.IndexOf("enterprise:") == 0 || filename[0] == '/' && Path.DirectorySeparatorChar != '/')
             {
                 return true;
             }
@@ -561,7 +562,7 @@ namespace Statistica.Engine.Application
         /// </summary>
         private static STATISTICA.Spreadsheet ImportCSV(string pathName)
         {
-            SpreadsheetImporter.SpreadsheetImporter importer = new SpreadsheetImporter.SpreadsheetImporterClass();
+            SpreadsheetImporter.SpreadsheetImporter importer = (SpreadsheetImporter.SpreadsheetImporter)CreateComObject(typeof(SpreadsheetImporter.SpreadsheetImporterClass));
             importer.StatisticaApp = Library;
             importer.Mode = SpreadsheetImporter.ImportModeEnum.imDelimited;
             importer.VariableDelimiters = ",";
@@ -731,7 +732,7 @@ namespace Statistica.Engine.Application
         public static TalreRix.BinaryDocument GetBinaryDocument(string path)
         {
             TalreRix.BinaryDocuments documents = OM.BinaryDocuments;
-            TalreRix.BinaryDocument document = documents.get_Item(path);
+            TalreRix.BinaryDocument document = documents[path];
             Marshal.ReleaseComObject(documents);
             return document;
         }
@@ -760,7 +761,7 @@ namespace Statistica.Engine.Application
                     spec.type = RunOptions.ObjectType.AnalysisConfiguration;
                     // SVB monitors map to their subtype unless RunAsAnalysis is set. Other monitor
                     // types, and unmatched subtypes, stay AnalysisConfiguration.
-                    if (monitor.Type == TalreRix.MonitorType.mtSVB && !opt.RunAsAnalysis)
+                    if ((TalreRix.MonitorType)monitor.Type == TalreRix.MonitorType.mtSVB && !opt.RunAsAnalysis)
                     {
                         if (monitor.SVBMonitorSubType == TalreRix.SVBMonitorSubType.svbWorkspace)
                         {
@@ -885,7 +886,7 @@ namespace Statistica.Engine.Application
                     Dictionary<string, string> warning = new Dictionary<string, string>();
                     for (int column = 1; column <= report.NumberOfVariables; column++)
                     {
-                        warning[report.get_VariableName(column)] = report.get_Text(row, column);
+                        warning[report[column]] = report.get_Text(row, column);
                     }
                     warnings.Warnings.Add(warning);
                 }
@@ -1188,7 +1189,7 @@ namespace Statistica.Engine.Application
             }
             STATISTICADataMiner.DataMiner dm = node.Parent;
             STATISTICADataMiner.DataMinerNode newNode = dm.CreateNode(STATISTICADataMiner.DMNodeType.dmNodeDataSource, ss);
-            STATISTICADataMiner.DataMinerNodes children = node.get_ChildNodes(STATISTICADataMiner.DMNodeType.dmNodeAll);
+            STATISTICADataMiner.DataMinerNodes children = node[STATISTICADataMiner.DMNodeType.dmNodeAll];
             // Connection states are recorded before RemoveNode, because after removal the old node
             // can no longer report them. Children are indexed from 1, while the saved flags are
             // indexed from 0.
@@ -1256,7 +1257,7 @@ namespace Statistica.Engine.Application
             List<STATISTICA.InputDescriptor> descriptors = new List<STATISTICA.InputDescriptor>();
             if (helpers == null && ssIn != null)
             {
-                descriptors.Add(new STATISTICA.InputDescriptorClass());
+                descriptors.Add((STATISTICA.InputDescriptor)CreateComObject(typeof(STATISTICA.InputDescriptorClass)));
                 descriptors[0].DataSource = ssIn as STATISTICA.InputSpreadsheet;
             }
             else if (helpers != null)
@@ -1544,7 +1545,7 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            STATISTICADataMiner.DataMinerNodes children = node.get_ChildNodes(STATISTICADataMiner.DMNodeType.dmNodeAll);
+            STATISTICADataMiner.DataMinerNodes children = node[STATISTICADataMiner.DMNodeType.dmNodeAll];
             STATISTICADataMiner.DataMinerNodes associatedChildren = node.AssociatedChildNodes;
             int remaining = children.Count - associatedChildren.Count;
             if (remaining > 0)
@@ -1709,7 +1710,7 @@ namespace Statistica.Engine.Application
                             NodeOutputProperties properties = new NodeOutputProperties();
                             properties.NodeGuid = StaHelpers.TrimGuid(node.GUID);
                             properties.NodeName = node.Name;
-                            properties.NodeType = node.Type;
+                            properties.NodeType = (NodeOutputProperties.NodeTypeEnum)node.Type;
                             properties.DocType = StaHelpers.GetDocType(document);
                             properties.OutputId = GetDictionaryItem(document, "_OUTPUT_ID", "");
                             properties.OutputName = title;
@@ -1747,7 +1748,7 @@ namespace Statistica.Engine.Application
         {
             Dictionary<int, int> sequenceMap = new Dictionary<int, int>();
             int maxSequence = 0;
-            STATISTICADataMiner.DataMinerNodes children = svbNode.get_ChildNodes(STATISTICADataMiner.DMNodeType.dmNodeResultSpreadsheet);
+            STATISTICADataMiner.DataMinerNodes children = svbNode[STATISTICADataMiner.DMNodeType.dmNodeResultSpreadsheet];
             foreach (STATISTICADataMiner.DataMinerNode child in children)
             {
                 STATISTICA.Spreadsheet ss = child.Document as STATISTICA.Spreadsheet;
@@ -1882,7 +1883,7 @@ namespace Statistica.Engine.Application
                         NodeOutputProperties properties = new NodeOutputProperties();
                         properties.NodeGuid = StaHelpers.TrimGuid(sourceNode.GUID);
                         properties.NodeName = sourceNode.Name;
-                        properties.NodeType = sourceNode.Type;
+                        properties.NodeType = (NodeOutputProperties.NodeTypeEnum)sourceNode.Type;
                         properties.DocType = STATISTICA.DocumentType.scDocTypeSpreadsheet;
                         properties.OutputId = outputId.ToString();
                         string title = GetDictionaryItem(ss, "_TITLE", "");
@@ -2185,11 +2186,9 @@ namespace Statistica.Engine.Application
                 {
                     string differencePath = Path.Combine(Path.GetDirectoryName(currentPath), "Difference.stw");
                     CompareWorkbooks(baseline, current, !opt.UseImagesOff, !opt.UseMadeImagesOff, opt.PreferPNG, differencePath);
-                    Marshal.ReleaseComObject(baseline);
-                    baseline = null;
+                    ComHelper.ComHelper.SafeRelease(ref baseline);
                 }
-                Marshal.ReleaseComObject(current);
-                current = null;
+                ComHelper.ComHelper.SafeRelease(ref current);
             }
         }
 
@@ -2219,7 +2218,7 @@ namespace Statistica.Engine.Application
                 differenceWorkbook = null;
                 if (!string.IsNullOrEmpty(DifferenceWorkbookFileName))
                 {
-                    differenceWorkbook = new STATISTICA.WorkbookClass();
+                    differenceWorkbook = (STATISTICA.Workbook)CreateComObject(typeof(STATISTICA.WorkbookClass));
                     helper.DifferenceWorkbook = differenceWorkbook;
                 }
                 CompareAutomatedTest.ResultsComparer comparer = new CompareAutomatedTest.ResultsComparer(helper, BaselineWorkbook, CurrentWorkbook);
@@ -2248,7 +2247,7 @@ namespace Statistica.Engine.Application
                 helper = new CompareAutomatedTest.CompareHelper(false, false, false, null, null);
                 if (!string.IsNullOrEmpty(DifferenceWorkbookFileName))
                 {
-                    differenceWorkbook = new STATISTICA.WorkbookClass();
+                    differenceWorkbook = (STATISTICA.Workbook)CreateComObject(typeof(STATISTICA.WorkbookClass));
                     helper.DifferenceWorkbook = differenceWorkbook;
                 }
                 CompareAutomatedTest.SpreadsheetComparer comparer = new CompareAutomatedTest.SpreadsheetComparer(helper, baselineSpreadsheet, currentSpreadsheet);
@@ -2503,6 +2502,9 @@ namespace Statistica.Engine.Application
             }
             string pipeName = opt.Endpoint.Substring(lastSlash + 1);
             Log.Information("Starting listen mode on named pipe {0}", pipeName);
+            NamedPipeServerStream pipe;
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             PipeSecurity security = new PipeSecurity();
             // The current account gets full control. SYSTEM gets read access only. No other
@@ -2511,7 +2513,14 @@ namespace Statistica.Engine.Application
             security.AddAccessRule(new PipeAccessRule("SYSTEM", PipeAccessRights.Read, AccessControlType.Allow));
             // maxNumberOfServerInstances is 1, so a second server with the same name fails to
             // start, and only one client can be connected at a time.
-            NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024, 1024, security);
+            pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Message, PipeOptions.Asynchronous, 1024, 1024, security);
+            }
+            else
+            {
+                // Elsewhere (Mono on Linux) a pipe has neither Windows access rules nor message
+                // mode: a byte pipe; requests and replies are lines either way.
+                pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 1024, 1024);
+            }
             Log.Debug("Waiting for client to connect to the pipe");
             IAsyncResult connectResult = pipe.BeginWaitForConnection(OnPipeConnected, null);
             // The client must connect within 10 seconds, or listen mode fails with a timeout.
@@ -2982,8 +2991,8 @@ namespace Statistica.Engine.Application
             {
                 busControl = Bus.Factory.CreateUsingRabbitMq(cfg =>
                 {
-                    IRabbitMqHost host = cfg.Host(new Uri(opt.Endpoint), h => { });
-                    cfg.ReceiveEndpoint(host, "Sta_TestSubscriber_Queue", e =>
+                    cfg.Host(new Uri(opt.Endpoint), h => { });
+                    cfg.ReceiveEndpoint("Sta_TestSubscriber_Queue", e =>
                     {
                         // A concurrency limit of 1 with a prefetch of 1 means tasks reach the
                         // single-threaded Statistica instance one at a time, and no extra messages

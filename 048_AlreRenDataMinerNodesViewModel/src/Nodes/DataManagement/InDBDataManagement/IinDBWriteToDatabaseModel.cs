@@ -5,7 +5,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManageme
     using System;
     using System.Runtime.InteropServices;
 
-    using STATISTICA;
+    using global::STATISTICA;
 
     /// <summary>
     /// UI handler hidden from COM.

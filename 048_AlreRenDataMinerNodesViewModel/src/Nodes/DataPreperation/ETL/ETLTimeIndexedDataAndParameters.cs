@@ -3,17 +3,9 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using AlreRen.Analysis;
-using AlreRen.Analysis.Interop;
-using AlreRen.BaseElements.Include;
-using AlreRen.Components.Management.Interop;
-using DMLibraryModel.Nodes.DataPreparation;
-using AlreRen.DataMiner.State;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Interface;
 using System.Runtime.InteropServices;
-using AlreRen.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
 {

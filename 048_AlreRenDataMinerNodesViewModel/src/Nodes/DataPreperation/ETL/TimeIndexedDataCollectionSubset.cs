@@ -1,20 +1,9 @@
 using System;
-using AlreRen.Core.Interop;
 
-using DMLibraryModel.Nodes.DataPreparation;
 using System.Runtime.InteropServices;
-using AlreRen.DataMiner.DataIterators;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataAnalysis;
-using AlreRen.Analysis.Interop;
-using AlreRen.Analysis;
-using AlreRen.GraphObject.Interop;
-using AlreRen.BaseElements.Include;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Interface;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ControlFlow;
 using System.Xml.Serialization;
-using AlreRen.DataMiner.State;
 using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

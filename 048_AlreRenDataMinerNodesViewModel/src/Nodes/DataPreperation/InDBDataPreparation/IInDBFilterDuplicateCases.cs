@@ -1,6 +1,4 @@
 using System;
-using AlreRen.Util;
-using AlreRen.DataMinerNodes.Model.Persistence;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using AlreRen.DataMiner.DataIterators;
-using AlreRen.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation
 {

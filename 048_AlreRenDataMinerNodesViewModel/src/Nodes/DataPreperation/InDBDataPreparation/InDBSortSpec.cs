@@ -8,16 +8,8 @@ using System.Windows.Controls;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using AlreRen.Analysis.Interop;
-using AlreRen.Analysis;
-using AlreRen.BaseElements.Include;
-using AlreRen.DataMiner.DataIterators;
-using AlreRen.DataMiner.State;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Interface;
-using DMLibraryModel.Nodes.DataPreparation;
-using AlreRen.Core.Interop;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation
 {

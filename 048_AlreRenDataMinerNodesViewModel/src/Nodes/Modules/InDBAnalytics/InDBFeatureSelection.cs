@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Include.KeywordManager.Interfaces;
+using Command = AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.InDBAnalytics {
   [ComVisible(true)]

@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using AlreRen.STATISTICA.NET.Include.KeywordManager.Interfaces;
 using AlreRen.STATISTICA.NET.Include.Attributes;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include;

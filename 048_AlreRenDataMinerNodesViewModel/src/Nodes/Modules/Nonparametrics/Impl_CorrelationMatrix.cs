@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -26,7 +25,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
             Weight Weight { get; set; }
             SelectionCondition SelectionCondition { get; set; }
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CorrelationMatrix.CorrelationMatrixSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CorrelationMatrix.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             CorrelationMatrixOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

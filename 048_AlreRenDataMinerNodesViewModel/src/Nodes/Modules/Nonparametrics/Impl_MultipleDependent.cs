@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -24,7 +23,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
             Weight Weight { get; set; }
             SelectionCondition SelectionCondition { get; set; }
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependentSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             MultipleDependentOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -25,7 +24,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
             Weight Weight { get; set; }
             SelectionCondition SelectionCondition { get; set; }
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.ObservedVsExpected.ObservedVsExpectedSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.ObservedVsExpected.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             ObservedVsExpectedOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -22,7 +21,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
             Weight Weight { get; set; }
             SelectionCondition SelectionCondition { get; set; }
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics.OrdinalDescriptiveStatisticsSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             OrdinalDescriptiveStatisticsOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -22,7 +21,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
         public interface ITwoCrossTwoTable
         {
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoCrossTwoTable.TwoCrossTwoTableSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoCrossTwoTable.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             TwoCrossTwoTableOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

@@ -1,4 +1,3 @@
-using AlreRen.Analysis.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -23,7 +22,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
             Weight Weight { get; set; }
             SelectionCondition SelectionCondition { get; set; }
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroupComparisons.TwoGroupComparisonsSpec Specifications { get; }
-            AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroupComparisons.Home Home { get; }
+            AlreRen.DataMinerNodes.ViewModel.Home Home { get; }
             TwoGroupComparisonsOutputDocumentTypes OutputDocumentType { get; set; }
         }
 

@@ -1,4 +1,4 @@
-namespace AlreRen.CALTELIX.Solution.WoE.View
+namespace AlreRen.STATISTICA.Solution.WoE.View
 {
   using System.Windows;
   using System.Windows.Controls;

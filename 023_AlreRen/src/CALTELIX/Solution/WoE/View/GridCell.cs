@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-namespace AlreRen.CALTELIX.Solution.WoE.View
+namespace AlreRen.STATISTICA.Solution.WoE.View
 {
     /// <summary>
     /// Cell control placed by InteractionGrid; its look comes from a theme style keyed on this

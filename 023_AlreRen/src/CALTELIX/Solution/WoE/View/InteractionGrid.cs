@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace AlreRen.CALTELIX.Solution.WoE.View
+namespace AlreRen.STATISTICA.Solution.WoE.View
 {
     /// <summary>
     /// Builds a WPF Grid from a list of rows, each a list of cells; the first row and first column

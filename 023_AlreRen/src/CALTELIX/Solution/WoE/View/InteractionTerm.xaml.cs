@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace AlreRen.CALTELIX.Solution.WoE.View
+namespace AlreRen.STATISTICA.Solution.WoE.View
 {
     /// <summary>
     /// The Branch View for Interaction Term

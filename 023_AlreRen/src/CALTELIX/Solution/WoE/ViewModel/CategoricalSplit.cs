@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows;
-using AlreRen.CALTELIX.Solution.WoE.ViewModel.Support;
+using AlreRen.STATISTICA.Solution.WoE.ViewModel.Support;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Windows.Controls;
-using AlreRen.CALTELIX.Solution.Resources.WoE;
+using AlreRen.STATISTICA.Solution.Resources.WoE;
 using System.ComponentModel;
 
-namespace AlreRen.CALTELIX.Solution.WoE.ViewModel
+namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {
     [XmlInclude(typeof(CategoricalSplitGridCell))]
     public class CategoricalSplit : ViewModelBase, IGridCell

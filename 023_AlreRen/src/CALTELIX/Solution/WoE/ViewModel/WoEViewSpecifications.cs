@@ -12,31 +12,19 @@ using System.Diagnostics;
 using System.Windows.Controls.Primitives;
 using System.Xml.Serialization;
 
-using CALTELIX;
+using STATISTICA;
 
-using AlreRen.CALTELIX.Arx;
-using AlreRen.CALTELIX.Arx.Engines;
-using AlreRen.CALTELIX.ArxCLI;
-using AlreRen.CALTELIX.Engines;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.CALTELIX.NET.Include.Chart;
-using AlreRen.CALTELIX.NET.Include.Graph;
-using AlreRen.CALTELIX.NET.Include.Graph.Type;
-using AlreRen.CALTELIX.NET.Include.Graph.Plot;
-using AlreRen.CALTELIX.NET.Include.Graph.Plot.Parameter;
-using AlreRen.CALTELIX.NET.Include.UI;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 
-using STAStandardViewModelLib.ViewModel;
 
-using DialogType = AlreRen.CALTELIX.NET.Include.Support.DialogEnums.DialogType;
 
-using Messages = AlreRen.CALTELIX.Solution.Resources.WoE.Messages;
+using Messages = AlreRen.STATISTICA.Solution.Resources.WoE.Messages;
 
 using IWPFHost = STAWPFHost.IWPFHost;
 
-namespace AlreRen.CALTELIX.Solution.WoE.ViewModel
+namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {
     public class WoEViewSpecifications : Specifications
     {
@@ -136,7 +124,7 @@ namespace AlreRen.CALTELIX.Solution.WoE.ViewModel
             }
         }
 
-        public void UnsubscribeAppEventForWorkspace(global::CALTELIX.Application m_app)
+        public void UnsubscribeAppEventForWorkspace(global::STATISTICA.Application m_app)
         {            
             if (ParametersWoEViewModel != null && 
                 ParametersWoEViewModel.m_WorkspaceNode != null)
@@ -145,7 +133,7 @@ namespace AlreRen.CALTELIX.Solution.WoE.ViewModel
             }
         }
 
-        public void SubscribeAppEventForWorkspace(global::CALTELIX.Application m_app)
+        public void SubscribeAppEventForWorkspace(global::STATISTICA.Application m_app)
         {
             if (ParametersWoEViewModel != null &&
                 ParametersWoEViewModel.m_WorkspaceNode != null)
@@ -1007,7 +995,7 @@ namespace AlreRen.CALTELIX.Solution.WoE.ViewModel
             // The command parameter must be the clicked GridViewColumnHeader; any other non-null
             // type throws on this cast.
             GridViewColumnHeader headerClicked = (GridViewColumnHeader)val;
-            Window window = Funcs.FindParent<Window>((DependencyObject)val);
+            System.Windows.Window window = Funcs.FindParent<System.Windows.Window>((DependencyObject)val);
 
             // Padding headers are the filler area past the last column and carry no column to sort
             // by.

@@ -3,17 +3,13 @@ using System.Windows;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
-using AlreRen.STATISTICA.Solution.WoE.View;
 using System.Windows.Interop;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 using System.Linq;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 using System.Collections.ObjectModel;
-using AlreRen.STATISTICA.Solution.View;
 using System.Globalization;
-using AlreRen.STATISTICA.Solution.WoE.WpfControls;
 using SolteNor;
-using STATISTICALoadAnalysis;
 using STAITrees;
 
 namespace AlreRen.STATISTICA.Solution.WoE.Model
@@ -135,7 +131,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 					break;
 				case CategoricalSplitActions.OnOK:
 				case CategoricalSplitActions.OnCancel:
-					Window window = ViewModelBase.FindParent<Window>((FrameworkElement)sender);
+					Window window = NET.Include.ViewModel.ViewModelBase.FindParent<Window>((FrameworkElement)sender);
 					window.DialogResult = args.Action == CategoricalSplitActions.OnOK;
 					break;
 			}

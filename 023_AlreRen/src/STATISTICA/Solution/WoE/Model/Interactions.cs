@@ -11,7 +11,6 @@ using System.Windows.Interop;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 using STATISTICA;
-using STATISTICA.Core.Interop;
 using SolteNor;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
@@ -263,7 +262,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     case InteractionActions.OnCancel:
                         // sender must be an element inside the dialog window, or the cast and
                         // FindParent lookup cannot locate the dialog.
-                        var dialog = ViewModelBase.FindParent<Window>((FrameworkElement)sender);
+                        var dialog = AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase.FindParent<System.Windows.Window>((FrameworkElement)sender);
                         if ((e as InteractionEventArgs).m_Action == InteractionActions.OnOK)
                         {
                             dialog.DialogResult = true;

@@ -67,7 +67,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             Model.ShowErrorMessage(message);
         }
 
-        internal static MessageBoxResult ShowErrorMessage(Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None, MessageBoxButton messageButton = MessageBoxButton.OK)
+        internal static MessageBoxResult ShowErrorMessage(System.Windows.Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None, MessageBoxButton messageButton = MessageBoxButton.OK)
         {
             if (m_Owner != null && GetApplication().Interactive)
             {
@@ -78,7 +78,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             return Model.ShowErrorMessage(message, MessageBoxImage.Exclamation);
         }
 
-        internal static void ShowErrorMessage(Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None)
+        internal static void ShowErrorMessage(System.Windows.Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None)
         {
             if (m_Owner != null && GetApplication().Interactive)
             {

@@ -14,7 +14,6 @@ using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel.Support;
 using AlreRen.STATISTICA.Solution.WoE.View;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
-using STATISTICA.STATISTICAWPFControls;
 
 namespace AlreRen.STATISTICA.Solution.WoE.Model
 {
@@ -319,7 +318,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             WoEViewSpecifications m_WoESpecifications = (WoEViewSpecifications)((ViewModelEventArgs)e).Parameters;
             if (m_WoESpecifications != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
             {
-                Window win = NET.Include.ViewModel.ViewModelBase.FindParent<Window>((DependencyObject)sender);
+                System.Windows.Window win = NET.Include.ViewModel.ViewModelBase.FindParent<System.Windows.Window>((DependencyObject)sender);
                 if (win != null)
                 {
                     // Changes are copied back before the window closes, and the log-odds graphs
@@ -338,7 +337,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             WoEViewSpecifications m_WoESpecifications = (WoEViewSpecifications)((ViewModelEventArgs)e).Parameters;
             if (m_WoESpecifications != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
             {
-                Window win = NET.Include.ViewModel.ViewModelBase.FindParent<Window>((DependencyObject)sender);
+                System.Windows.Window win = NET.Include.ViewModel.ViewModelBase.FindParent<System.Windows.Window>((DependencyObject)sender);
                 if (win != null)
                 {
                     win.Close();

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Interop;
-using AlreRen.STATISTICA.NET.Include.Model;
 using AlreRen.STATISTICA.NET.Include.View;
 using AlreRen.STATISTICA.Solution.WoE.View;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
@@ -174,7 +173,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             {
                 if (m_parameters.Interactions != null)
                 {
-                    foreach (InteractionTerm item in m_parameters.Interactions.ItemCollection)
+                    foreach (ViewModel.InteractionTerm item in m_parameters.Interactions.ItemCollection)
                     {
                         foreach (var strDeletedPredName in DeletedPreds_NameList)
                         {
@@ -190,12 +189,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             return resultHashset.Count;
         }
         // return Interactions coming out of original Container.
-        Interactions GetPossibleInteractions(Interactions m_Interactions, WoEViewSpecifications m_parameters)
+        ViewModel.Interactions GetPossibleInteractions(ViewModel.Interactions m_Interactions, WoEViewSpecifications m_parameters)
         {
-            Interactions InteractionsToPresent = null;
+            ViewModel.Interactions InteractionsToPresent = null;
             if (m_Interactions != null && m_parameters != null)
             {
-                foreach (InteractionTerm item in m_Interactions.ItemCollection)
+                foreach (ViewModel.InteractionTerm item in m_Interactions.ItemCollection)
                 {
                     if (item.IsAddRow == false)
                     {
@@ -225,7 +224,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         {
                             if (InteractionsToPresent == null)
                             {
-                                InteractionsToPresent = new Interactions();
+                                InteractionsToPresent = new ViewModel.Interactions();
                             }
                             InteractionsToPresent.ItemCollection.Add(item);
                         }
@@ -271,7 +270,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     return false;
                 }
                 var m_oldMode = Parameters.Status; ;
-                Interactions oldInteractions = null;
+                ViewModel.Interactions oldInteractions = null;
 
                 MessageBoxResult res = MessageBoxResult.None;
                 // The drop and update lists are taken before anything is reset, because the reset
@@ -446,9 +445,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         #region Other methods
 
         // deletes interactions and sets flags before the recompute is performed. /  also returns old interactions
-        public Interactions ResetInteractionsAndFlagsBeforeRecompute(WoEViewSpecifications Parameters, bool m_ResetStatus)
+        public ViewModel.Interactions ResetInteractionsAndFlagsBeforeRecompute(WoEViewSpecifications Parameters, bool m_ResetStatus)
         {
-            Interactions oldInteractions = null;
+            ViewModel.Interactions oldInteractions = null;
             if (Parameters != null)
             {
                 
@@ -468,7 +467,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             return oldInteractions;
         }
 
-        internal void ResetFlagsAndInteractionsOnError(WoEViewSpecifications Parameters, Interactions pOldInteractions, WoEMode pOldMode, string strselectedpred)
+        internal void ResetFlagsAndInteractionsOnError(WoEViewSpecifications Parameters, ViewModel.Interactions pOldInteractions, WoEMode pOldMode, string strselectedpred)
         {
             // Marking the groups complete again means the next recompute asks for confirmation, as
             // it did before the failed attempt. Predictor results are marked as coming from the
@@ -531,7 +530,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     }
 
                     var m_oldMode = vm.Specifications.Status;
-                    Interactions oldInteractions = null;
+                    ViewModel.Interactions oldInteractions = null;
 
                     // This branch is reached only for deployment, so this reset does not run here.
                     // Its results are checked further down in the same way.

@@ -245,7 +245,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 WoEAnalysis != null && WoEAnalysisInputSS != null)
                 {
                     Window ParentWindow =
-                        ViewModelBase.FindParent<Window>((FrameworkElement)sender);
+                        AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase.FindParent<Window>((FrameworkElement)sender);
 
                     if (m_CustomSplitSpecifications.IsUpdateCustomGroupResultsRequired() &&
                         m_CustomSplitSpecifications.CustomSplitGroupIntervalsSpreadsheet != null)
@@ -359,7 +359,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             if (sender != null)
             {
                 Window ParentWindow =
-                ViewModelBase.FindParent<Window>((FrameworkElement)sender);
+                AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase.FindParent<Window>((FrameworkElement)sender);
 
                 CustomSplitSpecifications m_CustomSplitSpecifications = (CustomSplitSpecifications)(e as ViewModelEventArgs).Parameters;
 

@@ -11,37 +11,12 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.NET.Include.View;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
-using AlreRen.STATISTICA.Solution.WoE.ViewModel.ExtendedClasses;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 
 namespace AlreRen.STATISTICA.Solution.WoE.Model
 {
-    [ComVisible(true)]
-    [Guid("c9e2a1c5-3d45-11d4-9ff4-00c04fa0d540")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ProgId("AlreRen.STATISTICA.Solution.WoE.Model.WoEModel")]
-    public class WoEModel : Model, IAnalysisDialog, IWoEEvents, IWoEWorkspaceEvents
+    public partial class WoEModel : Model, IAnalysisDialog, IWoEEvents, IWoEWorkspaceEvents
     {
-        #region Public Properties
-
-        public global::STATISTICA.Analysis WoEAnalysis  {get;set; }
-
-        public _Application WoEAnalysisApplication
-        {
-            get
-            {
-                // Without an analysis there is no application, and callers such as SelectCode
-                // treat null as "no input".
-                if (WoEAnalysis != null)
-                    return (_Application)WoEAnalysis.GetApplication();
-                else
-                    return null;
-            }
-        }
-
-        public InputSpreadsheet WoEAnalysisInputSS { get; set; }
-        #endregion
-
         #region Public Methods 
 
         /// <summary>
@@ -579,7 +554,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         Dictionary<string, StaDocCollection> wbCollectionNames = null;
                         // Interactions saved in the reconcile store are filtered against the
                         // current predictors before deployment stage 2 is rebuilt.
-                        Interactions m_Interactions = GetPossibleInteractions(par.WoEInfo.m_WoEStructsToReconcile.GetInteractions(), par);
+                        ViewModel.Interactions m_Interactions = GetPossibleInteractions(par.WoEInfo.m_WoEStructsToReconcile.GetInteractions(), par);
                         par.Interactions = m_Interactions;
                         interactions = new Interactions(this, par.ParametersWoEViewModel);
                         interactions.UpdateInteractionsDeploy(ref wbCollectionNames, WoEMode.DeployStage2);

@@ -7,16 +7,9 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Markup;
 
-using AlreRen.STATISTICA.Analysis;
-using AlreRen.STATISTICA.Core.Com;
-using AlreRen.STATISTICA.NET.Core;
 using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.View;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
-using AlreRen.STATISTICA.Solution.Core;
-using AlreRen.STATISTICA.Solution.SystemResource;
-using AlreRen.STATISTICA.Solution.Util;
-using AlreRen.STATISTICA.Solution.Util.Marshal;
 using AlreRen.STATISTICA.Solution.WoE.View;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 

@@ -1,10 +1,7 @@
 using STATISTICA;
-using STATISTICA.Dialog;
 
 using SolteNor;
 
-using AlreRen.STATISTICA.NET.Include.Loggers;
-using AlreRen.STATISTICA.Solution.Resources.Utilities;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 
@@ -15,7 +12,7 @@ using System.Xml.Serialization;
 using View = AlreRen.STATISTICA.NET.Include.View;
 
 namespace AlreRen.STATISTICA.Solution.WoE.Model {
-    public partial class WoEModel : Model, View.IAnalysisDialog, IWoEEvents, IWoEWorkspaceEvents {
+    public partial class WoEModel : Model, NET.Include.View.IAnalysisDialog, IWoEEvents, IWoEWorkspaceEvents {
         /// <summary>
         /// Create model results with predictor and group type specified
         /// </summary>

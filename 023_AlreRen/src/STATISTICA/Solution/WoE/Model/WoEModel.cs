@@ -8,10 +8,10 @@ using AlreRen.STATISTICA.NET.Include.View;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 using AlreRen.STATISTICA.Solution.WoE.View;
 using AlreRen.WpfControlLibrary.Dialog;
-using Resources = AlreRen.STATISTICA.Solution.Resources.WoE.Messages;
-
 namespace AlreRen.STATISTICA.Solution.WoE.Model
 {
+    using Resources = AlreRen.STATISTICA.Solution.Resources.WoE.Messages;
+
     /// <summary>
     /// Model that hosts the WoE WPF view in the analysis dialog.
     /// This model also contains code related to the COM interface Include.IAnalysisDialog.
@@ -102,7 +102,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
             // The data context is set only after measuring, so the size comes from the view's own
             // layout and not from bound data.
-            m_theView.DataContext = SetupModel(analysis as STATISTICA.Analysis, new IntPtr(windowhandle));
+            m_theView.DataContext = SetupModel(analysis as global::STATISTICA.Analysis, new IntPtr(windowhandle));
             var windowSource = new HwndSource(new HwndSourceParameters()
             {
                 PositionX = 0,
@@ -110,7 +110,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 Width = width,
                 Height = height,
                 ParentWindow = new IntPtr(windowhandle),
-                WindowStyle = (int)(WindowStyles.WS_CHILD + WindowStyles.WS_VISIBLE)
+                WindowStyle = (int)(WindowStyles.WS_CHILD | WindowStyles.WS_VISIBLE)
             });
             windowSource.RootVisual = m_theView;
             return windowSource.Handle;
@@ -399,7 +399,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// <value>
         /// A <see cref="STATISTICA.Analysis"/> object that represents the STATISTICA base analysis object.
         /// </value>
-        public STATISTICA.Analysis WoEAnalysis
+        public global::STATISTICA.Analysis WoEAnalysis
         {
             get { return m_WoEAnalysisContainer.m_Analysis; }
             set
@@ -452,7 +452,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// <value>
         /// A <see cref="STATISTICA._Application"/> object that represents the application of the container.
         /// </value>
-        public STATISTICA._Application WoEAnalysisApplication
+        public global::STATISTICA._Application WoEAnalysisApplication
         {
             get { return m_WoEAnalysisContainer.m_App; }
         }
@@ -463,7 +463,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// <value>
         /// A <see cref="STATISTICA.InputSpreadsheet"/> object that represents the actual input spreadsheet used for the WoE node.
         /// </value>
-        public STATISTICA.InputSpreadsheet WoEAnalysisInputSS
+        public global::STATISTICA.InputSpreadsheet WoEAnalysisInputSS
         {
             get { return m_WoEAnalysisContainer.m_InputSS; }
             set
@@ -523,8 +523,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         // crosstabulation; the rest keep the rule base values.
                         if (Parameters.PredictorResults_List[vIndex].NewLogOddsWOECrosstabulation != null)
                         {
-                            STATISTICA.Spreadsheet StatSvr = new STATISTICA.SpreadsheetClass();
-                            StatSvr.ImportData(STATISTICA.FileFormat.fsPlainText, Parameters.PredictorResults_List[vIndex].NewLogOddsWOECrosstabulation.SpreadsheetString);
+                            global::STATISTICA.Spreadsheet StatSvr = new global::STATISTICA.SpreadsheetClass();
+                            StatSvr.ImportData(global::STATISTICA.FileFormat.fsPlainText, Parameters.PredictorResults_List[vIndex].NewLogOddsWOECrosstabulation.SpreadsheetString);
 
                             // Remove extraneous columns
                             StatSvr.DeleteVariables(5, 5);
@@ -560,8 +560,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     string TempOutputStr = Parameters.GetGroupIntervalsFromGroupDetails(m_GroupToUpdate, vIndex);
                     if (TempOutputStr != null)
                     {
-                        STATISTICA.Spreadsheet StatSvr = new STATISTICA.SpreadsheetClass();
-                        StatSvr.ImportData(STATISTICA.FileFormat.fsPlainText, TempOutputStr);
+                        global::STATISTICA.Spreadsheet StatSvr = new global::STATISTICA.SpreadsheetClass();
+                        StatSvr.ImportData(global::STATISTICA.FileFormat.fsPlainText, TempOutputStr);
 
                         WoEAnalysisResultsDialog.WOEVariableSelection = predictorResults.VarName;
                         WoEAnalysisResultsDialog.WOEVariableUnbounded = Parameters.UnboundedIntervalsFlag(predictorResults.VarName);
@@ -694,8 +694,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                             if (groupDetails != null)
                             {
-                                STATISTICA.Spreadsheet groupSS = new STATISTICA.SpreadsheetClass();
-                                groupSS.ImportData(STATISTICA.FileFormat.fsPlainText, groupDetails);
+                                global::STATISTICA.Spreadsheet groupSS = new global::STATISTICA.SpreadsheetClass();
+                                groupSS.ImportData(global::STATISTICA.FileFormat.fsPlainText, groupDetails);
                                 WoEAnalysisResultsDialog.WOEVariableSelection = predictorResults.VarName;
                                 WoEAnalysisResultsDialog.WOEVariableUnbounded = Parameters.UnboundedIntervalsFlag(predictorResults.VarName);
 

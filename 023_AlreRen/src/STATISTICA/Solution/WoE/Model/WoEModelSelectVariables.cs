@@ -5,10 +5,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
     using System.Linq;
     using System.Windows;
 
-    using STATISTICA.NET.Include.Model;
     using STATISTICA.NET.Include.Support;
     using STATISTICA.Solution.WoE.ViewModel;
-    using STATISTICA.Solution.WoE.ViewModel.Tree;
     using STATISTICA.Solution.Resources.WoE;
 
 

@@ -8,15 +8,10 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Xml.Serialization;
 using STAITrees;
-using STAIWoECustomSplit;
-using STAIWoECustomCategoricalSplit;
 using STATISTICA;
-using AlreRen.STATISTICA.NET.Include.Common;
 using AlreRen.STATISTICA.NET.Include.View;
 using AlreRen.STATISTICA.NET.Include.ViewModel;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
-using WoECommon;
-using WoECommon.Controls;
 using ST = AlreRen.STATISTICA.Solution.Resources;
 
 namespace AlreRen.STATISTICA.Solution.WoE.Model
@@ -43,7 +38,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         if (WoEAnalysisInputSS != null)
                         {
 
-                            Window CustomSplitParentWindow = ViewModelBase.FindParent<Window>((FrameworkElement)sender);
+                            System.Windows.Window CustomSplitParentWindow = AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase.FindParent<System.Windows.Window>((FrameworkElement)sender);
 
                             ObservableCollection<AlreRen.STATISTICA.Solution.WoE.ViewModel.CInterval> TempIntervalsCollection =
                                 new ObservableCollection<AlreRen.STATISTICA.Solution.WoE.ViewModel.CInterval>();

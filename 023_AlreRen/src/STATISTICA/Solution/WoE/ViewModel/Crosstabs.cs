@@ -7,9 +7,7 @@ using System.Windows.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.NET.Data;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
-using AlreRen.STATISTICA.NET.Include.VariableView;
 
 
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel

@@ -9,17 +9,6 @@ using AlreRen.STATISTICA.Solution.Resources.WoE;
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {
     /// <summary>
-    /// Callbacks a grid cell raises on click; the flags pass the shift, ctrl and selected state.
-    /// </summary>
-    public interface IGridCell
-    {
-        int CurrentSelectionColor { get; set; }
-        void GridCellSelected(object sender, GridCell gc, GridCellFlag gcflag);
-        void GridCellDeselected(object sender, GridCell gc, GridCellFlag gcflag);
-        void GridCellExtremeLeft(object sender, GridCell gc, GridCellFlag gcflag);
-        void GridCellExtremeRight(object sender, GridCell gc, GridCellFlag gcflag);
-    }
-    /// <summary>
     /// Base cell for WoE grids. int.MinValue as group number marks header cells, and the original
     /// group number and name remember the state before any grouping.
     /// </summary>

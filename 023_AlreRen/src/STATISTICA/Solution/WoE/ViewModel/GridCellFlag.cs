@@ -1,18 +1,13 @@
 using System;
 using System.Windows.Controls;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel.Support;
-using STATISTICA.NET.Include;
 using STATISTICA;
-using AlreRen.STATISTICA.SAI.Core.Class;
 using System.Windows;
-using AlreRen.STATISTICA.Solution.WoE.Enums;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.Solution.WoE.Model;
 using System.Windows.Input;
 using Microsoft.Win32;
 using System.Dynamic;
-using AlreRen.STATISTICA.Solution.TreeLearners.ViewModel;
-using AlreRen.STATISTICA.Steducation.Include;
 using AlreRen.STATISTICA.NET.Include.Support;
 using System.Xml.Serialization;
 

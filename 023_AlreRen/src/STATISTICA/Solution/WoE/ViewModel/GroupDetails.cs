@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.NET.Data;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 
 

@@ -4,10 +4,6 @@ using System.Windows.Controls;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.Solution.WoE.Model;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
-using AlreRen.STATISTICA.API.WoE.Predictors;
-using AlreRen.STATISTICA.API.WoE.Interaction;
-using AlreRen.STATISTICA.Graph;
-using AlreRen.STATISTICA.Core;
 
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {

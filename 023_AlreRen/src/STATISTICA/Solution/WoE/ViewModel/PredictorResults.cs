@@ -3,11 +3,9 @@ using System;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 
-using AlreRen.STATISTICA.Solution.WoE.Intrafaces;
 
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 
-using STATISTICA.Analysis.Interop;
 
 
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel

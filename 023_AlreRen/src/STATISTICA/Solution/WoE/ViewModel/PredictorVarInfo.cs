@@ -3,12 +3,9 @@ using System.Globalization;
 using System.Windows;
 using System.Xml;
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.NET.Data;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.NET.Include.VariableView;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 using AlreRen.STATISTICA.Solution.WoE;
-using AlreRen.Wpf.Controls;
 
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel.Support;
-using AlreRen.STATISTICA.Steducation.Include;
 using System.Xml.Serialization;
 using STATISTICA;
 using System.IO.Compression;

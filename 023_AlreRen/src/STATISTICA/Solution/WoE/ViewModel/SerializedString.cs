@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel.Support;
-using AlreRen.STATISTICA.Steducation.Include;
 using System.Xml.Serialization;
 using STATISTICA;
 using System.IO.Compression;

@@ -6,7 +6,6 @@ using System.Windows.Media.Imaging;
 using StSys = AlreRen;
 
 using System.Collections.ObjectModel;
-using AlreRen.STATISTICA.Solution.BasicStat;
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 using CrosstabsCategorical = AlreRen.STATISTICA.Solution.WoE.ViewModel.Crosstabs;
 

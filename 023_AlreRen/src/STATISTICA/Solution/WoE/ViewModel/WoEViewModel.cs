@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
 using AlreRen.STATISTICA.Solution.Resources.WoE;
-using STAIWoE;
 
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {
@@ -426,7 +425,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 			return SaveXML(flag);
 		}
 
-		public override void WireCommands(AlreRen.STATISTICA.Solution.WoE.Model.IWoEEvents model)
+		public override void WireCommands(IWoEEvents model)
 		{
 			//
 			// Wire up the parent commands

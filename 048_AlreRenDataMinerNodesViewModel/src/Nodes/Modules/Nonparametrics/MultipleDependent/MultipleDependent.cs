@@ -3,16 +3,9 @@ using System.Windows;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using STATISTICA.Core.Interop.Types.Enum;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.DataMinerNodes.ViewModel.Plugin;
-using AlreRen.DataMinerNodes.ViewModel.Helper;
-using AlreRen.DataMinerNodes.ViewModel.Display;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.DocumentManagement;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Support.SerializationID;
-using AlreRen.DataMinerNodes.ViewModel.Support.DataMiningAnalysis.Attributes;
 #pragma warning disable 0169
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent

@@ -1,7 +1,6 @@
 using System;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.InputOutput;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 

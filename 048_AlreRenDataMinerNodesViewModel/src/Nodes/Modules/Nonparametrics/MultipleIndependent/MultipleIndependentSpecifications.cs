@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.NET.Include.Math;
-using AlreRen.STATISTICA.NET.Include.Graphics.GraphicsDataDefinitions;
-using AlreRen.STATISTICA.NET.Include.InputOutput;
 using AlreRen.STATISTICA.NET.Include.Command;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleIndependent

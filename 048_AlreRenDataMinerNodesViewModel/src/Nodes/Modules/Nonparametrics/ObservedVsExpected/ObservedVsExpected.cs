@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.NET.Include.InputOutput;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.NET.Include.Math;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.ObservedVsExpected

@@ -1,6 +1,3 @@
-using AlreRen.STATISTICA.NET.Include.Math;
-using AlreRen.STATISTICA.NET.Include.Graphics.GraphicsDataDefinitions;
-using AlreRen.STATISTICA.NET.Include.InputOutput;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.ObservedVsExpected
 {

@@ -1,6 +1,4 @@
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Nonparametrics.TwoCrossTwoTable;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ModulationDemodulation;
 
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Interfaces;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics
 {

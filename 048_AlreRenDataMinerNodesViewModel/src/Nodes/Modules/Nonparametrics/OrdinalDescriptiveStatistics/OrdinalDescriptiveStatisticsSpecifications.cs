@@ -1,8 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using AlreRen.STATISTICA.NET.Include.Math;
-using AlreRen.STATISTICA.NET.Include.Graphics.GraphicsDataDefinitions;
-using AlreRen.STATISTICA.NET.Include.InputOutput;
 using AlreRen.STATISTICA.NET.Include.Command;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics
 {

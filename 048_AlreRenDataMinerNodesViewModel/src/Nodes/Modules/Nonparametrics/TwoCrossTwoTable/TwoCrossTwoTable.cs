@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ModulationDemodulation;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.NET.Highlevel;
 using AlreRen.STATISTICA.NET.Include.Command;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.ViewModel.Interfaces;
 using System.Runtime.InteropServices.ComTypes;
 
 

@@ -6,12 +6,9 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Analysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroupComparisons;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.Layout;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using sci = AlreRen.DataMinerNodes.Support.Common.Interop;
 
 #endregion
 

@@ -2,11 +2,7 @@ using System;
 using System.CodeDom;
 using System.Windows;
 using System.Xml.Serialization;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Highlevel;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ModulationDemodulation;
-using AlreRen.STATISTICA.ModuleUtilities;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.STATISTICA.NET.Analysis.Parsing;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics;
 using AlreRen.STATISTICA.NET.Include.Command;
 

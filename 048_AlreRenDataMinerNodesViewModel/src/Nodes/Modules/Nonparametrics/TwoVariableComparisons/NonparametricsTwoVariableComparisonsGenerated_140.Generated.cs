@@ -1,13 +1,6 @@
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Include.SmartRibbonEditing;
-using AlreRen.STATISTICA.NET.Include.Serialization;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.STAT;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Base;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ModelBrowser;
-using AlreRen.STATISTICA.NET.Include.SystemFramework;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.MiningVariable;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Xml.Serialization;
 using System;

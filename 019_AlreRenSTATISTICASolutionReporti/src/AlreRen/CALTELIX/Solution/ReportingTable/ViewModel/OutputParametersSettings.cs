@@ -10,7 +10,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Controls;
 
 
-namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
+namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 {
     [ComVisible(true), GuidAttribute("c9e2a300-3d45-11d4-9ff4-00c04fa0d540"), ClassInterface(ClassInterfaceType.None)]
     public class OutputParametersSettings : ViewModel, INodeDetail, IOutputParametersSettings, ISVBSerialization
@@ -273,7 +273,7 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
             get
             {
                 string Themod = this.SelectedStatistics.desc;
-                if (RelativeTo != RelativeStatistics.RelativeStatistics_None)
+                if (RelativeTo != RelativeStatistics.None)
                 {
                     // For example, a relative basis of row percent appends the row-percent caption
                     // to the statistic description.
@@ -294,8 +294,8 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
             // or null for no format. Any other type throws.
             if (FormatSpecification is string)
                 StringFormatSpecification = FormatSpecification as string;
-            else if (FormatSpecification is global::CALTELIX.Format)
-                StringFormatSpecification = (FormatSpecification as global::CALTELIX.Format).Serialize;
+            else if (FormatSpecification is global::STATISTICA.Format)
+                StringFormatSpecification = (FormatSpecification as global::STATISTICA.Format).Serialize;
             else if (FormatSpecification == null)
                 StringFormatSpecification = null;
             else
@@ -368,8 +368,8 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
                 // and the macro output see plain text.
                 if (value is string)
                     SerializedFmt = value as string;
-                else if (value is global::CALTELIX.Format)
-                    SerializedFmt = (value as global::CALTELIX.Format).Serialize;
+                else if (value is global::STATISTICA.Format)
+                    SerializedFmt = (value as global::STATISTICA.Format).Serialize;
                 else if (value == null)
                     SerializedFmt = null;
                 else
@@ -401,8 +401,8 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
 
                 if (value is string)
                     SerializedFmt = value as string;
-                else if (value is global::CALTELIX.Format)
-                    SerializedFmt = (value as global::CALTELIX.Format).Serialize;
+                else if (value is global::STATISTICA.Format)
+                    SerializedFmt = (value as global::STATISTICA.Format).Serialize;
                 else if (value == null)
                     SerializedFmt = null;
                 else

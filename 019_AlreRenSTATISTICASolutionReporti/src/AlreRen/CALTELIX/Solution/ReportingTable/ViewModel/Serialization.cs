@@ -7,7 +7,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows;
 
-namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
+namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 {
     public class Serialization
     {

@@ -6,18 +6,14 @@ using System.Xml.Serialization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
-using AlreRen.CALTELIX.Solution.ReportingTable.ViewModel.Support;
+using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel.Support;
 using System.ComponentModel;
-using AlreRen.CALTELIX.NET.Interface.TreeListInterface;
 
 
-namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
+namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 {
-    public interface IVariableAxisTreeNode
-    {
-        void PreOrderVisit(Visitor v);
-
-    }
+    // IVariableAxisTreeNode is the COM interface in IVariableAxisTreeNode.cs; the PreOrderVisit this
+    // twin's copy declared stands in ITreeViewNode.
 
     /// <summary>
     /// Variable Aix for Variable tree node
@@ -262,6 +258,17 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.ViewModel
                         yield return 5;
                 }
             }
+        }
+
+        /// <summary>
+        /// The code of the variable's grand total where this node places it: 6 when only the
+        /// total without missing data (4) is computed, 7 when the total with missing data (5) is;
+        /// nothing when no total is.
+        /// </summary>
+        [XmlIgnore]
+        public IEnumerable<int> Positions
+        {
+            get { return AggregateCodes.Select(c => c | 2); }
         }
 
         /// <summary>

@@ -1,0 +1,32 @@
+using STATISTICA;
+
+namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder
+{
+    /// <summary>
+    /// This assembly reads and writes variable names and plot variables as get_X(i)/set_X(i, v)
+    /// calls, while the interop owners (030) declare them as indexers (VariableName, Variable).
+    /// These forward the one form to the other, instead of rewriting about ninety call sites.
+    /// </summary>
+    internal static class SpreadsheetAccessors
+    {
+        internal static string get_VariableName(this _Spreadsheet spreadsheet, int VarNo)
+        {
+            return spreadsheet[VarNo];
+        }
+
+        internal static void set_VariableName(this _Spreadsheet spreadsheet, int VarNo, string name)
+        {
+            spreadsheet[VarNo] = name;
+        }
+
+        internal static string get_VariableName(this InputSpreadsheet spreadsheet, int VarNo)
+        {
+            return spreadsheet[VarNo];
+        }
+
+        internal static SolteNor.Variable get_Variable(this SolteNor.Plot plot, int pos)
+        {
+            return plot[pos];
+        }
+    }
+}

@@ -1,0 +1,175 @@
+// The host's part for the Data Miner Recipe (AlreRen.DataMinerRecipe), which the host shows in its
+// analysis window and drives over COM: create the stand-in host and a spreadsheet of sample data,
+// put the recipe's view (ApplicationView) in a window, start a project and print what comes back.
+// Usage: DataMinerRecipe.Example <job> <directory> [seconds]
+//   show <dir> [seconds]   the view on the sample data, with the data definition step selected, shown
+//                          for the given seconds (10 unless given)
+//   steps <dir>            the data definition step (data file, variables, validation) and the data
+//                          cleaning step run on the sample data
+//   project <dir>          a project saved as XML: Interfaces.Project reads it from the file, from
+//                          its XML text and from its bytes
+// The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using AlreRen.DataMinerRecipe.Model;
+using AlreRen.DataMinerRecipe.View;
+using STATISTICA;
+using StatisticaHost;
+
+namespace DataMinerRecipeExample
+{
+    static class Program
+    {
+        [STAThread]
+        static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: DataMinerRecipe.Example show|steps|project <directory> [seconds]");
+                return 2;
+            }
+            Directory.CreateDirectory(args[1]);
+            var app = new ApplicationClass();
+            string data = SampleData(app, Path.Combine(args[1], "sample.sta"));
+            Form window = HostWindow(out ApplicationView view);
+            view.STATISTICAApplication = app;
+            view.CreateNewProject();
+            switch (args[0])
+            {
+                case "show":
+                    DefineData(view, data);
+                    window.Text = "Data Miner Recipe - " + data;
+                    var timer = new Timer { Interval = 1000 * (args.Length > 2 ? int.Parse(args[2]) : 10) };
+                    timer.Tick += (s, e) => window.Close();
+                    timer.Start();
+                    System.Windows.Forms.Application.Run(window);
+                    Console.WriteLine("shown: " + view.ProjectProperties.DataFileAccess.OriginalDataFile);
+                    return 0;
+                case "steps":
+                    return Steps(view, data) ? 0 : 1;
+                case "project":
+                    return Project(view, data, Path.Combine(args[1], "sample.dmr")) ? 0 : 1;
+                default:
+                    Console.Error.WriteLine("unknown job: " + args[0]);
+                    return 2;
+            }
+        }
+
+        /// <summary>A window of the host with the recipe's view in it, as the analysis window holds it.</summary>
+        static Form HostWindow(out ApplicationView view)
+        {
+            var window = new Form { Width = 1000, Height = 700, StartPosition = FormStartPosition.Manual, Left = 0, Top = 0 };
+            view = new ApplicationView { Dock = DockStyle.Fill };
+            window.Controls.Add(view);
+            window.Show();
+            System.Windows.Forms.Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>
+        /// 30 cases: two continuous predictors, a categorical predictor, a continuous target and a
+        /// categorical target; case 30 repeats case 29 and case 7 has a missing X1.
+        /// </summary>
+        static string SampleData(ApplicationClass app, string file)
+        {
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.New("sample");
+            spr.SetSize(30, 5);
+            string[] names = { "X1", "X2", "Group", "Yield", "Quality" };
+            for (int v = 1; v <= 5; v++) spr[v] = names[v - 1];
+            spr.set_VariableType(3, VariableType.scText);
+            spr.set_VariableType(5, VariableType.scText);
+            for (int c = 1; c <= 30; c++)
+            {
+                int k = c == 30 ? 29 : c;
+                spr.set_CaseName(c, "Case" + c);
+                spr.set_Value(c, 1, c == 7 ? null : (object)(10.0 + k % 7));
+                spr.set_Value(c, 2, 3.5 * k - (k % 4));
+                spr.set_Value(c, 3, "G" + (k % 3));
+                spr.set_Value(c, 4, 2.0 * k + (k % 5));
+                spr.set_Value(c, 5, k % 2 == 0 ? "good" : "bad");
+            }
+            spr.SaveAs(file, true);
+            spr.Close(false, null);
+            return Path.GetFullPath(file);
+        }
+
+        /// <summary>The node of a step of the project's first level, by position (0: data definition).</summary>
+        static NodeTag Step(ApplicationView view, int index)
+        {
+            return (NodeTag)view.TabPageSteps.StepsTree.Nodes[index].Tag;
+        }
+
+        static AlreRen.DataMinerRecipe.Interfaces.DataDefinitionView DataDefinitionView(ApplicationView view)
+        {
+            return (AlreRen.DataMinerRecipe.Interfaces.DataDefinitionView)view.StepViewInterface(Step(view, 0));
+        }
+
+        /// <summary>The data definition step takes the data file and the variables, as a COM client sets them.</summary>
+        static void DefineData(ApplicationView view, string data)
+        {
+            var dd = DataDefinitionView(view);
+            dd.DataFile = data;
+            // continuous targets | categorical targets | continuous predictors | categorical predictors | validation sample
+            dd.Variables = "4|5|1 2|3|";
+        }
+
+        static bool Steps(ApplicationView view, string data)
+        {
+            DefineData(view, data);
+            AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
+            Console.WriteLine("data file: " + dd.DataFile.OriginalDataFile);
+            Console.WriteLine("working file: " + dd.DataFile.CurrentDataFile);
+            foreach (System.Collections.DictionaryEntry e in dd.Variables)
+            {
+                var v = (VariableData)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                Console.WriteLine("variable: " + v.VariableName + " " + v.Role + " " + v.VariableType);
+            }
+            // Duplicate cases and missing data are removed when the step runs.
+            var ddView = DataDefinitionView(view);
+            ddView.RemoveDuplicateCases = true;
+            dd.DataFile.ApplyMissingData = true;
+            dd.DataFile.MissingData.ContinuousMDAction = AlreRen.DataMinerRecipe.Core.Enums.MissingDataAction.DeleteMDCases;
+            view.RunAndValidate();
+            Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
+            Console.WriteLine("validated data file: " + dd.DataFile.SavedFileAfterDataDefinitionValidation);
+            if (!dd.IsValidated) return false;
+
+            // The data cleaning step: 25 percent of the cases for validation.
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.PercentageOfCases;
+            sampling.PercentageCase = 25;
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
+            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
+            return dcModel.IsValidated;
+        }
+
+        static bool Project(ApplicationView view, string data, string file)
+        {
+            DefineData(view, data);
+            view.SaveProjectAs(file);
+            Console.WriteLine("saved: " + file + " (" + new FileInfo(file).Length + " bytes)");
+            var fromFile = new AlreRen.DataMinerRecipe.Interfaces.Project();
+            fromFile.CreateProject(file);
+            Console.WriteLine("from file: " + Describe(fromFile));
+            var fromXml = new AlreRen.DataMinerRecipe.Interfaces.Project();
+            fromXml.CreateProjectFromXML(File.ReadAllText(file));
+            Console.WriteLine("from XML: " + Describe(fromXml));
+            var fromBytes = new AlreRen.DataMinerRecipe.Interfaces.Project();
+            fromBytes.CreateProjectFromByteArray(Encoding.Unicode.GetBytes(File.ReadAllText(file)));
+            Console.WriteLine("from bytes: " + Describe(fromBytes));
+            return Describe(fromFile) == Describe(fromXml) && Describe(fromXml) == Describe(fromBytes);
+        }
+
+        static string Describe(AlreRen.DataMinerRecipe.Interfaces.Project p)
+        {
+            return "project " + p.ProjectIdentifier + ", " + p.ProjectVersionName + " " + p.ProjectVersionNumber + ", transformations: " + (p.TransformationFunctions() ?? "none");
+        }
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for SPCLib's CssSPC (ProgId SPCLib.CssSPC), the session half of the enterprise client:
+// logon to the database a connection string names, with a user and password of that database (or,
+// with integrated logon, the account running the program when the database holds it as integrated),
+// and the audit log. Sample data is not kept.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace EnterpriseClient
+{
+    [ProgId("SPCLib.CssSPC")]
+    public sealed class CssSPCStandIn : EnterpriseObject
+    {
+        private static int lastSession;
+        private Database db;
+        private string connectString = "";
+        private int session;
+        private int userId;
+        private int lastSample;
+
+        public CssSPCStandIn() : base(typeof(SPCLib.CssSPC)) { }
+
+        protected override object Call(MethodInfo m, string name, object[] args)
+        {
+            switch (name)
+            {
+                case "SPCInteractiveLogon":
+                    Logon((string)args[0], (string)args[2], (string)args[3], (SPCLib.InteractiveLogonFlags)args[4]);
+                    return null;
+                case "SPCReconnect":
+                    db = Database.Open((string)args[0]);
+                    connectString = (string)args[0];
+                    session = Convert.ToInt32(args[1]);
+                    return null;
+                case "SPCGetSession":
+                    return session;
+                case "SPCGetUserID":
+                    return userId;
+                case "SPCGetConnectionString":
+                    return connectString;
+                case "AddLogEntry":
+                    if (db != null)
+                    {
+                        db.Log(string.Join(" ", new[] { args[0], args[2], args[3], args[10] }.Select(Convert.ToString).Where(a => a != "")) + " by " + db.Find(userId)?.Str("Name"));
+                        db.Save();
+                    }
+                    return null;
+                case "get_LogSettingFlag":
+                    return db == null ? 0 : db.Options.Int("LogSetting:" + args[0]);
+                case "SPCNewSample":
+                    return ++lastSample;
+                case "SPCGetData":
+                    args[2] = new byte[0];
+                    args[3] = 0.0;
+                    return null;
+                case "ImpersonateUser":
+                    return "";
+                case "Equals":
+                    return ReferenceEquals(GetTransparentProxy(), args[0]);
+                case "GetHashCode":
+                    return session;
+                case "ToString":
+                    return "CssSPC";
+            }
+            return m.ReturnType == typeof(void) || !m.ReturnType.IsValueType ? null : Activator.CreateInstance(m.ReturnType);
+        }
+
+        private void Logon(string connection, string user, string password, SPCLib.InteractiveLogonFlags flags)
+        {
+            Database d = Database.Open(connection);
+            Node account;
+            if (string.IsNullOrEmpty(user))
+            {
+                account = d.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), Environment.UserName, StringComparison.OrdinalIgnoreCase) && u.Get("Integrated") is bool b && b);
+                if (account == null)
+                    throw new COMException("Integrated logon failed: " + Environment.UserName + " is not an integrated account of " + Database.DataSource(connection) + ".");
+            }
+            else
+            {
+                account = d.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), user, StringComparison.OrdinalIgnoreCase));
+                if (account == null || account.Str("Password") != (password ?? ""))
+                    throw new COMException("Logon failed: unknown user name or bad password.");
+            }
+            db = d;
+            connectString = connection;
+            userId = account.Id;
+            session = ++lastSession;
+            db.Log("logon " + account.Str("Name"));
+        }
+    }
+}

@@ -1,0 +1,175 @@
+// Stand-in for the STATISTICA host application: the data miner workspaces that the Data Miner Recipe
+// (016) builds, saves, opens and runs. A workspace keeps its nodes: data sources (with their
+// spreadsheet and variable selections) and analysis nodes (with the DMI file they run and their
+// parameters), and which node feeds which. Its file is XML. Running a workspace computes nothing:
+// the nodes get no results.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using STATISTICA;
+using STATISTICADataMiner;
+
+namespace StatisticaHost
+{
+    public partial class DataMinerClass
+    {
+        public string FullName { get; private set; } = "";
+
+        public bool Executed { get; private set; }
+
+        public DataMinerNode CreateNode(DMNodeType Type, object CreationData)
+        {
+            var node = new DataMinerNodeClass(this, Nodes.Count + 1, Type.ToString()) { NodeType = Type };
+            CreationData = ComClasses.Unwrap(CreationData);
+            if (CreationData is string file)
+                node.DMIFile = file;
+            else if (CreationData is SpreadsheetClass spreadsheet)
+                node.InputDescriptor.DataSource = spreadsheet;
+            return node;
+        }
+
+        // The stand-in has no text-value mapping to switch on.
+        public void EnableTVMInDataSources() { }
+
+        public void Execute() => Executed = true;
+
+        public void Save() => SaveAs(FullName);
+
+        public bool SaveAs(string Name, object Overwrite = null)
+        {
+            FullName = Path.GetFullPath(Name);
+            var xml = new XElement("DataMiner", new XAttribute("Name", this.Name ?? ""),
+                Nodes.Cast<DataMinerNodeClass>().Select(n => n.ToXml()));
+            xml.Save(FullName);
+            return true;
+        }
+
+        public void Close(object SaveChanges = null, object FileName = null)
+        {
+            (Application?.DataMinerDocs as DataMinerDocsClass)?.Remove(this);
+        }
+
+        /// <summary>Reads a workspace the stand-in saved.</summary>
+        public static DataMinerClass Load(_Application application, string fileName)
+        {
+            XElement xml = XElement.Load(fileName);
+            var dm = new DataMinerClass(application, (string)xml.Attribute("Name")) { FullName = Path.GetFullPath(fileName) };
+            var byId = new Dictionary<int, DataMinerNodeClass>();
+            foreach (XElement e in xml.Elements("Node"))
+                byId[(int)e.Attribute("Id")] = DataMinerNodeClass.FromXml(dm, application, e);
+            foreach (XElement e in xml.Elements("Node"))
+                foreach (XElement child in e.Elements("Child"))
+                    byId[(int)child.Attribute("Id")].Upstream.Add(byId[(int)e.Attribute("Id")]);
+            return dm;
+        }
+    }
+
+    public partial class DataMinerNodeClass
+    {
+        private InputDescriptorClass inputDescriptor;
+        private readonly DictionaryClass parameters = new DictionaryClass();
+
+        public DMNodeType NodeType { get; set; }
+
+        public string DMIFile { get; set; }
+
+        DMNodeType DataMinerNode.Type => NodeType;
+
+        public InputDescriptorClass InputDescriptor => inputDescriptor ?? (inputDescriptor = new InputDescriptorClass());
+
+        InputDescriptor DataMinerNode.InputDescriptor => InputDescriptor;
+
+        // The node's settings, a dictionary the workspace's analysis reads.
+        object DataMinerNode.Parameters { get => parameters; set { } }
+
+        public DataMinerNode AddChild(DataMinerNode pChild)
+        {
+            ((DataMinerNodeClass)pChild).Upstream.Add(this);
+            return pChild;
+        }
+
+        internal XElement ToXml()
+        {
+            var e = new XElement("Node", new XAttribute("Id", Id), new XAttribute("Type", NodeType), new XAttribute("Name", Name ?? ""));
+            if (DMIFile != null) e.Add(new XAttribute("DMIFile", DMIFile));
+            if (inputDescriptor?.DataSource is SpreadsheetClass data)
+                e.Add(new XElement("Data", data.get_ContentData(FileFormat.scSTACompressedBase64)));
+            object keys = ((DICTIONARYLib._Dictionary)parameters).Keys;
+            foreach (object key in (object[])keys)
+            {
+                object k = key;
+                e.Add(new XElement("Parameter", new XAttribute("Key", key), Convert.ToString(((DICTIONARYLib._Dictionary)parameters).get_Item(ref k), System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            foreach (DataMinerNodeClass child in ((DataMinerClass)Parent).Nodes.Cast<DataMinerNodeClass>().Where(n => n.Upstream.Contains(this)))
+                e.Add(new XElement("Child", new XAttribute("Id", child.Id)));
+            return e;
+        }
+
+        internal static DataMinerNodeClass FromXml(DataMinerClass dm, _Application application, XElement e)
+        {
+            var node = new DataMinerNodeClass(dm, (int)e.Attribute("Id"), (string)e.Attribute("Name"))
+            {
+                NodeType = (DMNodeType)Enum.Parse(typeof(DMNodeType), (string)e.Attribute("Type")),
+                DMIFile = (string)e.Attribute("DMIFile")
+            };
+            if (e.Element("Data") != null)
+            {
+                var data = new SpreadsheetClass(application, node.Name);
+                data.ImportData(FileFormat.scSTACompressedBase64, (string)e.Element("Data"));
+                node.InputDescriptor.DataSource = data;
+            }
+            foreach (XElement p in e.Elements("Parameter"))
+            {
+                object key = (string)p.Attribute("Key"), value = p.Value;
+                ((DICTIONARYLib._Dictionary)node.parameters).Set(ref key, ref value);
+            }
+            return node;
+        }
+    }
+
+    public partial class InputDescriptorClass
+    {
+        // The variable selections, as variable numbers.
+        private object continuousDependent, categoricalDependent, continuousPredictors, categoricalPredictors;
+
+        public Array get_ContinuousDependentVariables() => (Array)continuousDependent ?? new int[0];
+        public void set_ContinuousDependentVariables(object Array) => continuousDependent = Array;
+        public Array get_CategoricalDependentVariables() => (Array)categoricalDependent ?? new int[0];
+        public void set_CategoricalDependentVariables(object Array) => categoricalDependent = Array;
+        public Array get_ContinuousPredictors() => (Array)continuousPredictors ?? new int[0];
+        public void set_ContinuousPredictors(object Array) => continuousPredictors = Array;
+        public Array get_CategoricalPredictors() => (Array)categoricalPredictors ?? new int[0];
+        public void set_CategoricalPredictors(object Array) => categoricalPredictors = Array;
+    }
+
+    /// <summary>The open data miner workspaces; New makes one, Open reads one the stand-in saved.</summary>
+    public class DataMinerDocsClass : DocumentsClass
+    {
+        public DataMinerDocsClass(_Application application) : base("DataMinerDocs", application)
+        {
+        }
+
+        public override object New(object Parameter = null)
+        {
+            var dm = new DataMinerClass(Application, Parameter as string ?? "Workspace" + (Count + 1));
+            documents.Add(dm);
+            return dm;
+        }
+
+        public override object Open(string FileName, bool Visible = false)
+        {
+            var dm = DataMinerClass.Load(Application, FileName);
+            documents.Add(dm);
+            return dm;
+        }
+    }
+
+    public partial class ApplicationClass
+    {
+        private DataMinerDocsClass dataMinerDocs;
+
+        public StaDocuments DataMinerDocs => dataMinerDocs ?? (dataMinerDocs = new DataMinerDocsClass(this));
+    }
+}

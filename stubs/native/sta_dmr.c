@@ -1,0 +1,49 @@
+/* Stands in for the host's sta_dmr.dll, the Data Miner Recipe's helpers in the host:
+ * - GetInitKeywordVariant / PutInitKeywordVariant: the host's stored options. The stand-in stores
+ *   none, so reading fails (the recipe keeps its defaults) and writing is refused.
+ * - TableVariantToArray: turns a variable list given as text ("1 3-5") into variable numbers, as the
+ *   host's variable lists read. The stand-in reads numbers and ranges only, not variable names. */
+#include <stdint.h>
+
+typedef struct {            /* VARIANT as Mono passes it (VT_BSTR: UTF-16 text) */
+    uint16_t vt, r1, r2, r3;
+    void *value;
+    void *extra;
+} VARIANT;
+
+#define VT_BSTR 8
+
+int GetInitKeywordVariant(VARIANT *flag, VARIANT *node, VARIANT *key, VARIANT *def, VARIANT *value) { return 0; }
+
+int PutInitKeywordVariant(VARIANT *flag, VARIANT *node, VARIANT *key, VARIANT *def, VARIANT *value) { return 0; }
+
+static int digit(uint16_t c) { return c >= '0' && c <= '9'; }
+
+int TableVariantToArray(VARIANT *spreadsheet, VARIANT vars, int *list, int *count)
+{
+    int n = 0;
+    count[0] = 0;
+    if (vars.vt != VT_BSTR)
+        return 0;
+    const uint16_t *s = (const uint16_t *)vars.value;
+    if (s == 0)
+        return 1;
+    while (*s) {
+        if (*s == ' ' || *s == ',' || *s == '\t') { s++; continue; }
+        if (!digit(*s))
+            return 0;                       /* a name: the stand-in reads no names */
+        int from = 0, to;
+        while (digit(*s)) from = from * 10 + (*s++ - '0');
+        to = from;
+        if (*s == '-') {
+            s++;
+            if (!digit(*s)) return 0;
+            to = 0;
+            while (digit(*s)) to = to * 10 + (*s++ - '0');
+        }
+        for (int v = from; v <= to; v++)
+            list[n++] = v;
+    }
+    count[0] = n;
+    return 1;
+}

@@ -1,0 +1,264 @@
+// The jobs of SYRANIX (009) against the enterprise stand-in: each test copies the seeded databases
+// (data/plant_a: the source, data/plant_b: an empty destination) into a directory of its own, runs
+// the program there and reads the destination file. Needs an X display (xvfb-run): the copy builds
+// its report form even on the command line.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Syranix.Tests
+{
+    public class SyranixTests
+    {
+        private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        private static string NewDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "syranix-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Path.Combine(Bin, "data"), "*.entdb.xml"))
+                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            return dir;
+        }
+
+        private static (int Code, string Output) Run(string dir, params string[] args)
+        {
+            var psi = new ProcessStartInfo(Type.GetType("Mono.Runtime") != null ? "mono" : Path.Combine(Bin, "SYRANIX.exe"))
+            {
+                Arguments = (Type.GetType("Mono.Runtime") != null ? "\"" + Path.Combine(Bin, "SYRANIX.exe") + "\" " : "")
+                            + string.Join(" ", args.Select(a => "\"" + a + "\"")),
+                WorkingDirectory = dir,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                return (p.ExitCode, output);
+            }
+        }
+
+        private static readonly string[] Logons =
+        {
+            "SOURCE_CONNECTION=DSN=plant_a", "SOURCE_UID=Admin", "SOURCE_PWD=abcdef",
+            "DEST_CONNECTION=DSN=plant_b", "DEST_UID=Admin", "DEST_PWD=abcdef",
+        };
+
+        private static XElement Document(string dir, string type, string name)
+        {
+            XElement db = XElement.Load(Path.Combine(dir, "plant_b.entdb.xml"));
+            return db.Elements("Node").FirstOrDefault(n => (string)n.Attribute("Type") == type
+                && n.Elements("P").Any(p => (string)p.Attribute("Name") == "Name" && p.Value == name));
+        }
+
+        private static string Value(XElement doc, string name)
+        {
+            return doc.Elements("P").First(p => (string)p.Attribute("Name") == name).Value;
+        }
+
+        [Fact]
+        public void Help_IsShown_WhenTheConnectionsOrTheObjectAreMissing()
+        {
+            var (code, output) = Run(NewDirectory(), "/?");
+            Assert.Equal(0, code);
+            Assert.Contains("ENTERPRISE_OBJECT=full-enterprise-path", output);
+        }
+
+        [Theory]
+        [InlineData("/Line 1/Diameter Chart", "", "Monitor", "Diameter Chart")]
+        [InlineData("/Line 1/Line 1 Entry", "dataentry", "StandardProfile", "Line 1 Entry")]
+        [InlineData("/Line 1/Historian Chart", "", "ExternalDatabaseConnection", "Line1DB")]
+        [InlineData("/Line 1/Lot", "label", "Label", "Lot")]
+        [InlineData("/Line 1/Diameter", "char", "Characteristic", "Diameter")]
+        [InlineData("/Reports/Shift Report", "report", "OutputMonitor", "Shift Report")]
+        [InlineData("/Reports/Line Overview", "dashboard", "Taskset", "Nightly")]
+        [InlineData("/Reports/Procedure.txt", "document", "BinaryDocument", "Procedure.txt")]
+        public void Copy_BringsTheObjectAndWhatItDependsOn(string path, string type, string kind, string name)
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=" + path, "OBJECT_TYPE=" + type, "INCLUDE_CONNECTION_OBJECTS=1" }).ToArray());
+            Assert.True(code == 0, output);
+            Assert.Contains("The Enterprise object(s) were copied successfully.", output);
+            Assert.NotNull(Document(dir, kind, name));
+        }
+
+        [Fact]
+        public void Copy_OfRules_BringsTheRulesAndDocumentsTheyReference_WithoutTheSourceRoot()
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Lot Rules" }).ToArray());
+            Assert.True(code == 0, output);
+            Assert.NotNull(Document(dir, "Monitor", "Base Rules"));
+            Assert.NotNull(Document(dir, "BinaryDocument", "Procedure.txt"));
+            Assert.Contains("ImportRules(\"/Line 1/Base Rules\")", Value(Document(dir, "Monitor", "Lot Rules"), "ExtraData"));
+        }
+
+        [Fact]
+        public void Copy_OfASequence_NeedsItsDataEntrySetupsThereFirst()
+        {
+            string dir = NewDirectory();
+            string[] sequence = Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Line 1 Sequence", "OBJECT_TYPE=sequence" }).ToArray();
+            var (code, output) = Run(dir, sequence);
+            Assert.Equal(255, code);    // the setup's label is neither there nor selected
+            Assert.Contains("Unable to validate the selections.", output);
+
+            (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Line 1 Entry", "OBJECT_TYPE=dataentry" }).ToArray());
+            Assert.Equal(0, code);
+            (code, output) = Run(dir, sequence);
+            Assert.True(code == 0, output);
+            XElement item = Document(dir, "StandardProfileSequence", "Line 1 Sequence").Descendants("Node").First(n => (string)n.Attribute("Type") == "StandardProfileSequenceItem");
+            string profileId = (string)Document(dir, "StandardProfile", "Line 1 Entry").Attribute("Id");
+            Assert.Equal(profileId, (string)item.Elements("P").First(p => (string)p.Attribute("Name") == "StandardProfile").Attribute("Ref"));
+        }
+
+        [Fact]
+        public void Copy_OfTheLatestApproved_TakesThatRevisionAndApprovesTheCopy()
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Diameter Chart", "TRANSFER_LATEST_APPROVED=1", "AUTO_APPROVE=1", "APPROVAL_TYPE=qa release" }).ToArray());
+            Assert.True(code == 0, output);
+            XElement monitor = Document(dir, "Monitor", "Diameter Chart");
+            Assert.Equal("X-bar chart of the shaft diameter (released)", Value(monitor, "Description"));
+            Assert.Equal(Value(monitor, "Revision"), Value(monitor, "ApprovedRevision"));
+            Assert.Contains("(QA Release)", File.ReadAllText(Path.Combine(dir, "plant_b.entdb.xml")));
+
+            // the same revision again is left alone
+            (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Diameter Chart", "TRANSFER_LATEST_APPROVED=1" }).ToArray());
+            Assert.Equal(0, code);
+            Assert.Contains("(Monitor: Line 1\\Diameter Chart): SDMSUpdateSkipped", output);
+        }
+
+        [Fact]
+        public void Copy_WithoutAnApprovedRevision_FailsWhenOneIsRequired()
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Historian Chart", "TRANSFER_LATEST_APPROVED=1", "FAIL_IF_NO_APPROVED=1", "INCLUDE_CONNECTION_OBJECTS=1" }).ToArray());
+            Assert.Equal(255, code);
+            Assert.Contains("This object does not have an approved revision.", output);
+            Assert.Null(Document(dir, "Monitor", "Historian Chart"));
+        }
+
+        [Fact]
+        public void LogFile_HoldsTheLog_AndTheConsoleTheResult()
+        {
+            string dir = NewDirectory();
+            string log = Path.Combine(dir, "copy.log");
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Lot", "OBJECT_TYPE=label", "LOGFILE=" + log }).ToArray());
+            Assert.Equal(0, code);
+            Assert.Equal("The Enterprise object(s) were copied successfully.", output.Trim());
+            string text = File.ReadAllText(log);
+            Assert.Contains("Source item: Lot", text);
+            Assert.Contains("INFO (Label: Line 1\\Lot): The Enterprise object(s) were copied successfully.", text);
+        }
+
+        [Fact]
+        public void MissingSourceObject_IsReportedByItsPath()
+        {
+            var (code, output) = Run(NewDirectory(), Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/No Such Chart" }).ToArray());
+            Assert.Equal(255, code);
+            Assert.Contains("Error retrieving the Enterprise object: /Line 1/No Such Chart", output);
+        }
+
+        [Fact]
+        public void WrongPassword_IsReportedForItsSide()
+        {
+            var (code, output) = Run(NewDirectory(), Logons.Concat(new[] { "DEST_PWD=wrong", "ENTERPRISE_OBJECT=/Line 1/Lot" }).ToArray());
+            Assert.Equal(255, code);
+            Assert.Contains("Error connecting to destination database:", output);
+        }
+
+        /// <summary>
+        /// The window as a user drives it: log on to both sides in the logon dialog (the data sources
+        /// come from the ODBC driver manager), tick a monitor, let the window tick what it depends on,
+        /// copy, confirm the validation report and close the copy report.
+        /// </summary>
+        [Fact]
+        public void Window_LogsOnToBothSides_AndCopiesTheTickedMonitorWithItsDependencies()
+        {
+            string dir = NewDirectory();
+            File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[plant_a]\nDriver = PostgreSQL Unicode\n\n[plant_b]\nDriver = PostgreSQL Unicode\n");
+            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            var steps = new System.Collections.Generic.List<string>();
+            try
+            {
+                Assembly syranix = Assembly.LoadFrom(Path.Combine(Bin, "SYRANIX.exe"));
+                var form = (Form)Activator.CreateInstance(syranix.GetType("SYRANIX.frmMain"), true);
+                Func<Form, string, object> get = (f, name) => f.GetType().GetProperty(name).GetValue(f, null);
+                Action<string> click = name => form.BeginInvoke(new Action(() => ((Button)get(form, name)).PerformClick()));
+                var tree = (TreeView)get(form, "tvSource");
+                string[] logons = { "plant_a", "plant_b" };
+                int logon = 0, tick = 0;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (sender, e) =>
+                {
+                    tick++;
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        switch (open.GetType().Name)
+                        {
+                            case "frmConnect":
+                                ((ComboBox)get(open, "cmbDSN")).SelectedItem = logons[logon++];
+                                ((TextBox)get(open, "txtSEWSSUser")).Text = "Admin";
+                                ((TextBox)get(open, "txtSEWSSPassword")).Text = "abcdef";
+                                ((Button)get(open, "cmdOK")).PerformClick();
+                                return;
+                            case "frmReport":
+                                var export = (Button)get(open, "cmdDoExport");
+                                steps.Add(open.Text + ": " + ((ListView)get(open, "ListView1")).Items.Count + " rows");
+                                if (export.Visible && export.Enabled)
+                                    export.PerformClick();
+                                else
+                                    ((Button)get(open, "cmdClose")).PerformClick();
+                                return;
+                        }
+                        if (open != form)
+                        {
+                            open.Close();   // the message after the dependencies are ticked
+                            return;
+                        }
+                    }
+                    if (tick == 1)
+                        click("cmdSource");
+                    else if (tick == 3)
+                        click("cmdDest");
+                    else if (tick == 5)
+                    {
+                        TreeNode line1 = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Line 1");
+                        line1.Expand();
+                        line1.Nodes.Cast<TreeNode>().Single(n => n.Text == "Diameter Chart").Checked = true;
+                        click("cmdSelectDependencies");
+                    }
+                    else if (tick == 8)
+                    {
+                        steps.Add("ticked: " + string.Join(", ", tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text)));
+                        click("cmdCopy");
+                    }
+                    else if (steps.Any(st => st.StartsWith("Copy Report")) || tick > 100)
+                    {
+                        timer.Stop();
+                        form.Close();
+                    }
+                };
+                form.Shown += (sender, e) => timer.Start();
+                Application.Run(form);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            Assert.Contains("ticked: Diameter, Diameter Chart, Line 1 Entry, Lot", steps);
+            Assert.Contains(steps, st => st.StartsWith("Copy Report"));
+            foreach (var (kind, name) in new[] { ("Monitor", "Diameter Chart"), ("StandardProfile", "Line 1 Entry"), ("Label", "Lot"), ("Characteristic", "Diameter") })
+                Assert.NotNull(Document(dir, kind, name));
+        }
+    }
+}

@@ -136,7 +136,7 @@ namespace SYRANIX
         }
 
         /// <summary>
-        /// The System View folders an item is placed in ("\\Root\\Folder A"), or "" for an item
+        /// The System View folders an item is placed in ("\Root\Folder A"), or "" for an item
         /// outside the System View.
         /// </summary>
         public static string[] GetItemPaths(object oItem)

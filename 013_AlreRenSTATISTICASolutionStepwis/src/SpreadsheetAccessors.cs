@@ -3,8 +3,8 @@ using STATISTICA;
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder
 {
     /// <summary>
-    /// This assembly reads and writes variable names and plot variables as get_X(i)/set_X(i, v)
-    /// calls, while the interop owners (030) declare them as indexers (VariableName, Variable).
+    /// This assembly reads and writes variable names and plot variables and their values as get_X(i)/set_X(i, v)
+    /// calls, while the interop owners (030) declare them as indexers (VariableName, Variable, value).
     /// These forward the one form to the other, instead of rewriting about ninety call sites.
     /// </summary>
     internal static class SpreadsheetAccessors
@@ -27,6 +27,16 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder
         internal static SolteNor.Variable get_Variable(this SolteNor.Plot plot, int pos)
         {
             return plot[pos];
+        }
+
+        internal static double get_value(this SolteNor.Variable variable, int pos)
+        {
+            return variable[pos];
+        }
+
+        internal static void set_value(this SolteNor.Variable variable, int pos, double value)
+        {
+            variable[pos] = value;
         }
     }
 }

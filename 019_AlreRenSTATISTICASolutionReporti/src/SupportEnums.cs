@@ -19,7 +19,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 		Layers = 1,
 		Row = 2,
 		Column = 4,
-		Statistics = 8
+		Statistics = 8,
+		// the names the views (020) and the model (031) use
+		Layer = Layers,
+		Statistic = Statistics
 	}
 
 	[Guid("D6B7DF1C-A5F3-4774-99F2-48DEF8B6AD6B")]

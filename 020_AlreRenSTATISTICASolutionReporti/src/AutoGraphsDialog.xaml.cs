@@ -2,10 +2,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows;
 
-using AlreRen.WpfControlLibrary.DataModels.Output;
-using AlreRen.WpfControlLibrary.DataModels.Output.Handlers;
-using AlreRen.WpfControlLibrary.DataModels.Output.Elements;
-using AlreRen.WpfControlLibrary.DataModels.Output.Cel.interfaces;
 
 
 namespace AlreRen.STATISTICA.Solution.ReportingTable.View
@@ -56,12 +52,12 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
     }
     private void StatisticsBasicFormatting_Click(object sender, RoutedEventArgs e)
     {
-      thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsBasicFormat);
+      thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsBasicFormatting);
       e.Handled = true;
     }
     private void StatisticsVariableNameStyle_Click(object sender, RoutedEventArgs e)
     {
-      thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.OutputParametersSettings.EditFormatType.SVNameStyle);
+      thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsVariableNameStyle);
       e.Handled = true;
     }
     private void ContentMenu_Click(object sender, RoutedEventArgs e)
@@ -77,16 +73,16 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
           case "SVNSCopyFrom":
             // Every context-menu action passes the header split button as the source, including
             // the basic-formatting items, so any placement based on the sender will anchor there.
-            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.CopyFormatFromVariable);
+            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsVariableNameCopyFrom);
           break;
           case "SVNSClear":
-            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.ClearFormat);
+            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsVariableNameClearStyles);
             break;
           case "SBFCopyFrom":
-            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.CopyFormat);
+            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsBasicFormattingCopyFrom);
             break;
           case "SBFClear":
-            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.ResetFormat);
+            this.thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.StatisticsBasicFormattingClearStyles);
             break;
         }
       }

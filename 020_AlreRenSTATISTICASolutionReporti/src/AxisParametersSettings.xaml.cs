@@ -35,17 +35,17 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
 
         private void AxisVariableNameStyle_Click(object sender, RoutedEventArgs e)
         {
-            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.AVNameStyle);
+            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.AxisVariableNameStyle);
         }
 
         private void LevelStyle_Click(object sender, RoutedEventArgs e)
         {
-            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.HeaderStyle);
+            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.LevelsStyle);
         }
 
         private void TotalStyle_Click(object sender, RoutedEventArgs e)
         {
-            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.TotalStyle);
+            thisViewModel.ShowFormatEditDetails(sender, e, ViewModel.AxisParametersSettings.EditFormatType.AxisTotalVariableNameStyle);
         }
         /// <summary>
         /// Menu items are matched by their x:Name from the XAML. If a menu item is renamed without
@@ -58,22 +58,22 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
                 switch ((sender as MenuItem).Name)
                 {
                     case "AVNSCopyFrom":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AVNSCopyFrom);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AxisVariableNameStyleCopyFrom);
                         break;
                     case "AVNSClear":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AVNSClear);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AxisVariableNameStyleClearStyles);
                         break;
                     case "LVSCopyFrom":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.LVSCopyFrom);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.LevelsStyleCopyFrom);
                         break;
                     case "LVSClear":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.LVSClear);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.LevelsStyleClearStyles);
                         break;
                     case "TSCopyFrom":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.TSCopyFrom);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AxisTotalVariableNameStyleCopyFrom);
                         break;
                     case "TSClear":
-                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.TSClear);
+                        thisViewModel.ShowFormatEditDetails(HeaderStyleSplitButton, e, ViewModel.AxisParametersSettings.EditFormatType.AxisTotalVariableNameStyleClearStyles);
                         break;
                 }
             }

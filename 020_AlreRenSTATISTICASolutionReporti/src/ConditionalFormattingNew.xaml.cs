@@ -33,7 +33,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
         {
             // The split button is passed as the anchor, and the format kind comes from
             // OutputParametersSettings.EditFormatType.
-            thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.CondFormatting);
+            thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.ConditionalFormatting);
         }
         private void ContentMenu_Click(object sender, RoutedEventArgs e)
         {
@@ -44,10 +44,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
                 switch ((sender as MenuItem).Name)
                 {
                     case "CondFmtCopyFrom":
-                        thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.CondFmtCopyFrom);
+                        thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.ConditionalFormattingCopyFrom);
                         break;
                     case "CondFmtClear":
-                        thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.CondFmtClear);
+                        thisViewModel.ShowFormatEditDetails(ConditionalFormattingSplitButton, e, ViewModel.OutputParametersSettings.EditFormatType.ConditionalFormattingClearStyles);
                         break;
                     default:
                         break;

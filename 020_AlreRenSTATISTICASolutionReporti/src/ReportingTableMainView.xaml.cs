@@ -1,4 +1,3 @@
-using AlreRen.WpfControlLibrary.DataModels.Output.Elements;
 
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
 using System;
@@ -8,9 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Collections.Generic;
-using AlreRen.WpfControlLibrary.DataModels.Output;
-using AlreRen.STATISTICA.Solution.ReportingTable.Helpers;
-using AlreRen.WpfControlLibrary.DataModels.Output.Handlers;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Diagnostics;
@@ -41,7 +37,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
         // alone.
         if (view != null && view.SelectedItem as CrossTableGroup != null)
         {
-          ViewModelMain.Execute(new object[] { sender, new ViewModel.ViewModelEventArgs(new ViewModel.ViewModelEventArgsParameters() {Method = Methods.Delete_Axis_Cgroup, Parameters = ViewModelMain }) });
+          ViewModelMain.Execute(new object[] { sender, new ViewModel.ViewModelEventArgs(new ViewModel.ViewModelEventArgsParameters() {Method = Methods.DeleteSeletedItem, Parameters = ViewModelMain }) });
         }
       }
     }

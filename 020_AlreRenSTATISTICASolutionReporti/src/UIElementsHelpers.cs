@@ -1,8 +1,5 @@
 using Microsoft.Win32;
-using AlreRen.STATISTICA.CovenantsManager;
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
-using STW.BindableExtensions;
-using STW.DockableWindow;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;

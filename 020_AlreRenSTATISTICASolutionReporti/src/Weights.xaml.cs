@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using STW.BindableExtensions;
-using STW.DockableWindow;
 using System.Windows.Threading;
 using System.Windows.Markup;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using STAPI = STATISTICA.Analysis.Interop;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -44,7 +44,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             int dec = settings.SelectedStatistics.decimals;
             // These are the same number format rules as the header visitor; with decimals -1 and
             // no relation, columnformat keeps its previous value.
-            if (settings.RelativeTo != RelativeStatistics.NoRelation)
+            if (settings.RelativeTo != RelativeStatistics.None)
             {
                 columnformat = "0.00%";
             }

@@ -86,7 +86,7 @@ public class FTFilter : LayoutNodeBase.Visitor
             {
                 // Flag 1 caches the frequency descriptor and any other flag caches the level
                 // value, so one visit sets only one of the two.
-                if ((vatn.Variable as CrossTableGroup).FlagFrequencyVariableType == 1)
+                if ((vatn.Variable as CrossTableGroup).FlagFrequencyVariableType == CrossTableGroup.FrequencyVariableType.Variables)
                 {
                     m_vdesc = n.m_ldesc.m_FTvar;
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using STAPI = STATISTICA.Analysis.Interop;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -25,7 +24,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
       // A dummy is created only when there are chips, no dummy was passed down from an enclosing
       // node, and the header goes inside. It is inserted first so it stays ahead of every level
       // node.
-      if (m_chips.Any() && m_dummy == null && m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.inside) {
+      if (m_chips.Any() && m_dummy == null && m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.Stacked) {
         m_dummy = new DummyLayoutNode(vtn,null,this);
         childnodes.Insert(0,m_dummy);
       }
@@ -59,7 +58,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
     public override Rectangle LabelRectangle {
       get {
         var hr = HeaderRectangle;
-        if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.outside) {
+        if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.Spanned) {
           hr.r2 = hr.r1;
           var ln = m_childnodes.Where(n => n is LevelLayoutNode);
           // Min and Max throw if there are no level children, so outside placement needs at least
@@ -67,7 +66,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
           hr.c1 = ln.Min(n => n.HeaderRectangle.c1);
           hr.c2 = ln.Max(n => n.HeaderRectangle.c2);
         }
-        else if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.inside) {
+        else if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.Stacked) {
           // This dereferences m_dummy, which is set only when chips existed or a dummy was passed
           // in.
           hr = new Rectangle(FirstHeaderDepthUnit,m_dummy.FirstHeaderBreadthUnit,
@@ -85,7 +84,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
     /// </summary>
     int OwnDepth {
       get {
-        return (m_aps.HeaderPlacement==ViewModel.HeaderPlacementCode.outside) ? 1 : 0;
+        return (m_aps.HeaderPlacement==ViewModel.HeaderPlacementCode.Spanned) ? 1 : 0;
       }
     }
 

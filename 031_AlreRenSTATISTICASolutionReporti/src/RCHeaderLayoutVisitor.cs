@@ -47,7 +47,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // name instead of into cells.
             if (n1 > 0 && LabelFormat == null)
             {
-                m_ss.VariableName[n1] = label;
+                m_ss[n1] = label;
             }
             else
             {
@@ -64,7 +64,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     }
                     if (n1 > 0)
                     {
-                        m_ss.VariableName[n1] = label;
+                        m_ss[n1] = label;
                     }
                     else
                     {
@@ -131,7 +131,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             int dec = settings.SelectedStatistics.decimals;
             // Relative statistics always show as a percent with two decimals, ignoring decimals;
             // 0.256 shows as 25.60%.
-            if (settings.RelativeTo != RelativeStatistics.NoRelation)
+            if (settings.RelativeTo != RelativeStatistics.None)
             {
                 r.NumberFormat = "0.00%";
             }

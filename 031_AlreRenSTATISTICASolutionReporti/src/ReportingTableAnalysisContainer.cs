@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using STATISTICA.Analysis.Interop;
 using STATISTICA;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using AlreRen.STATISTICA.Solution.ReportingTable.View;
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
-using STATISTICA.Analysis.Interop;
 using AlreRen.STATISTICA.NET.Include.View;
 using System.Diagnostics;
 using System.Windows.Interop;
@@ -291,7 +290,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         {
             if (ViewModel != null)
             {
-                ViewModel.Close();
+                (ViewModel as ViewModel.ViewModel).Close();
             }
             if (m_theView != null)
             {

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
+using Window = System.Windows.Window;
 using AlreRen.STATISTICA.NET.Include.Support;
 using STATISTICA;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.NET.Include.Framework;
-using AlreRen.STATISTICA.NET.NetHelpStub;
-using AlreRen.STATISTICA.NET.Include.Dialog;
-using AlreRen.STATISTICA.NET.Include.Graph;
-using AlreRen.STATISTICA.NET.WpfControlLibrary;
-using AlreRen.STATISTICA.NET.Include.Support.ParametersDescriptors;
 
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
@@ -110,7 +105,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         }
         private void Parameters_event_MinimizeDialog(object sender, ReportingTableDialog parameters)
         {
-            AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+            ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
             AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
             option.AutoMinimize = true;
             // The option is fully released here, so every handler fetches a fresh AnalysisOption
@@ -192,7 +187,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     // when it opened, release the option, then reshow the main dialog.
                     win.DialogResult = true;
                     win.Close();
-                    AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+                    ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
                     AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
                     option.AutoMinimize = parameters.RestoreWindowState;
                     Marshal.FinalReleaseComObject(option);
@@ -201,7 +196,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             }
             else if (win != null)
             {
-                MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
+                System.Windows.MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
             }
         }
 
@@ -215,16 +210,16 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     // The copy is taken before the flag is set, and the two entries end up flagged
                     // 0 and 1. One frequency-table selection adds a pair of list entries.
                     var crosstableRight = new CrossTableGroup(parameters);
-                    parameters.FlagFrequencyVariableType = 0;
+                    parameters.FlagFrequencyVariableType = CrossTableGroup.FrequencyVariableType.None;
                     parameters.VMobject.UpdateVariableListCollection(parameters);
-                    crosstableRight.FlagFrequencyVariableType = 1;
+                    crosstableRight.FlagFrequencyVariableType = CrossTableGroup.FrequencyVariableType.Variables;
                     parameters.VMobject.UpdateVariableListCollection(crosstableRight);
 
                     if (win != null)
                     {
                         win.DialogResult = true;
                         win.Close();
-                        AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+                        ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
                         AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
                         option.AutoMinimize = parameters.RestoreWindowState;
                         Marshal.FinalReleaseComObject(option);
@@ -233,7 +228,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 }
                 else if (win != null)
                 {
-                    MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
+                    System.Windows.MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
                     return;
                 }
             }
@@ -270,7 +265,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             }
             else if (win != null)
             {
-                MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
+                System.Windows.MessageBox.Show(Resource.ID_ERROR_SELECT_VARIABLE);
             }
         }
 
@@ -288,7 +283,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
         private void Parameters_event_MRVariableSelection(object sender, MultivalueGroup parameters)
         {
-            AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+            ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
             AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
             // The current setting is saved so it can be put back after the variable dialog.
             var backup = option.AutoMinimize;
@@ -356,7 +351,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
         private void Parameters_event_WeightVariableSelection(object sender, ReportingTableDialog parameters)
         {
-            AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+            ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
             AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
             option.AutoMinimize = false;
             Marshal.FinalReleaseComObject(option);
@@ -396,7 +391,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
         private void Parameters_event_FrequencyTableVariableSelection(object sender, CrossTableGroup parameters)
         {
-            AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+            ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
             AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
             option.AutoMinimize = false;
             Marshal.FinalReleaseComObject(option);
@@ -464,7 +459,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 MultiTableWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
                 element.OpenthroughView = true;
                 MultiTableWindow.DataContext = element;
-                AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+                ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
                 AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
                 // The host setting is saved on the group so the OK handlers can restore it. It is
                 // forced off while the modal editor is open.
@@ -487,7 +482,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // handlers above.
                 element.WireCommands(this);
                 FrquencyTableWindow.DataContext = element;
-                AnalysisOptionContainer container = ReportingTableAnalysisContainer;
+                ReportingTableAnalysisContainer container = ReportingTableAnalysisContainer;
                 AnalysisOption option = container.ContainerAnalysis.AnalysisOption;
                 element.RestoreWindowState = option.AutoMinimize;
                 option.AutoMinimize = false;

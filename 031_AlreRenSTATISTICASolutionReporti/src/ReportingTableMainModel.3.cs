@@ -10,6 +10,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Policy;
 using System.Windows;
+using Window = System.Windows.Window;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Interop;
@@ -99,13 +100,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                             parameters.Statistics.Root.ChildNodes, crossVariableDescriptor, ref bFound))
                     {
 
-                        MessageBox.Show(Resource.ID_ERROR_REMOVEFROMAXIS);
+                        System.Windows.MessageBox.Show(Resource.ID_ERROR_REMOVEFROMAXIS);
                     }
                     else
                     {
                         // Only Yes goes ahead. No and Cancel both end the loop with nothing
                         // removed.
-                        if (MessageBox.Show(Resource.ID_WARNING_DELETECROSSTABLEVARS, Resource.ID_REPORTINGTABLE,
+                        if (System.Windows.MessageBox.Show(Resource.ID_WARNING_DELETECROSSTABLEVARS, Resource.ID_REPORTINGTABLE,
                             MessageBoxButton.YesNoCancel) != MessageBoxResult.Yes)
                         {
                             break;
@@ -136,7 +137,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 {
                     // Unlike a cross table group, a multivalue group is never blocked by being on
                     // an axis. If confirmed, it is first removed from all four trees.
-                    if (MessageBox.Show(Resource.ID_WARNING_DELETE,
+                    if (System.Windows.MessageBox.Show(Resource.ID_WARNING_DELETE,
                                        Resource.ID_REPORTINGTABLE,
                                        MessageBoxButton.YesNoCancel) == MessageBoxResult.Yes)
                     {
@@ -366,7 +367,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 double dAddCode = Convert.ToDouble(codeStr);
                 if (string.IsNullOrEmpty(sAddTextLabel))
                 {
-                    MessageBox.Show(Resource.ERROR_NOTAVALIDTEXTLABEL,
+                    System.Windows.MessageBox.Show(Resource.ERROR_NOTAVALIDTEXTLABEL,
                         Resource.ERROR_STATISTICAERROR);
                 }
                 else
@@ -391,7 +392,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     }
                     else
                     {
-                        MessageBox.Show(Resource.ERROR_CODEANDORTEXTLABELALREADYEXISTS,
+                        System.Windows.MessageBox.Show(Resource.ERROR_CODEANDORTEXTLABELALREADYEXISTS,
                                         Resource.ERROR_STATISTICAERROR);
                     }
                 }
@@ -399,7 +400,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             catch (FormatException)
             {
                 // If the label is also empty, the message covers both fields.
-                MessageBox.Show((string.IsNullOrEmpty(sAddTextLabel)) ?
+                System.Windows.MessageBox.Show((string.IsNullOrEmpty(sAddTextLabel)) ?
                                 Resource.ERROR_NOTAVALIDCODEANDTEXTLABEL : Resource.ERROR_NOTAVALIDCODE,
                                 Resource.ERROR_STATISTICAERROR);
             }

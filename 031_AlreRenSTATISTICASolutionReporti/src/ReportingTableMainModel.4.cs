@@ -1,19 +1,15 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
-using STATISTICA.Core;
-using AlreRen.STATISTICA.NET.WpfControlLibrary;
-using AlreRen.STATISTICA.NET.WpfControlLibrary.Support.PowerControls.FloatingTreeView;
-using AlreRen.STATISTICA.NET.WpfControlLibrary.Support.PowerControls.FloatingTreeView.Interfaces;
 using AlreRen.STATISTICA.NET.Include;
-using AlreRen.STATISTICA.Solution.ReportingTable.Support;
 using AlreRen.STATISTICA.Solution.ReportingTable.View;
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
-using AlreRen.STATISTICA.NET.Include.STANGraph.Global;
 using System.Xml.Serialization;
 
 namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 {
+    using STATISTICA = global::STATISTICA;
+
     public partial class ReportingTableMainModel : ModelBase, IModel
     {
 
@@ -37,13 +33,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     switch (parameters.Method)
                     {
 
-                        case Methods.InitializeVariableList:
+                        case Methods.SelectVariable:
                             this.Parameters_event_SelectVariables(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
                         // After the codes change, the case selection condition is rebuilt before
                         // the preview is refreshed, so the preview reflects the new condition.
-                        case Methods.RebuildCodes:
+                        case Methods.SelectCase:
                             this.Parameters_event_CaseSelectionCondition(sender, parameters.Parameters as ReportingTableDialog);
                             this.Parameters_event_RefreshPreview(sender, parameters.Parameters as ReportingTableDialog);
                             break;
@@ -58,12 +54,12 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
                         // Same order as RebuildCodes: the weight is applied first, then the
                         // preview is redrawn with it.
-                        case Methods.ClickWeightMenuButton:
+                        case Methods.Weight:
                             this.Parameters_event_Weight(sender, parameters.Parameters as ReportingTableDialog);
                             this.Parameters_event_RefreshPreview(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.RebuildOutputPreview:
+                        case Methods.RefreshPreview:
                             this.Parameters_event_RefreshPreview(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
@@ -71,18 +67,18 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                             this.Parameters_event_GlobalSettings(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.CreateResultSpreadsheetTable:
+                        case Methods.CMCreateMacro:
                             this.Parameters_event_CreateMacro(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.MinimizeDialog:
+                        case Methods.CMMinimize:
                             this.Parameters_event_Minimize(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
                         // Cancelling multi-dichotomy code selection reuses the main dialog's
                         // cancel handler, not the group Cancel handler used by MRCancel and
                         // ColRowLyrCancel.
-                        case Methods.CancelMultiDichCodeSelection:
+                        case Methods.CMCloseAnalysis:
                             this.Parameters_event_CancelDailog(sender, parameters.Parameters as ReportingTableDialog);
                             break;
                         case Methods.MROk:
@@ -96,70 +92,70 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                             break;
                         // The column/row/layer OK is routed to the same handler as MROk, with the
                         // payload cast to MultivalueGroup.
-                        case Methods.ColRowLyrOk:
+                        case Methods.ParametersSettingOk:
                             this.Parameters_event_MROk(sender, parameters.Parameters as MultivalueGroup);
                             break;
-                        case Methods.ColRowLyrCancel:
+                        case Methods.ParametersSettingCancel:
                             this.Parameters_event_Cancel(sender, parameters.Parameters as ReportingTableDialog);
                             break;
                         case Methods.WeightVariableSelection:
                             this.Parameters_event_WeightVariableSelection(sender, parameters.Parameters as ReportingTableDialog);
                             break;
-                        case Methods.ShowCrossTabDialog:
+                        case Methods.FrequencyTable:
                             this.Parameters_event_ShowFrequencyTableDialog(sender, parameters.Parameters as ReportingTableDialog);
                             break;
-                        case Methods.CrossTabOk:
+                        case Methods.FTOk:
                             this.Parameters_event_FTOk(sender, parameters.Parameters as CrossTableGroup);
                             break;
-                        case Methods.CrossTabCancel:
+                        case Methods.FTCancel:
                             this.Parameters_event_Cancel(sender, parameters.Parameters as ReportingTableDialog);
                             break;
-                        case Methods.CrossTabVariableSelection:
+                        case Methods.FTVariableSelection:
                             this.Parameters_event_FrequencyTableVariableSelection(sender, parameters.Parameters as CrossTableGroup);
                             break;
-                        case Methods.DeleteAxisVariable:
+                        case Methods.DeleteSeletedItem:
                             this.Parameters_event_DeleteSelectedVariable(sender, parameters.Parameters as ReportingTableDialog);
                             break;
-                        case Methods.EditCorrespondingDialog:
+                        case Methods.OpenCorrespondingDialog:
                             this.Parameters_event_EditCorrespondingDialog(sender, parameters.Parameters as ReportingTableDialog);
                             break;
                         case Methods.OpenAxisParameterSettingsDialog:
                             this.Parameters_event_OpenAxisParameterSettingsDialog(sender, parameters.Parameters as ReportingTableDialog);
                             break;
-                        case Methods.OpenVariableNameHeaderStyleDialog:
-                            this.Parameters_event_OpenAxisVariableNameHeaderStyleDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisVariableNameStyle:
+                            this.Parameters_event_OpenAxisVariableNameHeaderStyleDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
-                        case Methods.OpenLevelHeaderStyleDialog:
-                            this.Parameters_event_OpenLevelAxisHeaderStyleDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.LevelsStyle:
+                            this.Parameters_event_OpenLevelAxisHeaderStyleDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
-                        case Methods.OpenTotalVariableStyleDialog:
-                            this.Parameters_event_OpenAxisTotalVariableStyleDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisTotalVariableNameStyle:
+                            this.Parameters_event_OpenAxisTotalVariableStyleDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
-                        case Methods.OpenStatisticsVariableNameFormattingStyleDialog:
-                            this.Parameters_event_OpenStatisticsVariableNameFormattingStyleDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsVariableNameStyle:
+                            this.Parameters_event_OpenStatisticsVariableNameFormattingStyleDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
-                        case Methods.OpenStatisticsBasicFormattingStyleDialog:
-                            this.Parameters_event_OpenStatisticsBasicFormattingStyleDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsBasicFormatting:
+                            this.Parameters_event_OpenStatisticsBasicFormattingStyleDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
-                        case Methods.OpenConditionalFormattingStyleDialog:
+                        case Methods.ConditionalFormatting:
                             this.Parameters_event_ConditionalFormattingStyleDialog(sender, parameters.Parameters as ConditionalFormattingViewModel);
                             break;
 
                         // Dialogs
                         #region Dialogs
 
-                        case Methods.ShowDialog:
+                        case Methods.ShowMainDialog:
                             // ShowDialog takes neither the sender nor a payload.
                             this.ShowDialog();
                             break;
                         
-                        case Methods.ShowAxisParameterSettingsDialog:
+                        case Methods.AxisParameterSettings:
                             // This case passes the whole parameters object on, not its inner
                             // payload, unlike the other cases.
                             this.ShowAxisParameterSettingsDialog(sender, parameters);
                             break;
                         
-                        case Methods.CrossTableCodeSelectionCommand:
+                        case Methods.MultiDichCodeSelection:
                             this.Parameters_event_MultiDichCodeSelection(sender, parameters.Parameters as MultivalueGroup);
                             break;
                         
@@ -167,52 +163,52 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                             this.ShowVarDescritptorSettingsDialog(sender, parameters.Parameters as ReportingTableDialog);
                             break; 
 
-                        case Methods.ShowStatisticsVariableNameCopyFromDialog:
-                            this.ShowStatisticsVariableNameCopyFromDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsVariableNameCopyFrom:
+                            this.ShowStatisticsVariableNameCopyFromDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
-                        case Methods.ShowStatisticsVariableNameClearStylesDialog:
-                            this.ShowStatisticsVariableNameClearStylesDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsVariableNameClearStyles:
+                            this.ShowStatisticsVariableNameClearStylesDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
-                        case Methods.ShowStatisticsBasicFormattingCopyFromDialog:
-                            this.ShowStatisticsBasicFormattingCopyFromDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsBasicFormattingCopyFrom:
+                            this.ShowStatisticsBasicFormattingCopyFromDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
-                        case Methods.ShowStatisticsBasicFormattingClearStylesDialog:
-                            this.ShowStatisticsBasicFormattingClearStylesDialog(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.StatisticsBasicFormattingClearStyles:
+                            this.ShowStatisticsBasicFormattingClearStylesDialog(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
-                        case Methods.ShowConditionalFormattingCopyFromDialog:
+                        case Methods.ConditionalFormattingCopyFrom:
                             this.ShowConditionalFormattingCopyFromDialog(sender, parameters.Parameters as ConditionalFormattingViewModel);
                             break;
 
-                        case Methods.ShowConditionalFormattingClearStylesDialog:
+                        case Methods.ConditionalFormattingClearStyles:
                             this.ShowConditionalFormattingClearStylesDialog(sender, parameters.Parameters as ConditionalFormattingViewModel);
                             break;
 
-                        case Methods.ShowAxisVariableNameStyleCopyFromDialog:
-                            this.ShowAxisVariableNameStyleCopyFromDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisVariableNameStyleCopyFrom:
+                            this.ShowAxisVariableNameStyleCopyFromDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
-                        case Methods.ShowAxisVariableNameStyleClearStylesDialog:
-                            this.ShowAxisVariableNameStyleClearStylesDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisVariableNameStyleClearStyles:
+                            this.ShowAxisVariableNameStyleClearStylesDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
-                        case Methods.ShowLevelsStyleCopyFromDialog:
-                            this.ShowLevelsStyleCopyFromDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.LevelsStyleCopyFrom:
+                            this.ShowLevelsStyleCopyFromDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
-                        case Methods.ShowLevelsStyleClearStylesDialog:
-                            this.ShowLevelsStyleClearStylesDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.LevelsStyleClearStyles:
+                            this.ShowLevelsStyleClearStylesDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
-                        case Methods.ShowAxisTotalVariableNameStyleCopyFromDialog:
-                            this.ShowAxisTotalVariableNameStyleCopyFromDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisTotalVariableNameStyleCopyFrom:
+                            this.ShowAxisTotalVariableNameStyleCopyFromDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
-                        case Methods.ShowAxisTotalVariableNameStyleClearStylesDialog:
-                            this.ShowAxisTotalVariableNameStyleClearStylesDialog(sender, parameters.Parameters as AxisParametersSettings);
+                        case Methods.AxisTotalVariableNameStyleClearStyles:
+                            this.ShowAxisTotalVariableNameStyleClearStylesDialog(sender, parameters.Parameters as ViewModel.AxisParametersSettings);
                             break;
 
                         case Methods.DeployToEnterprise:
@@ -224,30 +220,30 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         #region Conditional Formats
 
                         case Methods.NewConditionalFormatting:
-                            this.Parameters_event_NewConditionalFormatting(sender, parameters.Parameters as OutputParametersSettings);
+                            this.Parameters_event_NewConditionalFormatting(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
                         
-                        case Methods.EditThisCondition:
-                            this.Parameters_event_EditThisCondition(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.EditSelectedConditionFormatting:
+                            this.Parameters_event_EditThisCondition(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
-                        case Methods.DeleteThisCondition:
-                            this.Parameters_event_DeleteThisCondition(sender, parameters.Parameters as OutputParametersSettings);
+                        case Methods.DeleteSelectedConditionFormatting:
+                            this.Parameters_event_DeleteThisCondition(sender, parameters.Parameters as ViewModel.OutputParametersSettings);
                             break;
 
                         case Methods.AddNewCode:
-                            this.Event_AddNewCodeToCodeCollections(sender, parameters.Parameters as CodesSettingsVM);
+                            Event_AddNewCodeToCodeCollections(sender, parameters.Parameters as CodesSettingsVM);
                             break;
 
-                        case Methods.SelectAllToggle:
+                        case Methods.SelectAllCodes:
                             this.Event_SelectAllCodes(sender, parameters.Parameters as CodesSettingsVM);
                             break;
 
-                        case Methods.ClearAllToggle:
+                        case Methods.ClearAllCodes:
                             this.Event_ClearAllCodes(sender, parameters.Parameters as CodesSettingsVM);
                             break;
 
-                        case Methods.ToggleAllToggle:
+                        case Methods.ToggleAllCodes:
                             this.Event_ToggleAllCodes(sender, parameters.Parameters as CodesSettingsVM);
                             break;
 
@@ -255,21 +251,21 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
                         #region Clear Axis
 
-                        case Methods.ClearAxisLayers:
-                            this.Event_ClearLayersAxis(sender, parameters.Parameters as ReportingTableDialog);
+                        case Methods.ClearLayersAxis:
+                            Event_ClearLayersAxis(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.ClearAxisColumnLabel:
-                            this.Event_ClearColumnLabelAxis(sender, parameters.Parameters as ReportingTableDialog);
+                        case Methods.ClearColumnLabelAxis:
+                            Event_ClearColumnLabelAxis(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.ClearAxisRowLabel:
-                            this.Event_ClearRowLabelAxis(sender, parameters.Parameters as ReportingTableDialog);
+                        case Methods.ClearRowLabelAxis:
+                            Event_ClearRowLabelAxis(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
-                        case Methods.ClearAxisStatistics:
+                        case Methods.ClearStatisticsAxis:
 
-                            this.Event_ClearStatisticsAxis(sender, parameters.Parameters as ReportingTableDialog);
+                            Event_ClearStatisticsAxis(sender, parameters.Parameters as ReportingTableDialog);
                             break;
 
                         #endregion
@@ -350,7 +346,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         #endregion
 
         #region AxisParameterSettings Styles
-        private void ShowAxisVariableNameStyleCopyFromDialog(object sender, AxisParametersSettings axisParametersSettings) 
+        private void ShowAxisVariableNameStyleCopyFromDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings) 
         {
 
             // The picker opens with the dialog's style names and -1 as its second argument.
@@ -395,7 +391,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// Clearing sets the format to null and always shows the confirmation message. There is no
         /// prompt and no check for whether a style was set.
         /// </summary>
-        private void ShowAxisVariableNameStyleClearStylesDialog(object sender, AxisParametersSettings axisParametersSettings)
+        private void ShowAxisVariableNameStyleClearStylesDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings)
         {
 
             axisParametersSettings.HeaderFormat = null;
@@ -406,7 +402,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Same flow as the variable name picker. The chosen layout goes to LevelHeaderFormat.
         /// </summary>
-        private void ShowLevelsStyleCopyFromDialog(object sender, AxisParametersSettings axisParametersSettings)
+        private void ShowLevelsStyleCopyFromDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings)
         {
 
             SpreadsheetLayoutStyleSelection layoutStyleSelectionDialog = new SpreadsheetLayoutStyleSelection(this.StyleNames, -1)
@@ -433,7 +429,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Removes the level header style by setting it to null.
         /// </summary>
-        private void ShowLevelsStyleClearStylesDialog(object sender, AxisParametersSettings axisParametersSettings)
+        private void ShowLevelsStyleClearStylesDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings)
         {
 
             axisParametersSettings.LevelHeaderFormat = null;
@@ -444,7 +440,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Same flow. The chosen layout goes to TotalFormat.
         /// </summary>
-        private void ShowAxisTotalVariableNameStyleCopyFromDialog(object sender, AxisParametersSettings axisParametersSettings) 
+        private void ShowAxisTotalVariableNameStyleCopyFromDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings) 
         {
 
             SpreadsheetLayoutStyleSelection layoutStyleSelectionDialog = new SpreadsheetLayoutStyleSelection(this.StyleNames, -1)
@@ -471,7 +467,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Removes the total style by setting it to null.
         /// </summary>
-        private void ShowAxisTotalVariableNameStyleClearStylesDialog(object sender, AxisParametersSettings axisParametersSettings)
+        private void ShowAxisTotalVariableNameStyleClearStylesDialog(object sender, ViewModel.AxisParametersSettings axisParametersSettings)
         {
 
             axisParametersSettings.TotalFormat = null;
@@ -487,7 +483,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// Same picker flow for the statistics side. The chosen layout goes to the output settings'
         /// HeaderFormat.
         /// </summary>
-        private void ShowStatisticsVariableNameCopyFromDialog(object sender, OutputParametersSettings outputParametersSettings) 
+        private void ShowStatisticsVariableNameCopyFromDialog(object sender, ViewModel.OutputParametersSettings outputParametersSettings) 
         {
 
             SpreadsheetLayoutStyleSelection layoutStyleSelectionDialog = new SpreadsheetLayoutStyleSelection(this.StyleNames, -1)
@@ -513,7 +509,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Removes the statistics header style by setting it to null.
         /// </summary>
-        private void ShowStatisticsVariableNameClearStylesDialog(object sender, OutputParametersSettings outputParametersSettings)
+        private void ShowStatisticsVariableNameClearStylesDialog(object sender, ViewModel.OutputParametersSettings outputParametersSettings)
         {
 
             outputParametersSettings.HeaderFormat = null;
@@ -525,7 +521,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// Same picker flow. Here the layout goes to DataFormat, the body of the statistics rather
         /// than their header.
         /// </summary>
-        private void ShowStatisticsBasicFormattingCopyFromDialog(object sender, OutputParametersSettings outputParametersSettings)
+        private void ShowStatisticsBasicFormattingCopyFromDialog(object sender, ViewModel.OutputParametersSettings outputParametersSettings)
         {
 
             SpreadsheetLayoutStyleSelection layoutStyleSelectionDialog = new SpreadsheetLayoutStyleSelection(this.StyleNames, -1)
@@ -552,7 +548,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// <summary>
         /// Removes the statistics data style by setting it to null.
         /// </summary>
-        private void ShowStatisticsBasicFormattingClearStylesDialog(object sender, OutputParametersSettings outputParametersSettings)
+        private void ShowStatisticsBasicFormattingClearStylesDialog(object sender, ViewModel.OutputParametersSettings outputParametersSettings)
         {
 
             outputParametersSettings.DataFormat = null;

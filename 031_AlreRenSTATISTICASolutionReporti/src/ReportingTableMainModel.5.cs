@@ -1,17 +1,8 @@
 using System;
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
-using AlreRen.STATISTICA.Solution.ReportingTable.Model.Layout;
 
-using STATISTICA.Analysis;
-using AlreRen.STATISTICA.Solution.Code;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.Solution.ReportingTable.Model.Views;
-using AlreRen.STATISTICA.NET.Include.Support.WPF;
-using AlreRen.STATISTICA.Solution.ReportingTable.ViewModelForView;
-using AlreRen.STATISTICA.Solution.Support;
-using AlreRen.STATISTICA.Solution.ReportingTable.XMLSchemaV14;
 using System.Xml.Serialization;
-using STATISTICA.NET.Include;
 
 namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 {
@@ -73,7 +64,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             System.Windows.Window dlg = null;
             // Aggregate, column and row axes get the axis settings dialog; every other axis type
             // gets the output settings dialog.
-            if (vtn.AxisType == AxisTreeType.AggAxis || vtn.AxisType == AxisTreeType.ColAxis || vtn.AxisType == AxisTreeType.RowAxis)
+            if (vtn.AxisType == AxisTreeType.Layers || vtn.AxisType == AxisTreeType.Column || vtn.AxisType == AxisTreeType.Row)
             {
                 dlg = new ReportingTable.View.AxisParametersSettings();
             }
@@ -115,7 +106,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             var varModel = vtn.Variable as InputVariableDescriptor;
             // This runs whether the dialog was accepted or cancelled, opening the codes dialog
             // when the sort order needs codes the variable does not have.
-            if (axisParameterModel != null && axisParameterModel.SortOrder == SortOrderCode.Codes && varModel != null && varModel.Codes == null)
+            if (axisParameterModel != null && axisParameterModel.SortOrder == SortOrderCode.UserOrder && varModel != null && varModel.Codes == null)
                 Parameters_event_CodesSettings(sender, varModel, this.m_vm);
             cfc.AutoMinimize = b;
             System.Runtime.InteropServices.Marshal.FinalReleaseComObject(cfc);

@@ -98,10 +98,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                 indices.Add(cell.Key, indices.Count);
             }
 
-            // Space-separated list of grouping indices, for example " 0 1 2 3".
+            // Space-separated numbers of the grouping variables in index order, for example " 4 1 2".
             string T = "";
             foreach (var x in indices.OrderBy((w) => w.Value))
-                T += " " + x.Value;
+                T += " " + x.Key.number;
 
             // First every known statistic flag is reset to 0, so only statistics chosen below are
             // computed.
@@ -150,7 +150,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
             string measuredvars = "";
             foreach (var x in pretmp2.OrderBy((w) => w.Value))
-                measuredvars += " " + x.Value;
+                measuredvars += " " + x.Key.number;
 
             // Validation comes after the breakdown has been configured but before Variables is
             // assigned.
@@ -159,8 +159,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
             if (!vm.Statistics.Root.ChildNodes.Any())
                 throw new ModelValidationException(Resource.ErrorBreakdownVarsRequired);
 
-            // Format is "<measured indices>|<grouping indices>", for example " 0 1| 0 1 2 3".
-            this.m_Breakdown.Variables = measuredvars + "|" + T;
+            // Format is "<measured variables>|<grouping variables>", for example " 3 5| 4 1 2".
+            this.m_Breakdown.set_Variables(measuredvars + "|" + T);
 
             // For each placed variable, its deepest position across all its tree nodes.
             var localPositions = from cell in pretmp
@@ -252,13 +252,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                     // multi-value groups keep their group name; others copy the source name.
                     foreach (VariableDescriptor vd in rowVars.Keys) {
                         if (vd is MultivalueGroup && !String.IsNullOrEmpty(vd.name))
-                            result.VariableName[rowVars[vd] + 1] = vd.name;
+                            result[rowVars[vd] + 1] = vd.name;
                         else
-                            result.VariableName[rowVars[vd] + 1] = insrc.VariableName[vd.number];
+                            result[rowVars[vd] + 1] = insrc[vd.number];
 
-                        result.VariableLongName[rowVars[vd] + 1] = insrc.VariableLongName[vd.number];
-                        result.VariableFormatString[rowVars[vd] + 1] = insrc.VariableFormatString[vd.number];
-                        result.VariableMissingData[rowVars[vd] + 1] = insrc.VariableMissingData[vd.number];
+                        result.set_VariableLongName(rowVars[vd] + 1, insrc.get_VariableLongName(vd.number));
+                        result.set_VariableFormatString(rowVars[vd] + 1, insrc.get_VariableFormatString(vd.number));
+                        result.set_VariableMissingData(rowVars[vd] + 1, insrc.get_VariableMissingData(vd.number));
                     }
                     
                     int tmp = rowVars.Count;
@@ -271,21 +271,21 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                             );
 
                         if (!string.IsNullOrEmpty(visitor.statlabel))
-                            result.VariableName[tmp] = visitor.Label;
+                            result[tmp] = visitor.Label;
                         else if (!string.IsNullOrEmpty(visitor.Label))
-                            result.VariableName[tmp] = visitor.Label;
+                            result[tmp] = visitor.Label;
                         else if (leafLayout is TotalLayoutNode) {
-                            result.VariableName[tmp] = ((TotalLayoutNode)leafLayout).TotalLabel;
+                            result[tmp] = ((TotalLayoutNode)leafLayout).TotalLabel;
                         }
                         if (!string.IsNullOrEmpty(visitor.columnformat))
-                            result.VariableFormatString[tmp] = visitor.columnformat;
+                            result.set_VariableFormatString(tmp, visitor.columnformat);
                     }
 
                     int jmax = 0;
                     foreach (var yleafRowLayout_ in yleafRowLayout.LeafNodes) {
                         jmax++;
                         // Case numbers run 1..xmax in row-leaf order.
-                        result.Case[jmax].Clear();
+                        result.get_Case(jmax).Clear();
 
                         var layoutnode = yleafRowLayout_;
                         // Walk from the leaf up to the root, filling the level codes and labels
@@ -293,14 +293,14 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                         while (layoutnode != null) {
                             if (layoutnode is StatisticLayoutNode)
                             {
-                                result.CaseName[jmax] = ((StatisticLayoutNode)layoutnode).StatSpec.Name
-                                    ;
+                                result.set_CaseName(jmax, ((StatisticLayoutNode)layoutnode).StatSpec.Name
+                                    );
                             }
 
                             if (layoutnode is TotalLayoutNode)
                             {
                                 // Each total ancestor appends " (label)" to the case name.
-                                result.CaseName[jmax] += " (" + ((TotalLayoutNode)layoutnode).TotalLabel + ")";
+                                result.set_CaseName(jmax, result.get_CaseName(jmax) + " (" + ((TotalLayoutNode)layoutnode).TotalLabel + ")");
                             }
 
                             if (layoutnode is LevelLayoutNode) {
@@ -358,7 +358,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                     // Column names are blanked because headers are drawn by the visitors below;
                     // values default to two decimals.
                     for (int i = 1; i <= ymax; i++) {
-                        result.set_VariableName(i, "");
+                        result[i] = "";
                         result.set_VariableFormatString(i, "0.00");
                     }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using STABasicStatistics = STATISTICA.BasicStatistics;
 using STAAnalysis = STATISTICA.Analysis;
 using STASpreadsheet = STATISTICA.Spreadsheet;
 using System.Collections.ObjectModel;
@@ -36,62 +35,15 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         int m_NextFormatNumber;
 
         /// <summary>
-        /// Lazily yields one output spreadsheet per breakdown table. Callers must hold a
-        /// PushReferences while enumerating, because m_Breakdown is released on the last pop. The
-        /// preview takes only the first table; Summary takes all.
+        /// Lazily yields one output spreadsheet per table, as executeCode lays them out (one per
+        /// layer). Callers must hold a PushReferences while enumerating, because m_Breakdown is
+        /// released on the last pop. The preview takes only the first table; Summary takes all.
+        /// (The tables of another version, counted by the breakdown and laid out through an ABC
+        /// context with a per-page text, have no counterpart in this breakdown.)
         /// </summary>
         private IEnumerable<STASpreadsheet> GenerateOutput(ReportingTableDialog vm)
         {
-            int xtnum;
-            string s;
-            for (int i = 1; i <= m_Breakdown.TableCount; i++)
-            {
-                // Queries column and row spec info for each table; the values returned are not
-                // used after the loops.
-                for (int j = 1; j <= m_Breakdown.ColumnSpecCount; ++j)
-                {
-                    m_Breakdown.ColumnSpecGetInfo(j, out s, out xtnum);
-                }
-                for (int j = 1; j <= m_Breakdown.RowSpecCount; ++j)
-                {
-                    m_Breakdown.RowSpecGetInfo(j, out s, out xtnum);
-                }
-                // Associated variables are excluded only when no cross types are defined.
-                m_Breakdown.ExcludeAssociatedVariables = m_Breakdown.CrossTypeCount != 0 ? 0 : 1;
-
-                STATISTICA.Spreadsheet spreadsheet = vm.WorkInProgressABCContext.Visit_UniqueCombinationBreakDownBreakdown(m_Breakdown, vm, isPreview: false, vm.MainView is AlreRen.STATISTICA.Solution.ReportingTable.DataMiner.MainView);
-                // A null spreadsheet ends the enumeration after a message, so tables before it are
-                // still returned and later ones are never built.
-                if (spreadsheet == null)
-                {
-                    // this indicates something very wrong
-                    // likely recovery is to quit the RT session
-                    System.Windows.MessageBox.Show(Resource.ID_ERROR_NOOUTPUTGENERATED, Resource.ID_REPORTINGTABLE, MessageBoxButton.OK);
-                    yield break;
-                }
-                STATISTICA.Format format = GetFormat(mkFormat(m_iStyleHeader));
-                // The header format is a cached object shared by every table, so its override
-                // parts are saved here and put back before the yield.
-                STATISTICA.FormatParts old = format.OverrideParts;           // get the current (presumed) for restore
-
-                ApplyCellSpacingOverride(spreadsheet, m_Breakdown.CrossTypeCount <= 3);
-
-                var monte = vm.WorkInProgressABCContext.TraverseDGMontage(ABCRoot_ReportingTables.XtmSpecToAbc(m_Breakdown, null, true));
-                bool PP = vm.WorkInProgressABCContext.Traverse_Contains(monte, ABCDescriptorFlags.USEPERPAGEPLABELNAME);
-                if (PP && m_Breakdown.PerPageText.Length>0)
-                {                   
-                    // Cell text is masked out of the header format's overrides for this table
-                    // while the per-page text goes into row 1 across all columns in the info area
-                    // style.
-                    format.OverrideParts = (STATISTICA.FormatParts)((int)old & ~(int)STATISTICA.FormatParts.CellText);      // disable cell text
-                    STATISTICA.Format perpageformat = GetFormat(mkFormat(m_iStyleInfoArea));        // then write out the per-page text with that format
-                    spreadsheet.SetStringValue(m_Breakdown.PerPageText, perpageformat, 1, 1, spreadsheet.NumberOfColumns, 1, 1);
-                }
-                // Restored before yielding because the caller may stop enumerating after this
-                // table and the cached format would otherwise keep the masked parts.
-                format.OverrideParts = old;                               // single exit point should always restore it cleanly; we don't know if the cache will persist hereafter
-                yield return spreadsheet;
-            }
+            return executeCode(null);
         }
 
         /// <summary>
@@ -218,7 +170,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
              // create the basic stats analysis and the uniquecombinationbreakdown dialog
             m_bsa = Funcs.CreateAnalysisNoRecording(analysis.Application, (STATISTICA.AnalysisIdentifier)1301, analysis.DataFile as STATISTICA.InputSpreadsheet);
             STABasicStatistics.BasStartup startup = m_bsa.Dialog as STABasicStatistics.BasStartup;
-            startup.Statistics = STABasicStatistics.BasicStatisticsConstants.basUniqueCombinationBreakdown;
+            startup.Statistics = STABasicStatistics.BasicStatisticsConstants.scBasUniqueCombinationBreakdown;
             // Startup dialog is no longer needed once the statistic is chosen; Run replaces
             // m_bsa.Dialog with the breakdown dialog read on the next lines.
             Marshal.ReleaseComObject(startup);
@@ -485,7 +437,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // The statistic list is read from the breakdown only once and kept in
                 // OutputParametersSettings; later models reuse it. Resource text replaces each
                 // description when a string exists under the identifier's name.
-                if (OutputParametersSettings.StatisticsValue == null)
+                if (ViewModel.OutputParametersSettings.StatisticsValue == null)
                 {
                     List<StatGetter> aimplegetterlist = new List<StatGetter>();
                     for (int i = 0; i < m_Breakdown.StatGetterCount; i++)
@@ -497,7 +449,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         aimplegetterlist.Add(g);
 
                     }
-                    OutputParametersSettings.StatisticsValue = aimplegetterlist;
+                    ViewModel.OutputParametersSettings.StatisticsValue = aimplegetterlist;
                 }
             }
             finally
@@ -548,13 +500,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // Measurement type code for the view: 2 absolute frequency, 1 categorized string,
                 // 3 nominal, 4 ordinal, 5 scalar, 0 anything else.
                 int mt = 0;
-                if (iss.get_VariableMeasurementType(i, UseLongName: true) == STATISTICA.MeasurementType.mtAbsoluteFrequency) { mt = 2; }
-                else if (iss.get_VariableMeasurementType(i, UseLongName: true) == STATISTICA.MeasurementType.mtCategorizedString) { mt = 1; }
-                else if (iss.get_VariableMeasurementType(i, UseLongName: true) == STATISTICA.MeasurementType.mtNominal) { mt = 3; }
-                else if (iss.get_VariableMeasurementType(i, UseLongName: true) == STATISTICA.MeasurementType.mtOrdinal) { mt = 4; }
-                else if (iss.get_VariableMeasurementType(i, UseLongName: true) == STATISTICA.MeasurementType.mtScalar) { mt = 5; }
+                if (iss.get_VariableMeasurementType(i, true) == STATISTICA.MeasurementType.mtAbsoluteFrequency) { mt = 2; }
+                else if (iss.get_VariableMeasurementType(i, true) == STATISTICA.MeasurementType.mtCategorizedString) { mt = 1; }
+                else if (iss.get_VariableMeasurementType(i, true) == STATISTICA.MeasurementType.mtNominal) { mt = 3; }
+                else if (iss.get_VariableMeasurementType(i, true) == STATISTICA.MeasurementType.mtOrdinal) { mt = 4; }
+                else if (iss.get_VariableMeasurementType(i, true) == STATISTICA.MeasurementType.mtScalar) { mt = 5; }
 
-                varitems.Add(new InputVariableDescriptor(iss.StripFormatting(iss.get_VariableName(i)), i, mt, this));
+                varitems.Add(new InputVariableDescriptor(iss.StripFormatting(iss[i]), i, mt, this));
                 
             }
             m_vm.VariableItemCollections = varitems;
@@ -650,7 +602,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     }
                     if (ssheets.Count == 0)
                     {
-                        MessageBox.Show(Resource.ID_ERROR_NOOUTPUTGENERATED, Resource.ID_REPORTINGTABLE, MessageBoxButton.OK); ;
+                        System.Windows.MessageBox.Show(Resource.ID_ERROR_NOOUTPUTGENERATED, Resource.ID_REPORTINGTABLE, MessageBoxButton.OK); ;
                     }
                 }
             }
@@ -769,7 +721,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         {
                             if (typeface.TryGetGlyphTypeface(out gtf))
                             {
-                                string name = spreadsheet.get_VariableName(i);
+                                string name = spreadsheet[i];
                                 int cnt = name.Length;
                                 ushort[] glyphs = new ushort[cnt];
                                 double[] widths = new double[cnt];

@@ -80,9 +80,9 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
             // Table-relative percentages also drop the layer side, so only filter wildcards
             // survive and every other variable falls back to its grand-total code.
-            bool colorthem = (RelativeTo != ViewModel.RelativeStatistics.Table);
-            bool colside = (RelativeTo == ViewModel.RelativeStatistics.None || RelativeTo == ViewModel.RelativeStatistics.Column);
-            bool rowside = (RelativeTo == ViewModel.RelativeStatistics.None || RelativeTo == ViewModel.RelativeStatistics.Row);
+            bool colorthem = (RelativeTo != ViewModel.RelativeStatistics.PercentGrandTotal);
+            bool colside = (RelativeTo == ViewModel.RelativeStatistics.None || RelativeTo == ViewModel.RelativeStatistics.PercentColumnTotal);
+            bool rowside = (RelativeTo == ViewModel.RelativeStatistics.None || RelativeTo == ViewModel.RelativeStatistics.PercentRowTotal);
 
             // Levels are walked in ascending CatNumMap value, so character i of the pattern
             // belongs to the variable whose category number is i; reordering this loop would
@@ -206,17 +206,17 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         {
             NodeFinder nf = new NodeFinder(VarIdent, this);
             // A variable that does not appear on any axis has one value across the whole table and
-            // is reported as constant.
-            if (nf.m_n == null) return LevelClassCode.Constant;
+            // is reported as unused.
+            if (nf.m_n == null) return LevelClassCode.UnusedVariable;
 
             var tot = (nf.m_n as TotalLayoutNode);
             if (tot != null)
             {
                 string w = tot.WildChar(nf.m_v);
-                // Total wildcard codes 4 and 6 are classed as row totals, 5 and 7 as column
-                // totals; any other code is treated as an internal error.
-                if (w == "6" || w == "4") return LevelClassCode.Row;
-                if (w == "7" || w == "5") return LevelClassCode.Column;
+                // Total wildcard codes 4 and 6 are classed as totals without missing data, 5 and 7
+                // as totals with missing data; any other code is treated as an internal error.
+                if (w == "6" || w == "4") return LevelClassCode.TotalWithoutMissing;
+                if (w == "7" || w == "5") return LevelClassCode.TotalWithMissing;
                 throw new System.FormatException("internal error: bad total wildcard code");
             }
             if (nf.m_n is LevelLayoutNode)

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using STATISTICA = global::STATISTICA;
 
-using AlreRen.STATISTICA.Include;
 
-using AV = global::STATISTICA.Autovariables;
 using SS = global::STATISTICA.Spreadsheet;
-using UAG = STATISTICA.Spreadsheet.UserAdaptableGrid;
 using STABasicStatistics;
 
-using AlreRen.STATISTICA.Analysis.Interop;
-using AlreRen.STATISTICA.Core.Interop;
 using AlreRen.STATISTICA.NET.Include.Support;
 
 using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
@@ -58,18 +53,18 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                 bool usevalues;
                 switch (m_aps.SortOrder) {
                     case SortOrderCode.Ascending: direction = 1; usevalues = true; break;
-                    // Descending keeps direction 1 but sorts by raw value instead of label; only
-                    // the Reverse codes flip the direction.
-                    case SortOrderCode.Descending: direction = 1; usevalues = false; break;
-                    case SortOrderCode.ReverseAscending: direction=-1; usevalues=true; break;
-                    case SortOrderCode.ReverseDescending: direction = -1; usevalues = false; break;
-                    case SortOrderCode.CategoryOrder: direction = 1; usevalues = true; break;
+                    // AscendingNumeric keeps direction 1 but sorts by raw value instead of label;
+                    // only the descending codes flip the direction.
+                    case SortOrderCode.AscendingNumeric: direction = 1; usevalues = false; break;
+                    case SortOrderCode.Descending: direction=-1; usevalues=true; break;
+                    case SortOrderCode.DescendingNumeric: direction = -1; usevalues = false; break;
+                    case SortOrderCode.UserOrder: direction = 1; usevalues = true; break;
                     default: throw new FormatException("unimplemented sort order code");
                 }
 
                 // Codes found in the variable's code list come first, in list order; values not in
                 // the list fall through to label or value comparison after them.
-                if (m_aps.SortOrder == SortOrderCode.CategoryOrder) {
+                if (m_aps.SortOrder == SortOrderCode.UserOrder) {
                     InputVariableDescriptor ivd = (InputVariableDescriptor)m_vdesc;
                     int xi = ivd.GetCodeIndex(x);
                     int yi = ivd.GetCodeIndex(y);
@@ -135,7 +130,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
             }
 
             public double CatValue(int varno){
-                return m_Bres.m_Breakdown.get_CatValue(m_chipnum, varno);
+                return m_Bres.m_Breakdown[m_chipnum, varno];
             }
 
             public double StatValue(VariableDescriptor d, int getterID, string agpat) {
@@ -254,7 +249,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
             }
             public virtual global::STATISTICA.Range DataRange(global::STATISTICA.Spreadsheet ss, Rectangle r) {
                 // The data range always covers every case, from case 1 to nCases.
-                return ss.Cells(1, r.c1, nCases, r.c2);
+                return ss.get_CellsRange(1, r.c1, nCases, r.c2);
             }
         }
 
@@ -277,7 +272,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
             }
             public virtual global::STATISTICA.Range DataRange(global::STATISTICA.Spreadsheet ss, Rectangle r) {
                 // The data range always covers every variable, from variable 1 to nVariables.
-                return ss.Cells(r.c1, 1, r.c2, nVariables);
+                return ss.get_CellsRange(r.c1, 1, r.c2, nVariables);
             }
         }
 
@@ -346,11 +341,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                 // Codes 4 and 5 mark the total without and with missing data.
                 if (m_aps.ComputeTotalWithoutMissingData) tots.Add(new TotalLayoutNode(4, vtn, m_chips, this, sigma));
                 if (m_aps.ComputeTotalWithMissingData) tots.Add(new TotalLayoutNode(5, vtn, m_chips, this, sigma));
-                // Totals are prepended when placement is After and appended when it is Before, so
-                // placement here reads against the child order. Reversing before InsertRange keeps
-                // the pair as 5 then 4 at the front.
-                if (m_aps.TotalPlacement == TotalPlacementCode.Before) childnodes.AddRange(tots);
-                else if (m_aps.TotalPlacement == TotalPlacementCode.After) childnodes.InsertRange(0, tots.Reverse<LayoutNodeBase>());
+                // Totals are appended when placement is After and prepended when it is Before.
+                // Reversing before InsertRange keeps the pair as 5 then 4 at the front.
+                if (m_aps.TotalPlacement == TotalPlacementCode.After) childnodes.AddRange(tots);
+                else if (m_aps.TotalPlacement == TotalPlacementCode.Before) childnodes.InsertRange(0, tots.Reverse<LayoutNodeBase>());
             }
             m_childnodes = childnodes;
         }
@@ -360,7 +354,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                 Rectangle ihr = HeaderRectangle;
                 // Tabular labelled headers take one row above the levels and span only the level
                 // columns, not totals or the dummy.
-                if (m_aps.HeaderPlacement == HeaderPlacementCode.TabularLabelled) {
+                if (m_aps.HeaderPlacement == HeaderPlacementCode.Spanned) {
                     ihr.r2 = ihr.r1;
                     var v = m_childnodes.Where(n=>n is LevelLayoutNode);
                     if (v.Any()) {                        
@@ -380,7 +374,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
         /// <summary>
         /// Only tabular labelled headers take a row of their own.
         /// </summary>
-        private int OwnDepth { get { return m_aps.HeaderPlacement == HeaderPlacementCode.TabularLabelled ? 1 : 0; } }
+        private int OwnDepth { get { return m_aps.HeaderPlacement == HeaderPlacementCode.Spanned ? 1 : 0; } }
                
         public override int MinDepth {
             get {

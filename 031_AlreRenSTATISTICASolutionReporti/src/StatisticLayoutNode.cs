@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using STAPI = STATISTICA.Analysis.Interop;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

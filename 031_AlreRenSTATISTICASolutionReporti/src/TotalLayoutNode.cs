@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using STAPI = STATISTICA.Analysis.Interop;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using STAPI = STATISTICA.Analysis.Interop;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -26,7 +25,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
      */
     public ViewModel.LevelClassCode LevelClass {
       get {
-        return m_value.HasValue ? ViewModel.LevelClassCode.data : ViewModel.LevelClassCode.other;
+        return m_value.HasValue ? ViewModel.LevelClassCode.ValidLevel : ViewModel.LevelClassCode.MissingLevel;
       }
     }
 

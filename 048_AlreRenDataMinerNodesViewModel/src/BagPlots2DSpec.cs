@@ -34,9 +34,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 get
                 {
-                    if (this.ParametersObject != null && this.ParametersObject is DataMiningAnalysis.GraphsViewModelMainBase)
+                    if (this.ParametersObject != null && this.ParametersObject is GraphsViewModelMainBase)
                     {
-                        DataMiningAnalysis.GraphsViewModelMainBase _object = ParametersObject as DataMiningAnalysis.GraphsViewModelMainBase;
+                        GraphsViewModelMainBase _object = ParametersObject as GraphsViewModelMainBase;
                         if (_object.ModelInterface != null)
                         {
                             return _object.ModelInterface as instances.IBagPlots2DModel;

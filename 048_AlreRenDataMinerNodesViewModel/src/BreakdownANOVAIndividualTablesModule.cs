@@ -31,12 +31,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			// The copy is made by a save and reload through XML, so only members that serialize
 			// survive in the copy; anything marked XmlIgnore comes back at its constructor
 			// default.
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BreakdownANOVAIndividualTablesModule>(this.SaveXML());
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BreakdownANOVAIndividualTablesModule>(this.SaveXML());
 		}
 
 		protected override string SaveXMLViewModel()
 		{
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.SerializeObject<BreakdownANOVAIndividualTablesModule>(this);
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.SerializeObject<BreakdownANOVAIndividualTablesModule>(this);
 		}
 
 		protected override void LoadThisObject(Object obj)
@@ -53,7 +53,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			// Only the module options are taken from the default XML; the downstream output choice
 			// and other base state of this view stay as they are.
-			BreakdownANOVAIndividualTablesModule loadXml=AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BreakdownANOVAIndividualTablesModule>(xml);
+			BreakdownANOVAIndividualTablesModule loadXml=AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BreakdownANOVAIndividualTablesModule>(xml);
         //Begin Load current module specifications to specifications of a view/ Add new properties here
 			this.ModuleSpecification = loadXml.ModuleSpecification;
         //End Load current module specifications to specifications of a view/ Add new properties here       

@@ -67,7 +67,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 throw new ValidateOnOKException()
                 {
                     Action = DialogAction.CallUIMethod,
-                    UIEvent = new EventArgumentsForValidate { MethodToCall = nameof(event_SelectVariables) },
+                    UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" },
                 };
             }
 
@@ -192,11 +192,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         protected override object CreateCopyViewModel()
         {
-            return Support.Serialization.DeserializeObject<ContourPlots3D>(SaveXML());
+            return Serialization.DeserializeObject<ContourPlots3D>(SaveXML());
         }
         protected override string SaveXMLViewModel()
         {
-            string xmlString = Support.Serialization.SerializeObject(this);
+            string xmlString = Serialization.SerializeObject(this);
             // The back-reference is set only after the serializer has run.
             if (Specifications != null)
                 Specifications.ParametersObject = this;
@@ -235,7 +235,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public override void LoadDefaultForNode(string xml)
         {
-            ContourPlots3D defaultViewModel = Support.Serialization.DeserializeObject<ContourPlots3D>(xml);
+            ContourPlots3D defaultViewModel = Serialization.DeserializeObject<ContourPlots3D>(xml);
             // Only Specifications is taken from the default. The rest of the deserialized model is
             // dropped, and WireCommands is not called again here.
             Specifications = defaultViewModel.Specifications;

@@ -38,7 +38,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (IsFlagSet(AlreRen.DataMinerNodes.ViewModel.Support.XMLSerializationIdentifiers.xmlrecordMacro))
+                if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {// Support for macro recording
                     //    return the special format xml 
                     return String.Format("\"{0} | {1} | {2} | {3} | {4} | {5}\"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay), MacroValue(ThirdVariableDisplay)
@@ -74,12 +74,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         protected override Object CreateCopyViewModel()
 		{
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BasCrosstabulationTables>(this.SaveXML());
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BasCrosstabulationTables>(this.SaveXML());
 		}
 
 		protected override string SaveXMLViewModel()
 		{
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.SerializeObject<BasCrosstabulationTables>(this);
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.SerializeObject<BasCrosstabulationTables>(this);
 		}
 
 		protected override void LoadThisObject(Object obj)
@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public override void LoadDefaultForNode(String xml)
 		{
-			BasCrosstabulationTables loadXml=AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BasCrosstabulationTables>(xml);
+			BasCrosstabulationTables loadXml=AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BasCrosstabulationTables>(xml);
         //Begin Load current module specifications to specifications of a view/ Add new properties here
 			this.ModuleSpecification = loadXml.ModuleSpecification;
         //End Load current module specifications to specifications of a view/ Add new properties here       

@@ -37,12 +37,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         protected override Object CreateCopyViewModel()
 		{
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BasDescriptiveStatistics>(this.SaveXML());
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BasDescriptiveStatistics>(this.SaveXML());
 		}
 
 		protected override string SaveXMLViewModel()
 		{
-			return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.SerializeObject<BasDescriptiveStatistics>(this);
+			return AlreRen.DataMinerNodes.ViewModel.Serialization.SerializeObject<BasDescriptiveStatistics>(this);
 		}
 
 		protected override void LoadThisObject(Object obj)
@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public override void LoadDefaultForNode(String xml)
 		{
-			BasDescriptiveStatistics loadXml=AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<BasDescriptiveStatistics>(xml);
+			BasDescriptiveStatistics loadXml=AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<BasDescriptiveStatistics>(xml);
         //Begin Load current module specifications to specifications of a view/ Add new properties here
 			this.ModuleSpecification = loadXml.ModuleSpecification;
         //End Load current module specifications to specifications of a view/ Add new properties here       

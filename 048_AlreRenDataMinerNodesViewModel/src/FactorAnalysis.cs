@@ -77,7 +77,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// </summary>
 		public bool ShouldSerializeModuleType()
 		{
-			return !IsFlagSet(Serialization.XMLSerializationIdentifiers.xmlrecordMacro);
+			return !IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro);
 		}
 
 		public FactorAnalysisSpecs Specifications { get; set; }

@@ -90,9 +90,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public void SetNumberOfExtractedFactors()
         {
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).CreateAnalysisToExtractFactors(this);
+                (ModelInterface as IFactorAnalysisModel).CreateAnalysisToExtractFactors(this);
             }
         }
 
@@ -1991,9 +1991,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void Select2DScatterplotsVariables(object val)
         {
             //code to select 2dscatterplot variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_Select2DScatterplotsVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_Select2DScatterplotsVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2006,9 +2006,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void Select3DScatterplotsVariables(object val)
         {
             //code to select 3dscatterplot variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_Select3DScatterplotsVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_Select3DScatterplotsVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2021,9 +2021,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectSurfaceplotsVariables(object val)
         {
             //code to select surfaceplot variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectSurfaceplotVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectSurfaceplotVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2036,9 +2036,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectScatterplotMatrixVariables(object val)
         {
             //code to select scatterplot matrix variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectScatterplotMatrixVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectScatterplotMatrixVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2051,9 +2051,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectHistogramsVariables(object val)
         {
             //code to select histogram variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectHistogramsVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectHistogramsVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2066,9 +2066,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectBoxWhiskerplotVariables(object val)
         {
             //code to select box whisker variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectBoxWhiskerPlotVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectBoxWhiskerPlotVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2081,9 +2081,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectNormalProbabilityplotVariables(object val)
         {
             //code to select normal probability plot
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_NormalProbabilityPlotVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_NormalProbabilityPlotVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2096,9 +2096,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectThreeDHistogramsAndBivariateDistributionsVariables(object val)
         {
             //code to select 3D Histograms and bivariate Distributions variables
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectThreeDHistogramsAndBivariateDistributionsVariables(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectThreeDHistogramsAndBivariateDistributionsVariables(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2111,9 +2111,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectPlotof2DloadingsFactors(object val)
         {
             //code to select Plot of 2D loadings factors
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectPlotof2DloadingsFactors(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectPlotof2DloadingsFactors(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2126,9 +2126,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectPlotof3DloadingsFactors(object val)
         {
             //code to select Plot of 3D loadings factors
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectPlotof3DloadingsFactors(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectPlotof3DloadingsFactors(val,
                     new ViewModelEventArgs(this));
             }
         }
@@ -2141,9 +2141,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public void SelectInputVariablesWithFactorScores(object val)
         {
             //code to select Input variables with factor scores
-            if (ModelInterface != null && ModelInterface is IFactorAnalysis)
+            if (ModelInterface != null && ModelInterface is IFactorAnalysisModel)
             {
-                (ModelInterface as IFactorAnalysis).Parameters_event_SelectInputVariablesWithFactorScores(val,
+                (ModelInterface as IFactorAnalysisModel).Parameters_event_SelectInputVariablesWithFactorScores(val,
                     new ViewModelEventArgs(this));
             }
         }

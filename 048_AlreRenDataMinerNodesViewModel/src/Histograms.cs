@@ -76,7 +76,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 throw new ValidateOnOKException()
                 {
                     Action = DialogAction.CallUIMethod,
-                    UIEvent = new EventArgumentsForValidate() { MethodToCall = General.GetMethodName(() => event_SelectVariables()) }
+                    UIEvent = new EventArgumentsForValidate() { MethodToCall = "event_SelectVariables" }
                 };
             if (Specifications.GraphTypeIndex == 2)
             {
@@ -84,7 +84,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                     throw new ValidateOnOKException()
                     {
                         Action = DialogAction.CallUIMethod,
-                        UIEvent = new EventArgumentsForValidate() { MethodToCall = General.GetMethodName(() => event_SelectVariables()) }
+                        UIEvent = new EventArgumentsForValidate() { MethodToCall = "event_SelectVariables" }
                     };
             }
 

@@ -74,7 +74,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// </summary>
 		public bool ShouldSerializeModuleType()
 		{
-			return !IsFlagSet(Serialization.XMLSerializationIdentifiers.xmlrecordMacro);
+			return !IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro);
 		}
 
 		[XmlIgnore]

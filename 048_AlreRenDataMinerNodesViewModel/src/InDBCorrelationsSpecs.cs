@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				// While a macro is being recorded, both variable lists are written as one quoted
 				// string with a bar between them.
-				if (IsFlagSet(Serialization.XMLSerializationIdentifiers.xmlrecordMacro))
+				if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
 				{
 					return string.Format("\"{0} | {1} \"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay));
 				}

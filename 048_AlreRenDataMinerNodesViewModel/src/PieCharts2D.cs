@@ -110,7 +110,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             // With no variable selected, this does not show an error. It reopens variable
             // selection by asking the UI to call the named method.
             if (Specifications.FirstVariableString == null)
-                throw new ValidateOnOKException { Action = DataMiningAnalysis.DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" } };
+                throw new ValidateOnOKException { Action = DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" } };
             if (!ModelInterface.ValidateVariableList(1, Specifications.FirstVariableString))
                 throw new ValidateOnOKException(Resource.INVALID_VARIABLE_SELECTION);
             
@@ -160,12 +160,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 if (Specifications.IntervalsBoundaries)
                 {
                     if (Specifications.AdvPreviousBoundaryDisplay.DefaultText == null)
-                        throw new ValidateOnOKException { Action = DataMiningAnalysis.DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "_Parameters_GetHistogramBoundaryDialog" } };
+                        throw new ValidateOnOKException { Action = DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "_Parameters_GetHistogramBoundaryDialog" } };
                 }
                 else if (Specifications.IntervalsCodes)
                 {
                     if (Specifications.FirstVariableCode == null)
-                        throw new ValidateOnOKException { Action = DataMiningAnalysis.DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "_Parameters__SelectFirstVariableCode" } };
+                        throw new ValidateOnOKException { Action = DialogAction.CallUIMethod, UIEvent = new EventArgumentsForValidate { MethodToCall = "_Parameters__SelectFirstVariableCode" } };
                 }
             }
 

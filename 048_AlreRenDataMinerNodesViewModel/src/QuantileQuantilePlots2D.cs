@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             // A copy is a full XML round trip of SaveXML, so it shares no references with this
             // instance. Anything marked XmlIgnore is not carried over.
-            return Serialization.Serialization.DeserializeObject<QuantileQuantilePlots2D>(this.SaveXML());
+            return Serialization.DeserializeObject<QuantileQuantilePlots2D>(this.SaveXML());
         }
 
         protected override string SaveXMLViewModel()
@@ -275,7 +275,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 this.Specifications.ParametersObject = this;
             }
                     
-            string xmlString = Serialization.Serialization.SerializeObject(this);
+            string xmlString = Serialization.SerializeObject(this);
             // The multiple-subset parts rewrite the serialized XML at fixed element paths.
             // Renaming the class or these properties needs these path strings changed too.
             if (this.Specifications != null && this.Specifications.XCatMultipleSubsets != null)
@@ -300,7 +300,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public override void LoadDefaultForNode(string xml)
         {
-            QuantileQuantilePlots2D obj = Serialization.Serialization.DeserializeObject<QuantileQuantilePlots2D>(xml);
+            QuantileQuantilePlots2D obj = Serialization.DeserializeObject<QuantileQuantilePlots2D>(xml);
             // A node default replaces only the specifications. Commands wired to the old
             // specifications are not rewired here.
             this.Specifications = obj.Specifications;

@@ -36,7 +36,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             // Copying through XML gives an independent instance. The copy also carries the
             // macro-only quoting if that flag is set during the save.
-            return (STATISTICA.NET.Include.Serialization.DeserializeObject<ScatterImagePlots2D>(this.SaveXML()));
+            return (Serialization.DeserializeObject<ScatterImagePlots2D>(this.SaveXML()));
         }
 
         protected override string SaveXMLViewModel()
@@ -136,7 +136,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public override void LoadDefaultForNode(string xml)
         {
-            ScatterImagePlots2D loadFromRecent = STATISTICA.NET.Include.Serialization.DeserializeObject<ScatterImagePlots2D>(xml);
+            ScatterImagePlots2D loadFromRecent = Serialization.DeserializeObject<ScatterImagePlots2D>(xml);
             // Commands are not rewired on the loaded Specifications.
             Specifications = (loadFromRecent.Specifications);
         }

@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 throw new ValidateOnOKException()
                 {
                     Action = DialogAction.CallUIMethod,
-                    UIEvent = new EventArgumentsForValidate() { MethodToCall = General.GetMethodName(() => event_SelectVariables()) }
+                    UIEvent = new EventArgumentsForValidate() { MethodToCall = "event_SelectVariables" }
                 };
 
             if (Specifications.HistXCatOn)
@@ -115,7 +115,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 throw new ValidateOnOKException()
                 {
                     Action = DialogAction.CallUIMethod,
-                    UIEvent = new EventArgumentsForValidate() { MethodToCall = General.GetMethodName(() => event_SelectVariables()) }
+                    UIEvent = new EventArgumentsForValidate() { MethodToCall = "event_SelectVariables" }
                 };
             
             return true;

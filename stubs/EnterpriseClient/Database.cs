@@ -108,7 +108,7 @@ namespace EnterpriseClient
             return Objects.Where(o => (o.Type == "SPCFolder" ? o.Get("Parent") : o.Get("Folder")) is Ref r && r.Id == folder.Id);
         }
 
-        /// <summary>"\\Root\\A\\B" for a folder. Looked up, either separator does and the root's own name may be left out ("/A/B").</summary>
+        /// <summary>"\Root\A\B" for a folder. Looked up, either separator does and the root's own name may be left out ("/A/B").</summary>
         public string FolderPath(Node folder)
         {
             string path = "";

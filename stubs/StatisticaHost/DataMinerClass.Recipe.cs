@@ -1,8 +1,10 @@
 // Stand-in for the STATISTICA host application: the data miner workspaces that the Data Miner Recipe
 // (016) builds, saves, opens and runs. A workspace keeps its nodes: data sources (with their
 // spreadsheet and variable selections) and analysis nodes (with the DMI file they run and their
-// parameters), and which node feeds which. Its file is XML. Running a workspace computes nothing:
-// the nodes get no results.
+// parameters), and which node feeds which. Its file is XML. Running a workspace runs the one
+// analysis the stand-in knows, the recipe's descriptive statistics (DMRDescriptiveStatistics.dmi):
+// its node gets a result node (a workbook node) with a workbook of one spreadsheet, one case per
+// continuous variable selected in the data source. Other analysis nodes get no results.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +35,20 @@ namespace StatisticaHost
         // The stand-in has no text-value mapping to switch on.
         public void EnableTVMInDataSources() { }
 
-        public void Execute() => Executed = true;
+        public void Execute()
+        {
+            Executed = true;
+            foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>().ToList())
+                if (node.NodeType == DMNodeType.scDMAnalysisNode && DescriptiveStatistics.Runs(node.DMIFile))
+                {
+                    var data = node.Upstream.OfType<DataMinerNodeClass>().Select(n => n.InputDescriptor).FirstOrDefault(d => d.DataSource is SpreadsheetClass);
+                    if (data == null) continue;
+                    var workbook = new WorkbookClass(application);
+                    workbook.InsertObject(DescriptiveStatistics.Compute(application, (SpreadsheetClass)data.DataSource, data.SelectedVariables()), null);
+                    var result = new DataMinerNodeClass(this, Nodes.Count + 1, "Descriptive Statistics") { NodeType = DMNodeType.scDMResultWorkbookNode, Document = workbook };
+                    result.Upstream.Add(node);
+                }
+        }
 
         public void Save() => SaveAs(FullName);
 
@@ -96,6 +111,8 @@ namespace StatisticaHost
             if (DMIFile != null) e.Add(new XAttribute("DMIFile", DMIFile));
             if (inputDescriptor?.DataSource is SpreadsheetClass data)
                 e.Add(new XElement("Data", data.get_ContentData(FileFormat.scSTACompressedBase64)));
+            if (inputDescriptor != null)
+                e.Add(inputDescriptor.VariablesToXml());
             object keys = ((DICTIONARYLib._Dictionary)parameters).Keys;
             foreach (object key in (object[])keys)
             {
@@ -120,6 +137,7 @@ namespace StatisticaHost
                 data.ImportData(FileFormat.scSTACompressedBase64, (string)e.Element("Data"));
                 node.InputDescriptor.DataSource = data;
             }
+            node.InputDescriptor.VariablesFromXml(e);
             foreach (XElement p in e.Elements("Parameter"))
             {
                 object key = (string)p.Attribute("Key"), value = p.Value;
@@ -133,6 +151,33 @@ namespace StatisticaHost
     {
         // The variable selections, as variable numbers.
         private object continuousDependent, categoricalDependent, continuousPredictors, categoricalPredictors;
+
+        private static readonly string[] Lists = { "ContinuousDependent", "CategoricalDependent", "ContinuousPredictors", "CategoricalPredictors" };
+
+        private object[] Selections => new[] { continuousDependent, categoricalDependent, continuousPredictors, categoricalPredictors };
+
+        private static int[] Numbers(object array) => array is Array a ? a.Cast<object>().Select(Convert.ToInt32).ToArray() : new int[0];
+
+        /// <summary>The variables of the four lists, each once, in list order.</summary>
+        public int[] SelectedVariables() => Selections.SelectMany(Numbers).Distinct().ToArray();
+
+        internal IEnumerable<XElement> VariablesToXml() =>
+            Selections.Select((list, i) => new XElement("Variables", new XAttribute("List", Lists[i]), string.Join(" ", Numbers(list))));
+
+        internal void VariablesFromXml(XElement node)
+        {
+            foreach (XElement e in node.Elements("Variables"))
+            {
+                int[] numbers = e.Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+                switch (Array.IndexOf(Lists, (string)e.Attribute("List")))
+                {
+                    case 0: continuousDependent = numbers; break;
+                    case 1: categoricalDependent = numbers; break;
+                    case 2: continuousPredictors = numbers; break;
+                    case 3: categoricalPredictors = numbers; break;
+                }
+            }
+        }
 
         public Array get_ContinuousDependentVariables() => (Array)continuousDependent ?? new int[0];
         public void set_ContinuousDependentVariables(object Array) => continuousDependent = Array;

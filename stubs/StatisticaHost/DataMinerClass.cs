@@ -28,7 +28,9 @@ namespace StatisticaHost
 
         public List<DataMinerNode> Nodes { get; } = new List<DataMinerNode>();
 
-        public DataMinerNodes get_Nodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => new DataMinerNodesClass(Nodes.ToList());
+        // The nodes of a type; a node made without a type (scDMNodeTypeNone) is in every list.
+        public DataMinerNodes get_Nodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => new DataMinerNodesClass(Nodes.Where(n =>
+            Type == DMNodeType.scDMAllNodeTypes || !(n is DataMinerNodeClass node) || node.NodeType == DMNodeType.scDMNodeTypeNone || node.NodeType == Type).ToList());
 
         bool _DataMiner.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         Window _DataMiner.Window { get { throw new NotImplementedException(); } }

@@ -8,7 +8,7 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    public class RulesServiceClass : STATISTICA.Rules
+    public partial class RulesServiceClass : STATISTICA.Rules
     {
         private XmlDocument doc = new XmlDocument();
 
@@ -23,6 +23,8 @@ namespace StatisticaHost
         public object ReferencedModels => Referenced("//ReferencedModels/Model");
 
         public object ReferencedRules => Referenced("//ReferencedRules/Rules");
+
+        public object DataSource { get; set; }
 
         private string[] Referenced(string xpath)
         {

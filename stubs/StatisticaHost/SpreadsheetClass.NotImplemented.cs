@@ -87,7 +87,6 @@ namespace StatisticaHost
         void _Spreadsheet.Cut() { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Range(object Cells) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Cells(int Row, int Column) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_Variable(int VarNo) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeader(object FromVar, object ToVar) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeaderEx(object FromVar, object ToVar, object FromRow, object ToRow) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_CaseHeaderCell(int CaseNo) { throw new NotImplementedException(); }
@@ -227,5 +226,12 @@ namespace StatisticaHost
         event SpreadsheetEvents_StructureChangedEventHandler SpreadsheetEvents_Event.StructureChanged { add { } remove { } }
         event SpreadsheetEvents_ActivateEventHandler SpreadsheetEvents_Event.Activate { add { } remove { } }
         event SpreadsheetEvents_DeactivateEventHandler SpreadsheetEvents_Event.Deactivate { add { } remove { } }
+        CaseWeight _Spreadsheet.CaseWeight { get { throw new NotImplementedException(); } }
+        bool _Spreadsheet.Selected { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        Range _Spreadsheet.Selection { get { throw new NotImplementedException(); } }
+        string InputSpreadsheet.GetDepInd() { throw new NotImplementedException(); }
+        object InputSpreadsheet.VariablesDelete( object From, object To) { throw new NotImplementedException(); }
+        string InputSpreadsheet.FileName { get { throw new NotImplementedException(); } }
+        string InputSpreadsheet.VariablesInAllCases { get { throw new NotImplementedException(); } }
     }
 }

@@ -73,6 +73,9 @@ namespace StatisticaHost
             });
         }
 
+        // A variable's column: reading gives its first cell's value, writing sets every case of it.
+        public Range get_Variable(int VarNo) => get_CellsRange(1, VarNo, NumberOfCases, VarNo);
+
         // A lock keeps the spreadsheet as it is; the stand-in only remembers the flags.
         public void Lock(string Password, SpreadsheetLockType LockFlags) => lockFlags = LockFlags;
     }

@@ -84,7 +84,7 @@ namespace StatisticaHost
         public object get_CellValue(int CaseNo, int VarNo) => Value;
     }
 
-    public class BorderClass : Border
+    public partial class BorderClass : Border
     {
         public LinePattern LinePattern { get; set; } = LinePattern.scNoLine;
     }

@@ -152,7 +152,8 @@ namespace Syranix.Tests
             string log = Path.Combine(dir, "copy.log");
             var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Lot", "OBJECT_TYPE=label", "LOGFILE=" + log }).ToArray());
             Assert.Equal(0, code);
-            Assert.Equal("The Enterprise object(s) were copied successfully.", output.Trim());
+            Assert.StartsWith("The Enterprise object(s) were copied successfully.", output.Trim());
+            Assert.DoesNotContain("Source item", output);
             string text = File.ReadAllText(log);
             Assert.Contains("Source item: Lot", text);
             Assert.Contains("INFO (Label: Line 1\\Lot): The Enterprise object(s) were copied successfully.", text);

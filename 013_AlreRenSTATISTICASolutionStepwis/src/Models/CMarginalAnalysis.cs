@@ -18,7 +18,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
     /// strings are serialized with the project, while spreadsheets and graphs are XmlIgnore and
     /// last only for the session.
     /// </summary>
-    public class CMarginalAnalysis
+    public partial class CMarginalAnalysis
     {
         #region Constructors
 

@@ -292,7 +292,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     DispatcherPriority.Normal,
                     (ThreadStart)delegate
                     {
-                        Parameters.StepwiseAnalysisVariables.ssModelSummary = ssModelSummary;
+                        Parameters.StepwiseAnalysisVariables.ModelSummarySpreadsheet = ssModelSummary;
                         if (Parameters.MarginalRun == 1)
                         {
                             // For MarginalRun 1, the first sample model entry is rewritten so that

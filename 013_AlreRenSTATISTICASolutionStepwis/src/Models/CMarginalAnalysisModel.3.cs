@@ -136,9 +136,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         // they always sit to the right of the criterion block.
                         iVarCount += iCols;
 
-                        ssModelSummary = InputSpreadsheet.Create(Parameters.App, global::STATISTICA.AnalysisIdentifier.STA_SPREADSHEET);
+                        ssModelSummary = new Spreadsheet();
                         ssModelSummary.Name = STATISTICA.Solution.Resources.StepwiseModelBuilder.SMBResource.ID_MODELSUMMARY;
-                        ssModelSummary.AddVariables(1, iVarCount);
+                        ssModelSummary.AddVariables("", 1, iVarCount);
                         ssModelSummary.AddCases(1, iCaseCount);
                         ssModelSummary.set_VariableName(iCols + 1, STATISTICA.Solution.Resources.StepwiseModelBuilder.SMBResource.ID_VARIABLE);
                         ssModelSummary.set_VariableName(iCols + 2, STATISTICA.Solution.Resources.ColumnNames.ID_MALEVEL);
@@ -294,7 +294,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                     // Robust arrays are built only when the results report a
                                     // positive robust method. A value of 0, or a missing one,
                                     // skips them.
-                                    int iRobust2 = Results.RobustOptions_Method.GetValueOrDefault();
+                                    int iRobust2 = Results.RobustOptions_Method;
                                     if (iRobust2 > 0)
                                     {
                                         CreateRobustArray(lMarVars, Results.RobustOptions_beta, Results.RobustOptions_R2R2adj, Results.RobustOptions_Presiduals, Results.RobustOptions_CooksStatistics, Results.RobustOptions_DFIT, Results.RobustOptions_Covparams, iRobust2);

@@ -307,7 +307,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
           // variable gets its own graph.
           for (int i = 1; i <= numvars; i++)
           {
-            dlg.Variables = string.Format("{0}", i);
+            dlg.set_Variables(string.Format("{0}", i));
 
             dlg.GraphType = TypeOfHistogram.THT_GeneralHistogram;
             dlg.FitType = TypeOfHistogramFit.THF_Normal;

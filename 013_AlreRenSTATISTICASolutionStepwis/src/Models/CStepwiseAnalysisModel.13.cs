@@ -118,17 +118,17 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                 // MakeXYScatterplot or MakeXHistogram is evaluated, so each pair
                                 // must be set before the getter it applies to.
                                 CoxPHRegressionResults.MarkByStatus = (int)CoxPHMarkByStatusType.cpm_None;
-                                CoxPHRegressionResults.SelectedItemX = "Case number";
-                                CoxPHRegressionResults.SelectedItemY = "2";
+                                CoxPHRegressionResults.set_SelectedItemX("Case number");
+                                CoxPHRegressionResults.set_SelectedItemY("2");
                                 Object obj1 = CoxPHRegressionResults.MakeXYScatterplot;
                                 osd.Add(obj1);
                                 // Only X is reset here; the histogram uses X alone, and Y keeps
                                 // the value set above until it is changed below.
-                                CoxPHRegressionResults.SelectedItemX = "2";
+                                CoxPHRegressionResults.set_SelectedItemX("2");
                                 osd.Add(CoxPHRegressionResults.MakeXHistogram);
                                 osd.Add(CoxPHRegressionResults.PHTestPlots);
-                                CoxPHRegressionResults.SelectedItemX = "Time";
-                                CoxPHRegressionResults.SelectedItemY = "1";
+                                CoxPHRegressionResults.set_SelectedItemX("Time");
+                                CoxPHRegressionResults.set_SelectedItemY("1");
                                 osd.Add(CoxPHRegressionResults.MakeXYScatterplot);
                                 break;
 
@@ -175,7 +175,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                         if (mainViewModel.SpecifyCovariateValues != null && mainViewModel.SurvivalPlotRedo)
                                         {
                                             CoxPHRegressionResults.NumberOfCovariatePatterns = mainViewModel.NumberOfCovariatePatterns;
-                                            CoxPHRegressionResults.SpecifyCovariateValues = mainViewModel.SpecifyCovariateValues;
+                                            CoxPHRegressionResults.set_SpecifyCovariateValues(mainViewModel.SpecifyCovariateValues);
                                             mainViewModel.SurvivalPlotRedo = false;
                                         }
                                     }
@@ -252,7 +252,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                     // them.
                                     if (mainViewModel.SpecifyCovariateValues == null)
                                     {
-                                        mainViewModel.SpecifyCovariateValues = CoxPHRegressionResults.SpecifyCovariateValues;
+                                        mainViewModel.SpecifyCovariateValues = CoxPHRegressionResults.get_SpecifyCovariateValues();
                                     }
                                 }
                                 catch { }                             
@@ -407,7 +407,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                         // needs no separate variable list before LoadModels is
                                         // set.
                                         RapidConfusionDialog.VariableSelectionViaPMML = (int)STARapidDeployment.VSelectionViaPMML.RVIPMML_YES;
-                                        RapidConfusionDialog.LoadModels = RapidPMMLReport.SelectionText;
+                                        RapidConfusionDialog.set_LoadModels(RapidPMMLReport.SelectionText);
                                         osd.Add(RapidConfusionDialog.ConfusionMatrix);
                                     }
                                     catch { }

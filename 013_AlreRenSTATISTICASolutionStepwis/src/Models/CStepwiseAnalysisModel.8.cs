@@ -404,17 +404,17 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             stemp = string.Format(@"{0}{1} + ", stemp, s);
 
                         sd2.InputTypeSurvivalTime = 1;
-                        sd2.Variables = VariablesString;
+                        sd2.set_Variables(VariablesString);
                         // Design effects are built as "a + b + ", and the trailing plus and space
                         // are trimmed off.
-                        sd2.DesignEffects = stemp.Trim(new char[] { '+', ' ' });
+                        sd2.set_DesignEffects(stemp.Trim(new char[] { '+', ' ' }));
 
                         if (Parameters.SelectedBad != null)
-                            sd2.CodeForCompleteResponses = Parameters.SelectedBad;
+                            sd2.set_CodeForCompleteResponses(Parameters.SelectedBad);
                         if (Parameters.SelectedGood != null)
-                            sd2.CodeForCensoredResponses = Parameters.SelectedGood;
+                            sd2.set_CodeForCensoredResponses(Parameters.SelectedGood);
                         if (!string.IsNullOrEmpty(Parameters.StrataVariable))
-                            sd2.StrataCodes = "*";
+                            sd2.set_StrataCodes("*");
 
                         // Breslow comes first, then discrete, with Efron as the default; only one
                         // likelihood flag is set.

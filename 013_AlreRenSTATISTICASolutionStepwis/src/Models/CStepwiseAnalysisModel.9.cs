@@ -50,7 +50,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             // percentiles.
             for(int N =1; N <= ssKfold.NumberOfVariables; N++)
             {
-                dlgBas.Variables = N.ToString(); ;
+                dlgBas.set_Variables(N.ToString()); ;
                 // An adjusted alpha outside the open interval (0,1) is skipped. The dialog then
                 // keeps the percentile set for the previous variable, or its default for the first
                 // variable.
@@ -105,7 +105,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 kfoldAnalysis.Run();
 
                 dlgBas = (BasDescriptiveStatistics)kfoldAnalysis.Dialog;
-                dlgBas.Variables = String.Format("1-{0}", ssKfold.NumberOfVariables);
+                dlgBas.set_Variables(String.Format("1-{0}", ssKfold.NumberOfVariables));
                 dlgBas.CasewiseDeletionOfMD = (int)BasDeletion.basCases;
                 dlgBas.DisplayLongVariableNames = 1;
                 dlgBas.ValidN = 1;

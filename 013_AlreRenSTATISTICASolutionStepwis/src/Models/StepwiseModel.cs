@@ -91,13 +91,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             }
             else if (viewmodel.ContainerAnalysis.StatisticaModule ==global::STATISTICA.AnalysisIdentifier.DMBoostedTreeClassification)
             { 
-                viewmodel.SMBAnalysisIdentifier = StepwiseAnalysisIdentifier.scRandomForestRegression;
-                m_sAnalysisTitle = SMBResources.ID_RANDOMFORESTREGRESSION;
+                viewmodel.SMBAnalysisIdentifier = StepwiseAnalysisIdentifier.scBoostedTreeClassification;
+                m_sAnalysisTitle = SMBResources.ID_BOOSTEDTREECLASSIFICATION;
             }
             else if (viewmodel.ContainerAnalysis.StatisticaModule ==global::STATISTICA.AnalysisIdentifier.DMRandomForestRegression)
             { 
-                viewmodel.SMBAnalysisIdentifier = StepwiseAnalysisIdentifier.scBoostedTreeClassification;
-                m_sAnalysisTitle = SMBResources.ID_BOOSTEDTREECLASSIFICATION;
+                viewmodel.SMBAnalysisIdentifier = StepwiseAnalysisIdentifier.scRandomForestRegression;
+                m_sAnalysisTitle = SMBResources.ID_RANDOMFORESTREGRESSION;
             }
             else if (viewmodel.ContainerAnalysis.StatisticaModule ==global::STATISTICA.AnalysisIdentifier.DMRandomForestClassification)
             { 
@@ -198,9 +198,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         if (m_iCurrentAnalysis == AnalysisIdentifier.DMBoostedTreeRegression)
         { helpID = (int)AnalysisIdentifier.DMBoostedTreeRegression; }
         if (m_iCurrentAnalysis == AnalysisIdentifier.DMBoostedTreeClassification)
-        { helpID = (int)AnalysisIdentifier.DMRandomForestRegression; }
-        if (m_iCurrentAnalysis == AnalysisIdentifier.DMRandomForestRegression)
         { helpID = (int)AnalysisIdentifier.DMBoostedTreeClassification; }
+        if (m_iCurrentAnalysis == AnalysisIdentifier.DMRandomForestRegression)
+        { helpID = (int)AnalysisIdentifier.DMRandomForestRegression; }
         if (m_iCurrentAnalysis == AnalysisIdentifier.DMRandomForestClassification)
         { helpID = (int)AnalysisIdentifier.DMRandomForestClassification; }
         

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {  
-    public class CVariable
+    public partial class CVariable
     {
         public bool m_bIsCategorical { get; set; }
         public string m_sVarName { get; set; }

@@ -138,8 +138,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
                         strsb = "V1" + strsb.Substring(index, strsb.Length - index);
                         // The first subset keeps only the validation column, and the second keeps
                         // only the cases that satisfy the rewritten condition.
-                        spsht = (Spreadsheet)spsht.SubsetEx2(_Cases, true, false, "", "", "", "", true);
-                        spsht = (Spreadsheet)spsht.SubsetEx("*", true, false, "", "", strsb, "");
+                        spsht = (Spreadsheet)spsht.get_SubsetEx2(_Cases, true, false, "", "", "", "", true);
+                        spsht = (Spreadsheet)spsht.get_SubsetEx("*", true, false, "", "", strsb, "");
                         // TotalN is the number of cases in the validation sample, and the sampling
                         // size is set from that same count.
                         TotalN = spsht.NumberOfCases.ToString();
@@ -214,8 +214,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
                 // The left side is rewritten to V1 because the one-column subset renames the
                 // chosen column. Everything from '=' onward is kept.
                 strsb = "V1" + strsb.Substring(index, strsb.Length - index);
-                spsht1 = (Spreadsheet)spsht1.SubsetEx2(_Cases, true, false, "", "", "", "", true);
-                spsht1 = (Spreadsheet)spsht1.SubsetEx("*", true, false, "", "", strsb, "");
+                spsht1 = (Spreadsheet)spsht1.get_SubsetEx2(_Cases, true, false, "", "", "", "", true);
+                spsht1 = (Spreadsheet)spsht1.get_SubsetEx("*", true, false, "", "", strsb, "");
                 TotalN = spsht1.NumberOfCases.ToString();
                 SetSamplingSize(spsht1.NumberOfCases);
                 // Give the user a warning

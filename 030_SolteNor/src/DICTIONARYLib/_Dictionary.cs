@@ -29,11 +29,11 @@ namespace DICTIONARYLib {
         
         /// <summary>
         /// Returns Default when Key is absent; unlike get_Item, the caller chooses the fallback
-        /// value.
+        /// value. Default is optional (013 calls Get with the key alone).
         /// </summary>
         [DispId(1610743810)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Get([In] [MarshalAs(UnmanagedType.Struct)] ref object Key, [In] [MarshalAs(UnmanagedType.Struct)] ref object Default);
+        object Get([In] [MarshalAs(UnmanagedType.Struct)] ref object Key, [In, Optional] [MarshalAs(UnmanagedType.Struct)] ref object Default);
         
         [DispId(1610743811)]
         void Set([In] [MarshalAs(UnmanagedType.Struct)] ref object Key, [In] [MarshalAs(UnmanagedType.Struct)] ref object Item);

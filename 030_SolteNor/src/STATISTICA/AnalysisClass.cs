@@ -51,6 +51,49 @@ namespace STATISTICA
         [DispId(1610743840)]
         public virtual extern AnalysisOption AnalysisOption { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
+        // The members 013 (Stepwise Model Builder) calls; see _Analysis.
+        [DispId(1610743850)]
+        public virtual extern object DataFile { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        [DispId(1610743851)]
+        public virtual extern bool Visible { get; [param: In] set; }
+
+        [DispId(1610743852)]
+        public virtual extern bool WarnOnDataChange { get; [param: In] set; }
+
+        [DispId(1610743853)]
+        public virtual extern AnalysisIdentifier StatisticaModule { get; }
+
+        [DispId(1610743854)]
+        public virtual extern int ExecuteNoRecording();
+
+        // The members 023 (Weight of Evidence) calls; see _Analysis.
+        [DispId(1610743860)]
+        public virtual extern OutputOption OutputOption { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743861)]
+        public virtual extern CaseWeight CaseWeight { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743862)]
+        public virtual extern CaseWeightSource CaseWeightSource { get; [param: In] set; }
+
+        // The members the Reporting Table (031) calls; see _Analysis.
+        [DispId(1610743870)]
+        public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(1610743871)]
+        public virtual extern string DocumentId { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(1610743872)]
+        public virtual extern SelectionConditionSource SelectionConditionSource { get; [param: In] set; }
+
+        [DispId(1610743874)]
+        public virtual extern SelectionCondition SelectionCondition { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743875)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern ApplicationOutput get_RouteOutput([In][MarshalAs(UnmanagedType.Struct)] object docs);
+
         public virtual extern event AnalysisEvents_ActivateEventHandler Activate;
         public virtual extern event AnalysisEvents_DeactivateEventHandler Deactivate;
         public virtual extern event AnalysisEvents_BeforeCloseEventHandler BeforeClose;

@@ -406,6 +406,8 @@ namespace STATISTICA {
         atScatterplot2D = sc2dScatterplots,
         STA_ANA_2D_Histograms = sc2dHistograms,
         Statistics2DHistograms = sc2dHistograms,
-        BoxPlots = sc2dBoxPlots
+        BoxPlots = sc2dBoxPlots,
+        // the name 023 (Weight of Evidence) uses for the tree analysis that computes the WoE groups
+        TreesAnalysis = scWoEInteractiveTrees,
     }
 }

@@ -19,5 +19,8 @@ namespace STATISTICA
         // named by 013 (Stepwise Model Builder); values not confirmed
         ftGraphBMP = scBMP,
         ftColumnsInCol = 31,
+        // the names 023 (Weight of Evidence) uses: a spreadsheet's serialized content, its plain text and a PNG
+        wjournal = scSTACompressedBase64, SERIAL_STRING = scSTACompressedBase64, Psp = scSTACompressedBase64,
+        fsPlainText = scTXT, CSVText = scTXT, ffIMAGE_PNG = scPNG,
     }
 }

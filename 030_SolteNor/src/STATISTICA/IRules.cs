@@ -58,5 +58,8 @@ namespace STATISTICA
         object ReferencedModels { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743862)] get; }
         [DispId(1610743863)]
         object ReferencedRules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743863)] get; }
+        // Called by 023 (Weight of Evidence): the data the rules node reads; its DispId is not known from these files.
+        [DispId(1610743864)]
+        object DataSource { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] set; }
     }
 }

@@ -97,5 +97,37 @@ namespace STATISTICA
         [DispId(1610747043)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_CellValue([In] int CaseNo, [In] int VarNo);
+
+        // Called by the Reporting Table (031); their DispIds are not known from these files.
+        /// <summary>Applies the parts a format includes to every cell of the range.</summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747044)]
+        void Apply([In, MarshalAs(UnmanagedType.Interface)] Format Format);
+
+        [DispId(1610747045)]
+        bool MergeCells { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747045)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747045)] set; }
+
+        /// <summary>The text a cell shows in place of its value (header cells: their label).</summary>
+        [DispId(1610747047)]
+        string CellTextString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747047)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610747047)] set; }
+
+        /// <summary>Whether the cells show their cell text.</summary>
+        [DispId(1610747049)]
+        bool CellTextStyle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747049)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747049)] set; }
+
+        [DispId(1610747051)]
+        string NumberFormat { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747051)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610747051)] set; }
+
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610747100)]
+        double ColumnWidth { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747100)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747100)] set; }
+
+        [DispId(1610747101)]
+        string NumberFormat { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] set; }
+
+        // Called by 023 (Weight of Evidence); its DispId is not known from these files.
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610747102)]
+        void Select();
     }
 }

@@ -61,5 +61,7 @@ namespace STATISTICA
         public virtual extern object ReferencedModels { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743862)] get; }
         [DispId(1610743863)]
         public virtual extern object ReferencedRules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743863)] get; }
+        [DispId(1610743864)]
+        public virtual extern object DataSource { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] set; }
     }
 }

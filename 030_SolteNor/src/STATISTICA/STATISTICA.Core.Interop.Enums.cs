@@ -52,7 +52,13 @@ namespace STATISTICA
         mtContinuous = 1,
         mtCategorical = 2,
         // named by the node view models (048)
-        Any = 3
+        Any = 3,
+        // Called by the Reporting Table (031); their values are not known from any copy.
+        mtNominal = 4,
+        mtOrdinal = 5,
+        mtScalar = 6,
+        mtCategorizedString = 7,
+        mtAbsoluteFrequency = 8
     }
 
     public enum MenuAnimationStyle
@@ -115,6 +121,13 @@ namespace STATISTICA
         Autofit,
         // named by 013 (Stepwise Model Builder); values not confirmed
         SDT_ValuesAndEffects,
+        // Called by the Reporting Table (031); their values are not known from any copy.
+        AutoExpandCases,
+        InfoBox,
+        AutoLabels,
+        CaseGroupNames,
+        WarningSigns,
+        CaseNames,
     }
 
     public enum SpreadsheetLockType
@@ -324,6 +337,10 @@ namespace STATISTICA
     {
         // named by 013 (Stepwise Model Builder); values not confirmed
         THT_GeneralHistogram,
+        // named by the graph node view models (048); values not known from any copy
+        OneVar,
+        TwoVars,
+        Matrix
     }
 
     public enum TypeOfHistogramFit
@@ -371,6 +388,11 @@ namespace STATISTICA
     {
         // named by 013 (Stepwise Model Builder); values not confirmed
         THS_Separately,
+        // named by the graph node view models (048); values not known from any copy
+        FrequencyCounts,
+        PercentCounts,
+        FractionOrProbability,
+        Density
     }
 
     public enum TypeOfIcon
@@ -396,10 +418,29 @@ namespace STATISTICA
 
     public enum TypeOfLinePlot
     {
+        // named by the graph node view models (048); values not known from any copy
+        ltLines2D,
+        ltProfilesOfMeans2D,
+        ltProfilesOfVariables2D,
+        ltScatterOfMeans2D,
+        ltStatME2D,
+        TypeOfLinePlot_LINEPLOT
     }
 
     public enum TypeOfScatterPlot
     {
+        // named by the graph node view models (048); values not known from any copy
+        Regular,
+        Multiple,
+        Double_Y,
+        Categorized,
+        Spectrum,
+        Weighted,
+        Space,
+        Matrix,
+        MatrixPlotRectangular,
+        PlotCodes,
+        PlotComplete
     }
 
     public enum TypeOfSequentialStackedPlot
@@ -425,6 +466,13 @@ namespace STATISTICA
 
     public enum TypeProbabilityPlot
     {
+        // named by the graph node view models (048); values not known from any copy
+        NormalProbabilityPlot,
+        HalfNormalProbabilityPlot,
+        DetrendedNormalProbabilityPlot,
+        tpScatterplotY__X,
+        tpDifferencesY_X__X,
+        tpDifferencesY_X__Z
     }
 
     public enum WorkbookLockUILevel

@@ -499,5 +499,7 @@ namespace STATISTICA
     {
         CWS_Analysis = 0,
         CWS_SpreadSheet = 1,
+        // named by 023 (Weight of Evidence): no case weights; value not known from any copy
+        CaseWeightSourceDisable = 2,
     }
 }

@@ -629,5 +629,34 @@ namespace STATISTICA
         [DispId(1610743896)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool TryGetDateValue([In] int CaseNo, [In] int VarNo, [MarshalAs(UnmanagedType.Struct)] out object DateValue);
+
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610743900)]
+        string FileName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743900)] get; }
+
+        [DispId(1610743901)]
+        Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
+
+        /// <summary>
+        /// The variables (as a variable list string) that have valid data in every case.
+        /// </summary>
+        [DispId(1610743902)]
+        string VariablesInAllCases { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743902)] get; }
+
+        /// <summary>
+        /// The dependent and independent variables of the analysis data, as a variable list string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743903)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetDepInd();
+
+        /// <summary>
+        /// Returns a copy of the data without the given variables.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610743904)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object VariablesDelete([In][MarshalAs(UnmanagedType.Struct)] object From, [In][MarshalAs(UnmanagedType.Struct)] object To);
     }
 }

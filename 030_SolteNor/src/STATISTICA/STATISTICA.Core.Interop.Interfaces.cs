@@ -103,6 +103,21 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface StatsGraphsCategory
     {
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610743808)]
+        bool EnableCategory { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
+
+        [DispId(1610743809)]
+        TypeOfCategory CategoryType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743809)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743809)] set; }
+
+        [DispId(1610743810)]
+        string Variable { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743810)] set; }
+
+        [DispId(1610743811)]
+        string Codes { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743811)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743811)] set; }
+
+        [DispId(1610743812)]
+        CatUniqueSortOrder CatUniqueSort { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743812)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743812)] set; }
     }
 
     [ComImport]
@@ -110,6 +125,15 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface StatsGraphsOptions
     {
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610743808)]
+        bool DisplayDefaultTitle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
+
+        [DispId(1610743809)]
+        string Title { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743809)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743809)] set; }
+
+        [DispId(1610743810)]
+        bool AttachLargeData { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
     }
 
     [ComImport]

@@ -146,6 +146,8 @@ namespace STATISTICA
         scOutputToWindow = 0,
         scOutputToWorkbook = 1,
         scOutputToReport = 2,
+        // the name 023 (Weight of Evidence) uses
+        _WORKBOOK = scOutputToWorkbook,
     }
 
     public enum TextEncoding

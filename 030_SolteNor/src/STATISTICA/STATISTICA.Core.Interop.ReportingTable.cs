@@ -175,3 +175,16 @@ namespace STATISTICA
         Format DataArea { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743814)] get; }
     }
 }
+
+namespace STATISTICA
+{
+    /// <summary>
+    /// Options of the host's code selection dialog (the Reporting Table's multiple-dichotomy code
+    /// selection, 031); their values are not known from any copy.
+    /// </summary>
+    public enum CodeSelectionOptions
+    {
+        CodeSelectionOptions_AllCodesAllowed = 0,
+        CodeSelectionOptions_OnlySingleVariableCodes = 1,
+    }
+}

@@ -28,7 +28,11 @@ namespace STATISTICA
 	{
 		scLine2DPointStyleAuto,
 		scLine2DPointStyleOn,
-		scLine2DPointStyleOff
+		scLine2DPointStyleOff,
+		// named by the graph node view models (048); values not known from any copy
+		lpMarks,
+		lpLine,
+		lpMarksLine
 	}
 	/// <summary>
 	/// Older ordering: Off is 0 and Auto is 2, the reverse of Line2DPlotStyle. Convert between the

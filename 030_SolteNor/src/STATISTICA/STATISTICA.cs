@@ -181,6 +181,14 @@ public class StaDocCollectionClass : _StaDocCollection, StaDocCollection, IEnume
 	[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 	[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 	public virtual extern IEnumerator GetEnumerator();
+
+	// Called by 023 (Weight of Evidence); see _StaDocCollection.
+	[DispId(0x60020008)]
+	public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(0x60020008)] get; }
+
+	// Called by the Reporting Table (031); see _StaDocCollection.
+	[DispId(0x60020009)]
+	public virtual extern StaDocuments Spreadsheets { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009)] get; }
 }
 
 /// <summary>

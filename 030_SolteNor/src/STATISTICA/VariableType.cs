@@ -29,5 +29,7 @@ namespace STATISTICA
         // named by 013 (Stepwise Model Builder); values not confirmed
         VTNUMERIC = scDouble,
         svReal = scDouble,
+        // the name 023 (Weight of Evidence) uses
+        textColumn = scText,
     }
 }

@@ -62,5 +62,36 @@ namespace STATISTICA
         /// </summary>
         [DispId(1610743854)]
         int ExecuteNoRecording();
+
+        // Called by 023 (Weight of Evidence); DispIds are free ids, not known from these files.
+        [DispId(1610743860)]
+        OutputOption OutputOption { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743860)] get; }
+
+        [DispId(1610743861)]
+        CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743861)] get; }
+
+        [DispId(1610743862)]
+        CaseWeightSource CaseWeightSource { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743862)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743862)] set; }
+
+        // Called by the Reporting Table (031); DispIds are free ids, not known from these files.
+        [DispId(1610743870)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743870)] get; }
+
+        /// <summary>The id of the analysis document, by which the host finds it again.</summary>
+        [DispId(1610743871)]
+        string DocumentId { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743871)] get; }
+
+        [DispId(1610743872)]
+        SelectionConditionSource SelectionConditionSource { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743872)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743872)] set; }
+
+        [DispId(1610743874)]
+        SelectionCondition SelectionCondition { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743874)] get; }
+
+        /// <summary>Places docs in the analysis' output (its workbook or the application's output).</summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(1610743875)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ApplicationOutput get_RouteOutput([In][MarshalAs(UnmanagedType.Struct)] object docs);
     }
 }

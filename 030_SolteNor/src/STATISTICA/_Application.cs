@@ -331,5 +331,13 @@ namespace STATISTICA
 
         [DispId(1610747022)]
         ProcessMD ProcessMD { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747022)] get; }
+
+        // Called by the Reporting Table (031); DispIds are free ids, not known from these files.
+        /// <summary>The application's named cell formats.</summary>
+        [DispId(1610747030)]
+        Formats Formats { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747030)] get; }
+
+        [DispId(1610747031)]
+        SpreadsheetLayouts SpreadsheetLayouts { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747031)] get; }
     }
 }

@@ -232,7 +232,7 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [SpecialName]
-        string get_TextEx(int CaseNo, int VarNo, [MarshalAs(UnmanagedType.BStr), In] string FormatString);
+        string get_TextEx(int CaseNo, int VarNo, [MarshalAs(UnmanagedType.BStr), In, Optional, DefaultParameterValue("")] string FormatString);
 
         [DispId(1610743836)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -2760,5 +2760,16 @@ namespace STATISTICA
 
         [DispId(1610747009)]
         VarBundles VarBundle { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747009)] get; }
+
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610747100)]
+        CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
+
+        [DispId(1610747101)]
+        bool Selected { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747101)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747101)] set; }
+
+        // Called by 023 (Weight of Evidence): the selected range; its DispId is not known from these files.
+        [DispId(1610747102)]
+        Range Selection { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747102)] get; }
     }
 }

@@ -100,6 +100,10 @@ namespace SolteNor
             [param: In]
             set;
         }
+
+        // Called by 013 (Stepwise Model Builder); its DispId is a free id, not known from these files.
+        [DispId(1610743830)]
+        ForegroundColor ForegroundColor { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743830)] get; }
     }
 
     // LineTypeStyle Interface

@@ -160,6 +160,8 @@ namespace SolteNor
         scgExportExDestNone,
         // named by 013 (Stepwise Model Builder); values not confirmed
         edsFile = 3,
+        // the name 023 (Weight of Evidence) uses for the same export to a file
+        edDISK = edsFile,
     }
 
     /// <summary>
@@ -173,6 +175,8 @@ namespace SolteNor
         scgExportExDetailFull = 100,
         // named by 013 (Stepwise Model Builder); values not confirmed
         edlDisplaySize = 1,
+        // named by 023 (Weight of Evidence)
+        edHIGH = scgExportExDetailFull,
     }
 
     /// <summary>

@@ -573,5 +573,8 @@ public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnRefer
             // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
             [DispId(1610747130)]
             public virtual extern STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
+        // Called by 023 (Weight of Evidence); see _Graph.
+        [DispId(1610743901)]
+        public virtual extern Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
         }
 }

@@ -54,6 +54,13 @@ namespace SolteNor
         /// Update picture on drawing.
         /// </summary>
         scgOnDrawing = 2,
+        // named by the graph node view models (048); values not known from any copy
+        Automatic,
+        Manual,
+        NoUpdate,
+        All,
+        NotAll,
+        SelectedMarker
     }
 
     /// <summary>

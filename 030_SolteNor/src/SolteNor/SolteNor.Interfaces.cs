@@ -173,6 +173,30 @@ namespace SolteNor
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface Plot2DSequential
     {
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(1610809344)]
+        int CasesCount { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809344)] get; }
+
+        /// <summary>
+        /// The plot's variable at position pos (1 = X, 2 = Y).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(1610809345)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Variable get_Variable([In] int pos);
+
+        [DispId(1610809346)]
+        bool DisplayMarkers { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809346)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610809346)] set; }
+
+        [DispId(1610809347)]
+        bool DisplayLine { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809347)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610809347)] set; }
+
+        [DispId(1610809348)]
+        PlotLegendType LegendType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809348)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610809348)] set; }
+
+        [DispId(1610809349)]
+        LineType Line { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610809349)] get; }
     }
 
     [ComImport]

@@ -300,5 +300,8 @@ namespace SolteNor
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
         [DispId(1610747130)]
         STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
+        // Called by 023 (Weight of Evidence): the graph's titles (as GraphObject.Titles); its DispId is not known from these files.
+        [DispId(1610743901)]
+        Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
     }
 }

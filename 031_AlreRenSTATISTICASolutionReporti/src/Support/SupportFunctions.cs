@@ -318,7 +318,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model.Support
             // the comparison is case- and culture-sensitive, and -1 means no match.
             for (int i = 1; i <= pTable.NumberOfVariables; i++)
             {
-                if (String.Compare(pTable.StripFormatting(pTable.get_VariableName(i)), Var) == 0)
+                if (String.Compare(pTable.StripFormatting(pTable[i]), Var) == 0)
                 {
                     return i;
                 }
@@ -341,8 +341,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model.Support
                 // unmatched name stays 0.
                 for (int j = 1; j <= pTable.NumberOfVariables; j++)
                 {
-                    pTable.get_VariableName(j);
-                    if (String.Compare(pTable.StripFormatting(pTable.get_VariableName(j)), Var[i]) == 0)
+                    _ = pTable[j];
+                    if (String.Compare(pTable.StripFormatting(pTable[j]), Var[i]) == 0)
                     {
                         pdVar[i] = j;
                     }

@@ -54,7 +54,16 @@ namespace STABTrees
     public enum TypeOfTreeAnalysis
     {
         scClassificationAnalysis,
-        scRegressionAnalysis
+        scRegressionAnalysis,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        CHAID = scClassificationAnalysis,
+        CART = scRegressionAnalysis,
+        kBoostedClassification = scClassificationAnalysis,
+        kBoostedRegression = scRegressionAnalysis,
+        stree_analysis_classification = scClassificationAnalysis,
+        stree_analysis_regression = scRegressionAnalysis,
+        treaClassification = scClassificationAnalysis,
+        treaRegression = scRegressionAnalysis,
     }
     /// <summary>
     /// Duplicates TypeOfTreeAnalysis with the same values, so a cast between the two keeps the
@@ -63,6 +72,15 @@ namespace STABTrees
     public enum __MIDL___MIDL_itf_BoostTrees_0000_0000_0001
     {
         scClassificationAnalysis,
-        scRegressionAnalysis
+        scRegressionAnalysis,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        CHAID = scClassificationAnalysis,
+        CART = scRegressionAnalysis,
+        kBoostedClassification = scClassificationAnalysis,
+        kBoostedRegression = scRegressionAnalysis,
+        stree_analysis_classification = scClassificationAnalysis,
+        stree_analysis_regression = scRegressionAnalysis,
+        treaClassification = scClassificationAnalysis,
+        treaRegression = scRegressionAnalysis,
     }
 }

@@ -22,6 +22,12 @@ namespace STABasicStatistics {
     scBasProbabilityCalculator = 13, // 'Probability calculator'
     scBasOtherSignificanceTests = 14, // 'Distribution fitting'
     scBasUniqueCombinationBreakdown = 16, //'Cross breakdown'
+      // named by 013 (Stepwise Model Builder); not confirmed from any copy
+      basBasicStatistics = scBasDescriptives,
+      descriptiveStat = scBasDescriptives,
+      frequencyTables = scBasFrequencies,
+      crossTabulation = scBasTablesandBanners,
+      tablesAndBanners = scBasTablesandBanners,
   }
 
   /// <summary>

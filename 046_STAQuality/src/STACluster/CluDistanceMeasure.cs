@@ -11,6 +11,10 @@ namespace STACluster
         scCluChebychev = 3, // Chebychev distance metric
         scCluPower = 4, // Power: SUM(ABS(x-y)**p)**1/r
         scCluPercentDisagreement = 5, // Percent disagreement
-        scCluPearson = 6 // 1-Pearson r
+        scCluPearson = 6, // 1-Pearson r
+        // named by 048's cluster settings in ViewModel_FactorialANOVA; values not known from any copy
+        Mahalanobis = 7,
+        Minkowski = 8,
+        PatternDifference = 9
     };
 }

@@ -106,7 +106,14 @@ namespace STARandomForest
     public enum TypeOfTreeAnalysis
     {
         scClassificationAnalysis,
-        scRegressionAnalysis
+        scRegressionAnalysis,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        TTA_Classification = scClassificationAnalysis,
+        TTA_Regression = scRegressionAnalysis,
+        treaClassification = scClassificationAnalysis,
+        treaRegression = scRegressionAnalysis,
+        ClassificationForest = scClassificationAnalysis,
+        RegressionForest = scRegressionAnalysis,
     }
 
     /// <summary>
@@ -116,7 +123,14 @@ namespace STARandomForest
     public enum __MIDL___MIDL_itf_RandomForest_0000_0000_0001
     {
         scClassificationAnalysis,
-        scRegressionAnalysis
+        scRegressionAnalysis,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        TTA_Classification = scClassificationAnalysis,
+        TTA_Regression = scRegressionAnalysis,
+        treaClassification = scClassificationAnalysis,
+        treaRegression = scRegressionAnalysis,
+        ClassificationForest = scClassificationAnalysis,
+        RegressionForest = scRegressionAnalysis,
     }
 }
 

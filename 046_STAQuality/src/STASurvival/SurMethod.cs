@@ -10,6 +10,8 @@ namespace STASurvival
         scSurComparingTwoSamples = 2,
         scSurComparingMultipleSamples = 3,
         scSurRegressionModels = 4,
-        scSurTimeDependentCovariates = 6
+        scSurTimeDependentCovariates = 6,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        saNonparametric = scSurComparingMultipleSamples,
     }
 }

@@ -975,5 +975,27 @@ namespace STAVGLM
         /// </summary>
         [DispId(0x60030125)]
         object RawData { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030125)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        [DispId(0x60030200)]
+        int RobustOptions_Method { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030200)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030200)] [param: In] set; }
+
+        [DispId(0x60030202)]
+        bool RobustOptions_beta { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030202)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030202)] [param: In] set; }
+
+        [DispId(0x60030204)]
+        bool RobustOptions_R2R2adj { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030204)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030204)] [param: In] set; }
+
+        [DispId(0x60030206)]
+        bool RobustOptions_Presiduals { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030206)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030206)] [param: In] set; }
+
+        [DispId(0x60030208)]
+        bool RobustOptions_CooksStatistics { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030208)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030208)] [param: In] set; }
+
+        [DispId(0x6003020A)]
+        bool RobustOptions_DFIT { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x6003020A)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x6003020A)] [param: In] set; }
+
+        [DispId(0x6003020C)]
+        bool RobustOptions_Covparams { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x6003020C)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x6003020C)] [param: In] set; }
     }
 }

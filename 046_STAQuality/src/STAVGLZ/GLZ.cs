@@ -608,6 +608,11 @@ namespace STAVGLZ {
         scGlzDistributionNegativeBinomial = 8,
         
         scGlzDistributionBeta = 9,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        Binomial = scGlzDistributionBinomial,
+        GLZDIST_BINOMIAL10ONEWAY = scGlzDistributionBinomial,
+        glzBinomial = scGlzDistributionBinomial,
+        gzBinomialC = scGlzDistributionBinomial,
     }
     
     public enum GlzLinkFunctions {
@@ -636,5 +641,10 @@ namespace STAVGLZ {
         scGlzLinkLoglog = 2,
         
         scGlzLinkCloglog = 3,
+        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        Logit = scGlzLinkLogit,
+        MULTINOM_LOGIT = scGlzLinkLogit,
+        glzLogit = scGlzLinkLogit,
+        gzlogit = scGlzLinkLogit,
     }
 }

@@ -434,7 +434,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Breakdown
             // written, whatever the mode.
             if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
             {
-                if (PercentileBoundariesType == PercentileOptions.EqualIntervals)
+                if (PercentileBoundariesType == PercentileOptions.TwoBoundaries)
                 {
                     return true;
                 }
@@ -458,7 +458,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Breakdown
         {
             if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
             {
-                if (PercentileBoundariesType == PercentileOptions.EqualIntervals)
+                if (PercentileBoundariesType == PercentileOptions.TwoBoundaries)
                 {
                     return true;
                 }

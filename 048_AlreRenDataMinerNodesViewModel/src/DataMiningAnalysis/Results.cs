@@ -858,7 +858,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
             // Does nothing unless the model interface is an ITreeModel.
             if (ModelInterface != null && ModelInterface is ITreeModel)
             {
-                ((ITreeModel)ModelInterface).SelectVariablesForOutput(val, new Nodes.ViewModelEventArgs(this.ParametersObject));
+                ((ITreeModel)ModelInterface).SelectVariablesForOutput(val, new ViewModelEventArgs(this.ParametersObject));
             }
         }
 

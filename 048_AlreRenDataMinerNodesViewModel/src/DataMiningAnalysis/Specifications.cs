@@ -1541,7 +1541,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
                     throw new CustomNodeException(ex.Message)
                     {
                         OriginalException = ex,
-                        Action = STN.DialogAction.ShowDialogAgain
+                        Action = DialogAction.ShowDialogAgain
                     };
                 }
                 else
@@ -1614,7 +1614,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
             ContinuousDependent,
             CategoricalPredictor,
             ContinuousPredictor,
-            Count
+            Count,
+            // the fifth list of the machine learning nodes (SNNSpecifications): no single kind, so
+            // VariableString takes no previous selection for them
+            z_variable_Categorial,
+            z_variable_ContinuousAndCategorical
         }
 
         // in its main use, this display text is only used by Between Group Analytics. We can probably just move this to that node

@@ -207,7 +207,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
                 // otherwise this is null.
                 if (this.ModelInterface != null && this.ModelInterface is IModel)
                 {
-                    inputDescriptor = (InputDescriptorInfo)(this.ModelInterface as IModel).GetInformation(Utilities.ModelInformationType.GetInputDescriptor, null);
+                    inputDescriptor = (InputDescriptorInfo)(this.ModelInterface as IModel).GetInformation(ModelInformationType.GetInputDescriptor, null);
                 }
                 return inputDescriptor;
             }
@@ -418,6 +418,19 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
                     return null;
                 return InputDescriptor.GetVariableIndexesFromVariableNames(VariableForAnalysisString);
             }
+        }
+
+        /// <summary>
+        /// Checks the sample identifier variable against the input spreadsheet before its codes are
+        /// read: it must be chosen and lie within the spreadsheet; throws ValidateOnOKException
+        /// otherwise (called by GDMSpecifications.GetCrossValidationCode; no file held it).
+        /// </summary>
+        public bool IsValidateVariableSelect(global::STATISTICA.InputSpreadsheet pS)
+        {
+            int[] vars = VariablesForAnalysis;
+            if (vars == null || vars.Length == 0 || pS == null || vars[0] < 1 || vars[0] > pS.NumberOfVariables)
+                throw new ValidateOnOKException(Resource.INVALID_VARIABLE_SELECTION) { Action = DialogAction.ShowDialogAgain };
+            return true;
         }
 
         /// <summary>
@@ -646,7 +659,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
 
         public string SaveXML()
         {
-            return DataMiningAnalysis.Serialization.SerializeObject(this);
+            return Serialization.SerializeObject(this);
         }
     }
 }

@@ -237,6 +237,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         Array ArrayContinuousPredictors();
         Array ArrayCategoricalPredictors();
+        /// <summary>
+        /// The text labels of a variable's unique values (the Labels that InputSpreadsheet.GetUniqueValues
+        /// returns) as strings; an empty first entry means the variable has no text labels.
+        /// </summary>
+        string[] HeadingArray(object labels);
+
 
         Array ArrayContinuousDependent();
         Array ArrayCategoricalDependentVariables();

@@ -1055,7 +1055,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
         {
             if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
             {
-                if (PercentileBoundariesType == PercentileOptions.FirstAndLast)
+                if (PercentileBoundariesType == PercentileOptions.TwoBoundaries)
                     return true;
                 else
                     return false;
@@ -1086,7 +1086,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
         {
             if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
             {
-                if (PercentileBoundariesType == PercentileOptions.FirstAndLast)
+                if (PercentileBoundariesType == PercentileOptions.TwoBoundaries)
                     return true;
                 else
                     return false;

@@ -23,7 +23,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
 
         private CluCaseOrVariable m_ClusterCaseOrVariable;
         private CluLinkageRule m_AmalgamationRule;
-        private CluDistanceMeasure m_DistanceMeasure = CluDistanceMeasure.cDM_SquaredEuclidean;
+        private CluDistanceMeasure m_DistanceMeasure = CluDistanceMeasure.scCluSquaredEuclidean;
         #endregion
 
         #region Macro Sensitive Variables Value
@@ -83,7 +83,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 this.m_InputFile = value;
                 OnPropertyChanged("InputFile");
                 // A distance matrix as input resets the distance measure to Euclidean (index 0).
-                if (m_InputFile == CluInputFile.cInputFile_DistanceMatrix)
+                if (m_InputFile == CluInputFile.scCluDistanceMatrix)
                     DistanceMeasureIndex = 0;
             }
         }
@@ -121,8 +121,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
 
                     switch (InputFileIndex)
                     {
-                        case 0: InputFile = CluInputFile.cInputFile_RawData; break;
-                        case 1: InputFile = CluInputFile.cInputFile_DistanceMatrix; break;
+                        case 0: InputFile = CluInputFile.scCluRawData; break;
+                        case 1: InputFile = CluInputFile.scCluDistanceMatrix; break;
                         // The model may return only 0 (raw data) or 1 (distance matrix); any other
                         // value throws.
                         default: throw new System.Exception();
@@ -133,8 +133,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 {
                     switch (InputFile)
                     {
-                        case CluInputFile.cInputFile_RawData: return 0;
-                        case CluInputFile.cInputFile_DistanceMatrix: return 1;
+                        case CluInputFile.scCluRawData: return 0;
+                        case CluInputFile.scCluDistanceMatrix: return 1;
                         default: throw new System.Exception();
                     }
                 }
@@ -144,8 +144,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
             {
                 switch (value)
                 {
-                    case 0: InputFile = CluInputFile.cInputFile_RawData; break;
-                    case 1: InputFile = CluInputFile.cInputFile_DistanceMatrix; break;
+                    case 0: InputFile = CluInputFile.scCluRawData; break;
+                    case 1: InputFile = CluInputFile.scCluDistanceMatrix; break;
                     default: throw new System.Exception();
                 }
                 OnPropertyChanged("InputFileIndex");
@@ -260,8 +260,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 // UI index 0 clusters cases and 1 clusters variables; any other value throws.
                 switch (ClusterCaseOrVariable)
                 {
-                    case CluCaseOrVariable.cvClusterCases: return 0;
-                    case CluCaseOrVariable.cvClusterVariables: return 1;
+                    case CluCaseOrVariable.scCluCases: return 0;
+                    case CluCaseOrVariable.scCluVariables: return 1;
                     default: throw new System.Exception();
                 }
             }
@@ -269,8 +269,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
             {
                 switch (value)
                 {
-                    case 0: ClusterCaseOrVariable = CluCaseOrVariable.cvClusterCases; break;
-                    case 1: ClusterCaseOrVariable = CluCaseOrVariable.cvClusterVariables; break;
+                    case 0: ClusterCaseOrVariable = CluCaseOrVariable.scCluCases; break;
+                    case 1: ClusterCaseOrVariable = CluCaseOrVariable.scCluVariables; break;
                     default: throw new System.Exception();
                 }
                 OnPropertyChanged("ClusterIndex");
@@ -299,19 +299,19 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 // UI; any other value throws.
                 switch (AmalgamationRule)
                 {
-                    case CluLinkageRule.lrSingleLink: 
+                    case CluLinkageRule.scCluSingle: 
                         return 0;
-                    case CluLinkageRule.lrCompleteLink:
+                    case CluLinkageRule.scCluComplete:
                         return 1;
-                    case CluLinkageRule.lrUnweightedPairGroupMethod:
+                    case CluLinkageRule.scCluUnweightedPairGroupAverage:
                         return 2;
-                    case CluLinkageRule.lrWeightedPairGroupMethodAvg:
+                    case CluLinkageRule.scCluWeightedPairGroupAverage:
                         return 3;
-                    case CluLinkageRule.lrUnweightedCentroid:
+                    case CluLinkageRule.scCluUnweightedPairGroupCentroid:
                         return 4;
-                    case CluLinkageRule.lrWeightedCentroid:
+                    case CluLinkageRule.scCluWeightedPairGroupCentroid:
                         return 5;
-                    case CluLinkageRule.lrWardsMethod:
+                    case CluLinkageRule.scCluWard:
                         return 6;
                     default:
                         throw new System.Exception();
@@ -322,25 +322,25 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 switch (value)
                 {
                     case 0:
-                        AmalgamationRule = CluLinkageRule.lrSingleLink;
+                        AmalgamationRule = CluLinkageRule.scCluSingle;
                         break;
                     case 1:
-                        AmalgamationRule = CluLinkageRule.lrCompleteLink;
+                        AmalgamationRule = CluLinkageRule.scCluComplete;
                         break;
                     case 2:
-                        AmalgamationRule = CluLinkageRule.lrUnweightedPairGroupMethod;
+                        AmalgamationRule = CluLinkageRule.scCluUnweightedPairGroupAverage;
                         break;
                     case 3:
-                        AmalgamationRule = CluLinkageRule.lrWeightedPairGroupMethodAvg;
+                        AmalgamationRule = CluLinkageRule.scCluWeightedPairGroupAverage;
                         break;
                     case 4:
-                        AmalgamationRule = CluLinkageRule.lrUnweightedCentroid;
+                        AmalgamationRule = CluLinkageRule.scCluUnweightedPairGroupCentroid;
                         break;
                     case 5:
-                        AmalgamationRule = CluLinkageRule.lrWeightedCentroid;
+                        AmalgamationRule = CluLinkageRule.scCluWeightedPairGroupCentroid;
                         break;
                     case 6:
-                        AmalgamationRule = CluLinkageRule.lrWardsMethod;
+                        AmalgamationRule = CluLinkageRule.scCluWard;
                         break;
                     default:
                         throw new System.Exception();
@@ -371,19 +371,19 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 // the UI. The default is squared Euclidean, which is 1.
                 switch (DistanceMeasure)
                 {
-                    case CluDistanceMeasure.cDM_Euclidean: 
+                    case CluDistanceMeasure.scCluEuclidean: 
                         return 0;
-                    case CluDistanceMeasure.cDM_SquaredEuclidean: 
+                    case CluDistanceMeasure.scCluSquaredEuclidean: 
                         return 1;
-                    case CluDistanceMeasure.cDM_Chebychev: 
+                    case CluDistanceMeasure.scCluChebychev: 
                         return 2;
-                    case CluDistanceMeasure.cDM_Manhattan: 
+                    case CluDistanceMeasure.scCluCityBlock: 
                         return 3;
-                    case CluDistanceMeasure.cDM_Minkowski: 
+                    case CluDistanceMeasure.scCluPower: 
                         return 4;
-                    case CluDistanceMeasure.cDM_Percentage: 
+                    case CluDistanceMeasure.scCluPearson: 
                         return 5;
-                    case CluDistanceMeasure.cDM_Percentage_of_Disagreement: 
+                    case CluDistanceMeasure.scCluPercentDisagreement: 
                         return 6;
                     default: 
                         throw new System.Exception();
@@ -394,25 +394,25 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
                 switch (value)
                 {
                     case 0:
-                        DistanceMeasure = CluDistanceMeasure.cDM_Euclidean;
+                        DistanceMeasure = CluDistanceMeasure.scCluEuclidean;
                         break;
                     case 1:
-                        DistanceMeasure = CluDistanceMeasure.cDM_SquaredEuclidean;
+                        DistanceMeasure = CluDistanceMeasure.scCluSquaredEuclidean;
                         break;
                     case 2:
-                        DistanceMeasure = CluDistanceMeasure.cDM_Chebychev;
+                        DistanceMeasure = CluDistanceMeasure.scCluChebychev;
                         break;
                     case 3:
-                        DistanceMeasure =  CluDistanceMeasure.cDM_Manhattan;
+                        DistanceMeasure =  CluDistanceMeasure.scCluCityBlock;
                         break;
                     case 4:
-                        DistanceMeasure = CluDistanceMeasure.cDM_Minkowski;
+                        DistanceMeasure = CluDistanceMeasure.scCluPower;
                         break;
                     case 5:
-                        DistanceMeasure = CluDistanceMeasure.cDM_Percentage;
+                        DistanceMeasure = CluDistanceMeasure.scCluPearson;
                         break;
                     case 6:
-                        DistanceMeasure = CluDistanceMeasure.cDM_Percentage_of_Disagreement;
+                        DistanceMeasure = CluDistanceMeasure.scCluPercentDisagreement;
                         break;
                     default:
                         throw new System.Exception();

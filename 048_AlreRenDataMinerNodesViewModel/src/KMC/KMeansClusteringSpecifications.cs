@@ -70,8 +70,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.KMC
                 // Maps CASE to 0 and VARIABLE to 1; any other enum value throws.
                 switch (ClusterCaseOrVariable)
                 {
-                    case STACluster.CluCaseOrVariable.CASE: return 0;
-                    case STACluster.CluCaseOrVariable.VARIABLE: return 1;
+                    case STACluster.CluCaseOrVariable.scCluCases: return 0;
+                    case STACluster.CluCaseOrVariable.scCluVariables: return 1;
                     default: throw new Exception();
                 }
             }
@@ -81,8 +81,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.KMC
                 // announced.
                 switch (value)
                 {
-                    case 0: ClusterCaseOrVariable = STACluster.CluCaseOrVariable.CASE; break;
-                    case 1: ClusterCaseOrVariable = STACluster.CluCaseOrVariable.VARIABLE; break;
+                    case 0: ClusterCaseOrVariable = STACluster.CluCaseOrVariable.scCluCases; break;
+                    case 1: ClusterCaseOrVariable = STACluster.CluCaseOrVariable.scCluVariables; break;
                     default: throw new Exception();
                 }
                 OnPropertyChanged("ClusterIndex");

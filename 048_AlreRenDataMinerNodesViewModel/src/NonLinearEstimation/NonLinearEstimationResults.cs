@@ -726,7 +726,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation
             // INonLinearEstimationModel, which this check does not catch.
             if ((ParametersObject != null)  && (ParametersObject is NonLinearEstimation) && (ModelInterface != null))
             {
-                ((ModelInterface as INonLinearEstimationModel)._Parameters_SavePredictedAndResidualValues(val, new ViewModelEventArgs(ParametersObject)));
+                (ModelInterface as INonLinearEstimationModel)._Parameters_SavePredictedAndResidualValues(val, new ViewModelEventArgs(ParametersObject));
             }
         }
 
@@ -986,7 +986,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation
             // Does nothing unless the owner is a NonLinearEstimation and a model is attached.
             if ((ParametersObject != null) && (ParametersObject is NonLinearEstimation) && (ModelInterface != null))
             {
-                ((ModelInterface as INonLinearEstimationModel)._Parameters_SelectMatrixVars(val, new ViewModelEventArgs(ParametersObject)));
+                (ModelInterface as INonLinearEstimationModel)._Parameters_SelectMatrixVars(val, new ViewModelEventArgs(ParametersObject));
             }
         }
         /// <summary>
@@ -998,7 +998,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation
             // The model method name is spelled BoxWisher, unlike this command's name.
             if ((ParametersObject != null) && (ParametersObject is NonLinearEstimation) && (ModelInterface != null))
             {
-                ((ModelInterface as INonLinearEstimationModel)._Parameters_SelectVars4BoxWisherPlot(val, new ViewModelEventArgs(ParametersObject)));
+                (ModelInterface as INonLinearEstimationModel)._Parameters_SelectVars4BoxWisherPlot(val, new ViewModelEventArgs(ParametersObject));
             }
         }
     }

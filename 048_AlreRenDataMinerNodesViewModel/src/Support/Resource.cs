@@ -2116,6 +2116,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Not applicable.
+        /// </summary>
+        public static string ID_GRAPHS_FITTYPE_LABEL_NOTAPPLICABLE {
+            get {
+                return ResourceManager.GetString("ID_GRAPHS_FITTYPE_LABEL_NOTAPPLICABLE", resourceCulture);
+            }
+        }
+        
         public static string ID_GRAPHS_FITTYPE_LABEL_ORTHOGONAL {
             get {
                 return ResourceManager.GetString("ID_GRAPHS_FITTYPE_LABEL_ORTHOGONAL", resourceCulture);

@@ -21,6 +21,36 @@ namespace AlreRen.STATISTICA.NET.Include.ViewModel
             }
         }
 
+        private string m_sTextOnButton;
+
+        /// <summary>
+        /// Text of the row's button (the add row shows its plus sign here).
+        /// </summary>
+        public string TextOnButton
+        {
+            get { return m_sTextOnButton; }
+            set
+            {
+                m_sTextOnButton = value;
+                OnPropertyChanged("TextOnButton");
+            }
+        }
+
+        private System.Windows.Visibility m_VisibilityDetails = System.Windows.Visibility.Visible;
+
+        /// <summary>
+        /// Whether the row's detail fields show (the add row hides them).
+        /// </summary>
+        public System.Windows.Visibility VisibilityDetails
+        {
+            get { return m_VisibilityDetails; }
+            set
+            {
+                m_VisibilityDetails = value;
+                OnPropertyChanged("VisibilityDetails");
+            }
+        }
+
         [XmlIgnore]
         public RelayCommand AddRowCommand { get; private set; }
 

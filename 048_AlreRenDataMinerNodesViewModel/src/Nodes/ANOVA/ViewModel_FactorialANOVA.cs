@@ -144,7 +144,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
         }
         protected override string SaveXMLViewModel()
         {
-            return AlreRen.Serialization.SerializeObject<FactorialANOVA>(this);
+            return Serialization.SerializeObject<FactorialANOVA>(this);
         }
         protected override void LoadThisObject(object obj)
         {
@@ -713,7 +713,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
         private bool m_bBatchProcessingAndReporting;
         private STACluster.CluCaseOrVariable m_ClusterCaseOrVariable;
         private STACluster.CluLinkageRule m_AmalgamationRule;
-        private STACluster.CluDistanceMeasure m_DistanceMeasure = STACluster.CluDistanceMeasure.EucDistance;
+        private STACluster.CluDistanceMeasure m_DistanceMeasure = STACluster.CluDistanceMeasure.scCluEuclidean;
         #endregion
         #region ObsolongSpceRemoveFromXmlProject
         protected override string VariablesInternalUse
@@ -757,9 +757,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 // default value if it is not one of them.
                 switch (InputFile)
                 {
-                    case STACluster.CluInputFile.RawData:
+                    case STACluster.CluInputFile.scCluRawData:
                         return 0;
-                    case STACluster.CluInputFile.Distance:
+                    case STACluster.CluInputFile.scCluDistanceMatrix:
                         return 1;
                     default:
                         // Reading this index also runs from RawDataEnabled and MDDeletionEnabled,
@@ -772,10 +772,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 switch (value)
                 {
                     case 0:
-                        InputFile = STACluster.CluInputFile.RawData;
+                        InputFile = STACluster.CluInputFile.scCluRawData;
                         break;
                     case 1:
-                        InputFile = STACluster.CluInputFile.Distance;
+                        InputFile = STACluster.CluInputFile.scCluDistanceMatrix;
                         break;
                     default:
                         throw new Exception();
@@ -905,9 +905,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 // Case-wise gives index 0 and variable-wise gives index 1; any other value throws.
                 switch (ClusterCaseOrVariable)
                 {
-                    case STACluster.CluCaseOrVariable.CluCaseWise:
+                    case STACluster.CluCaseOrVariable.scCluCases:
                         return 0;
-                    case STACluster.CluCaseOrVariable.CluVariableWise:
+                    case STACluster.CluCaseOrVariable.scCluVariables:
                         return 1;
                     default:
                         throw new Exception();
@@ -918,10 +918,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 switch (value)
                 {
                     case 0:
-                        ClusterCaseOrVariable = STACluster.CluCaseOrVariable.CluCaseWise;
+                        ClusterCaseOrVariable = STACluster.CluCaseOrVariable.scCluCases;
                         break;
                     case 1:
-                        ClusterCaseOrVariable = STACluster.CluCaseOrVariable.CluVariableWise;
+                        ClusterCaseOrVariable = STACluster.CluCaseOrVariable.scCluVariables;
                         break;
                     default:
                         throw new Exception();
@@ -953,19 +953,19 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 // other rule throws.
                 switch (AmalgamationRule)
                 {
-                    case STACluster.CluLinkageRule.SingleLinkage:
+                    case STACluster.CluLinkageRule.scCluSingle:
                         return 0;
-                    case STACluster.CluLinkageRule.CompleteLinkage:
+                    case STACluster.CluLinkageRule.scCluComplete:
                         return 1;
-                    case STACluster.CluLinkageRule.UnweightedGroupMean:
+                    case STACluster.CluLinkageRule.scCluUnweightedPairGroupAverage:
                         return 2;
-                    case STACluster.CluLinkageRule.WeightedGroupMean:
+                    case STACluster.CluLinkageRule.scCluWeightedPairGroupAverage:
                         return 3;
-                    case STACluster.CluLinkageRule.UnweightedCentroid:
+                    case STACluster.CluLinkageRule.scCluUnweightedPairGroupCentroid:
                         return 4;
-                    case STACluster.CluLinkageRule.WeightedCentroid:
+                    case STACluster.CluLinkageRule.scCluWeightedPairGroupCentroid:
                         return 5;
-                    case STACluster.CluLinkageRule.WardsMethod:
+                    case STACluster.CluLinkageRule.scCluWard:
                         return 6;
                     default:
                         throw new Exception();
@@ -976,25 +976,25 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 switch (value)
                 {
                     case 0:
-                        AmalgamationRule = STACluster.CluLinkageRule.SingleLinkage;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluSingle;
                         break;
                     case 1:
-                        AmalgamationRule = STACluster.CluLinkageRule.CompleteLinkage;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluComplete;
                         break;
                     case 2:
-                        AmalgamationRule = STACluster.CluLinkageRule.UnweightedGroupMean;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluUnweightedPairGroupAverage;
                         break;
                     case 3:
-                        AmalgamationRule = STACluster.CluLinkageRule.WeightedGroupMean;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluWeightedPairGroupAverage;
                         break;
                     case 4:
-                        AmalgamationRule = STACluster.CluLinkageRule.UnweightedCentroid;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluUnweightedPairGroupCentroid;
                         break;
                     case 5:
-                        AmalgamationRule = STACluster.CluLinkageRule.WeightedCentroid;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluWeightedPairGroupCentroid;
                         break;
                     case 6:
-                        AmalgamationRule = STACluster.CluLinkageRule.WardsMethod;
+                        AmalgamationRule = STACluster.CluLinkageRule.scCluWard;
                         break;
                     default:
                         throw new Exception();
@@ -1026,11 +1026,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 // default, EucDistance, gives 1.
                 switch (DistanceMeasure)
                 {
-                    case STACluster.CluDistanceMeasure.Chebyshev:
+                    case STACluster.CluDistanceMeasure.scCluChebychev:
                         return 0;
-                    case STACluster.CluDistanceMeasure.EucDistance:
+                    case STACluster.CluDistanceMeasure.scCluEuclidean:
                         return 1;
-                    case STACluster.CluDistanceMeasure.SquaredEuclidean:
+                    case STACluster.CluDistanceMeasure.scCluSquaredEuclidean:
                         return 2;
                     case STACluster.CluDistanceMeasure.Mahalanobis:
                         return 3;
@@ -1038,7 +1038,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                         return 4;
                     case STACluster.CluDistanceMeasure.PatternDifference:
                         return 5;
-                    case STACluster.CluDistanceMeasure.PowerDistance:
+                    case STACluster.CluDistanceMeasure.scCluPower:
                         return 6;
                     default:
                         throw new Exception();
@@ -1049,13 +1049,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                 switch (value)
                 {
                     case 0:
-                        DistanceMeasure = STACluster.CluDistanceMeasure.Chebyshev;
+                        DistanceMeasure = STACluster.CluDistanceMeasure.scCluChebychev;
                         break;
                     case 1:
-                        DistanceMeasure = STACluster.CluDistanceMeasure.EucDistance;
+                        DistanceMeasure = STACluster.CluDistanceMeasure.scCluEuclidean;
                         break;
                     case 2:
-                        DistanceMeasure = STACluster.CluDistanceMeasure.SquaredEuclidean;
+                        DistanceMeasure = STACluster.CluDistanceMeasure.scCluSquaredEuclidean;
                         break;
                     case 3:
                         DistanceMeasure = STACluster.CluDistanceMeasure.Mahalanobis;
@@ -1067,7 +1067,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
                         DistanceMeasure = STACluster.CluDistanceMeasure.PatternDifference;
                         break;
                     case 6:
-                        DistanceMeasure = STACluster.CluDistanceMeasure.PowerDistance;
+                        DistanceMeasure = STACluster.CluDistanceMeasure.scCluPower;
                         break;
                     default:
                         throw new Exception();

@@ -8,6 +8,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
     using AlreRen.DataMinerNodes.ViewModel;
     using System.Xml.Serialization;
     using System.Windows;
+    using Serialization = AlreRen.DataMinerNodes.ViewModel.Serialization;
     
     /// <summary>
     /// COM-visible node for the server data configuration. Its fixed GUID must stay stable for

@@ -110,7 +110,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             // check pass. Either one throws instead of returning false.
             if (this.Validate())
             {
-                base.OKButtonClicked(val);
+                base.OKButtonClicked((object)val);
             }
         }
 
@@ -134,7 +134,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         }
         protected override void LoadThisObject(dynamic obj)
         {
-            base.LoadThisObject(obj);
+            base.LoadThisObject((object)obj);
             // Takes over the specifications instance of the loaded object rather than copying its
             // values.
             Specifications = (obj as ExportData).Specifications;

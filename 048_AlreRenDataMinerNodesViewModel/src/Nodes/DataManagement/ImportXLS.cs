@@ -161,7 +161,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         {
             // The copy is made by a full XML round trip, so it shares no references with this
             // object.
-            return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<ImportXLS>( SaveXML() );
+            return AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<ImportXLS>( SaveXML() );
         }
 
         protected override string SaveXMLViewModel()
@@ -170,7 +170,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             // ShouldSerialize methods follow the same mode as the node.
             if( Specifications != null ) Specifications.XMLSerializationFlag = XMLSerializationFlag;
 
-            return AlreRen.DataMinerNodes.ViewModel.Support.Serialization.SerializeObject( this );
+            return AlreRen.DataMinerNodes.ViewModel.Serialization.SerializeObject( this );
         }
 
         protected override void LoadThisObject( Object obj )
@@ -191,7 +191,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             //
             // This is the view model class of the category node
             //
-            var obj = AlreRen.DataMinerNodes.ViewModel.Support.Serialization.DeserializeObject<ImportXLS>( xml );
+            var obj = AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<ImportXLS>( xml );
 
             //
             // Load from our view model object. Call an overloaded version

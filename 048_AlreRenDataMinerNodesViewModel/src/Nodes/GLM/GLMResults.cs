@@ -43,11 +43,11 @@ public class GLMResults : Results
         {
             // Both ParametersObject and its ModelInterface must exist. Otherwise there is no
             // descriptor and null is returned.
-            if (this.ParametersObject != null && this.ParametersObject.ModelInterface != null)
+            if (this.ParametersObject != null && (this.ParametersObject as ViewModelMainBase).ModelInterface != null)
             {
                 // The cast throws if GetInformation returns an object of another type. A null
                 // return passes through as null.
-                return (InputDescriptorInfo)this.ParametersObject.ModelInterface.GetInformation(STAAT.ModelInformationType.GetInputDescriptor, null);
+                return (InputDescriptorInfo)(this.ParametersObject as ViewModelMainBase).ModelInterface.GetInformation(ModelInformationType.GetInputDescriptor, null);
             }
 
             return null;

@@ -47,7 +47,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GOF
                 // While a macro is being recorded, both variable selections go out as one quoted
                 // string: MacroValue of each, joined by " | ". Otherwise the stored macro string
                 // is used.
-                if (IsFlagSet(global::STATISTICA.Dtl.XMLSerializationIdentifiers.xmlrecordMacro))
+                if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                     return string.Format("\"{0} | {1}\"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay));
                 else
                     return m_VariablesStringForMacro;

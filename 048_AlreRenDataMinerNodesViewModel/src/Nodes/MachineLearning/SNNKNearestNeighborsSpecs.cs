@@ -60,12 +60,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             bool bDependentAbsent = true;
             // The getter computes a default only while the backing nullable has no value; once
             // set, the stored choice is returned unchanged.
-            string[] arrayCategoricalDeprendentVariables = InputDescriptor.ArrayCategoricalDependentVariables();
+            Array arrayCategoricalDeprendentVariables = InputDescriptor.ArrayCategoricalDependentVariables();
             if (arrayCategoricalDeprendentVariables == null || arrayCategoricalDeprendentVariables.Length == 0)
               bCategoricalAbsent = true;
             else
               bCategoricalAbsent = false;
-            string[] arrayContinuousDeprendentVariables = InputDescriptor.ArrayContinuousDependent();
+            Array arrayContinuousDeprendentVariables = InputDescriptor.ArrayContinuousDependent();
             if (arrayContinuousDeprendentVariables == null || arrayContinuousDeprendentVariables.Length == 0)
               bContinuousAbsent = true;
             else
@@ -84,8 +84,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             else
               bBothCategoricalAndContinuousDependentPresent = false;
 
-            string[] ContinuousPredictors = InputDescriptor.ArrayContinuousPredictors();
-            string[] CategoricalPredictors = InputDescriptor.ArrayCategoricalPredictors();
+            Array ContinuousPredictors = InputDescriptor.ArrayContinuousPredictors();
+            Array CategoricalPredictors = InputDescriptor.ArrayCategoricalPredictors();
 
             // The continuous and categorical flags are reused here for the predictor lists, so the
             // dependent results must already be folded into bDependentAbsent and the both-present
@@ -130,12 +130,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             bool bContinuousAbsent = true;
             bool bCategoricalAbsent = true;
             bool bBothCategoricalAndContinuousDependentPresent = false;
-            string[] arrayCategoricalDeprendentVariables = InputDescriptor.ArrayCategoricalDependentVariables();
+            Array arrayCategoricalDeprendentVariables = InputDescriptor.ArrayCategoricalDependentVariables();
             if (arrayCategoricalDeprendentVariables == null || arrayCategoricalDeprendentVariables.Length == 0)
               bCategoricalAbsent = true;
             else
               bCategoricalAbsent = false;
-            string[] arrayContinuousDeprendentVariables = InputDescriptor.ArrayContinuousDependent();
+            Array arrayContinuousDeprendentVariables = InputDescriptor.ArrayContinuousDependent();
             if (arrayContinuousDeprendentVariables == null || arrayContinuousDeprendentVariables.Length == 0)
               bContinuousAbsent = true;
             else

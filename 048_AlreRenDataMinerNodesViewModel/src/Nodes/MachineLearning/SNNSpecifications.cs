@@ -126,7 +126,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
         {
             // Classification analysis allows only categorical variables in the fifth slot;
             // otherwise both continuous and categorical variables are allowed.
-            get { return this.VariableString(ref m_string_FifthVariable, IsClassificationAnalysis ? Specifications.VariableFromInputDescriptor.z_variable_Categorial : Specifications.VariableFromInputDescriptor.z_variable_ContinuousAndCategorical, m_list_FifthVariable, 4); }
+            get { return this.VariableString(ref m_string_FifthVariable, IsClassificationAnalysis ? VariableFromInputDescriptor.z_variable_Categorial : VariableFromInputDescriptor.z_variable_ContinuousAndCategorical, m_list_FifthVariable, 4); }
 
             set
             {

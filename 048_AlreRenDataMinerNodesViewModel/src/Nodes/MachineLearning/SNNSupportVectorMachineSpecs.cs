@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using AlreRen.STATISTICA.NET.Include.Command;
+using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
 {

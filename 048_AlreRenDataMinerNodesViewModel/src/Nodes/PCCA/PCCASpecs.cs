@@ -819,7 +819,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PCCA
             // IPCCAModel; in every other case it does nothing.
             if (ParametersObject != null && ParametersObject is PCCA && ModelInterface != null)
             {
-                PCCAModel.Interop.IPCCAModel iMars = ModelInterface as PCCAModel.Interop.IPCCAModel;
+                IPCCAModel iMars = ModelInterface as IPCCAModel;
                 if (iMars != null)
                     iMars._Parameters_PCCASelectCodes(val, new ViewModelEventArgs(ParametersObject));
             }

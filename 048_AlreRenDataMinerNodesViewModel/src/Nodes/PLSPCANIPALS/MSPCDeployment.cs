@@ -328,7 +328,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
         {
             // Copies by a serialize and deserialize round trip, so only members that reach the XML
             // survive into the copy.
-            return Serialization.Serialization.DeserializeObject<MSPCDeployment>(this.SaveXML());
+            return Serialization.DeserializeObject<MSPCDeployment>(this.SaveXML());
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
         /// </summary>
         protected override string SaveXMLViewModel()
         {
-            return Serialization.Serialization.SerializeObject(this);
+            return Serialization.SerializeObject(this);
         }
 
 
@@ -360,7 +360,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
         {
             // Only Results is taken from the saved defaults; the model list and index of this node
             // stay as they are.
-            MSPCDeployment newStatisticsSample = Serialization.Serialization.DeserializeObject<MSPCDeployment>(xml);
+            MSPCDeployment newStatisticsSample = Serialization.DeserializeObject<MSPCDeployment>(xml);
 
             this.Results = newStatisticsSample.Results;
         }

@@ -553,13 +553,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
                 switch (m_iTypeOfControlChartIndex)
                 {
                     case 0:
-                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.STAMSPCIndividualCharts;
+                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.scMspcShewhartIndividual;
                         break;
                     case 1:
-                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.STAMSPCMRChart;
+                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.scMspcShewhartMeanRange;
                         break;
                     case 2:
-                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.STAMSPCAverageChart;
+                        m_TypeOfControlChart = STAMSPC.MSPCTypeOfQuality.scMspcShewhartMeanStd;
                         break;
                 }
                 return m_TypeOfControlChart;

@@ -539,6 +539,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
             return ThirdVariableList;
         }
 
+        /// <summary>
+        /// Ties the settings to the node view model that owns them (ParametersObject), as WireCommands
+        /// does for the other nodes.
+        /// </summary>
+        public void SetParent(object parent)
+        {
+            ParametersObject = parent;
+        }
+
         public void NotifySpecs()
         {
             OnPropertyChanged("Variables");

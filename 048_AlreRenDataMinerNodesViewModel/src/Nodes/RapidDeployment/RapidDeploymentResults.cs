@@ -213,35 +213,35 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
         [XmlIgnore]
         public bool LetModelHandle
         {
-            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.LetModelHandle;  }
+            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.scDefaultScoring;  }
             // Setting false never changes the mode; only a true value selects it, which matches
             // radio-button binding where the newly checked button sends true.
             set
             {
                 if (value)
-                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.LetModelHandle;
+                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.scDefaultScoring;
                 NotifyHandlingMode();
             }
         }
         [XmlIgnore]
         public bool Setprediction
         {
-            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.SetPrediction; }
+            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.scSetPredictionsToMissingData; }
             set
             {
                 if (value)
-                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.SetPrediction;
+                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.scSetPredictionsToMissingData;
                 NotifyHandlingMode();
             }
         }
         [XmlIgnore]
         public bool Interrupt
         {
-            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.InterruptAnalysis; }
+            get { return m_UnmatchedCategoryHandlingMode == STARapidDeployment.UnmatchedCategoryHandlingMode.scInterruptScoring; }
             set
             {
                 if (value)
-                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.InterruptAnalysis;
+                    m_UnmatchedCategoryHandlingMode = STARapidDeployment.UnmatchedCategoryHandlingMode.scInterruptScoring;
                 NotifyHandlingMode();
             }
         }

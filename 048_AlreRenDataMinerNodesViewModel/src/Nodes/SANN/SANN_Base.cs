@@ -1130,7 +1130,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 {
                     SANNGeneralSpecifications pSpecs = (SANNGeneralSpecifications)ViewModelSpecifications;
                         
-                    InputDescriptorInfo tInputDescriptor = (InputDescriptorInfo)((this.ParametersObject as ViewModelMainBase).ModelInterface.GetInformation(ModelInformationType.GetInputDescriptor));
+                    InputDescriptorInfo tInputDescriptor = (InputDescriptorInfo)((this.ParametersObject as ViewModelMainBase).ModelInterface.GetInformation(ModelInformationType.GetInputDescriptor, null));
                     int iNumVars = tInputDescriptor.NumberOfVariablesinSpreadsheet();
 
                     // Because HashSets are used, duplicate names across the input and target lists
@@ -1203,7 +1203,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 if (ParametersObject == null) return 1;
                 object tobj = ParametersObject.GetType().GetProperty("Specifications").GetValue(ParametersObject, null);
                 SANNGeneralSpecifications pSpecs = (SANNGeneralSpecifications)tobj;
-                InputDescriptorInfo tInputDescriptor = (InputDescriptorInfo)((this.ParametersObject as ViewModelMainBase).ModelInterface.GetInformation(ModelInformationType.GetInputDescriptor));
+                InputDescriptorInfo tInputDescriptor = (InputDescriptorInfo)((this.ParametersObject as ViewModelMainBase).ModelInterface.GetInformation(ModelInformationType.GetInputDescriptor, null));
                 return (tInputDescriptor.NumberOfCasesinSpreadSheet());
             }
             set

@@ -110,7 +110,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
         /// </summary>
         protected override object CreateCopyViewModel()
         {
-            return XMLHelper.Serialization.DeserializeObject<ETLTimeIndexed>(SaveXML());
+            return Serialization.DeserializeObject<ETLTimeIndexed>(SaveXML());
         }
 
 		/// <summary>
@@ -135,7 +135,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
 
         protected override String SaveXMLViewModel()
         {
-            string xml = XMLHelper.Serialization.SerializeObject<ETLTimeIndexed>(this);
+            string xml = Serialization.SerializeObject<ETLTimeIndexed>(this);
 
 			if (ETLParameter.DataCollection != null && ETLParameter.DataCollection.Count > 0)
 			{
@@ -156,7 +156,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
 
         public override void LoadDefaultForNode(String xml)
         {
-            ETLTimeIndexed obj = AlreRen.DataMinerNodes.ViewModel.XMLHelper.Serialization.DeserializeObject<ETLTimeIndexed>(xml);
+            ETLTimeIndexed obj = AlreRen.DataMinerNodes.ViewModel.Serialization.DeserializeObject<ETLTimeIndexed>(xml);
 
             ShallowCopy(obj);
         }

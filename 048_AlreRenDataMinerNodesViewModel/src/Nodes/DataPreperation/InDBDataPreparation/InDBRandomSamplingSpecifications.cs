@@ -13,7 +13,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPrepara
         public string m_Variables;
 
         // Simple sampling stuff
-        public InDBRandomSamplingOption m_SimpleRandomSampling = InDBRandomSamplingOption.SimpleRandomSamplingApproximately;
+        public InDBRandomSamplingOption m_SimpleRandomSampling = InDBRandomSamplingOption.SimpleRandomSampling;
         /// <summary>
         /// The maximum-value fields start at Int32.MaxValue, so by default neither the display
         /// limit nor the requested N caps the sample.

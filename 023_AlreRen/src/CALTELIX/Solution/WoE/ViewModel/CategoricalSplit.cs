@@ -693,7 +693,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 return;
             foreach (CategoricalSplitGridCell csGC in Collection)
             {
-                csGC.DisposeCALTELIXObjects();
+                csGC.DisposeSTATISTICAObjects();
             }
         }
 

@@ -327,7 +327,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (this.ModelInterface != null)
             {
-                ModelInterface.RulesOutput(val, new ViewModelEventArgs(action, this));
+                ModelInterface.RulesOutput(val, new ViewModelEventArgs(new object[] { action, this }));
             }
 
             ShowDialog(val);
@@ -369,7 +369,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (ModelInterface != null)
             {
-                return ModelInterface.CreateRulesString(this);
+                return ModelInterface.CreateRulesString(this, null);
             }
 
             return null;
@@ -382,7 +382,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (ModelInterface != null)
             {
-                return ModelInterface.CreateResultsForPredictor(this, SelectionID: SelectionID, PredictorImportance: PredictorImportance, SelectedGrpResults: SelectedGrpResults);
+                return ModelInterface.CreateResultsForPredictor(this, null, SelectionID, PredictorImportance, SelectedGrpResults);
             }
 
             return null;
@@ -400,7 +400,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (ModelInterface != null)
             {
-                return ModelInterface.CreateCompleteResults(this);
+                return ModelInterface.CreateCompleteResults(this, null);
             }
 
             return false;
@@ -759,7 +759,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             {
                 // While the workspace is still being created the save goes through the model
                 // interface's workspace-events handler instead of ModelWorkspace.
-                if (Status == WoECore.WoEIntereactivePanelWorkSpaceStatus.WorkspaceCreation)
+                if (Status == WoEMode.None)
                 {
                     ((IWoEWorkspaceEvents)(this.ModelInterface)).SaveProject(sender, new ViewModelEventArgs(this));
                 }
@@ -944,7 +944,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (ModelInterface != null)
             {
-                ModelInterface.ShowDialog(sender);
+                ModelInterface.ShowDialog(sender, null);
             }
         }
 

@@ -756,7 +756,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     if (nrow == 0)
                     {
                         if (ncol != 0)
-                            spreadsheet.set_VariableName(ncol, cell.CellDisplay);
+                            spreadsheet[ncol] = cell.CellDisplay;
                     }
                     else if (ncol == 0)
                         spreadsheet.set_CaseName(nrow, cell.CellDisplay);
@@ -767,7 +767,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         {
                             // Only cells that belong to a merged group (non-zero Background) are
                             // shaded.
-                            spreadsheet.get_Range(string.Format("C{0}R{1}:C{0}R{1}", ncol, nrow)).StaFont.Background = RemoveAlpha(cell.FinalBackgroundColor);
+                            spreadsheet.get_Range(string.Format("C{0}R{1}:C{0}R{1}", ncol, nrow)).Font.Background = RemoveAlpha(cell.FinalBackgroundColor);
                         }
                     }
                     ncol++;
@@ -1298,7 +1298,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     else if (i == 0 && v > 0)
                         ColColl.Add(new InteractionGridCell(GridCell.CellType.HeaderColumnCell)
                         {
-                            GroupName = crosstab.get_VariableName(v)
+                            GroupName = crosstab[v]
                         });
                     else if (i == 0 && v == 0)
                         ColColl.Add(new InteractionGridCell());
@@ -1416,8 +1416,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                             {
                                 // The picker writes the chosen indices back into initselect1 and
                                 // initselect2, which is why they are read here.
-                                string var1 = this.WoEModel.WoEAnalysisInputSS.StripFormatting(this.WoEModel.WoEAnalysisInputSS.get_VariableName(initselect1[0])).Trim();
-                                string var2 = this.WoEModel.WoEAnalysisInputSS.StripFormatting(this.WoEModel.WoEAnalysisInputSS.get_VariableName(initselect2[0])).Trim();
+                                string var1 = this.WoEModel.WoEAnalysisInputSS.StripFormatting(this.WoEModel.WoEAnalysisInputSS[initselect1[0]]).Trim();
+                                string var2 = this.WoEModel.WoEAnalysisInputSS.StripFormatting(this.WoEModel.WoEAnalysisInputSS[initselect2[0]]).Trim();
 
                                 if (interactionterm.InteractionViewModel.IsInteractionDefined(var1, var2))
                                 {

@@ -43,7 +43,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             {
                 // Non-interactive runs record the message as an analysis warning instead of
                 // blocking on a dialog.
-                GetApplication().AddAnalysisWarning(message, Resources.WoE.Messages.ID_WoE_Title);
+                GetApplication().AddAnalysisWarning(message, Resources.WoE.Messages.ID_WoE_Title, null, null);
 
                 // Outside interactive mode no user can answer, so a positive result is returned:
                 // OK for OK-based buttons, Yes for YesNo and YesNoCancel, letting callers proceed

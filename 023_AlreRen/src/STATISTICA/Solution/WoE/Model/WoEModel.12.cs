@@ -600,7 +600,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         // A nonzero error flag marks a variable whose rules lack
                                         // WoE values; it is collected once (the set ignores
                                         // duplicates) for the warning after the loop.
-                                        if (parameters.PredictorResults_List[index].DeploymentRules_ErrFlag != 0) { varsWithNoValuesSet.Add(parameters.PredictorResults_List[index].VarName); }
+                                        if (parameters.PredictorResults_List[index].get_DeploymentRules_ErrFlag() != 0) { varsWithNoValuesSet.Add(parameters.PredictorResults_List[index].VarName); }
                                     }
                                 }
                                 else
@@ -608,7 +608,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                     if (parameters.PredictorResults_List[index].DeploymentBoundedRules != null && parameters.PredictorResults_List[index].DeploymentBoundedRules.StringValue != null)
                                     {
                                         writer.Write(isShortName ? parameters.PredictorResults_List[index].DeploymentBoundedRules.StringValue.Replace(rulesPrefix + pred.Name, pred.ShortName) + "\n" : parameters.PredictorResults_List[index].DeploymentBoundedRules.StringValue + "\n");
-                                        if (parameters.PredictorResults_List[index].BoundedDeploymentRules_ErrFlag != 0) { varsWithNoValuesSet.Add(parameters.PredictorResults_List[index].VarName); }
+                                        if (parameters.PredictorResults_List[index].get_BoundedDeploymentRules_ErrFlag() != 0) { varsWithNoValuesSet.Add(parameters.PredictorResults_List[index].VarName); }
                                     }
                                 }
                             }

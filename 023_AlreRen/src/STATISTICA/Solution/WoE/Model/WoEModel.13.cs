@@ -83,7 +83,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                     // A nonzero error flag still writes the rule, but the variable
                                     // is listed in the warning about predictors without WoE
                                     // values.
-                                    if (parameters.PredictorResults_List[indx].DeploymentRules_ErrFlag != 0)
+                                    if (parameters.PredictorResults_List[indx].get_DeploymentRules_ErrFlag() != 0)
                                     {
                                         predictorsWithoutWoEData.Add(parameters.PredictorResults_List[indx].VarName);
                                     }
@@ -94,7 +94,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                 if (parameters.PredictorResults_List[indx].DeploymentBoundedRules != null && parameters.PredictorResults_List[indx].DeploymentBoundedRules.StringValue != null)
                                 {
                                     tw.Write(parameters.PredictorResults_List[indx].DeploymentBoundedRules.StringValue + "\n");
-                                    if (parameters.PredictorResults_List[indx].BoundedDeploymentRules_ErrFlag != 0)
+                                    if (parameters.PredictorResults_List[indx].get_BoundedDeploymentRules_ErrFlag() != 0)
                                     {
                                         predictorsWithoutWoEData.Add(parameters.PredictorResults_List[indx].VarName);
                                     }
@@ -588,7 +588,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 // variable.
                 for (int i = 1; i <= this.WoEAnalysisInputSS.NumberOfVariables; i++)
                 {
-                    string varName = this.WoEAnalysisInputSS.StripFormatting(this.WoEAnalysisInputSS.get_VariableName((short)i));
+                    string varName = this.WoEAnalysisInputSS.StripFormatting(this.WoEAnalysisInputSS[i]);
                     if (!(parameters.NContPredictors > 0 && parameters.ContPreds_NameList.Contains(varName)))
                     {
                         if (!(parameters.NCatPredictors > 0 && parameters.CatPreds_NameList.Contains(varName)))

@@ -88,11 +88,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     goto End;
                 }
 
-                this.WoEAnalysisSpecificationDialog.Variables = DependentMacro;
+                this.WoEAnalysisSpecificationDialog.set_Variables(DependentMacro);
                 try
                 {
-                    this.WoEAnalysisSpecificationDialog.RebinVariables = Parameters.RebinVars();
-                    this.WoEAnalysisSpecificationDialog.ApplyVariables = Parameters.ApplybinsVars();
+                    this.WoEAnalysisSpecificationDialog.set_RebinVariables(Parameters.RebinVars());
+                    this.WoEAnalysisSpecificationDialog.set_ApplyVariables(Parameters.ApplybinsVars());
                 }
                 catch (Exception exp)
                 {
@@ -115,8 +115,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                             // response codes belong to the target variable.
                             if (Parameters.Dependents_IndexList != null && Parameters.Dependents_IndexList.Length > 0)
                             {
-                                o_vi1 = this.WoEAnalysisInputSS.TextLabelValue[Parameters.Dependents_IndexList[0], Parameters.BadCode, true];
-                                o_vi2 = this.WoEAnalysisInputSS.TextLabelValue[Parameters.Dependents_IndexList[0], Parameters.GoodCode, true];
+                                o_vi1 = this.WoEAnalysisInputSS.get_TextLabelValue(Parameters.Dependents_IndexList[0], Parameters.BadCode, true);
+                                o_vi2 = this.WoEAnalysisInputSS.get_TextLabelValue(Parameters.Dependents_IndexList[0], Parameters.GoodCode, true);
                             }
                         }
                         catch (Exception exp)
@@ -153,7 +153,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                         try
                         {
-                            this.WoEAnalysisSpecificationDialog.ResponseCodes = s_Code;
+                            this.WoEAnalysisSpecificationDialog.set_ResponseCodes(s_Code);
                         }
                         catch (Exception exp)
                         {
@@ -255,7 +255,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             // ErrFlag left unchanged.
             if (ErrFlag == 0)
             {
-                if (Parameters.HandleMissingBins_DeployMode == DeploymentParameters.Interrupt)
+                if (Parameters.WoESettings.HandleMissingBins_DeployMode == DeploymentParameters.Interrupt)
                 {
                     try
                     {

@@ -38,7 +38,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             {
                 // If creating the specifications dialog fails, the whole run is skipped and that
                 // flag is returned unchanged.
-                ErrFlag = CreateWoEAnalysisSpeficationsDialog(Parameters);
+                ErrFlag = CreateWoEAnalysisSpeficationsDialog(Parameters, true);
             }
 
             if (ErrFlag == 0)

@@ -250,7 +250,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     if (m_CustomSplitSpecifications.IsUpdateCustomGroupResultsRequired() &&
                         m_CustomSplitSpecifications.CustomSplitGroupIntervalsSpreadsheet != null)
                     {
-                        STATASpreadsheet m_CustomSplitGroupIntervalsSpreadsheet = new STATASpreadsheetClass();
+                        STATASpreadsheet m_CustomSplitGroupIntervalsSpreadsheet = (STATASpreadsheet)new STATASpreadsheetClass();
                         m_CustomSplitGroupIntervalsSpreadsheet.ImportData(STATAFileFormat.SERIAL_STRING, m_CustomSplitSpecifications.CustomSplitGroupIntervalsSpreadsheet.SpreadsheetString);
 
                         // The engine is updated only if the selected interval index is still a row
@@ -363,7 +363,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                 CustomSplitSpecifications m_CustomSplitSpecifications = (CustomSplitSpecifications)(e as ViewModelEventArgs).Parameters;
 
-                STATASpreadsheet m_OriginalGroupDetailsSS = new STATASpreadsheetClass();
+                STATASpreadsheet m_OriginalGroupDetailsSS = (STATASpreadsheet)new STATASpreadsheetClass();
                 m_OriginalGroupDetailsSS.ImportData(STATAFileFormat.SERIAL_STRING, m_CustomSplitSpecifications.WoEViewSpecifications.WoEInfo.GroupDetailsSpreadsheet.SpreadsheetString);
                 // Keep only the rows whose first variable equals the custom group type name, taken
                 // from str_GroupTypes[1].
@@ -449,7 +449,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                             ObservableCollection<CInterval> m_IntervalsCollection = new ObservableCollection<CInterval>();
                             List<IntervalEstimates> m_NewSelectedGroupIntervalEstimates = new List<IntervalEstimates>();
 
-                            STATASpreadsheet m_CustomSplitFinalGroupIntervalsSpreadsheet = new STATASpreadsheetClass();
+                            STATASpreadsheet m_CustomSplitFinalGroupIntervalsSpreadsheet = (STATASpreadsheet)new STATASpreadsheetClass();
                             m_CustomSplitFinalGroupIntervalsSpreadsheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
                             m_CustomSplitFinalGroupIntervalsSpreadsheet.DeleteVariables(8, 10);
 
@@ -603,7 +603,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                             }
 
                             STATASpreadsheet m_CrosstabsSummary = null;
-                            STATASpreadsheet m_CustomSplitGroupIntervalsSpreadsheet = new STATASpreadsheetClass();
+                            STATASpreadsheet m_CustomSplitGroupIntervalsSpreadsheet = (STATASpreadsheet)new STATASpreadsheetClass();
                             m_CustomSplitGroupIntervalsSpreadsheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
                             // This preview spreadsheet gets exactly one row per numeric interval.
                             // The unpaired missing-data row is only appended to the collection

@@ -523,7 +523,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         // crosstabulation; the rest keep the rule base values.
                         if (Parameters.PredictorResults_List[vIndex].NewLogOddsWOECrosstabulation != null)
                         {
-                            global::STATISTICA.Spreadsheet StatSvr = new global::STATISTICA.SpreadsheetClass();
+                            global::STATISTICA.Spreadsheet StatSvr = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
                             StatSvr.ImportData(global::STATISTICA.FileFormat.fsPlainText, Parameters.PredictorResults_List[vIndex].NewLogOddsWOECrosstabulation.SpreadsheetString);
 
                             // Remove extraneous columns
@@ -560,7 +560,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     string TempOutputStr = Parameters.GetGroupIntervalsFromGroupDetails(m_GroupToUpdate, vIndex);
                     if (TempOutputStr != null)
                     {
-                        global::STATISTICA.Spreadsheet StatSvr = new global::STATISTICA.SpreadsheetClass();
+                        global::STATISTICA.Spreadsheet StatSvr = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
                         StatSvr.ImportData(global::STATISTICA.FileFormat.fsPlainText, TempOutputStr);
 
                         WoEAnalysisResultsDialog.WOEVariableSelection = predictorResults.VarName;
@@ -694,7 +694,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                             if (groupDetails != null)
                             {
-                                global::STATISTICA.Spreadsheet groupSS = new global::STATISTICA.SpreadsheetClass();
+                                global::STATISTICA.Spreadsheet groupSS = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
                                 groupSS.ImportData(global::STATISTICA.FileFormat.fsPlainText, groupDetails);
                                 WoEAnalysisResultsDialog.WOEVariableSelection = predictorResults.VarName;
                                 WoEAnalysisResultsDialog.WOEVariableUnbounded = Parameters.UnboundedIntervalsFlag(predictorResults.VarName);

@@ -156,7 +156,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     {
                         // Existing interactions are handed over before ResetInteractions clears
                         // them, so this order must stay.
-                        parameters.WoEInfo.m_WoEStructsToReconcile.RetainExistingInteractions( ResetInteractionsAndFlagsBeforeRecompute( parameters ) );
+                        parameters.WoEInfo.m_WoEStructsToReconcile.RetainExistingInteractions( ResetInteractionsAndFlagsBeforeRecompute( parameters, false ) );
                         parameters.ResetInteractions();
                         parameters.WoEInfo.m_Preds_OListNew = null;
                     }

@@ -248,7 +248,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                             parameters.CustomSplitSelectedIntervalIndex = FirstSelectedInterval > -1 ?
                                                                                        FirstSelectedInterval : 0;
                                             Spreadsheet CustomSplitAnalysisSpreadsheet =
-                                                new SpreadsheetClass();
+                                                (Spreadsheet)new SpreadsheetClass();
                                             CustomSplitAnalysisSpreadsheet.LoggingReason =
                                                 Resources.WoE.Messages.ID_WOE_CREATINGOUTPUT;
 
@@ -563,7 +563,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                             // from the serialized intervals spreadsheet to record
                                             // the history state. It is then released as a COM
                                             // object.
-                                            Spreadsheet CustomSplitInterval = new SpreadsheetClass();
+                                            Spreadsheet CustomSplitInterval = (Spreadsheet)new SpreadsheetClass();
                                             CustomSplitInterval.ImportData(FileFormat.Psp,
                                                 parameters.CustomSplitGroupIntervalsSpreadsheet.SpreadsheetString);
 

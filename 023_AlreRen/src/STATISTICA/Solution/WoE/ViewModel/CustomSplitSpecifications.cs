@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using AlreRen.STATISTICA.NET.Include.Command;
 namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 {
     /// <summary>

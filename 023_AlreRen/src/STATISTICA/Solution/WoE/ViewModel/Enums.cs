@@ -16,7 +16,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
         FromData,
 
-        Mixed
+        Mixed,
+
+        // the names of another version that InteractionInformation uses: results for viewing are the
+        // project's, results for analysis come from the data
+        COMPATIBLE_FOR_VIEW = FromProject,
+        COMPATIBLE_FOR_ANALYSIS = FromData
     }
 
     /// <summary>

@@ -65,7 +65,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         [XmlIgnore]
         public bool IsCellShift
         {
-            get { return IsFlagSet(Flags, (int)GridCellFlags.ShiftPressed); }
+            get { return IsFlagSet(Flags, (int)CellSelectionFlags.Shift); }
         }
         /// <summary>
         /// is Down (left-mouse) 
@@ -73,7 +73,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         [XmlIgnore]
         public bool IsCellSelected
         {
-            get { return IsFlagSet(Flags, (int)GridCellFlags.Selected); }
+            get { return IsFlagSet(Flags, (int)CellSelectionFlags.Selected); }
         }
         /// <summary>
         /// Is ControlSelect
@@ -89,7 +89,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         [XmlIgnore]
         public bool IsCellCtrl
         {
-            get { return IsFlagSet(Flags, (int)GridCellFlags.CtrlPressed); }
+            get { return IsFlagSet(Flags, (int)CellSelectionFlags.Ctrl); }
         }
     }// GridCellFlag
 }

@@ -330,6 +330,16 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 OnPropertyChanged("ShortName");
             }
         }
+        /// <summary>
+        /// The add-row placeholder of Interactions.ItemCollection hides the term's details and shows
+        /// its text on the button.
+        /// </summary>
+        [XmlIgnore]
+        public Visibility VisibilityDetails { get; set; } = Visibility.Visible;
+
+        [XmlIgnore]
+        public string TextOnButton { get; set; }
+
         [XmlIgnore]
         public bool IsDetailsVisible
         {

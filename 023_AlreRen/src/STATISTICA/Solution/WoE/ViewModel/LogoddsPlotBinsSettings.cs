@@ -25,6 +25,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// <summary>
         /// None comes last, so its value is five, not zero; an unset WoEMode defaults to View.
         /// </summary>
-        None
+        None,
+        // the names of another version that the model's pieces use: None is the project not yet
+        // defined; Deploy and Interactions are set by nothing here
+        Undefined = None,
+        DefineStage1 = None,
+        Deploy,
+        Interactions
     }
 }

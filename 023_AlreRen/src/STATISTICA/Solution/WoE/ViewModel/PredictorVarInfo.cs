@@ -45,7 +45,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
     private bool                      m_Rebin                              = false;
     private bool                      m_Applybins                          = false;
     private bool                      m_UnboundedIntervals                 = true;
-    private WoEPredictorResultsStatus m_ResultsStatus                      = null;
+    private WoEPredictorResultsStatus m_ResultsStatus                      = WoEPredictorResultsStatus.NotComputed;
     private string                    m_InputDataName                      = null;
     private DateTime?                 m_ProjectSavedTime                   = null;
 

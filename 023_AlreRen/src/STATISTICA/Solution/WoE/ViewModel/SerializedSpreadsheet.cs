@@ -159,7 +159,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         public void setSTATISTICASpreadsheet(ref global::STATISTICA.Spreadsheet value)
         {
             // Stores the wjournal content as text; SpreadsheetString updates ByteSize as well.
-            SpreadsheetString = (value.ContentData[FileFormat.wjournal] as string);
+            SpreadsheetString = (value.get_ContentData(FileFormat.wjournal) as string);
         }
     } // SerializedSpreadsheet
 }

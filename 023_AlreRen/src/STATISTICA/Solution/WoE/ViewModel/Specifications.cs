@@ -365,6 +365,18 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             set { m_WoEInfo.LogoddsBitmapSource = value; OnPropertyChanged("LogoddsBitmapSource"); }
         }
 
+        /// <summary>The custom split of the selected predictor, kept when its dialog is closed with OK.</summary>
+        [XmlIgnore]
+        public CustomSplitSpecifications CustomSplitSpecs
+        {
+            get { return m_WoEInfo.CustomSplit != null ? m_WoEInfo.CustomSplit.CustomSplitSpecs : null; }
+            set
+            {
+                if (m_WoEInfo.CustomSplit != null)
+                    m_WoEInfo.CustomSplit.CustomSplitSpecs = value;
+            }
+        }
+
         [XmlIgnore]
         public SerializedGraph DefaultNoImage
         {
@@ -896,7 +908,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             if (string.IsNullOrEmpty(groupName))
                 return null;
 
-            global::STATISTICA.Spreadsheet details = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet details = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             global::STATISTICA.Spreadsheet subset = null;
             try
             {
@@ -1188,7 +1200,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (serialized == null || serialized.SpreadsheetString == null)
                 return;
-            global::STATISTICA.Spreadsheet ss = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet ss = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             try
             {
                 ss.ImportData(FileFormat.SERIAL_STRING, serialized.SpreadsheetString);
@@ -1276,7 +1288,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             for (int col = 1; col <= ss.NumberOfVariables; col++)
             {
-                string name = ss.get_VariableName(col);
+                string name = ss[col];
                 foreach (string n in names)
                 {
                     if (string.Equals(name, n, StringComparison.OrdinalIgnoreCase))
@@ -1671,6 +1683,13 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         #endregion
 
         #region Analysis container
+
+        /// <summary>The workspace events of the view model (the model itself unless a workspace node set its own).</summary>
+        [XmlIgnore]
+        public IWoEWorkspaceEvents ModelWorkspace
+        {
+            get { return ParametersObject != null ? ParametersObject.ModelWorkspace : null; }
+        }
 
         /// <summary>The model's container of the host analysis, handed over by InitWoEAnalysisContainer.</summary>
         [XmlIgnore]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
+using AlreRen.STATISTICA.NET.Include.Command;
 
 using AlreRen.STATISTICA.Solution.Resources.WoE;
 
@@ -306,6 +307,34 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 			m_Option = global::STATISTICA.ApplicationBeforeCloseOption.boAppWillBeClosed;
 			this.m_AppWasClosed = true;
 			return;
+		}
+
+		private global::STATISTICA.ApplicationEvents_BeforeCloseEventHandler m_AppBeforeClose;
+
+		/// <summary>
+		/// Watches the host application closing, so a workspace node knows its dialog went with it
+		/// (App_BeforeClose). One subscription is kept for all nodes.
+		/// </summary>
+		public void Subscribe_AppsBeforeCloseEvent(global::STATISTICA.Application m_app)
+		{
+			if (m_app == null || m_SubscribedToAppsBeforeClose)
+				return;
+			m_AppBeforeClose = (ref bool Cancel) =>
+			{
+				global::STATISTICA.ApplicationBeforeCloseOption option;
+				App_BeforeClose(out option);
+			};
+			((global::STATISTICA.ApplicationEvents_Event)m_app).BeforeClose += m_AppBeforeClose;
+			m_SubscribedToAppsBeforeClose = true;
+		}
+
+		public void UnSubscribe_AppsBeforeCloseEvent(global::STATISTICA.Application m_app)
+		{
+			if (m_app == null || m_AppBeforeClose == null)
+				return;
+			((global::STATISTICA.ApplicationEvents_Event)m_app).BeforeClose -= m_AppBeforeClose;
+			m_AppBeforeClose = null;
+			m_SubscribedToAppsBeforeClose = false;
 		}
 
 		/// <summary>

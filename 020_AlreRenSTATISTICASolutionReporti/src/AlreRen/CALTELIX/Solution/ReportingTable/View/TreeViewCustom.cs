@@ -10,9 +10,9 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using AlreRen.CALTELIX.Solution.ReportingTable.ViewModel;
+using AlreRen.STATISTICA.Solution.ReportingTable.ViewModel;
 
-namespace AlreRen.CALTELIX.Solution.ReportingTable.View
+namespace AlreRen.STATISTICA.Solution.ReportingTable.View
 {
     /// <summary>
     /// Step 1a) Using this custom control, replace the standard TreeView
@@ -341,7 +341,7 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.View
             }
 
             var dataContext = dc as ViewModel.ITreeViewNode;
-            var isList = typeof(List<AlreRen.CALTELIX.Solution.ReportingTable.ViewModel.VariableDescriptor>);
+            var isList = typeof(List<AlreRen.STATISTICA.Solution.ReportingTable.ViewModel.VariableDescriptor>);
             // A dragged list of VariableDescriptor is dropped one element at a time, each as its
             // own Drop call with the same sender.
             if (e.Data.GetDataPresent(isList))
@@ -732,7 +732,7 @@ namespace AlreRen.CALTELIX.Solution.ReportingTable.View
         }
 
 
-        public class SelectedItemsCollection : ObservableCollection<AlreRen.CALTELIX.Solution.ReportingTable.ViewModel.ITreeViewNode>
+        public class SelectedItemsCollection : ObservableCollection<AlreRen.STATISTICA.Solution.ReportingTable.ViewModel.ITreeViewNode>
         {
             public SelectedItemsCollection() : base()
             {

@@ -11,6 +11,8 @@
 // The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using AlreRen.DataMinerRecipe.Model;
@@ -34,6 +36,7 @@ namespace DataMinerRecipeExample
             var app = new ApplicationClass();
             string data = SampleData(app, Path.Combine(args[1], "sample.sta"));
             Form window = HostWindow(out ApplicationView view);
+            AnswerMessageBoxes(window);
             view.STATISTICAApplication = app;
             view.CreateNewProject();
             switch (args[0])
@@ -66,6 +69,27 @@ namespace DataMinerRecipeExample
             window.Show();
             System.Windows.Forms.Application.DoEvents();
             return window;
+        }
+
+        /// <summary>
+        /// The host answers the recipe's message boxes as a user would press their default button,
+        /// and prints them. Mono's message box keeps its text in the field msgbox_text.
+        /// </summary>
+        static void AnswerMessageBoxes(Form host)
+        {
+            var timer = new Timer { Interval = 250 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f == host || !f.Modal) continue;
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
+                    Console.WriteLine("message box: " + text);
+                    if (f.AcceptButton != null) f.AcceptButton.PerformClick();
+                    else f.Close();
+                }
+            };
+            timer.Start();
         }
 
         /// <summary>

@@ -49,11 +49,12 @@ namespace StatisticaHost
 
         public void RemoveAll() => items.Clear();
 
-        public object get_KeyAt(int Index) => items[Index].Key;
+        // Positions count from 1 to Count, as the callers (014, 016) index them.
+        public object get_KeyAt(int Index) => items[Index - 1].Key;
 
-        public object get_ItemAt(int Index) => items[Index].Value;
+        public object get_ItemAt(int Index) => items[Index - 1].Value;
 
-        public void RemoveAt(int Index) => items.RemoveAt(Index);
+        public void RemoveAt(int Index) => items.RemoveAt(Index - 1);
 
         object _Dictionary.get_Item(ref object Key) => Get(Key, null);
         void _Dictionary.set_Item(ref object Key, ref object Item) => Set(Key, Item);

@@ -246,7 +246,7 @@ namespace AlreRen.DataMinerRecipe.Core
 			// The serializer is given FileProperties as an extra known type so that queue elements
 			// typed as object can round-trip. The assembly-qualified name must match the assembly
 			// the type lives in, or GetType returns null.
-			get { return new Type[]{  Type.GetType("AlreRen.DataMinerRecipe.Core.FileProperties,SelraVan"), };}
+			get { return new Type[]{  Type.GetType("AlreRen.DataMinerRecipe.Core.FileProperties,AlreRen.DataMinerRecipe"), };}
 		}
 
 		#endregion // ACCESSORS

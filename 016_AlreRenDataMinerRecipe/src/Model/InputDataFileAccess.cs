@@ -197,8 +197,8 @@ namespace AlreRen.DataMinerRecipe.Model
         #region Validation
 
         /// <summary>
-        /// Applies the data definition options to the data in spr and saves the result as the
-        /// validated data file; spr is then that spreadsheet. Returns 0, or 1 with messageID set
+        /// Applies the data definition options to the data in spr and saves the result over the
+        /// working file (SaveDataFileAfterValidation later keeps it as the validated data file). Returns 0, or 1 with messageID set
         /// when an option could not be applied.
         /// </summary>
         internal int RunAndValidate(ref string messageID, ref object data)
@@ -229,21 +229,31 @@ namespace AlreRen.DataMinerRecipe.Model
                 messageID = ex.Message;
                 return 1;
             }
-            string file = SavedFileAfterDataDefinitionValidation;
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            MakeDataSpreadsheetInVisible(file);
-            spr.SaveAs(file, true);
+            // The working file takes the validated data: the step's results are computed from
+            // it, and a failed validation deletes it so that the next run starts again from the
+            // original data.
+            spr.SaveAs(CurrentDataFile, true);
             data = spr;
             return 0;
         }
 
         /// <summary>
-        /// From now on the validated data is the current data file.
+        /// Keeps the validated working file as the validated data file; from now on that file
+        /// is the current data file.
         /// </summary>
         internal void SaveDataFileAfterValidation()
         {
-            if (File.Exists(SavedFileAfterDataDefinitionValidation))
-                m_OriginalWorkingFile = SavedFileAfterDataDefinitionValidation;
+            string file = SavedFileAfterDataDefinitionValidation;
+            if (file == null) return;
+            string current = CurrentDataFile;
+            if (current != null && File.Exists(current) && current != file)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                MakeDataSpreadsheetInVisible(file);
+                File.Copy(current, file, true);
+            }
+            if (File.Exists(file))
+                m_OriginalWorkingFile = file;
         }
 
         private void ApplySampling(ref Spreadsheet spr)

@@ -22,5 +22,9 @@ namespace COLLECTIONLib
     {
         [DispId(0)]
         object Value { [return: MarshalAs(UnmanagedType.Struct)][DispId(0)] get; }
+
+        // The item's key, which the import node view models (048) read; its DispId is not known from these files.
+        [DispId(1)]
+        object Key { [return: MarshalAs(UnmanagedType.Struct)][DispId(1)] get; }
     }
 }

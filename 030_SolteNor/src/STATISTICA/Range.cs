@@ -122,9 +122,6 @@ namespace STATISTICA
         [DispId(1610747100)]
         double ColumnWidth { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747100)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747100)] set; }
 
-        [DispId(1610747101)]
-        string NumberFormat { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] set; }
-
         // Called by 023 (Weight of Evidence); its DispId is not known from these files.
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747102)]

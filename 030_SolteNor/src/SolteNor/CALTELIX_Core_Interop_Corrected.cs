@@ -343,6 +343,8 @@ namespace SpreadsheetImporter
         siAddBlockCountVar = 2,
         siSkipBlankBlock = 4,
         siIncludeAtLeastOneBlock = 8,
+        // named by the import node view models (048); value not known from any copy
+        mdxImportBadNum = 16,
     }
 
     /// <summary>
@@ -502,6 +504,42 @@ namespace SpreadsheetImporter
         public virtual extern bool AutoDetectFirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743905)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743905)] set; }
         [DispId(1610743906)]
         public virtual extern bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
+        // Set by the import node view models (048, ImportDataSpec/ImportFixedDataSpec); DispIds are free ids,
+        // not known from these files.
+        [DispId(1610743910)]
+        public virtual extern StringMatchTypeEnum VariableDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743910)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743910)] set; }
+        [DispId(1610743911)]
+        public virtual extern StringMatchTypeEnum CaseDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743911)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743911)] set; }
+        [DispId(1610743912)]
+        public virtual extern string VariableDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743912)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743912)] set; }
+        [DispId(1610743913)]
+        public virtual extern string CaseDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743913)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743913)] set; }
+        [DispId(1610743914)]
+        public virtual extern int NumberOfLinesToSkip { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743914)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743914)] set; }
+        [DispId(1610743915)]
+        public virtual extern uint MaxCases { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743915)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743915)] set; }
+        [DispId(1610743916)]
+        public virtual extern string DecimalSeparator { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743916)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743916)] set; }
+        [DispId(1610743917)]
+        public virtual extern bool FirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743917)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743917)] set; }
+        [DispId(1610743918)]
+        public virtual extern string MissingDataText { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743918)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743918)] set; }
+        [DispId(1610743919)]
+        public virtual extern bool SkipBlankLines { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743919)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743919)] set; }
+        [DispId(1610743920)]
+        public virtual extern string FormatString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743920)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743920)] set; }
+        [DispId(1610743921)]
+        public virtual extern string OpenTextDelimiter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743921)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743921)] set; }
+        [DispId(1610743922)]
+        public virtual extern string CloseTextDelimiter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743922)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743922)] set; }
+        [DispId(1610743923)]
+        public virtual extern string OpenTextDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743923)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743923)] set; }
+        [DispId(1610743924)]
+        public virtual extern string CloseTextDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743924)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743924)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743925)][SpecialName]
+        public virtual extern double get_MissingDataCode([In] int fieldNb);
+        [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743925)][SpecialName]
+        public virtual extern void set_MissingDataCode([In] int fieldNb, [In] double val);
     }
 
     /// <summary>
@@ -511,5 +549,8 @@ namespace SpreadsheetImporter
     {
         siAnyMatch = 0,
         siFullMatch = 1,
+        // named by the import node view models (048) for the case delimiter match; values not known
+        ieCaseSensitive = 2,
+        ieCaseInsensitive = 3,
     }
 }

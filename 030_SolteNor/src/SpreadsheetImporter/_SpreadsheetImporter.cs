@@ -104,5 +104,42 @@ namespace SpreadsheetImporter
 
         [DispId(1610743906)]
         bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
+
+        // Set by the import node view models (048, ImportDataSpec/ImportFixedDataSpec); DispIds are free ids,
+        // not known from these files.
+        [DispId(1610743910)]
+        StringMatchTypeEnum VariableDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743910)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743910)] set; }
+        [DispId(1610743911)]
+        StringMatchTypeEnum CaseDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743911)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743911)] set; }
+        [DispId(1610743912)]
+        string VariableDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743912)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743912)] set; }
+        [DispId(1610743913)]
+        string CaseDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743913)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743913)] set; }
+        [DispId(1610743914)]
+        int NumberOfLinesToSkip { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743914)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743914)] set; }
+        [DispId(1610743915)]
+        uint MaxCases { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743915)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743915)] set; }
+        [DispId(1610743916)]
+        string DecimalSeparator { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743916)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743916)] set; }
+        [DispId(1610743917)]
+        bool FirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743917)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743917)] set; }
+        [DispId(1610743918)]
+        string MissingDataText { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743918)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743918)] set; }
+        [DispId(1610743919)]
+        bool SkipBlankLines { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743919)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743919)] set; }
+        [DispId(1610743920)]
+        string FormatString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743920)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743920)] set; }
+        [DispId(1610743921)]
+        string OpenTextDelimiter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743921)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743921)] set; }
+        [DispId(1610743922)]
+        string CloseTextDelimiter { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743922)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743922)] set; }
+        [DispId(1610743923)]
+        string OpenTextDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743923)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743923)] set; }
+        [DispId(1610743924)]
+        string CloseTextDelimiterEscape { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743924)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743924)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743925)][SpecialName]
+        double get_MissingDataCode([In] int fieldNb);
+        [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743925)][SpecialName]
+        void set_MissingDataCode([In] int fieldNb, [In] double val);
     }
 }

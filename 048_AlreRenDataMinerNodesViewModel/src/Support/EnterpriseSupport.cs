@@ -27,7 +27,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		{
 			// A non-empty value for this parameter is the only test used to tell whether the
 			// application runs against the repository.
-			return GetApplication().get_Parm2(2038, "").Length > 0;
+			return GetApplication()[2038, ""].Length > 0;
 		}
 
 		internal static ObjectManager ObjectManager

@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 			{
 				// Any failure, including running without the repository, leaves the list as filled
 				// so far, possibly empty, rather than throwing.
-				foreach (var server in GetHDFSServers())
+				foreach (HDFSServer server in GetHDFSServers())
 				{
 					retvals.Add(new HDFSServerEntry(server));
 				}
@@ -54,7 +54,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		{
 			int idServer = -1;
 			var servers = GetHDFSServers();
-			foreach (var server in servers)
+			foreach (HDFSServer server in servers)
 			{
 				// An exact URL match, ignoring case, is preferred over the host-only match below.
 				if (String.Compare(sUrl, server.url, true) == 0)
@@ -68,7 +68,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 				// An invalid input URL throws here and leads straight to -1. An invalid stored URL
 				// ends the whole scan.
 				var sInputURL = new Uri(sUrl);
-				foreach (var server in servers)
+				foreach (HDFSServer server in servers)
 				{
 					var sServerURL = new Uri(server.url);
 					if (String.Compare(sInputURL.Host, sServerURL.Host, true) == 0) // values are case insensitive
@@ -110,7 +110,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		{
 			int Options = 0;
 
-			if(server.SSLErrorAction == SSLErrorAction.ignoreErrors)
+			if(server.SSLErrorAction == SSLErrorAction.swcSSLErrorAction_Ignore)
 			{
 				Options |= 2;
 			}
@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 			var sServerUrlIn = GetServerName(sUrl);
 
 			var servers = GetHDFSServers();
-			foreach (var server in servers)
+			foreach (HDFSServer server in servers)
 			{
 				if (String.Compare(GetServerName(server.url), sServerUrlIn, true) == 0)
 				{

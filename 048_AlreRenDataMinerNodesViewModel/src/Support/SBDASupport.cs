@@ -85,8 +85,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		{
 			var sServerUrlIn = GetServerName(sUrl);
 
-			var servers = GetSBDAServers();
-			foreach (var server in servers)
+			// The HDFS servers are searched: the id found is used as an HDFS server id.
+			var servers = HDFSSupport.GetHDFSServers();
+			foreach (HDFSServer server in servers)
 			{
 				if (String.Compare(GetServerName(server.url), sServerUrlIn, true) == 0)
 				{
@@ -123,7 +124,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		{
 			int Options = 0;
 
-			if (server.SSLErrorAction == SSLErrorAction.ignoreErrors)
+			if (server.SSLErrorAction == SSLErrorAction.swcSSLErrorAction_Ignore)
 			{
 				Options |= 2;
 			}

@@ -1256,7 +1256,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 			int iCount = objCollection.Count;
 			for (int vI = 1; vI <= iCount; vI++)
 			{
-				XItem objItem = objCollection[vI];
+				XItem objItem = objCollection.get_Item(vI);
 				// ToString on Key or Value throws NullReferenceException if the item holds null.
 				string iKey = objItem.Key.ToString();
 				string strValue = objItem.Value.ToString();
@@ -1473,13 +1473,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 			ref SpreadsheetImporterClass Importer
 		)
 		{
-			Importer.Mode = ImportModeEnum.mdxImportFile;
+			Importer.Mode = ImportModeEnum.imDelimited;
 
 			if (MatchVar != null)
 				Importer.VariableDelimiterType = (MatchVar == "1") ?
-					StringMatchTypeEnum.mdxMatchMulti : StringMatchTypeEnum.mdxMatchSingle;
+					StringMatchTypeEnum.siFullMatch : StringMatchTypeEnum.siAnyMatch;
 			else
-				Importer.VariableDelimiterType = StringMatchTypeEnum.mdxMatchSingle;
+				Importer.VariableDelimiterType = StringMatchTypeEnum.siAnyMatch;
 
 			// Here the precedence is Tab, Space, Comma, Semicolon, then Other. The first four need
 			// the value "1", while Other only needs to be non-empty. If none applies,
@@ -1510,9 +1510,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 
 			if (MatchCase != null)
 				Importer.CaseDelimiterType = (MatchCase == "1") ?
-					StringMatchTypeEnum.mdxMatchMulti : StringMatchTypeEnum.mdxMatchSingle;
+					StringMatchTypeEnum.siFullMatch : StringMatchTypeEnum.siAnyMatch;
 			else
-				Importer.CaseDelimiterType = StringMatchTypeEnum.mdxMatchSingle;
+				Importer.CaseDelimiterType = StringMatchTypeEnum.siAnyMatch;
 
 			// CR takes precedence over LF, so files with CRLF line endings split on the CR when
 			// both are set.
@@ -1581,7 +1581,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 					string strColumn = varPair[0];
 					string strValue = varPair[1];
 					int iCol = System.Convert.ToInt32(strColumn);
-					Importer.VariableName[iCol] = strValue;
+					Importer.set_VariableName(iCol, strValue);
 				}
 			}
 
@@ -1595,7 +1595,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 					string strValue = varPair[1];
 					int iCol = System.Convert.ToInt32(strColumn);
 					double dCode = System.Convert.ToDouble(strValue);
-					Importer.MissingDataCode[iCol] = dCode;
+					Importer.set_MissingDataCode(iCol, dCode);
 				}
 			}
 
@@ -1607,7 +1607,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 				foreach (string pair in pairs)
 				{
 					int iCol = System.Convert.ToInt32(pair);
-					Importer.Options[iCol] = (uint)ImportFlags.mdxImportBadNum;
+					Importer.set_Options(iCol, (uint)ImportFlags.mdxImportBadNum);
 				}
 			}
 

@@ -602,7 +602,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                 // The collection is indexed from 1, so the loop runs from 1 to Count inclusive.
                 for (int i = 1; i <= nCount; i++)
                 {
-                    COLLECTIONLib.XItem item = theCollection[i];
+                    COLLECTIONLib.XItem item = theCollection.get_Item(i);
                     string key = item.Key.ToString();
                     // Every value is stored as text. A null Key or Value would throw here.
                     string strValue = item.Value.ToString();
@@ -723,7 +723,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         public void BuildImporter(ref SpreadsheetImporter.SpreadsheetImporterClass Importer)
         {
             // The mode is always set to free format, whatever the Mode setting holds.
-            Importer.Mode = SpreadsheetImporter.ImportModeEnum.ieFreeFormat;
+            Importer.Mode = SpreadsheetImporter.ImportModeEnum.siFree;
             
             // Match type, separator characters and escape apply only when no fixed delimiter is
             // set.
@@ -856,7 +856,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                 string[] varNames = StripNonDigits.Split(new Char[] { '|' });
                 foreach (string varName in varNames)
                 {
-                    Importer.set_Options(Convert.ToInt32(varName),Convert.ToUInt32(SpreadsheetImporter.ImportFlags.ieStripNonDigits));
+                    Importer.set_Options(Convert.ToInt32(varName),Convert.ToUInt32(SpreadsheetImporter.ImportFlags.siStripNonDigits));
                 }
             }
         }

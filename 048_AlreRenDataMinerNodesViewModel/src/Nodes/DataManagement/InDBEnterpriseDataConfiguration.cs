@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             }
 
             // getting allowed drivers from app
-            var DBTypesStr = app.Option.get_StatOpts(0x0DB06).ToString().Split( ",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries );
+            var DBTypesStr = app.Option[0x0DB06].ToString().Split( ",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries );
             var DBTypes = new DBType[DBTypesStr.Length];
             for( var i = 0; i < DBTypesStr.Length; i++ )
                 DBTypes[i] = (DBType)Enum.Parse( typeof( DBType ), DBTypesStr[i] );
@@ -89,7 +89,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             }
 
             // getting allowed drivers from app
-            var DatabaseTypesStr = app.Option.get_StatOpts( 0x0DB06 ).ToString().Split( ",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries );
+            var DatabaseTypesStr = app.Option[ 0x0DB06 ].ToString().Split( ",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries );
             var DatabaseTypes = new global::STATISTICA.DatabaseType[DatabaseTypesStr.Length];
             for( var i = 0; i < DatabaseTypesStr.Length; i++ )
                 DatabaseTypes[i] = (global::STATISTICA.DatabaseType)Enum.Parse( typeof( global::STATISTICA.DatabaseType ), DatabaseTypesStr[i] );

@@ -26,7 +26,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection
         {
             object CoreInterface = null;
             Support.EnterpriseSupport.GetApplicationForDotNet(ref CoreInterface);
-            int cramerV = int.Parse(((object)((global::STATISTICA._Application)CoreInterface).Option.get_StatOpts(56236u)).ToString());
+            int cramerV = int.Parse(((object)((global::STATISTICA._Application)CoreInterface).Option[56236u]).ToString());
             if (cramerV == 0)
             {
                 m_bCategoricalDependentCramerV = true;

@@ -402,7 +402,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                     PredictorVarInfo grouped = FindInGroupTypeList(value, pvi.Name);
                     if (grouped != null)
                         CopyStatistics(grouped, pvi);
-                    pvi.SelectedGrpType = GetGroupNameFromGroupType(value);
+                    pvi.SelectedGrpType = WoEGroupTypes.Name(value);
                 }
                 OnPropertyChanged(null);
             }
@@ -761,12 +761,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             foreach (PredictorVarInfo pvi in Predictors())
             {
                 PredictorResults pr = GetPredictorResults(pvi.Name);
-                GroupType type = pr != null ? pr.GroupType : GroupTypeFromName(pvi.SelectedGrpType);
+                GroupType type = pr != null ? pr.GroupType : WoEGroupTypes.FromName(pvi.SelectedGrpType);
                 PredictorVarInfo grouped = FindInGroupTypeList(type, pvi.Name);
                 if (grouped != null)
                     CopyStatistics(grouped, pvi);
                 if (type != GroupType.None)
-                    pvi.SelectedGrpType = GetGroupNameFromGroupType(type);
+                    pvi.SelectedGrpType = WoEGroupTypes.Name(type);
                 pvi.Rebin = false;
                 pvi.Applybins = false;
             }
@@ -845,7 +845,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// <summary>The integer values 1 to 5 are the group types themselves.</summary>
         public GroupType GetGroupTypeFromIntegerValue(int value)
         {
-            return Enum.IsDefined(typeof(GroupType), value) ? (GroupType)value : GroupType.None;
+            return WoEGroupTypes.FromInteger(value);
         }
 
         /// <summary>
@@ -854,7 +854,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// </summary>
         public GroupType GetGroupTypeEnumFromGroupName(string name)
         {
-            return GroupTypeFromName(name);
+            return WoEGroupTypes.FromName(name);
         }
 
         /// <summary>
@@ -863,14 +863,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// </summary>
         public int GetGroupTypeIndexForITrees(GroupType type)
         {
-            switch (type)
-            {
-                case GroupType.Custom: return 0;
-                case GroupType.Monotone: return 1;
-                case GroupType.OneMaxorMin: return 2;
-                case GroupType.OneMinandOneMax: return 3;
-                default: return -1;
-            }
+            return WoEGroupTypes.ITreesIndex(type);
         }
 
         public GroupType GetSelectedGroupTypeForPredictor(string name)
@@ -904,7 +897,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 PredictorResults_List[vIndex].GroupDetailsSpreadsheet == null ||
                 PredictorResults_List[vIndex].GroupDetailsSpreadsheet.SpreadsheetString == null)
                 return null;
-            string groupName = GetGroupNameFromGroupType(type);
+            string groupName = WoEGroupTypes.Name(type);
             if (string.IsNullOrEmpty(groupName))
                 return null;
 
@@ -926,31 +919,6 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 if (subset != null)
                     Marshal.ReleaseComObject(subset);
                 Marshal.ReleaseComObject(details);
-            }
-        }
-
-        internal static GroupType GroupTypeFromName(string name)
-        {
-            if (string.IsNullOrEmpty(name))
-                return GroupType.None;
-            if (name == Messages.ID_WOE_CUSTOM || name == "Custom") return GroupType.Custom;
-            if (name == Messages.ID_WOE_MONOTONE || name == "Monotone") return GroupType.Monotone;
-            if (name == Messages.ID_WOE_NORESTRICTIONS || name == "No restrictions") return GroupType.NoRestrictions;
-            if (name == Messages.ID_WOE_ONEMINANDONEMAX || name == "One min and one max") return GroupType.OneMinandOneMax;
-            if (name == Messages.ID_WOE_ONEMINORMAX || name == "One min or max") return GroupType.OneMaxorMin;
-            return GroupType.None;
-        }
-
-        internal static string GetGroupNameFromGroupType(GroupType type)
-        {
-            switch (type)
-            {
-                case GroupType.Custom: return Messages.ID_WOE_CUSTOM;
-                case GroupType.Monotone: return Messages.ID_WOE_MONOTONE;
-                case GroupType.NoRestrictions: return Messages.ID_WOE_NORESTRICTIONS;
-                case GroupType.OneMinandOneMax: return Messages.ID_WOE_ONEMINANDONEMAX;
-                case GroupType.OneMaxorMin: return Messages.ID_WOE_ONEMINORMAX;
-                default: return string.Empty;
             }
         }
 
@@ -1223,7 +1191,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         public void LoadGroupDetailsSpreadsheetIntoListView()
         {
             ObservableCollection<GroupDetails> details = new ObservableCollection<GroupDetails>();
-            string groupName = GetGroupNameFromGroupType(SelectedGroupType);
+            string groupName = WoEGroupTypes.Name(SelectedGroupType);
             WithSpreadsheet(m_WoEInfo.GroupDetailsSpreadsheet, ss =>
             {
                 for (int row = 1; row <= ss.NumberOfCases; row++)

@@ -1,0 +1,23 @@
+using System.Windows;
+
+namespace AlreRen.STATISTICA.Solution.ReportingTable.View
+{
+    /// <summary>
+    /// The global settings window: its DataContext is a copy of the dialog's GlobalSettings, which
+    /// the model keeps when the window closes with OK (written from the model's caller; no view of
+    /// it came with this folder).
+    /// </summary>
+    public partial class GlobalSettings : WpfControlLibrary.WindowBase
+    {
+        public GlobalSettings()
+        {
+            InitializeComponent();
+        }
+
+        private void OK_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
+            Close();
+        }
+    }
+}

@@ -2,11 +2,13 @@ using System.Runtime.InteropServices;
 
 // COM interfaces (and one enum) that node view models of this folder implement and that no file
 // holds; written from their implementers, with the members those expose in the pattern of the
-// other node interfaces. Their original IIDs are not known, so COM gives them generated ones.
+// other node interfaces. Their original IIDs are not known (but one), so COM gives them generated ones.
 
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC
 {
-    [ComVisible(true)]
+    // c9e2a48a: the free id between the results class (…489) and the node class (…48b), as the
+    // cluster nodes number interface, class, interface, class.
+    [ComVisible(true), Guid("c9e2a48a-3d45-11d4-9ff4-00c04fa0d540")]
     public interface ITwoWayJoiningClustering
     {
         TwoWayJoiningClusteringSpecifications Specifications { get; set; }

@@ -287,6 +287,11 @@ namespace TalreRix {
         /// <summary>Every kind of item a folder holds, its subfolders not included.</summary>
         fobj_All = 503,
         cOBJECT_SYSTEMVIEW_ALL = 503,
+        // names the Live Score deployment tool (038) and the monitor wizard (026) use: the folders
+        // and the monitors of a folder
+        SVBMonitorFolderType = 8,
+        SVBMonitorType = 4,
+        cssMonitor = 4,
     }
 
     [System.Runtime.InteropServices.ComImport()]

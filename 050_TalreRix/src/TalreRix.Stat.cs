@@ -27,5 +27,8 @@ namespace TalreRix
         eMonSoftware = 1,
         SPC_MON_SVB = 1,
         eMonWebDataHTML = 2,
+        // names the Live Score deployment tool (038) and the monitor wizard (026) use for the SVB monitor
+        SVBMonitor = 1,
+        cmtURA = 1,
     }
 }

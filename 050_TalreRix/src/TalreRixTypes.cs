@@ -143,7 +143,7 @@ namespace TalreRix
     [ComImport]
     [Guid("86C68E2F-F2D2-11D4-9AD8-00B0D0759467")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface UserGroups
+    public partial interface UserGroups
     {
     }
 

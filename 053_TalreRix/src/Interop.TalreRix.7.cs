@@ -166,6 +166,16 @@ namespace TalreRix
         svbmAnalysisConfiguration = swcRules,
         eSVBModelResults = swcRules,
         SPC_SMON_VISUAL_SETUP = swcADEMonitor,
+        // names the Live Score deployment tool (038) uses: the plain SVB monitor and the model monitors
+        StandardMonitor = swcSVBMonitorSubType_None,
+        FormulaMonitor = swcRapidDeployment,
+        VariableImportanceMonitor = swcADEMonitor,
+        // names the monitor wizard (026) uses for the monitors it deploys: custom code, recipe, data
+        // mining (PMML) and MSPC models
+        smstUnknown = swcSVBMonitorSubType_None,
+        smsbDMRMQC = swcDataMinerRecipe,
+        smstMiningQC = swcRapidDeployment,
+        smsbMSPCQC = swcMSPC,
     }
 
     [ComImport, Guid("86C68CD4-F2D2-11D4-9AD8-00B0D0759467"), TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]

@@ -39,25 +39,34 @@ namespace DataMinerRecipeExample
             AnswerMessageBoxes(window);
             view.STATISTICAApplication = app;
             view.CreateNewProject();
+            int code;
             switch (args[0])
             {
                 case "show":
                     DefineData(view, data);
                     window.Text = "Data Miner Recipe - " + data;
+                    string shown = view.ProjectProperties.DataFileAccess.OriginalDataFile;
                     var timer = new Timer { Interval = 1000 * (args.Length > 2 ? int.Parse(args[2]) : 10) };
                     timer.Tick += (s, e) => window.Close();
                     timer.Start();
                     System.Windows.Forms.Application.Run(window);
-                    Console.WriteLine("shown: " + view.ProjectProperties.DataFileAccess.OriginalDataFile);
-                    return 0;
+                    Console.WriteLine("shown: " + shown);
+                    code = 0;
+                    break;
                 case "steps":
-                    return Steps(view, data) ? 0 : 1;
+                    code = Steps(view, data) ? 0 : 1;
+                    break;
                 case "project":
-                    return Project(view, data, Path.Combine(args[1], "sample.dmr")) ? 0 : 1;
+                    code = Project(view, data, Path.Combine(args[1], "sample.dmr")) ? 0 : 1;
+                    break;
                 default:
                     Console.Error.WriteLine("unknown job: " + args[0]);
-                    return 2;
+                    code = 2;
+                    break;
             }
+            // Disposing the window disposes the view, which deletes the project's working directory.
+            window.Dispose();
+            return code;
         }
 
         /// <summary>A window of the host with the recipe's view in it, as the analysis window holds it.</summary>
@@ -82,7 +91,7 @@ namespace DataMinerRecipeExample
             {
                 foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f == host || !f.Modal) continue;
+                    if (f.GetType().Name != "MessageBoxForm") continue;
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
                     Console.WriteLine("message box: " + text);
                     if (f.AcceptButton != null) f.AcceptButton.PerformClick();
@@ -159,6 +168,14 @@ namespace DataMinerRecipeExample
             Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
             Console.WriteLine("validated data file: " + dd.DataFile.SavedFileAfterDataDefinitionValidation);
             if (!dd.IsValidated) return false;
+            foreach (System.Collections.DictionaryEntry e in dd.Variables)
+            {
+                var v = (VariableData)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                StatisticalSummary st = v.SummaryStatisticsAllCases;
+                if (st != null)
+                    Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                        "statistics: {0} mean {1:0.###}, std.dev. {2:0.###}, min {3}, max {4}", v.VariableName, st.Mean, st.StdDev, st.Minimum, st.Maximum));
+            }
 
             // The data cleaning step: 25 percent of the cases for validation.
             NodeTag cleaning = Step(view, 1);
@@ -179,6 +196,9 @@ namespace DataMinerRecipeExample
             DefineData(view, data);
             view.SaveProjectAs(file);
             Console.WriteLine("saved: " + file + " (" + new FileInfo(file).Length + " bytes)");
+            // The open project keeps its file locked; the host closes the recipe first (the
+            // project is saved, so nothing is asked).
+            view.CloseObjectWithoutCancel();
             var fromFile = new AlreRen.DataMinerRecipe.Interfaces.Project();
             fromFile.CreateProject(file);
             Console.WriteLine("from file: " + Describe(fromFile));
@@ -193,7 +213,10 @@ namespace DataMinerRecipeExample
 
         static string Describe(AlreRen.DataMinerRecipe.Interfaces.Project p)
         {
-            return "project " + p.ProjectIdentifier + ", " + p.ProjectVersionName + " " + p.ProjectVersionNumber + ", transformations: " + (p.TransformationFunctions() ?? "none");
+            return "project " + p.ProjectIdentifier + ", " + p.ProjectVersionName + " " + p.ProjectVersionNumber
+                + ", targets: " + string.Join(" ", p.TargetVariablesList ?? new string[0])
+                + ", deployed models: " + (string.IsNullOrEmpty(p.DeployModels()) ? "none" : p.DeployModels())
+                + ", transformations: " + (p.TransformationFunctions() ?? "none");
         }
     }
 }

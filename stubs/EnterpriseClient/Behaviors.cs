@@ -47,6 +47,8 @@ namespace EnterpriseClient
             result = null;
             if (ProductTraceabilityCall(m, name, args, out result))
                 return true;
+            if (DeploymentCall(m, name, args, out result))
+                return true;
             string[] kinds;
             if (Collections.TryGetValue(N.Type, out kinds))
                 return CollectionCall(kinds, m, name, args, out result);

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 namespace EnterpriseClient
 {
     [ProgId("SPCLib.CssSPC")]
-    public sealed class CssSPCStandIn : EnterpriseObject
+    public sealed partial class CssSPCStandIn : EnterpriseObject
     {
         private static int lastSession;
         private Database db;
@@ -23,6 +23,9 @@ namespace EnterpriseClient
 
         protected override object Call(MethodInfo m, string name, object[] args)
         {
+            object r;
+            if (SessionCall(name, args, out r))
+                return r;
             switch (name)
             {
                 case "SPCInteractiveLogon":

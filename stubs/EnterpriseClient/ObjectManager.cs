@@ -10,7 +10,7 @@ using SPCLib;
 namespace EnterpriseClient
 {
     [ProgId("TalreRix.ObjectManager")]
-    public sealed class ObjectManagerStandIn : EnterpriseObject
+    public sealed partial class ObjectManagerStandIn : EnterpriseObject
     {
         public ObjectManagerStandIn() : base(typeof(TalreRix.ObjectManager)) { }
 
@@ -26,6 +26,9 @@ namespace EnterpriseClient
             }
             if (S == null)
                 throw new COMException("The ObjectManager is not connected.");
+            object r;
+            if (DeploymentManagerCall(m, name, args, out r))
+                return r;
             switch (name)
             {
                 case "get_RootFolder":

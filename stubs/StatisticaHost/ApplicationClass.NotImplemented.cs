@@ -106,13 +106,10 @@ namespace StatisticaHost
         int _Application.Handle { get { throw new NotImplementedException(); } }
         string _Application.this[int x1, string x2] { get { throw new NotImplementedException(); } }
         AddIns _Application.AddIns { get { throw new NotImplementedException(); } }
-        Analysis _Application.Analysis(AnalysisIdentifier AnalysisID, object Input) { throw new NotImplementedException(); }
         object _Application.get_Parm2Ex(int x1) { throw new NotImplementedException(); }
         void _Application.CheckOutLicense(string featureName) { throw new NotImplementedException(); }
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput2(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool makeNewSubFolder, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
-        Formats _Application.Formats { get { throw new NotImplementedException(); } }
-        SpreadsheetLayouts _Application.SpreadsheetLayouts { get { throw new NotImplementedException(); } }
     }
 }

@@ -1,10 +1,8 @@
 // Stand-in for the STATISTICA host application: the data miner workspaces that the Data Miner Recipe
 // (016) builds, saves, opens and runs. A workspace keeps its nodes: data sources (with their
 // spreadsheet and variable selections) and analysis nodes (with the DMI file they run and their
-// parameters), and which node feeds which. Its file is XML. Running a workspace runs the one
-// analysis the stand-in knows, the recipe's descriptive statistics (DMRDescriptiveStatistics.dmi):
-// its node gets a result node (a workbook node) with a workbook of one spreadsheet, one case per
-// continuous variable selected in the data source. Other analysis nodes get no results.
+// parameters), and which node feeds which. Its file is XML. Running a workspace runs the analyses
+// that the stand-in knows (DataMinerAnalyses); the others get no results.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,19 +33,13 @@ namespace StatisticaHost
         // The stand-in has no text-value mapping to switch on.
         public void EnableTVMInDataSources() { }
 
+        // Runs the analysis nodes the stand-in knows (see DataMinerAnalyses).
         public void Execute()
         {
             Executed = true;
             foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>().ToList())
-                if (node.NodeType == DMNodeType.scDMAnalysisNode && DescriptiveStatistics.Runs(node.DMIFile))
-                {
-                    var data = node.Upstream.OfType<DataMinerNodeClass>().Select(n => n.InputDescriptor).FirstOrDefault(d => d.DataSource is SpreadsheetClass);
-                    if (data == null) continue;
-                    var workbook = new WorkbookClass(application);
-                    workbook.InsertObject(DescriptiveStatistics.Compute(application, (SpreadsheetClass)data.DataSource, data.SelectedVariables()), null);
-                    var result = new DataMinerNodeClass(this, Nodes.Count + 1, "Descriptive Statistics") { NodeType = DMNodeType.scDMResultWorkbookNode, Document = workbook };
-                    result.Upstream.Add(node);
-                }
+                if (node.NodeType == DMNodeType.scDMAnalysisNode)
+                    DataMinerAnalyses.Run(this, node);
         }
 
         public void Save() => SaveAs(FullName);
@@ -98,6 +90,8 @@ namespace StatisticaHost
 
         // The node's settings, a dictionary the workspace's analysis reads.
         object DataMinerNode.Parameters { get => parameters; set { } }
+
+        internal DictionaryClass ParameterDictionary => parameters;
 
         public DataMinerNode AddChild(DataMinerNode pChild)
         {

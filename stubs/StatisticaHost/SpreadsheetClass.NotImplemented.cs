@@ -7,13 +7,11 @@ namespace StatisticaHost
 {
     public partial class SpreadsheetClass
     {
-        bool _Spreadsheet.InputSpreadsheet { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _Spreadsheet.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void _Spreadsheet.Moniker(uint Assign, out object Object) { throw new NotImplementedException(); }
         void _Spreadsheet.WorkbookInfo(out string WorkbookObject, out string GUID) { throw new NotImplementedException(); }
         string _Spreadsheet.get_VariableMissingDataText(int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_CaseQualified(int CaseNo) { throw new NotImplementedException(); }
-        string _Spreadsheet.get_TextLabel(int VarNo, double Value) { throw new NotImplementedException(); }
         string _Spreadsheet.get_TextLabelDescription(int VarNo, double Value) { throw new NotImplementedException(); }
         object _Spreadsheet.get_TextLabelValue(int VarNo, string Label, bool CaseInsensitive) { throw new NotImplementedException(); }
         void _Spreadsheet.VariableTextLabels(int VarNo, out Array Values, out Array Labels, out Array Descriptions) { throw new NotImplementedException(); }
@@ -37,7 +35,6 @@ namespace StatisticaHost
         _Spreadsheet _Spreadsheet.get_SubsetStratifiedRandomSamplingEx(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, object sVar, object sCode, object sProb, bool bQuickRand, bool bSampleNumberOfCases, bool bUseSpreadsheetCaseWeights, bool bExactN, bool bUseSpreadsheetSelCond, bool CopyFormatting) { throw new NotImplementedException(); }
         void _Spreadsheet.SubsetSplitSpreadsheet(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, double dProb, bool bQuickRand, bool bUseSpreadsheetSelCond, bool bUseCaseWiseMDDeletion, out _Spreadsheet LeftSpreadsheet, out _Spreadsheet RightSpreadsheet) { throw new NotImplementedException(); }
         void _Spreadsheet.SubsetSplitSpreadsheetEx(object Variables, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, double dProb, bool bQuickRand, bool bUseSpreadsheetSelCond, bool bUseCaseWiseMDDeletion, bool CopyFormatting, out _Spreadsheet LeftSpreadsheet, out _Spreadsheet RightSpreadsheet) { throw new NotImplementedException(); }
-        MeasurementType _Spreadsheet.get_VariableMeasurementType(int VarNumber, bool AutoDetect) { throw new NotImplementedException(); }
         void _Spreadsheet.set_VariableMeasurementType(int VarNumber, bool AutoDetect, MeasurementType Type) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_VariableExcluded(int VarNumber) { throw new NotImplementedException(); }
         void _Spreadsheet.set_VariableExcluded(int VarNumber, bool Excluded) { throw new NotImplementedException(); }
@@ -88,13 +85,9 @@ namespace StatisticaHost
         Range _Spreadsheet.get_Range(object Cells) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Cells(int Row, int Column) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_VariableHeader(object FromVar, object ToVar) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_VariableHeaderEx(object FromVar, object ToVar, object FromRow, object ToRow) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_CaseHeaderCell(int CaseNo) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_CaseHeader(int FromCase, int ToCase) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_CaseHeaderEx(int FromCase, int ToCase, int FromCol, int ToCol) { throw new NotImplementedException(); }
         double _Spreadsheet.get_VariableWidth(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.set_VariableWidth(int VarNo, double Width) { throw new NotImplementedException(); }
-        void _Spreadsheet.SetTextLabel(int VarNo, double NumericValue, string TextLabel, string Description) { throw new NotImplementedException(); }
         void _Spreadsheet.RemoveAllLabels(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.MoveVariables(int From, int To, int After) { throw new NotImplementedException(); }
         void _Spreadsheet.CopyVariables(int From, int To, int After) { throw new NotImplementedException(); }
@@ -116,7 +109,6 @@ namespace StatisticaHost
         void _Spreadsheet.SelectVariableNamesOnly() { throw new NotImplementedException(); }
         void _Spreadsheet.UnMarkAll() { throw new NotImplementedException(); }
         GridBorder _Spreadsheet.get_Gridline(int Index) { throw new NotImplementedException(); }
-        void _Spreadsheet.ApplyLayout(string LayoutName) { throw new NotImplementedException(); }
         Array _Spreadsheet.get_Data() { throw new NotImplementedException(); }
         void _Spreadsheet.set_Data(ref Array Array) { throw new NotImplementedException(); }
         Array _Spreadsheet.get_VData(int VarNo) { throw new NotImplementedException(); }
@@ -191,7 +183,6 @@ namespace StatisticaHost
         _Spreadsheet _Spreadsheet.MergeCasesEx2(object Input, SpreadsheetType4 Recode, object OutputVariables1, object OutputVariables2, string selectionIncludeExpression1, string selectionIncludeList1, string selectionExcludeExpression1, string selectionExcludeList1, string selectionIncludeExpression2, string selectionIncludeList2, string selectionExcludeExpression2, string selectionExcludeList2, bool MatchByVarName, bool DropUnMatchVar, bool CopyFormatting1, bool CopyFormatting2, bool CreateSpreadsheet) { throw new NotImplementedException(); }
         void _Spreadsheet.VerifyData(int FirstRow, int LastRow, object ArrayValidCases, object ArrayValidIf, object ArrayInvalidCases, object ArrayInvalidIf, SpreadsheetVerifyConditions VerifyCondition, bool ClearCurrent, SpreadsheetVerifyShow VerifyShow) { throw new NotImplementedException(); }
         void _Spreadsheet.CaseNamesManager(int Length, double Width, CaseNamesTransfer Transfer, int Variable, bool TextLabelsOnly) { throw new NotImplementedException(); }
-        void _Spreadsheet.MaxHeaders(int ColumnRows, int RowColumns) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_IsVirtualVariable(int VarNo) { throw new NotImplementedException(); }
         bool _Spreadsheet.get_IsVariableLengthText(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.SetStringTable(IStringTable p, object variableLenTextVarNumbers, object virtualLengths) { throw new NotImplementedException(); }

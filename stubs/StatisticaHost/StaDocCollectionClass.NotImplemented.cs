@@ -6,6 +6,5 @@ namespace StatisticaHost
 {
     public partial class StaDocCollectionClass
     {
-        StaDocuments _StaDocCollection.Spreadsheets { get { throw new NotImplementedException(); } }
     }
 }

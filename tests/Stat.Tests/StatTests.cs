@@ -99,7 +99,8 @@ namespace Stat.Tests
                     try { attempt.Connect(500); client = attempt; }
                     catch (Exception e) { why = e.ToString(); attempt.Dispose(); Thread.Sleep(250); }
                 }
-                Assert.True(client != null, why + stdout.Result);
+                if (client == null)
+                    Assert.True(false, why + stdout.Result);
                 var reader = new StreamReader(client);
                 var writer = new StreamWriter(client) { AutoFlush = true };
                 Func<string, string> ask = request => { writer.WriteLine(request); return reader.ReadLine(); };

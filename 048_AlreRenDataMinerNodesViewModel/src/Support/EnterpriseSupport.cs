@@ -121,14 +121,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 					}
 					else
 					{
-                        var vCreateInfo = new FolderCreateInfoClass();
-						vCreateInfo.Name = SubPath[folderNameIndex];
+                        string sAuditLogReason = null;
 						// An audit reason is set only when SDMS integration exists and is on.
 						if (om.SystemOptions.SDMSIntegration != null && om.SystemOptions.SDMSIntegration.Enabled)
 						{
-							vCreateInfo.AuditLogReason = "Created by EnsureFolderpath";
+							sAuditLogReason = "Created by EnsureFolderpath";
 						}
-						folder = folder.NewFolderEx(vCreateInfo);
+						folder = folder.NewFolderEx(SubPath[folderNameIndex], sAuditLogReason);
 					}
 				}
 			}

@@ -5,7 +5,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC
 {
-    [Guid("c9e2a496-3d45-11d4-9ff4-00c04fa0d540")]
+    [Guid("c9e2a488-3d45-11d4-9ff4-00c04fa0d540")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComVisible(true)]
     public interface ITwoWayJoiningClusteringResults

@@ -114,7 +114,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 
             try
             {
-                MyExternalProfile = MyObjectManager.get_Profiles( path ) as ExternalProfile;
+                MyExternalProfile = MyObjectManager.Profiles[ path ] as ExternalProfile;
             }
             catch( Exception )
             {
@@ -127,7 +127,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
             {
                 try
                 {
-                    MySVBProfile = MyObjectManager.get_Profiles( path ) as SVBProfile;
+                    MySVBProfile = MyObjectManager.Profiles[ path ] as SVBProfile;
                 }
                 catch( Exception )
                 {

@@ -71,7 +71,7 @@ namespace Statistica.Engine.Application {
       // set the global logger
       Log.Logger = configs.CreateLogger();
 
-      FileVersionInfo currentVersionInfo = Process.GetCurrentProcess().MainModule.FileVersionInfo;
+      FileVersionInfo currentVersionInfo = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location);
       Log.Information("{0} Version {1}", currentVersionInfo.FileName, currentVersionInfo.FileVersion);
       // Passwords are masked before the command line is logged, since it may carry credentials.
       Log.Information("Command line: {0}", StaHelpers.MaskCommandLinePasswords(String.Join(" ", ProgramArgs)));

@@ -2565,7 +2565,7 @@ namespace Statistica.Engine.Application
                 {
                     // The version is written to stdout and not to the pipe. The pipe reply is
                     // still only "0".
-                    Console.WriteLine(Process.GetCurrentProcess().MainModule.FileVersionInfo.FileVersion);
+                    Console.WriteLine(FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location).FileVersion);
                     SendResponse("0", writer);
                 }
                 else

@@ -1,0 +1,17 @@
+// Stand-in for the STATISTICA host application: the HeaderRangeClass members that no job uses yet. They throw.
+using System;
+using STATISTICA;
+
+namespace StatisticaHost
+{
+    public partial class HeaderRangeClass
+    {
+        void Range.ApplyFormat( string Format) { throw new NotImplementedException(); }
+        void Range.RowsAutoFit() { throw new NotImplementedException(); }
+        Border Range.get_Border( BorderPart Part) { throw new NotImplementedException(); }
+        object Range.get_CellValue( int CaseNo, int VarNo) { throw new NotImplementedException(); }
+        void Range.Select() { throw new NotImplementedException(); }
+        object Range.RawData { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double Range.ColumnWidth { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+    }
+}

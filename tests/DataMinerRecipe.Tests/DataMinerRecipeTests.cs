@@ -1,0 +1,73 @@
+// The jobs of the Data Miner Recipe (016) through its host example (examples/DataMinerRecipe) on the
+// host stand-in: each test runs the example in a directory of its own, where it writes the sample
+// data, and reads what it prints. Needs an X display (xvfb-run): the recipe is a WinForms view.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace DataMinerRecipe.Tests
+{
+    public class DataMinerRecipeTests
+    {
+        private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        private static (int Code, string Output) Run(params string[] args)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dmr-" + Guid.NewGuid().ToString("N"));
+            string exe = Path.Combine(Bin, "DataMinerRecipe.Example.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var psi = new ProcessStartInfo(mono ? "mono" : exe)
+            {
+                Arguments = (mono ? "\"" + exe + "\" " : "") + string.Join(" ", args.Concat(new[] { dir }).Select(a => "\"" + a + "\"")),
+                WorkingDirectory = Bin,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            // the recipe builds its paths with backslashes
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                var error = p.StandardError.ReadToEndAsync();
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return (p.ExitCode, output + error.Result);
+            }
+        }
+
+        [Fact]
+        public void ApplicationView_IsShown_OnTheStandInSpreadsheet()
+        {
+            var (code, output) = Run("show");
+            Assert.True(code == 0, output);
+            Assert.Contains("shown: ", output);
+            Assert.Contains("sample.sta", output);
+        }
+
+        [Fact]
+        public void Project_IsReadBack_FromItsFile_ItsXml_AndItsBytes()
+        {
+            var (code, output) = Run("project");
+            Assert.True(code == 0, output);
+            string[] lines = output.Split('\n').Select(l => l.Trim()).ToArray();
+            string fromFile = lines.Single(l => l.StartsWith("from file: ")).Substring("from file: ".Length);
+            Assert.StartsWith("project ", fromFile);
+            Assert.Contains("from XML: " + fromFile, lines);
+            Assert.Contains("from bytes: " + fromFile, lines);
+        }
+
+        [Fact]
+        public void DataDefinition_AndDataCleaning_RunOnTheSampleData()
+        {
+            var (code, output) = Run("steps");
+            Assert.True(code == 0, output);
+            // the repeated case 30 and case 7 (missing X1) are deleted
+            Assert.Contains("data definition validated: True, cases: 28", output);
+            Assert.Contains("statistics: Yield mean 32.643, std.dev. 17.244, min 3, max 62", output);
+            // 25 percent of the 28 cases for testing
+            Assert.Contains("data cleaning validated: True, training cases: 21, testing cases: 7", output);
+        }
+    }
+}

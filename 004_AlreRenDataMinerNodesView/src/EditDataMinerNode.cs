@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using AlreRen.DataMinerNodes.View.Support.Controls;
+using AMS_DataMiner.View.UIUtilities;
 using AlreRen.DataMinerNodes.ViewModel;
 
 namespace AlreRen.DataMinerNodes.View
@@ -454,7 +455,7 @@ public bool IsWeightsOn
             }
             // Initial visibility is set here because the visibility callbacks skip their work
             // while the button is still null.
-            _Case = GetTemplateChild("Case") as AlreRen.DataMinerNodes.View.Support.Controls.CustomBoolButton;
+            _Case = GetTemplateChild("Case") as CustomBoolButton;
             if (_Case != null)
             {
                 _Case.Click += new RoutedEventHandler(CaseButton_Click);
@@ -468,7 +469,7 @@ public bool IsWeightsOn
                 }
             }
 
-            _Weight = GetTemplateChild("Weight") as AlreRen.DataMinerNodes.View.Support.Controls.CustomBoolButton;
+            _Weight = GetTemplateChild("Weight") as CustomBoolButton;
             if (_Weight != null)
             {
                 _Weight.Click += new RoutedEventHandler(WeightButton_Click);
@@ -481,7 +482,7 @@ public bool IsWeightsOn
                     _Weight.Visibility = Visibility.Collapsed;
                 }
             }
-            _ByGroup = GetTemplateChild("ByGroup") as AlreRen.DataMinerNodes.View.Support.Controls.CustomBoolButton;
+            _ByGroup = GetTemplateChild("ByGroup") as CustomBoolButton;
             if (_ByGroup != null)
             {
                 _ByGroup.Click += new RoutedEventHandler(ByGroupButton_Click);
@@ -632,23 +633,23 @@ public bool IsWeightsOn
                             throw exc;
                         }
 
-                        // A NotGood result never shows a message. For other actions, blank or
+                        // A CallUIMethod result never shows a message. For other actions, blank or
                         // whitespace-only messages are also suppressed.
-                        if (exc.Action != DialogAction.NotGood && exc.Message != null && exc.Message.Trim().Length > 0)
+                        if (exc.Action != DialogAction.CallUIMethod && exc.Message != null && exc.Message.Trim().Length > 0)
                         {
 
                             MessageBox.Show(w, exc.Message, w.Title);
                         }
 
-                        // Cancel closes the dialog with a false result. Any action other than
-                        // Cancel or NotGood leaves the dialog open.
-                        if ((exc.Action == DialogAction.Cancel))
+                        // CloseDialog closes the dialog with a false result. Any action other than
+                        // CloseDialog or CallUIMethod leaves the dialog open.
+                        if ((exc.Action == DialogAction.CloseDialog))
                         {
                             w.DialogResult = false;
                             w.Close();
                         }
                         else
-                            if (exc.Action == DialogAction.NotGood &&
+                            if (exc.Action == DialogAction.CallUIMethod &&
                             DataContext != null &&
                             DataContext is IViewModelMainBase &&
                             anode.ModelInterface != null &&

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Microsoft.Win32;
 
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.Controls.WpfControlLibrary;
 
 namespace AlreRen.DataMinerNodes.View
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using AlreRen.WpfControlLibrary.Controls;
 
 namespace AlreRen.DataMinerNodes.View
 {

@@ -1,8 +1,4 @@
-using AlreRen.DataMiner.DMView;
-using AlreRen.DataMinerNodes.Interfaces;
-using AlreRen.DataMinerNodes.Utils;
 using System.Windows;
-using AlreRen.DataMinerNodes.View.UserControls;
 
 namespace AlreRen.DataMinerNodes.View
 {

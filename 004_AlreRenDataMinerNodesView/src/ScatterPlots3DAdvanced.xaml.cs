@@ -1,7 +1,3 @@
-using AlreRen.DataMiner.DMView;
-using AlreRen.DataMinerNodes.Interfaces;
-using AlreRen.DataMinerNodes.Utils;
-using AlreRen.DataMinerNodes.View.UserControls;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,10 +1,4 @@
 using Newtonsoft.Json;
-using AlreRen.DataMiner.DMView;
-using AlreRen.DataMiner.DMView.Utils;
-using AlreRen.DataMiner.DMViewModel;
-using AlreRen.DataMinerNodes.Interfaces;
-using AlreRen.DataMinerNodes.Utils;
-using AlreRen.DataMinerNodes.View.UserControls;
 using System.Windows;
 using System.Windows.Controls;
 

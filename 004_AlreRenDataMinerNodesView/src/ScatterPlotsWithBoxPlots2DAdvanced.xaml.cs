@@ -1,10 +1,5 @@
-using AlreRen.DataMiner.DMView;
-using AlreRen.DataMinerNodes.Interfaces;
-using AlreRen.DataMinerNodes.Utils;
-using AlreRen.DataMinerNodes.View.UserControls;
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMiner.DMViewModel;
 
 namespace AlreRen.DataMinerNodes.View
 {

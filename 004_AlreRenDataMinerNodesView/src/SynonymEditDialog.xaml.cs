@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using AlreRen.WpfControlLibrary.Controls;
 
 namespace AlreRen.DataMinerNodes.View
 {

@@ -1,7 +1,5 @@
 using System.Windows;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.Extensions;
-using AlreRen.Window;
 
 namespace AlreRen.DataMinerNodes.View {
 	/// <summary>

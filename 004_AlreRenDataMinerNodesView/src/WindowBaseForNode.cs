@@ -106,16 +106,16 @@ namespace AlreRen.DataMinerNodes.View
                     }
                     catch (Exception e)
                     {
-                        // Custom exceptions decide by their Action: DoNothing shows no message,
-                        // Denied shows the message and retries, any other action shows it and
+                        // Custom exceptions decide by their Action: CallUIMethod shows no message,
+                        // ShowDialogAgain shows the message and retries, any other action shows it and
                         // stops.
                         if (e is Model.CustomNodeException)
                         {
                             // catch the derived exceptions for GUI silent OK
                             Model.CustomNodeException v = e as Model.CustomNodeException;
-                            if (v.Action != Model.DialogAction.DoNothing)
+                            if (v.Action != Model.DialogAction.CallUIMethod)
                                 MessageBox.Show(this, v.Message, Title);
-                            if (v.Action == Model.DialogAction.Denied)
+                            if (v.Action == Model.DialogAction.ShowDialogAgain)
                             {
                                 // we want to try it again
                                 bTryAgain = true;
@@ -202,7 +202,7 @@ namespace AlreRen.DataMinerNodes.View
                                 {
                                     switch (tc.CommandType)
                                     {
-                                        case Model.TestCommandType.Click:
+                                        case Model.TestCommandType.scButtonClick:
                                             foreach (Button b in buttons)
                                             {
                                                 // Every button whose Name matches is clicked, not
@@ -230,7 +230,7 @@ namespace AlreRen.DataMinerNodes.View
                                                 }
                                             }
                                             break;
-                                        case Model.TestCommandType.GetValues:
+                                        case Model.TestCommandType.scRecordUIValues:
                                             if ((DataContext != null) && (DataContext is ViewModel.ViewModelMainBase))
                                             {
                                                 // Only a model that also implements the unit testing

@@ -1,5 +1,3 @@
-using sta_net_DMControllers;
-using sta_net_DMModel;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
 
 namespace AlreRen.DataMinerNodes.View
 {

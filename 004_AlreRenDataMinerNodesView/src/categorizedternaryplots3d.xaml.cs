@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
-using sta_net_view;
 namespace AlreRen.DataMinerNodes.View
 {
     public partial class CategorizedTernaryPlots3D : WindowBaseForNode

@@ -1,8 +1,6 @@
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
 using System.Windows;
 using System.Windows.Controls;
-using sta_net_DMControllers;
 
 namespace AlreRen.DataMinerNodes.View
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using sta_net_view;
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
 
 namespace AlreRen.DataMinerNodes.View
 {

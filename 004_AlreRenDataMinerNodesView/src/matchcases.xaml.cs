@@ -1,6 +1,5 @@
 using AMS_DataMiner.View.UIUtilities;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Attributes;
 using System.Windows;
 using System.Windows.Controls;
 

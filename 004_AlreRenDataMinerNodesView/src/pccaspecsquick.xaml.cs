@@ -1,7 +1,6 @@
 using AMS_DataMiner.View.UIUtilities;
 namespace AlreRen.DataMinerNodes.View
 {
-    using AlreRen.DataMinerNodes.ViewModel.Attributes;
     using System.Windows;
     using System.Windows.Controls;
 

@@ -3,7 +3,6 @@ namespace AlreRen.DataMinerNodes.View
 {
     using System.Windows;
     using System.Windows.Controls;
-    using ViewModel.Attributes;
 
     public partial class PublishModels : WindowBaseForNode
     {

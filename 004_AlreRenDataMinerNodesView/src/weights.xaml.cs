@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel;
 using AMS_DataMiner.View.UIUtilities;
-using AlreRen.DataMinerNodes.ViewModel.Attributes;
 
 namespace AlreRen.DataMinerNodes.View
 {

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
-using sta_net_DMControllers;
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using AlreRen.WpfControlLibrary;
-using sta_net_DMModel;
 using System.Windows;
 using System.Windows.Controls;
 

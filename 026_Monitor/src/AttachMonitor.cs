@@ -6,12 +6,11 @@ using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BurstDataMiner;
-using MiscFunctions;
-using MspcDeployment;
 using STATISTICA;
+using STATISTICA_SPC;
 using TalreRix;
 using File = System.IO.File;
+using Label = System.Windows.Forms.Label;
 
 namespace Monitor
 {

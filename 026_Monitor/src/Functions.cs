@@ -202,9 +202,9 @@ namespace Monitor
                     // Conversion errors, for example from a null column, are not caught here and
                     // reach the caller.
                     if (tt == TreeType.DeleteMonitor)
-                        tempProfile = new Profile(Convert.ToInt32(rs.get_Value(1).ToString()), Convert.ToInt32(rs.get_Value(2).ToString()), Convert.ToInt32(rs.get_Value(3).ToString()), rs.get_Value(4).ToString());
+                        tempProfile = new Profile(Convert.ToInt32(rs[1].ToString()), Convert.ToInt32(rs[2].ToString()), Convert.ToInt32(rs[3].ToString()), rs[4].ToString());
                     else
-                        tempProfile = new Profile(Convert.ToInt32(rs.get_Value(1).ToString()), Convert.ToInt32(rs.get_Value(2).ToString()), 0, rs.get_Value(3).ToString(), rs.get_Value(4).ToString());
+                        tempProfile = new Profile(Convert.ToInt32(rs[1].ToString()), Convert.ToInt32(rs[2].ToString()), 0, rs[3].ToString(), rs[4].ToString());
                     
                     
                     if (profiles.ContainsKey(tempProfile.m_UID.ToString()))

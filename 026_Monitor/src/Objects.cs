@@ -360,7 +360,7 @@ namespace Monitor
             // For AddCreate in multiphase mode, the current PMML becomes a new phase appended to
             // whatever phases m_MultiPhase already holds. A cancelled name prompt (null) aborts
             // with null.
-            if (m_Start.SelectAction == enumAction.AddCreate)
+            if (m_Start.SelectAction == Action.Create)
             {
                 if (m_MultiplePhaseMSPC)
                 {

@@ -26,7 +26,7 @@ namespace Monitor
 			return null;
 		}
 
-		internal static string [] Resources(string[] ids)
+		internal static string [] Resources(params string[] ids)
 		{
 			// ***************
 			// Variables Begin

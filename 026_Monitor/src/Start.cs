@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
+using STATISTICA_SPC;
 
 namespace Monitor
 {

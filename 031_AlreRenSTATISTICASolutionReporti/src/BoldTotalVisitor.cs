@@ -22,11 +22,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // TotalFormat says.
             Range r2 = Area(c);
 				r2.Font.Bold = true;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(r2);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(r2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r2);
 
             Range r3 = DataArea(c);
 				r3.Font.Bold = true;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(r3);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(r3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r3);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 					r.Font.Bold = f.Font.Bold;
                 // The range is released at once instead of at garbage collection; every Range
                 // taken in this class is handled the same way.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
             }
 
             int n1 = variablenumber(n.HeaderRectangle);
@@ -71,7 +71,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         r.CellTextString = label;
                         r.CellTextStyle = true;
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 LayoutNodeBase.Rectangle c = n.HeaderRectangle;
                 Range r = DataArea(c);
                 r.Apply(f);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
             }
         }
 
@@ -151,7 +151,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 Format f = m_model.GetFormat(settings.DataFormat);
                 r.Apply(f);
             }
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
         }
 
         public override void visit(DummyLayoutNode n)

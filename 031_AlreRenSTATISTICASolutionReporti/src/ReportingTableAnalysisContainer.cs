@@ -21,7 +21,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// the first read throws DllNotFoundException.
         /// </summary>
         [DllImport("stl_asup", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        private static extern uint AnalysisFromGUID(string GUID, ref _Analysis analysis);
+        private static extern uint AnalysisFromGUID(string GUID, [In, Out] ref _Analysis analysis);
 
         public _Analysis ContainerAnalysis
         {

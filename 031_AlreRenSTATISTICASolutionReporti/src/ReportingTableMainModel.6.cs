@@ -374,7 +374,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
                     Range infobox = result.InfoBox;
                     infobox.Value = m_vm.InfoBoxText;
-                    Marshal.ReleaseComObject(infobox);
+                    if (Marshal.IsComObject(infobox)) Marshal.ReleaseComObject(infobox);
 
                     // Totals are made bold first, then headers written, then borders drawn in
                     // post-order over the same row and column spaces.
@@ -400,7 +400,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
                     Range full = result.get_CellsRange(1, 1, xmax, ymax);
                     full.AutoFit();
-                    Marshal.ReleaseComObject(full);
+                    if (Marshal.IsComObject(full)) Marshal.ReleaseComObject(full);
 
                     result.InputSpreadsheet = false;
 
@@ -409,7 +409,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                     Range CaseHeader = result.get_CaseHeaderCell(1);
                     CaseHeader.Value = "X";
                     CaseHeader.Value = "";
-                    Marshal.ReleaseComObject(CaseHeader);
+                    if (Marshal.IsComObject(CaseHeader)) Marshal.ReleaseComObject(CaseHeader);
 
                     vm.CallPostLayout(result, right);
 

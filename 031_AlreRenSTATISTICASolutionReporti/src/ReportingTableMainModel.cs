@@ -115,24 +115,24 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // Cancel the breakdown dialog before the final release, so the basic statistics
                 // analysis is not left holding an open dialog when it is closed below.
                 m_Breakdown.Cancel();
-                Marshal.FinalReleaseComObject(m_Breakdown);
+                if (Marshal.IsComObject(m_Breakdown)) Marshal.FinalReleaseComObject(m_Breakdown);
                 m_Breakdown = null;
             }
 
             if (m_bsa != null)
             {
                 m_bsa.Close();
-                Marshal.FinalReleaseComObject(m_bsa);
+                if (Marshal.IsComObject(m_bsa)) Marshal.FinalReleaseComObject(m_bsa);
                 m_bsa = null;
             }
             if (releaseAnalysis && m_OuterAnalysis != null)
             {
-                Marshal.ReleaseComObject(m_OuterAnalysis);
+                if (Marshal.IsComObject(m_OuterAnalysis)) Marshal.ReleaseComObject(m_OuterAnalysis);
                 m_OuterAnalysis = null;
             }
             if (m_iss != null)
             {
-                Marshal.ReleaseComObject(m_iss);
+                if (Marshal.IsComObject(m_iss)) Marshal.ReleaseComObject(m_iss);
                 m_iss = null;
             }
             if (m_ActiveFormats != null)
@@ -141,13 +141,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // out by GetFormat or AllFormats are invalid after the last pop.
                 foreach(var format in m_ActiveFormats.Values)
                 {
-                    Marshal.ReleaseComObject(format);
+                    if (Marshal.IsComObject(format)) Marshal.ReleaseComObject(format);
                 }
                 m_ActiveFormats = null;
             }
             if (m_AppFormatFactory != null)
             {
-                Marshal.ReleaseComObject(m_AppFormatFactory);
+                if (Marshal.IsComObject(m_AppFormatFactory)) Marshal.ReleaseComObject(m_AppFormatFactory);
                 m_AppFormatFactory = null;
             }
             m_referencestackcounter = 0;
@@ -173,7 +173,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             startup.Statistics = STABasicStatistics.BasicStatisticsConstants.scBasUniqueCombinationBreakdown;
             // Startup dialog is no longer needed once the statistic is chosen; Run replaces
             // m_bsa.Dialog with the breakdown dialog read on the next lines.
-            Marshal.ReleaseComObject(startup);
+            if (Marshal.IsComObject(startup)) Marshal.ReleaseComObject(startup);
             m_bsa.Run();
             m_Breakdown = m_bsa.Dialog as STABasicStatistics.BasUniqueCombinationBreakdown;
             m_Breakdown.IncludeMD = 1;
@@ -204,8 +204,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             catch { }
 
 
-            Marshal.FinalReleaseComObject(selconRT);
-            Marshal.FinalReleaseComObject(selconBSA);
+            if (Marshal.IsComObject(selconRT)) Marshal.FinalReleaseComObject(selconRT);
+            if (Marshal.IsComObject(selconBSA)) Marshal.FinalReleaseComObject(selconBSA);
 
             m_bsa.CaseWeightSource = this.CaseWeightSource;
             STATISTICA.CaseWeight weightRT = this.CaseWeight;
@@ -236,8 +236,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 }
             }
 
-            Marshal.FinalReleaseComObject(weightBSA);
-            Marshal.FinalReleaseComObject(weightRT);
+            if (Marshal.IsComObject(weightBSA)) Marshal.FinalReleaseComObject(weightBSA);
+            if (Marshal.IsComObject(weightRT)) Marshal.FinalReleaseComObject(weightRT);
 
             // Marks the single outstanding reference that PushReferences and PopReferences count
             // from.
@@ -360,11 +360,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     if (format.Name == layout.ColumnHeaderArea.Name) m_iStyleColHeader = i;
                     if (format.Name == layout.DataArea.Name) m_iStyleDataArea = i;
 
-                    Marshal.FinalReleaseComObject(format);              // release each format object
+                    if (Marshal.IsComObject(format)) Marshal.FinalReleaseComObject(format);              // release each format object
                 }
-                Marshal.FinalReleaseComObject(formats);
-                Marshal.FinalReleaseComObject(layout);
-                Marshal.FinalReleaseComObject(layouts);
+                if (Marshal.IsComObject(formats)) Marshal.FinalReleaseComObject(formats);
+                if (Marshal.IsComObject(layout)) Marshal.FinalReleaseComObject(layout);
+                if (Marshal.IsComObject(layouts)) Marshal.FinalReleaseComObject(layouts);
             }
         }
 
@@ -464,11 +464,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             {
                 STATISTICA.SpreadsheetLayout sl = sls[(object)(i + 1)];
                 m_LayoutNames[i] = sl.Name;
-                Marshal.FinalReleaseComObject(sl);
+                if (Marshal.IsComObject(sl)) Marshal.FinalReleaseComObject(sl);
             }
             string defaultname = sls.DefaultReportingTablesName;
             
-            Marshal.FinalReleaseComObject(sls);
+            if (Marshal.IsComObject(sls)) Marshal.FinalReleaseComObject(sls);
             // Setting the layout through the property fills StyleNames and the area style indices.
             SelectedLayout = defaultname;
         }
@@ -510,7 +510,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 
             }
             m_vm.VariableItemCollections = varitems;
-            Marshal.ReleaseComObject(iss);
+            if (Marshal.IsComObject(iss)) Marshal.ReleaseComObject(iss);
 
             return m_vm;
         }
@@ -598,7 +598,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         ssheets.Add(ss);
                         // The collection holds the spreadsheet once added, so this wrapper
                         // reference is released here.
-                        Marshal.ReleaseComObject(ss);
+                        if (Marshal.IsComObject(ss)) Marshal.ReleaseComObject(ss);
                     }
                     if (ssheets.Count == 0)
                     {

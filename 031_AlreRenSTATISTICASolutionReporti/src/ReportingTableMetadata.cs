@@ -195,7 +195,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
             // The range is a COM object and is released explicitly so the runtime callable wrapper
             // does not hold the spreadsheet until finalisation.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(cell);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(cell)) System.Runtime.InteropServices.Marshal.ReleaseComObject(cell);
         }
 
         #endregion

@@ -4,7 +4,6 @@ using System.Linq;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.Model;
 using System.Runtime.InteropServices;
 
 namespace GenericCodeNode

@@ -13,15 +13,11 @@ using PropertyGridHelper;
 using System.Windows.Controls.Primitives;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Xml.Serialization;
-using STATISTICA.Core.Interop;
 
 using System.IO;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using Xceed.Wpf.Toolkit.Core.Utilities;
-using PropertyGridHelper.Attributes;
 using System.ComponentModel;
-using PropertyGridHelper.TypeEditors;
 using System.Reflection;
 using Microsoft.Win32;
 using System.ComponentModel.DataAnnotations;

@@ -5,10 +5,7 @@ using System.Xml.Serialization;
 using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Runtime.InteropServices;
-using AlreRen.STATISTICA.Core.Interfaces;
-using AlreRen.STATISTICA.NET.Solution;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.NET.Include.Config;
 
 namespace GenericCodeNode
 {

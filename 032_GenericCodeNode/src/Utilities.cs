@@ -63,7 +63,7 @@ namespace GenericCodeNode
                 // get the file from the SPC database.
                 TalreRix.ObjectManager om = new TalreRix.ObjectManager();
                 object objApp = null;
-                AlreRen.DataMinerNodes.Model.SupportFunctions.GetApplicationForDotNet(ref objApp);
+                AlreRen.DataMinerNodes.ViewModel.Support.EnterpriseSupport.GetApplicationForDotNet(ref objApp);
                 om.Reconnect(objApp);
                 // Looks the document up by path in the store this object manager is reconnected
                 // to.

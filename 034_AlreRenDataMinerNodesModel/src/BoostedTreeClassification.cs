@@ -160,7 +160,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
 
             // Create the analysis object in Statistica mode. Do not show any message to the user.
-            STATISTICA.Analysis anal = (STATISTICA.Analysis)pThisNode.Application.Analysis(AnalysisIdentifier.AnalysisIdBTreesModule, inputDescriptor);
+            global::STATISTICA.Analysis anal = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(AnalysisIdentifier.AnalysisIdBTreesModule, inputDescriptor);
             ((BTreesStartup)anal.Dialog).TreeAnalysis = TypeOfTreeAnalysis.Classification;
             anal.Run();
 

@@ -7,7 +7,6 @@ using STABTrees;
 using STATISTICA;
 using STATISTICADataMiner;
 
-using AlreRen.DataMinerNodes.AnalysisHelpers;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;

@@ -14,9 +14,6 @@ using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
 using AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs;
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;
-using AlreRen.DataMinerNodes.Model.Required;
-using BasicStatisticsDescriptor = AlreRen.DataMinerNodes.Model.Support.BasicStatisticsDescriptor;
-using BasicStatisticsResult = AlreRen.DataMinerNodes.Model.Support.BasicStatisticsResult;
 using System.Reflection;
 using System.Web;
 
@@ -76,7 +73,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)e.Parameters;
                 bool isValueLabelSupportOn = false;
-                var inputDataSource = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn) as STATISTICA.InputSpreadsheet;
+                var inputDataSource = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn) as global::STATISTICA.InputSpreadsheet;
 
                 if (inputDataSource != null)
                 {
@@ -197,7 +194,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectCodes(object sender, EventArgs e)
         {
             bool isValueLabelSupportOn = false;
-            var inputDataSource = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn) as STATISTICA.InputSpreadsheet;
+            var inputDataSource = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn) as global::STATISTICA.InputSpreadsheet;
             if (inputDataSource == null)
             {
                 throw new Exception(Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -301,7 +298,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (DataMinerHelper != null && ThisNodePtr != null && DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -392,7 +389,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -454,7 +451,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -631,7 +628,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -708,7 +705,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -767,7 +764,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -828,7 +825,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -889,7 +886,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -1059,7 +1056,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -1140,7 +1137,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
                 bool isValueLabelSupportOn = false;
-                STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                 if (inputDataSource != null)
                 {
@@ -1187,7 +1184,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (parameters.CorrelationsEnabled)
                 {
                     bool isValueLabelSupportOn = false;
-                    STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                    global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                     if (inputDataSource != null)
                     {
@@ -1258,7 +1255,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// segment per grouping variable, and segment j is paired with grouping variable j by
         /// position. A segment with no matching variable is skipped, but j still advances.
         /// </summary>
-        public List<string[]> FindAllIndividualCodes(BreakdownANOVAIndividualTablesSpecs parameters, STATISTICA.InputSpreadsheet pSpr)
+        public List<string[]> FindAllIndividualCodes(BreakdownANOVAIndividualTablesSpecs parameters, global::STATISTICA.InputSpreadsheet pSpr)
         {
             var allIndividualCodes = new List<string[]>();
 
@@ -1469,7 +1466,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (m_Type == 0 || m_Type == 1)
                 {
                     bool isValueLabelSupportOn = false;
-                    STATISTICA.InputSpreadsheet inputDataSource = (STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
+                    global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
 
                     if (inputDataSource != null)
                     {
@@ -1688,9 +1685,9 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public void DealWithPostHocTab(BreakdownANOVAIndividualTablesSpecs m_params, object opSpr)
         {
-            if ((opSpr as STATISTICA.Spreadsheet) == null)
+            if ((opSpr as global::STATISTICA.Spreadsheet) == null)
                 return;
-            STATISTICA.InputSpreadsheet inputSpreadsheet = (STATISTICA.InputSpreadsheet)opSpr;
+            global::STATISTICA.InputSpreadsheet inputSpreadsheet = (global::STATISTICA.InputSpreadsheet)opSpr;
 
             int[] CODEfind_var_in = VariablesStringToIntegerArray(m_params.SecondVariableString); //shortlist of all grouping variables...
 
@@ -1739,7 +1736,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <param name="inputDescriptorArray">a type Array data_var_in, that holds incoming Data Structures (but not the data!!)</param>
         /// <param name="pResultsDocs">the true method to which results get displayed to the user at the end of the execution</param>
         /// <param name="ppOutputData">true method to which we pass the data to for downstreaming to another STATISTICA .NET DataMinerNode</param>
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -1750,14 +1747,14 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
 
-            STATISTICA.InputDescriptor inputDesc = null;
+            global::STATISTICA.InputDescriptor inputDesc = null;
             // The descriptor is taken only when exactly one input is present, reading from the
             // array's own lower bound since COM arrays need not start at 0.
             if (((Array)inputDescriptorArray).Length == 1)
-                inputDesc = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                inputDesc = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
             // Send input datasource to a STATISTICA Basic Statistics analysis instance
-            STATISTICA.Analysis analysis = pThisNode.Application.Analysis((STATISTICA.AnalysisIdentifier)STATISTICA.AnalysisIdentifier.siaBasicStatistics, inputDesc);
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)global::STATISTICA.AnalysisIdentifier.siaBasicStatistics, inputDesc);
             ((STABasicStatistics.BasStartup)analysis.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.bscBreakdown;
             // The first Run moves the analysis from the startup dialog to the Breakdown
             // specifications. The properties set below belong to that dialog.

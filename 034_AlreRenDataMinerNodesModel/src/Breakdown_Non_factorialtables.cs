@@ -9,12 +9,9 @@ using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Nodes;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Support;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Framework;
 using AlreRen.DataMinerNodes.View;
-using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Browser;
 
 namespace AlreRen.DataMinerNodes.Model
 {
@@ -128,7 +125,7 @@ namespace AlreRen.DataMinerNodes.Model
                 bool IsInputDataFiltered = false;
                 // Only the structure of input 1 is read. The filtered flag is returned but not
                 // used.
-                STATISTICA.InputSpreadsheet inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out IsInputDataFiltered);
+                global::STATISTICA.InputSpreadsheet inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out IsInputDataFiltered);
                 if (inputSpreadsheet != null)
                 {
                     int VarCount = inputSpreadsheet.NumberOfVariables;
@@ -228,7 +225,7 @@ namespace AlreRen.DataMinerNodes.Model
             get { return (DMNodePlacement)2; }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {   
 
             ppOutputData = null;
@@ -239,14 +236,14 @@ namespace AlreRen.DataMinerNodes.Model
                 ppOutputData = null;
                 return;
             }
-            STATISTICA.InputDescriptor ipd = null;
+            global::STATISTICA.InputDescriptor ipd = null;
             // A descriptor is taken only when exactly one input is present, read at the array's
             // own lower bound. In every other case the analysis is created with a null descriptor.
             if (((Array)inputDescriptorArray).Length == 1)
             {
-                ipd = ((STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
+                ipd = ((global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
             }
-            STATISTICA.Analysis analysis = pThisNode.Application.Analysis((STATISTICA.AnalysisIdentifier)1301, ipd);
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)1301, ipd);
 
             ((STABasicStatistics.BasStartup)analysis.Dialog).Statistics = (STABasicStatistics.BasicStatisticsConstants)16;
 
@@ -421,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model
                     object ipdtableDataDoc = myDialog.Summary;
                     if (Parameters.OutputDocumentType == BreakdownNonfactorialOutputDocumentTypes.OutputData)
                     {
-                        STATISTICA.InputDescriptor ipdViewedDoc = ModelBase.GenerateDownstreamDoc(ipdtableDataDoc);
+                        global::STATISTICA.InputDescriptor ipdViewedDoc = ModelBase.GenerateDownstreamDoc(ipdtableDataDoc);
                         ppOutputData = ipdViewedDoc;
                     }
                     //Add document to downstream folder

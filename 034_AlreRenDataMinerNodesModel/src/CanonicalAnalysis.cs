@@ -1,4 +1,4 @@
-extern alias STACanonical;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using STATISTICA;

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.Model.Support;
@@ -297,7 +298,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // inputs data stays null and the analysis is created without an input.
                 Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.ContourPlotsXYZ, data);
                 // the specific graph function object from which to request graph output
-                STATISTICA.XYZPlot3D xyzpS = (STATISTICA.XYZPlot3D)analysis.Dialog;
+                global::STATISTICA.XYZPlot3D xyzpS = (global::STATISTICA.XYZPlot3D)analysis.Dialog;
 
                 // The three variable lists are joined into one macro string of the form "X | Y | Z
                 // ", trailing spaces included, e.g. "1 | 2 | 3-5 ". The order matters: the
@@ -697,38 +698,38 @@ namespace AlreRen.DataMinerNodes.Model
                 // AxisX/Y may have a cast for the axis type enum for this function
                 switch (Parameters.Specifications.AxisTypesX)
                 {
-                    case STATISTICA.ScaleType.AX:
+                    case global::STATISTICA.ScaleType.AX:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_X, ScaleType.AX);
                         break;
-                    case STATISTICA.ScaleType.LIN:
+                    case global::STATISTICA.ScaleType.LIN:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_X, ScaleType.LIN);
                         break;
-                    case STATISTICA.ScaleType.LOG2:
+                    case global::STATISTICA.ScaleType.LOG2:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_X, ScaleType.LOG2);
                         break;
-                    case STATISTICA.ScaleType.LOG10:
+                    case global::STATISTICA.ScaleType.LOG10:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_X, ScaleType.LOG10);
                         break;
-                    case STATISTICA.ScaleType.LOGE:
+                    case global::STATISTICA.ScaleType.LOGE:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_X, ScaleType.LOGE);
                         break;
                         // no default case
                 }
                 switch (Parameters.Specifications.AxisTypesY)
                 {
-                    case STATISTICA.ScaleType.AX:
+                    case global::STATISTICA.ScaleType.AX:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_Y, ScaleType.AX);
                         break;
-                    case STATISTICA.ScaleType.LIN:
+                    case global::STATISTICA.ScaleType.LIN:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_Y, ScaleType.LIN);
                         break;
-                    case STATISTICA.ScaleType.LOG2:
+                    case global::STATISTICA.ScaleType.LOG2:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_Y, ScaleType.LOG2);
                         break;
-                    case STATISTICA.ScaleType.LOG10:
+                    case global::STATISTICA.ScaleType.LOG10:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_Y, ScaleType.LOG10);
                         break;
-                    case STATISTICA.ScaleType.LOGE:
+                    case global::STATISTICA.ScaleType.LOGE:
                         xyzpS.Options.set_AxisType(ScaleAxis.scaleaxis_Y, ScaleType.LOGE);
                         break;
                         // no default case

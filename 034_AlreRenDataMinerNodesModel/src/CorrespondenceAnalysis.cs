@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Correspondence;
 using AlreRen.DataMinerNodes.Model.Support;
 using System;

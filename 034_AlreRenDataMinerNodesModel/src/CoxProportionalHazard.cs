@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -602,7 +603,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        private string Selectcode(string var, string code, InputSpreadsheet pSpr, Window parent)
+        private string Selectcode(string var, string code, InputSpreadsheet pSpr, System.Windows.Window parent)
         {
             //retrieving selected variables......
             int numVars = pSpr.NumberOfVariables;
@@ -1374,7 +1375,7 @@ namespace AlreRen.DataMinerNodes.Model
 				AnalysisWrapper analysis = Analysis(e, 1000);
 				if (analysis == null) { return; }
 				STACoxPH.CoxPHStartup result = analysis.Analysis.Dialog as STACoxPH.CoxPHStartup;
-				Object analysisTemp = analysis.Analysis as STATISTICA.Analysis;
+				Object analysisTemp = analysis.Analysis as global::STATISTICA.Analysis;
 
 				if (analysisTemp != null)
 				{
@@ -2620,12 +2621,12 @@ namespace AlreRen.DataMinerNodes.Model
                             }
 
                             // Now assign the PMML output to an output node as well
-                            STATISTICA.StaDocuments strDocs = null;
+                            global::STATISTICA.StaDocuments strDocs = null;
                             try
                             {
                                 // Reading the PMML output can throw when none exists. That is
                                 // treated as having no PMML.
-                                strDocs = result.CodeGeneratorPMML as STATISTICA.StaDocuments;
+                                strDocs = result.CodeGeneratorPMML as global::STATISTICA.StaDocuments;
                             }
                             catch (Exception)
                             {
@@ -2635,7 +2636,7 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 // The document collection is indexed from 1. The first report's
                                 // whole text is passed to a new PMML node.
-                                STATISTICA.Report rp = strDocs[1] as STATISTICA.Report;
+                                global::STATISTICA.Report rp = strDocs[1] as global::STATISTICA.Report;
                                 rp.SelectAll();
                                 object PMML2Group = rp.SelectionText;
                                 DataMinerModelBase.CreatePMMLNode(DataMiner, pThisNode, ref PMML2Group);

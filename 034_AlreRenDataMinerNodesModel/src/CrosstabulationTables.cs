@@ -1,5 +1,5 @@
+using Window = System.Windows.Window;
 using STATISTICA;
-using STATISTICA.DataMiner;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Support;
 using AlreRen.DataMinerNodes.Model.Support;
@@ -15,7 +15,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using STATISTICADataMiner;
-using STATISTICADataMiner.Bootstrap;
 using System.Windows;
 using System.Windows.Interop;
 
@@ -914,7 +913,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray,
-             STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+             global::STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // The input must arrive as a COM array. Anything else produces no output and no error.

@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model
 		/// <summary>
 		/// This method returns the first input of the current node as a spreadsheet.
 		/// </summary>
-		protected STATISTICA._Spreadsheet SpreadsheetForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor pInputData)
+		protected global::STATISTICA._Spreadsheet SpreadsheetForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor pInputData)
         {
             // Input index 1 is the first input; the last two flags are passed unchanged to the
             // overload.
@@ -31,14 +31,14 @@ namespace AlreRen.DataMinerNodes.Model
 		/// <summary>
 		/// This function selects the second input as a spreadsheet.
 		/// </summary>
-		protected STATISTICA._Spreadsheet Spreadsheet2ForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor pInputData)
+		protected global::STATISTICA._Spreadsheet Spreadsheet2ForExecuteFunction(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor pInputData)
         {
             return SpreadsheetForExecuteFunction(DataMiner, pThisNode, inputDescriptorArray, 2, out pInputData, false, true);
         }
 		/// <summary>
 		/// This function converts the array of variablenames into a array of variableindexes.
 		/// </summary>
-		protected int[] VariableNamesToVariableIndexes(string[] Var, STATISTICA.InputSpreadsheet pTable)
+		protected int[] VariableNamesToVariableIndexes(string[] Var, global::STATISTICA.InputSpreadsheet pTable)
         {
 			return VariableNamesToVariableIndexes(Var, pTable, true);
         }
@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         /// <param name="pTable">Pointer to input spreadsheet</param>
         /// <returns>returns caption string</returns>
-        protected String SelectVariablesCaption(STATISTICA.InputSpreadsheet pTable)
+        protected String SelectVariablesCaption(global::STATISTICA.InputSpreadsheet pTable)
         {
             // Reduces a path to its file name without extension, e.g. "C:\\data\\credit.sta"
             // becomes "credit".
@@ -68,10 +68,10 @@ namespace AlreRen.DataMinerNodes.Model
 		/// <summary>
 		/// This method is the same as SpreadsheetForExecuteFunction but it's for the add variables button in the edit window.
 		/// </summary>
-		protected STATISTICA._Spreadsheet SpreadsheetForEditFunction()
+		protected global::STATISTICA._Spreadsheet SpreadsheetForEditFunction()
         {
 			bool bOutputChanged = false;
-            STATISTICA.InputDescriptor LInputData = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bOutputChanged);
+            global::STATISTICA.InputDescriptor LInputData = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bOutputChanged);
             if (LInputData == null)
             {
                 throw new COMException(Support.ErrorMessages.UnableToGetSpreadsheetStructure, Support.ComExceptionCodes.E_FAIL);
@@ -83,7 +83,7 @@ namespace AlreRen.DataMinerNodes.Model
                 return LInputData.DataSource.SubsetEx2("*", false, true, "", "", "", "", true);
             }
 
-            return LInputData.DataSource as STATISTICA._Spreadsheet;
+            return LInputData.DataSource as global::STATISTICA._Spreadsheet;
         }
         #endregion
     }

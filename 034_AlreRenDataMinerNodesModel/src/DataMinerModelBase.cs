@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using System;
 using System.Collections;
 using System.Collections.Generic;

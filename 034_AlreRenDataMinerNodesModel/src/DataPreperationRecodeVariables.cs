@@ -11,7 +11,6 @@ using System.Windows.Documents;
 using Microsoft.Win32;
 
 using AlreRen.DataMinerNodes.Model;
-using AlreRen.Graphite.DataMining;
 using STATISTICADataMiner;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -37,6 +36,26 @@ namespace AlreRen.DataMinerNodes.Model
             param.HWNDParent = args.HWNDParent;
             param.DataMinerHelper = args.DataMinerHelper;
             param.NodePtr = args.NodePtr;
+        }
+
+        /// <summary>
+        /// Shows the node's view model in the STATISTICA-dialog-based window; its button raises EditParameters.
+        /// </summary>
+        protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
+        {
+            bChangesMade = false;
+            bOutputDatasetChanged = false;
+            AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase thisVM = Parameters != null ? (AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase)Parameters.CreateCopy() : NewParameters;
+            thisVM.WireCommands(this);
+            AlreRen.DataMinerNodes.View.STATISTICADialogBased UI = new AlreRen.DataMinerNodes.View.STATISTICADialogBased();
+            UI.DataContext = thisVM;
+            bool? Modal = UI.ShowDialog(HWNDParent, this);
+            if ((Modal.HasValue) && Modal.Value)
+            {
+                Parameters = (AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase)UI.DataContext;
+                bChangesMade = true;
+                bOutputDatasetChanged = true;
+            }
         }
     }
 
@@ -254,7 +273,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// STATISTICA.Application Type.
         /// </summary>
         /// <returns>STATISTICA.Application Type object.</returns>
-        public static STATISTICA._Application GetApplication()
+        public static global::STATISTICA._Application GetApplication()
         {
             object t = null;
             // The native call fills t through the ref argument; if it leaves it null or of another

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using AlreRen.DataMinerNodes.Model.BasicStatistics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Support;
 using AlreRen.DataMinerNodes.ViewModel;
@@ -243,7 +242,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -309,7 +308,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -421,7 +420,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -486,7 +485,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -586,7 +585,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -691,7 +690,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -864,7 +863,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -1064,7 +1063,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 bool FromCache = false;
 
-                STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
+                global::STATISTICA.InputSpreadsheet InputDescriptorSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FromCache);
 
                 if (InputDescriptorSpreadsheet != null)
                 {
@@ -1204,7 +1203,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <param name="inputDescriptorArray">input(s) to this node</param>
         /// <param name="pResultsDocs">Results documents placed into Statistica</param>
         /// <param name="ppOutputData">output dataset to be sent to node(s) downstream</param>
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -1216,20 +1215,20 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
 
-            STATISTICA.InputDescriptor InputData = null;
+            global::STATISTICA.InputDescriptor InputData = null;
 
             // An input is taken only when there is exactly one. Otherwise InputData stays null and
             // is passed to the analysis as null. The lower bound is read because COM arrays need
             // not start at zero.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
-                InputData = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                InputData = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
 
             // The analysis is created before any check on the variable selection. It runs even
             // when no variables are selected, and the error for that case is raised only at the
             // end.
-            STATISTICA.Analysis DescriptiveStatistics = (STATISTICA.Analysis)pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.CLSID_BASDESCRIPTIVES_GENERALSTART, InputData);
+            global::STATISTICA.Analysis DescriptiveStatistics = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.CLSID_BASDESCRIPTIVES_GENERALSTART, InputData);
 
             //Setting Descriptive Statistics Dialog to Start
             ((STABasicStatistics.BasStartup)DescriptiveStatistics.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.BSC_DESCRIPTIVESTATISTICS;

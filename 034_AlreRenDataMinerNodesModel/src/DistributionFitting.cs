@@ -50,9 +50,9 @@ namespace AlreRen.DataMinerNodes.Model {
 		/// The index is 1-based: variables before and after it are deleted from a virtual
 		/// spreadsheet, which is then sorted on its first column.
 		/// </summary>
-		private void IsValue4LogNormalValid(STATISTICA.InputSpreadsheet pSpr, int selectedVarIndex) {
+		private void IsValue4LogNormalValid(global::STATISTICA.InputSpreadsheet pSpr, int selectedVarIndex) {
 			if ((pSpr != null)) {
-				STATISTICA.Spreadsheet tmpPSpr = CreateVirtualSpreadsheet(pSpr);
+				global::STATISTICA.Spreadsheet tmpPSpr = CreateVirtualSpreadsheet(pSpr);
 				
 				if ((tmpPSpr != null)) {
 										
@@ -79,7 +79,7 @@ namespace AlreRen.DataMinerNodes.Model {
 			bool flagLastInputDescriptorRetieved = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0) {
 				// get the description of data coming to this node
-				STATISTICA.InputSpreadsheet inpSheet = null;
+				global::STATISTICA.InputSpreadsheet inpSheet = null;
 				try {
 					inpSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out flagLastInputDescriptorRetieved);
 				} catch (Exception e2) {
@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerNodes.Model {
 				// Returns true only when the user confirms the selection. firstVars is passed by
 				// ref and then holds the selected variable string.
 				if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)ptr, FLAGFOR_VARIABLE_DIALOG, null, Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESINGULARVAR, 0, 1, 1, ref firstVars)) {
-					STATISTICA.Analysis anlDistributionFitting = null;
+					global::STATISTICA.Analysis anlDistributionFitting = null;
 					STANonparametrics.DisStartup distStartupDlg = null;
 					STANonparametrics.NonDistributions nonDistributionsDlg = null;
 					try {
@@ -104,7 +104,7 @@ namespace AlreRen.DataMinerNodes.Model {
                         specifications.FirstVariableString = firstVars as string;
 						// Creating a new distribution fitting analysis using the "Analysis" method of
 						// the application object of this node
-						anlDistributionFitting = (STATISTICA.Analysis)ThisNodePtr.Application.Analysis(STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, inpSheet);
+						anlDistributionFitting = (global::STATISTICA.Analysis)ThisNodePtr.Application.Analysis(global::STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, inpSheet);
 						distStartupDlg = anlDistributionFitting.Dialog as STANonparametrics.DisStartup;
 
 						// The flag is cleared first, so only a failed check in this run leaves it
@@ -185,7 +185,7 @@ namespace AlreRen.DataMinerNodes.Model {
 
 						// The descriptor is fetched after the first Run because CaseWeight and
 						// SelectionConditions need it while the second page is active.
-						STATISTICA.InputDescriptor lastInputDescriptor = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out flagLastInputDescriptorRetieved);
+						global::STATISTICA.InputDescriptor lastInputDescriptor = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out flagLastInputDescriptorRetieved);
 						CaseWeight(anlDistributionFitting, DataMinerHelper, ThisNodePtr, lastInputDescriptor, Parameters.WeightVariable, specifications.UsePreviousVariableSelection);
 						SelectionConditions(anlDistributionFitting, DataMinerHelper, ThisNodePtr, lastInputDescriptor, Parameters.SelectionConditions, specifications.UsePreviousVariableSelection);
 						//nonDistributionsDlg is the second page of the Nonparametrics: Distribution Fitting dialog box
@@ -290,7 +290,7 @@ namespace AlreRen.DataMinerNodes.Model {
 			bool flagLastInputDescriptorRetieved = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0) {
 				// get the description of data coming to this node
-				STATISTICA.InputSpreadsheet inpSheet = null;
+				global::STATISTICA.InputSpreadsheet inpSheet = null;
 				try {
 					inpSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out flagLastInputDescriptorRetieved);
 				} catch {
@@ -307,7 +307,7 @@ namespace AlreRen.DataMinerNodes.Model {
 					inputVarsList = VariablesStringToIntegerArray(parameters.Specifications.FirstVariableString);
 				// Only the first selected variable is used.
 				int[] firstVars = SupportFunctions.ConvertToArray<int>(inputVarsList);
-				STATISTICA.Analysis anlDistributionFitting = (STATISTICA.Analysis)ThisNodePtr.Application.Analysis(STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, inpSheet);
+				global::STATISTICA.Analysis anlDistributionFitting = (global::STATISTICA.Analysis)ThisNodePtr.Application.Analysis(global::STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, inpSheet);
 				STANonparametrics.DisStartup distStartupDlg = anlDistributionFitting.Dialog as STANonparametrics.DisStartup;
 				specifications.BernoulliValidationOnOkCheck = false;
 				if (specifications.ContinuousDistributions) {
@@ -449,7 +449,7 @@ namespace AlreRen.DataMinerNodes.Model {
 			bool flagLastInputDescriptorRetieved = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0) {
 				// get the description of data coming to this node
-				STATISTICA.InputSpreadsheet inpSheet = null;
+				global::STATISTICA.InputSpreadsheet inpSheet = null;
 				try {
 					inpSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out flagLastInputDescriptorRetieved);
 				} catch {
@@ -467,7 +467,7 @@ namespace AlreRen.DataMinerNodes.Model {
 				int[] firstVars = SupportFunctions.ConvertToArray<int>(inputVarsList);
 				// The analysis receives the input descriptor rather than the spreadsheet structure
 				// fetched above.
-				STATISTICA.Analysis anlDistributionFitting = (STATISTICA.Analysis)ThisNodePtr.Application.Analysis(STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, (STATISTICA.InputDescriptor)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out flagLastInputDescriptorRetieved));
+				global::STATISTICA.Analysis anlDistributionFitting = (global::STATISTICA.Analysis)ThisNodePtr.Application.Analysis(global::STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, (global::STATISTICA.InputDescriptor)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out flagLastInputDescriptorRetieved));
 				STANonparametrics.DisStartup distStartupDlg = anlDistributionFitting.Dialog as STANonparametrics.DisStartup;
 				if (specifications.ContinuousDistributions) {
 					distStartupDlg.FitContinuousDistributions = 1;
@@ -634,7 +634,7 @@ namespace AlreRen.DataMinerNodes.Model {
 		/// <param name="pThisNode">pointer to the DataMiner node object; used by PropagateDataset() method</param>
 		/// <param name="inputDescriptorArray">data set descriptors for the input data set(s)</param>
 		/// <param name="pResultsDocs">pointer to the results doc that can be written too</param>
-		public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData) {
+		public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData) {
 			ppOutputData = null;
 			//return without output if inputData is null or reference is not valid
 			if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(System.Array)) {
@@ -642,16 +642,16 @@ namespace AlreRen.DataMinerNodes.Model {
 				return;
 			}
 			// Convert inputDescriptorArray object in array and take its element if it holds exactly one
-			STATISTICA.InputDescriptor lastInputDescriptor = null;
+			global::STATISTICA.InputDescriptor lastInputDescriptor = null;
 			// A descriptor is taken only when exactly one input is connected, read at the array's
 			// lower bound because COM arrays need not start at zero. With any other count it stays
 			// null.
 			if (((Array)inputDescriptorArray).Length == 1) {
-				lastInputDescriptor = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+				lastInputDescriptor = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 			}
-			STATISTICA.Analysis anlDistributionFitting = null;
+			global::STATISTICA.Analysis anlDistributionFitting = null;
 			try {
-				anlDistributionFitting = (STATISTICA.Analysis)pThisNode.Application.Analysis(STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, lastInputDescriptor);
+				anlDistributionFitting = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(global::STATISTICA.AlreRenConstants.STA_ID_DIST_FIT, lastInputDescriptor);
 				STANonparametrics.DisStartup distStartupDlg = anlDistributionFitting.Dialog as STANonparametrics.DisStartup;
 
 				DistributionFittingSpecifications specifications = Parameters.Specifications;
@@ -850,9 +850,9 @@ namespace AlreRen.DataMinerNodes.Model {
 				// DisStartup, so the second test finds the start page and closes the analysis from
 				// there.
 				if (anlDistributionFitting != null && anlDistributionFitting.Dialog != null) {
-					if (((STATISTICA.Analysis)anlDistributionFitting).Dialog is STANonparametrics.NonDistributions)
+					if (((global::STATISTICA.Analysis)anlDistributionFitting).Dialog is STANonparametrics.NonDistributions)
 						anlDistributionFitting.GoBack();
-					if (((STATISTICA.Analysis)anlDistributionFitting).Dialog is STANonparametrics.DisStartup)
+					if (((global::STATISTICA.Analysis)anlDistributionFitting).Dialog is STANonparametrics.DisStartup)
 						anlDistributionFitting.Close();
 					anlDistributionFitting = null;
 				}

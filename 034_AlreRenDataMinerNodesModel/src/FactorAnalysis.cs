@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,9 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using STATISTICADataMiner;
 using STATISTICA;
-using STATISTICADataMiner.Common;
 using STAFactor;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel;
@@ -27,7 +26,7 @@ namespace AlreRen.DataMinerNodes.Model
     [Guid("c9e2a3b3-3d45-11d4-9ff4-00c04fa0d540")]
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class FactorAnalysis : DataMinerModelBase, IModelUnitTesting, IDMNode, IFactorAnalysis
+    public class FactorAnalysis : DataMinerModelBase, IModelUnitTesting, IDMNode, IFactorAnalysisModel
     {
         [DllImport("sta_fac.dll", EntryPoint = "NumberOfExtractedFactors", CallingConvention = CallingConvention.StdCall)]
         public static extern int NumberOfExtractedFactors();
@@ -116,7 +115,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -154,7 +153,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -215,7 +214,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -310,7 +309,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -352,7 +351,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -420,7 +419,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -483,7 +482,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -577,7 +576,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool warn = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out warn) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out warn) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -614,7 +613,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
             bool visWarning = false;
-            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as STATISTICA.InputSpreadsheet;
+            InputSpreadsheet input_structure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out visWarning) as global::STATISTICA.InputSpreadsheet;
             if (input_structure == null)
             {
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -838,7 +837,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // A COM SAFEARRAY arrives as a System.Array. Any other shape, or null, gives no output

@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using STATISTICA;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +13,7 @@ using AlreRen.DataMinerNodes.ViewModel;
 
 namespace AlreRen.DataMinerNodes.Model
 {
-  using Statistica = STATISTICA;
+  using Statistica = global::STATISTICA;
   using Interop = System.Runtime.InteropServices;
   using INodeHelper = STATISTICADataMiner.IDMNodeHelper;
   using DataMinerDefaultNode = STATISTICADataMiner.DataMinerNode;
@@ -327,7 +329,7 @@ namespace AlreRen.DataMinerNodes.Model
           if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariables || Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariablesInSameDoc)
           {
             StaDocuments summaryResults = predictorScreeningAnalysisResults.Summary as StaDocuments;
-            STATISTICA.InputDescriptor outputDescriptorForSelectedVariables = new InputDescriptorClass();
+            global::STATISTICA.InputDescriptor outputDescriptorForSelectedVariables = new InputDescriptorClass();
             FeatureSelectionSpec FSSpec = Parameters.Specifications;
 
             if (summaryResults != null)
@@ -364,7 +366,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // Each summary sheet lists the selected predictors as case names. These names
                     // are mapped back to column positions in the input data source.
-                    STATISTICA.InputSpreadsheet ss = summaryResults[i] as STATISTICA.InputSpreadsheet;
+                    global::STATISTICA.InputSpreadsheet ss = summaryResults[i] as global::STATISTICA.InputSpreadsheet;
 
                     int caseCount = ss.NumberOfCases;
                     string[] variableNames = new string[caseCount];
@@ -396,7 +398,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     combinedSelectedVariables.Add(variable);
 
-                    STATISTICA.InputSpreadsheet ss = summaryResults[i] as STATISTICA.InputSpreadsheet;
+                    global::STATISTICA.InputSpreadsheet ss = summaryResults[i] as global::STATISTICA.InputSpreadsheet;
                     int caseCount = ss.NumberOfCases;
                     string[] variableNames = new string[caseCount];
 
@@ -449,7 +451,7 @@ namespace AlreRen.DataMinerNodes.Model
                   // In this mode a virtual spreadsheet holds just the combined columns, so
                   // positions are renumbered. Roles are therefore matched by variable name against
                   // the new sheet rather than by the original positions.
-                  STATISTICA.InputSpreadsheet ss = ModelBase.CreateVirtualSpreadsheetEx(inputDescriptor.DataSource, combinedSelectedVariables.ToArray()) as InputSpreadsheet;
+                  global::STATISTICA.InputSpreadsheet ss = ModelBase.CreateVirtualSpreadsheetEx(inputDescriptor.DataSource, combinedSelectedVariables.ToArray()) as InputSpreadsheet;
 
                   outputDescriptorForSelectedVariables.DataSource = ss;
                   List<string> ssVarNames = new List<string>();

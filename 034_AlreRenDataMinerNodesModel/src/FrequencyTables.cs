@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows;
@@ -8,7 +10,6 @@ using System.Windows.Controls.Primitives;
 
 using System.Runtime.InteropServices;
 
-using Model.DMInterface;
 using STATISTICA;
 using STATISTICADataMiner;
 
@@ -17,8 +18,6 @@ using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.FrequencyTables;
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.View.Nodes.Support;
-using AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.FrequencyTables.Support;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Support;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -297,8 +296,8 @@ namespace AlreRen.DataMinerNodes.Model
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, 
             DataMinerNode pThisNode, 
             object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs, 
-            out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs, 
+            out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 

@@ -107,7 +107,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             bool c;
             int dependentCount = -1;
-            STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
+            global::STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
 
             GDMViewModel Parameters = (GDMViewModel)((ViewModelEventArgs)e).Parameters;
 
@@ -195,7 +195,7 @@ namespace AlreRen.DataMinerNodes.Model
         public override void event_GetPriorProbabilities(object val, ViewModelEventArgs e)
         {
             bool save;
-            STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out save);
+            global::STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out save);
             GDMViewModel Parameters = (GDMViewModel)e.Parameters;
 
             int[] vvv = VariablesStringToIntegerArray(Parameters.Specifications.FirstVariableString);
@@ -254,7 +254,7 @@ namespace AlreRen.DataMinerNodes.Model
                 GDMViewModel Parameters = (GDMViewModel)((ViewModelEventArgs)e).Parameters;
 
                 bool c;
-                STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
+                global::STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
 
                 if (iDescription == null)
                     throw new System.Runtime.InteropServices.COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
@@ -416,7 +416,7 @@ namespace AlreRen.DataMinerNodes.Model
                 GDMViewModel Parameters = (GDMViewModel)((ViewModelEventArgs)e).Parameters;
 
                 bool c;
-                STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
+                global::STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
 
                 if (iDescription == null)
                     throw new System.Runtime.InteropServices.COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
@@ -578,7 +578,7 @@ namespace AlreRen.DataMinerNodes.Model
             bool c = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet iDescription;
+                global::STATISTICA.InputSpreadsheet iDescription;
                 try
                 {
                     iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out c);
@@ -746,10 +746,10 @@ namespace AlreRen.DataMinerNodes.Model
 
 
                 bool c;
-                STATISTICA.InputDescriptor iDescription = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out c);
+                global::STATISTICA.InputDescriptor iDescription = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out c);
 
-                STATISTICA.Analysis pAnalysis;
-                pAnalysis = ThisNodePtr.Application.Analysis(STATISTICA.AnalysisIdentifier.QM_GeneralDiscriminantAnalysis, iDescription);
+                global::STATISTICA.Analysis pAnalysis;
+                pAnalysis = ThisNodePtr.Application.Analysis(global::STATISTICA.AnalysisIdentifier.QM_GeneralDiscriminantAnalysis, iDescription);
                 STAVGDA.GDAStartup gda = (STAVGDA.GDAStartup)pAnalysis.Dialog;
                 gda.GDAAnalysisItem = (int)STAVGDA.GdaAnalysis.GdaGenDiscrimStatistics;
                 pAnalysis.Run();
@@ -847,7 +847,7 @@ namespace AlreRen.DataMinerNodes.Model
             bOutputDatasetChanged = true;
         }
 
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -858,21 +858,21 @@ namespace AlreRen.DataMinerNodes.Model
                 ppOutputData = null;
                 return;
             }
-            STATISTICA.InputDescriptor idesDataSource;
+            global::STATISTICA.InputDescriptor idesDataSource;
             // Only a single input source is used. With zero or several inputs, the analysis is
             // created with a null data source.
             if (((Array)inputDescriptorArray).Length == 1)
             {
-                idesDataSource = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                idesDataSource = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
             else
             {
                 idesDataSource = null;
             }
 
-            STATISTICA._Application app = pThisNode.Application;
-            STATISTICA.Analysis pGDA;
-            pGDA = app.Analysis(STATISTICA.AnalysisIdentifier.QM_GeneralDiscriminantAnalysis, idesDataSource);
+            global::STATISTICA._Application app = pThisNode.Application;
+            global::STATISTICA.Analysis pGDA;
+            pGDA = app.Analysis(global::STATISTICA.AnalysisIdentifier.QM_GeneralDiscriminantAnalysis, idesDataSource);
             STAVGDA.GDAStartup gda = (STAVGDA.GDAStartup)pGDA.Dialog;
 
             #region Launch
@@ -931,7 +931,7 @@ namespace AlreRen.DataMinerNodes.Model
             //Specifications page      
 
             bool c;
-            STATISTICA.InputSpreadsheet iDescription = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out c);
+            global::STATISTICA.InputSpreadsheet iDescription = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out c);
 
             if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
             {
@@ -1117,7 +1117,7 @@ namespace AlreRen.DataMinerNodes.Model
             pGDA.Run();
 
             //RESULTS PAGE
-            gdaResults = (STAVGDA.GDAResults)((STATISTICA._Analysis)pGDA).Dialog;
+            gdaResults = (STAVGDA.GDAResults)((global::STATISTICA._Analysis)pGDA).Dialog;
             gdaResults.MoreOrLessResultsOptions();
 
             if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
@@ -1995,12 +1995,12 @@ namespace AlreRen.DataMinerNodes.Model
                 pResultsDocs.Add(gdaResults.CodeGeneratorSVB);
             }
 
-            STATISTICA.StaDocuments pSTADOC = null;
+            global::STATISTICA.StaDocuments pSTADOC = null;
             // The PMML generator is queried again whether or not PMML output was requested, so a
             // PMML node is created whenever the generator returns a document.
             try
             {
-                pSTADOC = (STATISTICA.StaDocuments)gdaResults.CodeGeneratorPMML;
+                pSTADOC = (global::STATISTICA.StaDocuments)gdaResults.CodeGeneratorPMML;
             }
             catch (Exception)
             {
@@ -2012,7 +2012,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // The generated code report is read from item 1 of the returned document
                 // collection, which follows COM one-based indexing. Its full text is then turned
                 // into a PMML node downstream.
-                STATISTICA.Report pRept11 = (STATISTICA.Report)pSTADOC[1];
+                global::STATISTICA.Report pRept11 = (global::STATISTICA.Report)pSTADOC[1];
                 pRept11.SelectAll();
                 Object PMMLString = pRept11.SelectionText;
                 DataMinerModelBase.CreatePMMLNode(DataMiner, pThisNode, ref PMMLString);

@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -591,7 +591,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// This method is used an entry point for developer to create their own functionality to execute the dataSet.
         /// </summary>
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
          {
             // Note that this initialization is strictly necessary when pResultDocs is not null to return the results
             ppOutputData = null;
@@ -603,18 +603,18 @@ namespace AlreRen.DataMinerNodes.Model
             }
 
             // The Analysis Engine does not support multiple data sources (ppDescs length > 1), this way it ensures that is always selected only the current spreadsheet (ppDesc length = 1)
-            STATISTICA.InputDescriptor ppDesc = null;
+            global::STATISTICA.InputDescriptor ppDesc = null;
             // The engine takes one data source. With any count other than one, ppDesc stays null
             // and the analysis is created on it as such.
             if (((Array)inputDescriptorArray).Length == 1)
             {
                 // The first element is read through GetLowerBound, because COM arrays can start at
                 // an index other than 0.
-                ppDesc = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                ppDesc = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
             InputDescriptorInfo inputDescInfo = (InputDescriptorInfo)GetInformation(ModelInformationType.InputDescriptorInfo);
-            STATISTICA._Application application = pThisNode.Application;
-            STATISTICA.Analysis pAnalysis = application.Analysis(AnalysisIdentifier.glm_analysis_ID, ppDesc);
+            global::STATISTICA._Application application = pThisNode.Application;
+            global::STATISTICA.Analysis pAnalysis = application.Analysis(AnalysisIdentifier.glm_analysis_ID, ppDesc);
             STAVGLM.GLMStartup gLMStartup = (STAVGLM.GLMStartup)pAnalysis.Dialog;
 
             // The case weight and the selection conditions are applied to the analysis before its
@@ -2921,10 +2921,10 @@ namespace AlreRen.DataMinerNodes.Model
                             pResultsDocs.Add(glmResult.CodeGeneratorTeradata);
                         }
 
-                        STATISTICA.StaDocuments PMMLDocs = null;
+                        global::STATISTICA.StaDocuments PMMLDocs = null;
                         try
                         {
-                            PMMLDocs = (STATISTICA.StaDocuments)glmResult.CodeGeneratorPMML;
+                            PMMLDocs = (global::STATISTICA.StaDocuments)glmResult.CodeGeneratorPMML;
                         }
                         catch (Exception)
                         {
@@ -2944,7 +2944,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // when the PMML node asks for the latest version.
                             if (this.Parameters.Specifications.SigmaRestricted == false && DataMinerModelBase.GenerateLatestPMMLOnThePMMLNode(pThisNode))
                             {
-                                DataMinerModelBase.LoadPMML4_2(pThisNode, (STATISTICA.StaDocuments)glmResult.CodeGeneratorPMML4_2, null);
+                                DataMinerModelBase.LoadPMML4_2(pThisNode, (global::STATISTICA.StaDocuments)glmResult.CodeGeneratorPMML4_2, null);
 
                             }
                         }

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using DM = STATISTICADataMiner;
 using SM = AlreRen.DataMinerNodes.ViewModel;
 using VM = AlreRen.DataMinerNodes.ViewModel.Nodes.GLM;
@@ -184,6 +185,36 @@ namespace AlreRen.DataMinerNodes.Model
 
         #endregion
         #region Dialog Execution
+        public void event_GetUserDefinedCovariates(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_OptionsButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_WithinEffectOkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// Execute the DataMining node dialog, returns the settings back for future re-use
         /// </summary>

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 
 using STATISTICADataMiner;
@@ -150,6 +151,46 @@ namespace AlreRen.DataMinerNodes.Model
                 ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
+        }
+
+        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_GetUserDefinedCovariates(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_OkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_OptionsButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_WithinEffectOkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>

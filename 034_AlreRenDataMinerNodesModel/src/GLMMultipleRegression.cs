@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 #pragma warning disable 1591
 
 using System;

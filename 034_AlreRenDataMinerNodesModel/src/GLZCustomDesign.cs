@@ -1,3 +1,5 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,14 +14,6 @@ using STATISTICA;
 using STATISTICADataMiner;
 using STAVGLM;
 using STAVGLZ;
-using STAVGLM_GENERATED;
-using STAVGLZ_GENERATED;
-using STAVLIB;
-using STAVBASIC_GENERATED;
-using STASTANDARDMODELS;
-using STASDATAMINERHELPERS;
-using STAVLIB_GENERATED;
-using STAVBASIC;
 
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;

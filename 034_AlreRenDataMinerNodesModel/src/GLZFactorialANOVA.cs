@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows;
@@ -293,6 +295,21 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
+        public void event_CancelButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SetReferenceLevel(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SetScaleParams(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// The dialog edits a copy of the parameters. They replace the stored set only when the
         /// dialog returns true, so a cancel leaves the node unchanged.
@@ -321,7 +338,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         #region Overrides
 
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -954,10 +955,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // PMML is fetched even if it was not requested, because the deployable model
                     // node is built from it. If it is unavailable, no model node is created.
-                    STATISTICA.StaDocuments pmmlDocuments = null;
+                    global::STATISTICA.StaDocuments pmmlDocuments = null;
                     try
                     {
-                        pmmlDocuments = (STATISTICA.StaDocuments)results.CodeGeneratorPMML;
+                        pmmlDocuments = (global::STATISTICA.StaDocuments)results.CodeGeneratorPMML;
                     }
                     catch (Exception)
                     {
@@ -967,7 +968,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The document collection is one-based, so index 1 is the first PMML
                         // report.
-                        STATISTICA.Report report = (STATISTICA.Report)pmmlDocuments[1];
+                        global::STATISTICA.Report report = (global::STATISTICA.Report)pmmlDocuments[1];
                         report.SelectAll();
                         object selectionText = report.SelectionText;
                         DataMinerModelBase.CreatePMMLNode(DataMiner, pThisNode, ref selectionText, null, true);
@@ -978,7 +979,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (DataMinerModelBase.GenerateLatestPMMLOnThePMMLNode(pThisNode))
                             {
-                                DataMinerModelBase.LoadPMML4_2(pThisNode, (STATISTICA.StaDocuments)results.CodeGeneratorPMML4_2);
+                                DataMinerModelBase.LoadPMML4_2(pThisNode, (global::STATISTICA.StaDocuments)results.CodeGeneratorPMML4_2);
                             }
                         }
                     }

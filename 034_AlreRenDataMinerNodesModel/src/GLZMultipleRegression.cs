@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -11,8 +12,6 @@ using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels;
 using STAVGLZ;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications;
-using AlreRen.DataMinerNodes.Model.Support.ScaleParameters;
 using GLZMultipleRegressionSpecifications = AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GLZMultipleRegressionSpecifications;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -220,6 +219,31 @@ namespace AlreRen.DataMinerNodes.Model
         #endregion
 
         #region ModelBase implemation
+
+        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_CancelButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_OkButton(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SetReferenceLevel(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void event_SetScaleParams(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <inheritdoc cref="ModelBase.Edit" />
         protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
@@ -905,13 +929,13 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         pResultsDocs.Add(glzResult.CodeGeneratorTeradata);
                     }
-                    STATISTICA.StaDocuments PMMLdoc = null;
+                    global::STATISTICA.StaDocuments PMMLdoc = null;
 
                     // PMML is fetched even when the PMML checkbox is off, because it feeds the
                     // PMML node. If the fetch fails, no node is created.
                     try
                     {
-                        PMMLdoc = (STATISTICA.StaDocuments)glzResult.CodeGeneratorPMML;
+                        PMMLdoc = (global::STATISTICA.StaDocuments)glzResult.CodeGeneratorPMML;
                     }
                     catch (Exception)
                     {
@@ -922,7 +946,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The report is the first document in the collection; the indexer takes an
                         // object holding 1.
-                        STATISTICA.Report pmmlReport = (STATISTICA.Report)PMMLdoc[(object)1];
+                        global::STATISTICA.Report pmmlReport = (global::STATISTICA.Report)PMMLdoc[(object)1];
 
                         pmmlReport.SelectAll();
                         object pmmlText = pmmlReport.SelectionText;
@@ -935,7 +959,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // PMML node is set to take the latest version.
                         if ((true == Parameters.Specifications.Overparameterized) && GenerateLatestPMMLOnThePMMLNode(pThisNode))
                         {
-                            LoadPMML4_2(pThisNode, (STATISTICA.StaDocuments)glzResult.CodeGeneratorPMML4_2);
+                            LoadPMML4_2(pThisNode, (global::STATISTICA.StaDocuments)glzResult.CodeGeneratorPMML4_2);
                         }
                     }
                 }

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows;
@@ -8,9 +9,7 @@ using STATISTICA;
 using STATISTICADataMiner;
 
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.View.DMManager;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Catalog;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis;
 using AlreRen.DataMinerNodes.View.GeneralizedClusterAnalysis;
 

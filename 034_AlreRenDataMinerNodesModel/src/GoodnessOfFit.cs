@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows;
 using System.Windows.Interop;
@@ -15,7 +16,6 @@ using STATISTICA;
 using AnalysisID = STATISTICA.AnalysisIdentifier;
 
 using StatAF = StatAFLib;
-using StaFPar = STATISTICA.AnalysisParameters;
 
 using AlreRen.DataMinerNodes.ViewModel;
 using vm = AlreRen.DataMinerNodes.ViewModel.Nodes.GOF;

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using AlreRen.DataMinerNodes.View;
@@ -9,7 +10,6 @@ using STATISTICADataMiner;
 using System;
 using System.Windows;
 using System.Globalization;
-using AlreRen.DataMinerNodes.ViewModel.Config;
 using DataMiningAnalysisSpecifications = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications;
 
 namespace AlreRen.DataMinerNodes.Model

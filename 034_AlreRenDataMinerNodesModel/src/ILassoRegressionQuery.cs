@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// Builds the SQL text for an in-database lasso fit. Methods that return lists give
         /// statements that are run in list order.
         /// </summary>
-        public interface ILassoRegressionQuery : Model.IDataValidationQuery
+        public interface ILassoRegressionQuery : InDBAnalytics.IDataValidationQuery
         {
             string GetParentNodeQuery();
             string DropTableQuery();

@@ -11,7 +11,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// Builds the SQL for an in-database logistic regression. The parameter table must exist
         /// before its update queries run.
         /// </summary>
-        public interface ILogisticRegressionQuery : Model.IDataValidationQuery
+        public interface ILogisticRegressionQuery : InDBAnalytics.IDataValidationQuery
         {
             string GetParentNodeQuery();
             string DesignMatrixQuery(int MaxTextVarLen);

@@ -80,7 +80,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 AlreRen.DataMinerNodes.ViewModel.InDBCorrelationsSpecs specifications = (AlreRen.DataMinerNodes.ViewModel.InDBCorrelationsSpecs)((AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs)(e)).Parameters;
                 bool inputTableDisconnected = false;
-                STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
+                global::STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
                 if (pInputSS != null)
                 {
                     {
@@ -124,7 +124,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 AlreRen.DataMinerNodes.ViewModel.InDBCorrelationsSpecs specifications = (AlreRen.DataMinerNodes.ViewModel.InDBCorrelationsSpecs)((AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs)(e)).Parameters;
                 bool inputTableDisconnected = false;
-                STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
+                global::STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
                 if (pInputSS != null)
                 {
                     int numVars = pInputSS.NumberOfVariables;
@@ -180,7 +180,7 @@ namespace AlreRen.DataMinerNodes.Model
             ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
         }
 
-        public void InsertpValuesAndHighlightRows(STATISTICA.Spreadsheet CorresSS, double[,] pValues)
+        public void InsertpValuesAndHighlightRows(global::STATISTICA.Spreadsheet CorresSS, double[,] pValues)
         {
             // Formatting proceeds when at least one dimension of pValues matches the spreadsheet.
             // It returns only on null input or when neither the case count nor the variable count
@@ -192,8 +192,8 @@ namespace AlreRen.DataMinerNodes.Model
             int numAdd = 0;
             // The variable headers must be visible, because the diagonal test below compares case
             // names with variable names.
-            if (!(CorresSS.get_DisplayAttribute(STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES)))
-                CorresSS.set_DisplayAttribute(STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES, true);
+            if (!(CorresSS.get_DisplayAttribute(global::STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES)))
+                CorresSS.set_DisplayAttribute(global::STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES, true);
             #region Adding Extra Label Cases and Inserting p values
             // A p-value row is inserted under every original row. numAdd counts the rows inserted
             // so far, so original row i now sits at i+numAdd before the insert. With 3 cases, the
@@ -233,16 +233,16 @@ namespace AlreRen.DataMinerNodes.Model
                         CorresSS.set_Value(i + numAdd, j, "p=---");
                     }
                 }
-                CorresSS.get_CaseHeaderEx(i + numAdd, i + numAdd, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                CorresSS.get_CaseHeaderEx(i + numAdd, i + numAdd, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                CorresSS.get_CaseHeaderEx(i + numAdd, i + numAdd, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                CorresSS.get_CaseHeaderEx(i + numAdd, i + numAdd, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
                 string rangeToAddBottomBorder = "C1R" + (i + numAdd) + ":" + "C" + CorresSS.NumberOfVariables + "R" + (i + numAdd);
-                CorresSS.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                CorresSS.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                CorresSS.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                CorresSS.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
             }
             #endregion
         }
 
-        public void MergeMeansAndStdDevColumns(STATISTICA.Spreadsheet CorrMatrixStats, STATISTICA.Spreadsheet ssPartials)
+        public void MergeMeansAndStdDevColumns(global::STATISTICA.Spreadsheet CorrMatrixStats, global::STATISTICA.Spreadsheet ssPartials)
         {
             // The merge runs only when the stats sheet has one column per partial-correlation row.
             // Otherwise ssPartials is left unchanged, and callers then read columns 1 and 2 as if
@@ -261,7 +261,7 @@ namespace AlreRen.DataMinerNodes.Model
                 ssPartials.get_Variable(2).NumberFormat = pValueFormat;
             }
         }
-        public void FormatCorrelationsSummary(STATISTICA.Spreadsheet SummaryCorresSS, double NCases)
+        public void FormatCorrelationsSummary(global::STATISTICA.Spreadsheet SummaryCorresSS, double NCases)
         {
             string pValueFormat = "0.0000";
             int rowCases = SummaryCorresSS.NumberOfCases;
@@ -300,7 +300,7 @@ namespace AlreRen.DataMinerNodes.Model
                 InsertpValuesAndHighlightRows(SummaryCorresSS, pVal);
             else
             {
-                STATISTICA.SpreadsheetDisplayType displayVars = STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
+                global::STATISTICA.SpreadsheetDisplayType displayVars = global::STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
                 SummaryCorresSS.set_DisplayAttribute(displayVars, true);
                 // rowCases was captured before any rows could be added, so it indexes the pVal
                 // array exactly.
@@ -324,20 +324,20 @@ namespace AlreRen.DataMinerNodes.Model
         /// Builds an 11-column table with two rows per variable pair: the X row holds its mean and
         /// SD, and the Y row holds its mean, SD, r, r², t, p, N and both regression lines.
         /// </summary>
-        public STATISTICA.Spreadsheet FormatCorrelationsSummaryDetailed(STATISTICA.Spreadsheet SummaryCorresSS, double NCases)
+        public global::STATISTICA.Spreadsheet FormatCorrelationsSummaryDetailed(global::STATISTICA.Spreadsheet SummaryCorresSS, double NCases)
         {
             string pValueFormat = "0.000000";
             int RmatRows = SummaryCorresSS.NumberOfCases;
             double t = 0;
             double b;
-            STATISTICA.Spreadsheet detailResult = new STATISTICA.Spreadsheet();
+            global::STATISTICA.Spreadsheet detailResult = new global::STATISTICA.Spreadsheet();
             // The row count is pairs times 2. That is First×Second pairs in two-list mode and
             // First×First pairs otherwise. With 3 and 2 variables, that gives 12 rows.
             int ssRows = (((AlreRen.DataMinerNodes.ViewModel.Correlations.CorrelationsSpecifications)Parameters.Specifications).IsTwoListsCorrelation) ? (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount * ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount) * 2 : (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount * ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount) * 2;
             int ssVariables = 11;
             int Ncol = 7;
             detailResult.SetSize(ssRows, ssVariables);
-            STATISTICA.SpreadsheetDisplayType displayVars = STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
+            global::STATISTICA.SpreadsheetDisplayType displayVars = global::STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
             detailResult.set_DisplayAttribute(displayVars, true);
             for (int i = 1; i < detailResult.NumberOfVariables + 1; ++i)
             {
@@ -422,21 +422,21 @@ namespace AlreRen.DataMinerNodes.Model
                     detailResult.set_Value(detailRow, 9, b_y);
                     detailResult.set_Value(detailRow, 10, a_x);
                     detailResult.set_Value(detailRow, 11, b_x);
-                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
                     string rangeToAddBottomBorder = "C1R" + detailRow + ":" + "C" + detailResult.NumberOfVariables + "R" + detailRow;
-                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
                     // The second increment moves past the Y row, completing the two rows written
                     // for this pair.
                     detailRow++;//two rows to detail this specific element
                 }
             }
-            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(STATISTICA.BorderPart.BorderRight).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderRight).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
             string rangeToAddRightBorder = "C2R1:C2R" + ssRows;
-            detailResult.get_Range(rangeToAddRightBorder).get_Border(STATISTICA.BorderPart.BorderRight).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-            detailResult.get_Range(rangeToAddRightBorder).get_Border(STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+            detailResult.get_Range(rangeToAddRightBorder).get_Border(global::STATISTICA.BorderPart.BorderRight).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+            detailResult.get_Range(rangeToAddRightBorder).get_Border(global::STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
             detailResult.Header.Value = (Resource.INDBCORRELATIONS + Environment.NewLine +
                                         String.Format(Resource.INDBCORRESMARKEDARESIGNIFICANTATP, ((AlreRen.DataMinerNodes.ViewModel.Correlations.CorrelationsSpecifications)Parameters.Specifications).pValueForHighlighting.ToString()) + Environment.NewLine +
                                         Resource.INDBCORRELATIONSCASEWISEMDDELETION);
@@ -452,7 +452,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// version. It adds a df column, and N is read from the matrix sheet instead of being
         /// passed in.
         /// </summary>
-        public STATISTICA.Spreadsheet FormatPartialCorrelationsDetailed(STATISTICA.Spreadsheet PartialCorresSS, STATISTICA.Spreadsheet CorrMatrixSS)
+        public global::STATISTICA.Spreadsheet FormatPartialCorrelationsDetailed(global::STATISTICA.Spreadsheet PartialCorresSS, global::STATISTICA.Spreadsheet CorrMatrixSS)
         {
             string pValueFormat = "0.000000";
             int RmatRows = CorrMatrixSS.NumberOfCases;
@@ -461,19 +461,19 @@ namespace AlreRen.DataMinerNodes.Model
             // The last four cases of the matrix sheet hold the per-variable statistics. This
             // subset keeps those rows for the first-list columns only, ready to be merged into the
             // partials.
-            STATISTICA.Spreadsheet CorrMatrixStats = (CorrMatrixSS.get_SubsetEx2("1-" + ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount, false, false, "", (CorrMatrixSS.NumberOfCases - 3) + ":" + CorrMatrixSS.NumberOfCases, "", "", true)) as STATISTICA.Spreadsheet;
+            global::STATISTICA.Spreadsheet CorrMatrixStats = (CorrMatrixSS.get_SubsetEx2("1-" + ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount, false, false, "", (CorrMatrixSS.NumberOfCases - 3) + ":" + CorrMatrixSS.NumberOfCases, "", "", true)) as global::STATISTICA.Spreadsheet;
             // The second-to-last statistic row, column 1, holds the case count N.
             double NCases = CorrMatrixSS.get_Value(CorrMatrixSS.NumberOfCases - 1, 1);
             // The df shown equals the one used for t, N − 2 − SecondVariablesCount. For N=50 with
             // 3 controlled variables, df=45.
             double pValDF = NCases - 2 - ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount;
-            STATISTICA.Spreadsheet detailResult = new STATISTICA.Spreadsheet();
+            global::STATISTICA.Spreadsheet detailResult = new global::STATISTICA.Spreadsheet();
             int ssRows = (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount * ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount) * 2;
             int ssVariables = 8;
             int Ncol = 8;
             int dfCol = 6;
             detailResult.SetSize(ssRows, ssVariables);
-            STATISTICA.SpreadsheetDisplayType displayVars = STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
+            global::STATISTICA.SpreadsheetDisplayType displayVars = global::STATISTICA.SpreadsheetDisplayType.SPREADSHEET_VARIABLES;
             detailResult.set_DisplayAttribute(displayVars, true);
             for (int i = 1; i < detailResult.NumberOfVariables + 1; ++i)
             {
@@ -532,19 +532,19 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     detailResult.set_Value(detailRow, 6, pValDF);
                     detailResult.set_Value(detailRow, 8, NCases);
-                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                    detailResult.get_CaseHeaderEx(detailRow, detailRow, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
                     string rangeToAddBottomBorder = "C1R" + detailRow + ":" + "C" + detailResult.NumberOfVariables + "R" + detailRow;
-                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+                    detailResult.get_Range(rangeToAddBottomBorder).get_Border(global::STATISTICA.BorderPart.BorderBottom).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
                     detailRow++;//two rows to detail this specific element
                 }
             }
-            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(STATISTICA.BorderPart.BorderRight).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderRight).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+            detailResult.get_VariableHeaderEx(2, 2, 1, 1).get_Border(global::STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
             string rangeToAddRightBorder = "C2R1:C2R" + ssRows;
-            detailResult.get_Range(rangeToAddRightBorder).get_Border(STATISTICA.BorderPart.BorderRight).LinePattern = STATISTICA.LinePattern.LinePatternSingle;
-            detailResult.get_Range(rangeToAddRightBorder).get_Border(STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
+            detailResult.get_Range(rangeToAddRightBorder).get_Border(global::STATISTICA.BorderPart.BorderRight).LinePattern = global::STATISTICA.LinePattern.LinePatternSingle;
+            detailResult.get_Range(rangeToAddRightBorder).get_Border(global::STATISTICA.BorderPart.BorderRight).Color = System.Drawing.Color.FromArgb(0, 0, 0).ToArgb();
             detailResult.Header.Value = (Resource.INDBPARTIALCORRES + Environment.NewLine +
                                         String.Format(Resource.INDBCORRESMARKEDARESIGNIFICANTATP, ((AlreRen.DataMinerNodes.ViewModel.Correlations.CorrelationsSpecifications)Parameters.Specifications).pValueForHighlighting.ToString()) + Environment.NewLine +
                                         Resource.INDBCORRELATIONSCASEWISEMDDELETION);
@@ -563,16 +563,16 @@ namespace AlreRen.DataMinerNodes.Model
         /// Converts the correlation matrix to covariances with cov = r·sdX·sdY. For r=0.5, sdX=2
         /// and sdY=3, cov=3.
         /// </summary>
-        public STATISTICA.Spreadsheet ComputeCovariances(STATISTICA.Spreadsheet CorrMatrixSS)
+        public global::STATISTICA.Spreadsheet ComputeCovariances(global::STATISTICA.Spreadsheet CorrMatrixSS)
         {
-            STATISTICA.Spreadsheet correlationsFT = ((
-                (STATISTICA._Spreadsheet)CorrMatrixSS
-                ).get_SubsetEx2("*", false, true, "", "", "", "", true)) as STATISTICA.Spreadsheet;
+            global::STATISTICA.Spreadsheet correlationsFT = ((
+                (global::STATISTICA._Spreadsheet)CorrMatrixSS
+                ).get_SubsetEx2("*", false, true, "", "", "", "", true)) as global::STATISTICA.Spreadsheet;
             // The row at NumberOfCases−2 of the full copy is the SD row, and it is taken before
             // the trailing rows are removed.
-            STATISTICA.Spreadsheet stdevs = ((
-                (STATISTICA._Spreadsheet)correlationsFT
-                ).get_SubsetEx2("1-" + ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount, false, false, "", (correlationsFT.NumberOfCases - 2) + ":" + (correlationsFT.NumberOfCases - 2), "", "", true)) as STATISTICA.Spreadsheet;
+            global::STATISTICA.Spreadsheet stdevs = ((
+                (global::STATISTICA._Spreadsheet)correlationsFT
+                ).get_SubsetEx2("1-" + ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount, false, false, "", (correlationsFT.NumberOfCases - 2) + ":" + (correlationsFT.NumberOfCases - 2), "", "", true)) as global::STATISTICA.Spreadsheet;
             // Deleting the last four cases leaves only the square correlation block.
             correlationsFT.DeleteCases(correlationsFT.NumberOfCases - 3, correlationsFT.NumberOfCases);
             // Scaling happens only when the block is square and has one SD per column. Otherwise
@@ -608,7 +608,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (DataMinerHelper != null && ThisNodePtr != null && (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0) && (Parameters != null))
             {
                 bool inputTableDisconnected = false;
-                STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
+                global::STATISTICA.InputSpreadsheet pInputSS = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out inputTableDisconnected);
                 if (pInputSS != null)
                 {
                     // Both lists are joined with a space, so an empty second list still yields a
@@ -648,7 +648,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, Object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, Object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // Without an input array there is nothing to query, so the node returns with no output
@@ -658,21 +658,21 @@ namespace AlreRen.DataMinerNodes.Model
                 ppOutputData = null;
                 return;
             }
-            STATISTICA.InputDescriptor inpDesc = null;
+            global::STATISTICA.InputDescriptor inpDesc = null;
             // Only a single input is handled, which matches GetMaxNumberOfInputs. With any other
             // count the method produces no results and leaves ppOutputData null.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
                 // The descriptor is cloned, so the query built from it works on its own copy, and
                 // the lower bound is read because a COM array need not start at 0.
-                inpDesc = ((STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0))).Clone();
-                STATISTICA.Spreadsheet correlations = null;
-                STATISTICA.Spreadsheet correlationsFT = null;
-                STATISTICA.Spreadsheet summaryCorrelations = null;
-                STATISTICA.Spreadsheet summaryCorrelationsFT = null;
-                STATISTICA.Spreadsheet patialCorrelations = null;
-                STATISTICA.Spreadsheet patialCorrelationsFT = null;
-                STATISTICA.Spreadsheet covariances = null;
+                inpDesc = ((global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0))).Clone();
+                global::STATISTICA.Spreadsheet correlations = null;
+                global::STATISTICA.Spreadsheet correlationsFT = null;
+                global::STATISTICA.Spreadsheet summaryCorrelations = null;
+                global::STATISTICA.Spreadsheet summaryCorrelationsFT = null;
+                global::STATISTICA.Spreadsheet patialCorrelations = null;
+                global::STATISTICA.Spreadsheet patialCorrelationsFT = null;
+                global::STATISTICA.Spreadsheet covariances = null;
                 // The first list is required in every mode. Checking it here, before any database
                 // query, fails the run early with a COM error.
                 if (string.IsNullOrEmpty(Parameters.Specifications.FirstVariableString))
@@ -698,7 +698,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // degenerate statistics.
                     if (Parameters.WeightVariable != null && Parameters.IsWeightOn)
                     {
-                        STATISTICA.Spreadsheet sumOfWeights = inpDesc.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as STATISTICA.Spreadsheet;
+                        global::STATISTICA.Spreadsheet sumOfWeights = inpDesc.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as global::STATISTICA.Spreadsheet;
                         if (sumOfWeights != null)
                         {
                             if (sumOfWeights.get_Value(1, 1) < 3)

@@ -1,6 +1,6 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model
 {
-   using NStatistica;
    using AlreRen.DataMinerNodes.Model.InDBAnalytics;
    using STATISTICA;
    using AlreRen.DataMinerNodes.Model.Support;
@@ -616,7 +616,7 @@ namespace AlreRen.DataMinerNodes.Model
                             Spreadsheet SS = inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQueries(ExecuteQueriesOptions.ciExpectRowsBackAsRecordSet, inDBNode.Percentiles(Parameters.Specifications.SelectedPercentileBoundaryValues()).ToArray(), Resource.INDBPROGRESSBARCOMPUTINGPERCENTILES) as Spreadsheet;
                             // Hive returns percentiles in a different shape, one column per
                             // variable with a bracketed list, so it needs its own parser.
-                            if (inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).DatabaseType == STATISTICA.DatabaseType.ciDB4Hadoop)
+                            if (inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).DatabaseType == global::STATISTICA.DatabaseType.ciDB4Hadoop)
                             {
                                 HivePercentiles(SS, outputSS);
                             }

@@ -1,3 +1,5 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows.Interop;
@@ -10,12 +12,10 @@ using STATISTICA;
 
 using AlreRen.DataMinerNodes.View.Nodes.Modules.InDBAnalytics.LogisticRegression;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.AddIn;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 using STATISTICADataMiner;
-using AlreRen.STATISTICA.NET.Include.DataMining.InDatabase;
 using AlreRen.DataMinerNodes.Model.InDBAnalytics;
 using AlreRen.STATISTICA.NET.Include.Support;
 

@@ -1,15 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.Model.Support.Enums;
-using AlreRen.Dlg.Qc;
-using AlreRen.LibProwess;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.Model.Dialogs;
-using AlreRen.DataMinerNodes.Model.Support.Entities;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.Model
 {

@@ -2,7 +2,6 @@ using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.Model.Support;
-using Statistica = global::STATISTICA;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -11,10 +10,11 @@ using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.Model
 {
+    using Statistica = global::STATISTICA;
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     [Guid("c9e2a0ea-3d45-11d4-9ff4-00c04fa0d540")]
-    public class ItreesCRTClassification : DataMinerModelBase, IModelUnitTesting, IDMNode, IItreesCRTClassificationModel, ITreeModel
+    public class ItreesCRTClassification : DataMinerModelBase, IModelUnitTesting, IDMNode, ITreeModel
     {
         /// <summary>
         /// Typed view of the base parameters; the cast fails if they hold another type.

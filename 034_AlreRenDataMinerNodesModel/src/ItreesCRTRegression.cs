@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model
     [Guid("c9e2a0f1-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    public class ItreesCRTRegression : DataMinerModelBase, IModelUnitTesting, IDMNode, IItreesCRTRegressionModel, ITreeModel
+    public class ItreesCRTRegression : DataMinerModelBase, IModelUnitTesting, IDMNode, ITreeModel
     {
         #region  Properties & constructor
 

@@ -42,12 +42,12 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // Only a single input is used; with zero or several inputs the descriptor stays null
             // and is still passed on.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
-                inputDescriptor = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
 
             // The 2 and 1 are the prediction method and tree analysis sent to the startup dialog

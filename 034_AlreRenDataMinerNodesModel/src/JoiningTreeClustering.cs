@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.JTC;
@@ -11,7 +12,6 @@ using AlreRen.DataMinerNodes.ViewModel;
 using STACluster;
 using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows;
-using STATISTICA.Spotfire;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model

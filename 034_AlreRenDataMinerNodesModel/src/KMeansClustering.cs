@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows;
@@ -10,7 +11,6 @@ using STATISTICA;
 using StAn = AlreRen.DataMinerNodes.ViewModel.KMC;
 using StaRes = AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes;
 using StaSpc = AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringSpecs;
-using AlreRen.DataMinerNodes.View.UserControls;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -172,7 +172,7 @@ namespace AlreRen.DataMinerNodes.Model
 		public override void ExecuteModelBase(IDMNodeHelper DataMiner, 
 												DataMinerNode pThisNode, 
 												object inputDescriptorArray, 
-												STATISTICA.StaDocCollection pResultsDocs, 
+												global::STATISTICA.StaDocCollection pResultsDocs, 
 												out InputDescriptor ppOutputData)
 		{
             ppOutputData = null;
@@ -192,7 +192,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // Reads from the lower bound rather than index 0, because COM safe arrays are not
                 // always zero-based.
-                InputSpecs = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                InputSpecs = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
       			Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.stanCluster, InputSpecs);
                 ((STACluster.CluStartup)analysis.Dialog).ClusterMethod = STACluster.CluMethod.cluKmeans;

@@ -5,19 +5,11 @@ using System.Runtime.InteropServices;
 using System.Web;
 using System.Windows;
 using System.Windows.Interop;
-using Statistica.Spotfire.Context;
-using Statistica.Spotfire.Model.DataTypes;
-using Statistica.Spotfire.Model.ModelTemplate;
-using AlreRen.DataMinerNodes.Model.Services;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.MARSplines;
 using STATISTICADataMiner;
-using static AlreRen.DataMinerNodes.Model.Support.TTrackDecoder;
-using static AlreRen.DataMinerNodes.Model.Support.TWDecoder;
-using static AlreRen.DataMinerNodes.ViewModel.DataMiningViewModel;
-using FDH = AlreRen.DataMinerNodes.ViewModel.DataMiningViewModel.TFlagForVariableDialog;
 
 namespace AlreRen.DataMinerNodes.Model
 {
@@ -57,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model
       base.CheckAndDeleteNodeSpecifications(parameter, bDeleteSpecsBasedOnData);
 
       var bIsDataTable = false;
-      STATISTICA.InputSpreadsheet spreadSheet = null;
+      global::STATISTICA.InputSpreadsheet spreadSheet = null;
       // Without an input data source there is nothing to check against, so the specifications are
       // reported invalid.
       if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
@@ -286,7 +278,7 @@ namespace AlreRen.DataMinerNodes.Model
 
       if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
       {
-        STATISTICA.InputSpreadsheet spreadSheet;
+        global::STATISTICA.InputSpreadsheet spreadSheet;
         try
         {
           spreadSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out dataTable);
@@ -417,7 +409,7 @@ namespace AlreRen.DataMinerNodes.Model
       }
     }
 
-    public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+    public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
     {
       ppOutputData = null;
       // Only an array of input descriptors is accepted; anything else leaves the output null and
@@ -428,17 +420,17 @@ namespace AlreRen.DataMinerNodes.Model
         return;
       }
 
-      STATISTICA.InputDescriptor inputDescriptor = null;
+      global::STATISTICA.InputDescriptor inputDescriptor = null;
 
       // A descriptor is taken only when exactly one input is connected; with zero or several
       // inputs the analysis starts with a null descriptor, and the previous selection state is
       // then never used.
       if (((Array)inputDescriptorArray).Length == 1)
       {
-        inputDescriptor = ((STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
+        inputDescriptor = ((global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
       }
 
-      STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.stA_MARSplines, inputDescriptor);
+      global::STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.stA_MARSplines, inputDescriptor);
 
       var staMods = (STAMARSplines.MARSplinesStartup)pAnalysis.Dialog;
 
@@ -605,11 +597,11 @@ namespace AlreRen.DataMinerNodes.Model
 
           if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.SpreadSheet)
           {
-            STATISTICA.InputDescriptor pOuputData = new STATISTICA.InputDescriptor();
-            if (importDoc != null && importDoc is STATISTICA.StaDocuments)
+            global::STATISTICA.InputDescriptor pOuputData = new global::STATISTICA.InputDescriptor();
+            if (importDoc != null && importDoc is global::STATISTICA.StaDocuments)
             {
               // Documents in this collection are indexed from 1, so this is the first document.
-              pOuputData.DataSource = ((importDoc as STATISTICA.StaDocuments)[1] as STATISTICA.Spreadsheet) as STATISTICA.InputSpreadsheet;
+              pOuputData.DataSource = ((importDoc as global::STATISTICA.StaDocuments)[1] as global::STATISTICA.Spreadsheet) as global::STATISTICA.InputSpreadsheet;
             }
 
             ppOutputData = pOuputData;
@@ -822,12 +814,12 @@ namespace AlreRen.DataMinerNodes.Model
             pResultsDocs.Add(staModsres.CodeGeneratorTeradata);
           }
 
-          STATISTICA.StaDocuments staDocuments = null;
+          global::STATISTICA.StaDocuments staDocuments = null;
           // A failed PMML fetch or cast is treated as no PMML, so the run goes on without a PMML
           // node.
           try
           {
-            staDocuments = (STATISTICA.StaDocuments)staModsres.CodeGeneratorPMML;
+            staDocuments = (global::STATISTICA.StaDocuments)staModsres.CodeGeneratorPMML;
           }
           catch (Exception)
           {
@@ -838,7 +830,7 @@ namespace AlreRen.DataMinerNodes.Model
           {
             // The PMML text comes from the first report, selected in full so its whole text is
             // read.
-            STATISTICA.Report rep = (STATISTICA.Report)staDocuments[1];
+            global::STATISTICA.Report rep = (global::STATISTICA.Report)staDocuments[1];
             rep.SelectAll();
 
             object val = rep.SelectionText;

@@ -1,5 +1,5 @@
+using Window = System.Windows.Window;
 using STATISTICA;
-using STATISTICA.Spotfire;
 
 using System;
 using System.Windows;
@@ -10,7 +10,6 @@ using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMining;
 
 using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 

@@ -1,3 +1,5 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -697,6 +699,19 @@ namespace AlreRen.DataMinerNodes.Model
         {
             InputSpreadsheet inSpr = this.GetInputSpreadsheet(1);
             return VariableNamesToVariableIndexes(vars, inSpr);
+        }
+
+        // the text labels that InputSpreadsheet.GetUniqueValues returns, as strings (a missing label stays "")
+        public string[] HeadingArray(object labels)
+        {
+            System.Array arr = labels as System.Array;
+            if (arr == null)
+                return new string[] { "" };
+            string[] heading = new string[arr.Length];
+            int i = 0;
+            foreach (object o in arr)
+                heading[i++] = o == null ? "" : o.ToString();
+            return heading.Length > 0 ? heading : new string[] { "" };
         }
 
         public string[] GetVariableNamesFromVariableIndexes(int[] vars)
@@ -3289,6 +3304,15 @@ namespace AlreRen.DataMinerNodes.Model
         {
             return null;
         }
+
+        // general event handling of IModel: a node without the button does nothing; nodes that have it override
+        public virtual void event_SelectVariables(Object sender, ViewModelEventArgs e) { }
+        public virtual void event_DependentCodesSelection(Object sender, ViewModelEventArgs e) { }
+        public virtual void event_PredictorCodesSelection(Object sender, ViewModelEventArgs e) { }
+        public virtual void event_GetMisclassificationCost(Object sender, ViewModelEventArgs e) { }
+        public virtual void event_GetPriorProbabilities(Object sender, ViewModelEventArgs e) { }
+        public virtual void event_GetTestSample(Object sender, ViewModelEventArgs e) { }
+        public virtual void EditParameters(Object val, ViewModelEventArgs args) { }
 
         //Method used to handle false OK click on weight dialog
         public virtual void Event_WeightOk(Object sender, ViewModelEventArgs e)

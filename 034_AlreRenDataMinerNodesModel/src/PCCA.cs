@@ -1,3 +1,4 @@
+using STATISTICA;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -10,7 +11,6 @@ namespace AlreRen.DataMinerNodes.Model
 {
     using STATISTICA;
     using STATISTICADataMiner;
-    using STAEMLib;
     using STAFactor;
     using System.Windows.Interop;
     using System.Windows.Controls;
@@ -36,7 +36,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Return a new instance of ViewModelMainBase (required by IModel interface)
         /// </summary>
-        public override DataMinerNodes.ViewModel.ViewModelMainBase NewParameters
+        public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters
         {
             // Each call returns a new default view model, not the stored one.
             get { return new PCCAViewModel(); }
@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// Lets the user name the variables that receive saved case statistics. Cancel or an empty
         /// choice keeps the previous names.
         /// </summary>
-        public void _Parameters_SaveCaseStatistics(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_SaveCaseStatistics(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var myParam = e.Parameters as PCCAViewModel;
             var parameters = myParam.Specifications;
@@ -103,7 +103,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void _Parameters_Select2DScatterPlot(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_Select2DScatterPlot(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var myParam = e.Parameters as PCCAViewModel;
             var parameters = myParam.Specifications;
@@ -166,7 +166,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void _Parameters_Select3DScatterPlot(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_Select3DScatterPlot(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var myParam = e.Parameters as PCCAViewModel;
             var parameters = myParam.Specifications;
@@ -259,7 +259,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         }
 
-        public void _Parameters_Select3DSurfacePlot(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_Select3DSurfacePlot(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var myParam = e.Parameters as PCCAViewModel;
             var parameters = myParam.Specifications;
@@ -347,7 +347,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void _Parameters_SelectBoxPlot(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_SelectBoxPlot(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             // Without an input data source the box plot button does nothing.
             int NumInputDataSource = DataMinerHelper.GetInputDataSourceCount(ThisNodePtr);
@@ -411,7 +411,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         }
 
-        public override void event_SelectVariables(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public override void event_SelectVariables(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var param = e.Parameters as PCCAViewModel;
             var parameters = param.Specifications;
@@ -507,7 +507,7 @@ namespace AlreRen.DataMinerNodes.Model
             while (IsCorrectSelection == false);
         }
 
-        public void _Parameters_PCCASelectCodes(object sender, DataMinerNodes.ViewModel.ViewModelEventArgs e)
+        public void _Parameters_PCCASelectCodes(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
         {
             var param = e.Parameters as PCCAViewModel;
             var parameters = param.Specifications;

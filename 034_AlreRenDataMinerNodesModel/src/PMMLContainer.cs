@@ -1,3 +1,4 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
 using System;
 using System.IO;
 using System.Linq;
@@ -15,14 +16,11 @@ using DICTIONARYLib;
 using ErrorMessages = AlreRen.DataMinerNodes.Model.Support.ErrorMessages;
 using Microsoft.Win32;
 using System.Windows.Interop;
-using AlreRen.STATISTICA.Add_ins;
 using TalreRix;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.Model.Nodes;
-using AlreRen.DataMinerNodes.Model.Support.Translator;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Deployment;
 
 namespace AlreRen.DataMinerNodes.Model
 {

@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -428,7 +430,7 @@ namespace AlreRen.DataMinerNodes.Model
 			}
 		}
 
-		private string Selectcode(string var, string code, InputSpreadsheet pSpr, Window parent, string Title = null)
+		private string Selectcode(string var, string code, InputSpreadsheet pSpr, System.Windows.Window parent, string Title = null)
 		{
 			int[] selv = new int[1];
 			int[] c1 = new int[selv.Length];//categorical variables

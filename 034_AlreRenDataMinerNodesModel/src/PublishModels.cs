@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model
 {
     using System;

@@ -1,3 +1,5 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +10,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using STATISTICA;
 using STARapidDeployment;
-using STATISTICA.NET.Include;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.Model.Nodes.Deployment;
 using AlreRen.DataMinerNodes.ViewModel;
@@ -17,9 +18,7 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment;
 using AlreRen.DataMinerNodes.Model.Nodes;
 using STATISTICADataMiner;
 using AlreRen.STATISTICA.NET.Include.Support;
-using STATISTICA.NET.Smb;
 using AlreRen.DataMinerNodes.View;
-using STATISTICA.NET.STAResult;
 
 namespace AlreRen.DataMinerNodes.Model
 {

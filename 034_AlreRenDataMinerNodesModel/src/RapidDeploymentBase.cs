@@ -1,5 +1,3 @@
-using DataMinerSDKW;
-using STATIONODELib;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
@@ -15,10 +13,6 @@ using Newtonsoft.Json.Linq;
 
 using DICTIONARYLib;
 
-using ExceptionHandling;
-using ErrorMessage;
-using LanguageResourcesLib;
-using AlreRen.DataMinerNodes.View.Nodes.Deployment;
 using AlreRen.DataMinerNodes.View.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.Model.Support;

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using Newtonsoft.Json;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.Model.Support;

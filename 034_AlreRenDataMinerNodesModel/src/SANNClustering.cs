@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace AlreRen.DataMinerNodes.Model
     [ComVisible(true), ClassInterface(ClassInterfaceType.None), Guid("c9e2a4d8-3d45-11d4-9ff4-00c04fa0d540")]
     public class SANNClustering : SANNGeneralModelBase, IModelUnitTesting, IDMNode
     {
-        private Nodes.SANN.SANNClustering Parameters
+        private AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering Parameters
         {
             get { return (Nodes.SANN.SANNClustering)_Parameters; }
             set { _Parameters = value; }

@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model
 {
     using STATISTICA;
@@ -10,7 +12,6 @@ namespace AlreRen.DataMinerNodes.Model
     using System.Text;
     using System.Text.RegularExpressions;
     //This is a local assembly
-    using STATISTICA.AF;
     using System.Windows;
     using AlreRen.DataMinerNodes.ViewModel;
     using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
@@ -643,7 +644,7 @@ namespace AlreRen.DataMinerNodes.Model
                 TestSampleSpecification pTestSampleSpecification = (TestSampleSpecification)e.Parameters;
 
                 bool bHasSelectionCondition = false;
-                STATISTICA.InputSpreadsheet input = DataMinerHelper.GetInputDatasetStructure2(
+                global::STATISTICA.InputSpreadsheet input = DataMinerHelper.GetInputDatasetStructure2(
                         ThisNodePtr, InputId: 1, HasSelectionCondition: out bHasSelectionCondition);
 
                 if (input == null)
@@ -763,7 +764,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 var input = (InputDescriptorInfo)GetInformation(ModelInformationType.MIT_INPUTDATASOURCE_INFORMATION);
 
-                STATISTICA.InputSpreadsheet iData = GetInputSpreadsheet(inputId: 1);
+                global::STATISTICA.InputSpreadsheet iData = GetInputSpreadsheet(inputId: 1);
                 _Spreadsheet SubC;
 
                 // With previous variable selection, the selection conditions stored on the input

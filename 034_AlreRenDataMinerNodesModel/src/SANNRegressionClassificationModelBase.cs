@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -733,7 +734,7 @@ namespace AlreRen.DataMinerNodes.Model
         public virtual void AssignSANNResultsParameters(STASANN.SANNResults pResults,
             ViewModel.Nodes.SANN.SANNRegressionClassificationResultsSpecifications ResultSpecs,
             ViewModel.Nodes.SANN.SANNRegressionClassificationSpecifications Specifications,
-            STATISTICA.StaDocCollection pResultsDocs)
+            global::STATISTICA.StaDocCollection pResultsDocs)
         {
             if (pResults == null || ResultSpecs == null || Specifications == null || pResultsDocs == null)
                 return;
@@ -1067,7 +1068,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// Produces the single document handed to the next node, chosen by ODType. None sets
         /// ppOutputData to null. A null pResults returns early and leaves ppOutputData unchanged.
         /// </summary>
-        public virtual void SANNDownStreamDocumentCreator(STASANN.SANNResults pResults, ref STATISTICA.InputDescriptor ppOutputData,
+        public virtual void SANNDownStreamDocumentCreator(STASANN.SANNResults pResults, ref global::STATISTICA.InputDescriptor ppOutputData,
              ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes ODType,
              ViewModel.Nodes.SANN.SANNRegressionClassificationResultsSpecifications ResultSpecs)
         {

@@ -1,11 +1,9 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using STATISTICA;
 using STATISTICADataMiner;
 using STASANN;
-using COMTypeLibraryHelper;
-using TLConstants;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.SANN;
 using AlreRen.DataMinerNodes.View;

@@ -1,3 +1,5 @@
+using AlreRen.DataMinerNodes.ViewModel;
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model
 {
   using System;
@@ -50,7 +52,7 @@ namespace AlreRen.DataMinerNodes.Model
         // 2) Continuous inputs
         // 3) Categorical inputs
         bool isInputVarSelected = false;
-        STATISTICA.InputSpreadsheet spreadsheet = null;
+        global::STATISTICA.InputSpreadsheet spreadsheet = null;
         AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNTimeSeriesRegression ViewModel = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNTimeSeriesRegression)((AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs)e).Parameters;
 
         // With no connected input the command does nothing and shows no message.
@@ -198,7 +200,7 @@ namespace AlreRen.DataMinerNodes.Model
       {
         inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound((int)(0)));
       }
-      STATISTICA.Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.SANNAnalysis, inputDescriptor);
+      global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.SANNAnalysis, inputDescriptor);
       ((SANNAnalysisType)analysis.Dialog).TypeOfAnalysis =
           SANNTypeOfAnalysis.SANNTimeSeriesRegression;    
       // The first Run moves the analysis from the type-of-analysis step to the data-selection

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
 
-using ExtensionMethods;
 using Newtonsoft.Json;
 using STATISTICA;
 using STATISTICADataMiner;
@@ -18,7 +17,6 @@ using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.StubAndBannerTables;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.Support;
-using AlreRen.DataMinerNodes.ViewModel.BasicStatistics.TablesAndBanners;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -64,7 +62,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 StubAndBannerTablesSpecs Specs = (StubAndBannerTablesSpecs)e.Parameters;
                 bool External_input;
-                STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
+                global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
                 if (structInpVar != null)
                 {
                     int nVars = structInpVar.NumberOfVariables;
@@ -112,7 +110,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectCodes(object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -300,7 +298,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectReviewSummaryTables(object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -341,7 +339,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_Select3DHistograms (object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -359,7 +357,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectCategorizedHistograms (object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -378,7 +376,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectDetailedTwowayTables (object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -396,7 +394,7 @@ namespace AlreRen.DataMinerNodes.Model
         public void Parameters_event_SelectInteractionPlotFrequencies (object sender, EventArgs e)
         {
             bool External_input;
-            STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
+            global::STATISTICA.InputSpreadsheet structInpVar = this.DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out External_input);
 
             if (structInpVar == null)
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -483,7 +481,7 @@ namespace AlreRen.DataMinerNodes.Model
             IDMNodeHelper DataMiner
             , DataMinerNode pThisNode
             , object inputDescriptorArray
-            , STATISTICA.StaDocCollection pResultsDocs
+            , global::STATISTICA.StaDocCollection pResultsDocs
             , out InputDescriptor ppOutputData
             )
         {
@@ -505,17 +503,17 @@ namespace AlreRen.DataMinerNodes.Model
                 );
             }
 
-            STATISTICA.Analysis Analysis = pThisNode.Application.Analysis(
-                STATISTICA.AnalysisIdentifier.IDA_BasicStats,
+            global::STATISTICA.Analysis Analysis = pThisNode.Application.Analysis(
+                global::STATISTICA.AnalysisIdentifier.IDA_BasicStats,
                 inputDescriptor
             );
-            STABasicStatistics.BasStartup basStats = (STABasicStatistics.BasStartup)((STATISTICA._Analysis)Analysis).Dialog;
+            STABasicStatistics.BasStartup basStats = (STABasicStatistics.BasStartup)((global::STATISTICA._Analysis)Analysis).Dialog;
             // The crosstabulation module is chosen and run once to move from the startup dialog to
             // the specifications dialog that is cast below.
             basStats.Statistics = STABasicStatistics.BasicStatisticsConstants.BSC_Crosstabulation;
 
 
-            ((STATISTICA._Analysis)Analysis).Run();
+            ((global::STATISTICA._Analysis)Analysis).Run();
                    
             string returnMessage = "";
             #region Dialog Settings
@@ -537,7 +535,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
 
                 STABasicStatistics.BasCrosstabulationSpecifications sBasCrosstabulationSpecifications
-                    = (STABasicStatistics.BasCrosstabulationSpecifications)((STATISTICA._Analysis)Analysis).Dialog;
+                    = (STABasicStatistics.BasCrosstabulationSpecifications)((global::STATISTICA._Analysis)Analysis).Dialog;
 
                 sBasCrosstabulationSpecifications.StubAndBannerVariables = VarListString;
 
@@ -565,18 +563,18 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // The weight state is re-read after CaseWeight and SelectionConditions have
                 // applied it. Weighted moments are set only when a weight is actually active.
-                Parameters.Specifications.WtsSelected = ((STATISTICA._Analysis)Analysis).CaseWeight.Enabled;
+                Parameters.Specifications.WtsSelected = ((global::STATISTICA._Analysis)Analysis).CaseWeight.Enabled;
                 if (Parameters.Specifications.WtsSelected)
                     sBasCrosstabulationSpecifications.WeightedMoments = (Parameters.Specifications.WghtdMomnts) ? 1 : 0;
                 else
-                    ((STATISTICA._Analysis)Analysis).CaseWeight.Enabled = false;
+                    ((global::STATISTICA._Analysis)Analysis).CaseWeight.Enabled = false;
 
                 bool analysisRan = true;
                 // A failure of the second Run is kept as the return message, not thrown, so that
                 // the COM cleanup below still runs first.
                 try
                 {
-                    ((STATISTICA._Analysis)Analysis).Run();
+                    ((global::STATISTICA._Analysis)Analysis).Run();
                 }
                 catch (Exception ex)
                 {
@@ -586,7 +584,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (analysisRan)
                 {
-                    STABasicStatistics.BasCrosstabulationResults sBasCrosstabulationResults = (STABasicStatistics.BasCrosstabulationResults)((STATISTICA._Analysis)Analysis).Dialog;
+                    STABasicStatistics.BasCrosstabulationResults sBasCrosstabulationResults = (STABasicStatistics.BasCrosstabulationResults)((global::STATISTICA._Analysis)Analysis).Dialog;
                     sBasCrosstabulationResults.DisplayLongValueLabels = (Parameters.Specifications.DisplayLongTextLabels) ? 1 : 0;
                     sBasCrosstabulationResults.IncludeMissingData = (Parameters.Specifications.IncludeMD) ? 1 : 0;
                     sBasCrosstabulationResults.PearsonMLChiSquare = (Parameters.Specifications.PearsonAndMLChiSquare) ? 1 : 0;

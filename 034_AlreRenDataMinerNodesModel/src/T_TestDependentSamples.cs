@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows;
 using System.Runtime.InteropServices;
@@ -11,9 +12,7 @@ using AlreRen.DataMinerNodes.ViewModel.T_Test;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.T_Test.Dependent;
-using AlreRen.DataMinerNodes.ViewModel.Commands;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Validation;
 
 namespace AlreRen.DataMinerNodes.Model
 {

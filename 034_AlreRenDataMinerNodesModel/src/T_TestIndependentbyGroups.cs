@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model;
@@ -559,7 +560,7 @@ namespace AlreRen.DataMinerNodes.Model
             // The analysis must be created and Run before its Dialog is cast to
             // BasTTestForIndependentSamples below; setting Statistics first selects the t-test
             // page that the later cast depends on.
-            Analysis o = (STATISTICA.Analysis)(pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.SA_Basic_Statistics_And_Tables, inputDescriptor));
+            Analysis o = (global::STATISTICA.Analysis)(pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.SA_Basic_Statistics_And_Tables, inputDescriptor));
             
             ((BasStartup)(o.Dialog)).Statistics = BasicStatisticsConstants.SA_TTest_IndependentSamples;
             o.Run();

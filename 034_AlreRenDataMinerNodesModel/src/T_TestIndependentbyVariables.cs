@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             IndependentTTestByVariablesSpecs parameters = (IndependentTTestByVariablesSpecs) e.Parameters;
             bool pInMemoryResult;
-            STATISTICA.InputSpreadsheet spreadInput = (STATISTICA.InputSpreadsheet) this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out pInMemoryResult);
+            global::STATISTICA.InputSpreadsheet spreadInput = (global::STATISTICA.InputSpreadsheet) this.DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out pInMemoryResult);
             if (spreadInput == null)
             {
                 ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.Model
             get { return DMNodePlacement.kDMNodePlacementResults; }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
 			ppOutputData = null;
 			// Input that is not an array ends the run with no output and no error.
@@ -149,16 +149,16 @@ namespace AlreRen.DataMinerNodes.Model
 				ppOutputData = null;
 				return;
 			}
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // Only a single input is used; with any other count the descriptor stays null and the
             // analysis gets no input. The lower bound is read because COM arrays need not start at
             // zero.
             if (((Array)inputDescriptorArray).Length == 1)
-                inputDescriptor = (STATISTICA.InputDescriptor) ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor) ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
     
             // Statistics must be set on the startup dialog before Run, so that analysis.Dialog
             // becomes the t-test dialog cast below.
-            STATISTICA.Analysis analysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.kAnalysisBasicStatistics, (object) inputDescriptor);
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.kAnalysisBasicStatistics, (object) inputDescriptor);
             ((STABasicStatistics.BasStartup) analysis.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.BsT_TestIndependentByVariables;
             analysis.Run();
             string error = "";

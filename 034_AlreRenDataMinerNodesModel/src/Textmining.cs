@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -8,7 +9,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
 
-using AlreRen.DataMinerNodes.Model.Nodes.Deployment.AnalysisModelsSupport;
+using static AlreRen.DataMinerNodes.Model.Nodes.Deployment.AnalysisModelsSupport;
 using DataMiningAnalysis = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 using SM = AlreRen.DataMinerNodes.Model;
@@ -163,7 +164,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       var specs = e.Parameters as VNMN.TextMining.TextminingSpecs;
       bool valueEncoded = false;
-      STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
+      global::STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
       if (pInput == null)
       {
         throw new COMException(Support.ErrorMessages.UnableToGetSpreadsheetStructure, Support.ComExceptionCodes.E_FAIL);
@@ -198,7 +199,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       var specs = (((VNM.ViewModelEventArgs)e).Parameters as VNMN.TextMining.Textmining).Specifications;
       bool valueEncoded = false;
-      STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
+      global::STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
       if (pInput == null)
       {
         throw new COMException(Support.ErrorMessages.UnableToGetSpreadsheetStructure, Support.ComExceptionCodes.E_FAIL);
@@ -229,7 +230,7 @@ namespace AlreRen.DataMinerNodes.Model
     public void _Parameters_OpenProject(object sender, EventArgs e)
     {
       var specs = ((VNM.ViewModelEventArgs)e).Parameters as VNMN.TextMining.Textmining;
-      STATISTICA._Application statApp = this.ThisNodePtr.Application;
+      global::STATISTICA._Application statApp = this.ThisNodePtr.Application;
       string filter = "TM DB Files (*.dbs)|*.dbs";
 
       if (specs.Specifications.CreateNewProject)
@@ -298,7 +299,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       var specs = ((VNM.ViewModelEventArgs)e).Parameters as VNMN.TextMining.Textmining;
       OpenFileDialog openFileDialog1 = new OpenFileDialog();
-      STATISTICA._Application statApp = this.ThisNodePtr.Application;
+      global::STATISTICA._Application statApp = this.ThisNodePtr.Application;
       openFileDialog1.Title = Support.Resource.ID_TEXTMINING_OPENPHRASEFILEDIALOGTITLE;
       openFileDialog1.InitialDirectory = statApp.Path + @"\TexMiner";
       openFileDialog1.Filter = "txt files (*.txt)|*.txt";
@@ -331,7 +332,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       var specs = ((VNM.ViewModelEventArgs)e).Parameters as VNMN.TextMining.Textmining;
       OpenFileDialog openFileDialog1 = new OpenFileDialog();
-      STATISTICA._Application statApp = this.ThisNodePtr.Application;
+      global::STATISTICA._Application statApp = this.ThisNodePtr.Application;
       openFileDialog1.Title = Support.Resource.ID_TEXTMINING_OPENSTOPWORDDIALOGTITLE;
       openFileDialog1.InitialDirectory = statApp.Path + @"\TexMiner\";
       openFileDialog1.Filter = "txt files (*.txt)|*.txt";
@@ -657,7 +658,7 @@ namespace AlreRen.DataMinerNodes.Model
           }
           else
           {
-            STATISTICA._Application statApp = this.ThisNodePtr.Application;
+            global::STATISTICA._Application statApp = this.ThisNodePtr.Application;
             saveFileDialog1.InitialDirectory = statApp.Path + @"\TexMiner\";
           }
 
@@ -896,7 +897,7 @@ namespace AlreRen.DataMinerNodes.Model
         var resultSpecs = parameters.Results;
 
         bool valueEncoded = false;
-        STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
+        global::STATISTICA.InputSpreadsheet pInput = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out valueEncoded);
         if (pInput == null)
         {
           throw new COMException(Support.ErrorMessages.UnableToGetSpreadsheetStructure, Support.ComExceptionCodes.E_FAIL);
@@ -942,7 +943,7 @@ namespace AlreRen.DataMinerNodes.Model
         var specs = parameters.Specifications;
         var results = parameters.Results;
         bool valueEncoded = false;
-        STATISTICA.InputSpreadsheet pInput = null;
+        global::STATISTICA.InputSpreadsheet pInput = null;
         bool isValid = true;
         try
         {
@@ -1018,7 +1019,7 @@ namespace AlreRen.DataMinerNodes.Model
         
         _parameters.WireCommands(this);
 
-        STATISTICA.InputSpreadsheet pInput = null;
+        global::STATISTICA.InputSpreadsheet pInput = null;
         bool valueEncoded = false;
         try
         {
@@ -1088,7 +1089,7 @@ namespace AlreRen.DataMinerNodes.Model
     /// text variable, listed files, then file paths stored in a spreadsheet column. A missing input
     /// or selection throws.
     /// </summary>
-    void ProcessParametersOnSpecsQuickTab(STATISTICA.InputDescriptor pInputData, VNMN.TextMining.TextminingSpecifications specs, STATextMine.TXTStartup pSpec)
+    void ProcessParametersOnSpecsQuickTab(global::STATISTICA.InputDescriptor pInputData, VNMN.TextMining.TextminingSpecifications specs, STATextMine.TXTStartup pSpec)
     {
       if (specs.GetTextFromVariable)
       {
@@ -1145,7 +1146,7 @@ namespace AlreRen.DataMinerNodes.Model
           throw new Exception(Support.ErrorMessages.ERROR_INPUTDESCRIPTOR_NOINPUTS);
         }
         
-        STATISTICA.Spreadsheet ds = pInputData.DataSource as STATISTICA.Spreadsheet;
+        global::STATISTICA.Spreadsheet ds = pInputData.DataSource as global::STATISTICA.Spreadsheet;
         if (ds == null)
         {
           throw new Exception(Support.ErrorMessages.ERROR_INPUTDESCRIPTOR_NOINPUTS);
@@ -1212,7 +1213,7 @@ namespace AlreRen.DataMinerNodes.Model
     public void _Parameters_OpenPreProcessingSVBMacro(object sender, EventArgs e)
     {
       var specs = ((VNM.ViewModelEventArgs)e).Parameters as VNMN.TextMining.Textmining;
-      STATISTICA._Application statApp = this.ThisNodePtr.Application;
+      global::STATISTICA._Application statApp = this.ThisNodePtr.Application;
       string filter = "Statistica Macro Files (*.svb)|*.svb";
 
 
@@ -1340,8 +1341,8 @@ namespace AlreRen.DataMinerNodes.Model
         STATISTICADataMiner.IDMNodeHelper DataMiner,
         STATISTICADataMiner.DataMinerNode pThisNode,
         Object inputDescriptorArray,
-        STATISTICA.StaDocCollection pResultsDocs,
-        out STATISTICA.InputDescriptor ppOutputData)
+        global::STATISTICA.StaDocCollection pResultsDocs,
+        out global::STATISTICA.InputDescriptor ppOutputData)
     {
       ppOutputData = null;
       // Anything that is not an array of input descriptors ends the run with no output and no
@@ -1352,8 +1353,8 @@ namespace AlreRen.DataMinerNodes.Model
         return;
       }
 
-      STATISTICA.InputDescriptor pInputData = null;
-      STATISTICA.Analysis pStatAnalysis = null;
+      global::STATISTICA.InputDescriptor pInputData = null;
+      global::STATISTICA.Analysis pStatAnalysis = null;
       ValidateSelectedVariables();
 
       var textMiningSpec = Parameters.Specifications;
@@ -1365,12 +1366,12 @@ namespace AlreRen.DataMinerNodes.Model
         // the run behaves as if documents come from files.
         if (inputArray.Length == 1)
         {
-          pInputData = (STATISTICA.InputDescriptor)inputArray.GetValue(inputArray.GetLowerBound(0));
+          pInputData = (global::STATISTICA.InputDescriptor)inputArray.GetValue(inputArray.GetLowerBound(0));
         }
 
         if (pInputData != null)
         {
-          pStatAnalysis = (STATISTICA.Analysis)pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.TextMiningStartup, pInputData);
+          pStatAnalysis = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.TextMiningStartup, pInputData);
         }
         else
         {
@@ -1382,7 +1383,7 @@ namespace AlreRen.DataMinerNodes.Model
             return;
           }
 
-          pStatAnalysis = (STATISTICA.Analysis)pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.TextMiningStartup, Type.Missing);
+          pStatAnalysis = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.TextMiningStartup, Type.Missing);
         }
 
         var pSpec = pStatAnalysis.Dialog as STATextMine.TXTStartup;
@@ -2027,7 +2028,7 @@ namespace AlreRen.DataMinerNodes.Model
           }
           if (results.PMML)
           {
-            STATISTICA.Report resultsDoc = new STATISTICA.Report { Name = String.Format("{0}-{1}", Support.Resource.ID_PMML_NODENAME, pThisNode.Name), SelectionText = pmmlString };
+            global::STATISTICA.Report resultsDoc = new global::STATISTICA.Report { Name = String.Format("{0}-{1}", Support.Resource.ID_PMML_NODENAME, pThisNode.Name), SelectionText = pmmlString };
             if (resultsDoc != null)
             {
               pResultsDocs.Add(resultsDoc);

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Windows;
@@ -10,7 +11,6 @@ using STATISTICA;
 using StAn = AlreRen.DataMinerNodes.ViewModel.TWJC;
 using StaRes = AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes;
 using StaSpc = AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringSpecs;
-using AlreRen.DataMinerNodes.View.UserControls;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -158,7 +158,7 @@ namespace AlreRen.DataMinerNodes.Model
 		public override void ExecuteModelBase(IDMNodeHelper DataMiner, 
 												DataMinerNode pThisNode, 
 												object inputDescriptorArray, 
-												STATISTICA.StaDocCollection pResultsDocs, 
+												global::STATISTICA.StaDocCollection pResultsDocs, 
 												out InputDescriptor ppOutputData)
 		{
 			ppOutputData = null;
@@ -172,7 +172,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
                 // Reads from the lower bound because COM safe arrays need not be zero-based.
-                InputSpecs = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                InputSpecs = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
             Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.stanCluster, InputSpecs);
             ((STACluster.CluStartup)analysis.Dialog).ClusterMethod = STACluster.CluMethod.cluTwowayJoining;

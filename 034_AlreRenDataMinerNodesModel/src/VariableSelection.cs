@@ -1,3 +1,4 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

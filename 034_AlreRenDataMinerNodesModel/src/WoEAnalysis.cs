@@ -1,5 +1,3 @@
-using DataMinerSDKW;
-using JDW.ComUtilities;
 using STATISTICADataMiner;
 using System;
 using System.Runtime.InteropServices;

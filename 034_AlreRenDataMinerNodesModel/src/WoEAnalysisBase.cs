@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 
 using STATISTICADataMiner;

@@ -1,6 +1,5 @@
 using AlreRen.DataMinerNodes.View.Support;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Factory;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE;
 using System;
 using System.Runtime.InteropServices;
@@ -191,7 +190,7 @@ namespace AlreRen.DataMinerNodes.Model
 		#endregion
 
 		#region EXECUTE
-		public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+		public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
 		{
 			ppOutputData = null;
 			System.Collections.ArrayList names = null;
@@ -209,7 +208,7 @@ namespace AlreRen.DataMinerNodes.Model
 				ViewModel.Nodes.Modules.WoE.DMWoEViewModel LParameters = new ViewModel.Nodes.Modules.WoE.DMWoEViewModel();
 				LParameters.Specifications = m.Specifications;
 				LWoE.SetParameters(LParameters);
-				STATISTICA._Workbook book = null;
+				global::STATISTICA._Workbook book = null;
 				// ppOutputData is overwritten on every pass, so only the last model's value is
 				// kept.
 				LWoE.ExecuteModel(DataMiner, pThisNode, inputDescriptorArray, out ppOutputData, this, out book);

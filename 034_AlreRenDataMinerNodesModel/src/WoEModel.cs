@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
-using ALRERENLib;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE;
@@ -12,11 +11,8 @@ using Microsoft.Win32;
 using AlreRen.STATISTICA.Solution.WoE.Model;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
 using System.Xml.Serialization;
-using LanguageResourcesLib;
 using System.Windows;
-using AlreRen.WOE.CS.Utility.Numbers;
 using System.Linq;
-using ExceptionHandling;
 
 namespace AlreRen.DataMinerNodes.Model
 {
@@ -184,6 +180,39 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     ShowErrorMessage(ErrorMessages.ERROR_WoE_InvalidFile);
                 }
+            }
+        }
+
+        public object GetModelFilePath()
+        {
+            // Only a project kept as a file reports a path, as the PMML container does for linked files.
+            return Parameters.Specifications.IsSavedAsProjectFile ? Parameters.Specifications.ProjectFileName as object : null;
+        }
+
+        /// <summary>
+        /// Deploys the WoE project (its file's text, else the stored XML) through the host's monitor
+        /// deployment, the way the PMML container deploys its PMML.
+        /// </summary>
+        public void DeployModelToEnterprise(object sender, EventArgs e)
+        {
+            var specs = ((AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.WoEModel)((ViewModelEventArgs)e).Parameters).Specifications;
+            object pvarModel = specs.IsSavedAsProjectFile && File.Exists(specs.ProjectFileName) ? File.ReadAllText(specs.ProjectFileName) : specs.ProjectXML;
+            if (string.IsNullOrEmpty(pvarModel as string))
+            {
+                ShowErrorMessage(ErrorMessages.ERROR_WoE_InvalidFile);
+                return;
+            }
+            try
+            {
+                Window win = FindParent<Window>((FrameworkElement)sender);
+                int hwND = win != null ? new System.Windows.Interop.WindowInteropHelper(win).Handle.ToInt32() : 0;
+                int nResp = 0;
+                object path = "";
+                AlreRen.STATISTICA.NET.Include.Support.Funcs.EnterpriseMonitorDeploymentForDMREx(ref pvarModel, 3721, hwND, ref nResp, ref path);
+            }
+            catch (System.Exception ex)
+            {
+                ShowErrorMessage(ex.Message);
             }
         }
 

@@ -374,8 +374,7 @@ namespace LiveScoreDeploymentTool
                             return;
                         }
 
-                        string sPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-                        sPath = sPath.Substring(6);
+                        string sPath = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
                         // save pmml file to tmp folder
                         string tmpPath = System.IO.Path.GetTempPath();

@@ -41,6 +41,25 @@ namespace TalreRix
         public virtual extern bool PromptForUpdateInfo([In] int hwnd, [In] FolderObjectType ObjectType, [MarshalAs(UnmanagedType.Struct)] out object UpdateInfo);
     }
 
+    public partial interface Monitor
+    {
+        [DispId(1610744720), MethodImpl(MethodImplOptions.InternalCall)]
+        void Save();
+    }
+
+    public partial interface MonitorCreateInfo
+    {
+        /// <summary>The revision of the profile the monitor reads (a DocumentRevisionConstant or a number).</summary>
+        [DispId(1610743820)]
+        int ProfileDocumentRevision { [DispId(1610743820), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610743820), MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
+
+    public partial class MonitorCreateInfoClass
+    {
+        [DispId(1610743820)]
+        public virtual extern int ProfileDocumentRevision { [DispId(1610743820), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610743820), MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
+
     /// <summary>The revisions of the documents under document management, by kind.</summary>
     [ComImport]
     [Guid("86C68F60-F2D2-11D4-9AD8-00B0D0759467")]

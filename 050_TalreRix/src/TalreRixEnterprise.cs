@@ -870,7 +870,7 @@ namespace TalreRix
         [DispId(1610744024)]
         int ID { [DispId(1610744024), MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610744026)]
-        string Path { [DispId(1610744026), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Path { [DispId(1610744026), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610744026), MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610744028)]
         MonitorType Type { [DispId(1610744028), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610744028), MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610744030)]

@@ -1,7 +1,7 @@
 // Stand-in for the enterprise client's ObjectManager (ProgId TalreRix.ObjectManager), made by
 // `new ObjectManagerClass()` where no enterprise client is installed. Reconnect(session) ties it to
-// the database that session logged on to; from there it hands out the root folder, folders by path
-// and the collections of each kind of document.
+// the database that session (or the session of the host application given instead) logged on to; from
+// there it hands out the root folder, folders by path and the collections of each kind of document.
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -18,7 +18,7 @@ namespace EnterpriseClient
         {
             if (name == "Reconnect")
             {
-                var spc = (ICssSPC)args[0];
+                var spc = args[0] as ICssSPC ?? HostSession(args[0]);
                 if (spc.SPCGetSession() == 0)
                     throw new COMException("The session is not logged on.");
                 S = new Session(Database.Open(spc.SPCGetConnectionString()), spc.SPCGetUserID(), spc);
@@ -52,6 +52,20 @@ namespace EnterpriseClient
             if (name.StartsWith("get_") && m.ReturnType.IsInterface && args.Length == 0)
                 return Wrap(S, View(name.Substring(4)), m.ReturnType);
             return base.Call(m, name, args);
+        }
+
+        /// <summary>
+        /// The session the host application (STATISTICA) is logged on with, which Reconnect is also
+        /// given: its parameters 2037 (the connection string) and 2038 (the session).
+        /// </summary>
+        private static ICssSPC HostSession(object application)
+        {
+            Func<int, string> parameter = i => Convert.ToString(application.GetType().InvokeMember("Parm2", BindingFlags.GetProperty, null, application, new object[] { i, "" }));
+            var spc = (ICssSPC)new CssSPCStandIn().GetTransparentProxy();
+            int session;
+            if (int.TryParse(parameter(2038), out session))
+                spc.SPCReconnect(parameter(2037), session);
+            return spc;
         }
 
         /// <summary>A collection of the ObjectManager, or another view it offers (DataEntry ...).</summary>

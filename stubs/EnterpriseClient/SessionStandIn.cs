@@ -2,7 +2,7 @@
 // the sessions logged on to a database (kept while the process runs: ID, user, permissions, logon
 // time, process, OS user, machine and the application name set by SPCOption3 option 3), the
 // permissions of the user (the Permissions value of the user: 4 user administrator, 32 system
-// administrator) and the id of the database.
+// administrator), reconnecting to a session of this process as its user, and the id of the database.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -59,6 +59,18 @@ namespace EnterpriseClient
                         s.P["ApplicationName"] = applicationName;
                         lock (sessions)
                             SessionsOf(db).Add(s);
+                        return true;
+                    }
+                case "SPCReconnect":
+                    {
+                        // a session of this process keeps its user; one logged on elsewhere has none here
+                        db = Database.Open((string)args[0]);
+                        connectString = (string)args[0];
+                        session = Convert.ToInt32(args[1]);
+                        Node s;
+                        lock (sessions)
+                            s = SessionsOf(db).Find(n => n.Id == session);
+                        userId = (s?.Get("User") as Ref)?.Id ?? 0;
                         return true;
                     }
                 case "SPCGetUserID":

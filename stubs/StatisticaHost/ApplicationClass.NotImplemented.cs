@@ -104,9 +104,7 @@ namespace StatisticaHost
         event ApplicationEvents_MacroCodeChangedEventHandler ApplicationEvents_Event.MacroCodeChanged { add { } remove { } }
         Analysis _Application.ActiveAnalysis { get { throw new NotImplementedException(); } }
         int _Application.Handle { get { throw new NotImplementedException(); } }
-        string _Application.this[int x1, string x2] { get { throw new NotImplementedException(); } }
         AddIns _Application.AddIns { get { throw new NotImplementedException(); } }
-        object _Application.get_Parm2Ex(int x1) { throw new NotImplementedException(); }
         void _Application.CheckOutLicense(string featureName) { throw new NotImplementedException(); }
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }

@@ -1,2 +1,27 @@
-/* Stands in for the host's stl_util.dll: the stand-in host runs as a program, never as a DLL. */
+/* Stands in for the host's stl_util.dll: the stand-in host runs as a program, never as a DLL.
+   GetApplicationForDotNet hands out (AddRef'ed, as a VT_UNKNOWN VARIANT) the application object that the
+   stand-in host registered with StubSetApplicationForDotNet; before that it leaves the VARIANT as it is. */
+#include <stdint.h>
+
 int _IsRunningAsDLL(void) { return 0; }
+
+typedef struct { uint32_t (**vtbl)(void*); } IUnknown;
+typedef struct { uint16_t vt; uint16_t reserved[3]; IUnknown* punkVal; } VARIANT;
+#define VT_UNKNOWN 13
+static IUnknown* application = 0;
+
+/* vtbl[1] is IUnknown::AddRef, vtbl[2] Release */
+void StubSetApplicationForDotNet(IUnknown* app)
+{
+    if (app) app->vtbl[1](app);
+    if (application) application->vtbl[2](application);
+    application = app;
+}
+
+void GetApplicationForDotNet(VARIANT* app)
+{
+    if (!app || !application) return;
+    application->vtbl[1](application);
+    app->vt = VT_UNKNOWN;
+    app->punkVal = application;
+}

@@ -58,3 +58,12 @@ int SetForegroundWindow(void *hwnd) { return 0; }
 void *GetActiveWindow(void) { return 0; }
 void *GetFocus(void) { return 0; }
 
+
+/* monitor deployment wizard (026): the message by which the enterprise manager console is told to
+   refresh; the same name gives the same number (0xC000-0xFFFF), and no window takes it. */
+unsigned int RegisterWindowMessageW(const uint16_t *name)
+{
+    unsigned int h = 0;
+    while (name && *name) h = h * 31 + *name++;
+    return 0xC000 + h % 0x4000;
+}

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Net.NetworkInformation;
-using AlreRen.DataMinerNodes.ViewModel.DataSources;
 using AlreRen.DataMinerNodes.ViewModel;
 namespace AlreRen.DataMinerNodes.View.CNTK
 {

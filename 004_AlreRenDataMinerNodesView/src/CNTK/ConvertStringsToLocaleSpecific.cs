@@ -3,13 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using AlreRen.DataMinerNodes.ViewModel;
-using ScriptHelperLib;
-using AlreRen.Documents.Data;
-using AlreRen.Util;
-using Infragistics.Controls.Grids;
-using Infragistics.Controls.Grids.Primitives;
 using System.Windows.Threading;
-using AlreRen.Node;
 namespace AlreRen.DataMinerNodes.View.CNTK
 {
 	/// <summary>

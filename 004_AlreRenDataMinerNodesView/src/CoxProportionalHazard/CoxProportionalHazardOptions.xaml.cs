@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using System.Windows;
-using AlreRen.DataMinerNodes.ViewModel.Supporting.ElementsProperties;
-using AlreRen.DataMinerNodes.ViewModel.Supporting.Delegate;
 
 namespace AlreRen.DataMinerNodes.View.CoxProportionalHazard
 {

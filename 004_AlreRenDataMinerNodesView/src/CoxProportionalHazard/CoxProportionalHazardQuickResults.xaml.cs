@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using AlreRen.DataMinerNodes.ViewModel.CoxProportionalHazard;
 
 namespace AlreRen.DataMinerNodes.View.CoxProportionalHazard
 {

@@ -2,13 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Net.NetworkInformation;
 using System;
-using String_Enum_Port_Item = System.Tuple<string, string, AlreRen.DataMinerNodes.ViewModel.NodeParameterIOPort>;
-using String_Enum_Port_Item_List = System.Collections.Generic.List<System.Tuple<string, string, AlreRen.DataMinerNodes.ViewModel.NodeParameterIOPort>>;
 using System.Collections.Generic;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.Scripting;
-using AlreRen.Documents.Data;
-using AlreRen.Util;
 namespace AlreRen.DataMinerNodes.View.DesignSimulation
 {
 	public partial class SpecsDefaultDistributionsDialog : WindowBaseForNode

@@ -1,8 +1,6 @@
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Windows;
-using AlreRen.Node;
-using Infragistics.Controls.Grids;
 namespace AlreRen.DataMinerNodes.View.FitDistribution
 {
 	public partial class FitDistribution : WindowBaseForNode

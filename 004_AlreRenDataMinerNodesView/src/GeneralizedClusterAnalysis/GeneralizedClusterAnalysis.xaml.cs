@@ -1,13 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using AlreRen.DataMinerNodes.DataModel;
-using AlreRen.DataMinerNodes.ViewModel.GeneralizedClusterAnalysis;
-using AlreRen.DM.Data.ViewModel;
-using AlreRen.WPF.Common;
-using AlreRen.WPF.Controls;
-using AlreRen.WPF.Controls.Charts;
-using AlreRen.WPF.Controls.Charts.Controls;
 
 namespace AlreRen.DataMinerNodes.View.GeneralizedClusterAnalysis {
 	public partial class GeneralizedClusterAnalysis : WindowBaseForNode {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.GeneralizedClusterAnalysis;
 namespace AlreRen.DataMinerNodes.View.GeneralizedClusterAnalysis {
 	/// <summary>
 	/// Interaction logic for SpecsValidation.xaml

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using AlreRen;
-using AlreRen.WpfControlLibrary.Converter;
 
 namespace AlreRen.DataMinerNodes.View.JoiningTreeClustering
 {

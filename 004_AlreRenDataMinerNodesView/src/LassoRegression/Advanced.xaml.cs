@@ -3,9 +3,6 @@ using System.Windows.Controls;
 
 using Microsoft.Win32;
 
-using AlreRen.WPF.Controls;
-using AlreRen.WPF.Common;
-using AlreRen.DataMinerNodes.ViewModel.LassoRegression;
 
 namespace AlreRen.DataMinerNodes.View.LassoRegression {
 	/// <summary>

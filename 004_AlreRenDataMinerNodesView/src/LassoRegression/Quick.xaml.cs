@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.LassoRegression;
-using AlreRen.WPF.Controls;
-using AlreRen.WPF.Common;
 
 namespace AlreRen.DataMinerNodes.View.LassoRegression {
 	/// <summary>

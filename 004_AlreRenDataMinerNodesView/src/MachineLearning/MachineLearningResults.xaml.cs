@@ -5,7 +5,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
     using System.Windows;
     using System.Windows.Controls;
     using AlreRen.WpfControlLibrary;
-    using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// A window that allows the user to specify prior values

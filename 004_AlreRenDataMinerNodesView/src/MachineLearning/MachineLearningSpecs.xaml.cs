@@ -3,7 +3,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;
-	using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// Specify the cost charge to be used for each class during classification process.

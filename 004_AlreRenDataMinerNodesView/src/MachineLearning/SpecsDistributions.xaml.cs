@@ -2,7 +2,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
 {
     using System.Windows;
     using System.Windows.Controls;
-    using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// Specify the exact parameters that define the shape of the current distribution.

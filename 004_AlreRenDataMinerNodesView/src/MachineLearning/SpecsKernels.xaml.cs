@@ -2,7 +2,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
 {
     using System.Windows;
     using System.Windows.Controls;
-    using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// Select SVM kernel type.

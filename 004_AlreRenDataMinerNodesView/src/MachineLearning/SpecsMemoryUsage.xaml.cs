@@ -2,7 +2,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
 {
     using System.Windows;
     using System.Windows.Controls;
-    using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// Enable users to specify the maximum memory usage by the program.

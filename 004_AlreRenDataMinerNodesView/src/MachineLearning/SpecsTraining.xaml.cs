@@ -3,7 +3,6 @@ namespace AlreRen.DataMinerNodes.View.MachineLearning
     using System.Windows;
     using System.Windows.Controls;
     using AlreRen.WpfControlLibrary;
-    using AlreRen.DataMinerNodes.ViewModel.MachineLearning;
 
     /// <summary>
     /// Interaction logic for SpecsTraining.xaml

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.NetworkAnalytics;
-using AlreRen.DataMinerNodes.Nodes.NetworkAnalytics;
 namespace AlreRen.DataMinerNodes.View.NetworkAnalytics
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.VM;
-using AlreRen.DataMinerNodes.VM.PLSPCANIPALS;
 
 namespace AlreRen.DataMinerNodes.View.NonLinearEstimation {
     /// <summary>

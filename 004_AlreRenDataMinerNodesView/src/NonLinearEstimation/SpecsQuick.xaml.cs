@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.NonLinearEstimation;
-using AlreRen.DataMinerNodes.Nodes.NonLinearEstimation;
 
 namespace AlreRen.DataMinerNodes.View.NonLinearEstimation
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.WpfControlLibrary;
-using AlreRen.WpfControlLibrary.AppSettings;
 
 namespace AlreRen.DataMinerNodes.View.PLSPCANIPALS {
 	public partial class ResultsSelectBatchCodesDlg : WindowBaseForNode {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using AlreRen.DataMinerNodes.VM.PLSPCANIPALS;
 
 namespace AlreRen.DataMinerNodes.View.PLSPCANIPALS
 {

@@ -1,20 +1,4 @@
-using AlreRen.DataMinerNodes.WpfControlLibrary.Extensions;
-using CsvTools;
-using AlreRen.DataMinerNodes.BackEnd.Repositories;
-using AlreRen.DataMinerNodes.Core.Classes.DataExchange;
-using AlreRen.DataMinerNodes.Include;
-using AlreRen.DataMinerNodes.WpfControlLibrary.NodeView;
-using AlreRen.DataMinerNodes.WpfControlLibrary.Operations;
-using AlreRen.DataMinerNodes.WpfControlLibrary.ParameterBlocks;
 using System.Windows.Controls;
-using sta_net_DMView.Account;
-using AlreRen.DataMinerNodes.WpfControlLibrary;
-using AlreRen.DataMinerNodes.WpfControlLibrary.Operations;
-using AlreRen.DataMinerNodes.WpfControlLibrary.Extensions;
-using AlreRen.AlreRen_Solution_Resources.Properties;
-using AlreRen.DataMinerNodes.WpfControlLibrary.ParameterBlocks;
-using AlreRen.DataMiner.Connector.Extensions;
-using AlreRen.DataMinerNodes.WpfControlLibrary.Operations;
 
 
 

@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using AlreRen.WpfControlLibrary;
-using AlreRen.Localization;
-using AlreRen.Util.Assert;
 using System.Windows.Interop;
-using AlreRen.WpfControlLibrary.AppSettings;
 
 
 namespace AlreRen.DataMinerNodes.View.Textmining {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen;
-using AlreRen.WpfControlLibrary.Converter;
 
 namespace AlreRen.DataMinerNodes.View.TwoWayJoiningClustering
 {

@@ -11,6 +11,9 @@ namespace STATISTICA
     [ComImport]
     [Guid("313F87C2-25FE-51B4-8286-7B25BB29596E")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    // Dual, as its type library says (the default); said outright, Mono hands back the host's own
+    // object for an _Analysis a native library returns (the Reporting Table's AnalysisFromGUID, 031).
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface _Analysis
     {
         [DispId(1610743814)]

@@ -52,7 +52,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
         /// Initializes a new instance of the <see cref="CNTKSupport" /> class.
         /// </summary>
         /// <param name="app">The application object.</param>
-        public CNTKSupport(STATISTICA._Application app) {
+        public CNTKSupport(global::STATISTICA._Application app) {
             object app_CNTKPath;
             // A configured toolkit path takes priority. Otherwise the path under the application
             // folder is used. A missing executable stops construction.

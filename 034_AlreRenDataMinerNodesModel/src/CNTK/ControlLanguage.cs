@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.Model.CNTK
 {

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;

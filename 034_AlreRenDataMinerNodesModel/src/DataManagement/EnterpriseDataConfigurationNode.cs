@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows;
 using System.Windows.Interop;
@@ -14,7 +15,6 @@ using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
 using AlreRen.DataMinerNodes.View;
 using DICTIONARYLib;			// necessary as we have localized Dictionary class
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.WorkspaceNode;
 using EnterpriseDataConfiguration = AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.EnterpriseDataConfiguration;
 
 namespace AlreRen.DataMinerNodes.Model.DataManagement

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -5,7 +6,6 @@ using System.Windows.Forms;
 using STATISTICADataMiner;
 using STATISTICA;
 using System.Xml;
-using AlreRenExceptions = AlreRen.DataMinerNodes.Model.Support.AlreRenExceptions;
 using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 using ErrorMessages = AlreRen.DataMinerNodes.Model.Support.ErrorMessages;
 using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
@@ -13,12 +13,10 @@ using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes
 using CulProp = System.Globalization.CultureInfo;
 using StandardForm = AlreRen.DataMinerNodes.Model.Support;
 using DMModelBase = AlreRen.DataMinerNodes.Model;
-using DMControllerBase = AlreRen.DataMinerNodes.Controller;
 using DMViewModel = AlreRen.DataMinerNodes.ViewModel;
 using DMView = AlreRen.DataMinerNodes.View;
 using Support = AlreRen.DataMinerNodes.ViewModel.Support;
 using DMModel = AlreRen.DataMinerNodes.Model;
-using DMController = AlreRen.DataMinerNodes.Controller;
 using DMMDL = AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
 
 namespace AlreRen.DataMinerNodes.Model.DataManagement
@@ -104,16 +102,16 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // Get input data
             //
             bool bDataMined = false;
-            STATISTICA.InputSpreadsheet isInput = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr,
+            global::STATISTICA.InputSpreadsheet isInput = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr,
                 1, out bDataMined);
 
             STAEMAddInLib.DeployBinaryDocumentFlags flags = 0;
             int iRet = 0;
-            STATISTICA.Spreadsheet spInput = new STATISTICA.SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spInput = new global::STATISTICA.SpreadsheetClass();
 
             string sError = "";
 
-            spInput = (STATISTICA.Spreadsheet)isInput;
+            spInput = (global::STATISTICA.Spreadsheet)isInput;
 
             // The repository branch works in the repository itself. The user either picks an
             // existing document there, or the current data is exported and deployed now as a new
@@ -1075,7 +1073,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 if (!Parameters.Specifications.ExportDataCalculateRange)
                     pSpreadsheet = GetSubsetFromRange(pSpreadsheet, Parameters);
 
-                global::Statistica.Spotfire.SBDF.Export(pSpreadsheet as STATISTICA.Spreadsheet, tempDataPathName, true,
+                global::Statistica.Spotfire.SBDF.Export(pSpreadsheet as global::STATISTICA.Spreadsheet, tempDataPathName, true,
                     Parameters.Specifications.ExportDataCaseNamesToFirstColumn, Parameters.Specifications.ExportDataUseTextLabels);
 
                 return true;
@@ -1118,8 +1116,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             IDMNodeHelper DataMiner,
             DataMinerNode pThisNode,
             object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs,
-            out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs,
+            out global::STATISTICA.InputDescriptor ppOutputData)
         {
             //
             // Make sure node's registered so that spreadsheet functions
@@ -1189,7 +1187,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 (
                     (inputDescriptorArray.GetType().BaseType != typeof(System.Array))
                     &&
-                    (!(inputDescriptorArray is STATISTICA.InputDescriptor))
+                    (!(inputDescriptorArray is global::STATISTICA.InputDescriptor))
                 )
                 )
             {
@@ -1287,7 +1285,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     if (Parameters.Specifications.ExportDataCalculateRange)
                     {
                         saveWorksheet = spInput.get_Subset("*", "", "", "", "") as
-                            STATISTICA.Spreadsheet;
+                            global::STATISTICA.Spreadsheet;
                     }
                     else
                     {
@@ -1341,9 +1339,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     spInput.DeleteVariables(nCases + 1, spInput.NumberOfVariables);
                 }
 
-                global::STATISTICA.InputDescriptor outputDescriptor = new STATISTICA.InputDescriptor();
+                global::STATISTICA.InputDescriptor outputDescriptor = new global::STATISTICA.InputDescriptor();
                 ppOutputData = outputDescriptor.Clone(spInput,
-                    STATISTICA.InputDescriptorCloneType.cAllSpreadsheet);
+                    global::STATISTICA.InputDescriptorCloneType.cAllSpreadsheet);
             }
             catch (System.Runtime.InteropServices.COMException comEx)
             {

@@ -1,5 +1,5 @@
-using AlreRen.DataMinerNodes.Support;
-using AlreRen.DataMinerNodes.View.Settings;
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
 using System;
@@ -12,7 +12,6 @@ using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.ViewModels;
 using System.Xml.Serialization;
 using AlreRen.STATISTICA.NET.Include.Support;
 
@@ -164,7 +163,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             ppOutputData = null;
 
             if ((inputDescriptorArray == null) ||
-                 ((inputDescriptorArray.GetType().BaseType != typeof(Array)) && !(inputDescriptorArray is STATISTICA.InputDescriptor)))
+                 ((inputDescriptorArray.GetType().BaseType != typeof(Array)) && !(inputDescriptorArray is global::STATISTICA.InputDescriptor)))
             {
                 throw new System.Runtime.InteropServices.COMException(ErrorMessages.ERROR_INPUTDESCRIPTOR_ARRAY_EMPTY,
                                                                       ComExceptionCodes.E_FAIL);

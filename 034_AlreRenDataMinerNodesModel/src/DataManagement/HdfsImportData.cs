@@ -1,6 +1,6 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
-using AlreRen.DataMinerNodes.ViewModel.ViewModels;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.STATISTICA.NET.Include.Support;
@@ -15,7 +15,6 @@ using COLLECTIONLib;
 using System;
 using System.Security.Principal;
 using System.Runtime.ExceptionServices;
-using SpreadsheetImporter.Interop;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model.DataManagement
@@ -268,9 +267,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     // specifications chose.
                     importer.UTF8 = true;
 
-                    STATISTICA._Spreadsheet pSpreadsheet = importer.Import3(stream) as _Spreadsheet;
+                    global::STATISTICA._Spreadsheet pSpreadsheet = importer.Import3(stream) as _Spreadsheet;
 
-                    STATISTICA.InputDescriptor inputDescriptorOut = new InputDescriptorClass();
+                    global::STATISTICA.InputDescriptor inputDescriptorOut = new InputDescriptorClass();
 
                     // The output descriptor is a clone that wraps the imported spreadsheet. The
                     // clone type is passed as 0.

@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using STATISTICADataMiner;
-using RESULTScpp;
 using SpreadsheetImporter;
-using CollectionTypeLibrary;
 using COLLECTIONLib;
-using ProjectExplorerLib;
-using HOOLib;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
@@ -152,7 +148,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
             // The imported sheet is wrapped in a new descriptor as a new spreadsheet, so the
             // output does not share the importer's document.
-            ppOutputData = new STATISTICA.InputDescriptorClass().Clone(ss, InputDescriptorCloneType.NEW_SPREADSHEET);
+            ppOutputData = new global::STATISTICA.InputDescriptorClass().Clone(ss, InputDescriptorCloneType.NEW_SPREADSHEET);
         }
 
         #endregion 

@@ -205,15 +205,15 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             IDMNodeHelper DataMiner,
             DataMinerNode pThisNode,
             object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs,
-            out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs,
+            out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
             // validate the input descriptor
             if (inputDescriptorArray == null ||
                 (inputDescriptorArray.GetType().BaseType != typeof(System.Array) &&
-                    !(inputDescriptorArray is STATISTICA.InputDescriptor)))
+                    !(inputDescriptorArray is global::STATISTICA.InputDescriptor)))
             {
                 throw new COMException(
                     ErrorMessages.ERROR_INPUTDESCRIPTOR_ARRAY_EMPTY,
@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             }
 
             // setup a local data worksheet to workwith
-            STATISTICA._Spreadsheet sheet = null;   // will begin with empty spreadsheet now
+            global::STATISTICA._Spreadsheet sheet = null;   // will begin with empty spreadsheet now
 
             //import file
             if (((ImportFixedDataSpec)Parameters.Specifications).FilePath != null &&
@@ -232,7 +232,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     var importer = new SpreadsheetImporter.SpreadsheetImporterClass();
                     importer.StatisticaApp = pThisNode.Application;
                     ((ImportFixedDataSpec)Parameters.Specifications).BuildImporter(ref importer);
-                    sheet = importer.Import2(((ImportFixedDataSpec)Parameters.Specifications).FilePath) as STATISTICA._Spreadsheet;
+                    sheet = importer.Import2(((ImportFixedDataSpec)Parameters.Specifications).FilePath) as global::STATISTICA._Spreadsheet;
                 }
                 catch
                 {
@@ -249,11 +249,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             }
             {
                 // setup an InputDescriptor to output
-                STATISTICA.InputDescriptor outputData = new STATISTICA.InputDescriptorClass();
+                global::STATISTICA.InputDescriptor outputData = new global::STATISTICA.InputDescriptorClass();
                 // Execute always throws before reaching here unless the import path was taken, but
                 // sheet can still be null if Import2 returned something that is not a
                 // _Spreadsheet, in which case the clone is made from a null sheet.
-                ppOutputData = outputData.Clone(sheet, STATISTICA.InputDescriptorCloneType.DescriptorDefaultClone);
+                ppOutputData = outputData.Clone(sheet, global::STATISTICA.InputDescriptorCloneType.DescriptorDefaultClone);
             }
         }
     }

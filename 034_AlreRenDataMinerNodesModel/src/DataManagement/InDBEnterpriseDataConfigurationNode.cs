@@ -1,9 +1,8 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using DICTIONARYLib;
-using MDM;
 using STATISTICA;
-using STATISTICA.DataMiner;
 using SWLMonitorService;
-using SWLMonitorService_LiveScore;
 using TalreRix;
 using System;
 using System.Collections.Generic;
@@ -12,15 +11,12 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Interop;
-using ADK;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
 using STATISTICADataMiner;
-using STATISTICADataMiner2;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using AlreRen.DataMinerNodes.ViewModel;
-using DBQueryHelper;
 using ExternalQuery = TalreRix.ExternalQuery;
 using ExternalColumn = TalreRix.ExternalColumn;
 
@@ -268,40 +264,40 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             switch (specifications.DatabaseType)
             {
                 case (DBType.Oracle):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctOracle;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctOracle;
                     break;
 
                 case (DBType.SQLAnywhere):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctSqlAnywhere;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSqlAnywhere;
                     break;
 
                 case (DBType.PostgreSql):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctPostgreSql;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctPostgreSql;
                     break;
 
                 case (DBType.MySql):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctMySql;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctMySql;
                     break;
 
                 case(DBType.Sybase):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctSybase;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSybase;
                     break;
 
                 case (DBType.Teradata):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctTeradata;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctTeradata;
                     break;
 
                 case (DBType.Snowflake):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctSnowflake;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSnowflake;
                     break;
 
                 case (DBType.MsSqlServer):
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctMsSqlServer;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctMsSqlServer;
                     break;
 
                 case (DBType.Undefined):
                 default:
-                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = STATISTICA.DatabaseType.dctUndefined;
+                    id.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctUndefined;
                     break;
             }
 

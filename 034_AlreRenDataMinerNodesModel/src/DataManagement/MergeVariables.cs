@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using NodeView = AlreRen.DataMinerNodes.View.MergeVariables;
 

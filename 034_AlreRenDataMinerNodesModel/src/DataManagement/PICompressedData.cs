@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 
 using STATISTICADataMiner;
-using AlreRen.DataMinerNodes.Model.Common;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.DataManagement;
 using VMPICD = AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.PICompressedData;
 using AlreRen.DataMinerNodes.Model.Support;
 
@@ -182,16 +180,16 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 		
         public void Execute(IDMNodeHelper DataMiner,
             DataMinerNode pThisNode, Object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs,
-            out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs,
+            out global::STATISTICA.InputDescriptor ppOutputData)
 		{
 			int iNInputs = DataMiner.GetInputDataSourceCount(pThisNode);
-			STATISTICA.InputDescriptor iDesc = null;
-			STATISTICA._Spreadsheet ss = null;
+			global::STATISTICA.InputDescriptor iDesc = null;
+			global::STATISTICA._Spreadsheet ss = null;
 
 			if (iNInputs == 0)
 			{
-				iDesc = new STATISTICA.InputDescriptorClass();
+				iDesc = new global::STATISTICA.InputDescriptorClass();
 				// None Node mode
 			}
 			else
@@ -205,7 +203,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 else
                 {
                     iDesc = DataMiner.GetInputDatasetStructure(pThisNode, 1, out bIsComplete);
-					ss = iDesc.DataSource as STATISTICA._Spreadsheet;
+					ss = iDesc.DataSource as global::STATISTICA._Spreadsheet;
                 }
             }
 
@@ -215,7 +213,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 throw new System.Runtime.InteropServices.COMException(
                     ErrorMessages.ID_PIXX_ERRORMSG_NOTAGSSELECTED, ComExceptionCodes.E_FAIL);
 
-            STATISTICA.StaDoc res = null;
+            global::STATISTICA.StaDoc res = null;
             // A point count is used only when its flag is set and the count is positive. Otherwise
             // the start/stop range query runs and NumPoints and Direction are ignored.
             if (Parameters.Specifications.NumPointsFlag && Parameters.Specifications.NumPoints > 0)
@@ -252,19 +250,19 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             }
             // The output descriptor is always cloned from iDesc. In the no-input case this is a
             // fresh, empty descriptor, which the fetched document fills.
-            ppOutputData = iDesc.Clone(res, STATISTICA.InputDescriptorCloneType.DATA_THAT_IS_DATASET);
+            ppOutputData = iDesc.Clone(res, global::STATISTICA.InputDescriptorCloneType.DATA_THAT_IS_DATASET);
 		}
 
         /// <summary>
         /// Returns the connected input's descriptor unchanged when one with a data source exists.
         /// </summary>
-        public STATISTICA.InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
+        public global::STATISTICA.InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
         {
             if (pThisNode.InputDescriptor == null || pThisNode.InputDescriptor.DataSource == null)
             {
                 pbIsComplete = false;
                 Parameters.Specifications.IsComplete = false;
-                STATISTICA.InputDescriptor tmpidesc = null;
+                global::STATISTICA.InputDescriptor tmpidesc = null;
                 // With no input data yet, the structure is found by running a full Execute with
                 // IsComplete cleared. The flag is then set back to true, whatever it held before.
                 Execute(DataMiner, pThisNode, null, null, out tmpidesc);

@@ -1,11 +1,9 @@
-using AlarmedObserver;
+using AlreRen.DataMinerNodes.ViewModel;
 using STATISTICA;
 using STATISTICADataMiner;
 using StatPIHelper;
-using AlreRen.DataMinerNodes.Controls;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.Commands;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

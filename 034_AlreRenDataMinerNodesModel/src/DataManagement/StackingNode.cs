@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Data;
 using System.Windows;

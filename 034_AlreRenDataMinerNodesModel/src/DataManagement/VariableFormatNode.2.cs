@@ -1,3 +1,4 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
@@ -5,11 +6,8 @@ using System.Windows;
 using System.Windows.Interop;
 using STATISTICA;
 using STATISTICADataMiner;
-using RESULTScpp;
 using SpreadsheetImporter;
 using COLLECTIONLib;
-using ProjectExplorerLib;
-using HOOLib;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
@@ -96,7 +94,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 return;
             }
             InputSpreadsheet specifyVFSpreadSheet = inputData.DataSource;
-            STATISTICA._Spreadsheet ssVarFormat = specifyVFSpreadSheet as STATISTICA._Spreadsheet;
+            global::STATISTICA._Spreadsheet ssVarFormat = specifyVFSpreadSheet as global::STATISTICA._Spreadsheet;
             // A source that is not a full spreadsheet is turned into a virtual subset of all
             // variables; a spreadsheet is cloned virtually, so the input is never modified in
             // place.
@@ -244,7 +242,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         }
         private void ValidateConfigurationVariables(InputDescriptor inputData, Dictionary<String, VariableSpecs> configVariables)
         {
-            var ss = inputData.DataSource as STATISTICA._Spreadsheet;
+            var ss = inputData.DataSource as global::STATISTICA._Spreadsheet;
             foreach (String keyString in configVariables.Keys)
             {
                 // VariableNumber returns 0 when no variable of that name exists.
@@ -258,7 +256,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// </summary>
         private bool CheckSpecsInvalid(_Spreadsheet ssCurrentInput, InputDescriptor inputData, Dictionary<String, VariableSpecs> configVariables)
         {
-            var ss = inputData.DataSource as STATISTICA._Spreadsheet;
+            var ss = inputData.DataSource as global::STATISTICA._Spreadsheet;
             bool bNoRemove = true;
             List<String> sVariables = new List<string>();
             List<String> keyStrings = new List<string>();

@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // With no connected input there is no structure to edit, so the editor does nothing.
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputDescriptor inData = null;
+                global::STATISTICA.InputDescriptor inData = null;
                 bool bSpreadsheetHasBeenEdited = false;
                 try
                 {
@@ -72,18 +72,18 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 IntPtr intPTR = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.ViewModel.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The editor works on a structure-only copy, so edits made in the dialog never
                 // touch the real input data source.
-                STATISTICA._Spreadsheet ssStructure = DataMinerHelper.CopySpreadsheetStructure("*", inData.DataSource);
-                inData.DataSource = (STATISTICA.InputSpreadsheet)ssStructure;
+                global::STATISTICA._Spreadsheet ssStructure = DataMinerHelper.CopySpreadsheetStructure("*", inData.DataSource);
+                inData.DataSource = (global::STATISTICA.InputSpreadsheet)ssStructure;
                 // Snapshot taken before the specs are applied; it is the baseline that later edits
                 // are compared against.
                 var columnSpecsBeforeDialog = GetVariableSpecs(ssStructure);
-                STATISTICA.InputDescriptor outData;
+                global::STATISTICA.InputDescriptor outData;
 
                 // bForUI is true so each configured variable is tagged with _ChangedVarSpecs and
                 // zero lengths are marked as optimal width for the preview.
                 HelpExecute(ThisNodePtr, inData, specs, true, out outData);
 
-                var ss = (STATISTICA._Spreadsheet)outData.DataSource;
+                var ss = (global::STATISTICA._Spreadsheet)outData.DataSource;
 
                 // Returns when the user declines to drop settings for variables missing from the
                 // input; stale entries would otherwise break the preview.
@@ -144,7 +144,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// <summary>
         /// Spreadsheet variables are 1-based while the array is 0-based, hence every i + 1.
         /// </summary>
-        private VariableSpecs[] GetVariableSpecs(STATISTICA._Spreadsheet ss)
+        private VariableSpecs[] GetVariableSpecs(global::STATISTICA._Spreadsheet ss)
         {
             int labelVar = ss.LabelVariable;
             var specs = new VariableSpecs[ss.NumberOfVariables];
@@ -167,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 // Length 0 encodes "use optimal text width": for example a 20-character text
                 // column whose _OptimalTextWidth property is "True" is recorded with Length 0, not
                 // 20.
-                if ((ss.VariableProperties[i + 1] as STATISTICA.INamedProperties).Lookup("_OptimalTextWidth", out optimalWidth))
+                if ((ss.VariableProperties[i + 1] as global::STATISTICA.INamedProperties).Lookup("_OptimalTextWidth", out optimalWidth))
                 {
                     if (optimalWidth is string && ((string)optimalWidth).CompareTo("True") == 0)
                     {

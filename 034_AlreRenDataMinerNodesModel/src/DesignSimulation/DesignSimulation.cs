@@ -1,3 +1,6 @@
+using AlreRen.DataMinerNodes.View.DesignSimulation;
+using AlreRen.DataMinerNodes.ViewModel;
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
     using System;
     using System.Linq;
@@ -190,8 +193,8 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 vm.SelectedVarName = varName;
                 Analysis analysis = ThisNodePtr.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis, inputStructure);
                 object analysisObj = analysis;
-                ((STASimulationAndRisk.SRAStartup)((STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
-                ((STATISTICA._Analysis)analysis).Run();
+                ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
+                ((global::STATISTICA._Analysis)analysis).Run();
                 // VariableIndex is passed as is, so the external call must expect a zero-based
                 // index. The analysis has to run first so there are fitted results to list.
                 GetFittedDistributionList(ref analysisObj, ref outDistList, (int)specs.VariableIndex);
@@ -945,8 +948,8 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
             bool needsSaving;
             InputDescriptor trendInputStructure = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out needsSaving);
             Analysis analysis = ThisNodePtr.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis, trendInputStructure);
-            ((STASimulationAndRisk.SRAStartup)((STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
-            ((STATISTICA._Analysis)analysis).Run();
+            ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
+            ((global::STATISTICA._Analysis)analysis).Run();
         }
 
         private bool CheckInputMatrix(Spreadsheet inSpr) {
@@ -1090,7 +1093,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
         /// <param name="inputDescriptorArray"></param>
         /// <param name="pResultsDocs"></param>
         /// <param name="ppOutputData"></param>
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData) {
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData) {
             ppOutputData = null;
             // DataMiner passes the inputs as an array. Exactly one input descriptor is required.
             if ( inputDescriptorArray == null ||
@@ -1117,14 +1120,14 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
             }
             try {
                 Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis , inputData);
-                ((STASimulationAndRisk.SRAStartup)((STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
+                ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
                 // Running the analysis can make the input spreadsheet visible, so its earlier
                 // hidden state is restored afterwards.
                 bool isVisible = inSpr.Visible;
-                ((STATISTICA._Analysis)analysis).Run();
+                ((global::STATISTICA._Analysis)analysis).Run();
                 if (!isVisible && inSpr.Visible)
                     inSpr.Visible = false; 
-                SRADesignSimulation simulation = ((STATISTICA._Analysis)analysis).Dialog as SRADesignSimulation;
+                SRADesignSimulation simulation = ((global::STATISTICA._Analysis)analysis).Dialog as SRADesignSimulation;
                 object obj;
                 for (int i = 0; i < specs.CustomDistributionSpecificationList.Count; i++) {
                     var parameters = specs.CustomDistributionSpecificationList[i].Parameters;

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,10 +11,7 @@ using STATISTICA;
 using STATISTICADataMiner;
 
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Model.AnalysisFacade;
-using AlreRen.DataMinerNodes.View.BaseForm;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.BaseDialogs;
 using AlreRen.DataMinerNodes.View.FitDistribution;
 using AlreRen.DataMinerNodes.View.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.FitDistribution;
@@ -28,7 +26,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
     [ComVisible(true)]
     [Guid("c9e2a369-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class FitDistribution : DataPreperationModelBase, IModelUnitTesting, IDMNode, IFitDistributionModel
+    public class FitDistribution : DataPreperationModelBase, IModelUnitTesting, IDMNode
     {
         #region Properties
         /// <summary>

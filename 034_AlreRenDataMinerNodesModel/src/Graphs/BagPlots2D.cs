@@ -1,24 +1,16 @@
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
-using STATISTICA.IDMTypeLibrary;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.Model.Classification;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.View;
 using System;
 using System.Windows;
 using System.Windows.Interop;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.General;
 using Newtonsoft.Json;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.ClassificationTrees;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.GeneralClassificationRegressionTrees;
 using System.Linq;
-using STATISTICA.Analysis.Strings;
-using STATISTICA.GraphTypes;
-using STATISTICA.Analysis;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.QC;
 using AlreRen.DataMinerNodes.Model.Support;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
@@ -290,7 +282,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             IDMNodeHelper DataMiner,
             DataMinerNode pThisNode,
             object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs,
+            global::STATISTICA.StaDocCollection pResultsDocs,
             out InputDescriptor ppOutputData)
         {
             // The node produces graphs only, so the output descriptor is always null and

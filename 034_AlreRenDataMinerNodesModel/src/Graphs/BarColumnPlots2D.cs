@@ -1,9 +1,9 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using Newtonsoft.Json;
 using AlreRen.DataMinerNodes.Model.Support;
-using STBarColumnPlot = STATISTICA.BarColumnPlot;
 using STAnalysis = STATISTICA.Analysis;
 using STAnalysisIdentifier = STATISTICA.AnalysisIdentifier;
 using STInputDescriptor = STATISTICA.InputDescriptor;
@@ -239,31 +239,31 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // default in place; the same holds for every index switch below.
             switch (iTemp)
             {
-                case 0: pAnaDlg.GraphType = STATISTICA.TypeOfBarColumnPlot.TypeOfBarColumnPlotUnstacked;
+                case 0: pAnaDlg.GraphType = global::STATISTICA.TypeOfBarColumnPlot.TypeOfBarColumnPlotUnstacked;
                     break;
-                case 1: pAnaDlg.GraphType = STATISTICA.TypeOfBarColumnPlot.TypeOfBarColumnPlotStacked;
+                case 1: pAnaDlg.GraphType = global::STATISTICA.TypeOfBarColumnPlot.TypeOfBarColumnPlotStacked;
                     break;
             }
 
             if (Parameters.Specifications.ReferenceLineY1)
             {
-                pAnaDlg.set_RefLine(STATISTICA.RefLinePos.RefLinePos_Y1, true);
-                pAnaDlg.set_RefLineValue(STATISTICA.RefLinePos.RefLinePos_Y1, Parameters.Specifications.Y1NumUpDown);
+                pAnaDlg.set_RefLine(global::STATISTICA.RefLinePos.RefLinePos_Y1, true);
+                pAnaDlg.set_RefLineValue(global::STATISTICA.RefLinePos.RefLinePos_Y1, Parameters.Specifications.Y1NumUpDown);
             }
             if (Parameters.Specifications.ReferenceLineY2)
             {
-                pAnaDlg.set_RefLine(STATISTICA.RefLinePos.RefLinePos_Y2, true);
-                pAnaDlg.set_RefLineValue(STATISTICA.RefLinePos.RefLinePos_Y2, Parameters.Specifications.Y2NumUpDown);
+                pAnaDlg.set_RefLine(global::STATISTICA.RefLinePos.RefLinePos_Y2, true);
+                pAnaDlg.set_RefLineValue(global::STATISTICA.RefLinePos.RefLinePos_Y2, Parameters.Specifications.Y2NumUpDown);
             }
             if (Parameters.Specifications.ReferenceLineX1)
             {
-                pAnaDlg.set_RefLine(STATISTICA.RefLinePos.RefLinePos_X1, true);
-                pAnaDlg.set_RefLineValue(STATISTICA.RefLinePos.RefLinePos_X1, Parameters.Specifications.X1NumUpDown);
+                pAnaDlg.set_RefLine(global::STATISTICA.RefLinePos.RefLinePos_X1, true);
+                pAnaDlg.set_RefLineValue(global::STATISTICA.RefLinePos.RefLinePos_X1, Parameters.Specifications.X1NumUpDown);
             }
             if (Parameters.Specifications.ReferenceLineX2)
             {
-                pAnaDlg.set_RefLine(STATISTICA.RefLinePos.RefLinePos_X2, true);
-                pAnaDlg.set_RefLineValue(STATISTICA.RefLinePos.RefLinePos_X2, Parameters.Specifications.X2NumUpDown);
+                pAnaDlg.set_RefLine(global::STATISTICA.RefLinePos.RefLinePos_X2, true);
+                pAnaDlg.set_RefLineValue(global::STATISTICA.RefLinePos.RefLinePos_X2, Parameters.Specifications.X2NumUpDown);
             }
 
             pAnaDlg.GraphStyle = Parameters.Specifications.UseGraphStyle;
@@ -294,27 +294,27 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             iTemp = Parameters.Specifications.TitleLocationIndex;
             switch (iTemp)
             {
-                case 0: pAnaDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_BottomGraphic;
+                case 0: pAnaDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_BottomGraphic;
                     break;
-                case 1: pAnaDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_BottomPage;
+                case 1: pAnaDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_BottomPage;
                     break;
-                case 2: pAnaDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_TopGraphic;
+                case 2: pAnaDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_TopGraphic;
                     break;
-                case 3: pAnaDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_TopPage;
+                case 3: pAnaDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_TopPage;
                     break;
             }
 
             iTemp = Parameters.Specifications.CaseLabelTypeIndex;
             switch (iTemp)
             {
-                case 0: pAnaDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabelType_CaseNumber;
+                case 0: pAnaDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabelType_CaseNumber;
                     break;
-                case 1: pAnaDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabelType_SpecificVariable;
+                case 1: pAnaDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabelType_SpecificVariable;
                     // The case-label variable is sent only for the specific-variable type; it is
                     // turned from stored names into a macro string for this node.
                     pAnaDlg.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
-                case 2: pAnaDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabelType_UnlabeledCases;
+                case 2: pAnaDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabelType_UnlabeledCases;
                     break;
             }
 
@@ -339,38 +339,38 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.ScaleType_Auto:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_XAxis, STATISTICA.ScaleType.ScaleType_Auto);
+                case global::STATISTICA.ScaleType.ScaleType_Auto:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_XAxis, global::STATISTICA.ScaleType.ScaleType_Auto);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Normal:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_XAxis, STATISTICA.ScaleType.ScaleType_Normal);
+                case global::STATISTICA.ScaleType.ScaleType_Normal:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_XAxis, global::STATISTICA.ScaleType.ScaleType_Normal);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Logarithmic:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_XAxis, STATISTICA.ScaleType.ScaleType_Logarithmic);
+                case global::STATISTICA.ScaleType.ScaleType_Logarithmic:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_XAxis, global::STATISTICA.ScaleType.ScaleType_Logarithmic);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Probability:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_XAxis, STATISTICA.ScaleType.ScaleType_Probability);
+                case global::STATISTICA.ScaleType.ScaleType_Probability:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_XAxis, global::STATISTICA.ScaleType.ScaleType_Probability);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Categorical:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_XAxis, STATISTICA.ScaleType.ScaleType_Categorical);
+                case global::STATISTICA.ScaleType.ScaleType_Categorical:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_XAxis, global::STATISTICA.ScaleType.ScaleType_Categorical);
                     break;
             }
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.ScaleType_Auto:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_YAxis, STATISTICA.ScaleType.ScaleType_Auto);
+                case global::STATISTICA.ScaleType.ScaleType_Auto:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_YAxis, global::STATISTICA.ScaleType.ScaleType_Auto);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Normal:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_YAxis, STATISTICA.ScaleType.ScaleType_Normal);
+                case global::STATISTICA.ScaleType.ScaleType_Normal:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_YAxis, global::STATISTICA.ScaleType.ScaleType_Normal);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Logarithmic:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_YAxis, STATISTICA.ScaleType.ScaleType_Logarithmic);
+                case global::STATISTICA.ScaleType.ScaleType_Logarithmic:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_YAxis, global::STATISTICA.ScaleType.ScaleType_Logarithmic);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Probability:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_YAxis, STATISTICA.ScaleType.ScaleType_Probability);
+                case global::STATISTICA.ScaleType.ScaleType_Probability:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_YAxis, global::STATISTICA.ScaleType.ScaleType_Probability);
                     break;
-                case STATISTICA.ScaleType.ScaleType_Categorical:
-                    pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_YAxis, STATISTICA.ScaleType.ScaleType_Categorical);
+                case global::STATISTICA.ScaleType.ScaleType_Categorical:
+                    pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_YAxis, global::STATISTICA.ScaleType.ScaleType_Categorical);
                     break;
             }
 
@@ -378,25 +378,25 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // Left and right axes are always set to automatic scaling, whatever the X and Y
             // choices are.
-            pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_LeftAxis, STATISTICA.ScaleType.ScaleType_Auto);
-            pAnaDlg.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_RightAxis, STATISTICA.ScaleType.ScaleType_Auto);
+            pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_LeftAxis, global::STATISTICA.ScaleType.ScaleType_Auto);
+            pAnaDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_RightAxis, global::STATISTICA.ScaleType.ScaleType_Auto);
 
 
             iTemp = Parameters.Specifications.CoordinateSystemIndex;
             switch (iTemp)
             {
-                case 0: pAnaDlg.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PlotCoordinate_Cartesian;
+                case 0: pAnaDlg.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotCoordinate_Cartesian;
                     break;
-                case 1: pAnaDlg.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PlotCoordinate_Polar;
+                case 1: pAnaDlg.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotCoordinate_Polar;
                     break;
             }
 
             iTemp = Parameters.Specifications.XYAxisPositionIndex;
             switch (iTemp)
             {
-                case 0: pAnaDlg.Options.XYAxisPosition = STATISTICA.PlotOrientation.PlotOrientation_Vertical;
+                case 0: pAnaDlg.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PlotOrientation_Vertical;
                     break;
-                case 1: pAnaDlg.Options.XYAxisPosition = STATISTICA.PlotOrientation.PlotOrientation_Horizontal;
+                case 1: pAnaDlg.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PlotOrientation_Horizontal;
                     break;
             }
 
@@ -404,13 +404,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (iTemp)
             {
                 case 0:
-                    pAnaDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FitExpressionOption_DoNot;
+                    pAnaDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FitExpressionOption_DoNot;
                     break;
                 case 1:
-                    pAnaDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FitExpressionOption_Default;
+                    pAnaDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FitExpressionOption_Default;
                     break;
                 case 2:
-                    pAnaDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FitExpressionOption_UserDefined;
+                    pAnaDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FitExpressionOption_UserDefined;
                     break;
             }
 
@@ -418,16 +418,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (iTemp)
             {
                 case 0:
-                    pAnaDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrderType_Linear;
+                    pAnaDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrderType_Linear;
                     break;
                 case 1:
-                    pAnaDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrderType_Quadratic;
+                    pAnaDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrderType_Quadratic;
                     break;
                 case 2:
-                    pAnaDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrderType_Cubic;
+                    pAnaDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrderType_Cubic;
                     break;
                 case 3:
-                    pAnaDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrderType_Quartic;
+                    pAnaDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrderType_Quartic;
                     break;
             }
 
@@ -435,10 +435,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (iTemp)
             {
                 case 0:
-                    pAnaDlg.Options.LogBase = STATISTICA.LogOption.LogOption_Base10;
+                    pAnaDlg.Options.LogBase = global::STATISTICA.LogOption.LogOption_Base10;
                     break;
                 case 1:
-                    pAnaDlg.Options.LogBase = STATISTICA.LogOption.LogOption_BaseE;
+                    pAnaDlg.Options.LogBase = global::STATISTICA.LogOption.LogOption_BaseE;
                     break;
             }
 
@@ -462,12 +462,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 pAnaDlg.Options.RandomSampling = true;
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    pAnaDlg.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.MethodOfSubSampling_NumberOfCases;
+                    pAnaDlg.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.MethodOfSubSampling_NumberOfCases;
                     pAnaDlg.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    pAnaDlg.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.MethodOfSubSampling_PercentOfCases;
+                    pAnaDlg.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.MethodOfSubSampling_PercentOfCases;
                     pAnaDlg.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

@@ -3,7 +3,6 @@ using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.SupportHelper;
 
 using System;
 using System.ComponentModel;
@@ -83,7 +82,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool IsDatasetOutput = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet inputSpreadsheet;
+                global::STATISTICA.InputSpreadsheet inputSpreadsheet;
                 // A failure while reading the input structure is treated the same as a missing
                 // spreadsheet: it produces the same error message and no dialog opens.
                 try { inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out IsDatasetOutput); }
@@ -135,7 +134,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool IsDatasetOutput = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet inputSpreadsheet;
+                global::STATISTICA.InputSpreadsheet inputSpreadsheet;
                 try { inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out IsDatasetOutput); }
                 catch (Exception) { inputSpreadsheet = null; };
                 if (inputSpreadsheet == null)
@@ -334,7 +333,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool isDatasetOutput = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet inputSpreadsheet;
+                global::STATISTICA.InputSpreadsheet inputSpreadsheet;
                 try { inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isDatasetOutput); }
                 catch (Exception) { inputSpreadsheet = null; };
                 if (inputSpreadsheet is null)
@@ -412,7 +411,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         #endregion
 
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             // This node produces graphs only and never an output dataset, so the out parameter is
             // cleared before any early return.
@@ -421,19 +420,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // array ends the run with no output and no graphs.
             if ((inputDescriptorArray == null) || (inputDescriptorArray.GetType().BaseType != typeof(System.Array)))
                 return;
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // A descriptor is taken only when exactly one input is connected. With zero or several
             // inputs, inputDescriptor stays null and is passed to the analysis as null. The
             // element is read at GetLowerBound(0) because arrays from COM may be based at 1 rather
             // than 0.
             if (((Array)inputDescriptorArray).Length == 1)
-                inputDescriptor = (STATISTICA.InputDescriptor)(((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)(((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
 
 
             // The analysis is created first because every later setting is written to its dialog
             // object.
-            STATISTICA.Analysis analysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.scBoxPlot2D, inputDescriptor);
-            STATISTICA.BoxPlot2D dialog = (STATISTICA.BoxPlot2D)analysis.Dialog;
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.scBoxPlot2D, inputDescriptor);
+            global::STATISTICA.BoxPlot2D dialog = (global::STATISTICA.BoxPlot2D)analysis.Dialog;
             int integralIndex;
 
 
@@ -456,19 +455,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.GraphType = STATISTICA.TypeOfBoxPlot.boxPlot1;
+                    dialog.GraphType = global::STATISTICA.TypeOfBoxPlot.boxPlot1;
                     break;
                 case 1:
-                    dialog.GraphType = STATISTICA.TypeOfBoxPlot.boxPlot4;
+                    dialog.GraphType = global::STATISTICA.TypeOfBoxPlot.boxPlot4;
                     break;
                 case 2:
-                    dialog.GraphType = STATISTICA.TypeOfBoxPlot.boxPlot2;
+                    dialog.GraphType = global::STATISTICA.TypeOfBoxPlot.boxPlot2;
                     break;
                 case 3:
-                    dialog.GraphType = STATISTICA.TypeOfBoxPlot.boxPlot3;
+                    dialog.GraphType = global::STATISTICA.TypeOfBoxPlot.boxPlot3;
                     break;
                 case 4:
-                    dialog.GraphType = STATISTICA.TypeOfBoxPlot.boxPlot5;
+                    dialog.GraphType = global::STATISTICA.TypeOfBoxPlot.boxPlot5;
                     break;
                 default:
                     // An index outside 0–4 leaves the engine's default graph type in place. Every
@@ -480,10 +479,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.BoxMode = STATISTICA.BoxPlotMode.scVertical;
+                    dialog.BoxMode = global::STATISTICA.BoxPlotMode.scVertical;
                     break;
                 case 1:
-                    dialog.BoxMode = STATISTICA.BoxPlotMode.scHorizontal;
+                    dialog.BoxMode = global::STATISTICA.BoxPlotMode.scHorizontal;
                     break;
                 default:
                     break;
@@ -501,7 +500,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // other blocks still write their own fields.
                 if (Parameters.Specifications.IntervalsIntegerMode)
                 {
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioIntegralCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioIntegralCat;
                     if (Parameters.Specifications.IntervalAuto)
                         dialog.Intervals.AutoCategory = true;
                     else
@@ -509,27 +508,27 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 if (Parameters.Specifications.IntervalsUniqueValues)
                 {
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioUniqueCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioUniqueCat;
                     // These sort flags are also independent ifs, so the last true flag wins. The
                     // Asc and Desc flags map to the enum names shown here, and these pairs match
                     // the X and Y category blocks below.
                     if (Parameters.Specifications.QuickUnsorted)
-                        dialog.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
+                        dialog.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
                     if (Parameters.Specifications.QuickAsc)
-                        dialog.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
+                        dialog.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
                     if (Parameters.Specifications.QuickDesc)
-                        dialog.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
+                        dialog.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
                 }
                 if (Parameters.Specifications.IntervalsCategories)
                 {
                     //get category value from user input and send it here
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioCategoryCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
                     dialog.Intervals.Categories = Parameters.Specifications.CategoriesNumUpDown;
                 }
                 if (Parameters.Specifications.IntervalsBoundaries)
                 {
                     //get boundary again, must be boundary as some string
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioBoundaryCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioBoundaryCat;
                     if (Parameters.Specifications.SpecifyBoundaryRange)
                     {
                         double dBoundaryMin = Parameters.Specifications.BoundaryMin;
@@ -548,18 +547,18 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // Definition index 0 selects ioZeroUnimportant. Any other index selects
                     // ioExclUpperBounday.
                     if (Parameters.Specifications.BoundariesDefinitionIndex == 0)
-                        dialog.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
+                        dialog.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
                     else
-                        dialog.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
+                        dialog.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
                 }
                 if (Parameters.Specifications.IntervalsCodes)
                 {
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioCodesCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioCodesCat;
                     dialog.Intervals.Codes = Parameters.Specifications.SecondVariableCode;
                 }
                 if (Parameters.Specifications.IntervalsSubsets)
                 {
-                    dialog.Intervals.CategoryType = STATISTICA.TypeOfCategory.ioSubsetsCat;
+                    dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioSubsetsCat;
                     if (Parameters.Specifications.MultipleSubsets != null &&
                         Parameters.Specifications.MultipleSubsets.Conditions != null)
                     {
@@ -573,14 +572,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         {
                             // Subset-type conditions send their condition text. Case-type
                             // conditions send their case-number text.
-                            if (condition.Type == STATISTICA.TypeOfSubset.scBySubset ||
-                                condition.Type == STATISTICA.TypeOfSubset.scSubsetByGroup)
+                            if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
+                                condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
                                 dialog.Intervals.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.Intervals.MultipleSubsets[counter] = condition.ConditionInPlainString;
                             }
-                            else if (condition.Type == STATISTICA.TypeOfSubset.scByCase ||
-                                condition.Type == STATISTICA.TypeOfSubset.scCaseByGroup)
+                            else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
+                                condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
                                 dialog.Intervals.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.Intervals.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
@@ -597,31 +596,31 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioNoFit;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioNoFit;
                     break;
                 case 1:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioLinearFit;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioLinearFit;
                     break;
                 case 2:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioExponential;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioExponential;
                     break;
                 case 3:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioLogarithmic;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioLogarithmic;
                     break;
                 case 4:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioPower;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioPower;
                     break;
                 case 5:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioPolynomial;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioPolynomial;
                     break;
                 case 6:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioGaussian;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioGaussian;
                     break;
                 case 7:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioBinomial;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioBinomial;
                     break;
                 case 8:
-                    dialog.FitType = STATISTICA.TypeOfFit.ioFitFunction;
+                    dialog.FitType = global::STATISTICA.TypeOfFit.ioFitFunction;
                     break;
                 default:
                     break;
@@ -636,30 +635,30 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // [Mean/SE] Radio Button: ------------------------------------------------
 
                 if (Parameters.Specifications.ColumnValueIndex == 0)
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.scMean_SE;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.scMean_SE;
                 else if (Parameters.Specifications.ColumnValueIndex == 2)
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.scMean_CI;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.scMean_CI;
 
                 integralIndex = Parameters.Specifications.WhiskerIndexMean;
                 switch (integralIndex)
                 {
                     case 0:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioNoWhisker;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioNoWhisker;
                         break;
                     case 1:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioMaximumN;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioMaximumN;
                         break;
                     case 2:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioMaximum1Std;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioMaximum1Std;
                         break;
                     case 3:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioMaximump;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioMaximump;
                         break;
                     case 4:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioMaximumSE;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioMaximumSE;
                         break;
                     case 5:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.ioMaximumCI;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.ioMaximumCI;
                         break;
                     default:
                         break;
@@ -668,86 +667,86 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // The mean family stores its coefficients under the scMean_SE key even when CI is
                 // chosen as the middle point. The median family uses scMedian_Quartiles in the
                 // same way.
-                dialog.WhiskerCoefficient[STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                dialog.WhiskerCoefficient[global::STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
 
                 integralIndex = Parameters.Specifications.BoxIndexMean;
                 switch (integralIndex)
                 {
                     case 0:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.ioNoBox;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.ioNoBox;
                         break;
                     case 1:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.mbStdDev;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.mbStdDev;
                         break;
                     case 2:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.mbStdErr;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.mbStdErr;
                         break;
                     case 3:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.mbCI;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.mbCI;
                         break;
                     case 4:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.mbNStdDev;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.mbNStdDev;
                         break;
                     default:
                         break;
                 }
 
-                dialog.BoxCoefficient[STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.BoxCoefficientNumUpDown;
+                dialog.BoxCoefficient[global::STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.BoxCoefficientNumUpDown;
             }
             else
             {
                 // [Median/Qrt/Rng] Radio Button: -----------------------------------------
 
                 if (Parameters.Specifications.ColumnValueIndex == 1)
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.scMedian_Quartiles;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.scMedian_Quartiles;
                 else if (Parameters.Specifications.ColumnValueIndex == 3)
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.scMedian_Range;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.scMedian_Range;
 
                 integralIndex = Parameters.Specifications.WhiskerIndexMedian;
                 switch (integralIndex)
                 {
                     case 0:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.dioNoWhisker;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.dioNoWhisker;
                         break;
                     case 1:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.dioMaximumN;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.dioMaximumN;
                         break;
                     case 2:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.dioMaximum1Std;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.dioMaximum1Std;
                         break;
                     case 3:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.dioMaximump;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.dioMaximump;
                         break;
                     default:
                         break;
                 }
 
-                dialog.WhiskerCoefficient[STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                dialog.WhiskerCoefficient[global::STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
 
                 integralIndex = Parameters.Specifications.BoxIndexMedian;
                 switch (integralIndex)
                 {
                     case 0:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.mb_NoBox;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.mb_NoBox;
                         break;
                     case 1:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.mb2ndQurt;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.mb2ndQurt;
                         break;
                     case 2:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.mb2ndNonParSym;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.mb2ndNonParSym;
                         break;
                     default:
                         break;
                 }
 
-                dialog.BoxCoefficient[STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.BoxCoefficientNumUpDown;
+                dialog.BoxCoefficient[global::STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.BoxCoefficientNumUpDown;
             }
 
             integralIndex = Parameters.Specifications.ColumnStyleIndex;
             if (integralIndex == 0)
-                dialog.MiddlePointStyle = STATISTICA.MidPointStyle.scPoint;
+                dialog.MiddlePointStyle = global::STATISTICA.MidPointStyle.scPoint;
             else
-                dialog.MiddlePointStyle = STATISTICA.MidPointStyle.scColumn;
+                dialog.MiddlePointStyle = global::STATISTICA.MidPointStyle.scColumn;
 
             if (Parameters.Specifications.PooledVariance)
                 dialog.MiddlePointPooledVariance = true;
@@ -755,9 +754,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 dialog.MiddlePointPooledVariance = false;
 
             if (Parameters.Specifications.LayoutOverlaid)
-                dialog.MultipleBoxLayout = STATISTICA.MultiPlot.scOverLaid;
+                dialog.MultipleBoxLayout = global::STATISTICA.MultiPlot.scOverLaid;
             else
-                dialog.MultipleBoxLayout = STATISTICA.MultiPlot.scSeparate;
+                dialog.MultipleBoxLayout = global::STATISTICA.MultiPlot.scSeparate;
 
             dialog.TrimDistribExtremes = Parameters.Specifications.TrimDistExtrNumUpDown;
 
@@ -767,16 +766,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Outliers = STATISTICA.Outlier.scNoOutliers;
+                    dialog.Outliers = global::STATISTICA.Outlier.scNoOutliers;
                     break;
                 case 1:
-                    dialog.Outliers = STATISTICA.Outlier.scLowerOutliers;
+                    dialog.Outliers = global::STATISTICA.Outlier.scLowerOutliers;
                     break;
                 case 2:
-                    dialog.Outliers = STATISTICA.Outlier.scUpperOutliers;
+                    dialog.Outliers = global::STATISTICA.Outlier.scUpperOutliers;
                     break;
                 case 3:
-                    dialog.Outliers = STATISTICA.Outlier.scOutliersbothSides;
+                    dialog.Outliers = global::STATISTICA.Outlier.scOutliersbothSides;
                     break;
                 default:
                     break;
@@ -809,13 +808,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.scNo_Jitter;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.scNo_Jitter;
                     break;
                 case 1:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.Std_Jitter;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.Std_Jitter;
                     break;
                 case 2:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.Random_Jitter;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.Random_Jitter;
                     break;
                 default:
                     break;
@@ -850,7 +849,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 if (Parameters.Specifications.HistXCatIntMode)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioIntegralCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioIntegralCat;
                     if (Parameters.Specifications.HistXCatAuto)
                         dialog.CategoryOne.AutoCategory = true;
                     else
@@ -858,22 +857,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistXCatUnique)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioUniqueCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioUniqueCat;
                     if (Parameters.Specifications.HistXCatUnsorted)
-                        dialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
+                        dialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
                     else if (Parameters.Specifications.HistXCatAsc)
-                        dialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
+                        dialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
                     else if (Parameters.Specifications.HistXCatDesc)
-                        dialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
+                        dialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
                 }
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioCategoryCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
                     dialog.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioBoundaryCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioBoundaryCat;
                     if (Parameters.Specifications.XCatSpecifyBoundaryRange)
                     {
                         var iSomething = $"{Parameters.Specifications.XCatBoundaryMin} / {Parameters.Specifications.XCatBoundaryInterval} / {Parameters.Specifications.XCatBoundaryMax}";
@@ -885,20 +884,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         dialog.CategoryOne.Boundary = Parameters.Specifications.XCatBoundaryText;
                     }
                     if (Parameters.Specifications.XCatBoundariesDefinitionIndex == 0)
-                        dialog.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
+                        dialog.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
                     else
-                        dialog.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
+                        dialog.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
                 }
                 else if (Parameters.Specifications.HistXCatCodes)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioCodesCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioCodesCat;
                     // The X categories take their codes from FifthVariableCode, and the Y
                     // categories take theirs from SixthVariableCode.
                     dialog.CategoryOne.Codes = Parameters.Specifications.FifthVariableCode;
                 }
                 else if (Parameters.Specifications.HistXCatSubsets)
                 {
-                    dialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.ioSubsetsCat;
+                    dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioSubsetsCat;
                     if (Parameters.Specifications.XCatMultipleSubsets != null &&
                             Parameters.Specifications.XCatMultipleSubsets.Conditions != null)
                     {
@@ -906,14 +905,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         foreach (ViewModel.SubsetSelectionCondition condition
                             in Parameters.Specifications.XCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if (condition.Type == STATISTICA.TypeOfSubset.scBySubset ||
-                                    condition.Type == STATISTICA.TypeOfSubset.scSubsetByGroup)
+                            if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
+                                    condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
                                 dialog.CategoryOne.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.CategoryOne.MultipleSubsets[counter] = condition.ConditionInPlainString;
                             }
-                            else if (condition.Type == STATISTICA.TypeOfSubset.scByCase ||
-                                        condition.Type == STATISTICA.TypeOfSubset.scCaseByGroup)
+                            else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
+                                        condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
                                 dialog.CategoryOne.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.CategoryOne.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
@@ -940,7 +939,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 if (Parameters.Specifications.HistYCatIntMode)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioIntegralCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioIntegralCat;
                     if (Parameters.Specifications.HistYCatAuto)
                         dialog.CategoryTwo.AutoCategory = true;
                     else
@@ -948,22 +947,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistYCatUnique)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioUniqueCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioUniqueCat;
                     if (Parameters.Specifications.HistYCatUnsorted)
-                        dialog.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
+                        dialog.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_None;
                     else if (Parameters.Specifications.HistYCatAsc)
-                        dialog.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
+                        dialog.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Higher2Lower;
                     else if (Parameters.Specifications.HistYCatDesc)
-                        dialog.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
+                        dialog.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.scCatUniqueSort_Lower2Higher;
                 }
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioCategoryCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
                     dialog.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioBoundaryCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioBoundaryCat;
                     if (Parameters.Specifications.YCatSpecifyBoundaryRange)
                     {
                         var iSomething = $"{Parameters.Specifications.YCatBoundaryMin} / {Parameters.Specifications.YCatBoundaryInterval} / {Parameters.Specifications.YCatBoundaryMax}";
@@ -974,18 +973,18 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         dialog.CategoryTwo.Boundary = Parameters.Specifications.YCatBoundaryText;
                     }
                     if (Parameters.Specifications.YCatBoundariesDefinitionIndex == 0)
-                        dialog.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
+                        dialog.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioZeroUnimportant;
                     else
-                        dialog.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
+                        dialog.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.ioExclUpperBounday;
                 }
                 else if (Parameters.Specifications.HistYCatCodes)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioCodesCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioCodesCat;
                     dialog.CategoryTwo.Codes = Parameters.Specifications.SixthVariableCode;
                 }
                 else if (Parameters.Specifications.HistYCatSubsets)
                 {
-                    dialog.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.ioSubsetsCat;
+                    dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioSubsetsCat;
                     if (Parameters.Specifications.YCatMultipleSubsets is not null &&
                             Parameters.Specifications.YCatMultipleSubsets.Conditions is not null)
                     {
@@ -993,14 +992,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         foreach (ViewModel.SubsetSelectionCondition condition
                             in Parameters.Specifications.YCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if (condition.Type == STATISTICA.TypeOfSubset.scBySubset ||
-                                    condition.Type == STATISTICA.TypeOfSubset.scSubsetByGroup)
+                            if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
+                                    condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
                                 dialog.CategoryTwo.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.CategoryTwo.MultipleSubsets[counter] = condition.ConditionInPlainString;
                             }
-                            else if (condition.Type == STATISTICA.TypeOfSubset.scByCase ||
-                                        condition.Type == STATISTICA.TypeOfSubset.scCaseByGroup)
+                            else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
+                                        condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
                                 dialog.CategoryTwo.MultipleSubsetsType[counter] = condition.Type;
                                 dialog.CategoryTwo.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
@@ -1038,16 +1037,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.scTopLeft;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.scTopLeft;
                     break;
                 case 1:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.scTopCenter;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.scTopCenter;
                     break;
                 case 2:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.scTopRight;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.scTopRight;
                     break;
                 case 3:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.scNone;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.scNone;
                     break;
                 default:
                     break;
@@ -1057,16 +1056,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.scCaseNumber;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.scCaseNumber;
                     break;
                 case 1:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.scCaseVariable;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.scCaseVariable;
                     // The case-label variable is resolved only when labels come from a variable.
                     // If the list is null, the conversion gets null.
                     dialog.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
                 case 2:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.scCaseName;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.scCaseName;
                     break;
                 default:
                     break;
@@ -1086,20 +1085,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.scLinear:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scXAxis] = STATISTICA.ScaleType.scLinear;
+                case global::STATISTICA.ScaleType.scLinear:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scLinear;
                     break;
-                case STATISTICA.ScaleType.scLogarithmic:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scXAxis] = STATISTICA.ScaleType.scLogarithmic;
+                case global::STATISTICA.ScaleType.scLogarithmic:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scLogarithmic;
                     break;
-                case STATISTICA.ScaleType.scProbability:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scXAxis] = STATISTICA.ScaleType.scProbability;
+                case global::STATISTICA.ScaleType.scProbability:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scProbability;
                     break;
-                case STATISTICA.ScaleType.scRankLinear:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scXAxis] = STATISTICA.ScaleType.scRankLinear;
+                case global::STATISTICA.ScaleType.scRankLinear:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scRankLinear;
                     break;
-                case STATISTICA.ScaleType.scBreaksLinears:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scXAxis] = STATISTICA.ScaleType.scBreaksLinears;
+                case global::STATISTICA.ScaleType.scBreaksLinears:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scBreaksLinears;
                     break;
                 default:
                     break;
@@ -1109,20 +1108,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.scLinear:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scYAxis] = STATISTICA.ScaleType.scLinear;
+                case global::STATISTICA.ScaleType.scLinear:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scLinear;
                     break;
-                case STATISTICA.ScaleType.scLogarithmic:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scYAxis] = STATISTICA.ScaleType.scLogarithmic;
+                case global::STATISTICA.ScaleType.scLogarithmic:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scLogarithmic;
                     break;
-                case STATISTICA.ScaleType.scProbability:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scYAxis] = STATISTICA.ScaleType.scProbability;
+                case global::STATISTICA.ScaleType.scProbability:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scProbability;
                     break;
-                case STATISTICA.ScaleType.scRankLinear:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scYAxis] = STATISTICA.ScaleType.scRankLinear;
+                case global::STATISTICA.ScaleType.scRankLinear:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scRankLinear;
                     break;
-                case STATISTICA.ScaleType.scBreaksLinears:
-                    dialog.Options.AxisType[STATISTICA.ScaleAxis.scYAxis] = STATISTICA.ScaleType.scBreaksLinears;
+                case global::STATISTICA.ScaleType.scBreaksLinears:
+                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scBreaksLinears;
                     break;
                 default:
                     break;
@@ -1130,8 +1129,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // The combined XY axis and the origin axis are always forced to linear, whatever is
             // chosen for X and Y.
-            dialog.Options.AxisType[STATISTICA.ScaleAxis.scXYAxis] = STATISTICA.ScaleType.scLinear;
-            dialog.Options.AxisType[STATISTICA.ScaleAxis.scOriginAxis] = STATISTICA.ScaleType.scLinear;
+            dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXYAxis] = global::STATISTICA.ScaleType.scLinear;
+            dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scOriginAxis] = global::STATISTICA.ScaleType.scLinear;
 
             // Coordinate System Radio Button: -------------------------------------------
 
@@ -1139,10 +1138,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.scRectangular;
+                    dialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.scRectangular;
                     break;
                 case 1:
-                    dialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.scPolar;
+                    dialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.scPolar;
                     break;
                 default:
                     break;
@@ -1154,10 +1153,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.scLowerLeft;
+                    dialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.scLowerLeft;
                     break;
                 case 1:
-                    dialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.scCenterLeft;
+                    dialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.scCenterLeft;
                     break;
                 default:
                     break;
@@ -1169,13 +1168,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.scNoExpression;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.scNoExpression;
                     break;
                 case 1:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.scAllFits;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.scAllFits;
                     break;
                 case 2:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.scCurrentFit;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.scCurrentFit;
                     break;
                 default:
                     break;
@@ -1187,16 +1186,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.scLinearPoly;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.scLinearPoly;
                     break;
                 case 1:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.scQuadtraticPoly;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.scQuadtraticPoly;
                     break;
                 case 2:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.scCubicPoly;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.scCubicPoly;
                     break;
                 case 3:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.scQuarticPoly;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.scQuarticPoly;
                     break;
                 default:
                     break;
@@ -1208,10 +1207,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (integralIndex)
             {
                 case 0:
-                    dialog.Options.LogBase = STATISTICA.LogOption.scDefaultBased;
+                    dialog.Options.LogBase = global::STATISTICA.LogOption.scDefaultBased;
                     break;
                 case 1:
-                    dialog.Options.LogBase = STATISTICA.LogOption.scFixedBased;
+                    dialog.Options.LogBase = global::STATISTICA.LogOption.scFixedBased;
                     break;
                 default:
                     break;
@@ -1245,12 +1244,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // uses the percentage. Only the setting for the chosen method is sent.
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    dialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.scBySize;
+                    dialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.scBySize;
                     dialog.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    dialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.scByPercent;
+                    dialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.scByPercent;
                     dialog.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

@@ -416,8 +416,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     #region New Arch - DM_ANALYSIS_CATEGORY
     public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner,
         STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray,
-        STATISTICA.StaDocCollection pResultsDocs,
-        out STATISTICA.InputDescriptor ppOutputData)
+        global::STATISTICA.StaDocCollection pResultsDocs,
+        out global::STATISTICA.InputDescriptor ppOutputData)
     {
       ppOutputData = null;
 
@@ -429,20 +429,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         return;
       }
 
-      STATISTICA.InputDescriptor inputDescriptor = null;
+      global::STATISTICA.InputDescriptor inputDescriptor = null;
 
       // Only a single input is used. With several inputs, the descriptor stays null and the
       // analysis is started without data.
       if (((Array) inputDescriptorArray).Length == 1)
       {
         inputDescriptor =
-          (STATISTICA.InputDescriptor) ((Array) inputDescriptorArray).GetValue(
+          (global::STATISTICA.InputDescriptor) ((Array) inputDescriptorArray).GetValue(
             ((Array) inputDescriptorArray).GetLowerBound(0));
       }
 
-      STATISTICA.Analysis analysis = pThisNode.Application.Analysis(Services.ANA_BOXPLOTS3D, inputDescriptor);
+      global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(Services.ANA_BOXPLOTS3D, inputDescriptor);
 
-      STATISTICA.BoxPlot3D boxPlot3D = (STATISTICA.BoxPlot3D) analysis.Dialog;
+      global::STATISTICA.BoxPlot3D boxPlot3D = (global::STATISTICA.BoxPlot3D) analysis.Dialog;
 
       // A trailing space is appended to both variable lists before handing them to the engine.
       var a = $"{Parameters.Specifications.FirstVariableString} ";
@@ -464,22 +464,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XBoxY;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XBoxY;
           break;
         case 1:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMedianY;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMedianY;
           break;
         case 2:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanY;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanY;
           break;
         case 3:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYLayers;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYLayers;
           break;
         case 4:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYWall;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYWall;
           break;
         case 5:
-          boxPlot3D.GraphType = STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYBoxes;
+          boxPlot3D.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TypeOf3DSequentialPlot_XMeanYBoxes;
           break;
         default:
           break;
@@ -490,7 +490,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       boxPlot3D.Intervals.EnableCategory = true;
       if (Parameters.Specifications.IntervalsIntegerMode)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_IntegerMode;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_IntegerMode;
         if (Parameters.Specifications.IntervalAuto)
         {
           boxPlot3D.Intervals.AutoCategory = true;
@@ -503,34 +503,34 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
       if (Parameters.Specifications.IntervalsUniqueValues)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_UniqueValuesMode;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_UniqueValuesMode;
         if (Parameters.Specifications.QuickUnsorted)
         {
-          boxPlot3D.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_Unsorted;
+          boxPlot3D.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_Unsorted;
         }
 
         // Sort flags are applied in sequence, so descending overrides ascending, which overrides
         // unsorted.
         if (Parameters.Specifications.QuickAsc)
         {
-          boxPlot3D.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_AscendingSort;
+          boxPlot3D.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_AscendingSort;
         }
 
         if (Parameters.Specifications.QuickDesc)
         {
-          boxPlot3D.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_DescendingSort;
+          boxPlot3D.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatUniqueSortOrder_DescendingSort;
         }
       }
 
       if (Parameters.Specifications.IntervalsCategories)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_Categories;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_Categories;
         boxPlot3D.Intervals.Categories = Parameters.Specifications.CategoriesNumUpDown;
       }
 
       if (Parameters.Specifications.IntervalsBoundaries)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_Boundaries;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_Boundaries;
         if (Parameters.Specifications.SpecifyBoundaryRange)
         {
           var aMin = Parameters.Specifications.BoundaryMin;
@@ -549,23 +549,23 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         // Index 0 treats boundaries as lower limits; any other index treats them as midpoints.
         if (Parameters.Specifications.BoundariesDefinitionIndex == 0)
         {
-          boxPlot3D.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryDef_LowerLimits;
+          boxPlot3D.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryDef_LowerLimits;
         }
         else
         {
-          boxPlot3D.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryDef_Midpoints;
+          boxPlot3D.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryDef_Midpoints;
         }
       }
 
       if (Parameters.Specifications.IntervalsCodes)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_Codes;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_Codes;
         boxPlot3D.Intervals.Codes = Parameters.Specifications.SecondVariableCode;
       }
 
       if (Parameters.Specifications.IntervalsSubsets)
       {
-        boxPlot3D.Intervals.CategoryType = STATISTICA.TypeOfCategory.TypeOfCategory_MultipleSubsets;
+        boxPlot3D.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.TypeOfCategory_MultipleSubsets;
         if (Parameters.Specifications.MultipleSubsets != null &&
             Parameters.Specifications.MultipleSubsets.Conditions != null)
         {
@@ -575,14 +575,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
           var xf = 0;
           foreach (var subsetIn in Parameters.Specifications.MultipleSubsets.MultipleSubsetConditionsArray)
           {
-            if (subsetIn.Type == STATISTICA.TypeOfSubset.TypeOfSubset_Auto_Inclusive ||
-                subsetIn.Type == STATISTICA.TypeOfSubset.TypeOfSubset_Auto_Exclusive)
+            if (subsetIn.Type == global::STATISTICA.TypeOfSubset.TypeOfSubset_Auto_Inclusive ||
+                subsetIn.Type == global::STATISTICA.TypeOfSubset.TypeOfSubset_Auto_Exclusive)
             {
               boxPlot3D.Intervals.set_MultipleSubsetsType(xf, subsetIn.Type);
               boxPlot3D.Intervals.set_MultipleSubsets(xf, subsetIn.ConditionInPlainString);
             }
-            else if (subsetIn.Type == STATISTICA.TypeOfSubset.TypeOfSubset_CaseNbr_Inclusive ||
-                     subsetIn.Type == STATISTICA.TypeOfSubset.TypeOfSubset_CaseNbr_Exclusive)
+            else if (subsetIn.Type == global::STATISTICA.TypeOfSubset.TypeOfSubset_CaseNbr_Inclusive ||
+                     subsetIn.Type == global::STATISTICA.TypeOfSubset.TypeOfSubset_CaseNbr_Exclusive)
             {
               boxPlot3D.Intervals.set_MultipleSubsetsType(xf, subsetIn.Type);
               boxPlot3D.Intervals.set_MultipleSubsets(xf, subsetIn.CaseNumberInPlainString);
@@ -597,34 +597,34 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       // whiskers. MiddlePointValue is not set in the median branch.
       if (Parameters.Specifications.ColumnValueIndex == 0 || Parameters.Specifications.ColumnValueIndex == 2)
       { 
-        boxPlot3D.MiddlePointValue = STATISTICA.MidPoint.MidPoint_Mean;
+        boxPlot3D.MiddlePointValue = global::STATISTICA.MidPoint.MidPoint_Mean;
         intSwitch = Parameters.Specifications.WhiskerIndexMean;
         switch (intSwitch)
         {
           case 0:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_NoWhiskers;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_NoWhiskers;
             break;
           case 1:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_StandardDeviation;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_StandardDeviation;
             break;
           case 2:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_StandardError;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_StandardError;
             break;
           case 3:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_Confidence;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_Confidence;
             break;
           case 4:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_CoefficientOfVariation;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_CoefficientOfVariation;
             break;
           case 5:
-            boxPlot3D.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_MinMax;
+            boxPlot3D.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.MeanWhiskerValueType_MinMax;
             break;
           default:
             break;
         }
         
         // The whisker coefficient is registered for the chosen midpoint type only.
-        boxPlot3D.set_WhiskerCoefficient(STATISTICA.MidPoint.MidPoint_Mean,
+        boxPlot3D.set_WhiskerCoefficient(global::STATISTICA.MidPoint.MidPoint_Mean,
           Parameters.Specifications.WhiskerCoefficientNumUpDown);
       }
       else
@@ -633,23 +633,23 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         switch (intSwitch)
         {
           case 0:
-            boxPlot3D.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_NoWhiskers;
+            boxPlot3D.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_NoWhiskers;
             break;
           case 1:
-            boxPlot3D.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_StandardDeviation;
+            boxPlot3D.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_StandardDeviation;
             break;
           case 2:
-            boxPlot3D.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_Confidence;
+            boxPlot3D.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_Confidence;
             break;
           case 3:
             boxPlot3D.MedianWhiskerValue =
-              STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_InterquartileRange;
+              global::STATISTICA.MedianWhiskerValueType.MedianWhiskerValueType_InterquartileRange;
             break;
           default:
             break;
         }
 
-        boxPlot3D.set_WhiskerCoefficient(STATISTICA.MidPoint.MidPoint_Median,
+        boxPlot3D.set_WhiskerCoefficient(global::STATISTICA.MidPoint.MidPoint_Median,
           Parameters.Specifications.WhiskerCoefficientNumUpDown);
       }
 
@@ -709,16 +709,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_Top;
+          boxPlot3D.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_Top;
           break;
         case 1:
-          boxPlot3D.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_Bottom;
+          boxPlot3D.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_Bottom;
           break;
         case 2:
-          boxPlot3D.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_Left;
+          boxPlot3D.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_Left;
           break;
         case 3:
-          boxPlot3D.Options.TitlePosition = STATISTICA.PositionOfTitle.PositionOfTitle_Right;
+          boxPlot3D.Options.TitlePosition = global::STATISTICA.PositionOfTitle.PositionOfTitle_Right;
           break;
         default:
           break;
@@ -728,17 +728,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabel_Number;
+          boxPlot3D.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabel_Number;
           break;
         case 1:
-          boxPlot3D.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabel_Variable;
+          boxPlot3D.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabel_Variable;
           // The stored names are converted to the engine's variable syntax against the current
           // input at run time.
           boxPlot3D.Options.CaseLabelsVariable =
             VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
           break;
         case 2:
-          boxPlot3D.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseLabel_TextDates;
+          boxPlot3D.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseLabel_TextDates;
           break;
         default:
           break;
@@ -764,25 +764,25 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
       switch (Parameters.Specifications.AxisTypesX)
       {
-          case STATISTICA.ScaleType.ScaleType_Regular:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_X,
-              STATISTICA.ScaleType.ScaleType_Regular);
+          case global::STATISTICA.ScaleType.ScaleType_Regular:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_X,
+              global::STATISTICA.ScaleType.ScaleType_Regular);
             break;
-          case STATISTICA.ScaleType.ScaleType_Logarithmic:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_X,
-              STATISTICA.ScaleType.ScaleType_Logarithmic);
+          case global::STATISTICA.ScaleType.ScaleType_Logarithmic:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_X,
+              global::STATISTICA.ScaleType.ScaleType_Logarithmic);
             break;
-          case STATISTICA.ScaleType.ScaleType_ProbabilityProbability:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_X,
-              STATISTICA.ScaleType.ScaleType_ProbabilityProbability);
+          case global::STATISTICA.ScaleType.ScaleType_ProbabilityProbability:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_X,
+              global::STATISTICA.ScaleType.ScaleType_ProbabilityProbability);
             break;
-          case STATISTICA.ScaleType.ScaleType_HalfNormalProbablity:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_X,
-              STATISTICA.ScaleType.ScaleType_HalfNormalProbablity);
+          case global::STATISTICA.ScaleType.ScaleType_HalfNormalProbablity:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_X,
+              global::STATISTICA.ScaleType.ScaleType_HalfNormalProbablity);
             break;
-          case STATISTICA.ScaleType.ScaleType_LogProbability:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_X,
-              STATISTICA.ScaleType.ScaleType_LogProbability);
+          case global::STATISTICA.ScaleType.ScaleType_LogProbability:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_X,
+              global::STATISTICA.ScaleType.ScaleType_LogProbability);
             break;
           default:
             break;
@@ -790,25 +790,25 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
       switch (Parameters.Specifications.AxisTypesY)
       {
-          case STATISTICA.ScaleType.ScaleType_Regular:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Y,
-              STATISTICA.ScaleType.ScaleType_Regular);
+          case global::STATISTICA.ScaleType.ScaleType_Regular:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Y,
+              global::STATISTICA.ScaleType.ScaleType_Regular);
             break;
-          case STATISTICA.ScaleType.ScaleType_Logarithmic:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Y,
-              STATISTICA.ScaleType.ScaleType_Logarithmic);
+          case global::STATISTICA.ScaleType.ScaleType_Logarithmic:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Y,
+              global::STATISTICA.ScaleType.ScaleType_Logarithmic);
             break;
-          case STATISTICA.ScaleType.ScaleType_ProbabilityProbability:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Y,
-              STATISTICA.ScaleType.ScaleType_ProbabilityProbability);
+          case global::STATISTICA.ScaleType.ScaleType_ProbabilityProbability:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Y,
+              global::STATISTICA.ScaleType.ScaleType_ProbabilityProbability);
             break;
-          case STATISTICA.ScaleType.ScaleType_HalfNormalProbablity:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Y,
-              STATISTICA.ScaleType.ScaleType_HalfNormalProbablity);
+          case global::STATISTICA.ScaleType.ScaleType_HalfNormalProbablity:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Y,
+              global::STATISTICA.ScaleType.ScaleType_HalfNormalProbablity);
             break;
-          case STATISTICA.ScaleType.ScaleType_LogProbability:
-          boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Y,
-              STATISTICA.ScaleType.ScaleType_LogProbability);
+          case global::STATISTICA.ScaleType.ScaleType_LogProbability:
+          boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Y,
+              global::STATISTICA.ScaleType.ScaleType_LogProbability);
             break;
           default:
             break;
@@ -816,17 +816,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
       // The Z axis and the combined axis are always reset to regular scale, whatever was chosen
       // for X and Y.
-      boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Z, STATISTICA.ScaleType.ScaleType_Regular);
-      boxPlot3D.Options.set_AxisType(STATISTICA.ScaleAxis.ScaleAxis_Both, STATISTICA.ScaleType.ScaleType_Regular);
+      boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Z, global::STATISTICA.ScaleType.ScaleType_Regular);
+      boxPlot3D.Options.set_AxisType(global::STATISTICA.ScaleAxis.ScaleAxis_Both, global::STATISTICA.ScaleType.ScaleType_Regular);
 
       intSwitch = Parameters.Specifications.CoordinateSystemIndex;
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PlotCoordinate_Cartesian;
+          boxPlot3D.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotCoordinate_Cartesian;
           break;
         case 1:
-          boxPlot3D.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PlotCoordinate_Polar;
+          boxPlot3D.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotCoordinate_Polar;
           break;
         default:
           break;
@@ -836,10 +836,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.XYAxisPosition = STATISTICA.PlotOrientation.PlotOrientation_XAboveY;
+          boxPlot3D.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PlotOrientation_XAboveY;
           break;
         case 1:
-          boxPlot3D.Options.XYAxisPosition = STATISTICA.PlotOrientation.PlotOrientation_XBelowY;
+          boxPlot3D.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PlotOrientation_XBelowY;
           break;
         default:
           break;
@@ -850,13 +850,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       {
         case 0:
           boxPlot3D.Options.DisplayFitExpressionInTitle =
-            STATISTICA.FitExpressionOption.FitExpression_DoNotDisplay;
+            global::STATISTICA.FitExpressionOption.FitExpression_DoNotDisplay;
           break;
         case 1:
-          boxPlot3D.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FitExpression_Fit;
+          boxPlot3D.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FitExpression_Fit;
           break;
         case 2:
-          boxPlot3D.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FitExpression_Confidence;
+          boxPlot3D.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FitExpression_Confidence;
           break;
         default:
           break;
@@ -866,16 +866,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrder_Linear;
+          boxPlot3D.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrder_Linear;
           break;
         case 1:
-          boxPlot3D.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrder_Quadratic;
+          boxPlot3D.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrder_Quadratic;
           break;
         case 2:
-          boxPlot3D.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrder_Cubic;
+          boxPlot3D.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrder_Cubic;
           break;
         case 3:
-          boxPlot3D.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.PolynomialOrder_Other;
+          boxPlot3D.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.PolynomialOrder_Other;
           break;
         default:
           break;
@@ -885,10 +885,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       switch (intSwitch)
       {
         case 0:
-          boxPlot3D.Options.LogBase = STATISTICA.LogOption.LogOption_Loge;
+          boxPlot3D.Options.LogBase = global::STATISTICA.LogOption.LogOption_Loge;
           break;
         case 1:
-          boxPlot3D.Options.LogBase = STATISTICA.LogOption.LogOption_Log10;
+          boxPlot3D.Options.LogBase = global::STATISTICA.LogOption.LogOption_Log10;
           break;
         default:
           break;
@@ -913,12 +913,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         boxPlot3D.Options.RandomSampling = true;
         if (Parameters.Specifications.HistAppxNumCases == true)
         {
-          boxPlot3D.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.MethodOfSubSampling_FixedNumberOfCases;
+          boxPlot3D.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.MethodOfSubSampling_FixedNumberOfCases;
           boxPlot3D.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
         }
         else
         {
-          boxPlot3D.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.MethodOfSubSampling_FixedPercentOfCases;
+          boxPlot3D.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.MethodOfSubSampling_FixedPercentOfCases;
           boxPlot3D.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
         }
       }

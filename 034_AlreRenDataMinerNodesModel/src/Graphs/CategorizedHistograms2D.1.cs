@@ -4,10 +4,8 @@ using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using System.Windows;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Descriptive;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.View.Nodes.Graphs;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 
@@ -88,7 +86,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			bool _status = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
 			{
-				STATISTICA.InputSpreadsheet IDS;
+				global::STATISTICA.InputSpreadsheet IDS;
 
 				try
 				{
@@ -186,7 +184,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
 		{
-			STATISTICA.InputSpreadsheet IDS;
+			global::STATISTICA.InputSpreadsheet IDS;
 
 			try
 			{
@@ -247,7 +245,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
 		{
-			STATISTICA.InputSpreadsheet IDS;
+			global::STATISTICA.InputSpreadsheet IDS;
 
 			try
 			{
@@ -306,7 +304,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
 		{
-			STATISTICA.InputSpreadsheet IDS;
+			global::STATISTICA.InputSpreadsheet IDS;
 
 			try
 			{
@@ -365,7 +363,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		// The result of this call is discarded, and the structure is fetched again below.
 		DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out _status);
 
-		STATISTICA.InputSpreadsheet IDS;
+		global::STATISTICA.InputSpreadsheet IDS;
 
 		try
 		{
@@ -439,7 +437,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		var _status = false;
 		DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out _status);
 
-		STATISTICA.InputSpreadsheet IDS;
+		global::STATISTICA.InputSpreadsheet IDS;
 
 		try
 		{
@@ -508,7 +506,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		var _status = false;
 		DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out _status);
 
-		STATISTICA.InputSpreadsheet IDS;
+		global::STATISTICA.InputSpreadsheet IDS;
 
 		try
 		{
@@ -823,7 +821,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 	/// </summary>
 	public void _Parameters__CaseLabelsVariableSelection(object sender, System.EventArgs e)
 	{
-		STATISTICA.InputSpreadsheet IDS;
+		global::STATISTICA.InputSpreadsheet IDS;
 		// The parameters are cast to BarColumnPlots2D, not to this node's parameter type, so the
 		// cast succeeds only when that type is what the event carries.
 		var parameters = (AlreRen.DataMinerNodes.ViewModel.BarColumnPlots2D)((ViewModelEventArgs)e).Parameters;
@@ -918,7 +916,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			bOutputDatasetChanged = true;
 		}
 	}
-	public override void ExecuteModelBase(IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+	public override void ExecuteModelBase(IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
 	{
 		ppOutputData = null;
 
@@ -929,17 +927,17 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			ppOutputData = null;
 			return;
 		}
-		STATISTICA.InputDescriptor _IDX = null;
+		global::STATISTICA.InputDescriptor _IDX = null;
 		// A descriptor is taken only when there is exactly one input. With zero or several inputs,
 		// _IDX stays null and the analysis is created without a data source. The lower bound is
 		// read instead of assuming 0 because COM arrays may not start at 0.
 		if (((System.Array)inputDescriptorArray).Length == 1)
-			_IDX = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+			_IDX = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
 		// 11051 is the analysis identifier whose Dialog is cast to Histogram2D on the next line;
 		// the two must agree or the cast fails.
-		STATISTICA.Analysis analysis = (STATISTICA.Analysis)pThisNode.Application.Analysis((STATISTICA.AnalysisIdentifier)11051, _IDX);
+		global::STATISTICA.Analysis analysis = (global::STATISTICA.Analysis)pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)11051, _IDX);
 
-		var _Categorized = (STATISTICA.Histogram2D)analysis.Dialog;
+		var _Categorized = (global::STATISTICA.Histogram2D)analysis.Dialog;
 		var _varString = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
 		var _secondVarString = string.Format("{0} ", Parameters.Specifications.SecondVariableString);
 		_Categorized.Variables = _varString;
@@ -953,46 +951,46 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		switch (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).FitTypeIndex)
 		{
 			case 0:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeNone;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeNone;
 				break;
 			case 1:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeNormal;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeNormal;
 				break;
 			case 2:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeLogNormal;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeLogNormal;
 				break;
 			case 3:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeExponential;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeExponential;
 				break;
 			case 4:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeGamma;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeGamma;
 				break;
 			case 5:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeRayleigh;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeRayleigh;
 				break;
 			case 6:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeBeta;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeBeta;
 				break;
 			case 7:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeGompertz;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeGompertz;
 				break;
 			case 8:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeWeibull3P;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeWeibull3P;
 				break;
 			case 9:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeChiSquare;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeChiSquare;
 				break;
 			case 10:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeRectilinear;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeRectilinear;
 				break;
 			case 11:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeParetoL2;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeParetoL2;
 				break;
 			case 12:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeExtremeMaximum;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeExtremeMaximum;
 				break;
 			case 13:
-				_Categorized.FitType = STATISTICA.TypeOfHistogramFit.FitTypeExtremeMinimum;
+				_Categorized.FitType = global::STATISTICA.TypeOfHistogramFit.FitTypeExtremeMinimum;
 				break;
 		}
 
@@ -1075,7 +1073,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		// unset, no matter what ShowPercentages and Y_axisIndex say.
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).CumulativeCounts == false)
 		{
-			_Categorized.ShowingType = STATISTICA.TypeOfHistogramShowing.HISTOGRAM_SHOWING_INDIVIDUAL;
+			_Categorized.ShowingType = global::STATISTICA.TypeOfHistogramShowing.HISTOGRAM_SHOWING_INDIVIDUAL;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).ShowPercentages)
 			{
 				_Categorized.ShowPercentages = true;
@@ -1087,22 +1085,22 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			switch (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).Y_axisIndex)
 			{
 				case 0:
-					_Categorized.YAxisOption = STATISTICA.HistogramYAxisOption.HYAO_FREQUENCY;
+					_Categorized.YAxisOption = global::STATISTICA.HistogramYAxisOption.HYAO_FREQUENCY;
 					break;
 				case 1:
-					_Categorized.YAxisOption = STATISTICA.HistogramYAxisOption.HYAO_PERCENTAGE;
+					_Categorized.YAxisOption = global::STATISTICA.HistogramYAxisOption.HYAO_PERCENTAGE;
 					break;
 				case 2:
-					_Categorized.YAxisOption = STATISTICA.HistogramYAxisOption.HYAO_FRACTION;
+					_Categorized.YAxisOption = global::STATISTICA.HistogramYAxisOption.HYAO_FRACTION;
 					break;
 				case 3:
-					_Categorized.YAxisOption = STATISTICA.HistogramYAxisOption.HYAO_COUNT;
+					_Categorized.YAxisOption = global::STATISTICA.HistogramYAxisOption.HYAO_COUNT;
 					break;
 			}
 		}
 		else
 		{
-			_Categorized.ShowingType = STATISTICA.TypeOfHistogramShowing.HISTOGRAM_SHOWING_CUMULATIVE;
+			_Categorized.ShowingType = global::STATISTICA.TypeOfHistogramShowing.HISTOGRAM_SHOWING_CUMULATIVE;
 			_Categorized.ShowPercentages = false;
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).LayoutOverlaid)
@@ -1132,7 +1130,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		// unique, categories, boundaries, codes, subsets is therefore the precedence.
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsIntegerMode)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
 			// AutoCategory is written again inside the integer-mode branch with the same value as
 			// just above, so it ends up the same whichever mode is picked.
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VHistIntervalAuto)
@@ -1146,28 +1144,28 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsUniqueValues)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_UNIQUE;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_UNIQUE;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VUnsorted)
 			{
-				_Categorized.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
+				_Categorized.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VAsc)
 			{
-				_Categorized.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
+				_Categorized.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VDesc)
 			{
-				_Categorized.Intervals.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
+				_Categorized.Intervals.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
 			}
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsCategories)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
 			_Categorized.Intervals.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VCategories;
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsBoundaries)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).SpecifyBoundaryRange)
 			{
 				var _min = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).BoundaryMin;
@@ -1187,23 +1185,23 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			// of range, is treated as an upper limit.
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).BoundariesDefinitionIndex == 0)
 			{
-				_Categorized.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
+				_Categorized.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
 			}
 			else
 			{
-				_Categorized.Intervals.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
+				_Categorized.Intervals.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
 			}
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsCodes)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
 			// Codes for the analysis variable come from FirstVariableCode, which the V code dialog
 			// fills.
 			_Categorized.Intervals.Codes = (Parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications).FirstVariableCode;
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsSubsets)
 		{
-			_Categorized.Intervals.CategoryType = STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
+			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VMultipleSubsets != null && ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VMultipleSubsets.Conditions != null)
 			{
 				var _ndx = 0;
@@ -1212,12 +1210,12 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				// their original positions.
 				foreach (var item in ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VMultipleSubsets.MultipleSubsetConditionsArray)
 				{
-					if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
+					if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
 					{
 						_Categorized.Intervals.set_MultipleSubsetsType(_ndx, item.Type);
 						_Categorized.Intervals.set_MultipleSubsets(_ndx, item.ConditionInPlainString);
 					}
-					else if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
+					else if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
 					{
 						_Categorized.Intervals.set_MultipleSubsetsType(_ndx, item.Type);
 						_Categorized.Intervals.set_MultipleSubsets(_ndx, item.CaseNumberInPlainString);
@@ -1244,7 +1242,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsIntegerMode)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).HistIntervalAuto)
 			{
 				_Categorized.CategoryOne.AutoCategory = true;
@@ -1256,28 +1254,28 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsUniqueValues)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_UNIQUE;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_UNIQUE;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XUnsorted)
 			{
-				_Categorized.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
+				_Categorized.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XAsc)
 			{
-				_Categorized.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
+				_Categorized.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XDesc)
 			{
-				_Categorized.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
+				_Categorized.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
 			}
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsCategories)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
 			_Categorized.CategoryOne.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XCategories;
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsBoundaries)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XSpecifyBoundaryRange)
 			{
 				var _min = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XBoundaryMin;
@@ -1292,32 +1290,32 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XBoundariesDefinitionIndex == 0)
 			{
-				_Categorized.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
+				_Categorized.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
 			}
 			else
 			{
-				_Categorized.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
+				_Categorized.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
 			}
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsCodes)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
 			_Categorized.CategoryOne.Codes = (Parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications).SecondVariableCode;
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsSubsets)
 		{
-			_Categorized.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
+			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XMultipleSubsets != null && ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XMultipleSubsets.Conditions != null)
 			{
 				var _ndx = 0;
 				foreach (var item in ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XMultipleSubsets.MultipleSubsetConditionsArray)
 				{
-					if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
+					if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
 					{
 						_Categorized.CategoryOne.set_MultipleSubsetsType(_ndx, item.Type);
 						_Categorized.CategoryOne.set_MultipleSubsets(_ndx, item.ConditionInPlainString);
 					}
-					else if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
+					else if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
 					{
 						_Categorized.CategoryOne.set_MultipleSubsetsType(_ndx, item.Type);
 						_Categorized.CategoryOne.set_MultipleSubsets(_ndx, item.CaseNumberInPlainString);
@@ -1346,7 +1344,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsIntegerMode)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_INTEGER_CODES;
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YHistIntervalAuto)
 				{
 					_Categorized.CategoryTwo.AutoCategory = true;
@@ -1358,28 +1356,28 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsUniqueValues)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_UNIQUE;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_UNIQUE;
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YUnsorted)
 				{
-					_Categorized.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
+					_Categorized.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_UNSORTED;
 				}
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YAsc)
 				{
-					_Categorized.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
+					_Categorized.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_ASCENDING;
 				}
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YDesc)
 				{
-					_Categorized.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
+					_Categorized.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CAT_SORTED_DESCENDING;
 				}
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsCategories)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
 				_Categorized.CategoryTwo.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YCategories;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsBoundaries)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_BOUNDARIES;
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YSpecifyBoundaryRange)
 				{
 					var _min = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YBoundaryMin;
@@ -1394,32 +1392,32 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				}
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YBoundariesDefinitionIndex == 0)
 				{
-					_Categorized.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
+					_Categorized.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_LOWER_LIMIT;
 				}
 				else
 				{
-					_Categorized.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
+					_Categorized.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BOUNDARY_UPPER_LIMIT;
 				}
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsCodes)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_VALUE_TAB_CODES;
 				_Categorized.CategoryTwo.Codes = (Parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications).ThirdVariableCode;
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsSubsets)
 			{
-				_Categorized.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
+				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_MULTIPLE_SUBSETS;
 				if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YMultipleSubsets != null && ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YMultipleSubsets.Conditions != null)
 				{
 					var _ndx = 0;
 					foreach (var item in ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YMultipleSubsets.MultipleSubsetConditionsArray)
 					{
-						if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
+						if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_EXPRESSION || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_EXPRESSION)
 						{
 							_Categorized.CategoryTwo.set_MultipleSubsetsType(_ndx, item.Type);
 							_Categorized.CategoryTwo.set_MultipleSubsets(_ndx, item.ConditionInPlainString);
 						}
-						else if (item.Type == STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
+						else if (item.Type == global::STATISTICA.TypeOfSubset.SUBSET_BY_CASE_NUMBERS || item.Type == global::STATISTICA.TypeOfSubset.EXCEPT_CASES_BY_CASE_NUMBERS)
 						{
 							_Categorized.CategoryTwo.set_MultipleSubsetsType(_ndx, item.Type);
 							_Categorized.CategoryTwo.set_MultipleSubsets(_ndx, item.CaseNumberInPlainString);
@@ -1460,120 +1458,120 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).TitleLocationIndex)
 		{
 			case 0:
-				_Categorized.Options.TitlePosition = STATISTICA.PositionOfTitle.TITLE_POSITION_AUTOMATIC;
+				_Categorized.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TITLE_POSITION_AUTOMATIC;
 				break;
 			case 1:
-				_Categorized.Options.TitlePosition = STATISTICA.PositionOfTitle.TITLE_POSITION_ALIGNRIGHT;
+				_Categorized.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TITLE_POSITION_ALIGNRIGHT;
 				break;
 			case 2:
-				_Categorized.Options.TitlePosition = STATISTICA.PositionOfTitle.TITLE_POSITION_CENTERACROSS;
+				_Categorized.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TITLE_POSITION_CENTERACROSS;
 				break;
 			case 3:
-				_Categorized.Options.TitlePosition = STATISTICA.PositionOfTitle.TITLE_POSITION_CENTERED;
+				_Categorized.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TITLE_POSITION_CENTERED;
 				break;
 		}
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesX)
 		{
 
-			case STATISTICA.ScaleType.SCALE_TYPE_LINEAR:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_HORZ, STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_LOG:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_HORZ, STATISTICA.ScaleType.SCALE_TYPE_LOG);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_LOG:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_LOG);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_HORZ, STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_FACTOR:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_HORZ, STATISTICA.ScaleType.SCALE_TYPE_FACTOR);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_FACTOR:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_FACTOR);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_HORZ, STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL);
 				break;
 
 		}
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesY)
 		{
 
-			case STATISTICA.ScaleType.SCALE_TYPE_LINEAR:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_VERT, STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_LOG:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_VERT, STATISTICA.ScaleType.SCALE_TYPE_LOG);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_LOG:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_LOG);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_VERT, STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_PROBABILITY);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_FACTOR:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_VERT, STATISTICA.ScaleType.SCALE_TYPE_FACTOR);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_FACTOR:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_FACTOR);
 				break;
-			case STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL:
-				_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_VERT, STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL);
+			case global::STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL:
+				_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_POLYNOMIAL);
 				break;
 
 		}
 		// The minor axes are always forced to linear after the major axis choices, whatever
 		// AxisTypesX and AxisTypesY say.
-		_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_MIN_HORZ, STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
-		_Categorized.Options.set_AxisType(STATISTICA.ScaleAxis.SCALE_MIN_VERT, STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
+		_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_MIN_HORZ, global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
+		_Categorized.Options.set_AxisType(global::STATISTICA.ScaleAxis.SCALE_MIN_VERT, global::STATISTICA.ScaleType.SCALE_TYPE_LINEAR);
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).CoordinateSystemIndex)
 		{
 			case 0:
-				_Categorized.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PLOT_COORDINATE_CARTESIAN;
+				_Categorized.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PLOT_COORDINATE_CARTESIAN;
 				break;
 			case 1:
-				_Categorized.Options.CoordinateSystem = STATISTICA.PlotCoordinate.PLOT_COORDINATE_POLAR;
+				_Categorized.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PLOT_COORDINATE_POLAR;
 				break;
 		}
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).XYAxisPositionIndex)
 		{
 			case 0:
-				_Categorized.Options.XYAxisPosition = STATISTICA.PlotOrientation.PLOT_ORIENT_NORMAL;
+				_Categorized.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PLOT_ORIENT_NORMAL;
 				break;
 			case 1:
-				_Categorized.Options.XYAxisPosition = STATISTICA.PlotOrientation.PLOT_ORIENT_TRANSPOSE;
+				_Categorized.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.PLOT_ORIENT_TRANSPOSE;
 				break;
 		}
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).DisplayFitExpressionInTitleIndex)
 		{
 			case 0:
-				_Categorized.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FIT_NO_EXPRESSIONS;
+				_Categorized.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FIT_NO_EXPRESSIONS;
 				break;
 			case 1:
-				_Categorized.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FIT_USER_EQ_ONLY;
+				_Categorized.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FIT_USER_EQ_ONLY;
 				break;
 			case 2:
-				_Categorized.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.FIT_USER_EQ_AND_R2;
+				_Categorized.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.FIT_USER_EQ_AND_R2;
 				break;
 		}
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).PolynomialOrderIndex)
 		{
 			case 0:
-				_Categorized.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.FIT_LINEAR;
+				_Categorized.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.FIT_LINEAR;
 				break;
 			case 1:
-				_Categorized.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.FIT_QUADRATIC;
+				_Categorized.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.FIT_QUADRATIC;
 				break;
 			case 2:
-				_Categorized.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.FIT_CUBIC;
+				_Categorized.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.FIT_CUBIC;
 				break;
 			case 3:
-				_Categorized.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.FIT_GENERAL_POLY;
+				_Categorized.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.FIT_GENERAL_POLY;
 				break;
 		}
 
 		switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).LogBaseIndex)
 		{
 			case 0:
-				_Categorized.Options.LogBase = STATISTICA.LogOption.LOG_SEP;
+				_Categorized.Options.LogBase = global::STATISTICA.LogOption.LOG_SEP;
 				break;
 			case 1:
-				_Categorized.Options.LogBase = STATISTICA.LogOption.LOG_10;
+				_Categorized.Options.LogBase = global::STATISTICA.LogOption.LOG_10;
 				break;
 		}
 
@@ -1596,12 +1594,12 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			_Categorized.Options.RandomSampling = true;
 			if (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistAppxNumCases)
 			{
-				_Categorized.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.METHOD_APPROXIMATE;
+				_Categorized.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.METHOD_APPROXIMATE;
 				_Categorized.Options.RandomSamplingSubsetSize = ((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistAppNumCases;
 			}
 			else
 			{
-				_Categorized.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.METHOD_CUMULATIVE_PROPORTION;
+				_Categorized.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.METHOD_CUMULATIVE_PROPORTION;
 				_Categorized.Options.RandomSamplingSubsetPercent = ((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistAppPercentCases;
 			}
 		}

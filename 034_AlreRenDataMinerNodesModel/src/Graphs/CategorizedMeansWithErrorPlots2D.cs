@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -5,7 +7,6 @@ using System.Windows.Interop;
 using AlreRen.DataMinerNodes.Model.Support;
 using STATISTICADataMiner;
 using STATISTICA;
-using GlobalAnalysisIdentifiers = STATISTICA.GlobalAnalysisIdentifiers;
 using AlreRen.DataMinerNodes.View;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
@@ -614,43 +615,43 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.Default:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, STATISTICA.ScaleType.Default);
+                case global::STATISTICA.ScaleType.Default:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, global::STATISTICA.ScaleType.Default);
                     break;
-                case STATISTICA.ScaleType.Normal:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, STATISTICA.ScaleType.Normal);
+                case global::STATISTICA.ScaleType.Normal:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, global::STATISTICA.ScaleType.Normal);
                     break;
-                case STATISTICA.ScaleType.Value:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, STATISTICA.ScaleType.Value);
+                case global::STATISTICA.ScaleType.Value:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, global::STATISTICA.ScaleType.Value);
                     break;
-                case STATISTICA.ScaleType.Label:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, STATISTICA.ScaleType.Label);
+                case global::STATISTICA.ScaleType.Label:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, global::STATISTICA.ScaleType.Label);
                     break;
-                case STATISTICA.ScaleType.Date:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, STATISTICA.ScaleType.Date);
+                case global::STATISTICA.ScaleType.Date:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.XAxis, global::STATISTICA.ScaleType.Date);
                     break;
             }
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.Default:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, STATISTICA.ScaleType.Default);
+                case global::STATISTICA.ScaleType.Default:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, global::STATISTICA.ScaleType.Default);
                     break;
-                case STATISTICA.ScaleType.Normal:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, STATISTICA.ScaleType.Normal);
+                case global::STATISTICA.ScaleType.Normal:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, global::STATISTICA.ScaleType.Normal);
                     break;
-                case STATISTICA.ScaleType.Value:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, STATISTICA.ScaleType.Value);
+                case global::STATISTICA.ScaleType.Value:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, global::STATISTICA.ScaleType.Value);
                     break;
-                case STATISTICA.ScaleType.Label:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, STATISTICA.ScaleType.Label);
+                case global::STATISTICA.ScaleType.Label:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, global::STATISTICA.ScaleType.Label);
                     break;
-                case STATISTICA.ScaleType.Date:
-                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, STATISTICA.ScaleType.Date);
+                case global::STATISTICA.ScaleType.Date:
+                    boxPlot2D.Options.set_AxisType(ScaleAxis.YAxis, global::STATISTICA.ScaleType.Date);
                     break;
             }
             // The Z and C axes are always reset to default scaling, whatever was stored.
-            boxPlot2D.Options.set_AxisType(ScaleAxis.ZAxis, STATISTICA.ScaleType.Default);
-            boxPlot2D.Options.set_AxisType(ScaleAxis.CAxis, STATISTICA.ScaleType.Default);
+            boxPlot2D.Options.set_AxisType(ScaleAxis.ZAxis, global::STATISTICA.ScaleType.Default);
+            boxPlot2D.Options.set_AxisType(ScaleAxis.CAxis, global::STATISTICA.ScaleType.Default);
             switch (Parameters.Specifications.CoordinateSystemIndex)
             {
                 case 0:

@@ -1,3 +1,4 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
     using AlreRen.DataMinerNodes.Model.Support;
@@ -10,7 +11,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     using MessageBox = System.Windows.MessageBox;
     using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
     using System.Windows;
-    using AlreRen.DataMinerNodes.ViewModel.ML;
 
     using STATISTICA;
 
@@ -1055,7 +1055,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             var ana = pThisNode.Application.Analysis(AnalysisIdentifier.STA_ModelMissingDataRangePlot, input_desc); // 11059
 
-            var ID1 = (STATISTICA.MissingDataRangePlot)ana.Dialog;
+            var ID1 = (global::STATISTICA.MissingDataRangePlot)ana.Dialog;
 
             // A trailing space is appended to the variable list before it is handed to the engine.
             // The category variable below is formatted the same way.

@@ -6,10 +6,10 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Interop;
-using Statistica = STATISTICA;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
+    using Statistica = global::STATISTICA;
     [ComVisible(true), Guid("c9e2a41e-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CategorizedNormalProbabilityPlots2D : GraphsModelBase, IModelUnitTesting, IDMNode, AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs.ICategorizedNormalProbabilityPlots2DModel

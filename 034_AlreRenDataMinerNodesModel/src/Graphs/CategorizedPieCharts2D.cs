@@ -1,3 +1,4 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
 	using STATISTICA;
@@ -10,7 +11,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	using AlreRen.DataMinerNodes.Model.Support;
 	using AlreRen.DataMinerNodes.View;
 	using AlreRen.DataMinerNodes.ViewModel;
-	using AlreRen.DataMinerNodes.Model.QualityControlCharts;
 	using System.Linq.Expressions;
 
 /// <summary>The STATISTICA Data Miner node that produces Categorized Pie Charts graphs.</summary>
@@ -889,30 +889,30 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.GraphType = (STATISTICA.TypeOfPiePlot)PlotType.kGraphMemberPieChart;
+					hist.GraphType = (global::STATISTICA.TypeOfPiePlot)PlotType.kGraphMemberPieChart;
 					break;
 				case 1:
-					hist.GraphType = (STATISTICA.TypeOfPiePlot)PlotType.kGraphMemberRoseChart;
+					hist.GraphType = (global::STATISTICA.TypeOfPiePlot)PlotType.kGraphMemberRoseChart;
 					break;
 			}
 
 			//-----------------------------------------------------Graph Type----------------------------------------------------------------------------
 			if (Parameters.Specifications.ShapeCircle == true)
 			{
-				hist.PieShape = (STATISTICA.PieStyle)PlotTypePie.kCircular;
+				hist.PieShape = (global::STATISTICA.PieStyle)PlotTypePie.kCircular;
 			}
 			else
 			{
-				hist.PieShape = (STATISTICA.PieStyle)PlotTypePie.kRectangular;
+				hist.PieShape = (global::STATISTICA.PieStyle)PlotTypePie.kRectangular;
 			}
 
 			if (Parameters.Specifications.Style2D == true)
 			{
-				hist.PieType = (STATISTICA.PieDimension)PlotDimension.k2D;
+				hist.PieType = (global::STATISTICA.PieDimension)PlotDimension.k2D;
 			}
 			else
 			{
-				hist.PieType = (STATISTICA.PieDimension)PlotDimension.k3D;
+				hist.PieType = (global::STATISTICA.PieDimension)PlotDimension.k3D;
 			}
 
 			// The explode parameter is sent only when exploding is on; otherwise the engine keeps
@@ -927,22 +927,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kNoLegend;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kNoLegend;
 					break;
 				case 1:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kCentral;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kCentral;
 					break;
 				case 2:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendBox;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendBox;
 					break;
 				case 3:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendColumn;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendColumn;
 					break;
 				case 4:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendRow;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kLegendRow;
 					break;
 				case 5:
-					hist.PieLegend = (STATISTICA.PieLegendStyle)PlotTypePieLegend.kBestLegend;
+					hist.PieLegend = (global::STATISTICA.PieLegendStyle)PlotTypePieLegend.kBestLegend;
 					break;
 			}
 
@@ -969,7 +969,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (Parameters.Specifications.VIntervalsIntegerMode == true)
 			{
-				hist.Intervals.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
+				hist.Intervals.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
 				if (Parameters.Specifications.VHistIntervalAuto == true)
 				{
 					hist.Intervals.AutoCategory = true;
@@ -984,24 +984,24 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			// over unsorted.
 			if (Parameters.Specifications.VIntervalsUniqueValues == true)
 			{
-				hist.Intervals.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
+				hist.Intervals.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
 				if (Parameters.Specifications.VUnsorted == true)
 				{
-					hist.Intervals.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
+					hist.Intervals.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
 				}
 				if (Parameters.Specifications.VAsc == true)
 				{
-					hist.Intervals.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
+					hist.Intervals.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
 				}
 				if (Parameters.Specifications.VDesc == true)
 				{
-					hist.Intervals.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
+					hist.Intervals.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
 				}
 			}
 
 			if (Parameters.Specifications.VIntervalsCategories == true)
 			{
-				hist.Intervals.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
+				hist.Intervals.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
 				hist.Intervals.Categories = Parameters.Specifications.VCategories;
 			}
 
@@ -1041,7 +1041,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			// V codes come from FirstVariableCode, matching the V codes dialog.
 			if (Parameters.Specifications.VIntervalsCodes == true)
 			{
-				hist.Intervals.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
+				hist.Intervals.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
 				hist.Intervals.Codes = Parameters.Specifications.FirstVariableCode;
 			}
 
@@ -1049,7 +1049,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			// block wins, ending with subsets.
 			if (Parameters.Specifications.VIntervalsSubsets == true)
 			{
-				hist.Intervals.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
+				hist.Intervals.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
 
 				if (Parameters.Specifications.VMultipleSubsets != null && Parameters.Specifications.VMultipleSubsets.Conditions != null)
 				{
@@ -1088,7 +1088,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (Parameters.Specifications.XIntervalsIntegerMode == true)
 			{
-				hist.CategoryOne.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
+				hist.CategoryOne.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
 				if (Parameters.Specifications.HistIntervalAuto == true)
 				{
 					hist.CategoryOne.AutoCategory = true;
@@ -1101,24 +1101,24 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (Parameters.Specifications.XIntervalsUniqueValues == true)
 			{
-				hist.CategoryOne.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
+				hist.CategoryOne.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
 				if (Parameters.Specifications.XUnsorted == true)
 				{
-					hist.CategoryOne.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
+					hist.CategoryOne.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
 				}
 				if (Parameters.Specifications.XAsc == true)
 				{
-					hist.CategoryOne.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
+					hist.CategoryOne.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
 				}
 				if (Parameters.Specifications.XDesc == true)
 				{
-					hist.CategoryOne.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
+					hist.CategoryOne.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
 				}
 			}
 
 			if (Parameters.Specifications.XIntervalsCategories == true)
 			{
-				hist.CategoryOne.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
+				hist.CategoryOne.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
 				hist.CategoryOne.Categories = Parameters.Specifications.XCategories;
 			}
 
@@ -1150,14 +1150,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (Parameters.Specifications.XIntervalsCodes == true)
 			{
-				hist.CategoryOne.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
+				hist.CategoryOne.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
 				// X codes come from SecondVariableCode, matching the X codes dialog.
 				hist.CategoryOne.Codes = Parameters.Specifications.SecondVariableCode;
 			}
 
 			if (Parameters.Specifications.XIntervalsSubsets == true)
 			{
-				hist.CategoryOne.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
+				hist.CategoryOne.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
 
 				if (Parameters.Specifications.XMultipleSubsets != null && Parameters.Specifications.XMultipleSubsets.Conditions != null)
 				{
@@ -1201,7 +1201,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 				if (Parameters.Specifications.YIntervalsIntegerMode == true)
 				{
-					hist.CategoryTwo.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
+					hist.CategoryTwo.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kIntegerMode;
 					if (Parameters.Specifications.YHistIntervalAuto == true)
 					{
 						hist.CategoryTwo.AutoCategory = true;
@@ -1214,24 +1214,24 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 				if (Parameters.Specifications.YIntervalsUniqueValues == true)
 				{
-					hist.CategoryTwo.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
+					hist.CategoryTwo.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kUniqueValues;
 					if (Parameters.Specifications.YUnsorted == true)
 					{
-						hist.CategoryTwo.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
+						hist.CategoryTwo.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kCategoryUnsorted;
 					}
 					if (Parameters.Specifications.YAsc == true)
 					{
-						hist.CategoryTwo.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
+						hist.CategoryTwo.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kAscending;
 					}
 					if (Parameters.Specifications.YDesc == true)
 					{
-						hist.CategoryTwo.CatUniqueSort = (STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
+						hist.CategoryTwo.CatUniqueSort = (global::STATISTICA.CatUniqueSortOrder)CatUniqueSortOrder.kDescending;
 					}
 				}
 
 				if (Parameters.Specifications.YIntervalsCategories == true)
 				{
-					hist.CategoryTwo.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
+					hist.CategoryTwo.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCategories;
 					hist.CategoryTwo.Categories = Parameters.Specifications.YCategories;
 				}
 
@@ -1264,13 +1264,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 				if (Parameters.Specifications.YIntervalsCodes == true)
 				{
-					hist.CategoryTwo.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
+					hist.CategoryTwo.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kCodes;
 					hist.CategoryTwo.Codes = Parameters.Specifications.ThirdVariableCode;
 				}
 
 				if (Parameters.Specifications.YIntervalsSubsets == true)
 				{
-					hist.CategoryTwo.CategoryType = (STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
+					hist.CategoryTwo.CategoryType = (global::STATISTICA.TypeOfCategory)TypeOfCategory.kMultipleSubsets;
 
 					if (Parameters.Specifications.YMultipleSubsets != null && Parameters.Specifications.YMultipleSubsets.Conditions != null)
 					{
@@ -1331,72 +1331,72 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.TitlePosition = (STATISTICA.PositionOfTitle)PlotTitle.kCenteredOnPlot;
+					hist.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)PlotTitle.kCenteredOnPlot;
 					break;
 				case 1:
-					hist.Options.TitlePosition = (STATISTICA.PositionOfTitle)PlotTitle.kCentered;
+					hist.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)PlotTitle.kCentered;
 					break;
 				case 2:
-					hist.Options.TitlePosition = (STATISTICA.PositionOfTitle)PlotTitle.kLeftAligned;
+					hist.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)PlotTitle.kLeftAligned;
 					break;
 				case 3:
-					hist.Options.TitlePosition = (STATISTICA.PositionOfTitle)PlotTitle.kRightAligned;
+					hist.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)PlotTitle.kRightAligned;
 					break;
 			}
 
 			//Specifying X and Y axis scale types
 			switch (Parameters.Specifications.AxisTypesX)
 			{
-				case STATISTICA.ScaleType.kScaleAuto:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.xAxis, STATISTICA.ScaleType.kScaleAuto);
+				case global::STATISTICA.ScaleType.kScaleAuto:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.xAxis, global::STATISTICA.ScaleType.kScaleAuto);
 					break;
-				case STATISTICA.ScaleType.kScaleNormal:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.xAxis, STATISTICA.ScaleType.kScaleNormal);
+				case global::STATISTICA.ScaleType.kScaleNormal:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.xAxis, global::STATISTICA.ScaleType.kScaleNormal);
 					break;
-				case STATISTICA.ScaleType.kScaleProbability:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.xAxis, STATISTICA.ScaleType.kScaleProbability);
+				case global::STATISTICA.ScaleType.kScaleProbability:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.xAxis, global::STATISTICA.ScaleType.kScaleProbability);
 					break;
-				case STATISTICA.ScaleType.kScaleLog:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.xAxis, STATISTICA.ScaleType.kScaleLog);
+				case global::STATISTICA.ScaleType.kScaleLog:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.xAxis, global::STATISTICA.ScaleType.kScaleLog);
 					break;
-				case STATISTICA.ScaleType.kScaleCategorized:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.xAxis, STATISTICA.ScaleType.kScaleCategorized);
+				case global::STATISTICA.ScaleType.kScaleCategorized:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.xAxis, global::STATISTICA.ScaleType.kScaleCategorized);
 					break;
 			}
 
 			//Specifying X and Y axis scale types
 			switch (Parameters.Specifications.AxisTypesY)
 			{
-				case STATISTICA.ScaleType.kScaleAuto:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.yAxis, STATISTICA.ScaleType.kScaleAuto);
+				case global::STATISTICA.ScaleType.kScaleAuto:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.yAxis, global::STATISTICA.ScaleType.kScaleAuto);
 					break;
-				case STATISTICA.ScaleType.kScaleNormal:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.yAxis, STATISTICA.ScaleType.kScaleNormal);
+				case global::STATISTICA.ScaleType.kScaleNormal:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.yAxis, global::STATISTICA.ScaleType.kScaleNormal);
 					break;
-				case STATISTICA.ScaleType.kScaleProbability:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.yAxis, STATISTICA.ScaleType.kScaleProbability);
+				case global::STATISTICA.ScaleType.kScaleProbability:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.yAxis, global::STATISTICA.ScaleType.kScaleProbability);
 					break;
-				case STATISTICA.ScaleType.kScaleLog:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.yAxis, STATISTICA.ScaleType.kScaleLog);
+				case global::STATISTICA.ScaleType.kScaleLog:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.yAxis, global::STATISTICA.ScaleType.kScaleLog);
 					break;
-				case STATISTICA.ScaleType.kScaleCategorized:
-					hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.yAxis, STATISTICA.ScaleType.kScaleCategorized);
+				case global::STATISTICA.ScaleType.kScaleCategorized:
+					hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.yAxis, global::STATISTICA.ScaleType.kScaleCategorized);
 					break;
 			}
 
 			// The Z and T axes are always set to automatic scaling.
-			hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.zAxis, STATISTICA.ScaleType.kScaleAuto);
-			hist.Options.set_AxisType((STATISTICA.ScaleAxis)AxisTypes.tAxis, STATISTICA.ScaleType.kScaleAuto);
+			hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.zAxis, global::STATISTICA.ScaleType.kScaleAuto);
+			hist.Options.set_AxisType((global::STATISTICA.ScaleAxis)AxisTypes.tAxis, global::STATISTICA.ScaleType.kScaleAuto);
 
 			//Specifying coordinate system
 			index = Parameters.Specifications.CoordinateSystemIndex;
 			switch (index)
 			{
 				case 0:
-					hist.Options.CoordinateSystem = (STATISTICA.PlotCoordinate)Coordinate_System.kCartesian;
+					hist.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)Coordinate_System.kCartesian;
 					break;
 				case 1:
-					hist.Options.CoordinateSystem = (STATISTICA.PlotCoordinate)Coordinate_System.kPolar;
+					hist.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)Coordinate_System.kPolar;
 					break;
 			}
 
@@ -1405,10 +1405,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.XYAxisPosition = (STATISTICA.PlotOrientation)TypeAxesCrossAtOrigin.kXYAxisonY;
+					hist.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)TypeAxesCrossAtOrigin.kXYAxisonY;
 					break;
 				case 1:
-					hist.Options.XYAxisPosition = (STATISTICA.PlotOrientation)TypeAxesCrossAtOrigin.kXYAxisonX;
+					hist.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)TypeAxesCrossAtOrigin.kXYAxisonX;
 					break;
 			}
 
@@ -1417,13 +1417,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)DisplayFitExpression.kDefaultTitleWithFitExpression;
+					hist.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)DisplayFitExpression.kDefaultTitleWithFitExpression;
 					break;
 				case 1:
-					hist.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)DisplayFitExpression.kUserTitleWithFitExpression;
+					hist.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)DisplayFitExpression.kUserTitleWithFitExpression;
 					break;
 				case 2:
-					hist.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)DisplayFitExpression.kNoExpression;
+					hist.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)DisplayFitExpression.kNoExpression;
 					break;
 			}
 
@@ -1432,16 +1432,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitLinear;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitLinear;
 					break;
 				case 1:
-					hist.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuad;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuad;
 					break;
 				case 2:
-					hist.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitCubic;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitCubic;
 					break;
 				case 3:
-					hist.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuartic;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuartic;
 					break;
 			}
 
@@ -1450,10 +1450,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.LogBase = (STATISTICA.LogOption)LogBase.kLogBase10;
+					hist.Options.LogBase = (global::STATISTICA.LogOption)LogBase.kLogBase10;
 					break;
 				case 1:
-					hist.Options.LogBase = (STATISTICA.LogOption)LogBase.kNaturalLog;
+					hist.Options.LogBase = (global::STATISTICA.LogOption)LogBase.kNaturalLog;
 					break;
 			}
 
@@ -1478,13 +1478,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				// Exactly one of a case count or a percentage is sent, depending on this flag.
 				if (Parameters.Specifications.HistAppxNumCases == true)
 				{
-					hist.Options.RandomSamplingMethod = (STATISTICA.MethodOfSubSampling)SubSampling.kNumberOfCases;
+					hist.Options.RandomSamplingMethod = (global::STATISTICA.MethodOfSubSampling)SubSampling.kNumberOfCases;
 					//Specifying approximate number of cases to be selected for the subset
 					hist.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
 				}
 				else
 				{
-					hist.Options.RandomSamplingMethod = (STATISTICA.MethodOfSubSampling)SubSampling.kPercentOfCases;
+					hist.Options.RandomSamplingMethod = (global::STATISTICA.MethodOfSubSampling)SubSampling.kPercentOfCases;
 					//Specifying approximate percentage of cases to be selected for the subset
 					hist.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
 				}

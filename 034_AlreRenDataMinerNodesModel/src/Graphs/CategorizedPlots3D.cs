@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Graphs;
@@ -408,25 +409,25 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.GraphTypeIndex)
             {
                 case 0:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DScatterPlot;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DScatterPlot;
                     break;
                 case 1:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DDeviationFromLine;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DDeviationFromLine;
                     break;
                 case 2:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DPlaneLines;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DPlaneLines;
                     break;
                 case 3:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DBallon;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DBallon;
                     break;
                 case 4:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DProjRadial;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DProjRadial;
                     break;
                 case 5:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DPlane;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DPlane;
                     break;
                 case 6:
-                    GraphDialog.GraphType = STATISTICA.TypeOf3DScatterPlot.tof3DBubble;
+                    GraphDialog.GraphType = global::STATISTICA.TypeOf3DScatterPlot.tof3DBubble;
                     break;
                 default:
                     break;
@@ -471,7 +472,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // boundaries, and so on), so the view model must keep them mutually exclusive.
             if (Parameters.Specifications.IntervalsIntegerMode)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocInteger;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocInteger;
                 if (Parameters.Specifications.IntervalAuto)
                 {
                     GraphDialog.CategoryOne.AutoCategory = true;
@@ -484,32 +485,32 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (Parameters.Specifications.IntervalsUniqueValues)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocUnique;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocUnique;
                 // Sort order follows the same rule: if several of these flags were set, the
                 // descending flag would win.
                 if (Parameters.Specifications.QuickUnsorted)
                 {
-                    GraphDialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.tosOriginal;
+                    GraphDialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.tosOriginal;
                 }
                 if (Parameters.Specifications.QuickAsc)
                 {
-                    GraphDialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.tosAscending;
+                    GraphDialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.tosAscending;
                 }
                 if (Parameters.Specifications.QuickDesc)
                 {
-                    GraphDialog.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.tosDescending;
+                    GraphDialog.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.tosDescending;
                 }
             }
 
             if (Parameters.Specifications.IntervalsCategories)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocEqualSize;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocEqualSize;
                 GraphDialog.CategoryOne.Categories = Parameters.Specifications.CategoriesNumUpDown;
             }
 
             if (Parameters.Specifications.IntervalsBoundaries)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocBoundaries;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocBoundaries;
                 if (Parameters.Specifications.SpecifyBoundaryRange)
                 {
                     // In range mode the boundary is sent as "min/interval/max", for example
@@ -528,23 +529,23 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Any definition index other than 0 selects enumerated intervals.
                 if (Parameters.Specifications.BoundariesDefinitionIndex == 0)
                 {
-                    GraphDialog.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.boundaryDefaultIntv;
+                    GraphDialog.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.boundaryDefaultIntv;
                 }
                 else
                 {
-                    GraphDialog.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.boundaryEnumerateIntv;
+                    GraphDialog.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.boundaryEnumerateIntv;
                 }
             }
 
             if (Parameters.Specifications.IntervalsCodes)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocCodes;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocCodes;
                 GraphDialog.CategoryOne.Codes = Parameters.Specifications.FourthVariableCode;
             }
 
             if (Parameters.Specifications.IntervalsSubsets)
             {
-                GraphDialog.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.tocSubsets;
+                GraphDialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.tocSubsets;
                 // Only condition-type and case-number-type subsets are passed on. The slot counter
                 // still advances for any other type, so such a subset leaves a gap at its index
                 // and keeps later subsets at their original positions.
@@ -553,14 +554,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     int numsubsets = 0;
                     foreach (SubsetSelectionCondition subset in Parameters.Specifications.MultipleSubsets.MultipleSubsetConditionsArray)
                     {
-                        if (subset.Type == STATISTICA.TypeOfSubset.tosCondition ||
-                            subset.Type == STATISTICA.TypeOfSubset.tosExcluded)
+                        if (subset.Type == global::STATISTICA.TypeOfSubset.tosCondition ||
+                            subset.Type == global::STATISTICA.TypeOfSubset.tosExcluded)
                         {
                             GraphDialog.CategoryOne.set_MultipleSubsetsType(numsubsets, subset.Type);
                             GraphDialog.CategoryOne.set_MultipleSubsets(numsubsets, subset.ConditionInPlainString);
                         }
-                        else if (subset.Type == STATISTICA.TypeOfSubset.tosCaseNumber ||
-                            subset.Type == STATISTICA.TypeOfSubset.tosCaseNumberExcluded)
+                        else if (subset.Type == global::STATISTICA.TypeOfSubset.tosCaseNumber ||
+                            subset.Type == global::STATISTICA.TypeOfSubset.tosCaseNumberExcluded)
                         {
                             GraphDialog.CategoryOne.set_MultipleSubsetsType(numsubsets, subset.Type);
                             GraphDialog.CategoryOne.set_MultipleSubsets(numsubsets, subset.CaseNumberInPlainString);
@@ -634,16 +635,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.TitleLocationIndex)
             {
                 case 0:
-                    GraphDialog.Options.TitlePosition = STATISTICA.PositionOfTitle.toptInside;
+                    GraphDialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.toptInside;
                     break;
                 case 1:
-                    GraphDialog.Options.TitlePosition = STATISTICA.PositionOfTitle.toptOutside;
+                    GraphDialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.toptOutside;
                     break;
                 case 2:
-                    GraphDialog.Options.TitlePosition = STATISTICA.PositionOfTitle.toptStatistica;
+                    GraphDialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.toptStatistica;
                     break;
                 case 3:
-                    GraphDialog.Options.TitlePosition = STATISTICA.PositionOfTitle.toptOSystem;
+                    GraphDialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.toptOSystem;
                     break;
                 default:
                     break;
@@ -652,15 +653,15 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.CaseLabelTypeIndex)
             {
                 case 0:
-                    GraphDialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.clUseRowNumbers;
+                    GraphDialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.clUseRowNumbers;
                     break;
                 case 1:
-                    GraphDialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.clUseVariableValue;
+                    GraphDialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.clUseVariableValue;
                     GraphDialog.Options.CaseLabelsVariable = this.VariableNamesToMacroString(
                         Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
                 case 2:
-                    GraphDialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.clUseRowNames;
+                    GraphDialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.clUseRowNames;
                     break;
                 default:
                     break;
@@ -686,20 +687,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.stLinear:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asXaxis, STATISTICA.ScaleType.stLinear);
+                case global::STATISTICA.ScaleType.stLinear:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asXaxis, global::STATISTICA.ScaleType.stLinear);
                     break;
-                case STATISTICA.ScaleType.stLog10:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asXaxis, STATISTICA.ScaleType.stLog10);
+                case global::STATISTICA.ScaleType.stLog10:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asXaxis, global::STATISTICA.ScaleType.stLog10);
                     break;
-                case STATISTICA.ScaleType.stReciprocal:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asXaxis, STATISTICA.ScaleType.stReciprocal);
+                case global::STATISTICA.ScaleType.stReciprocal:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asXaxis, global::STATISTICA.ScaleType.stReciprocal);
                     break;
-                case STATISTICA.ScaleType.stProbability:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asXaxis, STATISTICA.ScaleType.stProbability);
+                case global::STATISTICA.ScaleType.stProbability:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asXaxis, global::STATISTICA.ScaleType.stProbability);
                     break;
-                case STATISTICA.ScaleType.stContext:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asXaxis, STATISTICA.ScaleType.stContext);
+                case global::STATISTICA.ScaleType.stContext:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asXaxis, global::STATISTICA.ScaleType.stContext);
                     break;
                 default:
                     break;
@@ -707,20 +708,20 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.stLinear:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asYaxis, STATISTICA.ScaleType.stLinear);
+                case global::STATISTICA.ScaleType.stLinear:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asYaxis, global::STATISTICA.ScaleType.stLinear);
                     break;
-                case STATISTICA.ScaleType.stLog10:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asYaxis, STATISTICA.ScaleType.stLog10);
+                case global::STATISTICA.ScaleType.stLog10:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asYaxis, global::STATISTICA.ScaleType.stLog10);
                     break;
-                case STATISTICA.ScaleType.stReciprocal:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asYaxis, STATISTICA.ScaleType.stReciprocal);
+                case global::STATISTICA.ScaleType.stReciprocal:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asYaxis, global::STATISTICA.ScaleType.stReciprocal);
                     break;
-                case STATISTICA.ScaleType.stProbability:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asYaxis, STATISTICA.ScaleType.stProbability);
+                case global::STATISTICA.ScaleType.stProbability:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asYaxis, global::STATISTICA.ScaleType.stProbability);
                     break;
-                case STATISTICA.ScaleType.stContext:
-                    GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asYaxis, STATISTICA.ScaleType.stContext);
+                case global::STATISTICA.ScaleType.stContext:
+                    GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asYaxis, global::STATISTICA.ScaleType.stContext);
                     break;
                 default:
                     break;
@@ -728,16 +729,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // The Z axis and the H axis are always forced to linear. Only the X and Y axes take
             // the user's scale choice.
-            GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asZaxis, STATISTICA.ScaleType.stLinear);
-            GraphDialog.Options.set_AxisType(STATISTICA.ScaleAxis.asHAxis, STATISTICA.ScaleType.stLinear);
+            GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asZaxis, global::STATISTICA.ScaleType.stLinear);
+            GraphDialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.asHAxis, global::STATISTICA.ScaleType.stLinear);
 
             switch (Parameters.Specifications.CoordinateSystemIndex)
             {
                 case 0:
-                    GraphDialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.pcCartesian;
+                    GraphDialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.pcCartesian;
                     break;
                 case 1:
-                    GraphDialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.pcHalf;
+                    GraphDialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.pcHalf;
                     break;
                 default:
                     break;
@@ -746,10 +747,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.XYAxisPositionIndex)
             {
                 case 0:
-                    GraphDialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.poNormal;
+                    GraphDialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.poNormal;
                     break;
                 case 1:
-                    GraphDialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.poReversed;
+                    GraphDialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.poReversed;
                     break;
                 default:
                     break;
@@ -758,13 +759,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.DisplayFitExpressionInTitleIndex)
             {
                 case 0:
-                    GraphDialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.fetNone;
+                    GraphDialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.fetNone;
                     break;
                 case 1:
-                    GraphDialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.fetYX;
+                    GraphDialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.fetYX;
                     break;
                 case 2:
-                    GraphDialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.fetXY;
+                    GraphDialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.fetXY;
                     break;
                 default:
                     break;
@@ -773,16 +774,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.PolynomialOrderIndex)
             {
                 case 0:
-                    GraphDialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.ptLinear;
+                    GraphDialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.ptLinear;
                     break;
                 case 1:
-                    GraphDialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.ptQuad;
+                    GraphDialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.ptQuad;
                     break;
                 case 2:
-                    GraphDialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.ptCubic;
+                    GraphDialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.ptCubic;
                     break;
                 case 3:
-                    GraphDialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.ptQuartic;
+                    GraphDialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.ptQuartic;
                     break;
                 default:
                     break;
@@ -791,10 +792,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.LogBaseIndex)
             {
                 case 0:
-                    GraphDialog.Options.LogBase = STATISTICA.LogOption.lgNatural;
+                    GraphDialog.Options.LogBase = global::STATISTICA.LogOption.lgNatural;
                     break;
                 case 1:
-                    GraphDialog.Options.LogBase = STATISTICA.LogOption.lgDecimal;
+                    GraphDialog.Options.LogBase = global::STATISTICA.LogOption.lgDecimal;
                     break;
                 default:
                     break;
@@ -819,12 +820,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 GraphDialog.Options.RandomSampling = true;
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    GraphDialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.mossNCases;
+                    GraphDialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.mossNCases;
                     GraphDialog.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    GraphDialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.mossNPercent;
+                    GraphDialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.mossNPercent;
                     GraphDialog.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

@@ -1,3 +1,5 @@
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
@@ -13,7 +15,6 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using STATISTICADataMiner;
 using STATISTICA;
 using AlreRen.DataMinerNodes.View;
-using AlreRen.DataMinerNodes.ViewModel.General;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 #region
 
 using System;

@@ -1,4 +1,4 @@
-using STATISTICA.DataMiner.Interop;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using sta = STATISTICA;

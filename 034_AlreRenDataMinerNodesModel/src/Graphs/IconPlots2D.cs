@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -56,7 +58,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool FOkToContinue = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet sourceDataset;
+                global::STATISTICA.InputSpreadsheet sourceDataset;
                 try
                 {
                     // Any exception while reading the input structure is treated the same as a
@@ -116,7 +118,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool FOkToContinue = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet sourceDataset;
+                global::STATISTICA.InputSpreadsheet sourceDataset;
                 try
                 {
                     sourceDataset = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FOkToContinue);
@@ -165,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool FOkToContinue = false;
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet sourceDataset;
+                global::STATISTICA.InputSpreadsheet sourceDataset;
                 try
                 {
                     sourceDataset = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out FOkToContinue);

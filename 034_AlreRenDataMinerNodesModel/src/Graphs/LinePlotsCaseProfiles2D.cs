@@ -1,7 +1,7 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
 	using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-	using AlreRen.DataMinerNodes.View.Graphs;
 	using AlreRen.DataMinerNodes.Model.Support;
 	using System.Windows.Interop;
 	using System.Windows;
@@ -13,7 +13,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	using AlreRen.DataMinerNodes.ViewModel;
 	using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 	using AlreRen.DataMinerNodes.View;
-	using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMiningAnalysis;
 
 	/// <summary>
 	/// LinePlotsCaseProfiles2D
@@ -22,7 +21,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	[Guid("c9e2a3fb-3d45-11d4-9ff4-00c04fa0d540")]
 	[ClassInterface(ClassInterfaceType.None)]
 
-	public class LinePlotsCaseProfiles2D : AlreRen.DataMinerNodes.Model.Graphs.GraphsModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, ILinePlotsCaseProfiles2DModel
+	public class LinePlotsCaseProfiles2D : GraphsModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, ILinePlotsCaseProfiles2DModel
 	{	
 
 		private AlreRen.DataMinerNodes.ViewModel.LinePlotsCaseProfiles2D Parameters

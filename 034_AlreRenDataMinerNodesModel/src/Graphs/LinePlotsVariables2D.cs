@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -6,7 +7,6 @@ using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using STATISTICA;
-using STATISTICA.Runtime;
 using STATISTICADataMiner;
 using Analysis = STATISTICA.Analysis;
 using System.Windows.Interop;

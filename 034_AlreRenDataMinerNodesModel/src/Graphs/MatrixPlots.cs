@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows;
 using System.Runtime.InteropServices;
@@ -5,8 +6,6 @@ using Interopt = STATISTICADataMiner;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Graphs;
 using STATISTICADataMiner;
-using STATISTICA.Spotfire;
-using STATISTICA.DataMiner.Interop;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows.Interop;
@@ -21,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     [ComVisible(true)]
     [GuidAttribute("c9e2a428-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class MatrixPlots: GraphsModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, Nodes.Graphs.IMatrixPlotsModel
+    public class MatrixPlots: GraphsModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs.IMatrixPlotsModel
     {
         
         private AlreRen.DataMinerNodes.ViewModel.MatrixPlots Parameters
@@ -424,7 +423,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
         }
         
-        public override void ExecuteModelBase(Interopt.IDMNodeHelper DataMiner, Interopt.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(Interopt.IDMNodeHelper DataMiner, Interopt.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -444,7 +443,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
 
             
-            var analysisObject = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.STA_LIB_ANALYSIS_GRAPH_MATRIX, inputDescriptor);
+            var analysisObject = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.STA_LIB_ANALYSIS_GRAPH_MATRIX, inputDescriptor);
             var analysisResult = (MatrixPlot)analysisObject.Dialog;
 
             string vars;

@@ -1,10 +1,10 @@
+using Window = System.Windows.Window;
 using System;
 using AlreRen.DataMinerNodes.Model.Support;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.ComponentModel;
-using AlreRen.DataMinerNodes.ViewModel.Mementos;
 using System.Windows;
 using Newtonsoft.Json;
 using System.Runtime.InteropServices;
@@ -455,7 +455,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// <param name="inputDescriptorArray">Array of input descriptor objects.</param>
         /// <param name="pResultsDocs">Results documents.</param>
         /// <param name="ppOutputData">Output input descriptor.</param>
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using Newtonsoft.Json;
 using System;
 using System.Drawing.Imaging;
@@ -480,7 +481,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// ppOutputData stays null.
         /// </summary>
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray
-            , STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            , global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -500,8 +501,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
-            Analysis analPlugin = pThisNode.Application.Analysis((AnalysisIdentifier)STATISTICA.Constants.STA_PIECHARTS, inputDescriptor);
-            STATISTICA.PieChart pieDialog = (STATISTICA.PieChart)analPlugin.Dialog;
+            Analysis analPlugin = pThisNode.Application.Analysis((AnalysisIdentifier)global::STATISTICA.Constants.STA_PIECHARTS, inputDescriptor);
+            global::STATISTICA.PieChart pieDialog = (global::STATISTICA.PieChart)analPlugin.Dialog;
 
             // The variable string is sent with a trailing space appended.
             string dependentVariableString = string.Format("{0} ", ((Specifications)Parameters.Specifications).FirstVariableString);
@@ -1086,7 +1087,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     pieDialog.Options.set_AxisType(ScaleAxis.AxisX1, ScaleType.Probability);
                     break;
                 case ScaleType.RotatedLogit:
-                    pieDialog.Options.set_AxisType(ScaleAxis.AxisX1, STATISTICA.ScaleType.RotatedLogit);
+                    pieDialog.Options.set_AxisType(ScaleAxis.AxisX1, global::STATISTICA.ScaleType.RotatedLogit);
                     break;
                 case ScaleType.Log:
                     pieDialog.Options.set_AxisType(ScaleAxis.AxisX1, ScaleType.Log);
@@ -1105,7 +1106,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     pieDialog.Options.set_AxisType(ScaleAxis.AxisY1, ScaleType.Probability);
                     break;
                 case ScaleType.RotatedLogit:
-                    pieDialog.Options.set_AxisType(ScaleAxis.AxisY1, STATISTICA.ScaleType.RotatedLogit);
+                    pieDialog.Options.set_AxisType(ScaleAxis.AxisY1, global::STATISTICA.ScaleType.RotatedLogit);
                     break;
                 case ScaleType.Log:
                     pieDialog.Options.set_AxisType(ScaleAxis.AxisY1, ScaleType.Log);

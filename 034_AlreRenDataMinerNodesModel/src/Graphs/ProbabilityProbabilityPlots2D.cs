@@ -1,16 +1,14 @@
+using Window = System.Windows.Window;
 using STATISTICA;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
-using AlreRen.DataMinerNodes.Model.CommonNodes;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.GraphsCommon;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.DataStreams;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {

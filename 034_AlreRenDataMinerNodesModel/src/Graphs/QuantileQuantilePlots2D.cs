@@ -1,14 +1,14 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using StatSimon;
 using System.Windows;
 using System.Windows.Interop;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Spectrum;
 using STATISTICADataMiner;
 using STATISTICA;
 

@@ -1,16 +1,13 @@
+using Window = System.Windows.Window;
 using STATISTICA; using AlreRen.DataMinerNodes.ViewModel; using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis; 
 using System; using System.Linq; using System.Data; using System.Collections; using System.Collections.Generic; 
 using System.Runtime.InteropServices; using System.Windows; using System.Windows.Interop; 
-using STATISTICADataMiner; using AlreRen.DataMining.Auxiliary;
+using STATISTICADataMiner;
 using Spotfire.Dxp.Data;
 using AlreRen.DataMinerNodes.View;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.HelperEnums;
-using AlreRen.DataMinerNodes.ViewModel.Helpers;
-using AlreRen.DataMinerNodes.Model.Statistics;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Support;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {

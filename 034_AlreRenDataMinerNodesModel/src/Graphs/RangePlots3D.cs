@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows.Interop;
 using System.Windows;
@@ -6,16 +7,11 @@ using System.Windows.Controls;
 
 #region DataMining_Usings 
 using STATISTICADataMiner;
-using SMDataMining;
 using STATISTICA;
-using SMAnalysis;
-using SMBaseAnalysisSettings;
 
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.InputOutput;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.ResultsViewer;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
@@ -250,8 +246,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner,
                                   STATISTICADataMiner.DataMinerNode pThisNode,
                                   object inputDescriptorArray,
-                                  STATISTICA.StaDocCollection pResultsDocs,
-                                  out STATISTICA.InputDescriptor ppOutputData)
+                                  global::STATISTICA.StaDocCollection pResultsDocs,
+                                  out global::STATISTICA.InputDescriptor ppOutputData)
         {
             // Initialize outputs
             ppOutputData = null;
@@ -262,19 +258,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 return;
             }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // With zero or more than one input descriptor, inputDescriptor stays null and is still
             // passed to the analysis and to the weight and selection helpers.
             if (((Array)inputDescriptorArray).Length == 1)
             {
                 // GetLowerBound is used because an array that comes through COM need not start at
                 // index 0.
-                inputDescriptor = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
 #region FillVariables
-            STATISTICA.Analysis module = pThisNode.Application.Analysis((STATISTICA.AnalysisIdentifier)11023, inputDescriptor);
-            STATISTICA.RangePlot3D dlgmodule = (STATISTICA.RangePlot3D)module.Dialog;
+            global::STATISTICA.Analysis module = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)11023, inputDescriptor);
+            global::STATISTICA.RangePlot3D dlgmodule = (global::STATISTICA.RangePlot3D)module.Dialog;
             // The three lists are joined with " | " in the order midpoint, maximum, minimum, which
             // is the order of the dialog's lists. For example "1-3", "4-6" and "7-9" give "1-3  |
             // 4-6  | 7-9 ", and the extra spaces are kept.
@@ -294,22 +290,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)0;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)0;
                     break;
                 case (1):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)1;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)1;
                     break;
                 case (2):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)2;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)2;
                     break;
                 case (3):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)3;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)3;
                     break;
                 case (4):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)4;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)4;
                     break;
                 case (5):
-                    dlgmodule.GraphType = (STATISTICA.TypeOf3DSequentialPlot)5;
+                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)5;
                     break;
             }                    
 
@@ -317,11 +313,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // Only the absolute flag picks mode 0. Anything else, including false, picks mode 1.
             if(Parameters.Specifications.ModeRangeAbsolute == true)
             {
-                dlgmodule.RangeValueMode = (STATISTICA.ModeRange)0;
+                dlgmodule.RangeValueMode = (global::STATISTICA.ModeRange)0;
             }
             else
             {
-                dlgmodule.RangeValueMode = (STATISTICA.ModeRange)1;
+                dlgmodule.RangeValueMode = (global::STATISTICA.ModeRange)1;
             }
             dlgmodule.GraphStyle = Parameters.Specifications.UseGraphStyle;
             dlgmodule.DocumentStyle = Parameters.Specifications.UseDocumentStyle;
@@ -351,16 +347,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.TitlePosition = (STATISTICA.PositionOfTitle)0;
+                    dlgmodule.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)0;
                     break;
                 case (1):
-                    dlgmodule.Options.TitlePosition = (STATISTICA.PositionOfTitle)1;
+                    dlgmodule.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)1;
                     break;
                 case (2):
-                    dlgmodule.Options.TitlePosition = (STATISTICA.PositionOfTitle)2;
+                    dlgmodule.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)2;
                     break;
                 case (3):
-                    dlgmodule.Options.TitlePosition = (STATISTICA.PositionOfTitle)3;
+                    dlgmodule.Options.TitlePosition = (global::STATISTICA.PositionOfTitle)3;
                     break;
             }               
 
@@ -368,16 +364,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.DisplayCaseLabels = (STATISTICA.CaseLabelType)1;
+                    dlgmodule.Options.DisplayCaseLabels = (global::STATISTICA.CaseLabelType)1;
                     break;
                 case (1):
-                    dlgmodule.Options.DisplayCaseLabels = (STATISTICA.CaseLabelType)2;
+                    dlgmodule.Options.DisplayCaseLabels = (global::STATISTICA.CaseLabelType)2;
                     // The case-label variable is set only for label type index 1. The other types
                     // ignore the stored list.
                     dlgmodule.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
                 case (2):
-                    dlgmodule.Options.DisplayCaseLabels = (STATISTICA.CaseLabelType)3;
+                    dlgmodule.Options.DisplayCaseLabels = (global::STATISTICA.CaseLabelType)3;
                     break;
             }
 
@@ -403,54 +399,54 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // axis at the analysis default.
             switch (Parameters.Specifications.AxisTypesX) // ScaleType
             {
-                case ((STATISTICA.ScaleType)0):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)0, (STATISTICA.ScaleType)0);
+                case ((global::STATISTICA.ScaleType)0):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)0);
                     break;
-                case ((STATISTICA.ScaleType)1):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)0, (STATISTICA.ScaleType)1);
+                case ((global::STATISTICA.ScaleType)1):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)1);
                     break;
-                case ((STATISTICA.ScaleType)2):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)0, (STATISTICA.ScaleType)2);
+                case ((global::STATISTICA.ScaleType)2):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)2);
                     break;
-                case ((STATISTICA.ScaleType)3):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)0, (STATISTICA.ScaleType)3);
+                case ((global::STATISTICA.ScaleType)3):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)3);
                     break;
-                case ((STATISTICA.ScaleType)4):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)0, (STATISTICA.ScaleType)4);
+                case ((global::STATISTICA.ScaleType)4):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)4);
                     break;                
             }
 
             switch (Parameters.Specifications.AxisTypesY) // ScaleType
             {
-                case ((STATISTICA.ScaleType)0):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)1, (STATISTICA.ScaleType)0);
+                case ((global::STATISTICA.ScaleType)0):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)0);
                     break;
-                case ((STATISTICA.ScaleType)1):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)1, (STATISTICA.ScaleType)1);
+                case ((global::STATISTICA.ScaleType)1):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)1);
                     break;
-                case ((STATISTICA.ScaleType)2):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)1, (STATISTICA.ScaleType)2);
+                case ((global::STATISTICA.ScaleType)2):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)2);
                     break;
-                case ((STATISTICA.ScaleType)3):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)1, (STATISTICA.ScaleType)3);
+                case ((global::STATISTICA.ScaleType)3):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)3);
                     break;
-                case ((STATISTICA.ScaleType)4):
-                    dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)1, (STATISTICA.ScaleType)4);
+                case ((global::STATISTICA.ScaleType)4):
+                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)4);
                     break;
             } 
 
             // Axes 2 and 3 are always set to scale type 0, whatever the settings hold.
-            dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)2, (STATISTICA.ScaleType)0);
-            dlgmodule.Options.set_AxisType((STATISTICA.ScaleAxis)3, (STATISTICA.ScaleType)0);
+            dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)2, (global::STATISTICA.ScaleType)0);
+            dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)3, (global::STATISTICA.ScaleType)0);
 
             listIndex = Parameters.Specifications.CoordinateSystemIndex; 
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.CoordinateSystem = (STATISTICA.PlotCoordinate)0;
+                    dlgmodule.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)0;
                     break;
                 case (1):
-                    dlgmodule.Options.CoordinateSystem = (STATISTICA.PlotCoordinate)1;
+                    dlgmodule.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)1;
                     break;
             }
 
@@ -458,10 +454,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.XYAxisPosition = (STATISTICA.PlotOrientation)0;
+                    dlgmodule.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)0;
                     break;
                 case (1):
-                    dlgmodule.Options.XYAxisPosition = (STATISTICA.PlotOrientation)1;
+                    dlgmodule.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)1;
                     break;
             }
 
@@ -469,13 +465,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)0;
+                    dlgmodule.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)0;
                     break;
                 case (1):
-                    dlgmodule.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)1;
+                    dlgmodule.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)1;
                     break;
                 case (2):
-                    dlgmodule.Options.DisplayFitExpressionInTitle = (STATISTICA.FitExpressionOption)2;
+                    dlgmodule.Options.DisplayFitExpressionInTitle = (global::STATISTICA.FitExpressionOption)2;
                     break;
             }
 
@@ -483,16 +479,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)0;
+                    dlgmodule.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)0;
                     break;
                 case (1):
-                    dlgmodule.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)1;
+                    dlgmodule.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)1;
                     break;
                 case (2):
-                    dlgmodule.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)2;
+                    dlgmodule.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)2;
                     break;
                 case (3):
-                    dlgmodule.Options.PolynomialOrder = (STATISTICA.PolynomialOrderType)3;
+                    dlgmodule.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)3;
                     break;
             }
 
@@ -500,10 +496,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.LogBase = (STATISTICA.LogOption)0;
+                    dlgmodule.Options.LogBase = (global::STATISTICA.LogOption)0;
                     break;
                 case (1):
-                    dlgmodule.Options.LogBase = (STATISTICA.LogOption)1;
+                    dlgmodule.Options.LogBase = (global::STATISTICA.LogOption)1;
                     break;
             }
 
@@ -526,12 +522,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 dlgmodule.Options.RandomSampling = true;
                 if (Parameters.Specifications.HistAppxNumCases == true)
                 {
-                    dlgmodule.Options.RandomSamplingMethod = (STATISTICA.MethodOfSubSampling)0;
+                    dlgmodule.Options.RandomSamplingMethod = (global::STATISTICA.MethodOfSubSampling)0;
                     dlgmodule.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    dlgmodule.Options.RandomSamplingMethod = (STATISTICA.MethodOfSubSampling)1;
+                    dlgmodule.Options.RandomSamplingMethod = (global::STATISTICA.MethodOfSubSampling)1;
                     dlgmodule.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using STATISTICA;
 using System.Windows;
@@ -150,7 +151,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // Without an input array nothing is produced and ppOutputData stays null.
@@ -267,37 +268,37 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // axis at the dialog default.
             switch (((ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesX)
             {
-                case STATISTICA.ScaleType.SCALETYPE_LINEAR:
+                case global::STATISTICA.ScaleType.SCALETYPE_LINEAR:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_XAXIS, ScaleType.SCALETYPE_LINEAR);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_LOG10:
+                case global::STATISTICA.ScaleType.SCALETYPE_LOG10:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_XAXIS, ScaleType.SCALETYPE_LOG10);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_LOGE:
+                case global::STATISTICA.ScaleType.SCALETYPE_LOGE:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_XAXIS, ScaleType.SCALETYPE_LOGE);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_PROBABILITY:
+                case global::STATISTICA.ScaleType.SCALETYPE_PROBABILITY:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_XAXIS, ScaleType.SCALETYPE_PROBABILITY);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_SYMMETRICLOG10:
+                case global::STATISTICA.ScaleType.SCALETYPE_SYMMETRICLOG10:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_XAXIS, ScaleType.SCALETYPE_SYMMETRICLOG10);
                     break;
             }
             switch (((ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesY)
             {
-                case STATISTICA.ScaleType.SCALETYPE_LINEAR:
+                case global::STATISTICA.ScaleType.SCALETYPE_LINEAR:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_YAXIS, ScaleType.SCALETYPE_LINEAR);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_LOG10:
+                case global::STATISTICA.ScaleType.SCALETYPE_LOG10:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_YAXIS, ScaleType.SCALETYPE_LOG10);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_LOGE:
+                case global::STATISTICA.ScaleType.SCALETYPE_LOGE:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_YAXIS, ScaleType.SCALETYPE_LOGE);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_PROBABILITY:
+                case global::STATISTICA.ScaleType.SCALETYPE_PROBABILITY:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_YAXIS, ScaleType.SCALETYPE_PROBABILITY);
                     break;
-                case STATISTICA.ScaleType.SCALETYPE_SYMMETRICLOG10:
+                case global::STATISTICA.ScaleType.SCALETYPE_SYMMETRICLOG10:
                     dlg.Options.set_AxisType(ScaleAxis.SCALEAXIS_YAXIS, ScaleType.SCALETYPE_SYMMETRICLOG10);
                     break;
             }

@@ -1,14 +1,13 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using Microsoft.Win32;
 using STATISTICA;
-using STATISTICA.DataMiner.Interop;
 using SolteNor;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
-using AlreRen.DataMinerNodes.View.StraightCommands;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;

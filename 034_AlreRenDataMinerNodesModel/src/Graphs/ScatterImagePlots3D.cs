@@ -1,16 +1,11 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
 using STATISTICA;
-using STATISTICA.DataMiner.Interop;
-using STATISTICA.STAEMAddInLib;
 using AlreRen.DataMinerNodes.ViewModel;
-using STATISTICAChartClasses;
-using PropertyItem = AlreRen.DataMinerNodes.Model.EMAddInUtils.PropertyItem;
-using STATISTICAExceptions;
-using AlreRen.DataMinerNodes.Model.EMAddInUtils;
 using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows;
 using System.Windows.Interop;
@@ -315,8 +310,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         unsafe public override void  ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner,
                                STATISTICADataMiner.DataMinerNode pThisNode,
                                object inputDescriptorArray,
-                               STATISTICA.StaDocCollection pResultsDocs,
-                               out STATISTICA.InputDescriptor ppOutputData)
+                               global::STATISTICA.StaDocCollection pResultsDocs,
+                               out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null; // no output
 

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
@@ -5,7 +6,6 @@ using System.Net.Http;
 
 using System.Windows.Interop;
 using System.Windows;
-using STATISTICADataMiner = STATISTICA.DataMiner.Interop;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
@@ -378,35 +378,35 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // holds for every index switch below.
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.Plain2D; break;
-                case 1: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.BoxPlot; break;
-                case 2: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.Regular3D; break;
-                case 3: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.Spectral3D; break;
-                case 4: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.Weighted3D; break;
-                case 5: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.PlainXYY; break;
-                case 6: ScatterplotsDlg.GraphType = STATISTICA.TypeOfScatterPlot.BasicStats; break;
+                case 0: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.Plain2D; break;
+                case 1: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.BoxPlot; break;
+                case 2: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.Regular3D; break;
+                case 3: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.Spectral3D; break;
+                case 4: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.Weighted3D; break;
+                case 5: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.PlainXYY; break;
+                case 6: ScatterplotsDlg.GraphType = global::STATISTICA.TypeOfScatterPlot.BasicStats; break;
             }
 
             // Type 6 always uses no fit, whatever FitTypeIndex holds.
             if (Parameters.Specifications.GraphTypesIndex == 6)
             {
-                ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.NoFit;
+                ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.NoFit;
             }
             else
             {
                 selIndex = Parameters.Specifications.FitTypeIndex;
                 switch (selIndex)
                 {
-                    case 0: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.NoFit; break;
-                    case 1: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.Linear; break;
-                    case 2: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.Polynomial; break;
-                    case 3: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.Log; break;
-                    case 4: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.Exponential; break;
-                    case 5: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.Power; break;
-                    case 6: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.MedianFit; break;
-                    case 7: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.FirstOrderFitRobust; break;
-                    case 8: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.RollingAverageFit; break;
-                    case 9: ScatterplotsDlg.FitType = STATISTICA.TypeOfFit.LOWESS; break;
+                    case 0: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.NoFit; break;
+                    case 1: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.Linear; break;
+                    case 2: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.Polynomial; break;
+                    case 3: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.Log; break;
+                    case 4: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.Exponential; break;
+                    case 5: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.Power; break;
+                    case 6: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.MedianFit; break;
+                    case 7: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.FirstOrderFitRobust; break;
+                    case 8: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.RollingAverageFit; break;
+                    case 9: ScatterplotsDlg.FitType = global::STATISTICA.TypeOfFit.LOWESS; break;
                 }
             }
             // R-square is shown only when it is both chosen and enabled, so a stale check mark on
@@ -438,32 +438,32 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             //ellipse(s)
             if (Parameters.Specifications.EllipseOff)
             {
-                ScatterplotsDlg.Ellipse = STATISTICA.EllipseOption.NoEllipse;
+                ScatterplotsDlg.Ellipse = global::STATISTICA.EllipseOption.NoEllipse;
             }
             else if (Parameters.Specifications.EllipseNormal)
             {
-                ScatterplotsDlg.Ellipse = STATISTICA.EllipseOption.NormalEllipse;
+                ScatterplotsDlg.Ellipse = global::STATISTICA.EllipseOption.NormalEllipse;
                 // The one coefficient field serves both the normal and the range ellipse.
                 ScatterplotsDlg.EllipseCoefficient = Parameters.Specifications.EllipseCoefficientNumUpDown;
             }
             else if (Parameters.Specifications.EllipseRange)
             {
-                ScatterplotsDlg.Ellipse = STATISTICA.EllipseOption.Range;
+                ScatterplotsDlg.Ellipse = global::STATISTICA.EllipseOption.Range;
                 ScatterplotsDlg.EllipseCoefficient = Parameters.Specifications.EllipseCoefficientNumUpDown;
             }
             //regression band(s)
             if (Parameters.Specifications.RegressionBandsOff)
             {
-                ScatterplotsDlg.RegressionBands = STATISTICA.RegressionBandOption.NoBands;
+                ScatterplotsDlg.RegressionBands = global::STATISTICA.RegressionBandOption.NoBands;
             }
             else if (Parameters.Specifications.RegressionBandsConfidence)
             {
-                ScatterplotsDlg.RegressionBands = STATISTICA.RegressionBandOption.Confidence;
+                ScatterplotsDlg.RegressionBands = global::STATISTICA.RegressionBandOption.Confidence;
                 ScatterplotsDlg.RegressionBandsLevel = Parameters.Specifications.RegressionBandConfidenceNumUpDown;
             }
             else if (Parameters.Specifications.RegressionBandsPrediction)
             {
-                ScatterplotsDlg.RegressionBands = STATISTICA.RegressionBandOption.Prediction;
+                ScatterplotsDlg.RegressionBands = global::STATISTICA.RegressionBandOption.Prediction;
                 ScatterplotsDlg.RegressionBandsLevel = Parameters.Specifications.RegressionBandConfidenceNumUpDown;
             }
             //mutiple subsets
@@ -480,12 +480,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     int i = 0;
                     foreach (var mSubSetCondition in Parameters.Specifications.MultipleSubsets.MultipleSubsetConditionsArray)
                     {
-                        if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCondition)
+                        if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCondition)
                         {
                             ScatterplotsDlg.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                             ScatterplotsDlg.set_MultipleSubsets(i, mSubSetCondition.ConditionInPlainString);
                         }
-                        else if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCaseNumber)
+                        else if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCaseNumber)
                         {
                             ScatterplotsDlg.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                             ScatterplotsDlg.set_MultipleSubsets(i, mSubSetCondition.CaseNumberInPlainString);
@@ -523,7 +523,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // The category mode flags are checked in this order, and the first one set wins.
                 if (Parameters.Specifications.HistXCatIntMode)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Automatic;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Automatic;
                     if (Parameters.Specifications.HistXCatAuto)
                     {
                         ScatterplotsDlg.CategoryOne.AutoCategory = true;
@@ -535,29 +535,29 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistXCatUnique)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.UniquesCategory;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.UniquesCategory;
                     // With no sort flag set, the unique-value sort order is not assigned.
                     if (Parameters.Specifications.HistXCatUnsorted)
                     {
-                        ScatterplotsDlg.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatUnSorted;
+                        ScatterplotsDlg.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatUnSorted;
                     }
                     else if (Parameters.Specifications.HistXCatAsc)
                     {
-                        ScatterplotsDlg.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatAscending;
+                        ScatterplotsDlg.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatAscending;
                     }
                     else if (Parameters.Specifications.HistXCatDesc)
                     {
-                        ScatterplotsDlg.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatDescending;
+                        ScatterplotsDlg.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatDescending;
                     }
                 }
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
                     ScatterplotsDlg.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.SpecifyRange;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyRange;
                     if (Parameters.Specifications.XCatSpecifyBoundaryRange)
                     {
                         double _min = Parameters.Specifications.XCatBoundaryMin;
@@ -576,21 +576,21 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // limits.
                     if (Parameters.Specifications.XCatBoundariesDefinitionIndex == 0)
                     {
-                        ScatterplotsDlg.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.Lower;
+                        ScatterplotsDlg.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.Lower;
                     }
                     else
                     {
-                        ScatterplotsDlg.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.Upper;
+                        ScatterplotsDlg.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.Upper;
                     }
                 }
                 else if (Parameters.Specifications.HistXCatCodes)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.UseCodes;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.UseCodes;
                     ScatterplotsDlg.CategoryOne.Codes = Parameters.Specifications.FifthVariableCode;
                 }
                 else if (Parameters.Specifications.HistXCatSubsets)
                 {
-                    ScatterplotsDlg.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.MultipleSubsetsCategory;
+                    ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.MultipleSubsetsCategory;
                     if (Parameters.Specifications.XCatMultipleSubsets != null && Parameters.Specifications.XCatMultipleSubsets.Conditions != null)
                     {
                         // Same slot-numbering rule as the top-level subsets: skipped condition
@@ -598,12 +598,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         int i = 0;
                         foreach (var mSubSetCondition in Parameters.Specifications.XCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCondition)
+                            if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCondition)
                             {
                                 ScatterplotsDlg.CategoryOne.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                                 ScatterplotsDlg.CategoryOne.set_MultipleSubsets(i, mSubSetCondition.ConditionInPlainString);
                             }
-                            else if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCaseNumber)
+                            else if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCaseNumber)
                             {
                                 ScatterplotsDlg.CategoryOne.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                                 ScatterplotsDlg.CategoryOne.set_MultipleSubsets(i, mSubSetCondition.CaseNumberInPlainString);
@@ -628,7 +628,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 if (Parameters.Specifications.HistYCatIntMode)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Automatic;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Automatic;
                     if (Parameters.Specifications.HistYCatAuto)
                     {
                         ScatterplotsDlg.CategoryTwo.AutoCategory = true;
@@ -640,28 +640,28 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistYCatUnique)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.UniquesCategory;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.UniquesCategory;
                     if (Parameters.Specifications.HistYCatUnsorted)
                     {
-                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatUnSorted;
+                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatUnSorted;
                     }
                     else if (Parameters.Specifications.HistYCatAsc)
                     {
-                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatAscending;
+                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatAscending;
                     }
                     else if (Parameters.Specifications.HistYCatDesc)
                     {
-                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.CatDescending;
+                        ScatterplotsDlg.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.CatDescending;
                     }
                 }
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
                     ScatterplotsDlg.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.SpecifyRange;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyRange;
                     // Same "min/interval/max" form as for X.
                     if (Parameters.Specifications.YCatSpecifyBoundaryRange)
                     {
@@ -677,21 +677,21 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     if (Parameters.Specifications.YCatBoundariesDefinitionIndex == 0)
                     {
-                        ScatterplotsDlg.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.Lower;
+                        ScatterplotsDlg.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.Lower;
                     }
                     else
                     {
-                        ScatterplotsDlg.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.Upper;
+                        ScatterplotsDlg.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.Upper;
                     }
                 }
                 else if (Parameters.Specifications.HistYCatCodes)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.UseCodes;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.UseCodes;
                     ScatterplotsDlg.CategoryTwo.Codes = Parameters.Specifications.SixthVariableCode;
                 }
                 else if (Parameters.Specifications.HistYCatSubsets)
                 {
-                    ScatterplotsDlg.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.MultipleSubsetsCategory;
+                    ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.MultipleSubsetsCategory;
                     if (Parameters.Specifications.YCatMultipleSubsets != null && Parameters.Specifications.YCatMultipleSubsets.Conditions != null)
                     {
                         // Slot numbering here also follows array position, including skipped
@@ -699,12 +699,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         int i = 0;
                         foreach (var mSubSetCondition in Parameters.Specifications.YCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCondition)
+                            if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCondition || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCondition)
                             {
                                 ScatterplotsDlg.CategoryTwo.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                                 ScatterplotsDlg.CategoryTwo.set_MultipleSubsets(i, mSubSetCondition.ConditionInPlainString);
                             }
-                            else if (mSubSetCondition.Type == STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == STATISTICA.TypeOfSubset.CumulativeCaseNumber)
+                            else if (mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.OneWayCaseNumber || mSubSetCondition.Type == global::STATISTICA.TypeOfSubset.CumulativeCaseNumber)
                             {
                                 ScatterplotsDlg.CategoryTwo.set_MultipleSubsetsType(i, mSubSetCondition.Type);
                                 ScatterplotsDlg.CategoryTwo.set_MultipleSubsets(i, mSubSetCondition.CaseNumberInPlainString);
@@ -742,22 +742,22 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             selIndex = Parameters.Specifications.TitleLocationIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.TitleTop; break;
-                case 1: ScatterplotsDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.TitleBottom; break;
-                case 2: ScatterplotsDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.TitleCenter; break;
-                case 3: ScatterplotsDlg.Options.TitlePosition = STATISTICA.PositionOfTitle.TitleOverlaid; break;
+                case 0: ScatterplotsDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TitleTop; break;
+                case 1: ScatterplotsDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TitleBottom; break;
+                case 2: ScatterplotsDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TitleCenter; break;
+                case 3: ScatterplotsDlg.Options.TitlePosition = global::STATISTICA.PositionOfTitle.TitleOverlaid; break;
             }
             selIndex = Parameters.Specifications.CaseLabelTypeIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.CaseNumbers; break;
+                case 0: ScatterplotsDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseNumbers; break;
                 // Labels taken from a variable need that variable's macro-form name. It comes from
                 // the list stored by the case-label dialog.
                 case 1:
-                    ScatterplotsDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.SpreadsheetVariables;
+                    ScatterplotsDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.SpreadsheetVariables;
                     ScatterplotsDlg.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
-                case 2: ScatterplotsDlg.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.NoCaseLabels; break;
+                case 2: ScatterplotsDlg.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.NoCaseLabels; break;
             }
             if (Parameters.Specifications.HistDisplayCaseLabels)
             {
@@ -779,75 +779,75 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // default.
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.Interval:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.X, STATISTICA.ScaleType.Interval);
+                case global::STATISTICA.ScaleType.Interval:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.X, global::STATISTICA.ScaleType.Interval);
                     break;
-                case STATISTICA.ScaleType.Log10:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.X, STATISTICA.ScaleType.Log10);
+                case global::STATISTICA.ScaleType.Log10:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.X, global::STATISTICA.ScaleType.Log10);
                     break;
-                case STATISTICA.ScaleType.NaturalLog:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.X, STATISTICA.ScaleType.NaturalLog);
+                case global::STATISTICA.ScaleType.NaturalLog:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.X, global::STATISTICA.ScaleType.NaturalLog);
                     break;
-                case STATISTICA.ScaleType.Probability:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.X, STATISTICA.ScaleType.Probability);
+                case global::STATISTICA.ScaleType.Probability:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.X, global::STATISTICA.ScaleType.Probability);
                     break;
-                case STATISTICA.ScaleType.ReciprocalProb:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.X, STATISTICA.ScaleType.ReciprocalProb);
+                case global::STATISTICA.ScaleType.ReciprocalProb:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.X, global::STATISTICA.ScaleType.ReciprocalProb);
                     break;
             }
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.Interval:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Y, STATISTICA.ScaleType.Interval);
+                case global::STATISTICA.ScaleType.Interval:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Y, global::STATISTICA.ScaleType.Interval);
                     break;
-                case STATISTICA.ScaleType.Log10:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Y, STATISTICA.ScaleType.Log10);
+                case global::STATISTICA.ScaleType.Log10:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Y, global::STATISTICA.ScaleType.Log10);
                     break;
-                case STATISTICA.ScaleType.NaturalLog:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Y, STATISTICA.ScaleType.NaturalLog);
+                case global::STATISTICA.ScaleType.NaturalLog:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Y, global::STATISTICA.ScaleType.NaturalLog);
                     break;
-                case STATISTICA.ScaleType.Probability:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Y, STATISTICA.ScaleType.Probability);
+                case global::STATISTICA.ScaleType.Probability:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Y, global::STATISTICA.ScaleType.Probability);
                     break;
-                case STATISTICA.ScaleType.ReciprocalProb:
-                    ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Y, STATISTICA.ScaleType.ReciprocalProb);
+                case global::STATISTICA.ScaleType.ReciprocalProb:
+                    ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Y, global::STATISTICA.ScaleType.ReciprocalProb);
                     break;
             }
             // The Z and R axes are always set to interval, whatever the X and Y choices are.
-            ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.Z, STATISTICA.ScaleType.Interval);
-            ScatterplotsDlg.Options.set_AxisType(STATISTICA.ScaleAxis.R, STATISTICA.ScaleType.Interval);
+            ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.Z, global::STATISTICA.ScaleType.Interval);
+            ScatterplotsDlg.Options.set_AxisType(global::STATISTICA.ScaleAxis.R, global::STATISTICA.ScaleType.Interval);
             selIndex = Parameters.Specifications.CoordinateSystemIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.CoordinateSystem = STATISTICA.PlotCoordinate.Cartesian; break;
-                case 1:  ScatterplotsDlg.Options.CoordinateSystem = STATISTICA.PlotCoordinate.Polar; break;
+                case 0: ScatterplotsDlg.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.Cartesian; break;
+                case 1:  ScatterplotsDlg.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.Polar; break;
             }
             selIndex = Parameters.Specifications.XYAxisPositionIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.XYAxisPosition = STATISTICA.PlotOrientation.VerticalOrientation; break;
-                case 1: ScatterplotsDlg.Options.XYAxisPosition = STATISTICA.PlotOrientation.HorizontalOrientation; break;
+                case 0: ScatterplotsDlg.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.VerticalOrientation; break;
+                case 1: ScatterplotsDlg.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.HorizontalOrientation; break;
             }
             selIndex = Parameters.Specifications.DisplayFitExpressionInTitleIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.DoNotDisplay; break;
-                case 1: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.DisplayInTitle; break;
-                case 2: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.DisplayInFootnote; break;
+                case 0: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.DoNotDisplay; break;
+                case 1: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.DisplayInTitle; break;
+                case 2: ScatterplotsDlg.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.DisplayInFootnote; break;
             }
             selIndex = Parameters.Specifications.PolynomialOrderIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.LinearFit; break;
-                case 1: ScatterplotsDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.QuadraticFit; break;
-                case 2: ScatterplotsDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.CubicFit; break;
-                case 3: ScatterplotsDlg.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.QuarticFit; break;
+                case 0: ScatterplotsDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.LinearFit; break;
+                case 1: ScatterplotsDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.QuadraticFit; break;
+                case 2: ScatterplotsDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.CubicFit; break;
+                case 3: ScatterplotsDlg.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.QuarticFit; break;
             }
             selIndex = Parameters.Specifications.LogBaseIndex;
             switch (selIndex)
             {
-                case 0: ScatterplotsDlg.Options.LogBase = STATISTICA.LogOption.BaseE; break;
-                case 1: ScatterplotsDlg.Options.LogBase = STATISTICA.LogOption.Base10; break;
+                case 0: ScatterplotsDlg.Options.LogBase = global::STATISTICA.LogOption.BaseE; break;
+                case 1: ScatterplotsDlg.Options.LogBase = global::STATISTICA.LogOption.Base10; break;
             }
             selIndex = Parameters.Specifications.DisplayProgressBarIndex;
             switch (selIndex)
@@ -864,12 +864,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // both.
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    ScatterplotsDlg.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.SampleSize;
+                    ScatterplotsDlg.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.SampleSize;
                     ScatterplotsDlg.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    ScatterplotsDlg.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.SampleProportion;
+                    ScatterplotsDlg.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.SampleProportion;
                     ScatterplotsDlg.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

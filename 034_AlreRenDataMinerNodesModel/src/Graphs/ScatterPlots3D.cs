@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Interop;
 using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.Model.SPC.XR;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;

@@ -74,7 +74,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet pInputSpreadsheetr;
+                global::STATISTICA.InputSpreadsheet pInputSpreadsheetr;
 
                 try
                 {
@@ -136,7 +136,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                STATISTICA.InputSpreadsheet pInputSpreadsheetr;
+                global::STATISTICA.InputSpreadsheet pInputSpreadsheetr;
 
                 try
                 {
@@ -207,7 +207,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// <summary>
         ///     ExecuteModelBase called by the framework in order to build the graphs.
         /// </summary>
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -218,17 +218,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 return;
             }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
 
             // A descriptor is taken only when exactly one input is connected. With zero or several
             // inputs, null is passed to the analysis.
             if (((Array)inputDescriptorArray).Length == 1)
             {
-                inputDescriptor = (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
-            var mainAnalysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.STA_ScatterPlotsWithBoxPlots2DStatBase, inputDescriptor);
-            var dialog = (STATISTICA.ScatterWithBox)mainAnalysis.Dialog;
+            var mainAnalysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.STA_ScatterPlotsWithBoxPlots2DStatBase, inputDescriptor);
+            var dialog = (global::STATISTICA.ScatterWithBox)mainAnalysis.Dialog;
 
             // The X and Y lists are joined with " | " into one variable string. For example, X
             // "1-3" and Y "5" give "1-3 | 5 ".
@@ -256,19 +256,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.VerticalOneSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = STATISTICA.TypeOfBoxPlot.STA_BoxType_Vertical;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Vertical;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.VerticalTwoSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = STATISTICA.TypeOfBoxPlot.STA_BoxType_Both;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Both;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.HorizontalTwoSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = STATISTICA.TypeOfBoxPlot.STA_BoxType_Horizontal;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Horizontal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.HorizontalOneSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = STATISTICA.TypeOfBoxPlot.STA_BoxType_BothHorizontal;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_BothHorizontal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.WhiskerPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = STATISTICA.TypeOfBoxPlot.STA_BoxType_Whisker;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Whisker;
                     break;
             }
 
@@ -276,34 +276,34 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.NoFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_None;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_None;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.RobustFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Robust;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Robust;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.PolynomialFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Polynomial;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Polynomial;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.ExponentialFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Exponential;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Exponential;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.PowerFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Power;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Power;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.LogFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Log;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Log;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.LowessFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Lowess;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Lowess;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.LinearFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Linear;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Linear;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.GammaFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Gamma;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Gamma;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.SplineFittingFitTypeOptionIndex:
-                    dialog.ScatterPlotFitType = STATISTICA.TypeOfFit.STA_FT_Spline;
+                    dialog.ScatterPlotFitType = global::STATISTICA.TypeOfFit.STA_FT_Spline;
                     break;
             }
 
@@ -314,11 +314,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             {
                 if (Parameters.Specifications.ColumnValueIndex == Constants.ScatterPlotsWithBoxPlots2D.MeanMiddlePointPlotChoiceOptionIndex)
                 {
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.STA_MP_Mean;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.STA_MP_Mean;
                 }
                 else if (Parameters.Specifications.ColumnValueIndex == Constants.ScatterPlotsWithBoxPlots2D.MeanAndMedianMiddlePointPlotChoiceOptionIndex)
                 {
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.STA_MP_MeanMedian;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.STA_MP_MeanMedian;
                 }
 
 
@@ -326,122 +326,122 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 switch (graphTypesIndex)
                 {
                     case Constants.ScatterPlotsWithBoxPlots2D.SDMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_SD;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_SD;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.SEMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_SE;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_SE;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.ConficenceIntervalMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_CI;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_CI;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.MinMaxMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_MinMax;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_MinMax;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.MSTATTMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_MSTAT;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_MSTAT;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.NoWhiskersMeanWhiskerTypeIndex:
-                        dialog.MeanWhiskerValue = STATISTICA.MeanWhiskerValueType.STA_MWV_None;
+                        dialog.MeanWhiskerValue = global::STATISTICA.MeanWhiskerValueType.STA_MWV_None;
                         break;
                 }
 
                 // Whisker and box coefficients are stored per middle-point kind, so they must be
                 // keyed to the same kind as the branch.
-                dialog.set_WhiskerCoefficient(STATISTICA.MidPoint.STA_MP_Mean, Parameters.Specifications.WhiskerCoefficientNumUpDown);
+                dialog.set_WhiskerCoefficient(global::STATISTICA.MidPoint.STA_MP_Mean, Parameters.Specifications.WhiskerCoefficientNumUpDown);
 
                 graphTypesIndex = Parameters.Specifications.BoxIndexMean;
                 switch (graphTypesIndex)
                 {
                     case Constants.ScatterPlotsWithBoxPlots2D.SDMeanBoxTypeIndex:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.STA_MBV_SD;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.STA_MBV_SD;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.SEMeanBoxTypeIndex:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.STA_MBV_SE;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.STA_MBV_SE;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.ConficenceIntervalMeanBoxTypeIndex:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.STA_MBV_CI;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.STA_MBV_CI;
                         break;
                         case Constants.ScatterPlotsWithBoxPlots2D.MinMaxMeanBoxTypeIndex:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.STA_MBV_MinMax;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.STA_MBV_MinMax;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.NoBoxesMeanBoxTypeIndex:
-                        dialog.MeanBoxValue = STATISTICA.MeanBoxValueType.STA_MBV_None;
+                        dialog.MeanBoxValue = global::STATISTICA.MeanBoxValueType.STA_MBV_None;
                         break;
                 }
 
-                dialog.set_BoxCoefficient(STATISTICA.MidPoint.STA_MP_Mean, Parameters.Specifications.BoxCoefficientNumUpDown);
+                dialog.set_BoxCoefficient(global::STATISTICA.MidPoint.STA_MP_Mean, Parameters.Specifications.BoxCoefficientNumUpDown);
             }
             else
             {
                 if (Parameters.Specifications.ColumnValueIndex == Constants.ScatterPlotsWithBoxPlots2D.MedianMiddlePointPlotChoiceOptionIndex)
                 {
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.STA_MP_Median;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.STA_MP_Median;
                 }
                 else if (Parameters.Specifications.ColumnValueIndex == Constants.ScatterPlotsWithBoxPlots2D.MedianAndMeanMiddlePointPlotChoiceOptionIndex)
                 {
-                    dialog.MiddlePointValue = STATISTICA.MidPoint.STA_MP_MedianMean;
+                    dialog.MiddlePointValue = global::STATISTICA.MidPoint.STA_MP_MedianMean;
                 }
 
                 graphTypesIndex = Parameters.Specifications.WhiskerIndexMedian;
                 switch (graphTypesIndex)
                 {
                     case Constants.ScatterPlotsWithBoxPlots2D.QuartileMedianWhiskerTypeIndex:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.STA_MeWV_IQR;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.STA_MeWV_IQR;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.VertileMedianWhiskerTypeIndex:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.STA_MeWV_SD;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.STA_MeWV_SD;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.ConficenceIntervalMedianWhiskerTypeIndex:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.STA_MeWV_CI;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.STA_MeWV_CI;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.NoWhiskersMedianWhiskerTypeIndex:
-                        dialog.MedianWhiskerValue = STATISTICA.MedianWhiskerValueType.STA_MeWV_None;
+                        dialog.MedianWhiskerValue = global::STATISTICA.MedianWhiskerValueType.STA_MeWV_None;
                         break;
                 }
 
-                dialog.set_WhiskerCoefficient(STATISTICA.MidPoint.STA_MP_Median, Parameters.Specifications.WhiskerCoefficientNumUpDown);
+                dialog.set_WhiskerCoefficient(global::STATISTICA.MidPoint.STA_MP_Median, Parameters.Specifications.WhiskerCoefficientNumUpDown);
 
                 graphTypesIndex = Parameters.Specifications.BoxIndexMedian;
                 switch (graphTypesIndex)
                 {
                     case Constants.ScatterPlotsWithBoxPlots2D.QuartileMedianBoxTypeIndex:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.STA_MdBV_IQR;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.STA_MdBV_IQR;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.VertileMedianBoxTypeIndex:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.STA_MdBV_SD;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.STA_MdBV_SD;
                         break;
                     case Constants.ScatterPlotsWithBoxPlots2D.NoBoxesMedianBoxTypeIndex:
-                        dialog.MedianBoxValue = STATISTICA.MedianBoxValueType.STA_MdBV_None;
+                        dialog.MedianBoxValue = global::STATISTICA.MedianBoxValueType.STA_MdBV_None;
                         break;
                 }
 
-                dialog.set_BoxCoefficient(STATISTICA.MidPoint.STA_MP_Median, Parameters.Specifications.BoxCoefficientNumUpDown);
+                dialog.set_BoxCoefficient(global::STATISTICA.MidPoint.STA_MP_Median, Parameters.Specifications.BoxCoefficientNumUpDown);
             }
 
             // Any style index other than the per-category colour one gives black categories.
             if (Parameters.Specifications.ColumnStyleIndex == Constants.ScatterPlotsWithBoxPlots2D.ColouredForEachCategoryMiddlePointStyleIndex)
             {
-                dialog.MiddlePointStyle = STATISTICA.MidPointStyle.STA_MPS_DifferentColorEachCategory;
+                dialog.MiddlePointStyle = global::STATISTICA.MidPointStyle.STA_MPS_DifferentColorEachCategory;
             }
             else
             { 
-                dialog.MiddlePointStyle = STATISTICA.MidPointStyle.STA_MPS_BlackCategories;
+                dialog.MiddlePointStyle = global::STATISTICA.MidPointStyle.STA_MPS_BlackCategories;
             }
 
             graphTypesIndex = Parameters.Specifications.OutliersIndex;
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.WithinWhiskersOutliersIndex:
-                    dialog.Outliers = STATISTICA.Outlier.STA_O_WithinWhiskers;
+                    dialog.Outliers = global::STATISTICA.Outlier.STA_O_WithinWhiskers;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.WithinMeanWhiskerOutliersIndex:
-                    dialog.Outliers = STATISTICA.Outlier.STA_O_WithinMean;
+                    dialog.Outliers = global::STATISTICA.Outlier.STA_O_WithinMean;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.WithinMeanAndMedianWhiskerOutliersIndex:
-                    dialog.Outliers = STATISTICA.Outlier.STA_O_WithinMeanMedian;
+                    dialog.Outliers = global::STATISTICA.Outlier.STA_O_WithinMeanMedian;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.NoOutliersOutliersIndex:
-                    dialog.Outliers = STATISTICA.Outlier.STA_O_None;
+                    dialog.Outliers = global::STATISTICA.Outlier.STA_O_None;
                     break;
             }
 
@@ -460,13 +460,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.LinearJitterTypeIndex:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.STA_BJTO_LinearHorizontal;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.STA_BJTO_LinearHorizontal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.BeanJitterTypeIndex:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.STA_BJTO_BeanPlot;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.STA_BJTO_BeanPlot;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.NoneJitterTypeIndex:
-                    dialog.Jitter = STATISTICA.BoxJitterOption.STA_BJTO_None;
+                    dialog.Jitter = global::STATISTICA.BoxJitterOption.STA_BJTO_None;
                     break;
 
             }
@@ -532,16 +532,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.LefthandFlushTitlePlacementIndex:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.STA_PT_LefthandFlush;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.STA_PT_LefthandFlush;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.CenteredTitlePlacementIndex:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.STA_PT_Centered;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.STA_PT_Centered;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.RighthandFlushTitlePlacementIndex:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.STA_PT_RighthandFlush;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.STA_PT_RighthandFlush;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.InsideGraphFrameTitlePlacementIndex:
-                    dialog.Options.TitlePosition = STATISTICA.PositionOfTitle.STA_PT_Inside;
+                    dialog.Options.TitlePosition = global::STATISTICA.PositionOfTitle.STA_PT_Inside;
                     break;
             }
 
@@ -549,16 +549,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.CaseNumberForLabelsIndex:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.STA_CLT_CaseNumber;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.STA_CLT_CaseNumber;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.UseAVariableForLabelsIndex:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.STA_CLT_CaseName;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.STA_CLT_CaseName;
                     // The stored case-label names are turned into a macro variable string only
                     // when labels come from a variable.
                     dialog.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.DontLabelAnySpiecificCasesIndex:
-                    dialog.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.STA_CLT_Invariably;
+                    dialog.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.STA_CLT_Invariably;
                     break;
             }
 
@@ -584,54 +584,54 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // listed cases leaves that axis at the dialog default.
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.STA_ST_Linear:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_XAxis, STATISTICA.ScaleType.STA_ST_Linear);
+                case global::STATISTICA.ScaleType.STA_ST_Linear:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_XAxis, global::STATISTICA.ScaleType.STA_ST_Linear);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Log:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_XAxis, STATISTICA.ScaleType.STA_ST_Log);
+                case global::STATISTICA.ScaleType.STA_ST_Log:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_XAxis, global::STATISTICA.ScaleType.STA_ST_Log);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Sqrt:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_XAxis, STATISTICA.ScaleType.STA_ST_Sqrt);
+                case global::STATISTICA.ScaleType.STA_ST_Sqrt:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_XAxis, global::STATISTICA.ScaleType.STA_ST_Sqrt);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Raw:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_XAxis, STATISTICA.ScaleType.STA_ST_Raw);
+                case global::STATISTICA.ScaleType.STA_ST_Raw:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_XAxis, global::STATISTICA.ScaleType.STA_ST_Raw);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Cat:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_XAxis, STATISTICA.ScaleType.STA_ST_Cat);
+                case global::STATISTICA.ScaleType.STA_ST_Cat:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_XAxis, global::STATISTICA.ScaleType.STA_ST_Cat);
                     break;
             }
 
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.STA_ST_Linear:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_YAxis, STATISTICA.ScaleType.STA_ST_Linear);
+                case global::STATISTICA.ScaleType.STA_ST_Linear:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_YAxis, global::STATISTICA.ScaleType.STA_ST_Linear);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Log:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_YAxis, STATISTICA.ScaleType.STA_ST_Log);
+                case global::STATISTICA.ScaleType.STA_ST_Log:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_YAxis, global::STATISTICA.ScaleType.STA_ST_Log);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Sqrt:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_YAxis, STATISTICA.ScaleType.STA_ST_Sqrt);
+                case global::STATISTICA.ScaleType.STA_ST_Sqrt:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_YAxis, global::STATISTICA.ScaleType.STA_ST_Sqrt);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Raw:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_YAxis, STATISTICA.ScaleType.STA_ST_Raw);
+                case global::STATISTICA.ScaleType.STA_ST_Raw:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_YAxis, global::STATISTICA.ScaleType.STA_ST_Raw);
                     break;
-                case STATISTICA.ScaleType.STA_ST_Cat:
-                    dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_YAxis, STATISTICA.ScaleType.STA_ST_Cat);
+                case global::STATISTICA.ScaleType.STA_ST_Cat:
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_YAxis, global::STATISTICA.ScaleType.STA_ST_Cat);
                     break;
             }
 
             // The Z axes are always set to linear, whatever the X and Y choices are.
-            dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_ZAxis, STATISTICA.ScaleType.STA_ST_Linear);
-            dialog.Options.set_AxisType(STATISTICA.ScaleAxis.STA_SA_ZAxis2, STATISTICA.ScaleType.STA_ST_Linear);
+            dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_ZAxis, global::STATISTICA.ScaleType.STA_ST_Linear);
+            dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.STA_SA_ZAxis2, global::STATISTICA.ScaleType.STA_ST_Linear);
 
             graphTypesIndex = Parameters.Specifications.CoordinateSystemIndex;
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.LinearCoordinateSystermIndexIndex:
-                    dialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.STA_PC_Cart;
+                    dialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.STA_PC_Cart;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.PolarCoordinateSystermIndexIndex:
-                    dialog.Options.CoordinateSystem = STATISTICA.PlotCoordinate.STA_PC_Polar;
+                    dialog.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.STA_PC_Polar;
                     break;
             }
 
@@ -639,10 +639,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.NormalSideBySideXYAxisPositionIndex:
-                    dialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.STA_PO_Normal;
+                    dialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.STA_PO_Normal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.RotatedXYAxisPositionIndex:
-                    dialog.Options.XYAxisPosition = STATISTICA.PlotOrientation.STA_PO_Rotated;
+                    dialog.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.STA_PO_Rotated;
                     break;
             }
 
@@ -650,13 +650,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.GraphTitleDispayFitExpressionInTitleIndex:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.STA_FEO_InTitle;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.STA_FEO_InTitle;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.NoneDispayFitExpressionInTitleIndex:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.STA_FEO_None;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.STA_FEO_None;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.AsGraphFootnoteDispayFitExpressionInTitleIndex:
-                    dialog.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.STA_FEO_AsFootnote;
+                    dialog.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.STA_FEO_AsFootnote;
                     break;
             }
 
@@ -664,16 +664,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.FirstOrderPolynomialOrderIndex:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.STA_POT_Order1;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.STA_POT_Order1;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.SecondOrderPolynomialOrderIndex:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.STA_POT_Order2;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.STA_POT_Order2;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.ThirdOrderPolynomialOrderIndex:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.STA_POT_Order3;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.STA_POT_Order3;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.FourthOrderPolynomialOrderIndex:
-                    dialog.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.STA_POT_Order4;
+                    dialog.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.STA_POT_Order4;
                     break;
             }
 
@@ -681,10 +681,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (graphTypesIndex)
             {
                 case Constants.ScatterPlotsWithBoxPlots2D.EBaseLogBaseIndex:
-                    dialog.Options.LogBase = STATISTICA.LogOption.STA_LO_E;
+                    dialog.Options.LogBase = global::STATISTICA.LogOption.STA_LO_E;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.BetweenZeroAndOneLogBaseIndex:
-                    dialog.Options.LogBase = STATISTICA.LogOption.STA_LO_0to1;
+                    dialog.Options.LogBase = global::STATISTICA.LogOption.STA_LO_0to1;
                     break;
             }
 
@@ -707,12 +707,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 dialog.Options.RandomSampling = true;
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    dialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.STA_SMS_NumberOfCases;
+                    dialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.STA_SMS_NumberOfCases;
                     dialog.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    dialog.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.STA_SMS_Percentage;
+                    dialog.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.STA_SMS_Percentage;
                     dialog.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

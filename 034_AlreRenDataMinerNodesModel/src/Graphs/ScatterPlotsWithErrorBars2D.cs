@@ -1,3 +1,4 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.Graphs {
    using System;
    using System.Data;
@@ -6,7 +7,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
    using System.Windows.Interop;
    using System.Runtime.InteropServices;
 
-   using AlreRen.UI.Wpf;
 
    using STATISTICA;
    using STATISTICADataMiner;

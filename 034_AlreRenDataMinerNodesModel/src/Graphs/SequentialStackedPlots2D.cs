@@ -297,7 +297,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             //Get a Graphs Sequential Stacked Plots 2D Analysis and dialog
             AnalysisIdentifier statType = AnalysisIdentifier.kGSeqPlots2D;
             Analysis _stAna = pThisNode.Application.Analysis(statType, inpSrc);
-            STATISTICA.StackedPlot _stDlg = (STATISTICA.StackedPlot)(_stAna.Dialog);
+            global::STATISTICA.StackedPlot _stDlg = (global::STATISTICA.StackedPlot)(_stAna.Dialog);
 
             //Specify the variables
             string txtVar1 = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
@@ -317,19 +317,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             //Specify the graph type
             switch (((ViewModel.SequentialStackedPlots2DSpec)Parameters.Specifications).GraphTypesIndex)
             {
-                case (0): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotDefault; }
+                case (0): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotDefault; }
                     break;
-                case (1): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSTPLOT; }
+                case (1): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSTPLOT; }
                     break;
-                case (2): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotAbreast; }
+                case (2): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotAbreast; }
                     break;
-                case (3): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSHLOCSTEP; }
+                case (3): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSHLOCSTEP; }
                     break;
-                case (4): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSTEPSYM; }
+                case (4): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotSTEPSYM; }
                     break;
-                case (5): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotABREASTSTEP; }
+                case (5): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotABREASTSTEP; }
                     break;
-                case (6): { _stDlg.GraphType = STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotCUMPLT; }
+                case (6): { _stDlg.GraphType = global::STATISTICA.TypeOfSequentialStackedPlot.kSeqStackedPlotCUMPLT; }
                     break;
             }
 

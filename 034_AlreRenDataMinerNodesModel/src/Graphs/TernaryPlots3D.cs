@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model;

@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
@@ -422,16 +424,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (selection)
             {
                 case 0:
-                    box.Type = STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityBoxPlot;
+                    box.Type = global::STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityBoxPlot;
                     break;
                 case 1:
-                    box.Type = STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityWhisker;
+                    box.Type = global::STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityWhisker;
                     break;
                 case 2:
-                    box.Type = STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityFloatingBar;
+                    box.Type = global::STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilityFloatingBar;
                     break;
                 case 3:
-                    box.Type = STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilitySupportingBar;
+                    box.Type = global::STATISTICA.TypeOfVariabilityPlot.TypeOfVariabilitySupportingBar;
                     break;
                 default:
                     break;
@@ -440,16 +442,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (selection)
             {
                 case 0:
-                    box.IdentifyLastFactors = STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyNumber;
+                    box.IdentifyLastFactors = global::STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyNumber;
                     break;
                 case 1:
-                    box.IdentifyLastFactors = STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyMaximum;
+                    box.IdentifyLastFactors = global::STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyMaximum;
                     break;
                 case 2:
-                    box.IdentifyLastFactors = STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifySpecified;
+                    box.IdentifyLastFactors = global::STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifySpecified;
                     break;
                 case 3:
-                    box.IdentifyLastFactors = STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyOff;
+                    box.IdentifyLastFactors = global::STATISTICA.TypeOfLastFactorsIdentify.TypeOfLastFactorsIdentifyOff;
                     break;
                 default:
                     break;

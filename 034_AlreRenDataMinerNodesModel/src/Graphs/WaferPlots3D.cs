@@ -8,7 +8,6 @@ using AlreRen.DataMinerNodes;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMining;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
@@ -71,7 +70,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Input datasets are addressed from 1, so index 1 is the first input of this node.
                 const int index = 1;
 
-                STATISTICA.InputSpreadsheet dataset;
+                global::STATISTICA.InputSpreadsheet dataset;
                 try
                 {
                     dataset = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, index,
@@ -170,7 +169,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             {
                 const int index = 1;
 
-                STATISTICA.InputSpreadsheet dataset;
+                global::STATISTICA.InputSpreadsheet dataset;
                 try
                 {
                     dataset = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, index,
@@ -276,8 +275,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         IDMNodeHelper DataMiner,
         DataMinerNode pThisNode,
         object inputDescriptorArray,
-        STATISTICA.StaDocCollection pResultsDocs,
-        out STATISTICA.InputDescriptor ppOutputData)
+        global::STATISTICA.StaDocCollection pResultsDocs,
+        out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -287,19 +286,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 inputDescriptorArray.GetType().BaseType != typeof(Array))
                 return;
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             if (((Array)inputDescriptorArray).Length == 1)
                 inputDescriptor =
-                    (STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+                    (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
             // Only a single-element input array is passed on as the input descriptor; with zero or
             // several inputs the analysis is created with a null descriptor.
-            var analysis = (STATISTICA.Analysis)
+            var analysis = (global::STATISTICA.Analysis)
                     pThisNode.Application.Analysis(
-                STATISTICA.AnalysisIdentifier.XYZPlot3D,
+                global::STATISTICA.AnalysisIdentifier.XYZPlot3D,
                 inputDescriptor);
 
-            var graph3d = (STATISTICA.XYZPlot3D)analysis.Dialog;            
+            var graph3d = (global::STATISTICA.XYZPlot3D)analysis.Dialog;            
 
             var xVarStr = string.Format("{0} ",
                                ((ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString);
@@ -349,7 +348,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Category Section
                 if (Parameters.Specifications.HistXCatIntMode)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Default;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Default;
 
                     if (Parameters.Specifications.HistXCatAuto)
                     {
@@ -362,29 +361,29 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistXCatUnique)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Unique;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Unique;
 
                     if (Parameters.Specifications.HistXCatUnsorted)
                     {
-                        graph3d.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Default;
+                        graph3d.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Default;
                     }
                     else if (Parameters.Specifications.HistXCatAsc)
                     {
-                        graph3d.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Asc;
+                        graph3d.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Asc;
                     }
                     else if (Parameters.Specifications.HistXCatDesc)
                     {
-                        graph3d.CategoryOne.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Desc;
+                        graph3d.CategoryOne.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Desc;
                     }
                 }
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Categories;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Categories;
                     graph3d.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Boundaries;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Boundaries;
 
                     if (Parameters.Specifications.XCatSpecifyBoundaryRange)
                     {
@@ -407,21 +406,21 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // it.
                     if (Parameters.Specifications.XCatBoundariesDefinitionIndex == 0)
                     {
-                        graph3d.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryInclLowerBound;
+                        graph3d.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryInclLowerBound;
                     }
                     else
                     {
-                        graph3d.CategoryOne.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryExclLowerBound;
+                        graph3d.CategoryOne.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryExclLowerBound;
                     }
                 }
                 else if (Parameters.Specifications.HistXCatCodes)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Codes;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Codes;
                     graph3d.CategoryOne.Codes = Parameters.Specifications.FifthVariableCode;
                 }
                 else if (Parameters.Specifications.HistXCatSubsets)
                 {
-                    graph3d.CategoryOne.CategoryType = STATISTICA.TypeOfCategory.Subsets;
+                    graph3d.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.Subsets;
                     if ((Parameters.Specifications.XCatMultipleSubsets != null) &&
                         (Parameters.Specifications.XCatMultipleSubsets.Conditions != null))
                     {
@@ -431,14 +430,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         foreach (var elem in
                         Parameters.Specifications.XCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if ((elem.Type == STATISTICA.TypeOfSubset.ConditionToAccept) ||
-                                (elem.Type == STATISTICA.TypeOfSubset.ConditionToReject))
+                            if ((elem.Type == global::STATISTICA.TypeOfSubset.ConditionToAccept) ||
+                                (elem.Type == global::STATISTICA.TypeOfSubset.ConditionToReject))
                             {
                                 graph3d.CategoryOne.MultipleSubsetsType[i] = elem.Type;
                                 graph3d.CategoryOne.MultipleSubsets[i] = elem.ConditionInPlainString;
                             }
-                            else if ((elem.Type == STATISTICA.TypeOfSubset.CaseNumberToAccept) ||
-                                (elem.Type == STATISTICA.TypeOfSubset.CaseNumberToReject))
+                            else if ((elem.Type == global::STATISTICA.TypeOfSubset.CaseNumberToAccept) ||
+                                (elem.Type == global::STATISTICA.TypeOfSubset.CaseNumberToReject))
                             {
                                 graph3d.CategoryOne.MultipleSubsetsType[i] = elem.Type;
                                 graph3d.CategoryOne.MultipleSubsets[i] = elem.CaseNumberInPlainString;
@@ -471,7 +470,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Category Section
                 if (Parameters.Specifications.HistYCatIntMode)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Default;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Default;
 
                     if (Parameters.Specifications.HistYCatAuto)
                     {
@@ -484,29 +483,29 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else if (Parameters.Specifications.HistYCatUnique)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Unique;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Unique;
 
                     if (Parameters.Specifications.HistYCatUnsorted)
                     {
-                        graph3d.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Default;
+                        graph3d.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Default;
                     }
                     else if (Parameters.Specifications.HistYCatAsc)
                     {
-                        graph3d.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Asc;
+                        graph3d.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Asc;
                     }
                     else if (Parameters.Specifications.HistYCatDesc)
                     {
-                        graph3d.CategoryTwo.CatUniqueSort = STATISTICA.CatUniqueSortOrder.Desc;
+                        graph3d.CategoryTwo.CatUniqueSort = global::STATISTICA.CatUniqueSortOrder.Desc;
                     }
                 }
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Categories;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Categories;
                     graph3d.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Boundaries;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Boundaries;
 
                     if (Parameters.Specifications.YCatSpecifyBoundaryRange)
                     {
@@ -526,21 +525,21 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // it.
                     if (Parameters.Specifications.YCatBoundariesDefinitionIndex == 0)
                     {
-                        graph3d.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryInclLowerBound;
+                        graph3d.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryInclLowerBound;
                     }
                     else
                     {
-                        graph3d.CategoryTwo.BoundaryDefinition = STATISTICA.TypeBoundaryDef.BoundaryExclLowerBound;
+                        graph3d.CategoryTwo.BoundaryDefinition = global::STATISTICA.TypeBoundaryDef.BoundaryExclLowerBound;
                     }
                 }
                 else if (Parameters.Specifications.HistYCatCodes)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Codes;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Codes;
                     graph3d.CategoryTwo.Codes = Parameters.Specifications.SixthVariableCode;
                 }
                 else if (Parameters.Specifications.HistYCatSubsets)
                 {
-                    graph3d.CategoryTwo.CategoryType = STATISTICA.TypeOfCategory.Subsets;
+                    graph3d.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.Subsets;
                     if ((Parameters.Specifications.YCatMultipleSubsets != null) &&
                         (Parameters.Specifications.YCatMultipleSubsets.Conditions != null))
                     {
@@ -550,14 +549,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         foreach (var elem in
                         Parameters.Specifications.YCatMultipleSubsets.MultipleSubsetConditionsArray)
                         {
-                            if ((elem.Type == STATISTICA.TypeOfSubset.ConditionToAccept) ||
-                                (elem.Type == STATISTICA.TypeOfSubset.ConditionToReject))
+                            if ((elem.Type == global::STATISTICA.TypeOfSubset.ConditionToAccept) ||
+                                (elem.Type == global::STATISTICA.TypeOfSubset.ConditionToReject))
                             {
                                 graph3d.CategoryTwo.MultipleSubsetsType[i] = elem.Type;
                                 graph3d.CategoryTwo.MultipleSubsets[i] = elem.ConditionInPlainString;
                             }
-                            else if ((elem.Type == STATISTICA.TypeOfSubset.CaseNumberToAccept) ||
-                                (elem.Type == STATISTICA.TypeOfSubset.CaseNumberToReject))
+                            else if ((elem.Type == global::STATISTICA.TypeOfSubset.CaseNumberToAccept) ||
+                                (elem.Type == global::STATISTICA.TypeOfSubset.CaseNumberToReject))
                             {
                                 graph3d.CategoryTwo.MultipleSubsetsType[i] = elem.Type;
                                 graph3d.CategoryTwo.MultipleSubsets[i] = elem.CaseNumberInPlainString;
@@ -601,16 +600,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.TitlePosition = STATISTICA.PositionOfTitle.Both;
+                    graph3d.Options.TitlePosition = global::STATISTICA.PositionOfTitle.Both;
                     break;
                 case 1:
-                    graph3d.Options.TitlePosition = STATISTICA.PositionOfTitle.Normal;
+                    graph3d.Options.TitlePosition = global::STATISTICA.PositionOfTitle.Normal;
                     break;
                 case 2:
-                    graph3d.Options.TitlePosition = STATISTICA.PositionOfTitle.Presentation;
+                    graph3d.Options.TitlePosition = global::STATISTICA.PositionOfTitle.Presentation;
                     break;
                 case 3:
-                    graph3d.Options.TitlePosition = STATISTICA.PositionOfTitle.None;
+                    graph3d.Options.TitlePosition = global::STATISTICA.PositionOfTitle.None;
                     break;
             }
 
@@ -618,17 +617,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.Automatic;
+                    graph3d.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.Automatic;
                     break;
                 case 1:
                     // Case labels taken from a variable also need the variable name, converted to
                     // the macro form the graph expects.
-                    graph3d.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.Variable;
+                    graph3d.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.Variable;
                     graph3d.Options.CaseLabelsVariable = VariableNamesToMacroString(
                         Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
                     break;
                 case 2:
-                    graph3d.Options.DisplayCaseLabels = STATISTICA.CaseLabelType.Numbers;
+                    graph3d.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.Numbers;
                     break;
             }
 
@@ -653,52 +652,52 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // Axis types not listed here leave the X axis at the graph's own setting.
             switch (Parameters.Specifications.AxisTypesX)
             {
-                case STATISTICA.ScaleType.Default:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.XAxis] = STATISTICA.ScaleType.Default;
+                case global::STATISTICA.ScaleType.Default:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.XAxis] = global::STATISTICA.ScaleType.Default;
                     break;
-                case STATISTICA.ScaleType.Logarithmic:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.XAxis] = STATISTICA.ScaleType.Logarithmic;
+                case global::STATISTICA.ScaleType.Logarithmic:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.XAxis] = global::STATISTICA.ScaleType.Logarithmic;
                     break;
-                case STATISTICA.ScaleType.Probability:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.XAxis] = STATISTICA.ScaleType.Probability;
+                case global::STATISTICA.ScaleType.Probability:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.XAxis] = global::STATISTICA.ScaleType.Probability;
                     break;
-                case STATISTICA.ScaleType.Reciprocal:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.XAxis] = STATISTICA.ScaleType.Reciprocal;
+                case global::STATISTICA.ScaleType.Reciprocal:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.XAxis] = global::STATISTICA.ScaleType.Reciprocal;
                     break;
-                case STATISTICA.ScaleType.Logit:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.XAxis] = STATISTICA.ScaleType.Logit;
+                case global::STATISTICA.ScaleType.Logit:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.XAxis] = global::STATISTICA.ScaleType.Logit;
                     break;
             }
             switch (Parameters.Specifications.AxisTypesY)
             {
-                case STATISTICA.ScaleType.Default:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.YAxis] = STATISTICA.ScaleType.Default;
+                case global::STATISTICA.ScaleType.Default:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.YAxis] = global::STATISTICA.ScaleType.Default;
                     break;
-                case STATISTICA.ScaleType.Logarithmic:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.YAxis] = STATISTICA.ScaleType.Logarithmic;
+                case global::STATISTICA.ScaleType.Logarithmic:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.YAxis] = global::STATISTICA.ScaleType.Logarithmic;
                     break;
-                case STATISTICA.ScaleType.Probability:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.YAxis] = STATISTICA.ScaleType.Probability;
+                case global::STATISTICA.ScaleType.Probability:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.YAxis] = global::STATISTICA.ScaleType.Probability;
                     break;
-                case STATISTICA.ScaleType.Reciprocal:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.YAxis] = STATISTICA.ScaleType.Reciprocal;
+                case global::STATISTICA.ScaleType.Reciprocal:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.YAxis] = global::STATISTICA.ScaleType.Reciprocal;
                     break;
-                case STATISTICA.ScaleType.Logit:
-                    graph3d.Options.AxisType[STATISTICA.ScaleAxis.YAxis] = STATISTICA.ScaleType.Logit;
+                case global::STATISTICA.ScaleType.Logit:
+                    graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.YAxis] = global::STATISTICA.ScaleType.Logit;
                     break;
             }
 
             // The third and fourth axes always use the default scale.
-            graph3d.Options.AxisType[STATISTICA.ScaleAxis.AxisThree] = STATISTICA.ScaleType.Default;
-            graph3d.Options.AxisType[STATISTICA.ScaleAxis.AxisFour] = STATISTICA.ScaleType.Default;
+            graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.AxisThree] = global::STATISTICA.ScaleType.Default;
+            graph3d.Options.AxisType[global::STATISTICA.ScaleAxis.AxisFour] = global::STATISTICA.ScaleType.Default;
             index = Parameters.Specifications.CoordinateSystemIndex;
             switch (index)
             {
                 case 0:
-                    graph3d.Options.CoordinateSystem = STATISTICA.PlotCoordinate.Cartesian;
+                    graph3d.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.Cartesian;
                     break;
                 case 1:
-                    graph3d.Options.CoordinateSystem = STATISTICA.PlotCoordinate.Barycentric;
+                    graph3d.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.Barycentric;
                     break;
             }
 
@@ -706,10 +705,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.XYAxisPosition = STATISTICA.PlotOrientation.Vertical;
+                    graph3d.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.Vertical;
                     break;
                 case 1:
-                    graph3d.Options.XYAxisPosition = STATISTICA.PlotOrientation.Horizontal;
+                    graph3d.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.Horizontal;
                     break;
             }
 
@@ -717,13 +716,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.None;
+                    graph3d.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.None;
                     break;
                 case 1:
-                    graph3d.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.Calculated;
+                    graph3d.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.Calculated;
                     break;
                 case 2:
-                    graph3d.Options.DisplayFitExpressionInTitle = STATISTICA.FitExpressionOption.PositionedInChart;
+                    graph3d.Options.DisplayFitExpressionInTitle = global::STATISTICA.FitExpressionOption.PositionedInChart;
                     break;
             }
 
@@ -731,16 +730,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.Linear;
+                    graph3d.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.Linear;
                     break;
                 case 1:
-                    graph3d.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.Quadratic;
+                    graph3d.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.Quadratic;
                     break;
                 case 2:
-                    graph3d.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.Cubic;
+                    graph3d.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.Cubic;
                     break;
                 case 3:
-                    graph3d.Options.PolynomialOrder = STATISTICA.PolynomialOrderType.Qualtric;
+                    graph3d.Options.PolynomialOrder = global::STATISTICA.PolynomialOrderType.Qualtric;
                     break;
             }
 
@@ -748,10 +747,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (index)
             {
                 case 0:
-                    graph3d.Options.LogBase = STATISTICA.LogOption.Ten;
+                    graph3d.Options.LogBase = global::STATISTICA.LogOption.Ten;
                     break;
                 case 1:
-                    graph3d.Options.LogBase = STATISTICA.LogOption.E;
+                    graph3d.Options.LogBase = global::STATISTICA.LogOption.E;
                     break;
             }
 
@@ -775,12 +774,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // both.
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    graph3d.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.CasesRandom;
+                    graph3d.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.CasesRandom;
                     graph3d.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    graph3d.Options.RandomSamplingMethod = STATISTICA.MethodOfSubSampling.PercentCasesRandom;
+                    graph3d.Options.RandomSamplingMethod = global::STATISTICA.MethodOfSubSampling.PercentCasesRandom;
                     graph3d.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

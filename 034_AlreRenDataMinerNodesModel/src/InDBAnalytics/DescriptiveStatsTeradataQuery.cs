@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model.InDBAnalytics.Support;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -18,7 +17,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
     /// </summary>
     public class DescriptiveStatsTeradataQuery : TeradataQueryBase, IDescriptiveStatsQuery, IIBase
     {
-        public DescriptiveStatsTeradataQuery(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
+        public DescriptiveStatsTeradataQuery(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
             base(pInputData, pParameters)
         {
             ParentNodeQuery = CastSelectedColumnsToFloat(ParentNodeQuery, Parameters.getContVarNamesUsingMeasureTypes(),

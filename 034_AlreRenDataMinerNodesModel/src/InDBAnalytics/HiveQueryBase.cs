@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model.InDBAnalytics.Support;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -27,7 +26,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 
         public override String ParallelHint { get { return String.Empty; } }
 
-        public HiveQueryBase(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
+        public HiveQueryBase(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
             base(pInputData, pParameters)
         {
             QueryTemplates = new Dictionary<SimpleStatType, Delegate>

@@ -14,7 +14,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         /// <summary>
         /// Check for text, date, or time variables in list of variables
         /// </summary>
-        public static void ErrorOnTextorDateTimeVariables(STATISTICA.InputSpreadsheet pSpr, int[] vars)
+        public static void ErrorOnTextorDateTimeVariables(global::STATISTICA.InputSpreadsheet pSpr, int[] vars)
         {
           // Null input is treated as nothing to check rather than as an error.
           if (pSpr == null || vars == null) return;
@@ -112,24 +112,24 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             switch (dbType)
             {
-                case STATISTICA.DatabaseType.dbtMSSQL:
+                case global::STATISTICA.DatabaseType.dbtMSSQL:
                     return "SQL Server";
-                case STATISTICA.DatabaseType.dbtAccess:
+                case global::STATISTICA.DatabaseType.dbtAccess:
                     return "Access";
-                case STATISTICA.DatabaseType.dbtHive:
+                case global::STATISTICA.DatabaseType.dbtHive:
                     return "Hive";
-                case STATISTICA.DatabaseType.dbtMySQL:
+                case global::STATISTICA.DatabaseType.dbtMySQL:
                     return "MySQL";
-                case STATISTICA.DatabaseType.dbtSpark:
+                case global::STATISTICA.DatabaseType.dbtSpark:
                     return "Apache Spark";
-                case STATISTICA.DatabaseType.dbtStaOLE:
+                case global::STATISTICA.DatabaseType.dbtStaOLE:
                     return "StaOLE";
-                case STATISTICA.DatabaseType.dbtOracle:
+                case global::STATISTICA.DatabaseType.dbtOracle:
                     return "Oracle";
-                case STATISTICA.DatabaseType.dbtTeradata:
+                case global::STATISTICA.DatabaseType.dbtTeradata:
                     return "Teradata";
                 // Any type not listed falls through to "Unknown" together with dbtUnknown.
-                case STATISTICA.DatabaseType.dbtUnknown:
+                case global::STATISTICA.DatabaseType.dbtUnknown:
                 default:
                     return "Unknown";
             }
@@ -168,17 +168,17 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             switch (dbType)
             {
-                case STATISTICA.DatabaseType.dbtMSSQL:
+                case global::STATISTICA.DatabaseType.dbtMSSQL:
                     // These limits must match the values in GetMaxAllowedColsPerTable; change both
                     // together.
                     return nCols > 1024;
-                case STATISTICA.DatabaseType.dbtOracle:
+                case global::STATISTICA.DatabaseType.dbtOracle:
                     return nCols > 1000;
-                case STATISTICA.DatabaseType.dbtTeradata:
+                case global::STATISTICA.DatabaseType.dbtTeradata:
                     return nCols > 2048;
-                case STATISTICA.DatabaseType.dbtMySQL:
+                case global::STATISTICA.DatabaseType.dbtMySQL:
                     return nCols > 4096;
-                case STATISTICA.DatabaseType.dbtHive:
+                case global::STATISTICA.DatabaseType.dbtHive:
                     // No int can exceed int.MaxValue, so this check is always false for Hive,
                     // matching the int.MaxValue returned by GetMaxAllowedColsPerTable.
                     return nCols > int.MaxValue;
@@ -196,17 +196,17 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             switch (dbType)
             {
-                case STATISTICA.DatabaseType.dbtMSSQL:
+                case global::STATISTICA.DatabaseType.dbtMSSQL:
                     return nBytes > 8060;
-                case STATISTICA.DatabaseType.dbtOracle:
+                case global::STATISTICA.DatabaseType.dbtOracle:
                     // A uint can never exceed UInt32.MaxValue, so Oracle rows never fail this
                     // check.
                     return nBytes > UInt32.MaxValue;
-                case STATISTICA.DatabaseType.dbtTeradata:
+                case global::STATISTICA.DatabaseType.dbtTeradata:
                     return nBytes > 2147483647;
-                case STATISTICA.DatabaseType.dbtMySQL:
+                case global::STATISTICA.DatabaseType.dbtMySQL:
                     return nBytes > 65535;
-                case STATISTICA.DatabaseType.dbtHive:
+                case global::STATISTICA.DatabaseType.dbtHive:
                     return nBytes > 2147483647;
                 default:
                     // As with the column check, any other type is reported as exceeding the limit.
@@ -220,15 +220,15 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             switch (dbType)
             {
-                case STATISTICA.DatabaseType.dbtMSSQL:
+                case global::STATISTICA.DatabaseType.dbtMSSQL:
                     return 1024;
-                case STATISTICA.DatabaseType.dbtOracle:
+                case global::STATISTICA.DatabaseType.dbtOracle:
                     return 1000;
-                case STATISTICA.DatabaseType.dbtTeradata:
+                case global::STATISTICA.DatabaseType.dbtTeradata:
                     return 2048;
-                case STATISTICA.DatabaseType.dbtMySQL:
+                case global::STATISTICA.DatabaseType.dbtMySQL:
                     return 4096;
-                case STATISTICA.DatabaseType.dbtHive:
+                case global::STATISTICA.DatabaseType.dbtHive:
                     return int.MaxValue;
                 default:
                     // Zero here pairs with the column check returning true for the same types; any

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using STATISTICA;
 using InputDescriptor = STATISTICA.InputDescriptor;
-using AlreRen.DataMinerNodes.ViewModel.InDBAnalytics;
 namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 {
     public class LassoRegressionHiveQuery : HiveQueryBase, ILassoRegressionQuery, IDataValidationQuery, IIBase

@@ -9,7 +9,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 {
     public class LassoRegressionMySQLQuery : MySQLQueryBase, ILassoRegressionQuery
     {
-        public LassoRegressionMySQLQuery(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters)
+        public LassoRegressionMySQLQuery(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters)
             : base(pInputData, pParameters)
         {
             TableName = TempTableName();

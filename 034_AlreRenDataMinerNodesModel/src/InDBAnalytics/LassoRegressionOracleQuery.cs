@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using STATISTICA;
-using STATISTICA.Attributes;
-using STATISTICA.DataMiner;
 
 namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 {

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.InDBAnalytics.GeneralLinearModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +11,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
     /// </summary>
     public class LassoRegressionTeradataQuery : TeradataQueryBase, ILassoRegressionQuery
     {
-        public LassoRegressionTeradataQuery(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters):
+        public LassoRegressionTeradataQuery(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters):
             base(pInputData, pParameters)
         {
             // Set up the table name that will be used by all subsequent queries.
@@ -85,7 +84,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         /// <param name="sDepCodes"> Dependent variable codes can be empty for continuous dep variable </param>
         /// <param name="SelectedPredictorsCodes"> Array of selected predictor codes</param>
         /// <returns> Sql Query </returns>
-        public List<string> WriteDesignMatrixtoTempTableQuery(STATISTICA.Spreadsheet ssDesignMatrix, string[,] ContPredNames, string[] sDepCodes, List<string[]> SelectedPredictorsCodes)
+        public List<string> WriteDesignMatrixtoTempTableQuery(global::STATISTICA.Spreadsheet ssDesignMatrix, string[,] ContPredNames, string[] sDepCodes, List<string[]> SelectedPredictorsCodes)
         {
             // Continuous predictor variables.
             string[] sContPreds = Parameters.Specifications.ThirdVariableList.Select(sVar => sVar.Trim('\"')).ToArray();
@@ -112,7 +111,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             string YDepQuery = "Y,";
             // For a categorical dependent, Y becomes 1 for the first selected code and 0 for every
             // other level. For a continuous dependent, the raw column is copied.
-            string depEncodeQuery = (Parameters.FirstVariableMeasureType == STATISTICA.MeasurementType.Categorical) ? string.Format("Case \"{0}\" WHEN '{1}' THEN 1 ELSE 0 END,", sDependent, sDepCodes[0].Replace("'", "''")) : string.Format("\"{0}\", ", sDependent);
+            string depEncodeQuery = (Parameters.FirstVariableMeasureType == global::STATISTICA.MeasurementType.Categorical) ? string.Format("Case \"{0}\" WHEN '{1}' THEN 1 ELSE 0 END,", sDependent, sDepCodes[0].Replace("'", "''")) : string.Format("\"{0}\", ", sDependent);
 
             // Add the categorical predictor, "case" part of the query to create the table, and the "Select" query.
             if (sCatPreds != null && sCatPreds.Length > 0)
@@ -172,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             // Y_w defaults to 1, giving unit weight. The extra Y_r, Y_v and Y_q columns exist only
             // when the dependent is categorical.
             sb.Append(tableColumnsSbFinal.ToString()
-                + ((Parameters.FirstVariableMeasureType == STATISTICA.MeasurementType.Categorical) ? @"Y_w float default 1, Y_r float default 0, Y_v float default 0, Y_q float default 0)" 
+                + ((Parameters.FirstVariableMeasureType == global::STATISTICA.MeasurementType.Categorical) ? @"Y_w float default 1, Y_r float default 0, Y_v float default 0, Y_q float default 0)" 
                     : "Y_w float default 1)" ) 
                 +"UNIQUE PRIMARY INDEX (id);" + Environment.NewLine);
 
@@ -215,7 +214,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     sbSelectAddConditions.Append(" AND (\"" + sContPreds[col - 1] + "\" is not null) ");                
 
             // If dependent variable is categorical, select only those levels which are selected in spreadsheet.
-            if (Parameters.FirstVariableMeasureType == STATISTICA.MeasurementType.Categorical && sDepCodes != null && sDepCodes.Length == 2)
+            if (Parameters.FirstVariableMeasureType == global::STATISTICA.MeasurementType.Categorical && sDepCodes != null && sDepCodes.Length == 2)
             {
                 // This filter is added only when the dependent is categorical and exactly two
                 // codes are given, which keeps training binary.

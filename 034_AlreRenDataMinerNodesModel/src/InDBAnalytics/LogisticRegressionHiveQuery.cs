@@ -1,7 +1,6 @@
 using System.Text;
 using System.Collections.Generic;
 using System;
-using AlreRen.DataMinerNodes.ViewModel.InDBAnalytics.GeneralLinearModel;
 using System.Globalization;
 using System.Linq;
 
@@ -15,7 +14,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
     {
         #region Constructor
 
-        public LogisticRegressionHiveQuery(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) : 
+        public LogisticRegressionHiveQuery(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) : 
             base(pInputData, pParameters)
         {
             // cast required columns to float. 
@@ -32,7 +31,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 
         #region Public Methods        
 
-        public List<string> CreateLogisticRegressionTable(STATISTICA.Spreadsheet InputSSOneCase, STATISTICA.Spreadsheet Targetvarlevels, STATISTICA.Spreadsheet DesignMatrixss, string[] ZeroVarianceContPreds, string[] SelectedDependentCodes, List<string[]> SelectedPredictorsCodes)
+        public List<string> CreateLogisticRegressionTable(global::STATISTICA.Spreadsheet InputSSOneCase, global::STATISTICA.Spreadsheet Targetvarlevels, global::STATISTICA.Spreadsheet DesignMatrixss, string[] ZeroVarianceContPreds, string[] SelectedDependentCodes, List<string[]> SelectedPredictorsCodes)
         {
             //Stores the sequence of Queries to be executed
             List<string> retVal = new List<string>();
@@ -65,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 longNumModelID = queryColumnNames.Length;
 
             // Analyse the dependent variable and look for categorical or continuous
-            STATISTICA.VariableType colDepType = InputSSOneCase.Variable[InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])].ColumnType; 
+            global::STATISTICA.VariableType colDepType = InputSSOneCase.Variable[InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])].ColumnType; 
 
             // Each design-matrix row becomes one column: level 2 codes as 1, level 3 as -1, and
             // any other value as 0.
@@ -79,7 +78,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {                                                                                 
                     // String columns have their levels quoted with embedded quotes escaped. Levels
                     // of other column types are inserted unquoted as numeric literals.
-                    if (InputSSOneCase.Variable[InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(iPredLevel, 1).Trim(this.LDelimiter))].ColumnType == STATISTICA.VariableType.kString)
+                    if (InputSSOneCase.Variable[InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(iPredLevel, 1).Trim(this.LDelimiter))].ColumnType == global::STATISTICA.VariableType.kString)
                     {
                         sbcolCombineCatContPreds.Append(" '" + DesignMatrixss.get_Text(iPredLevel, 2).Replace("'", "''") + "' THEN 1 WHEN '" + DesignMatrixss.get_Text(iPredLevel, 3).Replace("'","''")+ "' THEN -1 ELSE 0 END AS "+sVarName);
                     }
@@ -99,7 +98,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             sb.Append(this.CreateTable() + this.YAsContDepName + " DOUBLE,");
 
             // The first target level maps to 1 and every other value to 0.
-            if (colDepType == STATISTICA.VariableType.kString)
+            if (colDepType == global::STATISTICA.VariableType.kString)
             {
                 sbColParSel.Append("CASE `" + Parameters.FirstVariableList[0].Trim(this.LDelimiter) + "` when '"
                     + Targetvarlevels.get_Text(1, 1).Replace("'", "''") + "' THEN 1 ELSE 0 end AS " + this.YAsContDepName + ", ");

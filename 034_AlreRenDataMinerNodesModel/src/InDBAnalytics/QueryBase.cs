@@ -5,9 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using STATISTICA;
-using STATISTICA.Rpt.VM;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRenSPC;
 
 
 namespace AlreRen.DataMinerNodes.Model.InDBAnalytics

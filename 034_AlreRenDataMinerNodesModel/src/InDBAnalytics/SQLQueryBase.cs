@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model.InDBAnalytics.Support;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -23,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 
         public override string ParallelHint { get { return String.Empty; } }
 
-        public SQLQueryBase(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
+        public SQLQueryBase(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
             base(pInputData, pParameters)
         {
 

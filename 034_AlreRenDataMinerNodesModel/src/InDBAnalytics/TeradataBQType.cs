@@ -651,6 +651,26 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 return typeof(DescriptiveStatsHiveQuery);
             }
         }
+
+        public override Type DBUnknownClassType
+        {
+            get { throw new NotImplementedException(); }
+        }
+
+        public override Type AccessClassType
+        {
+            get { throw new NotImplementedException(); }
+        }
+
+        public override Type StaOLEDBClassType
+        {
+            get { throw new NotImplementedException(); }
+        }
+
+        public override Type ApacheSparkClassType
+        {
+            get { throw new NotImplementedException(); }
+        }
     }
 
     /// <summary>

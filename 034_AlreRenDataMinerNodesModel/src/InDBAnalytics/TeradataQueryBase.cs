@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model.InDBAnalytics.Support;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +28,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 
         public override String ParallelHint { get { return String.Empty; } }
 
-        public TeradataQueryBase(STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
+        public TeradataQueryBase(global::STATISTICA.InputDescriptor pInputData, IInDBViewModelParameter pParameters) :
             base(pInputData, pParameters)
         {
             QueryTemplates = new Dictionary<SimpleStatType, Delegate>

@@ -1,12 +1,11 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Windows;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.ExtUtils;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.CoxRegression;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.NaiveBayes;
 using STATISTICA;
 using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 
@@ -450,7 +449,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
             }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // inputDescriptorArray arrives from COM as an object. Anything that is not a

@@ -1,3 +1,5 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
     [ComVisible(true)]
     [Guid("c9e2a184-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class SNNNaiveBayesClassifiers : AlreRen.DataMinerNodes.Model.MachineLearning.DataMinerModelBase, STATISTICADataMiner.IDMNode,
+    public class SNNNaiveBayesClassifiers : DataMinerModelBase, STATISTICADataMiner.IDMNode,
                                                         AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning.ISNNNaiveBayesClassifiersModel, IModelUnitTesting
     {
         #region Properties

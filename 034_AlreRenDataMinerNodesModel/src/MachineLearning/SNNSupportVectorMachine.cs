@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -10,14 +11,11 @@ using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.ViewModel.Commands;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning;
-using AlreRen.Util;
 using Analysis = STATISTICA.Analysis;
 using Report = STATISTICA.Report;
 using View = AlreRen.DataMinerNodes.View;
 using _Analysis = STATISTICA._Analysis;
-using _InputSpreadsheet = STATISTICA._InputSpreadsheet;
 using _Report = STATISTICA._Report;
 using _StaDocCollection = STATISTICA._StaDocCollection;
 
@@ -630,7 +628,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
 		//Execute
 		public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray,
-		                                      STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+		                                      global::STATISTICA.StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
 		{
 			ppOutputData = null;
 

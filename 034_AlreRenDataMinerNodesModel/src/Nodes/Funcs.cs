@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel.T_Test;
 ///////////////////////////////////////////////////////////////////////////
 //  TITLE:      Funcs.cs
 //  CONTENTS:   Funcs implementation file

@@ -2,10 +2,8 @@ using STATISTICA;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AlreRen.Util;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using System.Runtime.InteropServices;
-using AlreRen.DataMinerNodes.Model.Utilities;
 
 namespace AlreRen.DataMinerNodes.Model.Nodes
 {
@@ -88,7 +86,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
             }
         }
 
-        private STATISTICA.InputDescriptor FromNode(STATISTICADataMiner.DataMinerNode node)
+        private global::STATISTICA.InputDescriptor FromNode(STATISTICADataMiner.DataMinerNode node)
         {
             bool boolOut = false;
             switch (node.Type)
@@ -122,7 +120,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
             if (boolOut)
             {
                 STATISTICADataMiner.IDMNodeHelper parent = node.Parent as STATISTICADataMiner.IDMNodeHelper;
-                STATISTICA.InputDescriptor inputdescriptor = null;
+                global::STATISTICA.InputDescriptor inputdescriptor = null;
                 // Open-document nodes provide their dataset structure through
                 // GetOutputDatasetStructure; other accepted types expose InputDescriptor directly.
                 if (node.Type == STATISTICADataMiner.DMNodeType.OpenDocument)

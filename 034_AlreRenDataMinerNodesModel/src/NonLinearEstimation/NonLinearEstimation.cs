@@ -114,7 +114,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         /// model-definition dialog, for the start value and step size dialogs. Needs at least two
         /// cases.
         /// </summary>
-        private STATISTICA._Analysis SpecsComplete(ViewModel.NonLinearEstimation.NonLinearEstimation parameters, STATISTICA.InputDescriptor inputData)
+        private global::STATISTICA._Analysis SpecsComplete(ViewModel.NonLinearEstimation.NonLinearEstimation parameters, global::STATISTICA.InputDescriptor inputData)
         {
             try
             {
@@ -125,8 +125,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     throw new Exception(ErrorMessages.ERROR_INPUTDESCRIPTOR_NOINPUTS);
                 }
 
-                STATISTICA.Analysis analysis = ThisNodePtr.Application.Analysis(
-                    STATISTICA.AnalysisIdentifier.Nlnestimation, inputData) as STATISTICA.Analysis;
+                global::STATISTICA.Analysis analysis = ThisNodePtr.Application.Analysis(
+                    global::STATISTICA.AnalysisIdentifier.Nlnestimation, inputData) as global::STATISTICA.Analysis;
 
                 NonLinearEstimationSpecs specs = parameters.Specs;
 
@@ -340,7 +340,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
             }
 
             /// Spreadsheet structure
-            STATISTICA.InputSpreadsheet pSpreadsheet;
+            global::STATISTICA.InputSpreadsheet pSpreadsheet;
 
             NonLinearEstimationSpecs specifications = parameters.Specs;
             NonLinearEstimationResults pResults = parameters.Results;
@@ -486,13 +486,13 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 ViewModel.NonLinearEstimation.NonLinearEstimation parameters = ((ViewModelEventArgs)e).Parameters as ViewModel.NonLinearEstimation.NonLinearEstimation;
                 NonLinearEstimationSpecs specs = parameters.Specs;
 
-                STATISTICA._Application application = ThisNodePtr.Application;
+                global::STATISTICA._Application application = ThisNodePtr.Application;
 
-                STATISTICA.InputDescriptor compiledSpec = null;
+                global::STATISTICA.InputDescriptor compiledSpec = null;
                 bool bLimitedSelection = false;
                 compiledSpec = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bLimitedSelection);
-                STATISTICA.Analysis analysis = application.Analysis(
-                    STATISTICA.AnalysisIdentifier.Nlnestimation, compiledSpec) as STATISTICA.Analysis;
+                global::STATISTICA.Analysis analysis = application.Analysis(
+                    global::STATISTICA.AnalysisIdentifier.Nlnestimation, compiledSpec) as global::STATISTICA.Analysis;
 
                 if (analysis == null)
                 {
@@ -612,7 +612,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         /// Returns -1 for methods that have no user function dialog, which the caller treats as a
         /// cancel.
         /// </summary>
-        private int ShowFunctionToBeEstimatedDialog(ref STATISTICA.Analysis analysis,
+        private int ShowFunctionToBeEstimatedDialog(ref global::STATISTICA.Analysis analysis,
                                                     ref ViewModel.NonLinearEstimation.NonLinearEstimation parammeters,
                                                     ref object oFunction, ref int iNumOfIndeptsVars)
         {
@@ -1057,7 +1057,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 NonLinearEstimationSpecs specs = parameters.Specs;
                 bool bLimitedSelection = false;
 
-                STATISTICA.InputDescriptor compiledSpec = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bLimitedSelection);
+                global::STATISTICA.InputDescriptor compiledSpec = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bLimitedSelection);
 
                 // The analysis built here is run one step further below so that the
                 // model-estimation dialog, which holds the start values, becomes current; the
@@ -1118,7 +1118,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 NonLinearEstimationSpecs specs = parameters.Specs;
 
                 bool bLimitedSelection = false;
-                STATISTICA.InputDescriptor compiledSpec =
+                global::STATISTICA.InputDescriptor compiledSpec =
                     DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bLimitedSelection);
 
                 AnalysisWrapper wrapper = new AnalysisWrapper(SpecsComplete(parameters, compiledSpec));
@@ -1164,7 +1164,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
             NonLinearEstimationResults results = parameters.Results;
             bool bLimitedSelection = false;
-            STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
+            global::STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
 
             if (pSpreadsheet == null)
             {
@@ -1213,7 +1213,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 NonLinearEstimationResults results = parammeters.Results;
 
                 bool bLimitedSelection = false;
-                STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
+                global::STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
                 if (pSpreadsheet == null)
                 {
                     throw new System.Runtime.InteropServices.COMException(
@@ -1303,7 +1303,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 NonLinearEstimationResults results = parameters.Results;
 
                 bool bLimitedSelection = false;
-                STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
+                global::STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bLimitedSelection);
                 if (pSpreadsheet == null)
                 {
                     throw new System.Runtime.InteropServices.COMException(
@@ -1438,11 +1438,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         private class AnalysisWrapper : IDisposable
         {
             private bool m_bDisposed;
-            private STATISTICA._Analysis m_Analysis;
+            private global::STATISTICA._Analysis m_Analysis;
 
-            internal STATISTICA._Analysis Analysis { get { return m_Analysis; } set { m_Analysis = value; } }
+            internal global::STATISTICA._Analysis Analysis { get { return m_Analysis; } set { m_Analysis = value; } }
 
-            internal AnalysisWrapper(STATISTICA._Analysis analysis)
+            internal AnalysisWrapper(global::STATISTICA._Analysis analysis)
             {
                 Analysis = analysis;
             }
@@ -1509,7 +1509,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner,
             STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -1520,20 +1520,20 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 return;
             }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // Only a single input source is used; with zero or several the descriptor stays null
             // and is still passed on to create the analysis.
             if (((Array)inputDescriptorArray).Length == 1)
             {
-                inputDescriptor = ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)) as STATISTICA.InputDescriptor;
+                inputDescriptor = ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)) as global::STATISTICA.InputDescriptor;
             }
 
             NonLinearEstimationSpecs specs = Parameters.Specs;
             NonLinearEstimationResults results = Parameters.Results;
             try
             {
-                STATISTICA.Analysis analysis = pThisNode.Application.Analysis(
-                    STATISTICA.AnalysisIdentifier.Nlnestimation, inputDescriptor) as STATISTICA.Analysis;
+                global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(
+                    global::STATISTICA.AnalysisIdentifier.Nlnestimation, inputDescriptor) as global::STATISTICA.Analysis;
 
                 CaseWeight(analysis, DataMiner, pThisNode, inputDescriptor,
                            Parameters.WeightVariable, specs.UsePreviousVariableSelection);
@@ -1849,7 +1849,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     // them.
                     if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
                     {
-                        STATISTICA.Document doc = lsResults.PredictedValues;
+                        global::STATISTICA.Document doc = lsResults.PredictedValues;
 
                         if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
                         {
@@ -1966,7 +1966,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                     if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
                     {
-                        STATISTICA.Document doc = nonlinearResults.PredictedValues;
+                        global::STATISTICA.Document doc = nonlinearResults.PredictedValues;
 
                         if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
                         {

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,8 +11,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Model.RemoteHostOperations;
-using AlreRen.DataMinerNodes.Model.Deployment;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.View.PLSPCANIPALS;
@@ -369,7 +368,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                         STATISTICADataMiner.DataMinerNode pThisNode,
                                         object inputDescriptorArray,
                                         StaDocCollection pResultsDocs,
-                                        out STATISTICA.InputDescriptor ppOutputData)
+                                        out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
             // Validate input
@@ -397,7 +396,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             {
                 // The analysis is created on the single input source; when the input array does
                 // not hold exactly one element, sourceDescriptor stays null here.
-                STATISTICA.Analysis oMSPCAnalysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.atSTAMSPC, sourceDescriptor);
+                global::STATISTICA.Analysis oMSPCAnalysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.atSTAMSPC, sourceDescriptor);
 
                 STAMSPC.MSPCStartup oMSPCStartup = oMSPCAnalysis.Dialog as STAMSPC.MSPCStartup;
                 //Set Analysis Type BMPLS = 3
@@ -427,7 +426,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     AlreRen.DataMinerNodes.ViewModel.SelectionCondition selectionCondition = Parameters.SelectionCondition as AlreRen.DataMinerNodes.ViewModel.SelectionCondition;
                     if (selectionCondition != null && selectionCondition.Enabled) {
                         // let's apply a subset
-                        STATISTICA.SelectionCondition subset = oMSPCAnalysis.SelectionCondition;
+                        global::STATISTICA.SelectionCondition subset = oMSPCAnalysis.SelectionCondition;
                         if (subset != null) {
                             subset.Enabled = true;
                             if (!selectionCondition.SelectAll) {

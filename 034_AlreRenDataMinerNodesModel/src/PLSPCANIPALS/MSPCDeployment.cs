@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,18 +10,14 @@ using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.View;
 using System.Windows.Interop;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.Model.Nodes.Deployment.AnalysisModelsSupport;
+using static AlreRen.DataMinerNodes.Model.Nodes.Deployment.AnalysisModelsSupport;
 using AlreRen.DataMinerNodes.ViewModel;
-using STATISTICA.Chart.ViewModels;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.NLP;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS;
 using System.Web.UI;
 using AlreRen.DataMinerNodes.Model.Nodes.Deployment;
 using AlreRen.DataMinerNodes.View.PLSPCANIPALS;
 using Newtonsoft.Json;
-using STATISTICA.Graph.ViewModels;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ImageExport;
 using AlreRen.DataMinerNodes.Model.Nodes;
 
 

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;

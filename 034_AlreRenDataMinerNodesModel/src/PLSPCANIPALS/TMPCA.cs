@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -10,7 +11,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
     [ComVisible(true)]
     [Guid("c9e2a245-3d45-11d4-9ff4-00c04fa0d540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class TMPCA : AlreRen.DataMinerNodes.Model.PLSPCANIPALS.PLSPCANIPALSModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.ITMPCAModel
+    public class TMPCA : AlreRen.DataMinerNodes.Model.PLSPCANIPALS.PLSPCANIPALSModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode
     {
         [DllImport("sta_mspc.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 GetNumberOfModels(ref Object analysis, ref Int32 outMaxNumberOfComponents, Int32 flag);
@@ -40,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         {
             AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.TMPCA parameters = (e.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.TMPCA);
             bool dataIsFromMemory = false;
-            STATISTICA.InputSpreadsheet inputSpreadsheet;
+            global::STATISTICA.InputSpreadsheet inputSpreadsheet;
             AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.TMPCASpecifications specifications = parameters.Specifications;
             AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.TMPCAResults results = parameters.Results;
             // Without an input data source the dialog is not shown at all.
@@ -157,7 +158,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
             try
             {
-                STATISTICA.InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out connectedToMemory);
+                global::STATISTICA.InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out connectedToMemory);
 
                 if (spreadsheet == null) { throw new System.Runtime.InteropServices.COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL); }
 
@@ -219,7 +220,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             }
         }
 
-        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -227,12 +228,12 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             // passed in gives no output and no error.
             if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(System.Array)) { ppOutputData = null; return; }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // A descriptor is taken only when exactly one input is connected. GetLowerBound is
             // used because a COM SAFEARRAY need not start at zero.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
-                inputDescriptor = ((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0)) as STATISTICA.InputDescriptor;
+                inputDescriptor = ((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0)) as global::STATISTICA.InputDescriptor;
             }
 
             // Checking the variables stored in the OTL
@@ -246,8 +247,8 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
             try
             {
-                STATISTICA.Analysis newAnalysis = (Analysis)pThisNode.Application.Analysis(
-                    STATISTICA.AnalysisIdentifier.STA_MSPC_ANALYSIS,
+                global::STATISTICA.Analysis newAnalysis = (Analysis)pThisNode.Application.Analysis(
+                    global::STATISTICA.AnalysisIdentifier.STA_MSPC_ANALYSIS,
                     inputDescriptor);
 
                 STAMSPC.MSPCStartup startup = (newAnalysis.Dialog as STAMSPC.MSPCStartup);
@@ -273,7 +274,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     AlreRen.DataMinerNodes.ViewModel.SelectionCondition selectionCondition = (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.TMPCA).SelectionCondition;
                     if (selectionCondition != null && selectionCondition.Enabled == true)
                     {
-                        STATISTICA.SelectionCondition selection = newAnalysis.SelectionCondition;
+                        global::STATISTICA.SelectionCondition selection = newAnalysis.SelectionCondition;
                         if (selection != null)
                         {
                             selection.Enabled = true;
@@ -551,7 +552,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                         try
                         {
-                            pCodeGeneratorPMML = results.CodeGeneratorPMML as STATISTICA.StaDocuments;
+                            pCodeGeneratorPMML = results.CodeGeneratorPMML as global::STATISTICA.StaDocuments;
                         }
                         catch (Exception)
                         {

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -19,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("c9e2a36e-3d45-11d4-9ff4-00c04fa0d540")]
     [ComVisible(true)]
-    public class RunSimulation : DataPreperationModelBase, IModelUnitTesting, IDMNode, IRunSimulationModel {
+    public class RunSimulation : DataPreperationModelBase, IModelUnitTesting, IDMNode {
         /// <summary>
         /// Fixed identifier of the Simulation and Risk analysis started in ExecuteModelBase.
         /// </summary>

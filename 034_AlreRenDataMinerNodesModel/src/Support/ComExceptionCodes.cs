@@ -1,4 +1,3 @@
-using AlreRen.Graphite.DataMining;
 using Statistica.Spotfire;
 
 namespace AlreRen.DataMinerNodes.Model.Support

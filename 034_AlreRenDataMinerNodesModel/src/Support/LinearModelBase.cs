@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using Microsoft.Win32;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Support;

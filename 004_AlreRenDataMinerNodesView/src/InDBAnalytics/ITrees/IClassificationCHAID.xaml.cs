@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.InDBAnalytics.ITrees;
 
 namespace AlreRen.DataMinerNodes.View.InDBAnalytics.ITrees {
 	/// <summary>

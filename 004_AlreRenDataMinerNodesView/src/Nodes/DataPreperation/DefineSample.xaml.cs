@@ -1,14 +1,9 @@
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Commands;
 
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.ViewModel.ApiRef;
-using AlreRen.DM.Analytics;
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
-using AlreRen.DM.Data;
-using AlreRen.DM.Analytics.Cs;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.DataPreperation
 {

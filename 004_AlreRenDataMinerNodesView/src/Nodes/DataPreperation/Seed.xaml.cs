@@ -1,13 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Commands;
-using AlreRen.DataMinerNodes.ViewModel.ApiRef;
-using AlreRen.DM.Analytics;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
-using AlreRen.DM.Data;
-using AlreRen.DM.Analytics.Cs;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Transformations.Commands;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.DataPreperation
 {

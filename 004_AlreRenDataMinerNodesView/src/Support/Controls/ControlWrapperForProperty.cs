@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 using AlreRen.DataMinerNodes.View.Support.Controls.PropertySheetSelector;
-using AlreRen.DataMinerNodes.ViewModel.Common.Nodes;
 using AlreRen.WpfControlLibrary;
 
 namespace AlreRen.DataMinerNodes.View.Support.Controls

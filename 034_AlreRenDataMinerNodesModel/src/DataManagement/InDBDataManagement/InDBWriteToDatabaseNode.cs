@@ -1,5 +1,4 @@
 using STATISTICA = global::STATISTICA;
-using STATISTICADataMiner = global::STATISTICA.DataMiner;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -33,7 +32,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement.InDBWriteToDatabaseSpec Specifications = (AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement.InDBWriteToDatabaseSpec)((ViewModelEventArgs)e).Parameters;
       if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) > 0)
       {
-        STATISTICA.InputSpreadsheet InputSpreadsheet;
+        global::STATISTICA.InputSpreadsheet InputSpreadsheet;
         try
         {
           bool bIsInDBDataWithSQLQuery = false;
@@ -113,7 +112,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement.InDBWriteToDatabaseSpecifications Specifications = this.Parameters.Specifications;
 
         bool bIsInDBDataWithSQLQuery = false;
-        STATISTICA.InputSpreadsheet InputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out bIsInDBDataWithSQLQuery);
+        global::STATISTICA.InputSpreadsheet InputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out bIsInDBDataWithSQLQuery);
         if (InputSpreadsheet == null)
         {
           throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
@@ -212,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       }
     }
 
-    public override void ExecuteModelBase(global::STATISTICA.DataMiner.IDMNodeHelper DataMiner, global::STATISTICA.DataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
+    public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
     {
       ppOutputData = null;
       // Input that is not an array yields no output and raises no error.
@@ -227,7 +226,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       // Only one input is allowed, so the single element is read at the array's lower bound rather
       // than at index 0, because a COM-marshalled array may not be zero-based. The clone means
       // later query and DataSource changes never touch the upstream descriptor.
-      STATISTICA.InputDescriptor inputDescriptor = ((STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0))).Clone(System.Type.Missing, 0);
+      global::STATISTICA.InputDescriptor inputDescriptor = ((global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0))).Clone(System.Type.Missing, 0);
       if (string.IsNullOrEmpty(inputDescriptor.InDBAnalyticsInfo[true].Query))
         throw new COMException(ErrorMessages.ERROR_INPUTQUERY_EMPTY, ComExceptionCodes.E_FAIL);
       if (string.IsNullOrEmpty(Parameters.Specifications.Variables))
@@ -264,7 +263,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       // is non-empty only when it does, and in that case the rows are appended with INSERT INTO
       // unless a drop below resets the flag.
       strDropQuery = predictionFormulaMapper.CheckForTableName(tableName);
-      STATISTICA.Spreadsheet aSpreadsheet = (STATISTICA.Spreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].ExecuteQuery(strDropQuery,
+      global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].ExecuteQuery(strDropQuery,
                        bResultsRequired: true, nMaxCases: 0, strMissing: "");
       // Cases.Count is checked first so that get_Text(1,1) is never read from an empty result.
       if (aSpreadsheet.Cases.Count > 0 && !string.IsNullOrEmpty(aSpreadsheet.get_Text(1,1)))
@@ -313,23 +312,23 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       if (Parameters.Specifications.CreateSpreadsheet)
       {
         if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
-          ppOutputData.DataSource = (STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
                                         ExecuteQuery(strInitQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
         else 
-          ppOutputData.DataSource = (STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
                                         ExecuteQuery(lCurrQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
       }
       else
         ppOutputData.DataSource = null;
     }
     
-    public override STATISTICA.InputDescriptor GenerateOutputDatasetStructure(STATISTICADataMiner.IDMNodeHelper dataMiner, STATISTICADataMiner.DataMinerNode thisNode, STATISTICA.InputDescriptor input, bool inputIsComplete)
+    public override global::STATISTICA.InputDescriptor GenerateOutputDatasetStructure(STATISTICADataMiner.IDMNodeHelper dataMiner, STATISTICADataMiner.DataMinerNode thisNode, global::STATISTICA.InputDescriptor input, bool inputIsComplete)
     {
-      STATISTICA.InputDescriptor inputDescriptor = input.Clone(System.Type.Missing, 0);
+      global::STATISTICA.InputDescriptor inputDescriptor = input.Clone(System.Type.Missing, 0);
       if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
       {
-        int iVarCount = ((STATISTICA.Spreadsheet)inputDescriptor.DataSource).Variables.Count;
-        Array ddd = (Array)((STATISTICA.Spreadsheet)inputDescriptor.DataSource).VariableNames;
+        int iVarCount = ((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).Variables.Count;
+        Array ddd = (Array)((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).VariableNames;
         // Variables are deleted from the highest index down, so each deletion does not shift the
         // indexes still to be visited. VariableNames is read once before the loop and is indexed
         // from 1, matching the spreadsheet's 1-based variables.
@@ -348,7 +347,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
           }
           if (!bFound)
           {
-             ((STATISTICA.Spreadsheet)inputDescriptor.DataSource).DeleteVariables(iVar, iVar);
+             ((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).DeleteVariables(iVar, iVar);
           }
           
         }

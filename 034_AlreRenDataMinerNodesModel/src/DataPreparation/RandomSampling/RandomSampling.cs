@@ -5,7 +5,6 @@ using System.Linq;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Support;
 using STATISTICADataMiner;
-using STAAFUniversal;
 using AlreRen.DataMinerNodes.View.RandomSampling;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.RandomSampling;
@@ -228,7 +227,7 @@ namespace AlreRen.DataMinerNodes.Model.DataPreparation.RandomSampling
             return bRet;
         }
 
-        private string ConvertCodeStr(string parRawCodeStr, string[] parRawCodeArr, STATISTICA.VariableType varType)
+        private string ConvertCodeStr(string parRawCodeStr, string[] parRawCodeArr, global::STATISTICA.VariableType varType)
         {
             string sRet = parRawCodeStr;
                     
@@ -245,7 +244,7 @@ namespace AlreRen.DataMinerNodes.Model.DataPreparation.RandomSampling
                     // Text variables and non-numeric codes are quoted so they are passed as
                     // labels. Numeric codes on non-text variables stay bare. For example, the
                     // codes 1, 2 and A become: 1 2 "A".
-                    if(varType != STATISTICA.VariableType.SvText && CheckCodeNumeric(sCode))
+                    if(varType != global::STATISTICA.VariableType.SvText && CheckCodeNumeric(sCode))
                     {
                         if (i == 0)
                         {

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 {
     #region Dev: BatchTransformations Node

@@ -1,3 +1,6 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
+using Window = System.Windows.Window;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -1,11 +1,9 @@
 using System.Windows;
 using STATISTICA;
 using STATISTICADataMiner;
-using AlreRen.DataMinerNodes.Common.Model;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Support;
-using AlreRen.DataMinerNodes.ViewModel.Base;
 
 using System.Runtime.InteropServices;
 

@@ -39,6 +39,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
         }
 
+        // Not a node of its own: the DataRedundancy node creates and runs it, nothing edits it.
+        public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters { get { return null; } }
+
+        protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
+        {
+            bChangesMade = false;
+            bOutputDatasetChanged = false;
+        }
+
         /// <summary>
         /// Overloaded Constructor
         /// </summary>

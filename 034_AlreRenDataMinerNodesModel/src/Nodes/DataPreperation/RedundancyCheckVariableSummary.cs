@@ -13,7 +13,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         public int m_iNoOutliers;
         public double m_dPercOutliers;
         public bool m_bTooManyValues;
-        public STATISTICA.MeasurementType m_MeasurementType;
+        public global::STATISTICA.MeasurementType m_MeasurementType;
         public double m_dMean;
         public double m_dSD;
         public double m_dCV;

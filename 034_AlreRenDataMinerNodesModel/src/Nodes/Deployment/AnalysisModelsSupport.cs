@@ -1,6 +1,5 @@
 using STATISTICADataMiner;
 using STATISTICA;
-using AlreRen.DataMiner.UtilitySystem;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
@@ -1510,7 +1509,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
         /// <param name="inputDescriptorArray">Input descriptor</param>
         /// <param name="pResultsDocs">'StaDocCollection' instance</param>
         /// <param name="ppOutputData">Out parameter 'InputDescriptor'</param>
-        public void ExecutePublishModelsNode(Nodes.Modules.PublishModels model, IDMNodeHelper pDMHelper, DataMinerNode pThisNode, Object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        public void ExecutePublishModelsNode(PublishModels model, IDMNodeHelper pDMHelper, DataMinerNode pThisNode, Object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;
         }

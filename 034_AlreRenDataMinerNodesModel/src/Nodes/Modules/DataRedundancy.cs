@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
@@ -8,14 +9,12 @@ using AlreRen.STATISTICA.NET.Include;
 using AlreRen.STATISTICA.NET.Include.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes;
-using Interop = AlreRen.DataMinerNodes.Model.Interop;
 using System.Windows.Interop;
 using System.Collections.Generic;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.Model.Nodes.DataPreperation;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.View;
 using STANonparametrics;
 
@@ -26,7 +25,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
         Guid("c9e2a29f-3d45-11d4-9ff4-00c04fa0d540"), 
         ClassInterface(ClassInterfaceType.None)
     ]
-    public class DataRedundancy : DataPreperationModelBase, Interop.IDataRedundancy,
+    public class DataRedundancy : DataPreperationModelBase,
         AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes.IDataRedundancyModel
     {
         public String CLSID

@@ -3,12 +3,6 @@ using System.Windows.Controls;
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
-using AlreRen.DataMinerNodes.ViewModel.ApiRef;
-using AlreRen.DM.Analytics;
-using AlreRen.DM.Data;
-using AlreRen.DM.Analytics.Cs;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Transformations.Commands;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation.Commands;
 
 
 namespace AlreRen.DataMinerNodes.View.Nodes.DataPreparation.InDBDataPreparation

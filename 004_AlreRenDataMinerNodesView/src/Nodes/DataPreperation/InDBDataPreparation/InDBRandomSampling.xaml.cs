@@ -1,13 +1,8 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation.Commands;
-using AlreRen.DM.Analytics;
 using System.Windows;
 using System.Windows.Controls;
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
-using AlreRen.DataMinerNodes.ViewModel.ApiRef;
-using AlreRen.DM.Data;
-using AlreRen.DM.Analytics.Cs;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.DataPreperation.InDBDataPreparation
 {

@@ -1,7 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.InDBDataPreparation.StratifiedSampling;
-using AlreRen.DM.Analytics;
-using AlreRen.DM.Analytics.Cs;
-using AlreRen.DM.Data;
 using System.Windows;
 using System.Windows.Controls;
 

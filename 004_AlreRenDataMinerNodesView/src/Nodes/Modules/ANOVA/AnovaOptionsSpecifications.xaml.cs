@@ -1,5 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA.OptionsView;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA.Specifications;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA.OptionsView.Profiler;
 using System.Windows;
 using System.Windows.Controls;
 

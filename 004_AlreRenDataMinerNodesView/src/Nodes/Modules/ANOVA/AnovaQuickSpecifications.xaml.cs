@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA.QuickSpecifications;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 
-using AlreRen.DataMinerNodes.ViewModel.Nodes.NeuralNets;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.SANN
 {

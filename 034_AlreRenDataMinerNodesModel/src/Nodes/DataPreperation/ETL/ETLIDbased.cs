@@ -5,9 +5,7 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL;
 using ETLParams = AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL.ETLIDBased;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMiner.Interop;
 using System.Collections.Generic;
-using AlreRen.DataMinerNodes.ViewModel.ModelUnitTests;
 
 namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
 {
@@ -87,7 +85,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 {
                     // Throws when the node has no inputs. The catch below turns that into an error
                     // message, so with nothing connected the stored datasets are left as they are.
-                    STATISTICA.InputDescriptor[] spreadsheets = InputSpreadsheetForEditFunction(DataMinerHelper, ThisNodePtr);
+                    global::STATISTICA.InputDescriptor[] spreadsheets = InputSpreadsheetForEditFunction(DataMinerHelper, ThisNodePtr);
 
                     Dictionary<int, bool> dict = new Dictionary<int, bool>();
                     foreach (var spreadsheet in spreadsheets)
@@ -138,7 +136,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// Returns one descriptor per connected input, in input order. Any input whose structure
         /// cannot be read aborts the whole call.
         /// </summary>
-        protected STATISTICA.InputDescriptor[] InputSpreadsheetForEditFunction(STATISTICADataMiner.IDMNodeHelper DataMiner,
+        protected global::STATISTICA.InputDescriptor[] InputSpreadsheetForEditFunction(STATISTICADataMiner.IDMNodeHelper DataMiner,
             STATISTICADataMiner.DataMinerNode pThisNode)
         {
             bool canOverwrite = false;
@@ -151,7 +149,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
             }
             else
             {
-                STATISTICA.InputDescriptor[] inputDescriptors = new STATISTICA.InputDescriptor[num_inputs];
+                global::STATISTICA.InputDescriptor[] inputDescriptors = new global::STATISTICA.InputDescriptor[num_inputs];
                 for (int i = 0; i < num_inputs; ++i)
                 {
                     // Input positions on the node helper are 1-based, while the returned array is
@@ -185,7 +183,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// Builds one default variable-name prefix per input, in the same order as the inputs. It
         /// returns null when the array is null or empty.
         /// </summary>
-        private string[] GetDefaultVarNamePrefixes(STATISTICA.InputDescriptor[] spreadsheets)
+        private string[] GetDefaultVarNamePrefixes(global::STATISTICA.InputDescriptor[] spreadsheets)
         {
             string[] affixes = null;
             if (spreadsheets != null)
@@ -239,7 +237,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
             STAETL.ETLStartup startDlg, ETLParams parameters)
         {
             int nbConnected = 0;
-            STATISTICA.InputDescriptor[] spreadsheets = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
+            global::STATISTICA.InputDescriptor[] spreadsheets = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
 
             string[] affixes = GetDefaultVarNamePrefixes(spreadsheets);
 
@@ -497,13 +495,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// </summary>
         public override void EditParametersEx(object val, ViewModelEventArgs args)
         {
-            STATISTICA.Analysis st = null;
+            global::STATISTICA.Analysis st = null;
             try
             {
                 var parameters = args.Parameters as ETLParams;
                 // A new ETL analysis instance is created for every edit and every execution, and
                 // it is closed again in the finally block.
-                st = ThisNodePtr.Application.Analysis((STATISTICA.AnalysisIdentifier)ETLIDBasedAnalysisId, Type.Missing);
+                st = ThisNodePtr.Application.Analysis((global::STATISTICA.AnalysisIdentifier)ETLIDBasedAnalysisId, Type.Missing);
                 STAETL.ETLStartup startDlg = st.Dialog as STAETL.ETLStartup;
 
                 //Pass in these variables first.
@@ -555,13 +553,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// becomes the output dataset.
         /// </summary>
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode,
-            object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
-            STATISTICA.Analysis st = null;
+            global::STATISTICA.Analysis st = null;
             try
             {
-                st = pThisNode.Application.Analysis((STATISTICA.AnalysisIdentifier)ETLIDBasedAnalysisId, Type.Missing);
+                st = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)ETLIDBasedAnalysisId, Type.Missing);
                 STAETL.ETLStartup etlDlg = st.Dialog as STAETL.ETLStartup;
 
                 // Pruning runs before the inputs are added, so settings for disconnected datasets
@@ -573,15 +571,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 InitStartUpDialog(DataMiner, pThisNode, etlDlg, Parameters as ETLParams);
 
                 // Get the resulting output.
-                ppOutputData = new STATISTICA.InputDescriptorClass();
+                ppOutputData = new global::STATISTICA.InputDescriptorClass();
 
                 // Results is a 1-based collection of documents, and the first document is taken as
                 // the merged spreadsheet. An empty collection means no output was produced, which
                 // is reported as an error.
-                STATISTICA.StaDocuments coll = etlDlg.Results as STATISTICA.StaDocuments;
+                global::STATISTICA.StaDocuments coll = etlDlg.Results as global::STATISTICA.StaDocuments;
                 if (coll != null && coll.Count >= 1)
                 {
-                    ppOutputData.DataSource = coll[1] as STATISTICA.InputSpreadsheet;
+                    ppOutputData.DataSource = coll[1] as global::STATISTICA.InputSpreadsheet;
                 }
                 else
                 {

@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         private int AddAllDataSourcesConnected(IDMNodeHelper DataMiner, DataMinerNode pThisNode, ETLStartup startDlg, ViewModel.Nodes.DataPreperation.ETL.ETLTimeIndexed parameter)
         {
             int num_increased = 0;
-            STATISTICA.InputDescriptor[] inputDescriptors = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
+            global::STATISTICA.InputDescriptor[] inputDescriptors = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
 
             string[] prefixNames = GetDefaultVarNamePrefixes(inputDescriptors);
 
@@ -418,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
 
             if (parameters.ETLParameter.DataCollection != null && parameters.ETLParameter.DataCollection.Count > 0)
             {
-                STATISTICA.InputDescriptor[] inputDescriptors = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
+                global::STATISTICA.InputDescriptor[] inputDescriptors = InputSpreadsheetForEditFunction(DataMiner, pThisNode);
                 string[] prefixNames = GetDefaultVarNamePrefixes(inputDescriptors);
 
                 Debug.Assert(prefixNames != null && inputDescriptors != null && inputDescriptors.Length == prefixNames.Length);
@@ -746,7 +746,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// </summary>
         public override void EditParametersEx(object val, ViewModelEventArgs args)
         {
-            STATISTICA.Analysis anal = null;
+            global::STATISTICA.Analysis anal = null;
             try
             {
                 var typedParameters = args.Parameters as ViewModel.Nodes.DataPreperation.ETL.ETLTimeIndexed;
@@ -800,11 +800,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         /// Runs the merge by filling the dialog exactly as for editing, then takes its results
         /// without showing it.
         /// </summary>
-        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
-            STATISTICA.Analysis anal = null;
+            global::STATISTICA.Analysis anal = null;
             try
             {
                 anal = pThisNode.Application.Analysis(AnalysisIdentifier.etProcess, Type.Missing);
@@ -815,10 +815,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 InitStartUpDialog(DataMiner, pThisNode, startDlg, Parameters);
 
                 // Get the output data spreadsheet
-                ppOutputData = new STATISTICA.InputDescriptor();
+                ppOutputData = new global::STATISTICA.InputDescriptor();
                 object resultsTmp = startDlg.Results;
                 // StaDocuments is 1-based; the first results document is the merged spreadsheet.
-                ppOutputData.DataSource = (resultsTmp as STATISTICA.StaDocuments)[1] as STATISTICA.InputSpreadsheet;
+                ppOutputData.DataSource = (resultsTmp as global::STATISTICA.StaDocuments)[1] as global::STATISTICA.InputSpreadsheet;
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using STATISTICA;
 namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
 {
     using System;

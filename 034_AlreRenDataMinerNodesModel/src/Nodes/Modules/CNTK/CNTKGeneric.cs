@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 #pragma warning disable 0618
 
 using System;

@@ -8,7 +8,6 @@ using System.Windows.Interop;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement;
-using static Statistica.Twitter.TwitterInfo;
 using STATISTICA;
 using STATISTICADataMiner;
 

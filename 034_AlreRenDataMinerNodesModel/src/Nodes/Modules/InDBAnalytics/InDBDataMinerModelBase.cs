@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using STATISTICA;
-using STATISTICA.Types;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;

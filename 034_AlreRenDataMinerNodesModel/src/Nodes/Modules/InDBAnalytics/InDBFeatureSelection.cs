@@ -1,3 +1,5 @@
+using Window = System.Windows.Window;
+using AlreRen.DataMinerNodes.ViewModel;
 using System;
 using System.Reflection;
 using System.Collections.Generic;
@@ -5,16 +7,11 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using STATISTICA;
-using STATISTICA.Types;
 using SolteNor;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
-using AlreRen.DataMinerNodes.Model.Reports.PredictorScreening;
 using System.Web;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees;
-using GeneratedFile;
-using AlreRen.DataMinerNodes.Model.Objects.VariablesScreening;
-using AlreRen.DataMinerNodes.Model.Reports;
 
 namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 {
@@ -101,6 +98,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
         public override ViewModel.ViewModelMainBase NewParameters
         {
             get { return new ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelection(); }
+        }
+
+        public virtual void SelectCountVariableCommandMethod(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
         }
 
         public virtual void SelectVariablesCommandMethod(object sender, EventArgs e)
@@ -228,7 +230,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
         /// Output dataset or modified input dataset
         /// </param>
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode,
-                                            object inputDescriptorArray, STATISTICA.StaDocCollection pResultsDocs,
+                                            object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs,
                                             out InputDescriptor ppOutputData)
         {
             ppOutputData = null;

@@ -1,4 +1,3 @@
-using AlreRen.Solution.Resources;
 using System.Windows;
 using System.Windows.Controls;
 

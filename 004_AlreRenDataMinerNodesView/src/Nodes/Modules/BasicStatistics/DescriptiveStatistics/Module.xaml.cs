@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.DescriptiveStatistics;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.DescriptiveStatistics
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.Solution.Resources;
 using AlreRen.WpfControlLibrary;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.DescriptiveStatistics

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.FrequencyTables;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.FrequencyTables
 {

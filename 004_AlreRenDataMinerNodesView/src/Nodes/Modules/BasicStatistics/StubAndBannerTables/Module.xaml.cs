@@ -1,15 +1,7 @@
 using System.Windows;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.StubAndBannerTables;
-using AlreRen.DataMinerNodes.Solution.Helpers;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.StubAndBannerTables;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Windows.Forms;
-using AlreRen.Util;
 using AlreRen.WpfControlLibrary;
-using ModelAdvanced = AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.StubAndBannerTables;
-using AlreRen.Queries.Contracts;
-using AlreRen.Queries.GraphModel;
-using AlreRen.DataMinerNodes.Solution;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.StubAndBannerTables
 {

@@ -1,13 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Crosstabs;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Crosstabs.Settings;
-using Convertors = AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Crosstabs.Converters;
 using AlreRen.WpfControlLibrary;
-using AlreRen.Convertors;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Frequency_Tables;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.StubAndBannerTables;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.StubAndBannerTables
 {

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using AlreRen.DataMinerNodes.View;
 using Microsoft.Win32;
 using AlreRen.DataMinerNodes;
-using AlreRen.MetaModel.Activation.ActivationWrappers.Interface;
-using AlreRen.MetaModel.Activation.ActivationWrappers;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.SBDA.RunWorkflows
 {

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Windows;
 using System.Windows.Interop;
@@ -261,7 +262,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// Passes the input structure through unchanged. When the node's own descriptor has no data
         /// source, the structure is taken from the single input.
         /// </summary>
-        public override STATISTICA.InputDescriptor GetOutputDatasetStructure
+        public override global::STATISTICA.InputDescriptor GetOutputDatasetStructure
             (IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
         {
             var inputDescriptor = pThisNode.InputDescriptor;

@@ -1,9 +1,9 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.STATISTICA.NET.Include.Support;
-using AlreRen.STATISTICA.NET.Include.EngineTypes;
 using STABasicStatistics;
 using STATISTICA;
 using SolteNor;

@@ -10,7 +10,6 @@ using AlreRen.DataMinerNodes.View;
 using STATISTICA;
 using SolteNor;
 using STATISTICADataMiner;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphics.General.Graph;
 namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 {
 /// <summary>

@@ -1,10 +1,11 @@
+using ComExceptionCodes = AlreRen.DataMinerNodes.Model.Support.ComExceptionCodes;
+using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using STATISTICA;
-using STATISTICA.Analysis;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;

@@ -630,13 +630,13 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// </summary>
         private bool PlotMissingData()
         {
-            STATISTICA.Analysis pAnalysis = null;
+            global::STATISTICA.Analysis pAnalysis = null;
 
             try
             {
                 pAnalysis = m_app.Analysis(AnalysisIdentifier.ID_BASGRAPH_MISSINGDATARANGEPLOT, m_ssInput);
 
-                STATISTICA.MissingDataRangePlot pMDplot = (STATISTICA.MissingDataRangePlot)pAnalysis.Dialog;
+                global::STATISTICA.MissingDataRangePlot pMDplot = (global::STATISTICA.MissingDataRangePlot)pAnalysis.Dialog;
                 pMDplot.Variables = m_sSelVars;
                 pMDplot.GraphType = TypeOfMissingDataAndRangePlot.XYMissing;
                 pMDplot.CategoryOne.EnableCategory = false;
@@ -705,7 +705,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             finally
             {
                 // Only the plot dialog is closed; the graph kept in m_MDplot is left in place.
-                if (pAnalysis != null && pAnalysis.Dialog != null && pAnalysis.Dialog is STATISTICA.MissingDataRangePlot)
+                if (pAnalysis != null && pAnalysis.Dialog != null && pAnalysis.Dialog is global::STATISTICA.MissingDataRangePlot)
                 {
                     pAnalysis.Close();
                     pAnalysis = null;

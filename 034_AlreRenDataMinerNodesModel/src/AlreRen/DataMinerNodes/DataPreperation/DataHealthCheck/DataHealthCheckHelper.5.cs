@@ -9,13 +9,12 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.anlaytics;
 
 namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 {
     public partial class DataHealthCheckHelper
     {
-        private void CheckInvariantCategoricalVariables(STATISTICA.StaDocCollection pResultsDocs, double threshold)
+        private void CheckInvariantCategoricalVariables(global::STATISTICA.StaDocCollection pResultsDocs, double threshold)
         {
             global::STATISTICA.Analysis oFreqAnalysis = null;
             try
@@ -24,7 +23,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 string sCatVars = "";
 
 
-                oFreqAnalysis = m_app.Analysis(STATISTICA.AnalysisIdentifier.oaBasicStatistics, m_ssInput);
+                oFreqAnalysis = m_app.Analysis(global::STATISTICA.AnalysisIdentifier.oaBasicStatistics, m_ssInput);
                 ((BasStartup)oFreqAnalysis.Dialog).Statistics = BasicStatisticsConstants.bsBasicStatistics;
                 oFreqAnalysis.Run();
                 BasFrequencyTables oFreqTables = (BasFrequencyTables)oFreqAnalysis.Dialog;
@@ -63,7 +62,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 {
                     vars[i] = m_iCatVars[i];
                 }
-                m_DataHealthCheck.VariableIndexesToVariableNamesLocal(vars, (STATISTICA.InputSpreadsheet)m_ssInput, 0);
+                m_DataHealthCheck.VariableIndexesToVariableNamesLocal(vars, (global::STATISTICA.InputSpreadsheet)m_ssInput, 0);
 
                 if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Percent)
                 {
@@ -79,12 +78,12 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                                                                                                          Resource.ID_DATAHEALTHCHECK_percentofobservations;
                 }
 
-                STATISTICA.StaDocuments oSummaryDocs = (STATISTICA.StaDocuments)oFreqTables.Summary;
+                global::STATISTICA.StaDocuments oSummaryDocs = (global::STATISTICA.StaDocuments)oFreqTables.Summary;
                 if ((oSummaryDocs != null) && (oSummaryDocs.Count > 0))
                 {
                     for (int i = 1; i <= oSummaryDocs.Count; i++) // For each variable
                     {
-                        STATISTICA.Spreadsheet oSpreadSheet = (STATISTICA.Spreadsheet)oSummaryDocs[i];
+                        global::STATISTICA.Spreadsheet oSpreadSheet = (global::STATISTICA.Spreadsheet)oSummaryDocs[i];
                         bool bExceedsThreshold = false;
                         double dPercent = -1;
                         double dNumber = -1;
@@ -220,7 +219,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             }
         }
 
-        private bool RunInvariantCheck(ref STATISTICA.StaDocCollection pResultsDocs)
+        private bool RunInvariantCheck(ref global::STATISTICA.StaDocCollection pResultsDocs)
         {
             DataHealthCheckSpecifications pSpecifications = Parameters.Specifications;
 
@@ -393,7 +392,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 }
             }
         }
-        private void GenerateInvariantResults(STATISTICA.StaDocCollection oDocs, DataMinerNode pThisNode)
+        private void GenerateInvariantResults(global::STATISTICA.StaDocCollection oDocs, DataMinerNode pThisNode)
         {
             DataHealthCheckSpecifications pSpecs = Parameters.Specifications;
             if (pSpecs.RunInvarianceCheck)

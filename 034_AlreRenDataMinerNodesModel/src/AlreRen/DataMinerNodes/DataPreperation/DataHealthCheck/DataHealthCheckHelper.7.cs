@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model.DataPreperation.DataHealthCheck;
 using System;
 
 namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck

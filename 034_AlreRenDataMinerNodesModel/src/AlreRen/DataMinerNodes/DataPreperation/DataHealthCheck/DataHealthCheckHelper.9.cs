@@ -10,7 +10,6 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation;
 using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.Model.Support;
 using SolteNor;
-using AlreRen.STATISTICA.NET.Include.WorkspaceAccess;
 
 namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 {

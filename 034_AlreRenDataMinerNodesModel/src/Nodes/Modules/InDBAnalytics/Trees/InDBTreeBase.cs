@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Base.Trees;
 using AlreRen.DataMinerNodes.Model.InDBAnalytics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.Trees.Chaid;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees;
@@ -1200,7 +1199,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         //if we dont need to compute the importance of variables for in database feature 
                         if (pThisNode.ParametersObject is AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelection == false)
                         {
-                            var pmmldsw = ((ppResults.CodeGeneratorPMML as STATISTICA.StaDocuments)[1] as Report);
+                            var pmmldsw = ((ppResults.CodeGeneratorPMML as global::STATISTICA.StaDocuments)[1] as Report);
                             {
                                 pmmldsw.SelectAll();
                                 object pmmlstring = pmmldsw.SelectionText;

@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
         void Parameters_event_SelectVariables(object sender, EventArgs e)
         {
             bool bIsFromMsg = false;
-            STATISTICA.InputSpreadsheet iInputSpreadSheet;
+            global::STATISTICA.InputSpreadsheet iInputSpreadSheet;
 
             CochranQTestSpecifications data = (CochranQTestSpecifications)((ViewModelEventArgs)e).Parameters;
 
@@ -138,7 +138,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
         /// <param name="pResultsDocs">Collection of output StaDocuments.</param>
         /// <param name="ppOutputData">A data source that is passed to the next node (downstream node).</param>
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -146,19 +146,19 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
             if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(System.Array)) // validate the array type
             { return; }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // Only a single input is used; otherwise the analysis starts with a null descriptor.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
-                inputDescriptor = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
 
             // Run must come before the dialog is read as NonCochran.
-            STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.NONPARAMETRICSANDDISTRIBUTIONFITTING, inputDescriptor);  // use 1601 instead of 1600 because from version V12 STATISTICA
-            ((STANonparameterics.NonStartup)((STATISTICA._Analysis)pAnalysis).Dialog).NonparametricStatistics = STANonparameterics.NonStatistics.nonCochran;
-            ((STATISTICA._Analysis)pAnalysis).Run();
+            global::STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.NONPARAMETRICSANDDISTRIBUTIONFITTING, inputDescriptor);  // use 1601 instead of 1600 because from version V12 STATISTICA
+            ((STANonparameterics.NonStartup)((global::STATISTICA._Analysis)pAnalysis).Dialog).NonparametricStatistics = STANonparameterics.NonStatistics.nonCochran;
+            ((global::STATISTICA._Analysis)pAnalysis).Run();
 
-            STANonparameterics.NonCochran pNonCochranDialog = (STANonparameterics.NonCochran)((STATISTICA._Analysis)pAnalysis).Dialog;
+            STANonparameterics.NonCochran pNonCochranDialog = (STANonparameterics.NonCochran)((global::STATISTICA._Analysis)pAnalysis).Dialog;
 
             string cVariableLabels = null;
             // string.Format turns a null list into an empty string, so the null check below always

@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
             if (DataMinerHelper != null && ThisNodePtr != null && DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 bool IsDatasetFromMSA;
-                STATISTICA.InputSpreadsheet iInputSpreadSheetData = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, Constants.INPUT_DataSET_ID, out IsDatasetFromMSA);
+                global::STATISTICA.InputSpreadsheet iInputSpreadSheetData = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, Constants.INPUT_DataSET_ID, out IsDatasetFromMSA);
 
                 if (iInputSpreadSheetData != null)
                 {
@@ -134,7 +134,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
 
             // Unlike the variable handler, this does not first check the input source count, so it
             // depends on the helper returning null when there is no input.
-            STATISTICA.InputSpreadsheet iInputSpreadSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, Constants.INPUT_DataSET_ID, out bIsFromMsg); // For Node API 14.1 or above only
+            global::STATISTICA.InputSpreadsheet iInputSpreadSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, Constants.INPUT_DataSET_ID, out bIsFromMsg); // For Node API 14.1 or above only
 
             if (iInputSpreadSheet == null)
             {
@@ -252,7 +252,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
         /// <param name="pResultsDocs">Collection of output StaDocuments.</param>
         /// <param name="ppOutputData">A data source that is passed to the next node (downstream node).</param>
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray,
-            STATISTICA.StaDocCollection pResultsDocs, out STATISTICA.InputDescriptor ppOutputData)
+            global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
 
@@ -260,23 +260,23 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
             if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(System.Array)) // validate the array type
             { return; }
 
-            STATISTICA.InputDescriptor inputDescriptor = null;
+            global::STATISTICA.InputDescriptor inputDescriptor = null;
             // Only a single input is used; with zero or several inputs the descriptor stays null
             // and the analysis starts without one.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
                 // COM arrays need not start at index 0, so the element is read at the array's own
                 // lower bound.
-                inputDescriptor = (STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+                inputDescriptor = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
             }
 
             // The statistic is picked and Run is called before the rank-correlation dialog is
             // read, since Dialog only turns into that type after Run.
-            STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(STATISTICA.AnalysisIdentifier.NONPARAMETRICSANDDISTRIBUTIONFITTING, inputDescriptor);  // use 1601 instead of 1600 because from version V12 STATISTICA
-            ((STANonparameterics.NonStartup)((STATISTICA._Analysis)pAnalysis).Dialog).NonparametricStatistics = STANonparameterics.NonStatistics.nonRankCorrelations;
-            ((STATISTICA._Analysis)pAnalysis).Run();
+            global::STATISTICA.Analysis pAnalysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.NONPARAMETRICSANDDISTRIBUTIONFITTING, inputDescriptor);  // use 1601 instead of 1600 because from version V12 STATISTICA
+            ((STANonparameterics.NonStartup)((global::STATISTICA._Analysis)pAnalysis).Dialog).NonparametricStatistics = STANonparameterics.NonStatistics.nonRankCorrelations;
+            ((global::STATISTICA._Analysis)pAnalysis).Run();
 
-            STANonparameterics.NonRankCorrelations pNonRankDialog = (STANonparameterics.NonRankCorrelations)((STATISTICA._Analysis)pAnalysis).Dialog;
+            STANonparameterics.NonRankCorrelations pNonRankDialog = (STANonparameterics.NonRankCorrelations)((global::STATISTICA._Analysis)pAnalysis).Dialog;
 
             string cVariableLabels = null;
             // Two-list form "A | B" used for the two-list formats; ComputeIndex 2 overwrites it

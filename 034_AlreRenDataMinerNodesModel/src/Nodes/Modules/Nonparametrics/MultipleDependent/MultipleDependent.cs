@@ -1,9 +1,9 @@
+using Window = System.Windows.Window;
 using System;
 using System.Runtime.InteropServices;
 using STATISTICA;
 using AlreRen.DataMinerNodes.Model.Support;
 using STATISTICADataMiner;
-using mOutput;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleIndependent;
 using System.Windows;
@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             MultipleDependentSpecifications mSpecifications = (MultipleDependentSpecifications)((ViewModel.ViewModelEventArgs)(e)).Parameters;
 
             bool InputFileHasBeenModified = false;
-            STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out InputFileHasBeenModified);
+            global::STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out InputFileHasBeenModified);
             if (pSpreadsheet == null) { ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure); return; }
             int NumberOfVariables = pSpreadsheet.NumberOfVariables;
             object IResult = mSpecifications.FirstVariableString;
@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             MultipleDependentSpecifications mSpecifications = (MultipleDependentSpecifications)((ViewModel.ViewModelEventArgs)(e)).Parameters;
 
             bool InputFileHasBeenModified = false;
-            STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out InputFileHasBeenModified);
+            global::STATISTICA.InputSpreadsheet pSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out InputFileHasBeenModified);
             if (pSpreadsheet == null) { ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure); return; }
             int NumberOfVariables = pSpreadsheet.NumberOfVariables;
             object IResult = mSpecifications.Groupingvariable;

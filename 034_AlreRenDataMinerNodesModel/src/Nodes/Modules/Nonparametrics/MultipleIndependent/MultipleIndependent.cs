@@ -5,11 +5,8 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 
-using global::DataMinerView.Model;
-using global::DataMinerView.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
-using global::DataMinerView;
 
 
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleIndependent;
@@ -40,7 +37,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 			base.CheckAndDeleteNodeSpecifications(parameter, bDeleteSpecsBasedOnData);
 
 			bool bIsVirtual = false;
-			STATISTICA.InputSpreadsheet inputData = null;
+			global::STATISTICA.InputSpreadsheet inputData = null;
 			if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) > 0)
 			{
 				inputData = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bIsVirtual);

@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 
 using System.Windows;
@@ -12,7 +13,6 @@ using STANonparametrics;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.ObservedVsExpected;
-using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 

@@ -1,4 +1,4 @@
-using AlreRen.DataMinerNodes.Model.Interfaces;
+using Window = System.Windows.Window;
 using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;

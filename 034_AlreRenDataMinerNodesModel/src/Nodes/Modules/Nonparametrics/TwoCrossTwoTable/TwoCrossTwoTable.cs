@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Data;
 using System.Windows;
@@ -11,7 +12,6 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoCrossTwoT
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics;
 using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows.Interop;
-using AlreRen.DataMinerNodes.Model.Interfaces;
 using AlreRen.DataMinerNodes.View;
 
 namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoTable

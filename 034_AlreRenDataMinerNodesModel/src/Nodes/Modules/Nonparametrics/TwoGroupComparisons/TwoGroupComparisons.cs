@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -449,7 +450,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
         /// Returns the chosen code, or null when the variable name is missing from the input or the
         /// dialog is cancelled.
         /// </summary>
-        private string Selectcode(string var, string code, InputSpreadsheet pSpr, Window parent)
+        private string Selectcode(string var, string code, InputSpreadsheet pSpr, System.Windows.Window parent)
         {
             int[] index = new int[1];
 

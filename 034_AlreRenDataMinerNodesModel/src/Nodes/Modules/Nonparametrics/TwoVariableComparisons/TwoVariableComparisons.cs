@@ -1,3 +1,4 @@
+using Window = System.Windows.Window;
 using STANonparametrics;
 using STATISTICA;
 using STATISTICADataMiner;

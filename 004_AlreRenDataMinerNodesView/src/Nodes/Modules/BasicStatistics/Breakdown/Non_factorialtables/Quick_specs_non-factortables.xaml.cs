@@ -1,10 +1,8 @@
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables;
 using AlreRen.DataMinerNodes.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.ViewModel;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Breakdown.Non_factorialtables

@@ -1,9 +1,7 @@
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
 using AlreRen.DataMinerNodes.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.WpfControlLibrary;
 

@@ -1,11 +1,8 @@
 using AlreRen;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
-using AlreRen.DataMinerNodes.Model;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables
 {

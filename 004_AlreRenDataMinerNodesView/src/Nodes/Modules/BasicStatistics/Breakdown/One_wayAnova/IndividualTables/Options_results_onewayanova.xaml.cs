@@ -2,7 +2,6 @@ using AlreRen.DataMinerNodes.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.WpfControlLibrary;
 

@@ -1,4 +1,3 @@
-using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.View;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,12 +1,8 @@
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Breakdown.One_wayAnova.IndividualTables;
 using AlreRen.DataMinerNodes.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using AlreRen.DataMinerNodes.Core;
 using AlreRen.DataMinerNodes.ViewModel;
-using AlreRen.DataMinerNodes.Model;
 using AlreRen.WpfControlLibrary;
 using AlreRen.DataMinerNodes.ViewModel;
 

@@ -1,15 +1,7 @@
 using System.Windows;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.T_Test.Independent.byGroups;
-using AlreRen.DataMinerNodes.Solution;
-using AlreRen.Queries.Contracts;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.T_Test.Independent.byGroups;
-using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.BasicStatistics.T_Test.Independent;
-using AlreRen.DataMinerNodes.Solution.Helpers;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.WpfControlLibrary;
-using AlreRen.Queries.GraphModel;
 using System.Windows.Forms;
-using AlreRen.Util;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.T_Test.Independent.byGroups
 {

@@ -1,10 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
-using Convertors = AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Crosstabs.Converters;
-using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.T_Test.Independent.byGroups;
 using AlreRen.WpfControlLibrary;
-using AlreRen.Convertors;
 
 namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.T_Test.Independent.byGroups
 {

@@ -22,6 +22,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // TotalFormat says.
             Range r2 = Area(c);
 				r2.Font.Bold = true;
+            // A host object that is no COM object (an in-process host) has no wrapper to release.
             if (System.Runtime.InteropServices.Marshal.IsComObject(r2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r2);
 
             Range r3 = DataArea(c);

@@ -39,6 +39,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 					r.Font.Bold = f.Font.Bold;
                 // The range is released at once instead of at garbage collection; every Range
                 // taken in this class is handled the same way.
+                // A host object that is no COM object (an in-process host) has no wrapper to release.
                 if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
             }
 

@@ -374,6 +374,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
                     Range infobox = result.InfoBox;
                     infobox.Value = m_vm.InfoBoxText;
+                    // A host object that is no COM object (an in-process host) has no wrapper to release.
                     if (Marshal.IsComObject(infobox)) Marshal.ReleaseComObject(infobox);
 
                     // Totals are made bold first, then headers written, then borders drawn in

@@ -115,6 +115,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // Cancel the breakdown dialog before the final release, so the basic statistics
                 // analysis is not left holding an open dialog when it is closed below.
                 m_Breakdown.Cancel();
+                // A host object that is no COM object (an in-process host) has no wrapper to release.
                 if (Marshal.IsComObject(m_Breakdown)) Marshal.FinalReleaseComObject(m_Breakdown);
                 m_Breakdown = null;
             }

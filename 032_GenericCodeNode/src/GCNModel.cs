@@ -420,7 +420,7 @@ namespace GenericCodeNode
         // The rest of IModel serves the analysis nodes' dialogs (case selection, weights, codes,
         // defaults, macros), which GCNView does not show.
         public bool CheckAndDeleteNodeSpecifications(ViewModelMainBase parameter, bool bDeleteSpecsBasedOnData) { throw new NotSupportedException(); }
-        public SelectionCondition SelectionConditionForNode(object sender, ViewModelEventArgs e, out bool bPrevious) { throw new NotSupportedException(); }
+        public AlreRen.DataMinerNodes.ViewModel.SelectionCondition SelectionConditionForNode(object sender, ViewModelEventArgs e, out bool bPrevious) { throw new NotSupportedException(); }
         public Weight WeightForNode(object sender, ViewModelEventArgs e) { throw new NotSupportedException(); }
         public object GetInformation(ModelInformationType infotype, object arguments) { throw new NotSupportedException(); }
         public string[] GetUniqueVariableCode(string VariableName) { throw new NotSupportedException(); }

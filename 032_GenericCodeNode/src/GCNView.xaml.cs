@@ -431,7 +431,7 @@ namespace GenericCodeNode
                         newRoot.AppendChild(xNode);
 
                         // Write out type information if needed.
-                        if (STATISTICADataMiner.DMIconType.dmITCommand == iconType)
+                        if (STATISTICADataMiner.DMIconType.scDMIconTypeCommandId == iconType)
                         {
                             xNode = xDoc2.CreateElement("ICONCOMMANDID");
                             xNode.AppendChild(xDoc2.CreateTextNode(commandId.ToString()));
@@ -566,7 +566,7 @@ namespace GenericCodeNode
             // when conversion fails it falls back to the default.
             object propValue = bInEditMode ? targetObject[sOldPropName] : null;
 
-            if ((int)pdObj["propType"] == (int)PDAllowTypes.NormalTextType)
+            if ((int)pdObj["propType"] == (int)PDAllowTypes.StringType)
             {
                 // Extract fields
                 propType = typeof(string);

@@ -6,6 +6,7 @@ using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using AlreRen.DataMinerNodes.ViewModel;
 using System.Runtime.InteropServices;
 using AlreRen.STATISTICA.NET.Include.Command;
+using Serialization = AlreRen.DataMinerNodes.ViewModel.Serialization;
 
 namespace GenericCodeNode
 {

@@ -7,6 +7,7 @@ using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
+using PropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid;
 
 namespace GenericCodeNode
 {

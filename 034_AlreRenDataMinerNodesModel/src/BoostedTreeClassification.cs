@@ -183,8 +183,8 @@ namespace AlreRen.DataMinerNodes.Model
                     inputDescriptor.CategoricalPredictorsString : Parameters.Specifications.SecondVariableString,
                     useExistingVarList ?
                     inputDescriptor.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString,
-                    useExistingVarList && inputDescriptor.CountsVariable != 0 ?
-                    inputDescriptor.CountsVariable.ToString(CultureInfo.InvariantCulture) : Parameters.Specifications.FourthVariableString
+                    useExistingVarList && inputDescriptor.get_CountsVariable() != 0 ?
+                    inputDescriptor.get_CountsVariable().ToString(CultureInfo.InvariantCulture) : Parameters.Specifications.FourthVariableString
                 );
             }
             else
@@ -197,8 +197,8 @@ namespace AlreRen.DataMinerNodes.Model
                     inputDescriptor.CategoricalPredictorsString : Parameters.Specifications.SecondVariableString,
                     useExistingVarList ?
                     inputDescriptor.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString,
-                    useExistingVarList && inputDescriptor.CountsVariable != 0 ?
-                    inputDescriptor.CountsVariable.ToString(CultureInfo.InvariantCulture) : Parameters.Specifications.FourthVariableString
+                    useExistingVarList && inputDescriptor.get_CountsVariable() != 0 ?
+                    inputDescriptor.get_CountsVariable().ToString(CultureInfo.InvariantCulture) : Parameters.Specifications.FourthVariableString
                 );
             }
 
@@ -214,14 +214,14 @@ namespace AlreRen.DataMinerNodes.Model
                 this.CaseWeight(anal, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
                 this.SelectionConditions(anal, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
-                BoostedTCSpecification.Variables = defaultVars;
+                BoostedTCSpecification.set_Variables(defaultVars);
                 if (Parameters.Specifications.SecondVariableCode != null && Parameters.Specifications.SecondVariableCode.Length > 0)
                 {
-                    BoostedTCSpecification.FactorCodes = Parameters.Specifications.SecondVariableCode;
+                    BoostedTCSpecification.set_FactorCodes(Parameters.Specifications.SecondVariableCode);
                 }
                 if (Parameters.Specifications.FirstVariableCode != null && Parameters.Specifications.FirstVariableCode.Length > 0)
                 {
-                    BoostedTCSpecification.ResponseCodes = Parameters.Specifications.FirstVariableCode;
+                    BoostedTCSpecification.set_ResponseCodes(Parameters.Specifications.FirstVariableCode);
                 }
                 BoostedTCSpecification.LearningRate = Parameters.Specifications.LearningRate;
                 BoostedTCSpecification.NumberOfAdditiveTrees = Parameters.Specifications.NumberofAdditiveTerms;
@@ -293,7 +293,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // whether from normalizing or from assigning, is reported as a single
                         // cost-matrix error, and the original exception is dropped.
                         string normalizedMisclassificationCost = NormalizeMisclassificationCostStr(Parameters.Specifications.FirstVariableString, Parameters.Specifications.FirstVariableCode, misclassificationCost, true);
-                        BoostedTCSpecification.UserDefinedMisclassificationCost = normalizedMisclassificationCost;
+                        BoostedTCSpecification.set_UserDefinedMisclassificationCost(normalizedMisclassificationCost);
                     }
                     catch
                     {

@@ -138,7 +138,7 @@ namespace AlreRen.DataMinerNodes.Model
                         ,
                         findData ? inputDescriptor.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString
                         ,
-                        ( ( findData ) && ( inputDescriptor.CountsVariable != 0 ) ) ? inputDescriptor.CountsVariable.ToString() : Parameters.Specifications.FourthVariableString
+                        ( ( findData ) && ( inputDescriptor.get_CountsVariable() != 0 ) ) ? inputDescriptor.get_CountsVariable().ToString() : Parameters.Specifications.FourthVariableString
                     );
             }
             else
@@ -158,7 +158,7 @@ namespace AlreRen.DataMinerNodes.Model
                         ,
                         findData ? inputDescriptor.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString
                         ,
-                        ( ( findData ) && ( inputDescriptor.CountsVariable != 0 ) ) ? inputDescriptor.CountsVariable.ToString() : Parameters.Specifications.FourthVariableString
+                        ( ( findData ) && ( inputDescriptor.get_CountsVariable() != 0 ) ) ? inputDescriptor.get_CountsVariable().ToString() : Parameters.Specifications.FourthVariableString
                     );
             }
 
@@ -174,11 +174,11 @@ namespace AlreRen.DataMinerNodes.Model
                 SelectionConditions( analysis, DataMiner, pThisNode
                 , inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection
                 );
-                boostedTreeRegressionSpecification.Variables = variableString;
+                boostedTreeRegressionSpecification.set_Variables(variableString);
                 // Factor codes are assigned only when there is a non-empty code string. Otherwise
                 // the analysis keeps its own default codes.
                 if ( ( Parameters.Specifications.SecondVariableCode != null ) && ( Parameters.Specifications.SecondVariableCode.Length > 0 ) )
-                    boostedTreeRegressionSpecification.FactorCodes = Parameters.Specifications.SecondVariableCode;
+                    boostedTreeRegressionSpecification.set_FactorCodes(Parameters.Specifications.SecondVariableCode);
                 boostedTreeRegressionSpecification.LearningRate = Parameters.Specifications.LearningRate;
                 boostedTreeRegressionSpecification.NumberOfAdditiveTrees = Parameters.Specifications.NumberofAdditiveTerms;
                 boostedTreeRegressionSpecification.SubsampleProportion = Parameters.Specifications.SubsampleProportion;

@@ -1782,10 +1782,10 @@ namespace AlreRen.DataMinerNodes.Model
                 //The breakdown specification is everything in BD specs except for grouping variables which is specified in Between-s variable list in BD tables window...
                 if (breakdownSecondVarList != "")
                 {
-                    breakdown_specs.Variables = breakdownSecondVarList;
+                    breakdown_specs.set_Variables(breakdownSecondVarList);
                 }
 
-                breakdown_specs.Codes = Parameters.Specifications.CodesforGroupingVars;
+                breakdown_specs.set_Codes(Parameters.Specifications.CodesforGroupingVars);
                 CaseWeight(analysis, DataMiner, pThisNode, inputDesc, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
                 SelectionConditions(analysis, DataMiner, pThisNode, inputDesc, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
@@ -1833,7 +1833,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (Parameters.Specifications.Subgroup)
                 {
-                    var_output.GroupingVariables = Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariablesStringToIntegerArray(Parameters.Specifications.ThirdVariableString), null, null, null);
+                    var_output.set_GroupingVariables(Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariablesStringToIntegerArray(Parameters.Specifications.ThirdVariableString), null, null, null));
                 }
 
                 // a Breakdown statistics specification that can be set by .NET but not screened...variablename & labelforvalues*
@@ -1845,7 +1845,7 @@ namespace AlreRen.DataMinerNodes.Model
                 //The posthoc analysis will do the Three Way Analysis.... 
                 if (Parameters.Specifications.PostHocEnabled == true && Parameters.Specifications.Posthoc == true)
                 {
-                    var_output.DependentVariablesForPostHocTests = Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariablesStringToIntegerArray(Parameters.Specifications.FourthVariableString), null, null, null);
+                    var_output.set_DependentVariablesForPostHocTests(Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariablesStringToIntegerArray(Parameters.Specifications.FourthVariableString), null, null, null));
                     //With this pure passing of variables instead of using the PosthocContinning, we are EXTREMELY fast
                     //because we are not defining the post hoc contrast...
                 }

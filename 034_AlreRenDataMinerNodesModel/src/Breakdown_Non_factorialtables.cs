@@ -267,7 +267,7 @@ namespace AlreRen.DataMinerNodes.Model
             else
             {
                 STABasicStatistics.BasUniqueCombinationBreakdown myDialog = (STABasicStatistics.BasUniqueCombinationBreakdown)analysis.Dialog;
-                myDialog.Variables = variables;
+                myDialog.set_Variables(variables);
 
 
                 // Weights and selection conditions must be applied before CaseWeight.Enabled is
@@ -387,7 +387,7 @@ namespace AlreRen.DataMinerNodes.Model
                     else if (Parameters.Specifications.PercentileBoundariesType == PercentileOptions.ListOfBoundaries)
                     {
                         myDialog.ListOfBoundaries = 1;
-                        myDialog.Boundaries = Parameters.Specifications.PercentileBoundaryList;
+                        myDialog.set_Boundaries(Parameters.Specifications.PercentileBoundaryList);
                     }
 
                     else if (Parameters.Specifications.PercentileBoundariesType == PercentileOptions.Intervals)

@@ -319,7 +319,7 @@ namespace AlreRen.DataMinerNodes.Model
             // depend on the order of these steps.
             analysis.Run();
             var model = analysis.Dialog as STACanonical.CanModel;
-            model.Variables = variablesForModel;
+            model.set_Variables(variablesForModel);
             model.BatchProcessingPrinting = 0;
             
             analysis.Run();

@@ -1179,8 +1179,8 @@ namespace AlreRen.DataMinerNodes.Model
                     // After Run, the dialog object is the correlation dialog, so this cast depends
                     // on the Statistics value set above.
                     BasCorrelation input = (BasCorrelation)ana.Dialog;
-                    input.VariableList = firstVars;
-                    input.TwoVariablesLists = firstList;
+                    input.set_VariableList(firstVars);
+                    input.set_TwoVariablesLists(firstList);
 
                     // Selection Conditions, Weighting
                     CaseWeight(ana, DataMiner, pThisNode, inputData, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);

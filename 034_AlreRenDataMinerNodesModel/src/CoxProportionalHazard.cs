@@ -266,18 +266,18 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 // Variables are set before codes are read back. The startup dialog derives its
                 // default factor, strata and reference codes from the variables it is given.
-                result.Variables = specs.VariablesForMacro(false);
+                result.set_Variables(specs.VariablesForMacro(false));
                 if (specs.FourthVariablesCount > 0)
                 {
-                    specs.FactorCodes = result.FactorCodes;
-                    specs.ReferenceCategory = result.ReferenceCategory;
+                    specs.FactorCodes = result.get_FactorCodes();
+                    specs.ReferenceCategory = result.get_ReferenceCategory();
                 }
                 if (specs.SixthVariablesCount > 0)
                 {
                     // When both factors and strata exist, the reference category read here
                     // replaces the one read in the factor branch just above.
-                    specs.StrataCodes = result.StrataCodes;
-                    specs.ReferenceCategory = result.ReferenceCategory;
+                    specs.StrataCodes = result.get_StrataCodes();
+                    specs.ReferenceCategory = result.get_ReferenceCategory();
                 }
             }
             catch
@@ -614,7 +614,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             for (int i = 1; i <= numVars; i++)
             {
-                var varName = pSpr.StripFormatting(pSpr.get_VariableName(i));
+                var varName = pSpr.StripFormatting(pSpr[i]);
                 // Names are compared after formatting is stripped. This matches the form of the
                 // names stored in the specifications, which were stripped the same way.
                 if (string.Compare(varName, var) == 0)
@@ -734,7 +734,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // opens with the effects already chosen, not with the defaults.
                 if (specs.DesignEffects != null && !string.IsNullOrEmpty(specs.DesignEffects as string))
                 {
-                    result.DesignEffects = specs.DesignEffects;
+                    result.set_DesignEffects(specs.DesignEffects);
                 }
 
                 try
@@ -1322,7 +1322,7 @@ namespace AlreRen.DataMinerNodes.Model
                         analysis = Analysis(e, 1000);
                         STACoxPH.CoxPHStartup result = analysis.Analysis.Dialog as STACoxPH.CoxPHStartup;
 
-                        result.DataFileThatContainsStartvaluesForParameter = dialog.FileName;
+                        result.set_DataFileThatContainsStartvaluesForParameter(dialog.FileName);
                         specs.DataFileThatContainsStartvaluesForParameter = dialog.FileName;
 
                         // Loading a new start-value file invalidates any status values edited by
@@ -1409,12 +1409,12 @@ namespace AlreRen.DataMinerNodes.Model
 							string dataFilePath = string.Format("{0}", specs.DataFileThatContainsStartvaluesForParameter);
 							if (!string.IsNullOrEmpty(dataFilePath) && File.Exists(dataFilePath))
 							{
-								result.DataFileThatContainsStartvaluesForParameter = dataFilePath;
+								result.set_DataFileThatContainsStartvaluesForParameter(dataFilePath);
 							}
 							string editParamStatusVals = string.Format("{0}", specs.EditParameterStatusValues);
 							if (!string.IsNullOrEmpty(editParamStatusVals))
 							{
-								result.EditParameterStatusValues = editParamStatusVals;
+								result.set_EditParameterStatusValues(editParamStatusVals);
 							}
 						}
 
@@ -1514,7 +1514,7 @@ namespace AlreRen.DataMinerNodes.Model
                     STACoxPH.CoxPHResults result = analysis.Analysis.Dialog as STACoxPH.CoxPHResults;
                     if (result != null)
                     {
-                        result.SpecifyLinearCombination = results.SpecifyLinearCombination;
+                        result.set_SpecifyLinearCombination(results.SpecifyLinearCombination);
                     }
                 }
 
@@ -1605,7 +1605,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 // The validated linear combination is copied into the fitted
                                 // analysis before the covariate dialog opens. The native dialog
                                 // then sees the same model state that a full run would have.
-                                result.SpecifyLinearCombination = linearCombinationStr;
+                                result.set_SpecifyLinearCombination(linearCombinationStr);
                             }
                         }
 
@@ -1614,7 +1614,7 @@ namespace AlreRen.DataMinerNodes.Model
                             result.NumberOfCovariatePatterns = results.NumberOfCovariatePatterns;
                             if (results.SpecifyCovariateValueArray != null && results.SpecifyCovariateValueArray.Length > 0)
                             {
-                                result.SpecifyCovariateValues = SupportFunctions.ArrayToObjectArray<string>(results.SpecifyCovariateValueArray);
+                                result.set_SpecifyCovariateValues(SupportFunctions.ArrayToObjectArray<string>(results.SpecifyCovariateValueArray));
                             }
                         }
                         Object output = string.Empty;
@@ -1761,41 +1761,41 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     // Variables are set before codes, design and options, because the startup
                     // dialog ties those settings to the chosen variables.
-                    result.Variables = specifications.VariablesForMacro(false);
+                    result.set_Variables(specifications.VariablesForMacro(false));
                 }
 
 
                 //factors
                 if (specifications.FourthVariablesCount > 0 && (!string.IsNullOrEmpty(specifications.FactorCodes)))
                 {
-                    result.FactorCodes = specifications.FactorCodes;
+                    result.set_FactorCodes(specifications.FactorCodes);
                 }
 
                 //Codes for complete and censored responses
                 if (!string.IsNullOrEmpty(specifications.CodeForCompleteResponses))
                 {
-                    result.CodeForCompleteResponses = specifications.CodeForCompleteResponses;
+                    result.set_CodeForCompleteResponses(specifications.CodeForCompleteResponses);
                 }
 
                 if (!string.IsNullOrEmpty(specifications.CodeForCensoredResponses))
                 {
-                    result.CodeForCensoredResponses = specifications.CodeForCensoredResponses;
+                    result.set_CodeForCensoredResponses(specifications.CodeForCensoredResponses);
                 }
 
                 //time dependent covariates
                 if (specifications.InputTypeSurvivalTimeWithTimeCov && IsObjectStringSpecified(specifications.TimeDependentCovariateNames))
                 {
-                    result.TimeDependentCovariateNames = specifications.TimeDependentCovariateNames as string;
+                    result.set_TimeDependentCovariateNames(specifications.TimeDependentCovariateNames as string);
                     if (IsObjectStringSpecified(specifications.TimeDependentCovariateExpressions))
                     {
-                        result.TimeDependentCovariateExpressions = specifications.TimeDependentCovariateExpressions as string;
+                        result.set_TimeDependentCovariateExpressions(specifications.TimeDependentCovariateExpressions as string);
                     }
                 }
 
                 //strata
                 if (specifications.SixthVariablesCount > 0 && (!string.IsNullOrEmpty(specifications.StrataCodes)))
                 {
-                    result.StrataCodes = specifications.StrataCodes;
+                    result.set_StrataCodes(specifications.StrataCodes);
                 }
 
                 // A design that was never customised falls back to the default
@@ -1807,7 +1807,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (IsObjectStringSpecified(specifications.DesignEffects))
                 {
-                    result.DesignEffects = specifications.DesignEffects;
+                    result.set_DesignEffects(specifications.DesignEffects);
                 }
 
 
@@ -1829,7 +1829,7 @@ namespace AlreRen.DataMinerNodes.Model
                     result.UseSigmaCoding = 1;
                     if (!string.IsNullOrEmpty(specifications.ReferenceCategory))
                     {
-                        result.ReferenceCategory = specifications.ReferenceCategory;
+                        result.set_ReferenceCategory(specifications.ReferenceCategory);
                     }
                 }
                 else if (specifications.Reference)
@@ -1837,7 +1837,7 @@ namespace AlreRen.DataMinerNodes.Model
                     result.UseReferenceCoding = 1;
                     if (!string.IsNullOrEmpty(specifications.ReferenceCategory))
                     {
-                        result.ReferenceCategory = specifications.ReferenceCategory;
+                        result.set_ReferenceCategory(specifications.ReferenceCategory);
                     }
                 }
                 else
@@ -1899,7 +1899,7 @@ namespace AlreRen.DataMinerNodes.Model
                             if (variableIndexes != null && variableIndexes.Length == 1)
                             {
                                 string subjectId = variableIndexes[0].ToString();
-                                result.SubjectID = subjectId;
+                                result.set_SubjectID(subjectId);
                             }
                         }
                     }
@@ -1949,12 +1949,12 @@ namespace AlreRen.DataMinerNodes.Model
                     string dataFilePath = string.Format("{0}", specifications.DataFileThatContainsStartvaluesForParameter);
                     if (!string.IsNullOrEmpty(dataFilePath) && File.Exists(dataFilePath))
                     {
-                        result.DataFileThatContainsStartvaluesForParameter = dataFilePath;
+                        result.set_DataFileThatContainsStartvaluesForParameter(dataFilePath);
                     }
                     string editParamStatusVals = string.Format("{0}", specifications.EditParameterStatusValues);
                     if (!string.IsNullOrEmpty(editParamStatusVals))
                     {
-                        result.EditParameterStatusValues = editParamStatusVals;
+                        result.set_EditParameterStatusValues(editParamStatusVals);
                     }
                 }
                 else
@@ -2123,20 +2123,20 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (results.LikelihoodDisplacement)
                         {
-                            result.ComputeLiklihoodDisplacement = true;
+                            result.set_ComputeLiklihoodDisplacement(true);
                         }
                         else
                         {
-                            result.ComputeLiklihoodDisplacement = false;
+                            result.set_ComputeLiklihoodDisplacement(false);
                         }
 
                         if (results.Lmax)
                         {
-                            result.ComputeLMAX = true;
+                            result.set_ComputeLMAX(true);
                         }
                         else
                         {
-                            result.ComputeLMAX = false;
+                            result.set_ComputeLMAX(false);
                         }
 
                         
@@ -2298,7 +2298,7 @@ namespace AlreRen.DataMinerNodes.Model
                             //validate linear combination
                             if (coeffs != null && (coeffs.Length % iActualCoefficients == 0))
                             {
-                                result.SpecifyLinearCombination = sLinearCombination;
+                                result.set_SpecifyLinearCombination(sLinearCombination);
 
                                 object oDoc = result.EstimateLinearCombination;
 
@@ -2483,7 +2483,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // values have been specified.
                             if (results.SpecifyCovariateValueArray != null && results.SpecifyCovariateValueArray.Length > 0)
                             {
-                                result.SpecifyCovariateValues = SupportFunctions.ArrayToObjectArray<string>(results.SpecifyCovariateValueArray);
+                                result.set_SpecifyCovariateValues(SupportFunctions.ArrayToObjectArray<string>(results.SpecifyCovariateValueArray));
                                 if (results.SurvivorFunctionPlot)
                                 {
                                     pResultsDocs.Add(result.SurvivalCumulativeHazardPlot);
@@ -2537,7 +2537,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                                 if (xItems.ToList().FindIndex((x) => { return x == currentSelectedItemX; }) == results.SelectedItemXIndex)
                                 {
-                                    result.SelectedItemX = currentSelectedItemX;
+                                    result.set_SelectedItemX(currentSelectedItemX);
                                     if (results.MakeXHistogram)
                                     {
                                         pResultsDocs.Add(result.MakeXHistogram);
@@ -2553,7 +2553,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             // ensure we are copying already sravessed values to analysis object
                                             if (yItems.ToList().FindIndex((x) => { return x == currentSelectedItemY; }) == results.SelectedItemYIndex)
                                             {
-                                                result.SelectedItemY = results.SelectedItemY;
+                                                result.set_SelectedItemY(results.SelectedItemY);
                                                 if (results.MakeXYScatterplot)
                                                 {
                                                     pResultsDocs.Add(result.MakeXYScatterplot);

@@ -978,20 +978,20 @@ namespace AlreRen.DataMinerNodes.Model
 						{
 							foreach (var item in newvarhist)
 							{
-								crosstabulationDialog.CrossTabulationVariables = item;
+								crosstabulationDialog.set_CrossTabulationVariables(item);
 							}
 						}
 						else
 						{
-							crosstabulationDialog.CrossTabulationVariables = outstr2;
+							crosstabulationDialog.set_CrossTabulationVariables(outstr2);
 						}
 					}
                     else
                     {
-                        crosstabulationDialog.CrossTabulationVariables = outstr2;
+                        crosstabulationDialog.set_CrossTabulationVariables(outstr2);
                     }
                     string speclist = Parameters.Specifications.GetSpecifiedTablesString();
-                    crosstabulationDialog.SpecificTables = speclist;
+                    crosstabulationDialog.set_SpecificTables(speclist);
                     if (Parameters.Specifications.UseIntegerCodes)
                     {
                         crosstabulationDialog.UseAllIntegerCodesInTheSelectedVariables = 1;
@@ -1001,7 +1001,7 @@ namespace AlreRen.DataMinerNodes.Model
                         crosstabulationDialog.UseSelectedCodesOnly = 1;
                         if (Parameters.Specifications.CodesforGroupingVars != "")
                         {
-                            crosstabulationDialog.Codes = (object)Parameters.Specifications.CodesforGroupingVars;
+                            crosstabulationDialog.set_Codes((object)Parameters.Specifications.CodesforGroupingVars);
                         }
                     }
                     CaseWeight(BasCrosstabulation, DataMiner, pThisNode, basInputDesc, Parameters.WeightVariable,

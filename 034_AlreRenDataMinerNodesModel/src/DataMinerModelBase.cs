@@ -265,7 +265,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (parameters.QuickSpecifications.UsePreviousVariableSelection && inputDataSetStructure.NumberOfCategoricalDependentVariables > 0)
             {
                 int[] selectedDependentVariables = new int[inputDataSetStructure.NumberOfCategoricalDependentVariables];
-                Array.Copy(inputDataSetStructure.CategoricalDependentVariables, selectedDependentVariables, inputDataSetStructure.NumberOfCategoricalDependentVariables);
+                Array.Copy(inputDataSetStructure.get_CategoricalDependentVariables(), selectedDependentVariables, inputDataSetStructure.NumberOfCategoricalDependentVariables);
 
                 if (selectedDependentVariables == null || selectedDependentVariables.Length == 0)
                 {
@@ -362,7 +362,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (parameters.QuickSpecifications.UsePreviousVariableSelection && inputDataSetStructure.NumberOfCategoricalPredictors > 0)
             {
                 int[] selectedCatPredictorVariables = new int[inputDataSetStructure.NumberOfCategoricalPredictors];
-                Array.Copy(inputDataSetStructure.CategoricalPredictors, selectedCatPredictorVariables, inputDataSetStructure.NumberOfCategoricalPredictors);
+                Array.Copy(inputDataSetStructure.get_CategoricalPredictors(), selectedCatPredictorVariables, inputDataSetStructure.NumberOfCategoricalPredictors);
 
                 if (selectedCatPredictorVariables == null || selectedCatPredictorVariables.Length == 0)
                 {
@@ -1081,7 +1081,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // Spreadsheet variables are 1-based, and the returned array is 0-based.
                 for (int i = 1; i <= pISpr.NumberOfVariables; i++)
                 {
-                    allVarNames[i - 1] = pISpr.StripFormatting(pISpr.get_VariableName(i));
+                    allVarNames[i - 1] = pISpr.StripFormatting(pISpr[i]);
                 }
 
                 return allVarNames;
@@ -1574,7 +1574,7 @@ namespace AlreRen.DataMinerNodes.Model
             for (int i = 1; i <= nVar; i++)
             {
                 string caseName = inSpr.get_CaseName(i);
-                string varName = inSpr.get_VariableName(i);
+                string varName = inSpr[i];
                 caseName = caseName.Trim();
                 caseName = inSpr.StripFormatting(caseName);
                 varName = varName.Trim();

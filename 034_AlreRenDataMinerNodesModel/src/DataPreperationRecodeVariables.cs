@@ -538,7 +538,7 @@ namespace AlreRen.DataMinerNodes.Model
         public static bool IsEnterprise()
         {
             // Enterprise is inferred from a non-empty answer to application parameter 2038.
-            return GetApplication().get_Parm2(2038, "").Length > 0;
+            return GetApplication()[2038, ""].Length > 0;
         }
 
         /// <summary>

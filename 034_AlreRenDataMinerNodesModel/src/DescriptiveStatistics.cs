@@ -1255,7 +1255,7 @@ namespace AlreRen.DataMinerNodes.Model
             else
             {
                 STABasicStatistics.BasDescriptiveStatistics DescriptiveStatisticsGeneralDialog = (STABasicStatistics.BasDescriptiveStatistics)DescriptiveStatistics.Dialog;
-                DescriptiveStatisticsGeneralDialog.Variables = Variables;
+                DescriptiveStatisticsGeneralDialog.set_Variables(Variables);
 
                 // Case weights and selection conditions are applied before WtsSelected is read at
                 // 1185, because that flag is copied from the analysis and not from the saved
@@ -1345,7 +1345,7 @@ namespace AlreRen.DataMinerNodes.Model
                     else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.PercentileListOfBoundaries)
                     {
                         DescriptiveStatisticsGeneralDialog.ListOfBoundaries = 1;
-                        DescriptiveStatisticsGeneralDialog.Boundaries = Parameters.Specifications.PercentileBoundaryList;
+                        DescriptiveStatisticsGeneralDialog.set_Boundaries(Parameters.Specifications.PercentileBoundaryList);
                     }
                     else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.PercentileIntervals)
                     {

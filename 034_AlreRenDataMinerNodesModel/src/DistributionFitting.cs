@@ -191,7 +191,7 @@ namespace AlreRen.DataMinerNodes.Model {
 						//nonDistributionsDlg is the second page of the Nonparametrics: Distribution Fitting dialog box
 						nonDistributionsDlg = anlDistributionFitting.Dialog as STANonparametrics.NonDistributions;
 						//set the dependent variable
-						nonDistributionsDlg.Variable = firstVars as string;
+						nonDistributionsDlg.set_Variable(firstVars as string);
 						if (specifications.ContinuousDistributions) {
 							switch (specifications.ContinuousDistributionsIndex) {
 								case CONTINUOUS_EXPONENTIAL:
@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerNodes.Model {
 						distStartupDlg.ContinuousDistribution = STANonparametrics.NonDistribution.stasNonDisExponential;
 						anlDistributionFitting.Run();
 						nonDistributionsDlg = anlDistributionFitting.Dialog as STANonparametrics.NonDistributions;
-						nonDistributionsDlg.Variable = firstVars as string;
+						nonDistributionsDlg.set_Variable(firstVars as string);
 						nonDistributionsDlg.Distribution = STANonparametrics.NonDistribution.stasNonDisExponential;
 
 
@@ -377,7 +377,7 @@ namespace AlreRen.DataMinerNodes.Model {
 					STANonparametrics.NonDistributions nonDistributionsDlg = anlDistributionFitting.Dialog as STANonparametrics.NonDistributions;
 					// The variable is passed to the dialog as its number written as a string.
 					string firstVarsString = firstVars[0].ToString();
-					nonDistributionsDlg.Variable = firstVarsString;
+					nonDistributionsDlg.set_Variable(firstVarsString);
 					if (specifications.ContinuousDistributions) {
 						switch (specifications.ContinuousDistributionsIndex) {
 							case CONTINUOUS_EXPONENTIAL:
@@ -532,7 +532,7 @@ namespace AlreRen.DataMinerNodes.Model {
 					anlDistributionFitting.Run();
 					STANonparametrics.NonDistributions nonDistributionsDlg = anlDistributionFitting.Dialog as STANonparametrics.NonDistributions;
 					string firstVarsString = firstVars[0].ToString();
-					nonDistributionsDlg.Variable = firstVarsString;
+					nonDistributionsDlg.set_Variable(firstVarsString);
 					if (specifications.ContinuousDistributions) {
 						switch (specifications.ContinuousDistributionsIndex) {
 							case CONTINUOUS_EXPONENTIAL:
@@ -736,7 +736,7 @@ namespace AlreRen.DataMinerNodes.Model {
 				STANonparametrics.NonDistributions nonDistributionsDlg = anlDistributionFitting.Dialog as STANonparametrics.NonDistributions;
 				if (specifications.FirstVariableString != null) {
 					//set the dependent variable
-					nonDistributionsDlg.Variable = specifications.FirstVariableString;
+					nonDistributionsDlg.set_Variable(specifications.FirstVariableString);
 					// The limits and parameters stored earlier by the selection handlers are
 					// pushed into the second page here. They are set before the distribution and
 					// test options, as the handlers read them.

@@ -286,7 +286,7 @@ namespace AlreRen.DataMinerNodes.Model
             // is still passed through.
             if (Parameters.Specifications.FirstVariableString != null)
             {
-                IndPropDlg.Variables = (object)ByVariables;
+                IndPropDlg.set_Variables((object)ByVariables);
                 if (Parameters.Specifications.InputFileIndex == 0)
                 {
                     IndPropDlg.InputFileType = STACluster.CluInputFile.CLU_USE_RAW_FILE;

@@ -234,10 +234,10 @@ namespace AlreRen.DataMinerNodes.Model
       // descriptor or from this node's own selection.
       if (inputDescriptor.CategoricalDependentVariablesString.Length > 0 || inputDescriptor.ContinuousDependentVariablesString.Length > 0 || Parameters.Specifications.FirstVariableString != null || Parameters.Specifications.SecondVariableString != null)
       {
-        predictorScreeningAnalysisDialog.Variables = variables;
+        predictorScreeningAnalysisDialog.set_Variables(variables);
         // A counts variable of 0 in the descriptor means none is set, so the node's own count
         // selection is used instead.
-        predictorScreeningAnalysisDialog.CountVariable = usePreviousVariableSelection && inputDescriptor.CountsVariable != 0 ? inputDescriptor.CountsVariable.ToString() : Parameters.Specifications.FifthVariableString;
+        predictorScreeningAnalysisDialog.set_CountVariable(usePreviousVariableSelection && inputDescriptor.get_CountsVariable() != 0 ? inputDescriptor.get_CountsVariable().ToString() : Parameters.Specifications.FifthVariableString);
         
         predictorScreeningAnalysisDialog.NumberOfCutsForContinuousPredictor = Parameters.Specifications.NumberofCutsContinuousPredictor;
         
@@ -458,7 +458,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                   for (int cntr = 1; cntr <= ss.NumberOfVariables; cntr++)
                   {
-                    ssVarNames.Add(ss.get_VariableName(cntr));
+                    ssVarNames.Add(ss[cntr]);
                   }
 
                   if (FSSpec.FirstVariablesCount > 0)
@@ -469,7 +469,7 @@ namespace AlreRen.DataMinerNodes.Model
                       int[] tmpFirstDSPos = VariableNamesToVariableIndexes(tmpFirstDVNames, ss, false);
                       if (tmpFirstDSPos != null && tmpFirstDSPos.Length > 0)
                       {
-                        outputDescriptorForSelectedVariables.ContinuousDependentVariables = tmpFirstDSPos;
+                        outputDescriptorForSelectedVariables.set_ContinuousDependentVariables(tmpFirstDSPos);
                       }
                     }
                   }
@@ -483,7 +483,7 @@ namespace AlreRen.DataMinerNodes.Model
                       int[] tmpSecondDSPos = VariableNamesToVariableIndexes(tmpSecondDVNames, ss, false);
                       if (tmpSecondDSPos != null && tmpSecondDSPos.Length > 0)
                       {
-                        outputDescriptorForSelectedVariables.CategoricalDependentVariables = tmpSecondDSPos;
+                        outputDescriptorForSelectedVariables.set_CategoricalDependentVariables(tmpSecondDSPos);
                       }
                     }
                   }
@@ -496,7 +496,7 @@ namespace AlreRen.DataMinerNodes.Model
                       int[] tmpThirdPDSPos = VariableNamesToVariableIndexes(tmpThirdPDVNames, ss, false);
                       if (tmpThirdPDSPos != null && tmpThirdPDSPos.Length > 0)
                       {
-                        outputDescriptorForSelectedVariables.ContinuousPredictors = tmpThirdPDSPos;
+                        outputDescriptorForSelectedVariables.set_ContinuousPredictors(tmpThirdPDSPos);
                       }
                     }
                   }
@@ -509,7 +509,7 @@ namespace AlreRen.DataMinerNodes.Model
                       int[] tmpFourthPDSPos = VariableNamesToVariableIndexes(tmpFourthPDVNames, ss, false);
                       if (tmpFourthPDSPos != null && tmpFourthPDSPos.Length > 0)
                       {
-                        outputDescriptorForSelectedVariables.CategoricalPredictors = tmpFourthPDSPos;
+                        outputDescriptorForSelectedVariables.set_CategoricalPredictors(tmpFourthPDSPos);
                       }
                     }
                   }
@@ -522,7 +522,7 @@ namespace AlreRen.DataMinerNodes.Model
                       int[] tmpFifthDVPos = VariableNamesToVariableIndexes(tmpFifthDVNames, ss, false);
                       if (tmpFifthDVPos != null && tmpFifthDVPos.Length > 0)
                       {
-                        outputDescriptorForSelectedVariables.CountsVariable = tmpFifthDVPos;
+                        outputDescriptorForSelectedVariables.set_CountsVariable(tmpFifthDVPos);
                       }
                     }
                   }
@@ -535,27 +535,27 @@ namespace AlreRen.DataMinerNodes.Model
 
                   if (tmpSelChoiceContinuous.Count > 0)
                   {
-                    outputDescriptorForSelectedVariables.ContinuousDependentVariables = tmpSelChoiceContinuous.ToArray();
+                    outputDescriptorForSelectedVariables.set_ContinuousDependentVariables(tmpSelChoiceContinuous.ToArray());
                   }
 
                   if (tmpSelChoiceCategorical.Count > 0)
                   {
-                    outputDescriptorForSelectedVariables.CategoricalDependentVariables = tmpSelChoiceCategorical.ToArray();
+                    outputDescriptorForSelectedVariables.set_CategoricalDependentVariables(tmpSelChoiceCategorical.ToArray());
                   }
 
                   if (tmpSelectorContinuous.Count > 0)
                   {
-                    outputDescriptorForSelectedVariables.ContinuousPredictors = tmpSelectorContinuous.ToArray();
+                    outputDescriptorForSelectedVariables.set_ContinuousPredictors(tmpSelectorContinuous.ToArray());
                   }
 
                   if (tmpSelectorCategorical.Count > 0)
                   {
-                    outputDescriptorForSelectedVariables.CategoricalPredictors = tmpSelectorCategorical.ToArray();
+                    outputDescriptorForSelectedVariables.set_CategoricalPredictors(tmpSelectorCategorical.ToArray());
                   }
 
                   if (tmpSelectorCounts.Count > 0)
                   {
-                    outputDescriptorForSelectedVariables.CountsVariable = tmpSelectorCounts[0];
+                    outputDescriptorForSelectedVariables.set_CountsVariable(tmpSelectorCounts[0]);
                   }
                 }
               }

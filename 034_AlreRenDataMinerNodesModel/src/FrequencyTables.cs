@@ -349,7 +349,7 @@ namespace AlreRen.DataMinerNodes.Model
             else
             {
                 STABasicStatistics.BasFrequencyTables Dialog = (STABasicStatistics.BasFrequencyTables) pAnalysis.Dialog;
-                Dialog.Variables = vars;
+                Dialog.set_Variables(vars);
                 CaseWeight(pAnalysis, DataMiner, pThisNode, Input, Parameters.WeightVariable,
                            Parameters.Specifications.UsePreviousVariableSelection);
                 SelectionConditions(pAnalysis, DataMiner, pThisNode, Input, Parameters.SelectionConditions,
@@ -419,7 +419,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // because a new variable selection clears the code string.
                 if (Parameters.Specifications.UseSpecificGroupingCodes == true && Parameters.Specifications.VarsSelected == true)
                 {
-                    Dialog.GroupingCodes = Parameters.Specifications.SpecificGroupingCodes as object;
+                    Dialog.set_GroupingCodes(Parameters.Specifications.SpecificGroupingCodes as object);
                 }
 
                 // Pairwise and casewise deletion are exclusive; any deletion type other than pair

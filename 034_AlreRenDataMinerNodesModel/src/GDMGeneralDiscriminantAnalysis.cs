@@ -1253,7 +1253,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // still ending in "| ".
                         s.TrimEnd(new char[] { '|' });
 
-                        gdaResults.VariablesForDesirabilityProfiler = s;
+                        gdaResults.set_VariablesForDesirabilityProfiler(s);
                         if (Parameters.Specifications.SetFactorsAtMean)
                         {
                             gdaResults.SetFactorsAtMean = 1;
@@ -1370,7 +1370,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 // throws, and the empty catch skips setting
                                 // FactorGridSpecifications.
                                 factorSpecs = factorSpecs.Remove(factorSpecs.Length - 2);
-                                gdaResults.FactorGridSpecifications = factorSpecs;
+                                gdaResults.set_FactorGridSpecifications(factorSpecs);
                             }
                             catch { }
                             if (Parameters.Specifications.ShowDesirabilityFunction)
@@ -1388,64 +1388,64 @@ namespace AlreRen.DataMinerNodes.Model
                                             // The default low values come back as one
                                             // space-separated string. Entry i is kept wherever the
                                             // user's low and high for dependent class i are equal.
-                                            string strlow = gdaResults.LowFactorValues;
+                                            string strlow = gdaResults.get_LowFactorValues();
                                             string[] strLowArr = strlow.Split(' ');
                                             int DVlowLen = Parameters.Specifications.DependentVariableProfiler.Length;
                                             strlow = "";
                                             strlow = MakeDesirablilityMacroString(j, DVlowLen, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, strLowArr);
-                                            gdaResults.LowFactorValues = strlow;
+                                            gdaResults.set_LowFactorValues(strlow);
                                             break;
                                         case 1:
                                             string strLowDesirability = String.Join(" ", Parameters.Specifications.LowDesirabilityArray);
-                                            gdaResults.DesirabilityLowFactorValues = strLowDesirability;
+                                            gdaResults.set_DesirabilityLowFactorValues(strLowDesirability);
                                             break;
                                         case 2:
-                                            string strMedium = gdaResults.MediumFactorValues;
+                                            string strMedium = gdaResults.get_MediumFactorValues();
                                             string[] strMedArr = strMedium.Split(' ');
                                             int DVMedLen = Parameters.Specifications.DependentVariableProfiler.Length;
                                             strMedium = "";
                                             strMedium = MakeDesirablilityMacroString(j, DVMedLen, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, strMedArr);
-                                            gdaResults.MediumFactorValues = strMedium;
+                                            gdaResults.set_MediumFactorValues(strMedium);
                                             break;
                                         case 3:
                                             string mediumDesirability = String.Join(" ", Parameters.Specifications.MedDesirabilityArray);
-                                            gdaResults.DesirabilityMediumFactorValues = mediumDesirability;
+                                            gdaResults.set_DesirabilityMediumFactorValues(mediumDesirability);
                                             break;
                                         case 4:
-                                            string strHigh = gdaResults.HighFactorValues;
+                                            string strHigh = gdaResults.get_HighFactorValues();
                                             string[] strHighArr = strHigh.Split(' ');
                                             int DVHighLen = Parameters.Specifications.DependentVariableProfiler.Length;
                                             strHigh = "";
                                             strHigh = MakeDesirablilityMacroString(j, DVHighLen, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, strHighArr);
-                                            gdaResults.HighFactorValues = strHigh;
+                                            gdaResults.set_HighFactorValues(strHigh);
                                             break;
                                         case 5:
                                             string strHighDesirability = String.Join(" ", Parameters.Specifications.HighDesirabilityArray);
-                                            gdaResults.DesirabilityHighFactorValues = strHighDesirability;
+                                            gdaResults.set_DesirabilityHighFactorValues(strHighDesirability);
                                             break;
                                         // Cases 6 and 7 pass the curvature arrays as both low and
                                         // high. MakeDesirablilityMacroString therefore compares
                                         // curvature low with curvature high, and mode 6 takes the
                                         // low list while mode 7 takes the high list.
                                         case 6:
-                                            string strCurvT = gdaResults.CurvatureParametersS;
+                                            string strCurvT = gdaResults.get_CurvatureParametersS();
                                             string[] strCurvTArr = strCurvT.Split(' ');
                                             int DVCurvTLen = Parameters.Specifications.DependentVariableProfiler.Length;
                                             strCurvT = "";
                                             strCurvT = MakeDesirablilityMacroString(j, DVCurvTLen, Parameters.Specifications.CuratureLowArray, null, Parameters.Specifications.CuratureHighArray, strCurvTArr);
-                                            gdaResults.CurvatureParametersS = strCurvT;
+                                            gdaResults.set_CurvatureParametersS(strCurvT);
                                             break;
                                         case 7:
                                             // CurvatureParametersT is read into strCurvS and
                                             // written back to CurvatureParametersT, so each
                                             // curvature property is rebuilt from its own current
                                             // value.
-                                            string strCurvS = gdaResults.CurvatureParametersT;
+                                            string strCurvS = gdaResults.get_CurvatureParametersT();
                                             string[] strCurvSArr = strCurvS.Split(' ');
                                             int DVstrCurvSLen = Parameters.Specifications.DependentVariableProfiler.Length;
                                             strCurvS = "";
                                             strCurvS = MakeDesirablilityMacroString(j, DVstrCurvSLen, Parameters.Specifications.CuratureLowArray, null, Parameters.Specifications.CuratureHighArray, strCurvSArr);
-                                            gdaResults.CurvatureParametersT = strCurvS;
+                                            gdaResults.set_CurvatureParametersT(strCurvS);
                                             break;
                                         default:
                                             break;
@@ -1507,7 +1507,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // variable list keeps its trailing " | ".
                     s41.TrimEnd(new char[] { '|' });
 
-                    gdaResults.DependentVariablesForResiduals = s41;
+                    gdaResults.set_DependentVariablesForResiduals(s41);
 
                     //SEPARATE SPREADSHEET
                     try
@@ -1741,7 +1741,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     // Only an opening quote is placed before the variable name. The string is
                     // passed on as it stands.
-                    gdaResults.ValuesForX = ("\"" + idesDataSource.DataSource.get_VariableName((Parameters.Results.GraphXAxisIndex) - 17));
+                    gdaResults.ValuesForX = ("\"" + idesDataSource.DataSource[(Parameters.Results.GraphXAxisIndex) - 17]);
 
                 }
                 // Y uses the same mapping as X: index plus one selects the statistic, and indexes
@@ -1829,7 +1829,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    gdaResults.ValuesForY = "\"" + idesDataSource.DataSource.get_VariableName((Parameters.Results.GraphYAxisIndex - 17));
+                    gdaResults.ValuesForY = "\"" + idesDataSource.DataSource[(Parameters.Results.GraphYAxisIndex - 17)];
 
 
                 }
@@ -1920,7 +1920,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    gdaResults.ValuesForZ = "\"" + idesDataSource.DataSource.get_VariableName((Parameters.Results.GraphZAxisIndex - 17));
+                    gdaResults.ValuesForZ = "\"" + idesDataSource.DataSource[(Parameters.Results.GraphZAxisIndex - 17)];
                 }
 
 

@@ -1181,7 +1181,7 @@ namespace AlreRen.DataMinerNodes.Model
                         selectedDepPF += "\"" + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).DependentVariableProfiler[i] + "\" | ";
                     }
                     selectedDepPF.TrimEnd('|');
-                    _Results.VariablesForDesirabilityProfiler = selectedDepPF;
+                    _Results.set_VariablesForDesirabilityProfiler(selectedDepPF);
 
                     if ((Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).SetFactorsAtMean)
                     {
@@ -1235,7 +1235,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // final space. With no predictors the string is empty, Remove throws,
                             // and the catch leaves FactorGridSpecifications unchanged.
                             toNeedFactor = toNeedFactor.Remove(toNeedFactor.Length - 2);
-                            _Results.FactorGridSpecifications = toNeedFactor;
+                            _Results.set_FactorGridSpecifications(toNeedFactor);
                         }
                         catch { }
 
@@ -1256,7 +1256,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         // entries whose low equals their high keep the engine's
                                         // value. Each array must be at least as long as
                                         // DependentVariableProfiler.
-                                        string tempString = _Results.LowFactorValues;
+                                        string tempString = _Results.get_LowFactorValues();
 
                                         code = tempString.Split(' ');
 
@@ -1269,7 +1269,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).MedValueArray,
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).HighValueArray, code);
 
-                                        _Results.LowFactorValues = tempString;
+                                        _Results.set_LowFactorValues(tempString);
                                         break;
 
                                     case 1:
@@ -1278,11 +1278,11 @@ namespace AlreRen.DataMinerNodes.Model
                                         var str1 = string.Join(" ",
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).LowDesirabilityArray);
 
-                                        _Results.DesirabilityLowFactorValues = str1;
+                                        _Results.set_DesirabilityLowFactorValues(str1);
                                         break;
 
                                     case 2:
-                                        string tempString1 = _Results.MediumFactorValues;
+                                        string tempString1 = _Results.get_MediumFactorValues();
 
                                         code = tempString1.Split(' ');
 
@@ -1294,18 +1294,18 @@ namespace AlreRen.DataMinerNodes.Model
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).MedValueArray,
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).HighValueArray, code);
 
-                                        _Results.MediumFactorValues = tempString1;
+                                        _Results.set_MediumFactorValues(tempString1);
                                         break;
 
                                     case 3:
                                         var str2 = string.Join(" ",
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).MedDesirabilityArray);
 
-                                        _Results.DesirabilityMediumFactorValues = str2;
+                                        _Results.set_DesirabilityMediumFactorValues(str2);
                                         break;
 
                                     case 4:
-                                        string tempString2 = _Results.HighFactorValues;
+                                        string tempString2 = _Results.get_HighFactorValues();
 
                                         code = tempString2.Split(' ');
 
@@ -1317,18 +1317,18 @@ namespace AlreRen.DataMinerNodes.Model
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).MedValueArray,
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).HighValueArray, code);
 
-                                        _Results.HighFactorValues = tempString2;
+                                        _Results.set_HighFactorValues(tempString2);
                                         break;
 
                                     case 5:
                                         var str3 = string.Join(" ",
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).HighDesirabilityArray);
 
-                                        _Results.DesirabilityHighFactorValues = str3;
+                                        _Results.set_DesirabilityHighFactorValues(str3);
                                         break;
 
                                     case 6:
-                                        string tempString3 = _Results.CurvatureParametersS;
+                                        string tempString3 = _Results.get_CurvatureParametersS();
 
                                         code = tempString3.Split(' ');
 
@@ -1340,11 +1340,11 @@ namespace AlreRen.DataMinerNodes.Model
                                             null,
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).CuratureHighArray, code);
 
-                                        _Results.CurvatureParametersS = tempString3;
+                                        _Results.set_CurvatureParametersS(tempString3);
                                         break;
 
                                     case 7:
-                                        string tempString4 = _Results.CurvatureParametersT;
+                                        string tempString4 = _Results.get_CurvatureParametersT();
 
                                         code = tempString4.Split(' ');
 
@@ -1356,7 +1356,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             null,
                                             (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).CuratureHighArray, code);
 
-                                        _Results.CurvatureParametersT = tempString4;
+                                        _Results.set_CurvatureParametersT(tempString4);
                                         break;
                                 }
                             }
@@ -1409,7 +1409,7 @@ namespace AlreRen.DataMinerNodes.Model
                         depVariablestr += (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).RedisDependentVariable[i] + " | ";
                     }
                     depVariablestr.TrimEnd('|');
-                    _Results.DependentVariablesForResiduals = depVariablestr;
+                    _Results.set_DependentVariablesForResiduals(depVariablestr);
 
                     try
                     {
@@ -1647,7 +1647,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    _Results.ValuesForX = "\"" + inputDescriptor.DataSource.get_VariableName((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphXAxisIndex - 17);
+                    _Results.ValuesForX = "\"" + inputDescriptor.DataSource[(Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphXAxisIndex - 17];
                 }
 
                 if ((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphYAxisIndex < 18)
@@ -1715,7 +1715,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    _Results.ValuesForY = "\"" + inputDescriptor.DataSource.get_VariableName((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphYAxisIndex - 17);
+                    _Results.ValuesForY = "\"" + inputDescriptor.DataSource[(Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphYAxisIndex - 17];
                 }
 
                 if ((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphZAxisIndex < 18)
@@ -1783,7 +1783,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    _Results.ValuesForZ = "\"" + inputDescriptor.DataSource.get_VariableName((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphZAxisIndex - 17);
+                    _Results.ValuesForZ = "\"" + inputDescriptor.DataSource[(Parameters.Results as ViewModel.Nodes.GDM.GDMResults).GraphZAxisIndex - 17];
                 }
 
                 if ((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).HistogramOfX)

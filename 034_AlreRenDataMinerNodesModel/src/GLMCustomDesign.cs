@@ -708,7 +708,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             // The descriptor is set to this single predictor before its codes are
                             // set and read, so index 1 of the codes refers to it.
-                            ppDesc.CategoricalPredictors = iFactorIndex;
+                            ppDesc.set_CategoricalPredictors(iFactorIndex);
                             ppDesc.set_PredictorCodes(1, catsplit[predictorIndex]);
                             Object codes = ppDesc.get_PredictorCodes(1);
                             if (codes != null)
@@ -1196,7 +1196,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 // The stored means index selects from the categorical effects. An
                                 // index past the end throws, and the catch skips the rest of this
                                 // block.
-                                glmResult.EffectForMarginalMeans = this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.MeansCategoricalFactorIndex];
+                                glmResult.set_EffectForMarginalMeans(this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.MeansCategoricalFactorIndex]);
                             }
 
                             // Covariate settings apply only when covariates exist. For the default
@@ -1379,7 +1379,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (this.Parameters.Results.CategoricalFactorIndexComps >= 0)
                             {
-                                glmResult.EffectForMeanComparisons = VariablesStringToArray(this.Parameters.Specifications.SecondVariableString)[this.Parameters.Results.CategoricalFactorIndexComps];
+                                glmResult.set_EffectForMeanComparisons(VariablesStringToArray(this.Parameters.Specifications.SecondVariableString)[this.Parameters.Results.CategoricalFactorIndexComps]);
                                 if (!string.IsNullOrEmpty(this.Parameters.Specifications.Contrast))
                                 {
                                     plannedIndex = VariablesStringToIntegerArray(this.Parameters.Specifications.SecondVariableString);
@@ -1399,7 +1399,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         // "V5" (1 0 -1).
                                         string PlannedComp = '"' + VariablesStringToArray(this.Parameters.Specifications.SecondVariableString)[this.Parameters.Results.CategoricalFactorIndexComps] + '"' + " ";
                                         PlannedComp += "(" + this.Parameters.Specifications.Contrast + ")";
-                                        glmResult.ContrastCoefficients = PlannedComp;
+                                        glmResult.set_ContrastCoefficients(PlannedComp);
                                     }
                                 }
 
@@ -1526,7 +1526,7 @@ namespace AlreRen.DataMinerNodes.Model
                             catch
                             {
                             }
-                            glmResult.VariablesForDesirabilityProfiler = this.VariableNamesToMacroString(this.Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode);
+                            glmResult.set_VariablesForDesirabilityProfiler(this.VariableNamesToMacroString(this.Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
 
                             try
                             {
@@ -1564,7 +1564,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     // after the last factor, are removed. A spec shorter than two
                                     // characters throws, and the grid is then left unset.
                                     sFactorSpec = sFactorSpec.Remove(sFactorSpec.Length - 2);
-                                    glmResult.FactorGridSpecifications = sFactorSpec;
+                                    glmResult.set_FactorGridSpecifications(sFactorSpec);
                                 }
                                 catch
                                 {
@@ -1583,7 +1583,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         {
                                             case 0:
                                                 {
-                                                    string lowValStr = glmResult.LowFactorValues;
+                                                    string lowValStr = glmResult.get_LowFactorValues();
                                                     string[] strLowArray = lowValStr.Split(' ');
 
                                                     // The factor count passed on is the number of
@@ -1595,7 +1595,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                                                     this.Parameters.Specifications.MedValueArray,
                                                                                     this.Parameters.Specifications.HighValueArray,
                                                                                     strLowArray);
-                                                    glmResult.LowFactorValues = lowValStr;
+                                                    glmResult.set_LowFactorValues(lowValStr);
                                                 }
 
                                                 break;
@@ -1603,13 +1603,13 @@ namespace AlreRen.DataMinerNodes.Model
                                                 {
                                                     string strLowArrayuser = string.Join(" ", this.Parameters.Specifications.LowDesirabilityArray.Select(
                                                                                                                                       o => o.ToString()).ToList());
-                                                    glmResult.DesirabilityLowFactorValues = strLowArrayuser;
+                                                    glmResult.set_DesirabilityLowFactorValues(strLowArrayuser);
                                                 }
                                                 break;
 
                                             case 2:
                                                 {
-                                                    string medValueStr = glmResult.MediumFactorValues;
+                                                    string medValueStr = glmResult.get_MediumFactorValues();
                                                     string[] strMedArray = medValueStr.Split(' ');
 
                                                     int nfactor = this.Parameters.Specifications.DependentVariableProfiler.Length;
@@ -1620,7 +1620,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                                                     this.Parameters.Specifications.HighValueArray,
                                                                                     strMedArray);
 
-                                                    glmResult.MediumFactorValues = medValueStr;
+                                                    glmResult.set_MediumFactorValues(medValueStr);
                                                 }
                                                 break;
 
@@ -1628,13 +1628,13 @@ namespace AlreRen.DataMinerNodes.Model
                                                 {
                                                     string strMedArrayuser = string.Join(" ", this.Parameters.Specifications.MedDesirabilityArray.Select(
                                                                                                     o => o.ToString()).ToList());
-                                                    glmResult.DesirabilityMediumFactorValues = strMedArrayuser;
+                                                    glmResult.set_DesirabilityMediumFactorValues(strMedArrayuser);
                                                 }
                                                 break;
 
                                             case 4:
                                                 {
-                                                    string highValueStr = glmResult.HighFactorValues;
+                                                    string highValueStr = glmResult.get_HighFactorValues();
                                                     string[] strHighArray = highValueStr.Split(' ');
 
                                                     int nfactor = this.Parameters.Specifications.DependentVariableProfiler.Length;
@@ -1644,7 +1644,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                                                     this.Parameters.Specifications.MedValueArray,
                                                                                     this.Parameters.Specifications.HighValueArray,
                                                                                     strHighArray);
-                                                    glmResult.HighFactorValues = highValueStr;
+                                                    glmResult.set_HighFactorValues(highValueStr);
                                                 }
                                                 break;
 
@@ -1652,13 +1652,13 @@ namespace AlreRen.DataMinerNodes.Model
                                                 {
                                                     string strHighArrayuser = string.Join(" ", this.Parameters.Specifications.HighDesirabilityArray.Select(
                                                                                                   o => o.ToString()).ToList());
-                                                    glmResult.DesirabilityHighFactorValues = strHighArrayuser;
+                                                    glmResult.set_DesirabilityHighFactorValues(strHighArrayuser);
                                                 }
                                                 break;
 
                                             case 6:
                                                 {
-                                                    string curatureValueStr = glmResult.CurvatureParametersS;
+                                                    string curatureValueStr = glmResult.get_CurvatureParametersS();
                                                     string[] strCurArray = curatureValueStr.Split(' ');
 
                                                     int nfactor = this.Parameters.Specifications.DependentVariableProfiler.Length;
@@ -1669,13 +1669,13 @@ namespace AlreRen.DataMinerNodes.Model
                                                                                     this.Parameters.Specifications.CuratureHighArray,
                                                                                     strCurArray);
 
-                                                    glmResult.CurvatureParametersS = curatureValueStr;
+                                                    glmResult.set_CurvatureParametersS(curatureValueStr);
                                                 }
                                                 break;
 
                                             case 7:
                                                 {
-                                                    string curatureValueStr = glmResult.CurvatureParametersT;
+                                                    string curatureValueStr = glmResult.get_CurvatureParametersT();
                                                     string[] strCurArray = curatureValueStr.Split(' ');
 
                                                     int nfactor = this.Parameters.Specifications.DependentVariableProfiler.Length;
@@ -1686,7 +1686,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                                                     this.Parameters.Specifications.CuratureHighArray,
                                                                                     strCurArray);
 
-                                                    glmResult.CurvatureParametersT = curatureValueStr;
+                                                    glmResult.set_CurvatureParametersT(curatureValueStr);
                                                 }
                                                 break;
                                         }
@@ -1736,7 +1736,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (this.Parameters.Specifications.DependentResidualsVariable != null)
                     {
                         // Apply Residual Variables
-                        glmResult.DependentVariablesForResiduals = this.VariableNamesToMacroString(this.Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        glmResult.set_DependentVariablesForResiduals(this.VariableNamesToMacroString(this.Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
                         // A spreadsheet per dependent is requested only with more than one
                         // dependent and more than one residual variable.
                         if (this.Parameters.Results.SeperateSpreadSheet && iNumFirstVariables > 1 && this.Parameters.Specifications.DependentResidualsVariable.Length > 1)
@@ -1972,7 +1972,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (this.Parameters.Specifications.DependentResidualsVariable != null)
                     {
                         // Apply Residual Variables
-                        glmResult.DependentVariablesForResiduals = this.VariableNamesToMacroString(this.Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        glmResult.set_DependentVariablesForResiduals(this.VariableNamesToMacroString(this.Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
                     }
 
                     // An X index from 0 to 17 is shifted by one to pick a statistic. An index of
@@ -2050,7 +2050,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         this.Parameters.Results.GraphYAxisIndex = 0;
                     }
-                    glmResult.ValuesForY = this.Parameters.Results.GraphYAxisIndex.ToString();
+                    glmResult.set_ValuesForY(this.Parameters.Results.GraphYAxisIndex.ToString());
 
                     // Indexes below 18 are matched directly against cases 1 to 18, so 0 and
                     // negative values take the default, predicted value. Indexes of 18 and above
@@ -2440,11 +2440,11 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         if (dvPageCount > 0)
                         {
-                            glmResult.VariablesForTestsOfAssumptions = this.VariableNamesToMacroString(this.Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode);
+                            glmResult.set_VariablesForTestsOfAssumptions(this.VariableNamesToMacroString(this.Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
                         }
                         if (this.Parameters.Specifications.CategoricalEffectsForResult != null && this.Parameters.Specifications.CategoricalEffectsForResult.Length > 0)
                         {
-                            glmResult.EffectForTestsOfAssumptions = this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.CategoricalVariableAssumption];
+                            glmResult.set_EffectForTestsOfAssumptions(this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.CategoricalVariableAssumption]);
                         }
                         // ResultsSelection is reset to the first item before the assumption tests,
                         // replacing any selection left by the means plots.
@@ -2641,8 +2641,8 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     try
                     {
-                        glmResult.EffectsForCustomTests = this.Parameters.Specifications.PredictorItemSource1[this.Parameters.Results.EffectsIndex];
-                        glmResult.CustomErrorTerm = this.Parameters.Specifications.PredictorItemSource2[this.Parameters.Results.ErrorIndex];
+                        glmResult.set_EffectsForCustomTests(this.Parameters.Specifications.PredictorItemSource1[this.Parameters.Results.EffectsIndex]);
+                        glmResult.set_CustomErrorTerm(this.Parameters.Specifications.PredictorItemSource2[this.Parameters.Results.ErrorIndex]);
                         if (this.Parameters.Results.ComputeTest)
                         {
                             pResultsDocs.Add(glmResult.ComputeCustomTests);
@@ -2676,7 +2676,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (this.Parameters.Specifications.CategoricalEffectsForResult != null && this.Parameters.Specifications.CategoricalEffectsForResult.Length > 0)
                             {
-                                glmResult.EffectForMeanComparisons = this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.EffectCategoricalIndexPHoc];
+                                glmResult.set_EffectForMeanComparisons(this.Parameters.Specifications.CategoricalEffectsForResult[this.Parameters.Results.EffectCategoricalIndexPHoc]);
                             }
                         }
                         catch

@@ -444,7 +444,7 @@ namespace AlreRen.DataMinerNodes.Model
                     try
                     {
                         if (Parameters.Specifications.SecondVariablesCount > 0)
-                            Result.EffectForMarginalMeans = this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.MeansCategoricalFactorIndex];
+                            Result.set_EffectForMarginalMeans(this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.MeansCategoricalFactorIndex]);
                         if (!Parameters.Results.ShowStdError)
                             Result.ShowStandardErrors = 0;
                         if (Parameters.Results.ShowMeanStdError)
@@ -534,7 +534,7 @@ namespace AlreRen.DataMinerNodes.Model
                         if (Parameters.Results.CategoricalFactorIndexComps >= 0)
                         {
                             string[] secondvariablestring = this.VariablesStringToArray(Parameters.Specifications.SecondVariableString);
-                            Result.EffectForMeanComparisons = secondvariablestring[Parameters.Results.CategoricalFactorIndexComps];
+                            Result.set_EffectForMeanComparisons(secondvariablestring[Parameters.Results.CategoricalFactorIndexComps]);
 
                             if (!string.IsNullOrEmpty(Parameters.Specifications.Contrast))
                             {
@@ -558,7 +558,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     ContrastVar += "(" + Parameters.Specifications.Contrast + ")";
                                     try
                                     {
-                                        Result.ContrastCoefficients = ContrastVar;
+                                        Result.set_ContrastCoefficients(ContrastVar);
                                     }
                                     catch { }
                                 }
@@ -594,7 +594,7 @@ namespace AlreRen.DataMinerNodes.Model
                         if (Parameters.Results.View || Parameters.Results.Graph1 || Parameters.Results.Graph2)
                         {
 
-                            Result.VariablesForDesirabilityProfiler = VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode);
+                            Result.set_VariablesForDesirabilityProfiler(VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
 
                             if (Parameters.Specifications.SetFactorsAtMean)
                                 Result.SetFactorsAtMean = 1;
@@ -611,7 +611,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // existing grid must have at least as many '|' segments as there are
                             // factors.
                             char[] charseparator = new char[] { '|', ' ' };
-                            string s = Result.FactorGridSpecifications;
+                            string s = Result.get_FactorGridSpecifications();
                             string[] factorgridstatused = s.Split(new char[] { '|' });
                             s = "";
                             string[] secondstring = VariablesStringToArray(Parameters.Specifications.SecondVariableString);
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     s += factorgridstatused[i] + " |";
                             }
                             s.TrimEnd(new char[] { '|' });
-                            Result.FactorGridSpecifications = s;
+                            Result.set_FactorGridSpecifications(s);
 
                             // Check the value
                             if (Parameters.Specifications.ShowDesirabilityFunction)
@@ -638,7 +638,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     switch (i)
                                     {
                                         case 0:
-                                            string lowFactorValues = Result.LowFactorValues;
+                                            string lowFactorValues = Result.get_LowFactorValues();
                                             string[] lowFactorValuesArray = lowFactorValues.Split(new char[] { ' ' });
                                             int dependentCount1 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -647,11 +647,11 @@ namespace AlreRen.DataMinerNodes.Model
                                             lowFactorValues = MakeDesirablilityMacroString(i, dependentCount1,
                                                Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                Parameters.Specifications.HighValueArray, lowFactorValuesArray);
-                                            Result.LowFactorValues = lowFactorValues;
+                                            Result.set_LowFactorValues(lowFactorValues);
 
                                             break;
                                         case 1:
-                                            string desirabilityLowFactorValues = Result.DesirabilityLowFactorValues;
+                                            string desirabilityLowFactorValues = Result.get_DesirabilityLowFactorValues();
                                             string[] desirabilityLowFactorValuesArray = desirabilityLowFactorValues.Split(new char[] { ' ' }); ;
                                             int dependentCount2 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -660,11 +660,11 @@ namespace AlreRen.DataMinerNodes.Model
                                             desirabilityLowFactorValues = MakeDesirablilityMacroString(i, dependentCount2,
                                                 Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                 Parameters.Specifications.HighDesirabilityArray, desirabilityLowFactorValuesArray);
-                                            Result.DesirabilityLowFactorValues = desirabilityLowFactorValues;
+                                            Result.set_DesirabilityLowFactorValues(desirabilityLowFactorValues);
 
                                             break;
                                         case 2:
-                                            string mediumFactorValues = Result.MediumFactorValues;
+                                            string mediumFactorValues = Result.get_MediumFactorValues();
                                             string[] mediumFactorValuesArray = mediumFactorValues.Split(new char[] { ' ' }); ;
                                             int dependentCount3 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -673,12 +673,12 @@ namespace AlreRen.DataMinerNodes.Model
                                             mediumFactorValues = MakeDesirablilityMacroString(i, dependentCount3,
                                                Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                Parameters.Specifications.HighValueArray, mediumFactorValuesArray);
-                                            Result.MediumFactorValues = mediumFactorValues;
+                                            Result.set_MediumFactorValues(mediumFactorValues);
 
 
                                             break;
                                         case 3:
-                                            string desirabilityMediumFactorValues = Result.DesirabilityMediumFactorValues;
+                                            string desirabilityMediumFactorValues = Result.get_DesirabilityMediumFactorValues();
                                             string[] desirabilityMediumFactorValuesArray = desirabilityMediumFactorValues.Split(new char[] { ' ' }); ;
                                             int dependentCount4 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -687,10 +687,10 @@ namespace AlreRen.DataMinerNodes.Model
                                             desirabilityMediumFactorValues = MakeDesirablilityMacroString(i, dependentCount4,
                                                Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                Parameters.Specifications.HighDesirabilityArray, desirabilityMediumFactorValuesArray);
-                                            Result.DesirabilityMediumFactorValues = desirabilityMediumFactorValues;
+                                            Result.set_DesirabilityMediumFactorValues(desirabilityMediumFactorValues);
                                             break;
                                         case 4:
-                                            string highFactorValues = Result.HighFactorValues;
+                                            string highFactorValues = Result.get_HighFactorValues();
                                             string[] highFactorValuesArray = highFactorValues.Split(new char[] { ' ' }); ;
                                             int dependentCount5 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -699,11 +699,11 @@ namespace AlreRen.DataMinerNodes.Model
                                             highFactorValues = MakeDesirablilityMacroString(i, dependentCount5,
                                                Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                Parameters.Specifications.HighValueArray, highFactorValuesArray);
-                                            Result.HighFactorValues = highFactorValues;
+                                            Result.set_HighFactorValues(highFactorValues);
 
                                             break;
                                         case 5:
-                                            string desirabilityHighFactorValues = Result.DesirabilityHighFactorValues;
+                                            string desirabilityHighFactorValues = Result.get_DesirabilityHighFactorValues();
                                             string[] desirabilityHighFactorValuesArray = desirabilityHighFactorValues.Split(new char[] { ' ' }); ;
                                             int dependentCount5a = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -712,12 +712,12 @@ namespace AlreRen.DataMinerNodes.Model
                                             desirabilityHighFactorValues = MakeDesirablilityMacroString(i, dependentCount5a,
                                                Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                Parameters.Specifications.HighDesirabilityArray, desirabilityHighFactorValuesArray);
-                                            Result.DesirabilityHighFactorValues = desirabilityHighFactorValues;
+                                            Result.set_DesirabilityHighFactorValues(desirabilityHighFactorValues);
 
 
                                             break;
                                         case 6:
-                                            string curvatureParametersS = Result.CurvatureParametersS;
+                                            string curvatureParametersS = Result.get_CurvatureParametersS();
                                             string[] curvatureParametersSArray = curvatureParametersS.Split(new char[] { ' ' }); ;
                                             int dependentCount6 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -726,10 +726,10 @@ namespace AlreRen.DataMinerNodes.Model
                                             curvatureParametersS = MakeDesirablilityMacroString(i, dependentCount6,
                                                Parameters.Specifications.CuratureLowArray, null,
                                                Parameters.Specifications.CuratureHighArray, curvatureParametersSArray);
-                                            Result.CurvatureParametersS = curvatureParametersS;
+                                            Result.set_CurvatureParametersS(curvatureParametersS);
                                             break;
                                         case 7:
-                                            string curvatureParametersT = Result.CurvatureParametersT;
+                                            string curvatureParametersT = Result.get_CurvatureParametersT();
                                             string[] curvatureParametersTArray = curvatureParametersT.Split(new char[] { ' ' }); ;
                                             int dependentCount7 = Parameters.Specifications.DependentVariableProfiler.Length;
 
@@ -738,7 +738,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             curvatureParametersT = MakeDesirablilityMacroString(i, dependentCount7,
                                                 Parameters.Specifications.CuratureLowArray, null,
                                                 Parameters.Specifications.CuratureHighArray, curvatureParametersTArray);
-                                            Result.CurvatureParametersT = curvatureParametersT;
+                                            Result.set_CurvatureParametersT(curvatureParametersT);
                                             break;
                                     }
                                 }
@@ -760,7 +760,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // Predictedandresids
                     //Extended
                     if (Parameters.Specifications.DependentResidualsVariable != null)
-                        Result.DependentVariablesForResiduals = VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        Result.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
                     // The residual plot types exclude each other. Only the first flag set, in this
                     // order, is applied.
                     if (Parameters.Results.ResidsRaw)
@@ -849,7 +849,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // More Ploting button
                     //Extended
                     if (Parameters.Specifications.DependentResidualsVariable != null)
-                        Result.DependentVariablesForResiduals = VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        Result.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
 
                     // Indexes 0–17 choose built-in statistics. The switch runs on index+1, so
                     // index 0 is predicted values and index 17 is Var4Label. Larger indexes name
@@ -919,7 +919,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     else
                     {
-                        Result.ValuesForX = "\"" + input.DataSource.get_VariableName(Parameters.Results.GraphXAxisIndex - 17);
+                        Result.ValuesForX = "\"" + input.DataSource[Parameters.Results.GraphXAxisIndex - 17];
                     }
 
                     // An unset Y index (-1) is treated as the first entry. Y is sent as a 1-based
@@ -927,7 +927,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // parameters.
                     if (Parameters.Results.GraphYAxisIndex == -1)
                         Parameters.Results.GraphYAxisIndex = 0;
-                    Result.ValuesForY = (1 + Parameters.Results.GraphYAxisIndex).ToString();
+                    Result.set_ValuesForY((1 + Parameters.Results.GraphYAxisIndex).ToString());
                     // Z uses the same index mapping as X.
                     if (Parameters.Results.GraphZAxisIndex < 18)
                     {
@@ -994,7 +994,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     else
                     {
-                        Result.ValuesForZ = "\"" + input.DataSource.get_VariableName(Parameters.Results.GraphZAxisIndex - 17);
+                        Result.ValuesForZ = "\"" + input.DataSource[Parameters.Results.GraphZAxisIndex - 17];
                     }
                     if (Parameters.Results.HistogramOfX)
                         pResultsDocs.Add(Result.HistogramOfX);
@@ -1057,12 +1057,12 @@ namespace AlreRen.DataMinerNodes.Model
                     // tests below that need more than one variable.
                     if (DependAssumptionVariableCount > 0)
                     {
-                        Result.VariablesForTestsOfAssumptions = VariableNamesToMacroString(this.Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode);
+                        Result.set_VariablesForTestsOfAssumptions(VariableNamesToMacroString(this.Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
                     }
                     // CategoricalVariableAssumption is a 0-based factor position and must be
                     // inside the factor list.
                     if (Parameters.Specifications.SecondVariableString != null)
-                        Result.EffectForTestsOfAssumptions = this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption];
+                        Result.set_EffectForTestsOfAssumptions(this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption]);
                     if (Parameters.Results.CCHB)
                         pResultsDocs.Add(Result.UnivariateTestsOfVarianceHomogeneity);
                     // Box M, the within-cell scatterplots and the correlation half-normal plot
@@ -1128,7 +1128,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // This overwrites EffectForMeanComparisons set for planned comparisons. The
                     // post hoc index decides from here on.
                     if (Parameters.Specifications.SecondVariableString != null)
-                        Result.EffectForMeanComparisons = this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.EffectCategoricalIndexPHoc];
+                        Result.set_EffectForMeanComparisons(this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.EffectCategoricalIndexPHoc]);
                     if (Parameters.Results.SignificantDifferences)
                     {
                         Result.PostHocSignificantDifferences = 1;
@@ -1212,8 +1212,8 @@ namespace AlreRen.DataMinerNodes.Model
                         // Custom test effect and error term are chosen by 0-based position in the
                         // factor list.
                         string[] parametersline = VariablesStringToArray(Parameters.Specifications.SecondVariableString);
-                        Result.EffectsForCustomTests = parametersline[Parameters.Results.EffectsIndex];
-                        Result.CustomErrorTerm = parametersline[Parameters.Results.ErrorIndex];
+                        Result.set_EffectsForCustomTests(parametersline[Parameters.Results.EffectsIndex]);
+                        Result.set_CustomErrorTerm(parametersline[Parameters.Results.ErrorIndex]);
                         if (Parameters.Results.ComputeTest)
                             pResultsDocs.Add(Result.ComputeCustomTests);
                     }

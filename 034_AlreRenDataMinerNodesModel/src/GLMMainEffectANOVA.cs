@@ -450,7 +450,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     //Effects and Dependent Variables Page 3
                     if (Parameters.Specifications.SecondVariablesCount > 0)
-                        pSpecs.EffectForMarginalMeans = VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.MeansCategoricalFactorIndex];
+                        pSpecs.set_EffectForMarginalMeans(VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.MeansCategoricalFactorIndex]);
 
                     //Show Std Err instead of Std Dev
                     if (!Parameters.Results.ShowStdError)
@@ -561,7 +561,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // whole planned comparison block is skipped.
                         if (Parameters.Results.CategoricalFactorIndexComps >= 0)
                         {
-                            pSpecs.EffectForMeanComparisons = VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalFactorIndexComps];
+                            pSpecs.set_EffectForMeanComparisons(VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalFactorIndexComps]);
 
                             if (!String.IsNullOrEmpty(Parameters.Specifications.Contrast))
                             {
@@ -581,7 +581,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     // coefficients in parentheses, e.g. "\"F\" (1 -1 0)".
                                     contrastofcat = "\"" + VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalFactorIndexComps] + "\" ";
                                     contrastofcat += "(" + Parameters.Specifications.Contrast + ")";
-                                    pSpecs.ContrastCoefficients = contrastofcat;
+                                    pSpecs.set_ContrastCoefficients(contrastofcat);
                                 }
                             }
 
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.Model
                             Parameters.Results.Graph1 ||
                             Parameters.Results.Graph2)
                         {
-                            pSpecs.VariablesForDesirabilityProfiler = VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode);
+                            pSpecs.set_VariablesForDesirabilityProfiler(VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
                             if (Parameters.Specifications.SetFactorsAtMean)
                                 pSpecs.SetFactorsAtMean = 1;
 
@@ -641,7 +641,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // new entry "\"name\" min max steps"; equal min and max keep the
                             // engine's entry. The arrays are indexed by factor position and must
                             // be at least as long as the factor list.
-                            string tempfactorgrid = pSpecs.FactorGridSpecifications;
+                            string tempfactorgrid = pSpecs.get_FactorGridSpecifications();
                             string[] arrayf = tempfactorgrid.Split('|');
                             tempfactorgrid = "";
                             String[] inputtemps = VariablesStringToArray(Parameters.Specifications.SecondVariableString);
@@ -658,7 +658,7 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             // Removes the separator left after the last entry.
                             tempfactorgrid = tempfactorgrid.TrimEnd('|');
-                            pSpecs.FactorGridSpecifications = tempfactorgrid;
+                            pSpecs.set_FactorGridSpecifications(tempfactorgrid);
 
                             if (Parameters.Specifications.ShowDesirabilityFunction)
                             {
@@ -672,76 +672,76 @@ namespace AlreRen.DataMinerNodes.Model
                                     switch (i)
                                     {
                                         case 0:
-                                            string tempstr = pSpecs.LowFactorValues;
+                                            string tempstr = pSpecs.get_LowFactorValues();
                                             string[] arr = tempstr.Split(' ');
                                             int varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                 Parameters.Specifications.HighValueArray, arr);
-                                            pSpecs.LowFactorValues = tempstr;
+                                            pSpecs.set_LowFactorValues(tempstr);
                                             break;
                                         case 1:
-                                            tempstr = pSpecs.DesirabilityLowFactorValues;
+                                            tempstr = pSpecs.get_DesirabilityLowFactorValues();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                 Parameters.Specifications.HighDesirabilityArray, arr);
-                                            pSpecs.DesirabilityLowFactorValues = tempstr;
+                                            pSpecs.set_DesirabilityLowFactorValues(tempstr);
                                             break;
                                         case 2:
-                                            tempstr = pSpecs.MediumFactorValues;
+                                            tempstr = pSpecs.get_MediumFactorValues();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                 Parameters.Specifications.HighValueArray, arr);
-                                            pSpecs.MediumFactorValues = tempstr;
+                                            pSpecs.set_MediumFactorValues(tempstr);
                                             break;
                                         case 3:
-                                            tempstr = pSpecs.DesirabilityMediumFactorValues;
+                                            tempstr = pSpecs.get_DesirabilityMediumFactorValues();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                 Parameters.Specifications.HighDesirabilityArray, arr);
-                                            pSpecs.DesirabilityMediumFactorValues = tempstr;
+                                            pSpecs.set_DesirabilityMediumFactorValues(tempstr);
                                             break;
                                         case 4:
-                                            tempstr = pSpecs.HighFactorValues;
+                                            tempstr = pSpecs.get_HighFactorValues();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray,
                                                 Parameters.Specifications.HighValueArray, arr);
-                                            pSpecs.HighFactorValues = tempstr;
+                                            pSpecs.set_HighFactorValues(tempstr);
                                             break;
                                         case 5:
-                                            tempstr = pSpecs.DesirabilityHighFactorValues;
+                                            tempstr = pSpecs.get_DesirabilityHighFactorValues();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray,
                                                 Parameters.Specifications.HighDesirabilityArray, arr);
-                                            pSpecs.DesirabilityHighFactorValues = tempstr;
+                                            pSpecs.set_DesirabilityHighFactorValues(tempstr);
                                             break;
                                         case 6:
-                                            tempstr = pSpecs.CurvatureParametersS;
+                                            tempstr = pSpecs.get_CurvatureParametersS();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.CuratureLowArray, null,
                                                 Parameters.Specifications.CuratureHighArray, arr);
-                                            pSpecs.CurvatureParametersS = tempstr;
+                                            pSpecs.set_CurvatureParametersS(tempstr);
                                             break;
                                         default:
-                                            tempstr = pSpecs.CurvatureParametersT;
+                                            tempstr = pSpecs.get_CurvatureParametersT();
                                             arr = tempstr.Split(' ');
                                             varncount = Parameters.Specifications.DependentVariableProfiler.Length;
                                             tempstr = "";
                                             tempstr = MakeDesirablilityMacroString(i, varncount, Parameters.Specifications.CuratureLowArray, null,
                                                 Parameters.Specifications.CuratureHighArray, arr);
-                                            pSpecs.CurvatureParametersT = tempstr;
+                                            pSpecs.set_CurvatureParametersT(tempstr);
                                             break;
                                     }
                                 }
@@ -771,7 +771,7 @@ namespace AlreRen.DataMinerNodes.Model
                     //Residuals, Predicted, Scatterplots Page 1
                     if (Parameters.Specifications.DependentResidualsVariable != null)
                     {
-                        pSpecs.DependentVariablesForResiduals = VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        pSpecs.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
                     }
 
                     // Only one residual type is plotted; when several are chosen the first in this
@@ -964,7 +964,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     if (Parameters.Specifications.DependentResidualsVariable != null)
                     {
-                        pSpecs.DependentVariablesForResiduals = VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+                        pSpecs.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
                     }
 
                     if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
@@ -1059,7 +1059,7 @@ namespace AlreRen.DataMinerNodes.Model
 					else
 					{
 						// Only an opening quote is added before the variable name.
-						pSpecs.ValuesForX = "\"" + pDescriptor.DataSource.get_VariableName(Parameters.Results.GraphXAxisIndex - 17);
+						pSpecs.ValuesForX = "\"" + pDescriptor.DataSource[Parameters.Results.GraphXAxisIndex - 17];
 					}
 
 					// An unset Y index (-1) is saved back as 0, which is sent as "1", the first
@@ -1068,7 +1068,7 @@ namespace AlreRen.DataMinerNodes.Model
 						Parameters.Results.GraphYAxisIndex = 0;
 					}
 
-					pSpecs.ValuesForY = (1 + Parameters.Results.GraphYAxisIndex).ToString();
+					pSpecs.set_ValuesForY((1 + Parameters.Results.GraphYAxisIndex).ToString());
 
 					if (Parameters.Results.GraphZAxisIndex < 18)
 					{
@@ -1135,7 +1135,7 @@ namespace AlreRen.DataMinerNodes.Model
 					}
 					else
 					{
-						pSpecs.ValuesForZ = "\"" + pDescriptor.DataSource.get_VariableName(Parameters.Results.GraphZAxisIndex - 17);
+						pSpecs.ValuesForZ = "\"" + pDescriptor.DataSource[Parameters.Results.GraphZAxisIndex - 17];
 					}
 
 					if (Parameters.Results.HistogramOfX)
@@ -1257,14 +1257,14 @@ namespace AlreRen.DataMinerNodes.Model
 					int assumptionDependentVariableCount = Parameters.Specifications.AssumptionDependentVariable != null ? Parameters.Specifications.AssumptionDependentVariable.Length : 0;
 					if (assumptionDependentVariableCount > 0)
 					{
-						pSpecs.VariablesForTestsOfAssumptions = VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode);
+						pSpecs.set_VariablesForTestsOfAssumptions(VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
 					}
 
 					if (Parameters.Specifications.SecondVariableString != null)
 					{
 						// CategoricalVariableAssumption must be a valid index into the factor
 						// list.
-						pSpecs.EffectForTestsOfAssumptions = VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption];
+						pSpecs.set_EffectForTestsOfAssumptions(VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption]);
 					}
 					// Advanced Page3
 					if (Parameters.Results.CCHB)
@@ -1359,8 +1359,8 @@ namespace AlreRen.DataMinerNodes.Model
 						}
 
 						String[] effectStrings = VariablesStringToArray(Parameters.Specifications.SecondVariableString);
-                        pSpecs.EffectsForCustomTests = effectStrings[Parameters.Results.EffectsIndex];
-                        pSpecs.CustomErrorTerm = effectStrings[Parameters.Results.ErrorIndex];
+                        pSpecs.set_EffectsForCustomTests(effectStrings[Parameters.Results.EffectsIndex]);
+                        pSpecs.set_CustomErrorTerm(effectStrings[Parameters.Results.ErrorIndex]);
 
 						if (Parameters.Results.ComputeTest)
 						{
@@ -1380,7 +1380,7 @@ namespace AlreRen.DataMinerNodes.Model
 					}
 
 					if (Parameters.Specifications.SecondVariableString != null)
-						pSpecs.EffectForMeanComparisons = VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.EffectCategoricalIndexPHoc];
+						pSpecs.set_EffectForMeanComparisons(VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.EffectCategoricalIndexPHoc]);
 
 					if (Parameters.Results.SignificantDifferences)
 					{

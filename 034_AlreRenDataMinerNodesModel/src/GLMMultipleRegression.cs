@@ -273,11 +273,11 @@ namespace AlreRen.DataMinerNodes.Model
         if (Parameters.Results.CellStatistics)
           pResultsDocs.Add(staVglmResults.DescriptiveCellStatistics);
         if (Parameters.Specifications.AssumptionDependentVariable != null)
-          staVglmResults.VariablesForTestsOfAssumptions = (object) VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode);
+          staVglmResults.set_VariablesForTestsOfAssumptions((object) VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
         // The effect for the assumption tests is picked by its position in the second-variable
         // list. The CategoricalVariableAssumption index must fall inside that list.
         if (Parameters.Specifications.SecondVariableString != null)
-          staVglmResults.EffectForTestsOfAssumptions = (object) this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption];
+          staVglmResults.set_EffectForTestsOfAssumptions((object) this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption]);
         if (Parameters.Results.DistributionHistogram)
         {
           // ResultsSelection is set to "1" before each within-cell plot is requested, so every
@@ -311,7 +311,7 @@ namespace AlreRen.DataMinerNodes.Model
         // output is requested.
         if (Parameters.Specifications.DependentVariableProfiler != null && (Parameters.Results.View || Parameters.Results.Graph1 || Parameters.Results.Graph2))
         {
-          staVglmResults.VariablesForDesirabilityProfiler = (object) VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode);
+          staVglmResults.set_VariablesForDesirabilityProfiler((object) VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
           if (Parameters.Specifications.SetFactorsAtMean)
             staVglmResults.SetFactorsAtMean = (short) 1;
           if (Parameters.Specifications.SetFactorsAtOptimum)
@@ -324,7 +324,7 @@ namespace AlreRen.DataMinerNodes.Model
           char[] trimChars = new char[2]{ '|', ' ' };
           // The engine's current grid specification is read first. For a predictor whose minimum
           // equals its maximum, its existing segment is reused unchanged.
-          string factorGridSpecifications = staVglmResults.FactorGridSpecifications;
+          string factorGridSpecifications = staVglmResults.get_FactorGridSpecifications();
           char[] gridSeparator = new char[1]{ '|' };
           string[] gridValues = factorGridSpecifications.Split(gridSeparator);
           string factorGrid = "";
@@ -347,7 +347,7 @@ namespace AlreRen.DataMinerNodes.Model
           // This removes the trailing pipes and spaces left by the last segment, so "... 5 | "
           // ends as "... 5".
           factorGrid = factorGrid.TrimEnd(trimChars);
-          staVglmResults.FactorGridSpecifications = (object) factorGrid;
+          staVglmResults.set_FactorGridSpecifications((object) factorGrid);
           char[] spaceSeparator;
           if (Parameters.Specifications.ShowDesirabilityFunction)
           {
@@ -364,82 +364,82 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                   // The engine's current space-separated values are passed in, so entries that are
                   // not replaced can be kept by the helper.
-                  string macroString = staVglmResults.LowFactorValues;
+                  string macroString = staVglmResults.get_LowFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.LowFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_LowFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 1:
                 {
-                  string macroString = staVglmResults.DesirabilityLowFactorValues;
+                  string macroString = staVglmResults.get_DesirabilityLowFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.DesirabilityLowFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_DesirabilityLowFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 2:
                 {
-                  string macroString = staVglmResults.MediumFactorValues;
+                  string macroString = staVglmResults.get_MediumFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.MediumFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_MediumFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 3:
                 {
-                  string macroString = staVglmResults.DesirabilityMediumFactorValues;
+                  string macroString = staVglmResults.get_DesirabilityMediumFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.DesirabilityMediumFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_DesirabilityMediumFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 4:
                 {
-                  string macroString = staVglmResults.HighFactorValues;
+                  string macroString = staVglmResults.get_HighFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.HighFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_HighFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 5:
                 {
-                  string macroString = staVglmResults.DesirabilityHighFactorValues;
+                  string macroString = staVglmResults.get_DesirabilityHighFactorValues();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.DesirabilityHighFactorValues = (object) desirabilityMacroString;
+                  staVglmResults.set_DesirabilityHighFactorValues((object) desirabilityMacroString);
                   continue;
                 }
                 case 6:
                 {
-                  string macroString = staVglmResults.CurvatureParametersS;
+                  string macroString = staVglmResults.get_CurvatureParametersS();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.CuratureLowArray, (double[]) null, Parameters.Specifications.CuratureHighArray, macroValues);
-                  staVglmResults.CurvatureParametersS = (object) desirabilityMacroString;
+                  staVglmResults.set_CurvatureParametersS((object) desirabilityMacroString);
                   continue;
                 }
                 case 7:
                 {
-                  string macroString = staVglmResults.CurvatureParametersT;
+                  string macroString = staVglmResults.get_CurvatureParametersT();
                   spaceSeparator = new char[1]{ ' ' };
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.CuratureLowArray, (double[]) null, Parameters.Specifications.CuratureHighArray, macroValues);
-                  staVglmResults.CurvatureParametersT = (object) desirabilityMacroString;
+                  staVglmResults.set_CurvatureParametersT((object) desirabilityMacroString);
                   continue;
                 }
                 default:
@@ -465,14 +465,14 @@ namespace AlreRen.DataMinerNodes.Model
           if (Parameters.Results.ErrorIndex == -1)
             Parameters.Results.ErrorIndex = 0;
           string[] stringArrayForParameter = this.VariablesStringToArray(Parameters.Specifications.ThirdVariableString);
-          staVglmResults.EffectsForCustomTests = (object) stringArrayForParameter[Parameters.Results.EffectsIndex];
-          staVglmResults.CustomErrorTerm = (object) stringArrayForParameter[Parameters.Results.ErrorIndex];
+          staVglmResults.set_EffectsForCustomTests((object) stringArrayForParameter[Parameters.Results.EffectsIndex]);
+          staVglmResults.set_CustomErrorTerm((object) stringArrayForParameter[Parameters.Results.ErrorIndex]);
           if (Parameters.Results.ComputeTest)
             pResultsDocs.Add(staVglmResults.ComputeCustomTests);
         }
         if (Parameters.Specifications.DependentResidualsVariable != null)
         {
-          staVglmResults.DependentVariablesForResiduals = (object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+          staVglmResults.set_DependentVariablesForResiduals((object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
           if (Parameters.Results.ExtendedStats)
             staVglmResults.ComputeExtendedResidualStatistics = (short) 1;
         }
@@ -559,7 +559,7 @@ namespace AlreRen.DataMinerNodes.Model
         // The dependent variables for residuals are set again after the residual outputs have been
         // requested.
         if (Parameters.Specifications.DependentResidualsVariable != null)
-          staVglmResults.DependentVariablesForResiduals = (object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode);
+          staVglmResults.set_DependentVariablesForResiduals((object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
         // These sample choices apply only when a test sample is active.
         if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
         {
@@ -639,12 +639,12 @@ namespace AlreRen.DataMinerNodes.Model
           }
         }
         else
-          staVglmResults.ValuesForX = (object) ("\"" + inputDescriptor.DataSource.get_VariableName(Parameters.Results.GraphXAxisIndex - 17));
+          staVglmResults.ValuesForX = (object) ("\"" + inputDescriptor.DataSource[Parameters.Results.GraphXAxisIndex - 17]);
         // -1 means no Y selection and falls back to the first item. The engine expects a 1-based
         // string, so index 0 is sent as "1".
         if (Parameters.Results.GraphYAxisIndex == -1)
           Parameters.Results.GraphYAxisIndex = 0;
-        staVglmResults.ValuesForY = (object) (1 + Parameters.Results.GraphYAxisIndex).ToString();
+        staVglmResults.set_ValuesForY((object) (1 + Parameters.Results.GraphYAxisIndex).ToString());
         // Unlike X, this switch runs on the index itself, so index 0 falls to the default of raw
         // residuals. From 18 upward, a data variable is used at index-17.
         if (Parameters.Results.GraphZAxisIndex < 18)
@@ -711,7 +711,7 @@ namespace AlreRen.DataMinerNodes.Model
           }
         }
         else
-          staVglmResults.ValuesForZ = (object) ("\"" + inputDescriptor.DataSource.get_VariableName(Parameters.Results.GraphZAxisIndex - 17));
+          staVglmResults.ValuesForZ = (object) ("\"" + inputDescriptor.DataSource[Parameters.Results.GraphZAxisIndex - 17]);
         if (Parameters.Results.HistogramOfX)
           pResultsDocs.Add(staVglmResults.HistogramOfX);
         if (Parameters.Results.ProbPLotOfX)

@@ -114,7 +114,7 @@ namespace AlreRen.DataMinerNodes.Model
                     formula = "=iif(Rnd(1)<0.5,1,0)";
 
                 SuspendLogging sl = new SuspendLogging(spreadsheet, "Creating result spreadsheet");
-                spreadsheet.VariableLongName[1] = formula;
+                spreadsheet.set_VariableLongName(1, formula);
                 spreadsheet.Recalculate(1, Type.Missing, Type.Missing);
                 sl.ResumeLogging();
 
@@ -152,7 +152,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // Earlier scale settings are passed in so the dialog opens with them. When
                     // none are stored, the dialog keeps its own values.
                     if (!string.IsNullOrEmpty(((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).ScaleParameters))
-                        glzresult.ScaleParameters = ((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).ScaleParameters;
+                        glzresult.set_ScaleParameters(((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).ScaleParameters);
 
                     object analysStatPtr = analysis;
                     object specName = "";
@@ -788,9 +788,9 @@ namespace AlreRen.DataMinerNodes.Model
                 if (!string.IsNullOrEmpty(Parameters.Specifications.FirstVariableCode))
                 {
                     // the dependent variable is a categorical variable
-                    inputDescriptor.CategoricalPredictors = varListT0[0];
-                    inputDescriptor.PredictorCodes[1] = Parameters.Specifications.FirstVariableCode;
-                    var varCodes = inputDescriptor.PredictorCodes[1];
+                    inputDescriptor.set_CategoricalPredictors(varListT0[0]);
+                    inputDescriptor.set_PredictorCodes(1, Parameters.Specifications.FirstVariableCode);
+                    var varCodes = inputDescriptor.get_PredictorCodes(1);
                     if (varCodes != null)
                     {
                         int[] max_min_codes = SupportFunctions.ConvertToArray<int>(varCodes);
@@ -837,26 +837,26 @@ namespace AlreRen.DataMinerNodes.Model
                         if (strCodeSavedAll != null || strCodesOfReferenceLevels != null)
                         {
                             // selecting the V value code
-                            inputDescriptor.CategoricalPredictors = VarX;
+                            inputDescriptor.set_CategoricalPredictors(VarX);
                             // Assigning the code text to PredictorCodes and reading it back as int
                             // values yields the code list. With no saved codes, "*" is used, and
                             // the list that comes back is what gets ordered.
                             if (strCodeSavedAll != null)
                             {
-                                inputDescriptor.PredictorCodes[1] = strCodeSavedAll[i];
+                                inputDescriptor.set_PredictorCodes(1, strCodeSavedAll[i]);
                             }
                             else
                             {
-                                inputDescriptor.PredictorCodes[1] = "*";
+                                inputDescriptor.set_PredictorCodes(1, "*");
                             }
-                            List<int> temps = ((System.Collections.IEnumerable)inputDescriptor.PredictorCodes[1]).Cast<int>().ToList();
+                            List<int> temps = ((System.Collections.IEnumerable)inputDescriptor.get_PredictorCodes(1)).Cast<int>().ToList();
 
                             // Only the first code in each reference entry is used, and it moves
                             // only if it is already among the selected codes.
                             if (strCodesOfReferenceLevels != null && strCodesOfReferenceLevels.Length == cgcount)
                             {
-                                inputDescriptor.PredictorCodes[1] = strCodesOfReferenceLevels[i];
-                                List<int> refs = ((System.Collections.IEnumerable)inputDescriptor.PredictorCodes[1]).Cast<int>().ToList();
+                                inputDescriptor.set_PredictorCodes(1, strCodesOfReferenceLevels[i]);
+                                List<int> refs = ((System.Collections.IEnumerable)inputDescriptor.get_PredictorCodes(1)).Cast<int>().ToList();
                                 // if reference level in set, moving it to the end of the list
                                 if (temps.Remove(refs[0]))
                                 {
@@ -1495,7 +1495,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // strings like excellent*good
                             // 'in both dimensions of the list the first factor is the slowest changing one,
                             // e.g. poor*poor poor*good poor*excellent good*poor ...
-                            glzresult.EffectForMarginalMeans = string.Format("\"{0}\"", Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]);
+                            glzresult.set_EffectForMarginalMeans(string.Format("\"{0}\"", Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]));
 
                             // User-defined covariate values are applied only when the option is on
                             // and at least one value has been computed.
@@ -1503,7 +1503,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 Parameters.Specifications.UserDefinedFactorValues != null &&
                                 Parameters.Specifications.UserDefinedFactorValues.Length != 0)
                             {
-                                glzresult.SetCovariatesAtUserDefinedValues = Parameters.Specifications.SetCovariatesAtUserDefinedValues;
+                                glzresult.set_SetCovariatesAtUserDefinedValues(Parameters.Specifications.SetCovariatesAtUserDefinedValues);
                             }
 
                             if (!Parameters.Results.ShowStdError)
@@ -1590,7 +1590,7 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 if (!string.IsNullOrEmpty(Parameters.Specifications.ScaleParameters))
                                 {
-                                    glzresult.ScaleParameters = Parameters.Specifications.ScaleParameters;
+                                    glzresult.set_ScaleParameters(Parameters.Specifications.ScaleParameters);
                                 }
                                 if (Parameters.Results.ScaledEstimates)
                                     pResultsDocs.Add(glzresult.ScaledEstimates);

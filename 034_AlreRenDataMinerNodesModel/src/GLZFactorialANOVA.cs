@@ -927,7 +927,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The effect name is quoted and picked by the saved index into the factor
                         // list. An index out of range lands in the catch below.
-                        GLZFactorialRes.EffectForMarginalMeans = String.Format("\"{0}\"", Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]);
+                        GLZFactorialRes.set_EffectForMarginalMeans(String.Format("\"{0}\"", Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]));
                         if ((Parameters.Results.ShowStdError == false))
                         {
                             GLZFactorialRes.ShowStandardErrors = 0;

@@ -414,7 +414,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // The specification is "dependent | predictors". GetValue(1) reads the first
                 // element of a one-based array.
                 variableSpecification = String.Format("{0} | {1}",
-                                 usePrevVarSelection ? inputDescriptor.ContinuousDependentVariables.GetValue(1).ToString() :
+                                 usePrevVarSelection ? inputDescriptor.get_ContinuousDependentVariables().GetValue(1).ToString() :
                                                        Parameters.Specifications.FirstVariableString,
                                  usePrevVarSelection ? inputDescriptor.CategoricalPredictorsString :
                                                        Parameters.Specifications.SecondVariableString);
@@ -437,11 +437,11 @@ namespace AlreRen.DataMinerNodes.Model
                 // For the categorical families the specification has a third, empty section. The
                 // count variable goes in the fourth section after "| |".
                 variableSpecification = String.Format("{0} | {1} | | {2}",
-                                 usePrevVarSelection ? inputDescriptor.CategoricalDependentVariables.GetValue(1).ToString() :
+                                 usePrevVarSelection ? inputDescriptor.get_CategoricalDependentVariables().GetValue(1).ToString() :
                                                        Parameters.Specifications.FirstVariableString,
                                  usePrevVarSelection ? inputDescriptor.CategoricalPredictorsString :
                                                        Parameters.Specifications.SecondVariableString,
-                                 usePrevVarSelection ? inputDescriptor.CountsVariable.ToString() :
+                                 usePrevVarSelection ? inputDescriptor.get_CountsVariable().ToString() :
                                                        Parameters.Specifications.FourthVariableString);
 
             }

@@ -522,7 +522,7 @@ namespace AlreRen.DataMinerNodes.Model
                 CaseWeight(analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, specs.UsePreviousVariableSelection);
                 SelectionConditions(analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, specs.UsePreviousVariableSelection);
 
-                startupDialog.Variables = varstr;
+                startupDialog.set_Variables(varstr);
 
                 if (specs.kMeanAlgo == true || specs.EMAlgo == true)
                 {
@@ -561,7 +561,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         else
                         {
-                            array = SupportFunctions.ConvertToArray<int>(inputDescriptor.ContinuousPredictors);
+                            array = SupportFunctions.ConvertToArray<int>(inputDescriptor.get_ContinuousPredictors());
                         }
 
                         if (array != null &&
@@ -615,7 +615,7 @@ namespace AlreRen.DataMinerNodes.Model
                             if ((specs.ThirdVariablesCount > 0 && !string.IsNullOrEmpty(specs.ThirdVariableString)) ||
                                 (specs.UsePreviousVariableSelection && inputDescriptor.ContinuousPredictorsString.Length > 0))
                             {
-                                startupDialog.Distributions = continuousVariableSelection;
+                                startupDialog.set_Distributions(continuousVariableSelection);
                             }
                         }
                     }
@@ -663,14 +663,14 @@ namespace AlreRen.DataMinerNodes.Model
                         specs.CrossValidation.SetParametersObject(this);
 
                         startupDialog.UseCrossvalidationSample = (int)STAGCluster.GCLMethod.gYes;
-                        startupDialog.AnalysisAndCrossValidationSamples = specs.CrossValidation.VariablesForAnalysis[0].ToString();
+                        startupDialog.set_AnalysisAndCrossValidationSamples(specs.CrossValidation.VariablesForAnalysis[0].ToString());
 
                         // Codes with any character other than letters and digits are wrapped in
                         // double quotes before being passed to the engine.
                         if (specs.CrossValidation.CodeSelected.All(Char.IsLetterOrDigit))
-                            startupDialog.CodeForLearningSample = specs.CrossValidation.CodeSelected;
+                            startupDialog.set_CodeForLearningSample(specs.CrossValidation.CodeSelected);
                         else
-                            startupDialog.CodeForLearningSample = String.Format("\"{0}\"", specs.CrossValidation.CodeSelected);
+                            startupDialog.set_CodeForLearningSample(String.Format("\"{0}\"", specs.CrossValidation.CodeSelected));
 
                     }
                     else if (specs.ApplyCrossV)
@@ -757,13 +757,13 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         if (results.CategoricalVariablesIndex == 0)
                         {
-                            resultDialog.CategoricalVariable = "*";
+                            resultDialog.set_CategoricalVariable("*");
                         }
                         else
                         {
                             // Index 0 is the "all" entry ("*"); other indexes look up the
                             // predictor list by the same position.
-                            resultDialog.CategoricalVariable = specs.GCCategoricalPredictorList[results.CategoricalVariablesIndex];
+                            resultDialog.set_CategoricalVariable(specs.GCCategoricalPredictorList[results.CategoricalVariablesIndex]);
                         }
                     }
                 }
@@ -771,11 +771,11 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     if (results.ContinuousVariablesIndex == 0)
                     {
-                        resultDialog.ContinuousVariable = "*";
+                        resultDialog.set_ContinuousVariable("*");
                     }
                     else
                     {
-                        resultDialog.ContinuousVariable = specs.GCContinuousPredictorList[results.ContinuousVariablesIndex];
+                        resultDialog.set_ContinuousVariable(specs.GCContinuousPredictorList[results.ContinuousVariablesIndex]);
                     }
                 }
 
@@ -1018,11 +1018,11 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         if (results.ContinuousVariablesIndex == 0)
                         {
-                            resultDialog.ContinuousVariable = "*";
+                            resultDialog.set_ContinuousVariable("*");
                         }
                         else
                         {
-                            resultDialog.ContinuousVariable = specs.GCContinuousPredictorList[results.ContinuousVariablesIndex];
+                            resultDialog.set_ContinuousVariable(specs.GCContinuousPredictorList[results.ContinuousVariablesIndex]);
                         }
 
                         if (results.DescriptiveStatistics)

@@ -203,7 +203,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // bar and the predicted variables after it.
                 Vars = String.Format("{0} | {1} ", Parameters.Specifications.FirstVariableString,
                         Parameters.Specifications.SecondVariableString);
-                gofs.Variables = Vars;
+                gofs.set_Variables(Vars);
             }
             // General and Distribution options
             if (!string.IsNullOrEmpty(Vars))

@@ -145,7 +145,7 @@ namespace AlreRen.DataMinerNodes.Model
                     bReadInputBtPrevUsedSettings ? pInputData.CategoricalDependentVariablesString : Parameters.Specifications.FirstVariableString,
                     bReadInputBtPrevUsedSettings ? pInputData.CategoricalPredictorsString : Parameters.Specifications.SecondVariableString,
                     bReadInputBtPrevUsedSettings ? pInputData.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString,
-                    bReadInputBtPrevUsedSettings && pInputData.CountsVariable != 0 ? pInputData.CountsVariable.ToString() : Parameters.Specifications.FourthVariableString
+                    bReadInputBtPrevUsedSettings && pInputData.get_CountsVariable() != 0 ? pInputData.get_CountsVariable().ToString() : Parameters.Specifications.FourthVariableString
                     );
             }
             else
@@ -174,20 +174,20 @@ namespace AlreRen.DataMinerNodes.Model
                 SelectionConditions(analysis, DataMiner, pThisNode, pInputData, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
                 //fill in the variables choice
-                cPdotPr.Variables = sVar_None;
+                cPdotPr.set_Variables(sVar_None);
                 //fill in the categorical predictors only when specified
                 if (Parameters.Specifications.SecondVariableCode != null &&
                     Parameters.Specifications.SecondVariableCode.Length > 0)
                 {
                     // Codes are only sent when non-empty so an empty string does not overwrite the
                     // program's default code selection.
-                    cPdotPr.FactorCodes = Parameters.Specifications.SecondVariableCode;
+                    cPdotPr.set_FactorCodes(Parameters.Specifications.SecondVariableCode);
                 }
                 //fill in the dependent/classification variable only when specified
                 if (Parameters.Specifications.FirstVariableCode != null &&
                     Parameters.Specifications.FirstVariableCode.Length > 0)
                 {
-                    cPdotPr.ResponseCodes = Parameters.Specifications.FirstVariableCode;
+                    cPdotPr.set_ResponseCodes(Parameters.Specifications.FirstVariableCode);
                 }
                 
                 //mimimum n to stop
@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (Parameters.Specifications.UseUserDefinedMisclassificationCost)
                 {
                     cPdotPr.UseUserDefinedMisclassificationCost = 1;
-                    string sMC = Parameters.Specifications.UserDefinedMisclassificationCost;
+                    string sMC = Parameters.Specifications.get_UserDefinedMisclassificationCost();
                     // The cost string is rewritten against the dependent variable and its codes
                     // before being passed on, so it lines up with the classes actually analysed.
                     string sMCout = NormalizeMisclassificationCostStr(
@@ -229,7 +229,7 @@ namespace AlreRen.DataMinerNodes.Model
                         Parameters.Specifications.FirstVariableCode,
                         sMC);
 
-                    cPdotPr.UserDefinedMisclassificationCost = sMCout;
+                    cPdotPr.set_UserDefinedMisclassificationCost(sMCout);
                 }
 
                 //setting for validation/testing

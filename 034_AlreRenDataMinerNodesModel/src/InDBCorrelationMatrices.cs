@@ -216,7 +216,7 @@ namespace AlreRen.DataMinerNodes.Model
                     CorresSS.get_Range(rangeToJustify).HorizontalAlignment = 1;
                     // A cell whose case name equals its column name is the diagonal, where a
                     // variable meets itself. It gets "p=---" instead of a p-value.
-                    if (l != CorresSS.get_VariableName(j))
+                    if (l != CorresSS[j])
                     {
                         string formatToSprintf = "p={0:" + pValueFormat + "}";
                         CorresSS.set_Value(i + numAdd, j, String.Format(formatToSprintf, pValues[i - 1, j - 1]));
@@ -274,7 +274,7 @@ namespace AlreRen.DataMinerNodes.Model
                     t_startCase1 = 2;
                 for (int j = t_startCase1; j < SummaryCorresSS.NumberOfVariables; ++j)
                 {
-                    if (SummaryCorresSS.get_CaseName(i + 1) != SummaryCorresSS.get_VariableName(j + 1))
+                    if (SummaryCorresSS.get_CaseName(i + 1) != SummaryCorresSS[j + 1])
                     {
                         // t = sqrt(df) * r / sqrt(1 - r²), with df = N - SecondVariablesCount - 2,
                         // so each controlled variable costs one degree of freedom. For N=30, no
@@ -390,7 +390,7 @@ namespace AlreRen.DataMinerNodes.Model
                     double r = SummaryCorresSS.get_Value(cInd, 2 + i);
                     detailResult.set_Value(detailRow, 3, r);
                     detailResult.set_Value(detailRow, 4, r * r);
-                    if ((SummaryCorresSS.get_CaseName(i) != SummaryCorresSS.get_VariableName(jj)))
+                    if ((SummaryCorresSS.get_CaseName(i) != SummaryCorresSS[jj]))
                     {
                         t = Math.Sqrt(NCases - ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount - 2) * r / Math.Sqrt(1 - Math.Pow(r, 2));
                         b = 2 * (1 - IStudent(Math.Abs(t), ((NCases - ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount - 2))));
@@ -515,7 +515,7 @@ namespace AlreRen.DataMinerNodes.Model
                     double r = PartialCorresSS.get_Value(cInd, 2 + i);
                     detailResult.set_Value(detailRow, 3, r);
                     detailResult.set_Value(detailRow, 4, r * r);
-                    if ((PartialCorresSS.get_CaseName(i) != PartialCorresSS.get_VariableName(jj)))
+                    if ((PartialCorresSS.get_CaseName(i) != PartialCorresSS[jj]))
                     {
                         t = Math.Sqrt(NCases - ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount - 2) * r / Math.Sqrt(1 - Math.Pow(r, 2));
                         pVal = 2 * (1 - IStudent(Math.Abs(t), (NCases - ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount - 2)));
@@ -698,7 +698,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // degenerate statistics.
                     if (Parameters.WeightVariable != null && Parameters.IsWeightOn)
                     {
-                        global::STATISTICA.Spreadsheet sumOfWeights = inpDesc.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as global::STATISTICA.Spreadsheet;
+                        global::STATISTICA.Spreadsheet sumOfWeights = inpDesc.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as global::STATISTICA.Spreadsheet;
                         if (sumOfWeights != null)
                         {
                             if (sumOfWeights.get_Value(1, 1) < 3)
@@ -710,7 +710,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // This single query result feeds every later table: summary, matrix, partials
                     // and covariances are all built from correlationsFT.
-                    correlationsFT = AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(newQuery, inpDesc.InDBAnalyticsInfo.InDBQueryHelper);
+                    correlationsFT = AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(newQuery, inpDesc.get_InDBAnalyticsInfo().InDBQueryHelper);
                     // An output choice that cannot exist in the current list mode is reset to
                     // Original. Matrix and covariance outputs exist only for one list, and the
                     // partial outputs only for two. Without the reset, ppOutputData would stay

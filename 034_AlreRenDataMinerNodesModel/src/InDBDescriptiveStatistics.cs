@@ -227,7 +227,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // part of the i1 column name after its last underscore, looked up as a
                     // resource name, and the rest of the column's rows reuse it.
                     if (iVarID == 0)
-                        o.set_VariableName(iVar + 1, InDBSupportFunctions.GetResourceName(i1.get_VariableName(iVar + 1).Substring(i1.get_VariableName(iVar + 1).LastIndexOf('_') + 1)));
+                        o[iVar + 1] = InDBSupportFunctions.GetResourceName(i1[iVar + 1].Substring(i1[iVar + 1].LastIndexOf('_') + 1));
                     // Text-typed or text-labelled result columns are copied as text so their
                     // labels survive. Other columns are copied as numbers.
                     if (i1.get_VariableType(iVar + 1) == VariableType.vtTEXT || i1.get_NumberOfTextLabels(iVar + 1) > 0)
@@ -247,7 +247,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (GetSimpleStatsList().Contains(SimpleStatType.Skewness))
                     {
                         if (iVarID == 0)
-                            o.set_VariableName(iVar + ixT, InDBSupportFunctions.GetResourceName(i2.get_VariableName(ixT).Substring(i2.get_VariableName(ixT).LastIndexOf('_') + 1)));
+                            o[iVar + ixT] = InDBSupportFunctions.GetResourceName(i2[ixT].Substring(i2[ixT].LastIndexOf('_') + 1));
                         o.set_Value(iVarID + 1, iVar + ixT, i2.get_Value(1, iCount2++));
                         // When only kurtosis is selected, ixT stays 1, so kurtosis lands in the
                         // first column after the one-pass stats.
@@ -256,7 +256,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (GetSimpleStatsList().Contains(SimpleStatType.Kurtosis))
                     {
                         if (iVarID == 0)
-                            o.set_VariableName(iVar + ixT, InDBSupportFunctions.GetResourceName(i2.get_VariableName(ixT).Substring(i2.get_VariableName(ixT).LastIndexOf('_') + 1)));
+                            o[iVar + ixT] = InDBSupportFunctions.GetResourceName(i2[ixT].Substring(i2[ixT].LastIndexOf('_') + 1));
                         o.set_Value(iVarID + 1, iVar + ixT, i2.get_Value(1, iCount2++));
                     }
                 }
@@ -279,7 +279,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 for (int j = 0; j < pRowWiseOutput.NumberOfCases; j++)
                 {
-                    if (pRowWiseOutput.get_CaseName(j + 1).ToUpper() == pPercentilesSS.get_VariableName(i + 1).ToUpper())
+                    if (pRowWiseOutput.get_CaseName(j + 1).ToUpper() == pPercentilesSS[i + 1].ToUpper())
                     {
                         // The text is a bracketed, comma-separated list, for example
                         // "[1.5,2,3.25]", which yields 1.5, 2 and 3.25 in order. Entries that fail
@@ -313,15 +313,15 @@ namespace AlreRen.DataMinerNodes.Model
                                 // The flag is set after each outer iteration, so later variables
                                 // just fill values under those headers.
                                 if (!bfoundPreviousPercentiles)
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_MEDIAN);
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_MEDIAN;
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                             }
                             if (Parameters.Specifications.LowerUpperQuartiles)
                             {
                                 if (!bfoundPreviousPercentiles)
                                 {
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_LOWERQUARTILE);
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_UPPERQUARTILE);
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_LOWERQUARTILE;
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_UPPERQUARTILE;
                                 }
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
@@ -335,8 +335,8 @@ namespace AlreRen.DataMinerNodes.Model
                                         {
                                             // Headers are formatted with five decimals. A first
                                             // percentile of 5 gives the label "5.00000".
-                                            pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.FirstPercentile)));
-                                            pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.SecondPercentile)));
+                                            pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.FirstPercentile));
+                                            pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.SecondPercentile));
                                         }
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]); break;
@@ -350,7 +350,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                 if (double.TryParse(pStr, out pDbl))
                                                 {
                                                     if (!bfoundPreviousPercentiles)
-                                                        pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", pDbl)));
+                                                        pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", pDbl));
                                                     pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                                 }
                                             }
@@ -368,7 +368,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             for (int k = 1; (pIntervalSize * k) < 100; k++)
                                             {
                                                 if (!bfoundPreviousPercentiles)
-                                                    pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", (pIntervalSize * k))));
+                                                    pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", (pIntervalSize * k)));
                                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                             }
                                         }
@@ -424,15 +424,15 @@ namespace AlreRen.DataMinerNodes.Model
                             if (Parameters.Specifications.Median)
                             {
                                 if (!bfoundPreviousPercentiles)
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_MEDIAN);
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_MEDIAN;
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                             }
                             if (Parameters.Specifications.LowerUpperQuartiles)
                             {
                                 if (!bfoundPreviousPercentiles)
                                 {
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_LOWERQUARTILE);
-                                    pRowWiseOutput.set_VariableName(++iaddPercentile, Resource.INDBDESCRIPTIVES_UPPERQUARTILE);
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_LOWERQUARTILE;
+                                    pRowWiseOutput[++iaddPercentile] = Resource.INDBDESCRIPTIVES_UPPERQUARTILE;
                                 }
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
@@ -444,8 +444,8 @@ namespace AlreRen.DataMinerNodes.Model
                                     case ViewModel.PercentileOptions.Option1:
                                         if (!bfoundPreviousPercentiles)
                                         {
-                                            pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.FirstPercentile)));
-                                            pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.SecondPercentile)));
+                                            pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.FirstPercentile));
+                                            pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.SecondPercentile));
                                         }
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]); break;
@@ -459,7 +459,7 @@ namespace AlreRen.DataMinerNodes.Model
                                                 if (double.TryParse(pStr, out pDbl))
                                                 {
                                                     if (!bfoundPreviousPercentiles)
-                                                        pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", pDbl)));
+                                                        pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", pDbl));
                                                     pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                                 }
                                             }
@@ -472,7 +472,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             for (int k = 1; (pIntervalSize * k) < 100; k++)
                                             {
                                                 if (!bfoundPreviousPercentiles)
-                                                    pRowWiseOutput.set_VariableName(++iaddPercentile, string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", (pIntervalSize * k))));
+                                                    pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", (pIntervalSize * k)));
                                                 pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                             }
                                         }

@@ -650,7 +650,7 @@ namespace AlreRen.DataMinerNodes.Model
                 indNewVar = i.VariableNumber(strColName);
                 if (indNewVar > 0 && indNewVar <= i.NumberOfVariables)
                 {
-                    i.set_VariableName(indNewVar, Resource.INDBLOGISTICREGRESSIONCOLUMN);
+                    i[indNewVar] = Resource.INDBLOGISTICREGRESSIONCOLUMN;
                 }
                 // This numbering uses the index found for the column-name column even when that
                 // column was not found.
@@ -668,7 +668,7 @@ namespace AlreRen.DataMinerNodes.Model
                 indNewVar = i.VariableNumber(strColCode);
                 if (indNewVar > 0 && indNewVar <= i.NumberOfVariables)
                 {
-                    i.set_VariableName(indNewVar, Resource.INDBLOGISTICREGRESSIONLEVELOFEFFECT);
+                    i[indNewVar] = Resource.INDBLOGISTICREGRESSIONLEVELOFEFFECT;
                 }
                 indNewVar = i.VariableNumber(strVersusLevel);
                 if (indNewVar > 0 && indNewVar <= i.NumberOfVariables)
@@ -678,7 +678,7 @@ namespace AlreRen.DataMinerNodes.Model
                 indNewVar = i.VariableNumber(Parameters.Specifications.FirstVariableString);
                 if (indNewVar > 0 && indNewVar <= i.NumberOfVariables)
                 {
-                    i.set_VariableName(indNewVar, Resource.INDBLOGISTICREGRESSIONESTIMATE);
+                    i[indNewVar] = Resource.INDBLOGISTICREGRESSIONESTIMATE;
                 }
 
                 indNewVar = i.VariableNumber(Resource.INDBLOGISTICREGRESSIONCOLUMN);
@@ -735,7 +735,7 @@ namespace AlreRen.DataMinerNodes.Model
                 string[] allConPredictors = VariablesStringToArray(Parameters.Specifications.ThirdVariableString);
                 for (int j = 0; j < i.NumberOfVariables; j++)
                 {
-                    string currentVarName = i.get_VariableName(j + 1);
+                    string currentVarName = i[j + 1];
                     // The suffix is only stripped when "_" is not the first character. For
                     // example, "age_std" becomes "age".
                     int ind = currentVarName.LastIndexOf("_");
@@ -771,7 +771,7 @@ namespace AlreRen.DataMinerNodes.Model
                 string[] allCatPredictors = VariablesStringToArray(Parameters.Specifications.SecondVariableString);
                 for (int j = 0; j < i.NumberOfVariables; j++)
                 {
-                    string currentVarName = i.get_VariableName(j + 1);
+                    string currentVarName = i[j + 1];
                     int ind = currentVarName.LastIndexOf("_n_distinct");
                     if (ind > 0)
                     {
@@ -806,7 +806,7 @@ namespace AlreRen.DataMinerNodes.Model
                 string[] allResponses = VariablesStringToArray(Parameters.Specifications.FirstVariableString);
                 for (int j = 0; j < i.NumberOfVariables; j++)
                 {
-                    string currentVarName = i.get_VariableName(j + 1);
+                    string currentVarName = i[j + 1];
                     int ind = currentVarName.LastIndexOf("_n_distinct");
                     if (ind > 0)
                     {

@@ -115,14 +115,14 @@ namespace AlreRen.DataMinerNodes.Model
                 // Case weights and selection conditions are applied to the analysis before the
                 // variable list and codes are set on the same dialog, so this order is kept.
                 SelectionConditions(analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
-                dialog.Variables = variablesString;
+                dialog.set_Variables(variablesString);
                 // Factor and response codes are sent only when non-empty, so the dialog keeps its
                 // own defaults for empty or null code strings.
                 if (specifications.SecondVariableCode != null && specifications.SecondVariableCode.Length > 0)
-                    dialog.FactorCodes = specifications.SecondVariableCode;
+                    dialog.set_FactorCodes(specifications.SecondVariableCode);
 
                 if (specifications.FirstVariableCode != null && specifications.FirstVariableCode.Length > 0)
-                    dialog.ResponseCodes = specifications.FirstVariableCode;
+                    dialog.set_ResponseCodes(specifications.FirstVariableCode);
 
                 // The stored minimum is a percentage of the input case count, truncated toward
                 // zero. For example, 250 cases at 5 percent gives 12.5, which becomes 12; 10 cases
@@ -201,7 +201,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // The user cost string is normalized against the first variable list and its
                     // codes before it reaches the dialog.
                     string normalizedMisclassificationCost = NormalizeMisclassificationCostStr(specifications.FirstVariableString, specifications.FirstVariableCode, misclassificationCost, false);
-                    dialog.UserDefinedMisclassificationCost = normalizedMisclassificationCost;
+                    dialog.set_UserDefinedMisclassificationCost(normalizedMisclassificationCost);
                 }
 
                 if (Parameters.Specifications.UseUserSpecifiedPriors)

@@ -108,12 +108,12 @@ namespace AlreRen.DataMinerNodes.Model
                     CaseWeight(pa, DataMiner, pThisNode, soi, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
                     // Handle select conditions
                     SelectionConditions(pa, DataMiner, pThisNode, soi, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
-                    ioSpec.Variables = variables;
+                    ioSpec.set_Variables(variables);
                 
                     // Factor codes are sent only when the second-variable codes are non-empty;
                     // otherwise the analysis keeps its own codes.
                     if (((ItreesCRTSpecifications)Parameters.Specifications).SecondVariableCode != null && ((ItreesCRTSpecifications)Parameters.Specifications).SecondVariableCode.Length > 0)
-                    ioSpec.FactorCodes = ((ItreesCRTSpecifications) Parameters.Specifications).SecondVariableCode;
+                    ioSpec.set_FactorCodes(((ItreesCRTSpecifications) Parameters.Specifications).SecondVariableCode);
                 // Set the value of minimum n for a node to stop. The setting is the percentage of the total number of cases. Translate it to make sure that the value is greater or equal to 1.
                 int minnostop = (int) (((InputDescriptor) soi).DataSource.NumberOfCases*((ItreesCRTSpecifications) Parameters.Specifications).MinimumNToStop/
                                        100.0);

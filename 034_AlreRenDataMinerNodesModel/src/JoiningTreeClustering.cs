@@ -157,10 +157,10 @@ namespace AlreRen.DataMinerNodes.Model
             // CaseName is read at NumberOfCases down to NumberOfCases - 3, so this assumes the
             // structure's case-name array reaches index NumberOfCases and holds at least four
             // names; fewer cases make these reads go out of range.
-            sTest1 = sourceFileStructure.CaseName[sourceFileStructure.NumberOfCases].ToString();
-            sTest2 = sourceFileStructure.CaseName[sourceFileStructure.NumberOfCases - 1].ToString();
-            sTest3 = sourceFileStructure.CaseName[sourceFileStructure.NumberOfCases - 2].ToString();
-            sTest4 = sourceFileStructure.CaseName[sourceFileStructure.NumberOfCases - 3].ToString();
+            sTest1 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases).ToString();
+            sTest2 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 1).ToString();
+            sTest3 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 2).ToString();
+            sTest4 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 3).ToString();
             sTest1 = sTest1.Trim();
             sTest2 = sTest2.Trim();
             sTest3 = sTest3.Trim();
@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerNodes.Model
             // shown.
             if ((Parameters.Specifications.FirstVariableString) != null)
             {
-                oClusterOpts.Variables = sDependentVars;
+                oClusterOpts.set_Variables(sDependentVars);
                 // Case/variable choice, distance measure and missing-data handling are set only
                 // for raw input; a matrix input keeps the analysis defaults for them.
                 if (Parameters.Specifications.InputFileIndex == (int)JoiningTreeClusteringUIIndexes.InputFileIndices.Raw)

@@ -210,7 +210,7 @@ namespace AlreRen.DataMinerNodes.Model
                 STACluster.CluKMeansSpecifications spec = (STACluster.CluKMeansSpecifications)analysis.Dialog;
                 if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString != null)
                 {
-                    spec.Variables = strVariables;
+                    spec.set_Variables(strVariables);
                     // Weight and selection conditions are applied again with previous-selection
                     // reuse forced off, so this node's own settings are the ones in force for the
                     // run.

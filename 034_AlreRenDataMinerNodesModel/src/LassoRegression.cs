@@ -466,11 +466,11 @@ namespace AlreRen.DataMinerNodes.Model
 
             SelectionConditions(analysis, DataMiner, pThisNode, pInputDataSource, Parameters.SelectionConditions, Specs.UsePreviousVariableSelection);
 
-            dialog.Variables = strDependentContCatPred;
+            dialog.set_Variables(strDependentContCatPred);
 
             if (Specs.LassoLogisticRegression)
             {
-                dialog.ResponseCodes = Specs.FirstVariableCode;
+                dialog.set_ResponseCodes(Specs.FirstVariableCode);
 
                 if (Specs.NewtonsMethod == true)
                     dialog.NewtonsMethod = 1;
@@ -585,9 +585,9 @@ namespace AlreRen.DataMinerNodes.Model
                     // string. For example, "X a b|Y c" gives continuous "a b" and categorical "c".
                     string[] bundleVarNames = prms.ToString().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     if (Specs.LassoLinearRegression)
-                        outputData.ContinuousDependentVariables = Specs.FirstVariableString;
+                        outputData.set_ContinuousDependentVariables(Specs.FirstVariableString);
                     if (Specs.LassoLogisticRegression)
-                        outputData.CategoricalDependentVariables = Specs.FirstVariableString;
+                        outputData.set_CategoricalDependentVariables(Specs.FirstVariableString);
                     // A part with only one token adds no predictors and no bundle.
                     string[] VarValues = bundleVarNames[0].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     if (VarValues.Length > 1)
@@ -598,7 +598,7 @@ namespace AlreRen.DataMinerNodes.Model
                             tmp2.Append($"{(object)VarValues[i]} ");
                         }
                         int[] selvars = MacroVariableStringToVariableArray(tmp2.ToString());
-                        outputData.ContinuousPredictors = selvars;
+                        outputData.set_ContinuousPredictors(selvars);
                         varBundles.Add(Support.Resource.ID_LASSO_CONT_BUNDLE, selvars);
                     }
                     string[] CatTmpVar = bundleVarNames[1].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -610,7 +610,7 @@ namespace AlreRen.DataMinerNodes.Model
                             tmp3.Append($"{ (object)CatTmpVar[i]} ");
                         }
                         int[] catvars = MacroVariableStringToVariableArray(tmp3.ToString());
-                        outputData.CategoricalPredictors = catvars;
+                        outputData.set_CategoricalPredictors(catvars);
                         varBundles.Add(Support.Resource.ID_LASSO_CAT_BUNDLE, catvars);
                     }
                     ppOutputData = outputData;

@@ -152,7 +152,7 @@ namespace AlreRen.DataMinerNodes.Model
         try
         {
           pVarArray = new int[inputDescriptor.NumberOfCategoricalDependentVariables];
-          Array.Copy(inputDescriptor.CategoricalDependentVariables, pVarArray, inputDescriptor.NumberOfCategoricalDependentVariables);
+          Array.Copy(inputDescriptor.get_CategoricalDependentVariables(), pVarArray, inputDescriptor.NumberOfCategoricalDependentVariables);
           if (pVarArray == null || pVarArray.Length == 0)
             throw new Exception(Model.Support.ErrorMessages.DependetVariableNotSelected);
         }
@@ -515,16 +515,16 @@ namespace AlreRen.DataMinerNodes.Model
       // variables reached the string.
       if (macroVariableList.Length > 8)
       {
-        staMods.Variables = macroVariableList;
+        staMods.set_Variables(macroVariableList);
 
         if (!bUseLastDataSelectionState && Parameters.Specifications.SecondVariableCode != null)
         {
-          staMods.PredictorCodes = Parameters.Specifications.SecondVariableCode;
+          staMods.set_PredictorCodes(Parameters.Specifications.SecondVariableCode);
         }
 
         if (!bUseLastDataSelectionState && Parameters.Specifications.FirstVariableCode != null)
         {
-          staMods.ResponseCodes = Parameters.Specifications.FirstVariableCode;
+          staMods.set_ResponseCodes(Parameters.Specifications.FirstVariableCode);
         }
 
         if (Parameters.Specifications.ApplyPruning)
@@ -714,31 +714,31 @@ namespace AlreRen.DataMinerNodes.Model
         {
           if (inputDescriptor.CategoricalDependentVariablesString.Length > 0)
           {
-            staModsres.SelectOutputsForPlotting = VariableNamesToMacroString(MacroStringToVariableNameArray(inputDescriptor.CategoricalDependentVariablesString, DataMiner, pThisNode), DataMiner, pThisNode);
+            staModsres.set_SelectOutputsForPlotting(VariableNamesToMacroString(MacroStringToVariableNameArray(inputDescriptor.CategoricalDependentVariablesString, DataMiner, pThisNode), DataMiner, pThisNode));
           }
           else if (inputDescriptor.ContinuousDependentVariablesString.Length > 0)
           {
-            staModsres.SelectOutputsForPlotting = VariableNamesToMacroString(MacroStringToVariableNameArray(inputDescriptor.ContinuousDependentVariablesString, DataMiner, pThisNode), DataMiner, pThisNode);
+            staModsres.set_SelectOutputsForPlotting(VariableNamesToMacroString(MacroStringToVariableNameArray(inputDescriptor.ContinuousDependentVariablesString, DataMiner, pThisNode), DataMiner, pThisNode));
           }
         }
         else if (Parameters.Specifications.GraphDependentVariable != null)
         {
-          staModsres.SelectOutputsForPlotting = VariableNamesToMacroString(Parameters.Specifications.GraphDependentVariable, DataMiner, pThisNode);
+          staModsres.set_SelectOutputsForPlotting(VariableNamesToMacroString(Parameters.Specifications.GraphDependentVariable, DataMiner, pThisNode));
         }
         else if (Parameters.Specifications.FirstVariablesCount > 0)
         {
-          staModsres.SelectOutputsForPlotting = Parameters.Specifications.FirstVariableString;
+          staModsres.set_SelectOutputsForPlotting(Parameters.Specifications.FirstVariableString);
         }
         else if (Parameters.Specifications.FourthVariablesCount > 0)
         {
-          staModsres.SelectOutputsForPlotting = Parameters.Specifications.FourthVariableString;
+          staModsres.set_SelectOutputsForPlotting(Parameters.Specifications.FourthVariableString);
         }
 
         // Axis indexes are 0-based with -1 meaning none, while the analysis expects 1-based text;
         // index 0 becomes "1".
         if (Parameters.Results.GraphXAxisIndex != -1)
         {
-          staModsres.SelectedItemX = (1 + Parameters.Results.GraphXAxisIndex).ToString();
+          staModsres.set_SelectedItemX((1 + Parameters.Results.GraphXAxisIndex).ToString());
 
           if (Parameters.Results.HistogramX)
           {
@@ -748,7 +748,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         if (Parameters.Results.GraphYAxisIndex != -1)
         {
-          staModsres.SelectedItemsY = (1 + Parameters.Results.GraphYAxisIndex).ToString();
+          staModsres.set_SelectedItemsY((1 + Parameters.Results.GraphYAxisIndex).ToString());
 
           if (Parameters.Results.GraphXY)
           {
@@ -758,7 +758,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         if (Parameters.Results.GraphZAxisIndex != -1)
         {
-          staModsres.SelectedItemZ = (1 + Parameters.Results.GraphZAxisIndex).ToString();
+          staModsres.set_SelectedItemZ((1 + Parameters.Results.GraphZAxisIndex).ToString());
 
           if (Parameters.Results.GraphXYZ)
           {

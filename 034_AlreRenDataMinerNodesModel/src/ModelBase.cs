@@ -191,16 +191,16 @@ namespace AlreRen.DataMinerNodes.Model
                     switch (type)
                     {
                         case VariableTypeFromInputDescriptor.ContinuousDependent:
-                            arrayOfVariables = (Array)pInputDataIn.ContinuousDependentVariables;
+                            arrayOfVariables = (Array)pInputDataIn.get_ContinuousDependentVariables();
                             break;
                         case VariableTypeFromInputDescriptor.CategoricalDependent:
-                            arrayOfVariables = (Array)pInputDataIn.CategoricalDependentVariables;
+                            arrayOfVariables = (Array)pInputDataIn.get_CategoricalDependentVariables();
                             break;
                         case VariableTypeFromInputDescriptor.CategoricalPredictor:
-                            arrayOfVariables = (Array)pInputDataIn.CategoricalPredictors;
+                            arrayOfVariables = (Array)pInputDataIn.get_CategoricalPredictors();
                             break;
                         case VariableTypeFromInputDescriptor.ContinuousPredictor:
-                            arrayOfVariables = (Array)pInputDataIn.ContinuousPredictors;
+                            arrayOfVariables = (Array)pInputDataIn.get_ContinuousPredictors();
                             break;
                     }
                 }
@@ -228,7 +228,7 @@ namespace AlreRen.DataMinerNodes.Model
             System.String[] vVariables = new System.String[nn.Length];
             for (int i = 0; i < nn.Length; i++)
             {
-                vVariables[i] = pInputDataIn.DataSource.get_VariableName(nn[i]);
+                vVariables[i] = pInputDataIn.DataSource[nn[i]];
             }
             return vVariables;
         }
@@ -353,26 +353,26 @@ namespace AlreRen.DataMinerNodes.Model
         public TextDisplay CategoricalPredictorVariables(int N)
         {
             GetVarsArrayDelegate getVarArray =
-                (InputDescriptor indes) => indes.CategoricalPredictors;
+                (InputDescriptor indes) => indes.get_CategoricalPredictors();
             return HelpGetTextDisplay(N, getVarArray,
                 (InputDescriptor indes) => indes.CategoricalPredictorsString);
         }
 
         public TextDisplay ContinuousPredictorVariables(int N)
         {
-            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.ContinuousPredictors,
+            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.get_ContinuousPredictors(),
                 (InputDescriptor indes) => indes.ContinuousPredictorsString);
         }
 
         public TextDisplay CategoricalDependentVariables(int N)
         {
-            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.CategoricalDependentVariables,
+            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.get_CategoricalDependentVariables(),
                 (InputDescriptor indes) => indes.CategoricalDependentVariablesString);
         }
 
         public TextDisplay ContinuousDependentVariable(int N)
         {
-            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.ContinuousDependentVariables,
+            return HelpGetTextDisplay(N, (InputDescriptor indes) => indes.get_ContinuousDependentVariables(),
                 (InputDescriptor indes) => indes.ContinuousDependentVariablesString);
         }
 
@@ -2234,7 +2234,7 @@ namespace AlreRen.DataMinerNodes.Model
                             varlongname = pdestinationInSpreadSheet.StripFormatting(varlongname);
                             if (!string.IsNullOrEmpty(varlongname) && varlongname.Trim().Length > 0)
                             {
-                                string varname = pdestinationInSpreadSheet.get_VariableName(n);
+                                string varname = pdestinationInSpreadSheet[n];
                                 if (string.IsNullOrEmpty(varname))
                                 {
                                     varname = varlongname;
@@ -2248,7 +2248,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     varname += varlongname;
 
                                 }
-                                pdestinationInSpreadSheet.set_VariableName(n, varname);
+                                pdestinationInSpreadSheet[n] = varname;
                                 pdestinationInSpreadSheet.set_VariableLongName(n, null);
                             }
                         }
@@ -2709,7 +2709,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     if (wFlag == VariableListTextFlag.Text)
                     {
-                        s = pTable.get_VariableName(Var[i]);
+                        s = pTable[Var[i]];
                         s = pTable.StripFormatting(s);
                     }
                     else
@@ -2728,7 +2728,7 @@ namespace AlreRen.DataMinerNodes.Model
                         macrovars += "-";
                         if (wFlag == VariableListTextFlag.Text)
                         {
-                            s = pTable.get_VariableName(Var[i]);
+                            s = pTable[Var[i]];
                             s = pTable.StripFormatting(s);
                         }
                         else
@@ -2863,7 +2863,7 @@ namespace AlreRen.DataMinerNodes.Model
             string txt;
             for (int i = 0; i < lenvars; i++)
             {
-                txt = pTable.get_VariableName(Var[i]);
+                txt = pTable[Var[i]];
                 if (flag == 1)
                     vars[i] = "\"" + pTable.StripFormatting(txt) + "\"";
                 else
@@ -2876,7 +2876,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             bool bcomplete;
             InputSpreadsheet pInSpr = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out bcomplete);
-            string macrovars = pInSpr.get_VariableName(Var);
+            string macrovars = pInSpr[Var];
             macrovars = pInSpr.StripFormatting(macrovars);
             return macrovars;
         }
@@ -2912,7 +2912,7 @@ namespace AlreRen.DataMinerNodes.Model
             Dictionary<string, int> dictionary = new Dictionary<string, int>();
             for (int i = 1; i <= pTable.NumberOfVariables; i++)
             {
-                string varname = pTable.StripFormatting(pTable.get_VariableName(i));
+                string varname = pTable.StripFormatting(pTable[i]);
                 if(!dictionary.ContainsKey(varname))
                     dictionary.Add(varname,i);                
             }
@@ -2961,7 +2961,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // that, each extra repeat only appends the "more" marker, which keeps the
                     // error text bounded.
                     if (vstr.Length < 450)
-                        vstr += (vstr.Length > 0) ? (", " + pTable.StripFormatting(pTable.get_VariableName(v))) : pTable.StripFormatting(pTable.get_VariableName(v));
+                        vstr += (vstr.Length > 0) ? (", " + pTable.StripFormatting(pTable[v])) : pTable.StripFormatting(pTable[v]);
                     else
                         vstr += " " + Support.ErrorMessages.VARIABLES_STRING_MORE;
                 }
@@ -3011,7 +3011,7 @@ namespace AlreRen.DataMinerNodes.Model
             InputSpreadsheet pInSpr = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out bcomplete);
             for (int i = 1; i <= pInSpr.NumberOfVariables; i++)
             {
-                string sCompareThese = pInSpr.StripFormatting(pInSpr.get_VariableName(i));
+                string sCompareThese = pInSpr.StripFormatting(pInSpr[i]);
                 if (string.Compare(sCompareThese, Var) == 0)
                     return i;
                 if (string.Compare(sCompareThese, Var.Trim()) == 0)
@@ -3024,7 +3024,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             for (int i = 1; i <= pTable.NumberOfVariables; i++)
             {
-                string sCompareThese = pTable.StripFormatting(pTable.get_VariableName(i));
+                string sCompareThese = pTable.StripFormatting(pTable[i]);
                 if (string.Compare(sCompareThese, Var) == 0)
                     return i;
             }
@@ -3037,7 +3037,7 @@ namespace AlreRen.DataMinerNodes.Model
             InputSpreadsheet pInSpr = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out bcomplete);
             for (int i = 1; i <= pInSpr.NumberOfVariables; i++)
             {
-                string sCompareThese = pInSpr.StripFormatting(pInSpr.get_VariableName(i));
+                string sCompareThese = pInSpr.StripFormatting(pInSpr[i]);
                 if (string.Compare(sCompareThese, Var) == 0)
                     return i;
             }
@@ -3113,7 +3113,7 @@ namespace AlreRen.DataMinerNodes.Model
                     ovariables = new string[len];
                     for (int i = 0; i < len; i++)
                     {
-                        ovariables[i] = pVirtualSpreadsheet.StripFormatting(pVirtualSpreadsheet.get_VariableName(vars[i]));
+                        ovariables[i] = pVirtualSpreadsheet.StripFormatting(pVirtualSpreadsheet[vars[i]]);
                     }
                 }
             }

@@ -2325,7 +2325,7 @@ namespace AlreRen.DataMinerNodes.Model
             char delimiter = results.CreationSettings.Delimiter;
             for (int i = 1; i <= doc.NumberOfVariables; i++)
             {
-                content += string.Format("{0}{1}", doc.get_VariableName((short)i), delimiter);
+                content += string.Format("{0}{1}", doc[(short)i], delimiter);
             }
             content = content.Trim(delimiter);
             content += "\r\n";

@@ -723,7 +723,7 @@ namespace AlreRen.DataMinerNodes.Model
                         analysis.SelectionCondition.ExcludeExpression = inputDescriptor.SelectionCondition.ExcludeExpression;
 
                     }
-                    parameters.Variables = pccaVariables;
+                    parameters.set_Variables(pccaVariables);
                     parameters.CasewiseDeletionOfMD = 1;
                     if (boxParams.Correlations == true)
                         parameters.AnalysisBasedOnCorrelations = 1;
@@ -739,7 +739,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // analysis keeps its own default.
                     if ((boxParams.CodeForActiveCases != null) && (boxParams.CodeForActiveCases.Length > 0))
                     {
-                        parameters.CodeForActiveCases = boxParams.CodeForActiveCases;
+                        parameters.set_CodeForActiveCases(boxParams.CodeForActiveCases);
                     }
 
                     // Run moves the analysis from the definition dialog to the results dialog. The

@@ -688,7 +688,7 @@ namespace AlreRen.DataMinerNodes.Model
                     global::STATISTICA.StaDocCollection resultDocs = new global::STATISTICA.StaDocCollectionClass();
                     var ao = (app as global::STATISTICA._Application).Analysis((global::STATISTICA.AnalysisIdentifier)16181, pDoc);
                     STARapidDeployment.RAPCodeGeneratorStartup d = (STARapidDeployment.RAPCodeGeneratorStartup)ao.Dialog;
-                    d.LoadModels = pmml;
+                    d.set_LoadModels(pmml);
                     if (d.IsTreeModel(0) == 1)
                     {
                         d.CodeGeneratorCSharp = 0;

@@ -440,7 +440,7 @@ namespace AlreRen.DataMinerNodes.Model
 			// are compared after StripFormatting and the comparison is case-sensitive.
 			for (int i = 1; i <= pSpr.NumberOfVariables; i++)
 				{
-					if (string.Compare(pSpr.StripFormatting(pSpr.get_VariableName(i)), var) == 0)
+					if (string.Compare(pSpr.StripFormatting(pSpr[i]), var) == 0)
 					{
 						selv[0] = i;
 						break;
@@ -623,17 +623,17 @@ namespace AlreRen.DataMinerNodes.Model
 				SelectionConditions(pAnalysis, DataMiner, pThisNode, inputDesc, Parameters.SelectionConditions, specs.UsePreviousVariableSelection);
 
 				// Set variable names
-				pPpredictorScreeningview.Variables = strSelColumns;
+				pPpredictorScreeningview.set_Variables(strSelColumns);
 
 				// Set codes
 				if (bCategoricalDependant && specs.FirstVariableCode != null && specs.FirstVariableCode.Length > 0)
-					pPpredictorScreeningview.ResponseCodes = Parameters.Specifications.FirstVariableCode;
+					pPpredictorScreeningview.set_ResponseCodes(Parameters.Specifications.FirstVariableCode);
 				if (bCategoricalPredictor && specs.SecondVariableCode != null && specs.SecondVariableCode.Length > 0)
-					pPpredictorScreeningview.FactorCodes = specs.SecondVariableCode;
+					pPpredictorScreeningview.set_FactorCodes(specs.SecondVariableCode);
 				if (bBinaryDependent)
 				{
-					pPpredictorScreeningview.BadCode = specs.BadCode;
-					pPpredictorScreeningview.GoodCode = specs.GoodCode;
+					pPpredictorScreeningview.set_BadCode(specs.BadCode);
+					pPpredictorScreeningview.set_GoodCode(specs.GoodCode);
 				}
 
 				// Set sorting order
@@ -821,7 +821,7 @@ namespace AlreRen.DataMinerNodes.Model
 					if (lstNPredictors.Count > 0)
 					{
 						var indices = VariableNamesToVariableIndexes(lstNPredictors.ToArray(), inputDesc.DataSource, false);
-						outputDesc.ContinuousDependentVariables = indices;
+						outputDesc.set_ContinuousDependentVariables(indices);
 					}
 					if (lstCPredictors.Count > 0 || lstBPredictors.Count > 0)
 					{
@@ -839,7 +839,7 @@ namespace AlreRen.DataMinerNodes.Model
 							else
 								catDepIndices = VariableNamesToVariableIndexes(lstBPredictors.ToArray(), inputDesc.DataSource, false);
 						}
-						outputDesc.CategoricalDependentVariables = catDepIndices;
+						outputDesc.set_CategoricalDependentVariables(catDepIndices);
 					}
 					if (lstPredictors.Count > 0)
 					{
@@ -862,13 +862,13 @@ namespace AlreRen.DataMinerNodes.Model
 						// Empty arrays are assigned rather than null so that downstream steps see
 						// an explicit empty set of predictors.
 						if (resContPredictors.Count > 0)
-							outputDesc.ContinuousPredictors = resContPredictors.ToArray();
+							outputDesc.set_ContinuousPredictors(resContPredictors.ToArray());
 						else
-							outputDesc.ContinuousPredictors = new int[0];
+							outputDesc.set_ContinuousPredictors(new int[0]);
 						if (resCatPredictors.Count > 0)
-							outputDesc.CategoricalPredictors = resCatPredictors.ToArray();
+							outputDesc.set_CategoricalPredictors(resCatPredictors.ToArray());
 						else
-							outputDesc.CategoricalPredictors = new int[0];
+							outputDesc.set_CategoricalPredictors(new int[0]);
 					}
 					ppOutputData = outputDesc;
 				}

@@ -150,17 +150,17 @@ namespace AlreRen.DataMinerNodes.Model
                 CaseWeight(repAnalysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, classBoostingSpec.UsePreviousVariableSelection);
                 SelectionConditions(repAnalysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, classBoostingSpec.UsePreviousVariableSelection);
 
-                spec.Variables = varstr;
+                spec.set_Variables(varstr);
                 // Factor and response codes are only sent when non-empty, leaving the engine's own
                 // codes in place otherwise.
                 if (classBoostingSpec.SecondVariableCode != null && classBoostingSpec.SecondVariableCode.Length > 0)
                 {
-                    spec.FactorCodes = Parameters.Specifications.SecondVariableCode;
+                    spec.set_FactorCodes(Parameters.Specifications.SecondVariableCode);
                 }
 
                 if (classBoostingSpec.FirstVariableCode != null && classBoostingSpec.FirstVariableCode.Length > 0)
                 {
-                    spec.ResponseCodes = Parameters.Specifications.FirstVariableCode;
+                    spec.set_ResponseCodes(Parameters.Specifications.FirstVariableCode);
                 }
                 
                 spec.NumberOfPredictorsInEachNode = classBoostingSpec.NumberOfPredictorsInEachNode;
@@ -231,7 +231,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // The cost string is normalized against the response variable and its codes
                     // before being handed to the engine.
                     string normalized_mis_str_val = NormalizeMisclassificationCostStr(Parameters.Specifications.FirstVariableString, Parameters.Specifications.FirstVariableCode, string_object, false);
-                    spec.UserDefinedMisclassificationCost = normalized_mis_str_val;
+                    spec.set_UserDefinedMisclassificationCost(normalized_mis_str_val);
                 }
 
                 // Inject the Priors Only if the Variables are Selected

@@ -136,7 +136,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // variable list is assigned to the dialog.
                 CaseWeight(STATISTICA_Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).UsePreviousVariableSelection);
                 SelectionConditions(STATISTICA_Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).UsePreviousVariableSelection);
-                SpecDlg.Variables = variables;
+                SpecDlg.set_Variables(variables);
                 // The percentage decrease and the number of cycles for averaging are written only
                 // when the advanced stopping condition is on. Otherwise the dialog keeps its own
                 // values for them.
@@ -154,7 +154,7 @@ namespace AlreRen.DataMinerNodes.Model
                             && (0 
                             < ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).SecondVariableCode.Length)))
                 {
-                    SpecDlg.FactorCodes = ((string)(((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).SecondVariableCode));
+                    SpecDlg.set_FactorCodes(((string)(((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).SecondVariableCode)));
                 }
                 // Write the Number of Additive Trees
                 // Write the Subsample Proportion

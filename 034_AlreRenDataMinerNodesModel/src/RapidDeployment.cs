@@ -354,7 +354,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         pmmlDataSingle += (models[i] as IModelForModelComparison).ModelData.PMML;
                     }
-                    pRAPStartup.LoadModels = pmmlDataSingle;
+                    pRAPStartup.set_LoadModels(pmmlDataSingle);
 
                     // Probability options are passed only for classification models when
                     // probabilities are turned on.
@@ -492,7 +492,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                 }
 
-                pRAPStartup.LoadModels = pmmlDataSingle;
+                pRAPStartup.set_LoadModels(pmmlDataSingle);
 
                 //Evaluation of the latest PMMLversion on the GUI
                 if (anyModelSupportingJPMML && !defaultEvaluateLatestPMML)
@@ -505,7 +505,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 // Dependent categories are read for the last model index.
-                vm.Results.ItemSourceCombobox = pRAPStartup.get_DependentCategoriesFromPMML(models.Length - 1).ConvertToArray<string>();
+                vm.Results.ItemSourceCombobox = pRAPStartup[models.Length - 1].ConvertToArray<string>();
             }
 
             vm.Results.SetTreeModelOptions((pRAPStartup.AnyTreeModel == 1), (pRAPStartup.AnyCARTorCHAIDModel == 1));
@@ -700,10 +700,10 @@ namespace AlreRen.DataMinerNodes.Model
                     pmmlDataSingle += System.IO.Path.HasExtension(strTMP) ? System.IO.Path.GetFileNameWithoutExtension(strTMP) : strTMP;
                     modelsPath += (pmml_models[i] as IModelForModelComparison).ModelData.FilePath;
                 }
-                pRAPStartup.LoadModels = pmmlDataBasic.ToString();
-                pRAPStartup.CustomModelNames = pmmlDataSingle;
-                pRAPStartup.ModelFileNames = modelsPath;
-                Parameters.Results.ItemSourceCombobox = pRAPStartup.get_DependentCategoriesFromPMML(modelCount - 1).ConvertToArray<string>();
+                pRAPStartup.set_LoadModels(pmmlDataBasic.ToString());
+                pRAPStartup.set_CustomModelNames(pmmlDataSingle);
+                pRAPStartup.set_ModelFileNames(modelsPath);
+                Parameters.Results.ItemSourceCombobox = pRAPStartup[modelCount - 1].ConvertToArray<string>();
                 Parameters.Results.SetTreeModelOptions((pRAPStartup.AnyTreeModel == 1), (pRAPStartup.AnyCARTorCHAIDModel == 1));
                 // If the engine reports more JPMML models than this loop loaded as PMML 4.2, some
                 // model is still evaluated by JPMML, and the settings below follow that.
@@ -1020,7 +1020,7 @@ namespace AlreRen.DataMinerNodes.Model
                 predictionSpreadsheet = m_sprPredictorSpreadsheet;
                 // The first column of the summary prediction sheet is taken as the observed
                 // variable.
-                observed = predictionSpreadsheet.get_VariableName(1);
+                observed = predictionSpreadsheet[1];
                 predicted = new string[models.Length];
                 int i = 0;
                 foreach (IModelComparisonFunctionBase model in models)
@@ -1038,18 +1038,18 @@ namespace AlreRen.DataMinerNodes.Model
                             // (probabilities). Example: 2 models, 9 columns gives (9-1-4)/2 = 2
                             // extras, so predictions sit at columns 2 and 6.
                             int numvarsexcl = (numvarspred - 1 - models.Length * 2) / models.Length;
-                            predicted[i] = predictionSpreadsheet.get_VariableName(2 + i * (2 + numvarsexcl));
+                            predicted[i] = predictionSpreadsheet[2 + i * (2 + numvarsexcl)];
                         }
                         else
                         {
-                            predicted[i] = predictionSpreadsheet.get_VariableName(2 + i * 2);
+                            predicted[i] = predictionSpreadsheet[2 + i * 2];
                         }
                     }
                     else
                     {
                         // Regression layout: observed in column 1, then two columns per model, so
                         // model i's prediction is at 2 + 2i (2, 4, 6, ...).
-                        predicted[i] = predictionSpreadsheet.get_VariableName(2 + i * 2);
+                        predicted[i] = predictionSpreadsheet[2 + i * 2];
                     }
                     i++;
                 }

@@ -1595,7 +1595,7 @@ namespace AlreRen.DataMinerNodes.Model
       //  write any error information in the cell if it exists; else a successful result
       //
 
-      spread.set_VariableName(1, Model.Support.Resource.ID_SBDA_RUNSTATUSANDERROR);
+      spread[1] = Model.Support.Resource.ID_SBDA_RUNSTATUSANDERROR;
       spread.get_Variable(1).ColumnWidth = WidthOfCol;
       global::STATISTICA.Range range = spread.get_Range("C1R1:C1R1");
       if (string.IsNullOrEmpty(ErrorStatus))

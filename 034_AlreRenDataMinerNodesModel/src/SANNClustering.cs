@@ -479,7 +479,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // The graph indexes are 0-based in the parameters, but the analysis expects
                 // 1-based item text. For example, index 0 becomes "1". The item is selected even
                 // when the graph itself is not requested.
-                results.SelectedItemX = (Parameters.Results.GraphXParameterIndex + 1).ToString();
+                results.set_SelectedItemX((Parameters.Results.GraphXParameterIndex + 1).ToString());
 
                 if (Parameters.Results.GraphX)
                 {
@@ -490,7 +490,7 @@ namespace AlreRen.DataMinerNodes.Model
             // graph of x and y
             if (Parameters.Results.GraphXYParameterIndex != -1)
             {
-                results.SelectedItemY = (Parameters.Results.GraphXYParameterIndex + 1).ToString();
+                results.set_SelectedItemY((Parameters.Results.GraphXYParameterIndex + 1).ToString());
 
                 if (Parameters.Results.GraphXY)
                 {
@@ -501,7 +501,7 @@ namespace AlreRen.DataMinerNodes.Model
             //graph of x, y, z
             if (Parameters.Results.GraphXYZParameterIndex != -1)
             {
-                results.SelectedItemZ = (Parameters.Results.GraphXYZParameterIndex + 1).ToString();
+                results.set_SelectedItemZ((Parameters.Results.GraphXYZParameterIndex + 1).ToString());
 
                 if (Parameters.Results.GraphXYZ)
                 {
@@ -608,7 +608,7 @@ namespace AlreRen.DataMinerNodes.Model
                 string ex = string.Format(@"{0}-{1}", 0,
                                             (Parameters.Specifications.TopologicalHeight*
                                                 Parameters.Specifications.TopologicalWidth) - 1);
-                results.SelectedKohonenCell = ex;
+                results.set_SelectedKohonenCell(ex);
 
                 if (Parameters.Results.KohonenPlot)
                 {

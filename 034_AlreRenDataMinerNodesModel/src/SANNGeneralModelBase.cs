@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (pSpecVarSelection == null || Specifications == null)
                 return;
 
-            pSpecVarSelection.Variables = sVars;
+            pSpecVarSelection.set_Variables(sVars);
 
             //specify search strategy
             if (Specifications.IsStrategyGroupBoxEnabled)

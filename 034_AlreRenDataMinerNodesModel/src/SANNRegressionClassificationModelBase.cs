@@ -427,8 +427,8 @@ namespace AlreRen.DataMinerNodes.Model
                 // Indexer lookup: an enum value that is not in the table throws
                 // KeyNotFoundException. Gaussian, for example, is always present, but only because
                 // both branches add it.
-                pSpec.HiddenLayerActivationFunction = m_DictionaryActivationFunctionNames[Specifications.CNNHiddenUnitActivationFunction]; 
-                pSpec.OutputActivationFunction = m_DictionaryActivationFunctionNames[Specifications.CNNOutputUnitActivationFunction];
+                pSpec.set_HiddenLayerActivationFunction(m_DictionaryActivationFunctionNames[Specifications.CNNHiddenUnitActivationFunction]);
+                pSpec.set_OutputActivationFunction(m_DictionaryActivationFunctionNames[Specifications.CNNOutputUnitActivationFunction]);
 
 
                 // MLP Training Parameters
@@ -437,7 +437,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // The training-algorithm enum value is used as a position in the list. The
                     // list order must match the enum order, otherwise the wrong algorithm name is
                     // sent to the engine.
-                    pSpec.TrainingAlgorithm = Specifications.CNNTrainingAlgorithmList[(int)Specifications.CNNMLPTrainingAlgorithm];
+                    pSpec.set_TrainingAlgorithm(Specifications.CNNTrainingAlgorithmList[(int)Specifications.CNNMLPTrainingAlgorithm]);
 
                     // Learning rate and momentum are sent only for back-propagation.
                     if (Specifications.CNNMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.BackProp)
@@ -599,8 +599,8 @@ namespace AlreRen.DataMinerNodes.Model
                 SetActivationFunctionNamesFromSANNModule(pSpec.ActivationFunctions());
             }
 
-            pSpec.HiddenLayerActivationFunction = m_DictionaryActivationFunctionNames[Specifications.SSHiddenUnitActivationFunction];
-            pSpec.OutputActivationFunction = m_DictionaryActivationFunctionNames[Specifications.SSOutputUnitActivationFunction];
+            pSpec.set_HiddenLayerActivationFunction(m_DictionaryActivationFunctionNames[Specifications.SSHiddenUnitActivationFunction]);
+            pSpec.set_OutputActivationFunction(m_DictionaryActivationFunctionNames[Specifications.SSOutputUnitActivationFunction]);
 
 
             // MLP Training Parameters
@@ -608,7 +608,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // Uses the enum value as a list position, so the list order must follow the enum
                 // order.
-                pSpec.TrainingAlgorithm = Specifications.SSTrainingAlgorithmList[(int)Specifications.SSMLPTrainingAlgorithm];
+                pSpec.set_TrainingAlgorithm(Specifications.SSTrainingAlgorithmList[(int)Specifications.SSMLPTrainingAlgorithm]);
 
                 if (Specifications.SSMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.BackProp)
                 {

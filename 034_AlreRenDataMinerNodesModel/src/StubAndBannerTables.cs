@@ -537,7 +537,7 @@ namespace AlreRen.DataMinerNodes.Model
                 STABasicStatistics.BasCrosstabulationSpecifications sBasCrosstabulationSpecifications
                     = (STABasicStatistics.BasCrosstabulationSpecifications)((global::STATISTICA._Analysis)Analysis).Dialog;
 
-                sBasCrosstabulationSpecifications.StubAndBannerVariables = VarListString;
+                sBasCrosstabulationSpecifications.set_StubAndBannerVariables(VarListString);
 
                 if (Parameters.Specifications.UseIntegerCodes)
                 {
@@ -548,7 +548,7 @@ namespace AlreRen.DataMinerNodes.Model
                     sBasCrosstabulationSpecifications.UseSelectedCodesOnly = 1;
                     // An empty code string leaves the analysis to decide the codes.
                     if (Parameters.Specifications.CodesforGroupingVars != "")
-                        sBasCrosstabulationSpecifications.Codes = Parameters.Specifications.CodesforGroupingVars;
+                        sBasCrosstabulationSpecifications.set_Codes(Parameters.Specifications.CodesforGroupingVars);
                 }
 
                 CaseWeight(Analysis, DataMiner, pThisNode, inputDescriptor,

@@ -235,7 +235,7 @@ namespace AlreRen.DataMinerNodes.Model
 				// The module-specific options are read from the dialog only after Run has switched
 				// the startup dialog to the single-sample t-test.
 				STABasicStatistics.BasSingleTTests singleTTests = (STABasicStatistics.BasSingleTTests)analysis.Dialog;
-				singleTTests.Variables = tmpStr;
+				singleTTests.set_Variables(tmpStr);
 
 				CaseWeight(analysis, DataMiner, pThisNode, inputDescriptor, ((ViewModelMainBase)Parameters).WeightVariable,
 					Parameters.Specifications.UsePreviousVariableSelection);

@@ -1104,7 +1104,7 @@ namespace AlreRen.DataMinerNodes.Model
           var variableContainingText = string.Format("{0}", specs.FirstVariableString);
           if (!String.IsNullOrEmpty(variableContainingText))
           {
-            pSpec.VariableContainingText = variableContainingText;
+            pSpec.set_VariableContainingText(variableContainingText);
           }
         }
         else
@@ -1132,7 +1132,7 @@ namespace AlreRen.DataMinerNodes.Model
             Documents += specs.DocumentList[index] + " | ";
           }
           Documents = Documents.Trim(new char[] { ' ', '|' });
-          pSpec.LoadDocuments = Documents;
+          pSpec.set_LoadDocuments(Documents);
         }
         else
         {
@@ -1162,11 +1162,11 @@ namespace AlreRen.DataMinerNodes.Model
             int selectedVariableIndex = varIndexes[0];
             // Only row 1 is inspected. A backslash after its first character is taken to mean the
             // column already holds full paths, and the engine then reads the names itself.
-            string stringVariableContent = ds.Text[1, selectedVariableIndex];
+            string stringVariableContent = ds.get_Text(1, selectedVariableIndex);
             if (string.IsNullOrEmpty(specs.ActiveFilePath) || stringVariableContent.IndexOf('\\') > 0)
             {
               pSpec.GetDocumentsFromDisk = 0;
-              pSpec.VariableContainingDocumentFileName = specs.ThirdVariableString;
+              pSpec.set_VariableContainingDocumentFileName(specs.ThirdVariableString);
             }
             else if (!string.IsNullOrEmpty(specs.ActiveFilePath))
             {
@@ -1174,7 +1174,7 @@ namespace AlreRen.DataMinerNodes.Model
               string[] rowContent = new string[numberOfRows];
               for (int p = 1; p <= numberOfRows; p++)
               {
-                string contentString = ds.Text[p, selectedVariableIndex];
+                string contentString = ds.get_Text(p, selectedVariableIndex);
                 contentString = contentString.Trim();
                 // Entries with neither a backslash nor "//" are treated as bare names and get
                 // ActiveFilePath prepended. That path is expected to end with a separator, for
@@ -1197,7 +1197,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 fileList = fileList.Trim(new char[] { ' ', '|' });
                 pSpec.GetDocumentsFromDisk = 1;
-                pSpec.LoadDocuments = fileList;
+                pSpec.set_LoadDocuments(fileList);
               }
 
             }
@@ -1481,7 +1481,7 @@ namespace AlreRen.DataMinerNodes.Model
               break;
           }
 
-          pSpec.SVBHandler = textMiningSpec.SVBHandler;
+          pSpec.set_SVBHandler(textMiningSpec.SVBHandler);
 
           // Out-of-range percentages and word limits are skipped silently, so the dialog keeps its
           // defaults. For example, 150 percent or a limit of 1000000 is not passed on.
@@ -1521,17 +1521,17 @@ namespace AlreRen.DataMinerNodes.Model
 
               if (Directory.Exists(folderName))
               {
-                pSpec.PhraseFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_PHRASES;
+                pSpec.set_PhraseFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_PHRASES);
               }
               else
               {
                 Directory.CreateDirectory(folderName);
-                pSpec.PhraseFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_PHRASES;
+                pSpec.set_PhraseFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_PHRASES);
               }
             }
             else
             {
-              pSpec.PhraseFile = textMiningSpec.PhrasesDisplay;
+              pSpec.set_PhraseFile(textMiningSpec.PhrasesDisplay);
             }
           }
           else
@@ -1549,17 +1549,17 @@ namespace AlreRen.DataMinerNodes.Model
 
               if (Directory.Exists(folderName))
               {
-                pSpec.StopWordFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD;
+                pSpec.set_StopWordFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD);
               }
               else
               {
                 Directory.CreateDirectory(folderName);
-                pSpec.StopWordFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD;
+                pSpec.set_StopWordFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD);
               }
             }
             else
             {
-              pSpec.StopWordFile = Parameters.Specifications.StopWordsFile;
+              pSpec.set_StopWordFile(Parameters.Specifications.StopWordsFile);
             }
           }
           else
@@ -1578,17 +1578,17 @@ namespace AlreRen.DataMinerNodes.Model
 
               if (Directory.Exists(folderName))
               {
-                pSpec.SynonymFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_SYNONYMS;
+                pSpec.set_SynonymFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_SYNONYMS);
               }
               else
               {
                 Directory.CreateDirectory(folderName);
-                pSpec.SynonymFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_SYNONYMS;
+                pSpec.set_SynonymFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_SYNONYMS);
               }
             }
             else
             {
-              pSpec.SynonymFile = textMiningSpec.SynonymsDisplay;
+              pSpec.set_SynonymFile(textMiningSpec.SynonymsDisplay);
             }
           }
           else
@@ -1606,17 +1606,17 @@ namespace AlreRen.DataMinerNodes.Model
 
               if (Directory.Exists(folderName))
               {
-                pSpec.InclusionFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_INCLUSION;
+                pSpec.set_InclusionFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_INCLUSION);
               }
               else
               {
                 Directory.CreateDirectory(folderName);
-                pSpec.InclusionFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_INCLUSION;
+                pSpec.set_InclusionFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_INCLUSION);
               }
             }
             else
             {
-              pSpec.InclusionFile = textMiningSpec.InclusionWordsDisplay;
+              pSpec.set_InclusionFile(textMiningSpec.InclusionWordsDisplay);
             }
           }
           else
@@ -1648,7 +1648,7 @@ namespace AlreRen.DataMinerNodes.Model
             textMiningSpec.ActiveProjectDatabaseFile = string.Empty;
           }
 
-          pSpec.DatabaseFile = textMiningSpec.ActiveProjectDatabaseFile;
+          pSpec.set_DatabaseFile(textMiningSpec.ActiveProjectDatabaseFile);
 
           pSpec.MinimumNumberOfCharsInWord = textMiningSpec.MinimumNumberOfCharsInWord;
           pSpec.MaximumNumberOfCharsInWord = textMiningSpec.MaximumNumberOfCharsInWord;
@@ -1658,15 +1658,15 @@ namespace AlreRen.DataMinerNodes.Model
           pSpec.MaximumNumberOfConsecutiveVowels = textMiningSpec.MaximumNumberOfConsecutiveVowels;
           pSpec.MaximumNumberOfConsecutiveSameChars = textMiningSpec.MaximumNumberOfConsecutiveSameChars;
           pSpec.MaximumNumberOfConsecutivePunctuations = textMiningSpec.MaximumNumberOfConsecutivePunctuations;
-          pSpec.CharsAllowedInWord = textMiningSpec.CharsAllowedInWord;
-          pSpec.CharsAllowedToBeginWord = textMiningSpec.CharsAllowedToBeginWord;
-          pSpec.CharsAllowedToEndWord = textMiningSpec.CharsAllowedToEndWord;
+          pSpec.set_CharsAllowedInWord(textMiningSpec.CharsAllowedInWord);
+          pSpec.set_CharsAllowedToBeginWord(textMiningSpec.CharsAllowedToBeginWord);
+          pSpec.set_CharsAllowedToEndWord(textMiningSpec.CharsAllowedToEndWord);
 
           if (textMiningSpec.IndexWord)
           {
             pSpec.IndexWordsOnlyBetweenSpecifiedPhrases = 1;
-            pSpec.PhraseToStartIndexing = textMiningSpec.StartingPhrase;
-            pSpec.PhraseToEndIndexing = textMiningSpec.EndingPhrase;
+            pSpec.set_PhraseToStartIndexing(textMiningSpec.StartingPhrase);
+            pSpec.set_PhraseToEndIndexing(textMiningSpec.EndingPhrase);
           }
         }
         else if (textMiningSpec.UseExistingProject)
@@ -1677,26 +1677,26 @@ namespace AlreRen.DataMinerNodes.Model
 
             if (Directory.Exists(folderName))
             {
-              pSpec.StopWordFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD;
+              pSpec.set_StopWordFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD);
             }
             else
             {
               Directory.CreateDirectory(folderName);
-              pSpec.StopWordFile = folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD;
+              pSpec.set_StopWordFile(folderName + @"\" + Support.Resource.ID_TEXTMINING_STOPWORD);
             }
           }
           else
           {
-            pSpec.StopWordFile = Parameters.Specifications.StopWordsFile;
+            pSpec.set_StopWordFile(Parameters.Specifications.StopWordsFile);
           }
           // Select the project using UI
           if (!string.IsNullOrEmpty(databaseInEditor))
           {
-            pSpec.DatabaseFile = databaseInEditor;
+            pSpec.set_DatabaseFile(databaseInEditor);
             }
           else
           {
-            pSpec.DatabaseFile = textMiningSpec.ActiveProjectDatabaseFile;
+            pSpec.set_DatabaseFile(textMiningSpec.ActiveProjectDatabaseFile);
           }
 
           // View/modify opens the results with no new documents. Deploying new documents repeats
@@ -1722,11 +1722,11 @@ namespace AlreRen.DataMinerNodes.Model
               pSpec.IndexWordsOnlyBetweenSpecifiedPhrases = 1;
               if (!string.IsNullOrEmpty(textMiningSpec.StartingPhrase))
               {
-                pSpec.PhraseToStartIndexing = textMiningSpec.StartingPhrase;
+                pSpec.set_PhraseToStartIndexing(textMiningSpec.StartingPhrase);
               }
               if (!string.IsNullOrEmpty(textMiningSpec.EndingPhrase))
               {
-                pSpec.PhraseToEndIndexing = textMiningSpec.EndingPhrase;
+                pSpec.set_PhraseToEndIndexing(textMiningSpec.EndingPhrase);
               }
             }
           }
@@ -1764,7 +1764,7 @@ namespace AlreRen.DataMinerNodes.Model
           {
             if (!string.IsNullOrEmpty(results.SearchString))
             {
-              pISetIn.ChosenWord = results.SearchString;
+              pISetIn.set_ChosenWord(results.SearchString);
             }
           }
         }
@@ -1810,7 +1810,7 @@ namespace AlreRen.DataMinerNodes.Model
 
               if (!string.IsNullOrEmpty(results.PrefixVariableName))
               {
-                pISetIn.PrefixVariableName = results.PrefixVariableName;
+                pISetIn.set_PrefixVariableName(results.PrefixVariableName);
               }
 
               if (results.ScreePlot)
@@ -1908,28 +1908,28 @@ namespace AlreRen.DataMinerNodes.Model
         {
           if (results.SearchWordAnd1 != null)
           {
-            pISetIn.SearchWordAnd1 = results.SearchWordAnd1;
+            pISetIn.set_SearchWordAnd1(results.SearchWordAnd1);
           }
           if (results.SearchWordAnd2 != null)
           {
-            pISetIn.SearchWordAnd2 = results.SearchWordAnd2;
+            pISetIn.set_SearchWordAnd2(results.SearchWordAnd2);
           }
           if (results.SearchWordAnd3 != null)
           {
-            pISetIn.SearchWordAnd3 = results.SearchWordAnd3;
+            pISetIn.set_SearchWordAnd3(results.SearchWordAnd3);
           }
 
           if (results.SearchWordOr1 != null)
           {
-            pISetIn.SearchWordOr1 = results.SearchWordOr1;
+            pISetIn.set_SearchWordOr1(results.SearchWordOr1);
           }
           if (results.SearchWordOr2 != null)
           {
-            pISetIn.SearchWordOr2 = results.SearchWordOr2;
+            pISetIn.set_SearchWordOr2(results.SearchWordOr2);
           }
           if (results.SearchWordOr3 != null)
           {
-            pISetIn.SearchWordOr3 = results.SearchWordOr3;
+            pISetIn.set_SearchWordOr3(results.SearchWordOr3);
           }
 
           if (results.SearchFile1)

@@ -195,7 +195,7 @@ namespace AlreRen.DataMinerNodes.Model
             STACluster.CluTwowayJoiningSpecifications spec = (STACluster.CluTwowayJoiningSpecifications)analysis.Dialog;
             if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString != null)
             {
-                spec.Variables = strVariables;
+                spec.set_Variables(strVariables);
                
                 // The user-defined threshold and the one computed from the data are mutually
                 // exclusive, so the flag for the one not used is cleared explicitly.

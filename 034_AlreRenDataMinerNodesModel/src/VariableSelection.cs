@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.Model
                 bPrev => indes.ReturnVarNames = bPrev))
             {
                 var specs = Parameters.Specifications;
-                specs.Variables = indes.Variables;
+                specs.Variables = indes.get_Variables();
                 specs.PredictorCodes = indes.PredictorCodesStringAll;
                 specs.DependentVariableCodes = indes.DependentVariableCodesStringAll;
                 specs.IsDeployment = indes.IsDeployment;
@@ -91,15 +91,15 @@ namespace AlreRen.DataMinerNodes.Model
         private void SetInputDescriptorFromSpecs(InputDescriptor indes)
         {
             var specs = Parameters.Specifications;
-            indes.Variables = specs.Variables;
+            indes.set_Variables(specs.Variables);
             indes.PredictorCodesStringAll = specs.PredictorCodes;
             indes.DependentVariableCodesStringAll = specs.DependentVariableCodes;
             indes.IsDeployment = specs.IsDeployment;
-            indes.CountsVariable = specs.CountsVariable;
-            indes.CensoringVariable = specs.CensoringVariable;
+            indes.set_CountsVariable(specs.CountsVariable);
+            indes.set_CensoringVariable(specs.CensoringVariable);
             indes.set_SpecialCode(InputDescriptorCodeType.Censored, specs.CodeForCensored);
             indes.set_SpecialCode(InputDescriptorCodeType.Complete, specs.CodeForComplete);
-            indes.LearningTestingVariable = specs.LearningTestingVariable;
+            indes.set_LearningTestingVariable(specs.LearningTestingVariable);
             indes.set_SpecialCode(InputDescriptorCodeType.Learning, specs.CodeForLearning);
             indes.set_SpecialCode(InputDescriptorCodeType.Test, specs.CodeForTest);
 

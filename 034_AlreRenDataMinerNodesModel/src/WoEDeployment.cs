@@ -124,7 +124,7 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						Models.Add(MyModel.GetModel());
 						bool found = false;
-						foreach (STATISTICADataMiner.DataMinerNode c in pThisNode.Parent.Nodes[STATISTICADataMiner.DMNodeType.DM_NODE_RPT_SHEET])
+						foreach (STATISTICADataMiner.DataMinerNode c in pThisNode.Parent.get_Nodes(STATISTICADataMiner.DMNodeType.DM_NODE_RPT_SHEET))
 						{
 							// Reference comparison; if several nodes match, names gets more than
 							// one entry for this model and the alignment with Models shifts.

@@ -115,8 +115,8 @@ namespace AlreRen.DataMinerNodes.Model
                     (userUpstreamVariableSelections ? pInputData.ContinuousDependentVariablesString : Parameters.Specifications.FirstVariableString),
                     (userUpstreamVariableSelections ? pInputData.CategoricalPredictorsString : Parameters.Specifications.SecondVariableString),
                     (userUpstreamVariableSelections ? pInputData.ContinuousPredictorsString : Parameters.Specifications.ThirdVariableString),
-                    (userUpstreamVariableSelections && pInputData.CountsVariable != 0 ?
-                        pInputData.CountsVariable.ToString() :
+                    (userUpstreamVariableSelections && pInputData.get_CountsVariable() != 0 ?
+                        pInputData.get_CountsVariable().ToString() :
                         Parameters.Specifications.FourthVariableString));
             }
             else
@@ -137,7 +137,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // Specification Settings
                 var specification = (ITreesSpecification)analysis.Dialog;
-                specification.Variables = variableString;
+                specification.set_Variables(variableString);
 
                 // Case weights and selection conditions are applied after the variables are set,
                 // because both depend on which variables the analysis holds.
@@ -149,7 +149,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     // Factor codes are only sent when codes were entered; an empty string leaves
                     // the analysis defaults.
-                    specification.FactorCodes = Parameters.Specifications.SecondVariableCode;
+                    specification.set_FactorCodes(Parameters.Specifications.SecondVariableCode);
                 }
 
                 // Special Case for ITrees in STATISTICA_DataMiner 

@@ -76,10 +76,15 @@ namespace StatisticaHost
 
         private HeaderRangeClass HeaderRange(char kind, int first, int last, int fromRow, int toRow)
         {
+            // from fromRow towards toRow, so that merged cells show their text in the fromRow cell
             var cells = new List<HeaderCell>();
-            for (int row = Math.Min(fromRow, toRow); row <= Math.Max(fromRow, toRow); row++)
+            for (int row = fromRow; ; row += Math.Sign(toRow - fromRow))
+            {
                 for (int n = first; n <= last; n++)
                     cells.Add(HeaderCellAt(kind, n, row));
+                if (row == toRow)
+                    break;
+            }
             return new HeaderRangeClass(cells);
         }
 

@@ -37,31 +37,19 @@ namespace ReportingTable.Tests
         // a header cell shows its cell text where it shows one, else its value; bold cells are starred.
         static string Print(SpreadsheetClass s)
         {
-            Func<Range, string> cell = r => (r.CellTextStyle ? r.CellTextString : Convert.ToString(r.Value)) + (r.Font.Bold ? "*" : "");
-            var text = new StringBuilder();
+            Func<Range, string> header = r => ((r.CellTextStyle ? r.CellTextString : Convert.ToString(r.Value)) ?? "").Replace("\r", "").Replace("\n", " ").Trim() + (r.Font.Bold ? "*" : "");
+            var grid = new System.Collections.Generic.List<string[]>();
             for (int row = s.VariableHeaderRows; row >= 1; row--)
-            {
-                text.Append(string.Concat(Enumerable.Repeat("|          ", s.CaseHeaderColumns)));
-                for (int v = 1; v <= s.NumberOfVariables; v++)
-                    text.AppendFormat("|{0,-10}", cell(s.get_VariableHeaderEx(v, v, row, row)));
-                text.AppendLine("|");
-            }
+                grid.Add(Enumerable.Repeat("", s.CaseHeaderColumns)
+                    .Concat(Enumerable.Range(1, s.NumberOfVariables).Select(v => header(s.get_VariableHeaderEx(v, v, row, row)))).ToArray());
             for (int c = 1; c <= s.NumberOfCases; c++)
-            {
-                for (int col = s.CaseHeaderColumns; col >= 1; col--)
-                    text.AppendFormat("|{0,-10}", cell(s.get_CaseHeaderEx(c, c, col, col)));
-                for (int v = 1; v <= s.NumberOfVariables; v++)
-                    text.AppendFormat("|{0,10}", s.get_MissingData(c, v) ? "" : s.get_Value(c, v).ToString("0.##"));
-                text.AppendLine("|");
-            }
-            return text.ToString();
+                grid.Add(Enumerable.Range(1, s.CaseHeaderColumns).Reverse().Select(col => header(s.get_CaseHeaderEx(c, c, col, col)))
+                    .Concat(Enumerable.Range(1, s.NumberOfVariables).Select(v => s.get_MissingData(c, v) ? "" : s.get_Value(c, v).ToString("0.##"))).ToArray());
+            int[] widths = Enumerable.Range(0, grid[0].Length).Select(i => grid.Max(r => r[i].Length)).ToArray();
+            return string.Join(Environment.NewLine, grid.Select(r => "| " + string.Join(" | ", r.Select((t, i) => t.PadRight(widths[i]))) + " |"));
         }
 
-        // The host opens the dialog on a reporting table analysis, a macro places Region on the rows,
-        // Product on the columns and the sum of Units as the statistic (totals after the levels, as
-        // by default), and the model lays out the table that the host's breakdown computes.
-        [Fact]
-        public void CrossTableWithTotalsIsLaidOut()
+        static ReportingTableDialog SalesByRegionAndProduct()
         {
             var app = new ApplicationClass();
             SpreadsheetClass data = Sales(app);
@@ -71,6 +59,16 @@ namespace ReportingTable.Tests
             dialog.Rows.CreateNode("Region");
             dialog.Columns.CreateNode("Product");
             dialog.Statistics.CreateNode("Units").StatisticDetails.Statistic = BasicStatisticsIdentifier.scBasStatnameSum;
+            return dialog;
+        }
+
+        // The host opens the dialog on a reporting table analysis, a macro places Region on the rows,
+        // Product on the columns and the sum of Units as the statistic (totals after the levels, as
+        // by default), and the model lays out the table that the host's breakdown computes.
+        [Fact]
+        public void CrossTableWithTotalsIsLaidOut()
+        {
+            ReportingTableDialog dialog = SalesByRegionAndProduct();
 
             // what Summary does (its no-output message is WPF, which Mono has not): the tables are
             // made between a push and a pop of the model's references to the host's breakdown
@@ -86,7 +84,6 @@ namespace ReportingTable.Tests
                 model.PopReferences();
             }
             string laidOut = Print(table);
-            _out.WriteLine(table.Name);
             _out.WriteLine(laidOut);
 
             // 3 rows (North, South, Total) by 4 columns (A, B, C, Total), sums of Units
@@ -99,6 +96,33 @@ namespace ReportingTable.Tests
             Assert.Equal("South", table.get_CaseHeaderEx(2, 2, 1, 1).CellTextString);
             Assert.Equal("C", table.get_VariableHeaderEx(3, 3, 2, 2).CellTextString);
             Assert.True(table.get_CaseHeaderEx(3, 3, 1, 1).Font.Bold);
+        }
+
+        // Create macro: the dialog writes its setup as an SVB macro that replays it through the same
+        // automation objects (axes, nodes, their details, selection and weights) inside the macro frame.
+        [Fact]
+        public void SetupIsRecordedAsMacro()
+        {
+            ReportingTableDialog dialog = SalesByRegionAndProduct();
+            var model = (ReportingTableMainModel)dialog.ModelInterface;
+            var macro = new MacroBuilder(model, 0);
+            model.PushReferences();
+            try
+            {
+                dialog.Macro(macro, null, null, null);
+            }
+            finally
+            {
+                model.PopReferences();
+            }
+            string text = macro.ToString();
+            _out.WriteLine(text);
+
+            Assert.Contains("Set oReportingTable = newanalysis.Dialog.ViewModel", text);
+            Assert.Matches(@"Set (variableAxisTreeNode\d+) = oReportingTable\.Rows\.CreateNode\(""Region""\)", text);
+            Assert.Matches(@"Set (variableAxisTreeNode\d+) = oReportingTable\.Columns\.CreateNode\(""Product""\)", text);
+            Assert.Matches(@"\.Statistic = scBasStatnameSum\b", text);
+            Assert.Contains("newanalysis.RouteOutput(oReportingTable.Summary).Visible = True", text);
         }
     }
 }

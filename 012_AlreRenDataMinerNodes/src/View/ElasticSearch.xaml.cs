@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerNodes.View
         /// Sets the values for user name and password into the ViewModel.
         /// </summary>
         /// <remarks>For some data, we need to validate the input if not done on the fly when typing.</remarks>
-        internal void SetIfsdfasValues()
+        public void SetIfsdfasValues()
         {
             if (DataContext != null && DataContext is AlreRen.DataMinerNodes.ViewModel.ElasticSearch)
             {

@@ -1,11 +1,5 @@
 using Newtonsoft.Json;
-using AlreRen.DataMinerNodes.CMD;
-using AlreRen.DataMinerNodes.Enums;
-using AlreRen.DataMinerNodes.Extensions;
 using AlreRen.DataMinerNodes.Model;
-using AlreRen.DataMinerNodes.ViewModel.App;
-using AlreRen.DataMinerNodes.WpfControlLibrary.ActionLib;
-using AlreRen.DataMinerNodes.WpfControlLibrary.ControlLib;
 using System;
 using System.Windows;
 using System.Windows.Controls;

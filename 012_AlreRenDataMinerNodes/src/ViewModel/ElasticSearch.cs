@@ -3,8 +3,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
 	using AzureResource = AlreRen.STATISTICA.Solution.Resources.AzureScoring.Resource;
 	using DataMiningAnalysis;
 	using STATISTICA.NET.Include.ViewModel;
-	using Legacy.DMViewModel;
-	using Microsoft.WindowsAPICodePack.Dialogs;
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 	using System.Windows;
@@ -12,7 +10,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
 	using System.Windows.Forms;
 	using STATISTICA.Solution.Resources;
 	using Resource = AlreRen.STATISTICA.Solution.Resources.ElasticSearchEngine.Resource;
-	using DataMinerNodes.View;
 
 	/// <summary>
 	/// ViewModel of the ElasticSearch node
@@ -166,7 +163,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// <param name="val">Reference to the UI using ("ElasticSearch")</param>
 		public override void OKButtonClicked(object val)
 		{
-			DataMinerNodes.View.ElasticSearch textusUI = ViewModelBase.FindParent<DataMinerNodes.View.ElasticSearch>((FrameworkElement)val);
+			// View.ElasticSearch lives in sta_net_DMView, which references this assembly: reached late-bound.
+			dynamic textusUI = ViewModelBase.FindParent<Window>((FrameworkElement)val);
 			// The values on the view are pushed into the view model before the base OK handling
 			// runs.
 			textusUI.SetIfsdfasValues();

@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
-using STATISTICA.General.Interop;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.Support;
 using AlreRen.DataMinerNodes.Model;
 using AlreRen.STATISTICA.NET.Include.Command;
-using AlreRen.STATISTICA.Solution.General;
 using AlreRen.STATISTICA.Solution.Resources.ElasticSearchEngine;
 using Elasticsearch.Net;
 using Nest;

@@ -55,7 +55,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
 
                 // Only the first dependent variable is used; an empty first-code setting is sent
                 // as "*".
-                var val2 = ModelBase.VariableCodesToArray(
+                var val2 = AlreRen.DataMinerNodes.Model.ModelBase.VariableCodesToArray(
                          this.DataMinerHelper,
                          this.ThisNodePtr,
                          1,

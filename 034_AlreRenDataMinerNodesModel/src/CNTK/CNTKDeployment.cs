@@ -243,7 +243,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
 
             // Only the first output column is reported as the prediction; observed stays null and
             // is left for the caller to resolve.
-            predicted = new string[] { sourceOutputDataSet.get_VariableName(1) };
+            predicted = new string[] { sourceOutputDataSet[1] };
 
             return (int)StatusCodes.SUCCESSFUL;
         }

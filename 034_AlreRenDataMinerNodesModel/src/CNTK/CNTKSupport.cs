@@ -251,8 +251,8 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
                         sa_variablesForInput = null;
                     } else {
                         int[] saDependentVariables_indexes = SupportFunctions.ConvertToArray<int>(crefSpec.IsClassificationAnalysis
-                            ? oUnweightedMergedData.CategoricalDependentVariables : oUnweightedMergedData.ContinuousDependentVariables);
-                        int[] saPredictorVariables_indexes = SupportFunctions.ConvertToArray<int>(oUnweightedMergedData.ContinuousPredictors);
+                            ? oUnweightedMergedData.get_CategoricalDependentVariables() : oUnweightedMergedData.get_ContinuousDependentVariables());
+                        int[] saPredictorVariables_indexes = SupportFunctions.ConvertToArray<int>(oUnweightedMergedData.get_ContinuousPredictors());
                         // Exactly one dependent variable and at least one predictor are required
                         // when reusing the earlier variable selection.
                         if (saDependentVariables_indexes == null || saDependentVariables_indexes.Length != 1)
@@ -545,9 +545,9 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
                                     astspr.set_Value(row, 1, saDependentVariableCodes[maxi - arrw.GetLowerBound(0) - 1]);
                                 }
                                 for (int i=1;i <= saDependentVariableCodes.Length; ++i)
-                                    astspr.set_VariableName(i+1, String.Format("{1} {0}", saDependentVariableCodes[i - 1], Resource.ID_CNTK_VARLABEL_PROBABILITYFOR));
+                                    astspr[i+1] = String.Format("{1} {0}", saDependentVariableCodes[i - 1], Resource.ID_CNTK_VARLABEL_PROBABILITYFOR);
                             } else
-                                astspr.set_VariableName(1, predictcolname);
+                                astspr[1] = predictcolname;
                             string predictname = Resource.ID_CNTK_OUTPUT_PREDICTEDVALUES + (String.IsNullOrEmpty(suffix)? "" : " "+ (suffix.CompareTo("Test") == 0 ? Resource.ID_CNTK_Testing : Resource.ID_CNTK_Training));
                             if (!deployment) {
                                 Spreadsheet astspr2 = null;
@@ -578,7 +578,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
                                     // predictions are appended.
                                     astspr2.DeleteVariables(1, astspr2.NumberOfVariables-1);
                                 } else
-                                    astspr2.set_VariableName(1, observedcolname);
+                                    astspr2[1] = observedcolname;
                                 astspr2.MergeVariablesConcatenate(astspr);
                                 astspr2.Name = predictname;
                                 if (pResultsDocs != null)

@@ -217,7 +217,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 					SupportFunctions.GetApplicationForDotNet(ref app);
 					objectManager.Reconnect(app);
 
-					pDSet = (app as _Application).LoadFromByteArray(objectManager.BinaryDocuments.get_Item(((EnterpriseDataConfigurationSpec) Parameters.Specifications).DataConfigurationPath).Data, "sta", false) as _Spreadsheet;
+					pDSet = (app as _Application).LoadFromByteArray(objectManager.BinaryDocuments[((EnterpriseDataConfigurationSpec) Parameters.Specifications).DataConfigurationPath].Data, "sta", false) as _Spreadsheet;
 				}
 			}
 
@@ -325,9 +325,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 			ICssSPC iCssSPC = new CssSPCClass();		// this is usually performed by DM nodes
 			// 2037, "connection.hostname"); - reconnect using existing connection information
-			string Hostname = (string) thisNode.Application.get_Parm2(2037, "");
+			string Hostname = (string) thisNode.Application[2037, ""];
 			// 2038 "connection.port");
-			string hostPort = (string) thisNode.Application.get_Parm2(2038, "");
+			string hostPort = (string) thisNode.Application[2038, ""];
 			// Reconnects to the host and port the application is already using. int.Parse throws
 			// if the port setting is empty or not a number.
 			iCssSPC.SPCReconnect(Hostname, int.Parse(hostPort));
@@ -497,7 +497,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 							pDSet.set_VariableType(nCol, (VariableType) nVarTypeId);
 							pDSet.set_VariableFormatString(nCol, varFormat);
 
-							pDSet.set_VariableName(nCol, pColumn.TargetName);
+							pDSet[nCol] = pColumn.TargetName;
 
 							nCol++;
 						}
@@ -529,13 +529,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 							}
 						}
 
-						pDSet.set_VariableName(k, ifciColumn.TargetName);
+						pDSet[k] = ifciColumn.TargetName;
 					}
 				}
 			}
 			else if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument)
 			{
-				pDSet = thisNode.Application.LoadFromByteArray(pObjectManager.BinaryDocuments.get_Item(((EnterpriseDataConfigurationSpec)Parameters.Specifications).DataConfigurationPath).Data, "sta", false) as Spreadsheet;
+				pDSet = thisNode.Application.LoadFromByteArray(pObjectManager.BinaryDocuments[((EnterpriseDataConfigurationSpec)Parameters.Specifications).DataConfigurationPath].Data, "sta", false) as Spreadsheet;
 			}
 			InputDescriptor pInputDescrip = new InputDescriptorClass();
 

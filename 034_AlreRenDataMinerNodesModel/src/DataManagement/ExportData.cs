@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                 selectObjectType |= STAEMAddInLib.SelectObjectType.sotBinaryDocument;
 
-                STAEMAddInLib.EnterpriseAddIn aid = app.AddIns.get_AddIn("STAEMAddIn.STAEMAddIn.1") as
+                STAEMAddInLib.EnterpriseAddIn aid = app.AddIns["STAEMAddIn.STAEMAddIn.1"] as
                     STAEMAddInLib.EnterpriseAddIn;
                 object documentSel;
                 object docTypes;
@@ -776,7 +776,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // The document is looked up by the stored repository path, and its contents are
             // replaced with the temporary file's bytes. Auto-save is off, so the single SaveEx
             // call does the write.
-            TalreRix.BinaryDocument bda = (TalreRix.BinaryDocument)objm.BinaryDocuments.get_Item(Parameters.Specifications.ExportDataPathName);
+            TalreRix.BinaryDocument bda = (TalreRix.BinaryDocument)objm.BinaryDocuments[Parameters.Specifications.ExportDataPathName];
             bda.AutoSave = false;
 
             // read the temporary file

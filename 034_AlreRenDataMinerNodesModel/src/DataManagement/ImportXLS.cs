@@ -345,7 +345,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 BindingList<String> tImportXLSWorksheetVarName = xls.ImportXLSWorksheetVarName;
                 for (int j = 1; j <= Vars; j++)
                 {
-                    String cShort = ss.get_VariableName(j);
+                    String cShort = ss[j];
                     bool sameNames = false;
                     // A text flag the user already set is kept only when the name at the same
                     // position is unchanged. A renamed or new column gets an inferred flag
@@ -567,7 +567,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             for (int i = 0; i < nInputs; i++)
             {
                 String sVarName = Parameters.Specifications.ImportXLSWorksheetVarName[i];
-                virtualSpreadSheet.set_VariableName(i + 1, sVarName);
+                virtualSpreadSheet[i + 1] = sVarName;
             }
             ppOutputData = inDescriptor.Clone(virtualSpreadSheet, InputDescriptorCloneType.idcEntireDataset);
         }
@@ -616,7 +616,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 for (int i = 0; i < nInputs; i++)
                 {
                     String sVarName = Parameters.Specifications.ImportXLSWorksheetVarName[i];
-                    virtualSpreadSheet.set_VariableName(i + 1, sVarName);
+                    virtualSpreadSheet[i + 1] = sVarName;
                 }
 
                 InputDescriptor inDescriptor;

@@ -340,7 +340,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 					// The selection has to be read back while it is still set, because the next
 					// ClearSelections wipes it. The indices are then used to decide which merged
 					// columns to keep.
-					Array variableSel = inputDesc.ContinuousDependentVariables; //We will need this list later as well.
+					Array variableSel = inputDesc.get_ContinuousDependentVariables(); //We will need this list later as well.
 					inputDesc.ClearSelections();
 
 					if (allContinuousDependentVariables)
@@ -427,7 +427,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 					AppendToDictionary(dictColl, "SWS_Rules_CasesRead", m_rules.CasesRead);
 					AppendToDictionary(dictColl, "SWS_Rules_CasesWritten", m_rules.CasesWritten);
 					object sss = "SWS_Rules_ErrorCode";
-					if(dictColl.Exists[sss])
+					if(dictColl.get_Exists(sss))
 					{
 						// The stored value is read back as a string and parsed, so it has to hold
 						// an integer. Keeping the larger value means the worst error code across
@@ -539,7 +539,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                         varsToCopyStr = CodeGenerationSupport.BuildArrayInitializerList((Array)varsToCopy);
                     }
 
-					string outputVarsStr = CodeGenerationSupport.BuildArrayInitializerList((Array) m_rules.OutputVariables);
+					string outputVarsStr = CodeGenerationSupport.BuildArrayInitializerList((Array) m_rules.get_OutputVariables());
                     string tempVarsStr = CodeGenerationSupport.BuildArrayInitializerList((Array)m_rules.TempVariables);
 					string outputTextVarsStr = CodeGenerationSupport.BuildArrayInitializerList((Array) m_rules.OutputTextVariables);
 
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 			// split it into two entries. Replacing it with '_' keeps one entry per run. A null
 			// value throws here.
 			valueString = valueString.Replace(';', '_'); //The separator is ';' so ensure that there isn't a ';' in any of the variables.
-			if(d.Exists[key])
+			if(d.get_Exists(key))
 			{
 				d.Set(key, d.Get(key, "") + ";" + valueString);
 			}

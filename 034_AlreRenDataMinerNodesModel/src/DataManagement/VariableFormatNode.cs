@@ -153,21 +153,21 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 specs[i] = new VariableSpecs();
                 // InputName starts out equal to Name, so later renames can still be matched back
                 // to the original input column.
-                specs[i].InputName = specs[i].Name = ss.VariableName[i + 1];
-                specs[i].LongName = ss.VariableLongName[i + 1];
+                specs[i].InputName = specs[i].Name = ss.get_VariableName(i + 1);
+                specs[i].LongName = ss.get_VariableLongName(i + 1);
 
-                specs[i].Type = ss.VariableType[i + 1];
-                specs[i].Length = ss.VariableTypeLength[i + 1];
-                specs[i].MeasurementType = ss.VariableMeasurementType[i + 1, false];
-                specs[i].Format = ss.VariableFormatString[i + 1];
-                specs[i].MissingDataCode = ss.VariableMissingData[i + 1];
-                specs[i].Excluded = ss.VariableExcluded[i + 1];
+                specs[i].Type = ss.get_VariableType(i + 1);
+                specs[i].Length = ss.get_VariableTypeLength(i + 1);
+                specs[i].MeasurementType = ss.get_VariableMeasurementType(i + 1, false);
+                specs[i].Format = ss.get_VariableFormatString(i + 1);
+                specs[i].MissingDataCode = ss.get_VariableMissingData(i + 1);
+                specs[i].Excluded = ss.get_VariableExcluded(i + 1);
                 specs[i].Label = (labelVar == i + 1);
                 object optimalWidth;
                 // Length 0 encodes "use optimal text width": for example a 20-character text
                 // column whose _OptimalTextWidth property is "True" is recorded with Length 0, not
                 // 20.
-                if ((ss.VariableProperties[i + 1] as global::STATISTICA.INamedProperties).Lookup("_OptimalTextWidth", out optimalWidth))
+                if ((ss.get_VariableProperties(i + 1) as global::STATISTICA.INamedProperties).Lookup("_OptimalTextWidth", out optimalWidth))
                 {
                     if (optimalWidth is string && ((string)optimalWidth).CompareTo("True") == 0)
                     {

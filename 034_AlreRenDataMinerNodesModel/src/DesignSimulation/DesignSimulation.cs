@@ -97,7 +97,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 varNames = new string[numOfVar];
                 // Variable indexes are one-based, and the result array is zero-based.
                 for (int i = 1; i <= numOfVar; i++) {
-                    string varName = tempDataSource.get_VariableName(i);
+                    string varName = tempDataSource[i];
                     varName = varName.Trim();
                     varName = tempDataSource.StripFormatting(varName);
                     varNames[i-1] = varName;
@@ -115,7 +115,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 // column.
                 int[] varIndex = VariableNamesToVariableIndexes(new String[] { varName }, tempDataSource, false);
                 NamedProperties properties = tempDataSource.get_VariableProperties(varIndex[0]);
-                if (properties.Count > 0) {
+                if (properties.get_Count() > 0) {
                     System.Collections.IEnumerator ie = properties.GetEnumerator();
                     ie.Reset();
                     while (ie.MoveNext()) {
@@ -975,7 +975,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
             // columns of a square correlation matrix do.
             for (int i = 1; i <= numOfV; i++) {
                 string cName = inSpr.get_CaseName(i);
-                string vName = inSpr.get_VariableName(i);
+                string vName = inSpr[i];
                 cName = cName.Trim();
                 cName = inSpr.StripFormatting(cName);
                 vName = vName.Trim();
@@ -1112,7 +1112,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 throw new COMException(Model.Support.ErrorMessages.ERROT_NODATADEFINED);
             }
             var specs = this.Parameters.Specifications;
-            Spreadsheet inSpr = inputData.get_DataSource() as Spreadsheet;
+            Spreadsheet inSpr = inputData.DataSource as Spreadsheet;
             if (!ValidateInputDataSource(inSpr, this.Parameters)) {
                 specs.VariableList.Clear();
                 specs.CustomDistributionSpecificationList.Clear();
@@ -1133,7 +1133,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                     var parameters = specs.CustomDistributionSpecificationList[i].Parameters;
                     // The simulation's specification slots are one-based, so list item i goes to
                     // slot i + 1.
-                    simulation.set_CustomDistributionSpecification(i + 1, SupportFunctions.ArrayToObjectArray<double>(parameters));
+                    simulation[i + 1] = SupportFunctions.ArrayToObjectArray<double>(parameters);
                 }
                 for (int i = 0; i < specs.SimulationSpecificationOfVariableList.Count; i++) {
                     var batchParameters = specs.SimulationSpecificationOfVariableList[i].Parameters;

@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     int index = contVarIndices[i];
                     if(pSpr.get_VariableType(index) == global::STATISTICA.VariableType.Text)
                     {
-                        variables += $"{pSpr.VariableName[index]} ";
+                        variables += $"{pSpr.get_VariableName(index)} ";
                     } 
                 }
             }
@@ -102,9 +102,9 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                 for (int i = 0; i < discVarIndices.Length; i++)
                 {
                     int index = discVarIndices[i];
-                    if (pSpr.VariableType[index] == global::STATISTICA.VariableType.Text)
+                    if (pSpr.get_VariableType(index) == global::STATISTICA.VariableType.Text)
                     {
-                        variables += $"{pSpr.VariableName[index]} ";
+                        variables += $"{pSpr.get_VariableName(index)} ";
                     }
                 }
             }
@@ -701,7 +701,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                 // first.
                 string variables = string.Format("{0} | {1} ", fitDistributionSpecs.ThirdVariableString, fitDistributionSpecs.SecondVariableString);
 
-                fitDistribution.Variables = variables;
+                fitDistribution.set_Variables(variables);
 
                 //Other Specifications
                 if (fitDistributionSpecs.IsPairwise)
@@ -759,7 +759,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     {
                         // The selected continuous index is sent only when it falls within the
                         // selected variables.
-                        fitDistribution.ContinuousVariable = selectedContVarIndex.ToString();
+                        fitDistribution.set_ContinuousVariable(selectedContVarIndex.ToString());
                     }
                 }
 
@@ -797,7 +797,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     fitDistribution.set_IsGaussianMixtureDistribution(varIndex, variable.IsGaussianMixtureDistribution);
                     if (variable.IsGaussianMixtureDistribution)
                     {
-                        fitDistribution.set_NumberOfMixtures(varIndex, variable.NumberOfMixtures);
+                        fitDistribution[varIndex] = variable.NumberOfMixtures;
                     }
                     fitDistribution.set_IsJohnsonDistribution(varIndex, variable.IsJohnsonDistribution);
                     fitDistribution.set_FitJohnsonByPercentile(varIndex, variable.FitJohnsonByPercentile);

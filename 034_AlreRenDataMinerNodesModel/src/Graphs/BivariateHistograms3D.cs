@@ -652,7 +652,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.XIntervalsCategories)
             {
                 Dialog.IntervalsX.CategoryType = TypeOfCategory.Category;
-                Dialog.IntervalsX.Categories = Parameters.Specifications.XCategories;
+                Dialog.IntervalsX.set_Categories(Parameters.Specifications.XCategories);
             }
             //boundaries
             if (Parameters.Specifications.XIntervalsBoundaries)
@@ -735,7 +735,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.YIntervalsCategories)
             {
                 Dialog.IntervalsY.CategoryType = TypeOfCategory.Category;
-                Dialog.IntervalsY.Categories = Parameters.Specifications.YCategories;
+                Dialog.IntervalsY.set_Categories(Parameters.Specifications.YCategories);
             }
             //boundaries
             if (Parameters.Specifications.YIntervalsBoundaries)

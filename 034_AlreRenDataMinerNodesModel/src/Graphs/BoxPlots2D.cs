@@ -523,7 +523,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     //get category value from user input and send it here
                     dialog.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
-                    dialog.Intervals.Categories = Parameters.Specifications.CategoriesNumUpDown;
+                    dialog.Intervals.set_Categories(Parameters.Specifications.CategoriesNumUpDown);
                 }
                 if (Parameters.Specifications.IntervalsBoundaries)
                 {
@@ -868,7 +868,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
                     dialog.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
-                    dialog.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
+                    dialog.CategoryOne.set_Categories(Parameters.Specifications.HistNumXCatCategories);
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
@@ -958,7 +958,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
                     dialog.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.ioCategoryCat;
-                    dialog.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
+                    dialog.CategoryTwo.set_Categories(Parameters.Specifications.HistNumYCatCategories);
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {

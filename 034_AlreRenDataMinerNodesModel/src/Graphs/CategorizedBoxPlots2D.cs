@@ -1014,7 +1014,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (Parameters.Specifications.VIntervalsCategories)
                 {
                     analysis.Intervals.CategoryType = TypeOfCategory.NumericCategories;
-                    analysis.Intervals.Categories = Parameters.Specifications.VCategories;
+                    analysis.Intervals.set_Categories(Parameters.Specifications.VCategories);
                 }
 
                 if (Parameters.Specifications.VIntervalsBoundaries)
@@ -1147,7 +1147,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.XIntervalsCategories)
             {
                 analysis.CategoryOne.CategoryType = TypeOfCategory.NumericCategories;
-                analysis.CategoryOne.Categories = Parameters.Specifications.XCategories;
+                analysis.CategoryOne.set_Categories(Parameters.Specifications.XCategories);
             }
 
             if (Parameters.Specifications.XIntervalsBoundaries)
@@ -1274,7 +1274,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (Parameters.Specifications.YIntervalsCategories)
                 {
                     analysis.CategoryTwo.CategoryType = TypeOfCategory.NumericCategories;
-                    analysis.CategoryTwo.Categories = Parameters.Specifications.YCategories;
+                    analysis.CategoryTwo.set_Categories(Parameters.Specifications.YCategories);
                 }
 
                 if (Parameters.Specifications.YIntervalsBoundaries)

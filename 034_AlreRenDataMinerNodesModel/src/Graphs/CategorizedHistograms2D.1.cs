@@ -99,14 +99,14 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 				if (IDS == null)
 				{
-					ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 					return;
 				}
 				else
 				{
 					int nVars = IDS.NumberOfVariables;
 
-					var _hwndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+					var _hwndParent = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 					object variablesString = specification.FirstVariableString;
 					object secondVariable = specification.SecondVariableString;
 					object thirdVariable = specification.ThirdVariableString;
@@ -168,7 +168,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				}
 			}
 			else
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 		}
 	}
 
@@ -197,7 +197,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 			if (IDS == null)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 			else
@@ -231,7 +231,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		}
 		else
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	}
 
 	/// <summary>
@@ -258,7 +258,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 			if (IDS == null)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 			else
@@ -290,7 +290,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		}
 		else
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	}
 	/// <summary>
 	/// Same flow as the X subset handler, applied to VMultipleSubsets, the subsets for the analysis
@@ -317,7 +317,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 			if (IDS == null)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 			else
@@ -349,7 +349,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		}
 		else
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	}
 	/// <summary>
 	/// Picks integer codes for the X category variable; only the first variable of
@@ -376,12 +376,12 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (IDS == null)
 		{
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 			return;
 		}
 
 		var _code = (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).SecondVariableCode;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		var _parentWindow = new System.Windows.Interop.WindowInteropHelper(_owner).Handle;
 
 		int[] dependentVariableArray;
@@ -397,7 +397,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		catch (Exception ex)
 		{
 			var msg = string.Format("{0}\n{1}", AlreRen.DataMinerNodes.Model.Support.Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-			ModelBase.ShowErrorMessage(_owner, msg);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(_owner, msg);
 			return;
 		}
 
@@ -450,12 +450,12 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (IDS == null)
 		{
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 			return;
 		}
 
 		var _code = (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).ThirdVariableCode;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		var _parentWindow = new System.Windows.Interop.WindowInteropHelper(_owner).Handle;
 
 		int[] dependentVariableArray;
@@ -469,7 +469,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		catch (Exception ex)
 		{
 			var msg = string.Format("{0}\n{1}", AlreRen.DataMinerNodes.Model.Support.Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-			ModelBase.ShowErrorMessage(_owner, msg);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(_owner, msg);
 			return;
 		}
 
@@ -519,12 +519,12 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 		if (IDS == null)
 		{
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 			return;
 		}
 
 		var _code = (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).FirstVariableCode;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		var _parentWindow = new System.Windows.Interop.WindowInteropHelper(_owner).Handle;
 
 		int[] dependentVariableArray;
@@ -538,7 +538,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		catch (Exception ex)
 		{
 			var msg = string.Format("{0}\n{1}", AlreRen.DataMinerNodes.Model.Support.Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-			ModelBase.ShowErrorMessage(_owner, msg);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(_owner, msg);
 			return;
 		}
 
@@ -584,7 +584,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if ((parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).BoundaryMin > (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).BoundaryMax)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
 				return;
 			}
 		}
@@ -592,7 +592,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if (string.IsNullOrEmpty(_textBoundaryValues))
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
 			// Line breaks are removed, not replaced by spaces, so "1\n2" becomes "12". Values must
@@ -614,7 +614,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 					// uses the current culture.
 					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
 					{
-						ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
@@ -624,7 +624,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 						// ascending-order message.
 						if (_newval < _oldval && !_firstpass)
 						{
-							ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
 							return;
 						}
 						else
@@ -637,7 +637,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 			(parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).BoundaryText = _textBoundaryValues;
 		}
-		var _default = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _default = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		if (_default != null)
 		{
 			_default.DialogResult = true;
@@ -651,7 +651,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 	public void _Parameters_GetHistogramBoundaryDialog(object sender, System.EventArgs e)
 	{
 		AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D parameters = (AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D)((ViewModelEventArgs)e).Parameters;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 		HistogramBoundary _HistogramBoundary = new HistogramBoundary();
 		_HistogramBoundary.DataContext = parameters;
@@ -676,7 +676,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if ((parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).YBoundaryMin > (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).YBoundaryMax)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
 				return;
 			}
 		}
@@ -684,7 +684,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if (string.IsNullOrEmpty(_textBoundaryValues))
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
 			_textBoundaryValues = _textBoundaryValues.Replace("\n", "").Replace("\r", "");
@@ -699,7 +699,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				{
 					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
 					{
-						ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
@@ -707,7 +707,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 						_newval = Double.Parse(item);
 						if (_newval < _oldval && !_firstpass)
 						{
-							ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
 							return;
 						}
 						else
@@ -720,7 +720,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 			(parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications).YCatBoundaryText = _textBoundaryValues;
 		}
-		var _default = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _default = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		if (_default != null)
 		{
 			_default.DialogResult = true;
@@ -730,7 +730,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 	public void _Parameters_YGetHistogramBoundaryDialog(object sender, System.EventArgs e)
 	{
 		AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D parameters = (AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D)((ViewModelEventArgs)e).Parameters;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 		YHistogramBoundary _YHistogramBoundary = new YHistogramBoundary();
 		_YHistogramBoundary.DataContext = parameters;
@@ -754,7 +754,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if ((parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).XBoundaryMin > (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).XBoundaryMax)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_MINMAXBOUNDARY);
 				return;
 			}
 		}
@@ -762,7 +762,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			if (string.IsNullOrEmpty(_textBoundaryValues))
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
 			_textBoundaryValues = _textBoundaryValues.Replace("\n", "").Replace("\r", "");
@@ -777,7 +777,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				{
 					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
 					{
-						ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
@@ -785,7 +785,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 						_newval = Double.Parse(item);
 						if (_newval < _oldval && !_firstpass)
 						{
-							ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
 							return;
 						}
 						else
@@ -798,7 +798,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 			(parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec).XBoundaryText = _textBoundaryValues;
 		}
-		var _default = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _default = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 		if (_default != null)
 		{
 			_default.DialogResult = true;
@@ -808,7 +808,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 	public void _Parameters_XGetHistogramBoundaryDialog(object sender, System.EventArgs e)
 	{
 		AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D parameters = (AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2D)((ViewModelEventArgs)e).Parameters;
-		var _owner = ModelBase.FindParent<Window>((FrameworkElement)sender);
+		var _owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 		XHistogramBoundary _XHistogramBoundary = new XHistogramBoundary();
 		_XHistogramBoundary.DataContext = parameters;
@@ -841,7 +841,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 
 			if (IDS == null)
 			{
-				ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 			else
@@ -849,7 +849,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				var _nlongVars = IDS.NumberOfVariables;
 				object _selectedCaseLabelVarCodes = (parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications).CaseLabelVariableList;
 
-				var _hwndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+				var _hwndParent = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
 				do
 				{
@@ -892,7 +892,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			}
 		}
 		else
-			ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+			AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	}
 	/// <summary>
 	/// The dialog edits a copy of the parameters. Parameters is replaced only when the dialog
@@ -940,7 +940,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		var _Categorized = (global::STATISTICA.Histogram2D)analysis.Dialog;
 		var _varString = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
 		var _secondVarString = string.Format("{0} ", Parameters.Specifications.SecondVariableString);
-		_Categorized.Variables = _varString;
+		_Categorized.set_Variables(_varString);
 
 		// Case weights and selection conditions are applied after the variables are set and before
 		// the category options.
@@ -1161,7 +1161,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsCategories)
 		{
 			_Categorized.Intervals.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
-			_Categorized.Intervals.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VCategories;
+			_Categorized.Intervals.set_Categories(((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VCategories);
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).VIntervalsBoundaries)
 		{
@@ -1271,7 +1271,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsCategories)
 		{
 			_Categorized.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
-			_Categorized.CategoryOne.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XCategories;
+			_Categorized.CategoryOne.set_Categories(((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XCategories);
 		}
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).XIntervalsBoundaries)
 		{
@@ -1373,7 +1373,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsCategories)
 			{
 				_Categorized.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.CAT_USER_CATEGORY;
-				_Categorized.CategoryTwo.Categories = ((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YCategories;
+				_Categorized.CategoryTwo.set_Categories(((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YCategories);
 			}
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YIntervalsBoundaries)
 			{

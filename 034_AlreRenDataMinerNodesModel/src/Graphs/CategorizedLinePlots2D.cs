@@ -691,7 +691,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             String firstVariable = String.Format("{0} ", context.Specifications.FirstVariableString);
             String secondVariable = String.Format("{0} ", context.Specifications.SecondVariableString);
 
-            historam.Variables = firstVariable;
+            historam.set_Variables(firstVariable);
 
 
             // Case weights and selection conditions are applied to the analysis before the plot
@@ -778,7 +778,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (context.Specifications.XIntervalsCategories)
             {
                 historam.CategoryOne.CategoryType = TypeOfCategory.INTERVALCATEGORIES;
-                historam.CategoryOne.Categories = context.Specifications.XCategories;
+                historam.CategoryOne.set_Categories(context.Specifications.XCategories);
             }
 
             if (context.Specifications.XIntervalsBoundaries)
@@ -902,7 +902,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (context.Specifications.YIntervalsCategories)
                 {
                     historam.CategoryTwo.CategoryType = TypeOfCategory.INTERVALCATEGORIES;
-                    historam.CategoryTwo.Categories = context.Specifications.YCategories;
+                    historam.CategoryTwo.set_Categories(context.Specifications.YCategories);
                 }
 
                 if (context.Specifications.YIntervalsBoundaries)

@@ -131,7 +131,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (Parameters.Specifications.VIntervalsCategories)
                 {
                     boxPlot2D.Intervals.CategoryType = TypeOfCategory.tocCategorical;
-                    boxPlot2D.Intervals.Categories = Parameters.Specifications.VCategories;
+                    boxPlot2D.Intervals.set_Categories(Parameters.Specifications.VCategories);
                 }
                 if (Parameters.Specifications.VIntervalsBoundaries)
                 {
@@ -234,7 +234,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.XIntervalsCategories)
             {
                 boxPlot2D.CategoryOne.CategoryType = TypeOfCategory.tocCategorical;
-                boxPlot2D.CategoryOne.Categories = Parameters.Specifications.XCategories;
+                boxPlot2D.CategoryOne.set_Categories(Parameters.Specifications.XCategories);
             }
             if (Parameters.Specifications.XIntervalsBoundaries)
             {
@@ -327,7 +327,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (Parameters.Specifications.YIntervalsCategories)
                 {
                     boxPlot2D.CategoryTwo.CategoryType = TypeOfCategory.tocCategorical;
-                    boxPlot2D.CategoryTwo.Categories = Parameters.Specifications.YCategories;
+                    boxPlot2D.CategoryTwo.set_Categories(Parameters.Specifications.YCategories);
                 }
                 if (Parameters.Specifications.YIntervalsBoundaries)
                 {

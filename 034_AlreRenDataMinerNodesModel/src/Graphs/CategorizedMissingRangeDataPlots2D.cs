@@ -84,7 +84,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -101,13 +101,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -149,7 +149,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -167,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputDataset == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             string codeList = (modelParams.Specifications.SecondVariableCode);
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
             var hwindow = new WindowInteropHelper(window).Handle;
 
             // input variables for the Category codes dialog
@@ -236,7 +236,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             {
                 string errorMessage = string.Format("{0}\n{1}", Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
 
-                ModelBase.ShowErrorMessage(window, errorMessage);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(window, errorMessage);
 
                 return;
             }
@@ -284,7 +284,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Only min greater than max is rejected. Equal values are accepted.
                 if (modelSpecs.Specifications.BoundaryMin > modelSpecs.Specifications.BoundaryMax)
                 {
-                    ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
+                    AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
                     return;
                 }
             }
@@ -294,7 +294,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // dialog stays open.
                 if (String.IsNullOrEmpty(AdvModeText))
                 {
-                    ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
+                    AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
                 else
@@ -325,7 +325,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             // before anything is stored.
                             if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
                             {
-                                ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                                 return;
                             }
 
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             // compared.
                             if (num < prevNum && !first)
                             {
-                                ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
+                                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
                                 return;
                             }
 
@@ -356,7 +356,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
 
             // close advanced mode dialog
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
             // The dialog is closed with a true result only after validation has succeeded. Every
             // error above returns early and leaves it open.
             if (window != null)
@@ -380,7 +380,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             var ad = new View.HistogramBoundary()
             {
                 DataContext = modelSpecs,
-                Owner = ModelBase.FindParent<Window>((FrameworkElement)sender)
+                Owner = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)
             };
 
             // The boundary dialog edits the same parameter object it was given as its DataContext,
@@ -395,7 +395,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -412,13 +412,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -456,7 +456,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -473,13 +473,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -518,7 +518,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -535,13 +535,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -576,7 +576,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -593,13 +593,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -635,7 +635,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -652,13 +652,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -693,7 +693,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -710,13 +710,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -752,7 +752,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -769,13 +769,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -811,7 +811,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -828,13 +828,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 
@@ -870,7 +870,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
             if (DataMinerHelper.GetInputDataSourceCount(this.ThisNodePtr) <= 0)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
@@ -887,13 +887,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             if (inputSpreadsheet == null)
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
                 return;
             }
 
             int totalVarCount = inputSpreadsheet.NumberOfVariables;
 
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+            Window window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
             var hwindow = new WindowInteropHelper(window).Handle;
 

@@ -563,7 +563,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // becomes "3 5 ".
             string vars = string.Format("{0} ", ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString);
             string varCat = string.Format("{0} ", ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariableString);
-            plot.Variables = vars;
+            plot.set_Variables(vars);
             //input parameter
             CaseWeight(_analysis, DataMiner, pThisNode, inputData, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
             SelectionConditions(_analysis, DataMiner, pThisNode, inputData, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
@@ -658,7 +658,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.XIntervalsCategories)
             {
                 plot.CategoryOne.CategoryType = Statistica.TypeOfCategory.CATEGORIES;
-                plot.CategoryOne.Categories = Parameters.Specifications.XCategories;
+                plot.CategoryOne.set_Categories(Parameters.Specifications.XCategories);
             }
 
             //Use Boundaries
@@ -777,7 +777,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (Parameters.Specifications.YIntervalsCategories)
                 {
                     plot.CategoryTwo.CategoryType = Statistica.TypeOfCategory.CATEGORIES;
-                    plot.CategoryTwo.Categories = Parameters.Specifications.YCategories;
+                    plot.CategoryTwo.set_Categories(Parameters.Specifications.YCategories);
                 }
 
                 //Use Boundaries

@@ -63,7 +63,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			// any dialog opens.
 			if(DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -82,7 +82,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if(oSpreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -90,7 +90,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			// picked.
 			Int32 iVariableNumberSource = oSpreadsheetInputDataset.NumberOfVariables;
 
-			IntPtr hwnd = (new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender))).Handle;
+			IntPtr hwnd = (new WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender))).Handle;
 			// Current selections seed the dialog, so reopening it shows what was chosen before.
 			Object oVariablesString = sCommon.FirstVariableString;
 			Object oCaseWeightString = sCommon.SecondVariableString;
@@ -132,7 +132,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			Boolean pbChanged = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -148,7 +148,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if(spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -198,7 +198,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			Boolean pbChanged = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -214,7 +214,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if(spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -260,7 +260,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			Boolean pbChanged = false;
 			if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -276,7 +276,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if(spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
@@ -338,14 +338,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
 			// Existing codes seed the dialog; they change only if the dialog returns true.
 			String varCodesString = _Parameters.Specifications.SecondVariableCode;
 
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 			IntPtr hwnd = (new WindowInteropHelper(window)).Handle;
 
 			Int32[] variableNumbers;
@@ -363,7 +363,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			catch (Exception ex)
 			{
 				string msg = string.Format("{0}\n{1}", Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-				ModelBase.ShowErrorMessage(window, msg);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(window, msg);
 				return;
 			}
 
@@ -406,13 +406,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
 			String varCodesString = _Parameters.Specifications.ThirdVariableCode;
 
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 			IntPtr hwnd = (new WindowInteropHelper(window)).Handle;
 
 			Int32[] variableNumbers;
@@ -428,7 +428,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			catch (Exception ex)
 			{
 				string msg = string.Format("{0}\n{1}", Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-				ModelBase.ShowErrorMessage(window, msg);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(window, msg);
 				return;
 			}
 
@@ -472,12 +472,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 			if (spreadsheetInputDataset == null)
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 
 			String varCodesString = _Parameters.Specifications.FirstVariableCode;
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 			IntPtr hwnd = (new WindowInteropHelper(window)).Handle;
 
 			Int32[] variableNumbers;
@@ -493,7 +493,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			catch (Exception ex)
 			{
 				string msg = string.Format("{0}\n{1}", Resource.INVALID_VARIABLE_SELECTION_FOR_CODES, ex.Message);
-				ModelBase.ShowErrorMessage(window, msg);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(window, msg);
 				return;
 			}
 
@@ -530,7 +530,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				if (_Parameters.Specifications.BoundaryMin > _Parameters.Specifications.BoundaryMax)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
 					return;
 				}
 			}
@@ -539,7 +539,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				// In list mode at least one token is required.
 				if (string.IsNullOrEmpty(res) == true)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
 					return;
 				}
 				else
@@ -562,7 +562,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 							// separators fail here.
 							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
 							{
-								ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
@@ -572,7 +572,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 								// pass. "1 2 2 5" is accepted; "3 1" fails.
 								if (fVal < fCham && bF == false)
 								{
-									ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
 									return;
 								}
 							}
@@ -585,7 +585,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 
 			}
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 			// Setting DialogResult to true makes ShowDialog in the opener report acceptance.
 			if (window != null)
@@ -622,7 +622,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				if (_Parameters.Specifications.YBoundaryMin > _Parameters.Specifications.YBoundaryMax)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
 					return;
 				}
 			}
@@ -630,7 +630,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				if (string.IsNullOrEmpty(res) == true)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
 					return;
 				}
 				else
@@ -647,7 +647,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 						{
 							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
 							{
-								ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
@@ -655,7 +655,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 								fVal = Double.Parse(s1);
 								if (fVal < fCham && bF == false)
 								{
-									ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
 									return;
 								}
 							}
@@ -667,7 +667,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 
 			}
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 			if (window != null)
 			{
@@ -702,7 +702,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				if (_Parameters.Specifications.XBoundaryMin > _Parameters.Specifications.XBoundaryMax)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
 					return;
 				}
 			}
@@ -710,7 +710,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				if (string.IsNullOrEmpty(res) == true)
 				{
-					ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
 					return;
 				}
 				else
@@ -727,7 +727,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 						{
 							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
 							{
-								ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
@@ -735,7 +735,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 								fVal = Double.Parse(s1);
 								if (fVal < fCham && bF == false)
 								{
-									ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
 									return;
 								}
 							}
@@ -747,7 +747,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 
 			}
-			var window = ModelBase.FindParent<Window>((FrameworkElement)sender);
+			var window = AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender);
 
 			if (window != null)
 			{
@@ -793,7 +793,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 				if (inputDataSource == null)
 				{
-					ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+					AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 					return;
 				}
 
@@ -817,7 +817,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			}
 			else
 			{
-				ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 				return;
 			}
 		}

@@ -646,7 +646,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // The first variable list is the plotted (fitted) variable. The second list becomes
             // the X category variable further down.
-            dialog.Variables = fitVariableString;
+            dialog.set_Variables(fitVariableString);
 
 
             // Weights and selection conditions are applied to the native analysis before any
@@ -676,16 +676,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // parameters plus the likelihood flag instead.
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfNormal, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfNormal, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2);
+                        dialog[TypeOfDistribution.kTypeOfNormal, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfNormal, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2;
                     }
                     break;
                 case 1:
                     dialog.Distribution = TypeOfDistribution.kTypeOfLogNormal;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfLogNormal, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfLogNormal, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2);
+                        dialog[TypeOfDistribution.kTypeOfLogNormal, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfLogNormal, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2;
                     }
                     else
                     {
@@ -705,7 +705,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.Distribution = TypeOfDistribution.kTypeOfExponential;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfExponential, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
+                        dialog[TypeOfDistribution.kTypeOfExponential, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
                     }
                     else
                     {
@@ -716,16 +716,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.Distribution = TypeOfDistribution.kTypeOfGamma;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfGamma, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfGamma, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2);
+                        dialog[TypeOfDistribution.kTypeOfGamma, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfGamma, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2;
                     }
                     break;
                 case 4:
                     dialog.Distribution = TypeOfDistribution.kTypeOfWeibull;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfWeibull, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfWeibull, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2);
+                        dialog[TypeOfDistribution.kTypeOfWeibull, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfWeibull, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2;
                     }
                     else
                     {
@@ -744,8 +744,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.Distribution = TypeOfDistribution.kTypeOfChiSquare;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfChiSquare, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfChiSquare, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2);
+                        dialog[TypeOfDistribution.kTypeOfChiSquare, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfChiSquare, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue2;
                     }
                     else
                     {
@@ -756,7 +756,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.Distribution = TypeOfDistribution.kTypeOfRayleigh;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfRayleigh, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
+                        dialog[TypeOfDistribution.kTypeOfRayleigh, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
                     }
                     else
                     {
@@ -767,8 +767,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.Distribution = TypeOfDistribution.kTypeOfBeta;
                     if (!((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).ComputeFromData)
                     {
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfBeta, 0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
-                        dialog.set_Parameter(TypeOfDistribution.kTypeOfBeta, 1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1);
+                        dialog[TypeOfDistribution.kTypeOfBeta, 0] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
+                        dialog[TypeOfDistribution.kTypeOfBeta, 1] = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue1;
                     }
                     else
                     {
@@ -860,7 +860,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).XIntervalsCategories)
             {
                 dialog.CategoryOne.CategoryType = TypeOfCategory.kTypeOfCategory;
-                dialog.CategoryOne.Categories = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).XCategories;
+                dialog.CategoryOne.set_Categories(((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).XCategories);
             }
 
             if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).XIntervalsBoundaries)
@@ -983,7 +983,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).YIntervalsCategories)
                 {
                     dialog.CategoryTwo.CategoryType = TypeOfCategory.kTypeOfCategory;
-                    dialog.CategoryTwo.Categories = ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).YCategories;
+                    dialog.CategoryTwo.set_Categories(((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).YCategories);
                 }
 
                 if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).YIntervalsBoundaries)

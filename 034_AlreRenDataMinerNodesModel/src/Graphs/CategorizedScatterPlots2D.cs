@@ -537,7 +537,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
             if (Parameters.Specifications.XIntervalsCategories) {
                 analysisGraph.CategoryOne.CategoryType = TypeOfCategory.Categories;
-                analysisGraph.CategoryOne.Categories = Parameters.Specifications.XCategories;
+                analysisGraph.CategoryOne.set_Categories(Parameters.Specifications.XCategories);
             }
             if (Parameters.Specifications.XIntervalsBoundaries) {
                 analysisGraph.CategoryOne.CategoryType = TypeOfCategory.Boundaries;
@@ -617,7 +617,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 if (Parameters.Specifications.YIntervalsCategories) {
                     analysisGraph.CategoryTwo.CategoryType = TypeOfCategory.Categories;
-                    analysisGraph.CategoryTwo.Categories = Parameters.Specifications.YCategories;
+                    analysisGraph.CategoryTwo.set_Categories(Parameters.Specifications.YCategories);
                 }
                 if (Parameters.Specifications.YIntervalsBoundaries) {
                     analysisGraph.CategoryTwo.CategoryType = TypeOfCategory.Boundaries;

@@ -265,7 +265,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // dialog then stays open.
                 if (modelData.Specifications.BoundaryMin > modelData.Specifications.BoundaryMax)
                 {
-                    ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
+                    AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_MINMAXBOUNDARY);
                     return;
                 }
             }
@@ -274,7 +274,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Spaces, New line characters in the text file removal
                 if (string.IsNullOrEmpty(boundary_text))
                 {
-                    ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES); // Cannot execute. There is not enough data in the file.
+                    AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES); // Cannot execute. There is not enough data in the file.
                     return;
                 }
                 // Line breaks are removed, not turned into spaces, so numbers on adjacent lines
@@ -296,7 +296,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         // double.Parse then rejects by throwing.
                         if (!System.Text.RegularExpressions.Regex.IsMatch(num, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
                         {
-                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER); // Input contains invalid number.
+                            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER); // Input contains invalid number.
                             return;
                         }
                         val = double.Parse(num);
@@ -304,7 +304,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         // refused, e.g. "1 3 2" fails at 2.
                         if ((val < min) && (!First))
                         {
-                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER); // Invalid boundary definitions, must be in ascending order.
+                            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER); // Invalid boundary definitions, must be in ascending order.
                             return;
                         }
                         min = val;

@@ -368,12 +368,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             string variables = string.Format("{0} ", this.Parameters.Specifications.FirstVariableString);
 
             if (this.Parameters.Specifications.GraphTypeIndex != 2)
-                histograms.Variables = variables;
+                histograms.set_Variables(variables);
             else
             {
                 string variablesT1 = string.Format("{0} ", this.Parameters.Specifications.SecondVariableString);
                 string variablesT2 = string.Format("{0} | {1}", variables, variablesT1);
-                histograms.Variables = variablesT2;
+                histograms.set_Variables(variablesT2);
             }
 
 
@@ -551,7 +551,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (this.Parameters.Specifications.HistIntervalsCategories)
             {
                 histograms.Intervals.CategoryType = TypeOfCategory.Categories;
-                histograms.Intervals.Categories = this.Parameters.Specifications.HistQuickCategories;
+                histograms.Intervals.set_Categories(this.Parameters.Specifications.HistQuickCategories);
             }
 
             if (this.Parameters.Specifications.HistAdvIntervalsBoundaries)
@@ -720,7 +720,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
 
                     histograms.CategoryOne.CategoryType = TypeOfCategory.Categories;
-                    histograms.CategoryOne.Categories = this.Parameters.Specifications.HistNumXCatCategories;
+                    histograms.CategoryOne.set_Categories(this.Parameters.Specifications.HistNumXCatCategories);
 
                 }
                 else if (this.Parameters.Specifications.HistXCatBoundaries)
@@ -835,7 +835,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
 
                     histograms.CategoryTwo.CategoryType = TypeOfCategory.Categories;
-                    histograms.CategoryTwo.Categories = this.Parameters.Specifications.HistNumYCatCategories;
+                    histograms.CategoryTwo.set_Categories(this.Parameters.Specifications.HistNumYCatCategories);
 
                 }
                 else if (this.Parameters.Specifications.HistYCatBoundaries)

@@ -286,7 +286,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // The trailing space is part of the variable string handed to the analysis. Keep the
             // format if the string is ever built another way.
             string dotNetString = String.Format("{0} ", Parameters.Specifications.FirstVariableString );
-            iconsStatistic.Variables = dotNetString;
+            iconsStatistic.set_Variables(dotNetString);
 
             /* .............................
              * Case Weight
@@ -360,12 +360,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // the case number text instead.
                     if (currentSubsetSelectionCondition.Type == TypeOfSubset.Show || currentSubsetSelectionCondition.Type == TypeOfSubset.MarkCaseNumbers)
                     {
-                        iconsStatistic.set_MarkIconType(counter, currentSubsetSelectionCondition.Type);
+                        iconsStatistic[counter] = currentSubsetSelectionCondition.Type;
                         iconsStatistic.set_MarkIcons(counter, currentSubsetSelectionCondition.ConditionInPlainString);
                     }
                     else if (currentSubsetSelectionCondition.Type == TypeOfSubset.Mark || currentSubsetSelectionCondition.Type == TypeOfSubset.Highlight)
                     {
-                        iconsStatistic.set_MarkIconType(counter, currentSubsetSelectionCondition.Type);
+                        iconsStatistic[counter] = currentSubsetSelectionCondition.Type;
                         iconsStatistic.set_MarkIcons(counter, currentSubsetSelectionCondition.CaseNumberInPlainString);
                     }
                     // no else... if type isn't show, mark, markcasenumbers or highlight then don't try to set anything

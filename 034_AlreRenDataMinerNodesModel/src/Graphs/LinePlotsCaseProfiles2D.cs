@@ -70,7 +70,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	        // dialog is never opened.
 	        if(DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) == 0)
 	        {
-	            ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+	            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 	            return;
 	        }
 	        try
@@ -85,7 +85,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	        }
 	        if (spreadsheet == null)
 	        {
-	            ModelBase.ShowErrorMessage(Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+	            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	            return;
 	        }
 
@@ -94,7 +94,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 	        //Dialog window handler
 	        //Dialog window handles are holding position.
-	        System.IntPtr hWnd = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+	        System.IntPtr hWnd = new WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
 	        //The specification that is being uses in the call.
 	        object selectionVar = paramSpecs.FirstVariableString;
@@ -123,7 +123,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	        global::STATISTICA.InputSpreadsheet spreadsheet;
 	        if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) == 0)
 	        {
-	            ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+	            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
 	            return;
 	        }
 	        try
@@ -136,7 +136,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	        }
 	        if (spreadsheet == null)
 	        {
-	            ModelBase.ShowErrorMessage(Support.ErrorMessages.UnableToGetSpreadsheetStructure);
+	            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Support.ErrorMessages.UnableToGetSpreadsheetStructure);
 	            return;
 	        }
 
@@ -147,7 +147,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	        
 	        //Dialog window handler
 	        //Dialog window handles are holding position.
-	        IntPtr hWnd = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+	        IntPtr hWnd = new WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 	        // The dialog lets the user pick between 0 and 1 variable, and it reopens while nothing
 	        // comes back. Cancel keeps the earlier case label setting.
 	        do
@@ -224,7 +224,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             string properSTRStyle = String.Format("{0} ", Parameters.Specifications.FirstVariableString);
             // The variable list is passed with a trailing space. For example, "1-3" becomes "1-3
             // ".
-            pObj.Variables = properSTRStyle;
+            pObj.set_Variables(properSTRStyle);
 			//Case Weight
 			CaseWeight(pAnalysis, DataMiner, pThisNode, inputDataSource, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
 			//Case Selection Conditions
@@ -280,25 +280,25 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			{
 				// A reference line is switched on before its position is set. Lines that are not
 				// enabled keep the analysis defaults.
-				pObj.set_RefLine(RefLinePos.reflineFirstY, true);
+				pObj[RefLinePos.reflineFirstY] = true;
 				//A double
 				pObj.set_RefLineValue(RefLinePos.reflineFirstY, Parameters.Specifications.Y1NumUpDown);
 			}
 			if (Parameters.Specifications.ReferenceLineY2)
 			{
-				pObj.set_RefLine(RefLinePos.reflineSecondY, true);
+				pObj[RefLinePos.reflineSecondY] = true;
 				//A double
 				pObj.set_RefLineValue(RefLinePos.reflineSecondY, Parameters.Specifications.Y2NumUpDown);
 			}
 			if (Parameters.Specifications.ReferenceLineX1)
 			{
-				pObj.set_RefLine(RefLinePos.reflineFirstX, true);
+				pObj[RefLinePos.reflineFirstX] = true;
 				//A double
 				pObj.set_RefLineValue(RefLinePos.reflineFirstX, Parameters.Specifications.X1NumUpDown);
 			}
 			if (Parameters.Specifications.ReferenceLineX2)
 			{
-				pObj.set_RefLine(RefLinePos.reflineSecondX, true);
+				pObj[RefLinePos.reflineSecondX] = true;
 				//A double
 				pObj.set_RefLineValue(RefLinePos.reflineSecondX, Parameters.Specifications.X2NumUpDown);
 			}

@@ -320,12 +320,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 ((AlreRen.DataMinerNodes.ViewModel.LinePlotsVariables2DSpec)Parameters.Specifications).GraphTypesIndex == 1 ||
                 ((AlreRen.DataMinerNodes.ViewModel.LinePlotsVariables2DSpec)Parameters.Specifications).GraphTypesIndex == 4)
             {
-                linePlot2Ddialog.Variables = tempV1;
+                linePlot2Ddialog.set_Variables(tempV1);
             }
             else
             {
                 var tempV2 = string.Format("{0} | {1} ", tempV1, Parameters.Specifications.SecondVariableString);
-                linePlot2Ddialog.Variables = tempV2;
+                linePlot2Ddialog.set_Variables(tempV2);
             }
 
             // Case weights and selection conditions are applied to the analysis after the
@@ -518,7 +518,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     else if (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistXCatCategories)
                     {
                         linePlot2Ddialog.CategoryOne.CategoryType = (TypeOfCategory)2; //Categories
-                        linePlot2Ddialog.CategoryOne.Categories = ((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistNumXCatCategories;
+                        linePlot2Ddialog.CategoryOne.set_Categories(((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistNumXCatCategories);
                     }
                     else if (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistXCatBoundaries)
                     {
@@ -634,7 +634,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistYCatCategories)
                 {
                     linePlot2Ddialog.CategoryTwo.CategoryType = (TypeOfCategory)2; //Categories
-                    linePlot2Ddialog.CategoryTwo.Categories = ((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistNumYCatCategories;
+                    linePlot2Ddialog.CategoryTwo.set_Categories(((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistNumYCatCategories);
                 }
                 else if (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).HistYCatBoundaries)
                 {

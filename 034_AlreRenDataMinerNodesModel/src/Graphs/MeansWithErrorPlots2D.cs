@@ -571,7 +571,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (Parameters.Specifications.IntervalsCategories)
             {
                 graphType.Intervals.CategoryType = TypeOfCategory.kCategory;
-                graphType.Intervals.Categories = Parameters.Specifications.CategoriesNumUpDown;
+                graphType.Intervals.set_Categories(Parameters.Specifications.CategoriesNumUpDown);
             }
             #endregion
 
@@ -1004,7 +1004,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
                     graphType.CategoryOne.CategoryType = TypeOfCategory.kCategory;
-                    graphType.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
+                    graphType.CategoryOne.set_Categories(Parameters.Specifications.HistNumXCatCategories);
                 }
                 #endregion
                 #region X-Category - Boundaries
@@ -1126,7 +1126,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
                     graphType.CategoryTwo.CategoryType = TypeOfCategory.kCategory;
-                    graphType.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
+                    graphType.CategoryTwo.set_Categories(Parameters.Specifications.HistNumYCatCategories);
                 }
                 #endregion
                 #region Y-Category - Boundaries

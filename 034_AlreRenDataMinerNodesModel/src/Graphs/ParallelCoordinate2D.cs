@@ -79,7 +79,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // positions as in the spreadsheet.
             parameters.AllVariables.Add("--Select--");
             for (var n = 1; n <= number; n++)
-                parameters.AllVariables.Add(spread.get_VariableName(n));
+                parameters.AllVariables.Add(spread[n]);
 
             parameters.Spreadsheet = spread;
         }
@@ -133,7 +133,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // get a list of all the variable names in the dataset
                 var variables = new List<string>(spread.NumberOfVariables);
                 for (int i = 1; i <= spread.NumberOfVariables; i++)
-                    variables.Add(spread.get_VariableName(i));
+                    variables.Add(spread[i]);
 
                 var nVars = selVarList.Count();
                 var lSLVariables = new List<int>(nVars);
@@ -203,7 +203,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // Locates the 1-based spreadsheet column by exact, case-sensitive name. If no
                     // column matches, currentVariable ends at number + 1.
                     for (; currentVariable <= number; currentVariable++)
-                        if (spread.get_VariableName(currentVariable) == name)
+                        if (spread[currentVariable] == name)
                             break;
 
                     // Finds the first non-missing case so min and max can be seeded from a real

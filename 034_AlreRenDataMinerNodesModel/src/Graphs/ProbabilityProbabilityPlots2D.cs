@@ -217,7 +217,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // The variable list is passed with a trailing space, in the same form as the category
             // variable strings below.
             string str = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
-            anova.Variables = str;
+            anova.set_Variables(str);
 
             // Weighting and selection conditions are applied to the analysis before the dialog
             // options are set. The flag decides whether a previous variable selection is reused.
@@ -245,16 +245,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         // With ComputeFromData off, the two fixed parameters are taken from the
                         // first two numeric fields. With it on, only the bounds and the likelihood
                         // choice are passed, and for Beta and Gamma nothing is passed at all.
-                        anova.set_Parameter(TypeOfDistribution.tdBeta, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdBeta, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdBeta, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdBeta, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     break;
                 case 1:
                     anova.Distribution = TypeOfDistribution.tdExponential;
                     if (Parameters.Specifications.ComputeFromData == false)
                     {
-                        anova.set_Parameter(TypeOfDistribution.tdExponential, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdExponential, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdExponential, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdExponential, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     else
                     {
@@ -276,7 +276,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 case 2:
                     anova.Distribution = TypeOfDistribution.tdExtremeValue;
                     if (Parameters.Specifications.ComputeFromData == false)
-                        anova.set_Parameter(TypeOfDistribution.tdExtremeValue, 0, Parameters.Specifications.NumUpDownValue1);
+                        anova[TypeOfDistribution.tdExtremeValue, 0] = Parameters.Specifications.NumUpDownValue1;
                     else
                         anova.set_ComputeParameter(TypeOfDistribution.tdExtremeValue, ComputeParameterIndex.TypeLowerBound, Parameters.Specifications.NumUpDownValue3);
                     break;
@@ -284,16 +284,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     anova.Distribution = TypeOfDistribution.tdGamma;
                     if (Parameters.Specifications.ComputeFromData == false)
                     {
-                        anova.set_Parameter(TypeOfDistribution.tdGamma, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdGamma, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdGamma, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdGamma, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     break;
                 case 4:
                     anova.Distribution = TypeOfDistribution.tdLognormal;
                     if (Parameters.Specifications.ComputeFromData == false)
                     {
-                        anova.set_Parameter(TypeOfDistribution.tdLognormal, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdLognormal, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdLognormal, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdLognormal, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     else
                     {
@@ -312,8 +312,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     anova.Distribution = TypeOfDistribution.tdLogistic;
                     if (Parameters.Specifications.ComputeFromData == false)
                     {
-                        anova.set_Parameter(TypeOfDistribution.tdLogistic, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdLogistic, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdLogistic, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdLogistic, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     else
                         anova.set_ComputeParameter(TypeOfDistribution.tdLogistic, ComputeParameterIndex.TypeLowerBound, Parameters.Specifications.NumUpDownValue3);
@@ -321,7 +321,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 case 6:
                     anova.Distribution = TypeOfDistribution.tdRayleigh;
                     if (Parameters.Specifications.ComputeFromData == false)
-                        anova.set_Parameter(TypeOfDistribution.tdRayleigh, 0, Parameters.Specifications.NumUpDownValue1);
+                        anova[TypeOfDistribution.tdRayleigh, 0] = Parameters.Specifications.NumUpDownValue1;
                     else
                     {
                         anova.set_ComputeParameter(TypeOfDistribution.tdRayleigh, ComputeParameterIndex.TypeLowerBound, Parameters.Specifications.NumUpDownValue3);
@@ -331,8 +331,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     anova.Distribution = TypeOfDistribution.tdWeibull;
                     if (Parameters.Specifications.ComputeFromData == false)
                     {
-                        anova.set_Parameter(TypeOfDistribution.tdWeibull, 0, Parameters.Specifications.NumUpDownValue1);
-                        anova.set_Parameter(TypeOfDistribution.tdWeibull, 1, Parameters.Specifications.NumUpDownValue2);
+                        anova[TypeOfDistribution.tdWeibull, 0] = Parameters.Specifications.NumUpDownValue1;
+                        anova[TypeOfDistribution.tdWeibull, 1] = Parameters.Specifications.NumUpDownValue2;
                     }
                     else
                     {
@@ -423,7 +423,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
                     anova.CategoryOne.CategoryType = TypeOfCategory.tcCategories;
-                    anova.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
+                    anova.CategoryOne.set_Categories(Parameters.Specifications.HistNumXCatCategories);
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
@@ -528,7 +528,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
                     anova.CategoryTwo.CategoryType = TypeOfCategory.tcCategories;
-                    anova.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
+                    anova.CategoryTwo.set_Categories(Parameters.Specifications.HistNumYCatCategories);
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {

@@ -166,7 +166,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             var usepreviousvars = inputDescriptor != null ? Parameters.Specifications.UsePreviousVariableSelection : false;
             // A trailing space follows the variable list when it is passed to the dialog.
             var strVariableNames = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
-            dlg.Variables = strVariableNames;
+            dlg.set_Variables(strVariableNames);
             // Case weights and selection conditions are applied before the graph options are set,
             // using the same previous-selection flag as the variables.
             CaseWeight(obj, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);

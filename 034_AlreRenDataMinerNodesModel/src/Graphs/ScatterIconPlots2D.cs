@@ -245,7 +245,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
       // appended only when one was chosen.
       if (Parameters.Specifications.FourthVariableString != null)
         myVars = string.Format("{0} | {1} ", myVars, Parameters.Specifications.FourthVariableString);
-      ThisGraph.Variables = myVars;
+      ThisGraph.set_Variables(myVars);
 
       // Selection conditions are applied after the variables are set and before any graph options.
       SelectionConditions(SAData, DataMiner, pThisNode, inputData, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);

@@ -175,7 +175,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // Case numbers are one-based, so the loop runs from 1 up to and including
                 // NumberOfCases; an empty sheet leaves the list cleared.
                 for (var d = 1; d <= thisSheet.NumberOfCases; d++)
-                    thisList.Add(thisSheet.CaseName[d]);
+                    thisList.Add(thisSheet.get_CaseName(d));
             }
         }
 
@@ -413,7 +413,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistXCatCategories == true)
                 {
                     dlg.CategoryOne.CategoryType = TypeOfCategory.tc_Categories;
-                    dlg.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
+                    dlg.CategoryOne.set_Categories(Parameters.Specifications.HistNumXCatCategories);
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries == true)
                 {
@@ -510,7 +510,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistYCatCategories == true)
                 {
                     dlg.CategoryTwo.CategoryType = TypeOfCategory.tc_Categories;
-                    dlg.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
+                    dlg.CategoryTwo.set_Categories(Parameters.Specifications.HistNumYCatCategories);
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries == true)
                 {

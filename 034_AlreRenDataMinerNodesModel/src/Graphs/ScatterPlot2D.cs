@@ -553,7 +553,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistXCatCategories)
                 {
                     ScatterplotsDlg.CategoryOne.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
-                    ScatterplotsDlg.CategoryOne.Categories = Parameters.Specifications.HistNumXCatCategories;
+                    ScatterplotsDlg.CategoryOne.set_Categories(Parameters.Specifications.HistNumXCatCategories);
                 }
                 else if (Parameters.Specifications.HistXCatBoundaries)
                 {
@@ -657,7 +657,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else if (Parameters.Specifications.HistYCatCategories)
                 {
                     ScatterplotsDlg.CategoryTwo.CategoryType = global::STATISTICA.TypeOfCategory.SpecifyNumberOfIntervals;
-                    ScatterplotsDlg.CategoryTwo.Categories = Parameters.Specifications.HistNumYCatCategories;
+                    ScatterplotsDlg.CategoryTwo.set_Categories(Parameters.Specifications.HistNumYCatCategories);
                 }
                 else if (Parameters.Specifications.HistYCatBoundaries)
                 {

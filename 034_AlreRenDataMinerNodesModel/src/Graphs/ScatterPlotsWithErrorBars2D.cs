@@ -276,7 +276,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
          // Variable names are joined by spaces with a trailing space. For example, "X" and "Y"
          // give "X Y ".
          String variables = string.Format("{0} {1} ", pFirstVareName, pSecondVareName);
-         Scat_ErrorPlot.Variables = variables;
+         Scat_ErrorPlot.set_Variables(variables);
 
          // Weight Variable
          CaseWeight(Analysis, DataMiner, pThisNode, InputDesc, ((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).WeightVariable,
@@ -371,7 +371,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
                }
             } else if (((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistXCatCategories == true) {
                Scat_ErrorPlot.CategoryOne.CategoryType = TypeOfCategory.SpecifyNumber;
-               Scat_ErrorPlot.CategoryOne.Categories = ((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistNumXCatCategories;
+               Scat_ErrorPlot.CategoryOne.set_Categories(((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistNumXCatCategories);
             } else if (((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistXCatBoundaries == true) {
                Scat_ErrorPlot.CategoryOne.CategoryType = TypeOfCategory.SpecifyBoundaries;
 
@@ -457,7 +457,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
                }
             } else if (((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistYCatCategories == true) {
                Scat_ErrorPlot.CategoryTwo.CategoryType = TypeOfCategory.SpecifyNumber;
-               Scat_ErrorPlot.CategoryTwo.Categories = ((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistNumYCatCategories;
+               Scat_ErrorPlot.CategoryTwo.set_Categories(((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistNumYCatCategories);
             } else if (((ViewModel.ScatterPlotsWithErrorBars2D)Parameters).Specifications.HistYCatBoundaries == true) {
                Scat_ErrorPlot.CategoryTwo.CategoryType = TypeOfCategory.SpecifyBoundaries;
 

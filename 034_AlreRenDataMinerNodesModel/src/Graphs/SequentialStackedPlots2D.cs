@@ -302,12 +302,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             //Specify the variables
             string txtVar1 = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
             if ((((ViewModel.SequentialStackedPlots2DSpec)Parameters.Specifications).GraphTypesIndex != 2) && (((ViewModel.SequentialStackedPlots2DSpec)Parameters.Specifications).GraphTypesIndex != 5))
-                _stDlg.Variables = txtVar1;
+                _stDlg.set_Variables(txtVar1);
             else
             {
                 string txtVar2;
                 txtVar2 = string.Format("{0} | {1} ", txtVar1, Parameters.Specifications.SecondVariableString);
-                _stDlg.Variables = txtVar2;
+                _stDlg.set_Variables(txtVar2);
             }
 
             //Specify case weight and variable specification options

@@ -86,7 +86,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     // every column.
                     if (j == 0)
                     {
-                        spreadsheet.set_VariableName(k + 1, vars[k]);
+                        spreadsheet[k + 1] = vars[k];
                         spreadsheet.get_Variable(k + 1).NumberFormat = numberFormat;
                     }
                     // The diagonal is fixed at 1 and consumes no input value.
@@ -180,7 +180,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     if (j == 0)
                     {
-                        spreadsheet.set_VariableName(k + 1, vars[k]);
+                        spreadsheet[k + 1] = vars[k];
                         spreadsheet.get_Variable(k + 1).NumberFormat = numberFormat;
                     }
                     if (j == k)
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     if (j == 0)
                     {
-                        spreadsheet.set_VariableName(k + 1, vars[k]);
+                        spreadsheet[k + 1] = vars[k];
                         spreadsheet.get_Variable(k + 1).NumberFormat = numberFormat;
                     }
                     if (j == k)
@@ -313,13 +313,13 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     }
                     // Each subset is expected to hold exactly one variable. Only variable 1 is
                     // renamed and formatted.
-                    spreadsheet2.set_VariableName(1, Resource.INDBDESCRIPTIVES_MEAN);
+                    spreadsheet2[1] = Resource.INDBDESCRIPTIVES_MEAN;
                     spreadsheet2.get_Variable(1).NumberFormat = numberFormat;
                     for (int m = 0; m < spreadsheet3.NumberOfVariables; m++)
                     {
                         spreadsheet3.set_VariableType(m + 1, VariableType.stNumericVariable);
                     }
-                    spreadsheet3.set_VariableName(1, Resource.INDBDESCRIPTIVES_STDEV);
+                    spreadsheet3[1] = Resource.INDBDESCRIPTIVES_STDEV;
                     spreadsheet3.get_Variable(1).NumberFormat = numberFormat;
                     spreadsheet.MergeVariables(spreadsheet2, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     spreadsheet.MergeVariables(spreadsheet3, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -360,7 +360,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     if (j == 0)
                     {
-                        spreadsheet.set_VariableName(k + 1, vars[k]);
+                        spreadsheet[k + 1] = vars[k];
                         spreadsheet.get_Variable(k + 1).NumberFormat = numberFormat;
                     }
                     if (j == k)
@@ -405,14 +405,14 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     // Transposing comes before renaming, so variable 1 names the transposed
                     // column.
                     spreadsheet2.TransposeData();
-                    spreadsheet2.set_VariableName(1, Resource.INDBDESCRIPTIVES_MEAN);
+                    spreadsheet2[1] = Resource.INDBDESCRIPTIVES_MEAN;
                     spreadsheet2.get_Variable(1).NumberFormat = numberFormat;
                     for (int m = 0; m < spreadsheet3.NumberOfVariables; m++)
                     {
                         spreadsheet3.set_VariableType(m + 1, VariableType.stNumericVariable);
                     }
                     spreadsheet3.TransposeData();
-                    spreadsheet3.set_VariableName(1, Resource.INDBDESCRIPTIVES_STDEV);
+                    spreadsheet3[1] = Resource.INDBDESCRIPTIVES_STDEV;
                     spreadsheet3.get_Variable(1).NumberFormat = numberFormat;
                     spreadsheet.MergeVariables(spreadsheet2, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     spreadsheet.MergeVariables(spreadsheet3, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);

@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
               {
                   // Text is tested first, so a text column that is also flagged as date or time
                   // counts only as text.
-                  if (pSpr.VariableType[vars[i]] == VariableType.vtText)
+                  if (pSpr.get_VariableType(vars[i]) == VariableType.vtText)
                   {
                       // Offending indexes are collected space-separated. The separator depends on
                       // position in vars, not on later matches, so a trailing space can remain
@@ -37,7 +37,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                       varidx += vars[i].ToString() + (i < vars.Length - 1 ? " " : System.String.Empty);
                       isTextVar = true;
                   }
-                  else if (pSpr.IsDate[vars[i]] || pSpr.IsTime[vars[i]])
+                  else if (pSpr.get_IsDate(vars[i]) || pSpr.get_IsTime(vars[i]))
                   {
                       varidx += vars[i].ToString() + (i < vars.Length - 1 ? " " : System.String.Empty);
                       isDateTimeVar = true;

@@ -68,12 +68,12 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     sbValuesElements.Append($"{ContPredNames[iLevel - 1, 1]} DOUBLE,");
                     sbVarsinOrder.Append(ContPredNames[iLevel - 1, 1]);
-                    sbDummyValues.Append($"CASE `{ssDesignMatrix.Text[iLevel, 1].Trim(LDelimiter)}` ");
-                    if (catvars.Contains(ssDesignMatrix.Text[iLevel, 1].Trim(LDelimiter)))
+                    sbDummyValues.Append($"CASE `{ssDesignMatrix.get_Text(iLevel, 1).Trim(LDelimiter)}` ");
+                    if (catvars.Contains(ssDesignMatrix.get_Text(iLevel, 1).Trim(LDelimiter)))
                     {
                         // Each design-matrix row gives one 0/1 dummy column for one level of its
                         // variable. The level text has its quotes doubled for the literal.
-                        sbDummyValues.Append($"WHEN '{ssDesignMatrix.Text[iLevel, 2].Replace("'", "''")}' THEN 1 ELSE 0 END");
+                        sbDummyValues.Append($"WHEN '{ssDesignMatrix.get_Text(iLevel, 2).Replace("'", "''")}' THEN 1 ELSE 0 END");
                     }
                     if (iLevel < ssDesignMatrix.NumberOfCases)
                     {

@@ -94,12 +94,12 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     zColumns.Append(ContPredNames[i - 1, 1] + " float NULL,");
                     zValues.Append(ContPredNames[i - 1, 1]);
                     zWhen.Append("CASE WHEN ");
-                    if (AllCatPreds.Contains(ssDesignMatrix.Text[i, 1].Trim('"')))
+                    if (AllCatPreds.Contains(ssDesignMatrix.get_Text(i, 1).Trim('"')))
                     {
                         // A dummy is 1 when the variable matches the level text. Single quotes are
                         // doubled so the level stays a valid SQL literal, and LIKE also treats %
                         // and _ in the level as wildcards.
-                        zWhen.Append("\"" + ssDesignMatrix.Text[i, 1].Trim('"') + "\" LIKE '" + ssDesignMatrix.Text[i, 2].Replace("'", "''") + "' THEN 1 ELSE 0 END");
+                        zWhen.Append("\"" + ssDesignMatrix.get_Text(i, 1).Trim('"') + "\" LIKE '" + ssDesignMatrix.get_Text(i, 2).Replace("'", "''") + "' THEN 1 ELSE 0 END");
                     }
                     // Commas are added only between items, so the lists can be spliced with a
                     // leading comma.

@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 longNumModelID = queryColumnNames.Length;
 
             // Analyse the dependent variable and look for categorical or continuous
-            global::STATISTICA.VariableType colDepType = InputSSOneCase.Variable[InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])].ColumnType; 
+            global::STATISTICA.VariableType colDepType = InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])).ColumnType; 
 
             // Each design-matrix row becomes one column: level 2 codes as 1, level 3 as -1, and
             // any other value as 0.
@@ -78,7 +78,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {                                                                                 
                     // String columns have their levels quoted with embedded quotes escaped. Levels
                     // of other column types are inserted unquoted as numeric literals.
-                    if (InputSSOneCase.Variable[InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(iPredLevel, 1).Trim(this.LDelimiter))].ColumnType == global::STATISTICA.VariableType.kString)
+                    if (InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(iPredLevel, 1).Trim(this.LDelimiter))).ColumnType == global::STATISTICA.VariableType.kString)
                     {
                         sbcolCombineCatContPreds.Append(" '" + DesignMatrixss.get_Text(iPredLevel, 2).Replace("'", "''") + "' THEN 1 WHEN '" + DesignMatrixss.get_Text(iPredLevel, 3).Replace("'","''")+ "' THEN -1 ELSE 0 END AS "+sVarName);
                     }

@@ -61,7 +61,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public QueryBuildingBlocks(InputDescriptor pInputData, IInDBViewModelParameter pParameters)
         {
             Parameters = pParameters;
-            m_ParentNodeQuery = pInputData.InDBAnalyticsInfo.Query;
+            m_ParentNodeQuery = pInputData.get_InDBAnalyticsInfo().Query;
         }
         #endregion
     }

@@ -13,11 +13,11 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             // Rejects an unknown database type here as well as in the factory, so callers see the
             // "database not recognised" message.
-            if (pInputData == null || (pInputData != null && pInputData.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType == DatabaseType.DatabaseType_Unknown))
+            if (pInputData == null || (pInputData != null && pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType == DatabaseType.DatabaseType_Unknown))
                 throw new COMException(ErrorMessages.ERROR_INPUTDATABASENOTRECOGNIZED, ComExceptionCodes.E_FAIL);
 
             // An empty upstream query cannot be wrapped as a subquery.
-            if (string.IsNullOrEmpty(pInputData.InDBAnalyticsInfo.Query))
+            if (string.IsNullOrEmpty(pInputData.get_InDBAnalyticsInfo().Query))
                 throw new COMException(ErrorMessages.ERROR_INPUTQUERY_EMPTY, ComExceptionCodes.E_FAIL);
 
             return true;

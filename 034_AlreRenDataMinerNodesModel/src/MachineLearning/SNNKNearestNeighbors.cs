@@ -247,7 +247,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
             if (specs.UsePreviousVariableSelection && inputDescriptor.NumberOfCategoricalDependentVariables > 0)
             {
                 var categoricalDependentVariables = new int[inputDescriptor.NumberOfCategoricalDependentVariables];
-                Array.Copy(inputDescriptor.CategoricalDependentVariables, categoricalDependentVariables, inputDescriptor.NumberOfCategoricalDependentVariables);
+                Array.Copy(inputDescriptor.get_CategoricalDependentVariables(), categoricalDependentVariables, inputDescriptor.NumberOfCategoricalDependentVariables);
                 if (categoricalDependentVariables == null || categoricalDependentVariables.Length == 0)
                 {
                     //this can happen when there are no Dependent variables to choose from.
@@ -560,16 +560,16 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 {
                     analysis.MeanSubstitutionOfMD = 1;
                 }
-                analysis.Variables = variables;
+                analysis.set_Variables(variables);
 
                 if (specs.FirstVariableCode != null && specs.FirstVariableCode.Length > 0)
                 {
-                    analysis.ResponseCodes = specs.FirstVariableCode;
+                    analysis.set_ResponseCodes(specs.FirstVariableCode);
                 }
 
                 if (specs.SecondVariableCode != null && specs.SecondVariableCode.Length > 0)
                 {
-                    analysis.PredictorCodes = specs.SecondVariableCode;
+                    analysis.set_PredictorCodes(specs.SecondVariableCode);
                 }
 
                 if (specs.UseRandomSampling)
@@ -812,7 +812,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 // variable. With a single dependent, DeptVarIndex 0 is implied.
                 if (specs.FifthVariablesCount > 1 || specs.FirstVariablesCount > 1)
                 {
-                    resultsDlg.SelectOutputForPlotting = results.DeptVarIndex;                   
+                    resultsDlg.set_SelectOutputForPlotting(results.DeptVarIndex);
                 }
                 if (results.IncludeCaseNames)
                 {
@@ -821,7 +821,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemX))
                 {
-                    resultsDlg.SelectedItemX = results.SelectedItemX;
+                    resultsDlg.set_SelectedItemX(results.SelectedItemX);
                     if (results.HistogramsOfX)
                     {
                         pResultsDocs.Add(resultsDlg.PlotHistogramsOfX);
@@ -830,7 +830,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemsY))
                 {
-                    resultsDlg.SelectedItemsY = results.SelectedItemsY;
+                    resultsDlg.set_SelectedItemsY(results.SelectedItemsY);
                     if (Parameters.Results.GraphsOfXY)
                     {
                         pResultsDocs.Add(resultsDlg.Plot2DGraphOfXAndY);
@@ -839,7 +839,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemZ))
                 {
-                    resultsDlg.SelectedItemZ = results.SelectedItemZ;
+                    resultsDlg.set_SelectedItemZ(results.SelectedItemZ);
                     if (results.GraphsOfXYZ)
                     {
                         pResultsDocs.Add(resultsDlg.Plot3DGraphOfXYZ);

@@ -989,7 +989,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                     pInputSetStruct.NumberOfCategoricalPredictors > 0)
                 {
                     int[] categoricalPredictors = new int[pInputSetStruct.NumberOfCategoricalPredictors];
-                    Array.Copy(pInputSetStruct.CategoricalPredictors, categoricalPredictors,
+                    Array.Copy(pInputSetStruct.get_CategoricalPredictors(), categoricalPredictors,
                         pInputSetStruct.NumberOfCategoricalPredictors);
 
                     if (categoricalPredictors == null ||
@@ -1075,7 +1075,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 pInputSetStruct.NumberOfCategoricalDependentVariables > 0)
             {
                 int[] iDependents = new int[pInputSetStruct.NumberOfCategoricalDependentVariables];
-                Array.Copy(pInputSetStruct.CategoricalDependentVariables, iDependents,
+                Array.Copy(pInputSetStruct.get_CategoricalDependentVariables(), iDependents,
                     pInputSetStruct.NumberOfCategoricalDependentVariables);
 
                 if (iDependents == null ||
@@ -1321,16 +1321,16 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 }
                 #endregion
 
-                dlgNB.Variables = vars;
+                dlgNB.set_Variables(vars);
 
                 #region Response or Prediction Codes
                 if (specs.FirstVariableCode != null && specs.FirstVariableCode.Length > 0)
                 {
-                    dlgNB.ResponseCodes = specs.FirstVariableCode;
+                    dlgNB.set_ResponseCodes(specs.FirstVariableCode);
                 }
                 if (specs.SecondVariableCode != null && specs.SecondVariableCode.Length > 0)
                 {
-                    dlgNB.PredictorCodes = specs.SecondVariableCode;
+                    dlgNB.set_PredictorCodes(specs.SecondVariableCode);
                 }
                 #endregion
 
@@ -1391,7 +1391,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                     {
                         // Errors from the distribution setting are ignored, so the run goes on
                         // with the analysis defaults.
-                        dlgNB.InputDistributions = specs.InputDistributions.Trim();
+                        dlgNB.set_InputDistributions(specs.InputDistributions.Trim());
                     }
                     catch
                     {
@@ -1496,7 +1496,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 // The plotted output is chosen only when there are several dependents.
                 if (varCount > 1)
                 {
-                    dlgNBResults.SelectOutputForPlotting = results.DeptVarIndex.ToString();
+                    dlgNBResults.set_SelectOutputForPlotting(results.DeptVarIndex.ToString());
                 }
 
                 if (results.IncludeCaseNames)
@@ -1506,7 +1506,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemX))
                 {
-                    dlgNBResults.SelectedItemX = results.SelectedItemX;
+                    dlgNBResults.set_SelectedItemX(results.SelectedItemX);
                     if (results.HistogramsOfX)
                     {
                         pResultsDocs.Add(dlgNBResults.PlotHistogramsOfX);
@@ -1515,7 +1515,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemsY))
                 {
-                    dlgNBResults.SelectedItemsY = results.SelectedItemsY;
+                    dlgNBResults.set_SelectedItemsY(results.SelectedItemsY);
                     if (results.GraphsOfXY)
                     {
                         pResultsDocs.Add(dlgNBResults.Plot2DGraphOfXAndY);
@@ -1524,7 +1524,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 if (!string.IsNullOrEmpty(results.SelectedItemZ))
                 {
-                    dlgNBResults.SelectedItemZ = results.SelectedItemZ;
+                    dlgNBResults.set_SelectedItemZ(results.SelectedItemZ);
                     if (results.GraphsOfXYZ)
                     {
                         pResultsDocs.Add(dlgNBResults.Plot3DGraphOfXYZ);
@@ -1546,7 +1546,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                     dlgNBResults.UseCustomPrior = 1;
                     if (!string.IsNullOrEmpty(results.CustomPrior))
                     {
-                        dlgNBResults.CustomPrior = results.CustomPrior;
+                        dlgNBResults.set_CustomPrior(results.CustomPrior);
                     }
                 }
                 #endregion
@@ -1554,7 +1554,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 #region PosteriorValues
                 if (specs.ThirdVariablesCount > 0)
                 {
-                    dlgNBResults.InputForPosteriorPlot = results.InputForPosteriorPlot;
+                    dlgNBResults.set_InputForPosteriorPlot(results.InputForPosteriorPlot);
                     // The plot range is sent only when it is ordered; otherwise the analysis keeps
                     // its own range.
                     if (results.MinimumRange <= results.MaximumRange)
@@ -1563,13 +1563,13 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                         dlgNBResults.MaximumRange = results.MaximumRange;
                     }
                     if (specs.ThirdVariablesCount > 1 && results.FixedIndependents != null && results.FixedIndependents.Length > 0)
-                        dlgNBResults.FixedIndependents = results.FixedIndependents;
+                        dlgNBResults.set_FixedIndependents(results.FixedIndependents);
                     if (results.PosteriorSpreadsheet)
                     {
                         pResultsDocs.Add(dlgNBResults.PosteriorSpreadsheet);
                     }
                     if (specs.FirstVariablesCount > 1)
-                        dlgNBResults.OutputForPosteriorPlot = results.OutputForPosteriorPlot.ToString();
+                        dlgNBResults.set_OutputForPosteriorPlot(results.OutputForPosteriorPlot.ToString());
                     if (results.PosteriorPlot)
                     {
                         pResultsDocs.Add(dlgNBResults.PosteriorPlot);

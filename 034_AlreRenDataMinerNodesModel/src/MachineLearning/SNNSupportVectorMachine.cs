@@ -283,7 +283,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 			{
 				//Get the selection
 				int[] eve = new int[inputDescriptor.NumberOfCategoricalDependentVariables];
-				Array.Copy(inputDescriptor.CategoricalDependentVariables, eve,
+				Array.Copy(inputDescriptor.get_CategoricalDependentVariables(), eve,
 				           inputDescriptor.NumberOfCategoricalDependentVariables);
 
 				if (eve == null || eve.Length == 0)
@@ -767,11 +767,11 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 					svmDialog.MeanSubstitutionOfMD = 1;
 				}
 
-				svmDialog.Variables = mlVar;
+				svmDialog.set_Variables(mlVar);
 				if (specs.FirstVariableCode != null && specs.FirstVariableCode.Length > 0)
-					svmDialog.ResponseCodes = specs.FirstVariableCode;
+					svmDialog.set_ResponseCodes(specs.FirstVariableCode);
 				if (specs.SecondVariableCode != null && specs.SecondVariableCode.Length > 0)
-					svmDialog.PredictorCodes = specs.SecondVariableCode;
+					svmDialog.set_PredictorCodes(specs.SecondVariableCode);
 
 
 				if ((specs as ViewModel.Nodes.MachineLearning.SNNSpecifications).DivideData)
@@ -1026,7 +1026,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
 				if (!string.IsNullOrEmpty(results.SelectedItemX))
 				{
-					svmResultsDialog.SelectedItemX = results.SelectedItemX;
+					svmResultsDialog.set_SelectedItemX(results.SelectedItemX);
 					if (results.HistogramsOfX)
 					{
 						pResultsDocs.Add(svmResultsDialog.PlotHistogramsOfX);
@@ -1034,7 +1034,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 				}
 				if (!string.IsNullOrEmpty(results.SelectedItemsY))
 				{
-					svmResultsDialog.SelectedItemsY = results.SelectedItemsY;
+					svmResultsDialog.set_SelectedItemsY(results.SelectedItemsY);
 					if (results.GraphsOfXY)
 					{
 						pResultsDocs.Add(svmResultsDialog.Plot2DGraphOfXAndY);
@@ -1042,7 +1042,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 				}
 				if (!string.IsNullOrEmpty(results.SelectedItemZ))
 				{
-					svmResultsDialog.SelectedItemZ = results.SelectedItemZ;
+					svmResultsDialog.set_SelectedItemZ(results.SelectedItemZ);
 					if (results.GraphsOfXYZ)
 					{
 						pResultsDocs.Add(svmResultsDialog.Plot3DGraphOfXYZ);

@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                             int nTot = 0;
                             if (b_ContinuousDependents && (nCntVD > 0))
                             {
-                                workArr = m_InputDescriptor.ContinuousDependentVariables.ConvertToArray<int>();
+                                workArr = m_InputDescriptor.get_ContinuousDependentVariables().ConvertToArray<int>();
                                 // The first group's array is used directly as varList, without
                                 // copying. Later groups are added through ResizeArray.
                                 varList = workArr;
@@ -186,7 +186,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot+nCatVD);
                                 if (varList == null)
                                     varList = new int[nCatVD];
-                                workArr = m_InputDescriptor.CategoricalDependentVariables.ConvertToArray<int>();
+                                workArr = m_InputDescriptor.get_CategoricalDependentVariables().ConvertToArray<int>();
                                 // Copies nCatVD entries. The converted array is assumed to hold at
                                 // least the count the descriptor reports.
                                 for (int i = 0; i < nCatVD; i++)
@@ -198,7 +198,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot + nCntVP);
                                 if (varList == null)
                                     varList = new int[nCntVP];
-                                workArr =m_InputDescriptor.ContinuousPredictors.ConvertToArray<int>();
+                                workArr =m_InputDescriptor.get_ContinuousPredictors().ConvertToArray<int>();
                                 for (int i = 0; i < nCntVP; i++)
                                     varList[nTot + i] = workArr[i];
                                 nTot += nCntVP;
@@ -208,7 +208,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot + nCatVP);
                                 if (varList == null)
                                     varList = new int[nCatVP];
-                                workArr = m_InputDescriptor.CategoricalPredictors.ConvertToArray<int>();
+                                workArr = m_InputDescriptor.get_CategoricalPredictors().ConvertToArray<int>();
                                 for (int i = 0; i < nCatVP; i++)
                                     varList[nTot + i] = workArr[i];
                             }
@@ -235,7 +235,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                             {
                                 vNames = new string[n_Vars];
                                 for (int i = 0; i < n_Vars; i++)
-                                    vNames[i] = m_ISS.StripFormatting(m_ISS.get_VariableName(VIndexList[i]));
+                                    vNames[i] = m_ISS.StripFormatting(m_ISS[VIndexList[i]]);
                             }
                         }
                         return vNames;

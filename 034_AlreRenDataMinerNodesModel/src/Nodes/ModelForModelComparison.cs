@@ -222,25 +222,25 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                 // Regression reads continuous lists and classification reads categorical lists,
                 // both for the dependent variable and for the predictors.
                 int[] vars = SupportFunctions.ConvertToArray<int>
-                (type == EnumModelType.Regression ? input.ContinuousDependentVariables : input.CategoricalDependentVariables);
+                (type == EnumModelType.Regression ? input.get_ContinuousDependentVariables() : input.get_CategoricalDependentVariables());
                 if (vars != null)
                 {
                     // Only the first entry is used; the count check above leaves exactly one
                     // dependent variable.
-                    observed = input.DataSource.StripFormatting(input.DataSource.get_VariableName(vars[0]));
+                    observed = input.DataSource.StripFormatting(input.DataSource[vars[0]]);
                 }
                 else
                 {
                     throw new System.Exception(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.ERROR_ModelComparison_DataSourceNode_VariableNotDefined);
                 }
                 vars = SupportFunctions.ConvertToArray<int>
-                    (type == EnumModelType.Regression ? input.ContinuousPredictors : input.CategoricalPredictors);
+                    (type == EnumModelType.Regression ? input.get_ContinuousPredictors() : input.get_CategoricalPredictors());
                 if (vars != null)
                 {
                     predicted = new string[vars.Length];
                     for (int i = 0; i < vars.Length; i++)
                     {
-                        predicted[i] = input.DataSource.StripFormatting(input.DataSource.get_VariableName(vars[i]));
+                        predicted[i] = input.DataSource.StripFormatting(input.DataSource[vars[i]]);
                         // One model entry per predicted column, each with the same node name, type
                         // and observed name, so models and predicted stay aligned by index.
                         templist.Add(new ModelForModelComparison(new ModelDataDetailsContainerWrapper(Node.Name, type) { DependentVariableName = observed }));
@@ -253,8 +253,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
             }
             else if (input.NumberOfCategoricalDependentVariables + input.NumberOfContinuousDependentVariables == 0)
             {
-                observed = input.DataSource.StripFormatting(input.DataSource.get_VariableName(1));
-                predicted = new string[1] { input.DataSource.StripFormatting(input.DataSource.get_VariableName(2)) };
+                observed = input.DataSource.StripFormatting(input.DataSource[1]);
+                predicted = new string[1] { input.DataSource.StripFormatting(input.DataSource[2]) };
                 // Type is still None in this branch, so the wrapper carries no regression or
                 // classification type.
                 templist.Add(new ModelForModelComparison(new ModelDataDetailsContainerWrapper(Node.Name, type) { DependentVariableName = observed }));

@@ -176,7 +176,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
-                        lsRegression.UserFunction = (object)specs.UserFunction;
+                        lsRegression.set_UserFunction((object)specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -190,7 +190,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
-                        lossFunction.UserFunction = (object)specs.UserFunction;
+                        lossFunction.set_UserFunction((object)specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -227,7 +227,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 // take only two.
                                 strVariables = string.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.FourthVariableString);
 
-                                logitstic.Variables = (object)strVariables;
+                                logitstic.set_Variables((object)strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -243,7 +243,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
 
-                                logitstic.Variables = (object)strVariables;
+                                logitstic.set_Variables((object)strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -256,12 +256,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             if (!string.IsNullOrEmpty(specs.Code0))
                             {
-                                logitstic.Code0 = (object)specs.Code0;
+                                logitstic.set_Code0((object)specs.Code0);
                             }
 
                             if (!string.IsNullOrEmpty(specs.Code1))
                             {
-                                logitstic.Code1 = (object)specs.Code1;
+                                logitstic.set_Code1((object)specs.Code1);
                             }
                             break;
                         case NonlinearMethods.ExponentialFunctionRegression:
@@ -270,7 +270,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
 
-                            exponential.Variables = (object)strVariables;
+                            exponential.set_Variables((object)strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 exponential.CasewiseDeletionOfMD = 1;
@@ -299,7 +299,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
 
-                            piecewise.Variables = (object)strVariables;
+                            piecewise.set_Variables((object)strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 piecewise.CasewiseDeletionOfMD = 1;
@@ -529,11 +529,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     {
                         if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
                         {
-                            (analysis.Dialog as STANonlinear.NlnLSUserDefined).UserFunction = (object)specs.UserFunction;
+                            (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)specs.UserFunction);
                         }
                         else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
                         {
-                            (analysis.Dialog as STANonlinear.NlnUserDefined).UserFunction = (object)specs.UserFunction;
+                            (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)specs.UserFunction);
                         }
                     }
                     catch (Exception ex)
@@ -563,12 +563,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         {
                             if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
                             {
-                                (analysis.Dialog as STANonlinear.NlnLSUserDefined).UserFunction = (object)tmpString;
+                                (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)tmpString);
                             }
                             else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
                             {
 
-                                (analysis.Dialog as STANonlinear.NlnUserDefined).UserFunction = (object)tmpString;
+                                (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)tmpString);
                             }
 
                             iBack = 0;
@@ -1586,7 +1586,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
-                        lsRegression.UserFunction = (object)specs.UserFunction;
+                        lsRegression.set_UserFunction((object)specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -1600,7 +1600,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
-                        lossFunction.UserFunction = (object)specs.UserFunction;
+                        lossFunction.set_UserFunction((object)specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -1634,7 +1634,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_RawData;
                                 strVariables = string.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.FourthVariableString);
 
-                                logitstic.Variables = (object)strVariables;
+                                logitstic.set_Variables((object)strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -1649,7 +1649,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
 
-                                logitstic.Variables = (object)strVariables;
+                                logitstic.set_Variables((object)strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -1662,18 +1662,18 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             if (!string.IsNullOrEmpty(specs.Code0))
                             {
-                                logitstic.Code0 = (object)specs.Code0;
+                                logitstic.set_Code0((object)specs.Code0);
                             }
 
                             if (!string.IsNullOrEmpty(specs.Code1))
                             {
-                                logitstic.Code1 = (object)specs.Code1;
+                                logitstic.set_Code1((object)specs.Code1);
                             }
                             break;
                         case NonlinearMethods.ExponentialFunctionRegression:
                             STANonlinear.NlnExponential exponential = analysis.Dialog as STANonlinear.NlnExponential;
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
-                            exponential.Variables = (object)strVariables;
+                            exponential.set_Variables((object)strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 exponential.CasewiseDeletionOfMD = 1;
@@ -1698,7 +1698,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             }
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
-                            piecewise.Variables = (object)strVariables;
+                            piecewise.set_Variables((object)strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 piecewise.CasewiseDeletionOfMD = 1;

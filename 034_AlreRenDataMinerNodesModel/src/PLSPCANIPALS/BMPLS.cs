@@ -446,14 +446,14 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         // for every flag set below.
                         oPLSStartup.StackedData = -1;
                     }
-                    oPLSStartup.Variables = vPrevString;
+                    oPLSStartup.set_Variables(vPrevString);
 
                     /* Decide about BatchCodes parameter. 
                     BatchCodes variable is obligatory when StackedData = FALSE.
                     When DataFormat = Stacked, then set BatchCodes. */
                     if (specifications.FirstVariablesCount > 0 && !String.IsNullOrEmpty(specifications.FirstVariableCode))
                     {
-                        oPLSStartup.BatchCodes = specifications.FirstVariableCode;
+                        oPLSStartup.set_BatchCodes(specifications.FirstVariableCode);
                     }
                     else if (specifications.FirstVariablesCount == 0 && !String.IsNullOrEmpty(specifications.FirstVariableCode))
                     {
@@ -465,7 +465,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     When DataFormat = Stacked - select it and set TimeCodes. */
                     if (specifications.SecondVariablesCount > 0 && !String.IsNullOrEmpty(specifications.SecondVariableCode))
                     {
-                        oPLSStartup.TimeCodes = specifications.SecondVariableCode;
+                        oPLSStartup.set_TimeCodes(specifications.SecondVariableCode);
                     }
                     else if (specifications.SecondVariablesCount == 0 && !String.IsNullOrEmpty(specifications.SecondVariableCode))
                     {
@@ -475,7 +475,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     
                     if (specifications.FourthVariablesCount > 0 && !String.IsNullOrEmpty(specifications.FourthVariableCode))
                     {
-                        oPLSStartup.FactorCodes  = specifications.FourthVariableCode;
+                        oPLSStartup.set_FactorCodes(specifications.FourthVariableCode);
                     }
                     else if (specifications.FourthVariablesCount == 0 && !String.IsNullOrEmpty(specifications.FourthVariableCode))
                     {
@@ -669,15 +669,15 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         {
                             if (!String.IsNullOrEmpty(results.SelectedFirstListOfComponents))
                             {
-                                oPLSResults.SelectedFirstListOfComponents = results.SelectedFirstListOfComponents;
+                                oPLSResults.set_SelectedFirstListOfComponents(results.SelectedFirstListOfComponents);
                             }
                             if (!String.IsNullOrEmpty(results.SelectedSecondListOfComponents))
                             {
-                                oPLSResults.SelectedSecondListOfComponents = results.SelectedSecondListOfComponents;
+                                oPLSResults.set_SelectedSecondListOfComponents(results.SelectedSecondListOfComponents);
                             }
                         }
                         //Compute contribution plots with respect to
-                        oPLSResults.ContributionBatch = results.ContributionBatch;
+                        oPLSResults.set_ContributionBatch(results.ContributionBatch);
 
                         // Check time points array for validity
                         if (!ValidateTimeCodes(sourceDescriptor.DataSource, specifications))
@@ -686,7 +686,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         }
 
                         // Compute contribution for time point
-                        oPLSResults.SelectedTimeCode = specifications.TimeCodeArray[results.SelectedTimeCodeIndex];
+                        oPLSResults.set_SelectedTimeCode(specifications.TimeCodeArray[results.SelectedTimeCodeIndex]);
 
                         if (oPLSResults.FittedNumberOfComponents > 0)
                         {
@@ -751,7 +751,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             // using whatever batch selection the results object already holds.
                             if (results.SelectedBatchesForScorePlotArray != null && results.SelectedBatchesForScorePlotArray.Length > 0)
                             {
-                                oPLSResults.SelectedBatchesForScorePlot = SupportFunctions.ArrayToObjectArray<string>(results.SelectedBatchesForScorePlotArray);
+                                oPLSResults.set_SelectedBatchesForScorePlot(SupportFunctions.ArrayToObjectArray<string>(results.SelectedBatchesForScorePlotArray));
                             }
                             pResultsDocs.Add(oPLSResults.ScoreControlChart);
                         }
@@ -798,7 +798,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         {
                             // TrajectoryVariableIndex is an index into the fifth variable list and
                             // is only used when that list has variables.
-                            oPLSResults.TrajectoryVariable = (VariablesStringToArray(specifications.FifthVariableString))[results.TrajectoryVariableIndex];
+                            oPLSResults.set_TrajectoryVariable((VariablesStringToArray(specifications.FifthVariableString))[results.TrajectoryVariableIndex]);
                         }
 
                         // Variable Trajectory plot

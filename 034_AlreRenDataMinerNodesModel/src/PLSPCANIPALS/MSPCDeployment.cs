@@ -708,7 +708,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             for (int caseNo = 1; caseNo <= ssDesc.NumberOfCases; caseNo++)
             {
 
-                varCodes[caseNo - 1] = ssDesc.CaseName[caseNo];
+                varCodes[caseNo - 1] = ssDesc.get_CaseName(caseNo);
                 if (varCodes[caseNo - 1].Length <= 0)
                 {
                     varCodes[caseNo - 1] = caseNo.ToString();

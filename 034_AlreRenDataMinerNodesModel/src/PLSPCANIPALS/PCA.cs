@@ -446,10 +446,10 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     // Valid only after the first Run, which moves the analysis on to the PCA
                     // startup dialog.
                     var mspcStartup = (pAnalysis.Dialog as STAMSPC.PCAStartup);
-                    mspcStartup.Variables = macroStr;
+                    mspcStartup.set_Variables(macroStr);
                     if (!string.IsNullOrEmpty(dataSpec.FactorCodes))
                     {
-                        mspcStartup.FactorCodes = dataSpec.FactorCodes;
+                        mspcStartup.set_FactorCodes(dataSpec.FactorCodes);
                     }
 
                     // Test-sample settings are sent only when a test sample exists and is switched
@@ -459,8 +459,8 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         // The COM interface treats -1 as true and 0 as false, here and for every
                         // similar flag below.
                         mspcStartup.UseAnalysisAndTestSample = -1;
-                        mspcStartup.AnalysisAndTestSamples = VariableNamesToMacroString(((DataMiningAnalysis.Specifications)dataSpec).TestSample.VariableForAnalysisString, DataMiner, pThisNode);
-                        mspcStartup.CodeForLearningSample = ((DataMiningAnalysis.Specifications)dataSpec).TestSample.CodeSelected;
+                        mspcStartup.set_AnalysisAndTestSamples(VariableNamesToMacroString(((DataMiningAnalysis.Specifications)dataSpec).TestSample.VariableForAnalysisString, DataMiner, pThisNode));
+                        mspcStartup.set_CodeForLearningSample(((DataMiningAnalysis.Specifications)dataSpec).TestSample.CodeSelected);
                     }
 
                     mspcStartup.MaxIterations = dataSpec.MaxIterations;
@@ -540,7 +540,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         mspcStartup.UserDefinedStandardDeviations = -1;
                         if (!string.IsNullOrEmpty(dataSpec.StandardDeviations))
                         {
-                            mspcStartup.StandardDeviations = dataSpec.StandardDeviations;
+                            mspcStartup.set_StandardDeviations(dataSpec.StandardDeviations);
                         }
                     }
                     // The variable-block limit is capped at the smaller of 200 and the input
@@ -555,7 +555,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     mspcStartup.MaxNumberOfVariableBlocks = dataSpec.MaxNumberOfVariableBlocks;
                     if (!string.IsNullOrEmpty(dataSpec.VariableBlocks))
                     {
-                        mspcStartup.VariableBlocks = dataSpec.VariableBlocks;
+                        mspcStartup.set_VariableBlocks(dataSpec.VariableBlocks);
                     }
 
                     // The second Run fits the model; on success the dialog becomes PCAResults,
@@ -633,7 +633,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             // ControlVariableList and SelectedControlVariableIndex must both be
                             // set; GenerateDataSpecificOnVars sets the index to 0 when variables
                             // are selected.
-                            dialog.SelectedControlVariable = results.ControlVariableList[results.SelectedControlVariableIndex];
+                            dialog.set_SelectedControlVariable(results.ControlVariableList[results.SelectedControlVariableIndex]);
                             if (results.ControlChartForVariable)
                             {
                                 pResultsDocs.Add(dialog.ControlChartForVariable);
@@ -648,7 +648,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         {
                             if (!string.IsNullOrEmpty(results.SelectedControlComponent))
                             {
-                                dialog.SelectedControlComponent = results.SelectedControlComponent;
+                                dialog.set_SelectedControlComponent(results.SelectedControlComponent);
                             }
                             if (results.ControlChartForScore)
                             {
@@ -755,11 +755,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         {                       
                             if (!string.IsNullOrEmpty(results.SelectedFirstListOfComponents))
                             {
-                                dialog.SelectedFirstListOfComponents = results.SelectedFirstListOfComponents;
+                                dialog.set_SelectedFirstListOfComponents(results.SelectedFirstListOfComponents);
                             }
                             if (!string.IsNullOrEmpty(results.SelectedSecondListOfComponents))
                             {
-                                dialog.SelectedSecondListOfComponents = results.SelectedSecondListOfComponents;
+                                dialog.set_SelectedSecondListOfComponents(results.SelectedSecondListOfComponents);
                             }
                         }
 
@@ -785,7 +785,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             {
                                 // In this branch the dialog gets the 1-based position within the
                                 // page, while the other branch passes the observation name itself.
-                                dialog.ContributionObservation = string.Format("{0}", (results.ContributionObservationIndex + 1));
+                                dialog.set_ContributionObservation(string.Format("{0}", (results.ContributionObservationIndex + 1)));
                             }
                             else
                             {
@@ -795,7 +795,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         }
                         else if (results.Obs.Count > 0 && results.ContributionObservationIndex >= 0 && results.ContributionObservationIndex < results.Obs.Count)
                         {
-                            dialog.ContributionObservation = string.Format("{0}", results.Obs[results.ContributionObservationIndex]);
+                            dialog.set_ContributionObservation(string.Format("{0}", results.Obs[results.ContributionObservationIndex]));
                         }
                         else
                         {
@@ -836,7 +836,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 }
                                 if (!string.IsNullOrEmpty(results.BiplotVariables))
                                 {
-                                    dialog.BiplotVariables = results.BiplotVariables;
+                                    dialog.set_BiplotVariables(results.BiplotVariables);
                                 }
                             }
                             if (results.LineplotsOfLoadings)

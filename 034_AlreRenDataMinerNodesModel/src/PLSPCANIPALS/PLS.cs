@@ -522,7 +522,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                         var startup = analysis.Dialog as STAMSPC.PLSStartup;
 
-                        startup.Variables = variables;
+                        startup.set_Variables(variables);
                         if (specifications.CategoricalResponse)
                         {
                             // The host's COM booleans use -1 for true and 0 for false. Flags are
@@ -532,14 +532,14 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             // a narrower subset was chosen. The same applies to factor codes.
                             if (!string.IsNullOrEmpty(specifications.FirstVariableCode) && specifications.FirstVariableCode != "*")
                             {
-                                startup.ResponseCodes = specifications.ResponseCodes;
+                                startup.set_ResponseCodes(specifications.ResponseCodes);
                             }
                         }
 
                         //Set Categories For Factor
                         if (!string.IsNullOrEmpty(specifications.SecondVariableCode) && specifications.SecondVariableCode != "*")
                         {
-                            startup.FactorCodes = specifications.FactorCodes;
+                            startup.set_FactorCodes(specifications.FactorCodes);
                         }
                         //Test Sample
                         if (null != specifications.TestSample && specifications.TestSample.StatusOn)
@@ -547,7 +547,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             startup.UseAnalysisAndTestSample = -1; //true
                             startup.AnalysisAndTestSamples =
                                 VariableNamesToMacroString(specifications.TestSample.VariableForAnalysisString, DataMiner, pThisNode);
-                            startup.CodeForLearningSample = specifications.TestSample.CodeSelected;
+                            startup.set_CodeForLearningSample(specifications.TestSample.CodeSelected);
                         }
                         startup.MaxIterations = specifications.MaxIterations;
                         startup.EpsilonOfConvergence = specifications.EpsilonOfConvergence;
@@ -611,7 +611,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             startup.UserDefinedStandardDeviations = -1;
                             if (!string.IsNullOrEmpty(specifications.StandardDeviations))
                             {
-                                startup.StandardDeviations = specifications.StandardDeviations;
+                                startup.set_StandardDeviations(specifications.StandardDeviations);
                             }
                         }
                         // The number of variable blocks is limited by the smaller of 200 and the
@@ -628,7 +628,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         startup.MaxNumberOfVariableBlocks = specifications.MaxNumberOfVariableBlocks;
                         if (!string.IsNullOrEmpty(specifications.VariableBlocks))
                         {
-                            startup.VariableBlocks = specifications.VariableBlocks;
+                            startup.set_VariableBlocks(specifications.VariableBlocks);
                         }
                         // This second Run moves from the specification to the results dialog.
                         // Output settings can be applied only after this point.
@@ -690,7 +690,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 // The control variable is chosen by the index saved in the node's
                                 // settings, within the list generated when variables were
                                 // selected.
-                                results.SelectedControlVariable = results2.ControlVariableList[results2.SelectedControlVariableIndex];
+                                results.set_SelectedControlVariable(results2.ControlVariableList[results2.SelectedControlVariableIndex]);
                                 if (results2.ControlChartForVariable)
                                 {
                                     pResultsDocs.Add(results.ControlChartForVariable);
@@ -704,7 +704,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             {
                                 if (!string.IsNullOrEmpty(results2.SelectedControlComponent))
                                 {
-                                    results.SelectedControlComponent = results2.SelectedControlComponent;
+                                    results.set_SelectedControlComponent(results2.SelectedControlComponent);
                                 }
                                 if (results2.ControlChartForXScore)
                                 {
@@ -830,11 +830,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 // to the analysis.
                                 if (!string.IsNullOrEmpty(results2.SelectedFirstListOfComponents))
                                 {
-                                    results.SelectedFirstListOfComponents = results2.SelectedFirstListOfComponents;
+                                    results.set_SelectedFirstListOfComponents(results2.SelectedFirstListOfComponents);
                                 }
                                 if (!string.IsNullOrEmpty(results2.SelectedSecondListOfComponents))
                                 {
-                                    results.SelectedSecondListOfComponents = results2.SelectedSecondListOfComponents;
+                                    results.set_SelectedSecondListOfComponents(results2.SelectedSecondListOfComponents);
                                 }
                             }
 
@@ -876,7 +876,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 // The results dialog takes the observation as a 1-based position
                                 // within the current page, written as text. Index 4 becomes "5".
                                 string contobs = string.Format("{0}", results2.ContributionObservationIndex + 1);
-                                results.ContributionObservation = contobs;
+                                results.set_ContributionObservation(contobs);
                             }
                             else
                             {
@@ -901,7 +901,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 {
                                     if (!string.IsNullOrEmpty(results2.BiplotVariables))
                                     {
-                                        results.BiplotVariables = results2.BiplotVariables;
+                                        results.set_BiplotVariables(results2.BiplotVariables);
                                     }
                                     if (results2.Biplot)
                                     {

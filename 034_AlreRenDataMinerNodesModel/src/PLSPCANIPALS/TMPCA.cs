@@ -288,7 +288,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         }
                     }
                     STAMSPC.TMPCAStartup analysis = (newAnalysis.Dialog as STAMSPC.TMPCAStartup);
-                    analysis.Variables = vars;
+                    analysis.set_Variables(vars);
                     // COM boolean properties here take -1 for true. An option that is off is
                     // simply left at the dialog's default.
                     if (specifications.StackedData) { analysis.StackedData = -1; }
@@ -296,7 +296,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     // while no variable of that group is selected is rejected rather than ignored.
                     if (specifications.FirstVariablesCount > 0 && !string.IsNullOrEmpty(specifications.FirstVariableCode) && specifications.FirstVariableCode != "*")
                     {
-                        analysis.BatchCodes = specifications.FirstVariableCode;
+                        analysis.set_BatchCodes(specifications.FirstVariableCode);
                     }
                     else if (specifications.FirstVariablesCount == 0 && !string.IsNullOrEmpty(specifications.FirstVariableCode))
                     {
@@ -304,7 +304,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     }
                     if (specifications.SecondVariablesCount > 0 && !string.IsNullOrEmpty(specifications.SecondVariableCode) && specifications.SecondVariableCode != "*")
                     {
-                        analysis.TimeCodes = specifications.SecondVariableCode;
+                        analysis.set_TimeCodes(specifications.SecondVariableCode);
                     }
                     else if (specifications.SecondVariablesCount == 0 && !string.IsNullOrEmpty(specifications.SecondVariableCode))
                     {
@@ -312,7 +312,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     }
                     if (specifications.FourthVariablesCount > 0 && !string.IsNullOrEmpty(specifications.FourthVariableCode) && specifications.FourthVariableCode != "*")
                     {
-                        analysis.FactorCodes = specifications.FourthVariableCode;
+                        analysis.set_FactorCodes(specifications.FourthVariableCode);
                     }
                     else if (specifications.FourthVariablesCount == 0 && !string.IsNullOrEmpty(specifications.FourthVariableCode))
                     {
@@ -424,13 +424,13 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             if (!string.IsNullOrEmpty(TMPCAResults.SelectedFirstListOfComponents)) { results.SelectedFirstListOfComponents = TMPCAResults.SelectedFirstListOfComponents; }
                             if (!string.IsNullOrEmpty(TMPCAResults.SelectedSecondListOfComponents)) { results.SelectedSecondListOfComponents = TMPCAResults.SelectedSecondListOfComponents; }
                         }
-                        results.ContributionBatch = TMPCAResults.ContributionBatch;
+                        results.set_ContributionBatch(TMPCAResults.ContributionBatch);
 
                         // The time codes must be valid before SelectedTimeCodeIndex is used to
                         // index TimeCodeArray on the next line.
                         if (!ValidateTimeCodes(inputDescriptor.DataSource, specifications)) { throw new System.Exception(ErrorMessages.ERR_PLSPCANIPALS_TIMECODELISTVALIDATIONMSG); }
 
-                        results.SelectedTimeCode = specifications.TimeCodeArray[TMPCAResults.SelectedTimeCodeIndex];
+                        results.set_SelectedTimeCode(specifications.TimeCodeArray[TMPCAResults.SelectedTimeCodeIndex]);
 
                         if (results.FittedNumberOfComponents > 0)
                         {
@@ -484,14 +484,14 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         // so it is used only when that list has entries.
                         if (specifications.FifthVariablesCount > 0)
                         {
-                            results.TrajectoryVariable = VariablesStringToArray(specifications.FifthVariableString)[TMPCAResults.TrajectoryVariableIndex];
+                            results.set_TrajectoryVariable(VariablesStringToArray(specifications.FifthVariableString)[TMPCAResults.TrajectoryVariableIndex]);
                         }
 
                         // The trajectory plot needs at least one selected batch. The spreadsheet
                         // below is added regardless.
                         if ((TMPCAResults.SelectedBatchesForTrajectoryPlotArray != null) && (TMPCAResults.SelectedBatchesForTrajectoryPlotArray.Length != 0))
                         {
-                            results.SelectedBatchesForTrajectoryPlot = SupportFunctions.ArrayToObjectArray(TMPCAResults.SelectedBatchesForTrajectoryPlotArray);
+                            results.set_SelectedBatchesForTrajectoryPlot(SupportFunctions.ArrayToObjectArray(TMPCAResults.SelectedBatchesForTrajectoryPlotArray));
                             if (TMPCAResults.VariableTrajectoryPlot) { pResultsDocs.Add(results.VariableTrajectoryPlot); }
                         }
                         if (TMPCAResults.VariableTrajectorySpreadsheet) { pResultsDocs.Add(results.VariableTrajectorySpreadsheet); }

@@ -487,7 +487,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                         STAMSPC.TMPLSStartup startup = analysis.Dialog as STAMSPC.TMPLSStartup;
                         //Select the model variables.
-                        startup.Variables = varStr;
+                        startup.set_Variables(varStr);
 
                         if (specs.CategoricalResponse)
                         {
@@ -496,23 +496,23 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             startup.CategoricalResponse = -1;
                             //If specs.ResponseCode is a variable selection, pass it to Response code.
                             if (!string.IsNullOrEmpty(specs.ThirdVariableCode) && specs.ThirdVariableCode != "*")
-                                startup.ResponseCodes = specs.ThirdVariableCode;
+                                startup.set_ResponseCodes(specs.ThirdVariableCode);
                         }
 
                         if (specs.FirstVariablesCount > 0 && !string.IsNullOrEmpty(specs.FirstVariableCode) && specs.FirstVariableCode != "*")
-                            startup.BatchCodes = specs.FirstVariableCode;
+                            startup.set_BatchCodes(specs.FirstVariableCode);
 
                         if (specs.SecondVariablesCount > 0 && !string.IsNullOrEmpty(specs.SecondVariableCode) && specs.SecondVariableCode != "*")
                             if (!specs.IsRawData)
-                                startup.TimeCodes = specs.SecondVariableCode;
+                                startup.set_TimeCodes(specs.SecondVariableCode);
 
                         if (specs.FourthVariablesCount > 0 && !string.IsNullOrEmpty(specs.FourthVariableCode) && specs.FourthVariableCode != "*")
-                            startup.FactorCodes = specs.FourthVariableCode;
+                            startup.set_FactorCodes(specs.FourthVariableCode);
 
 
                         if (!specs.IsRawData)
                         {
-                            startup.TimeCodeForDependents = specs.SecondVarCode4ThirdVars;
+                            startup.set_TimeCodeForDependents(specs.SecondVarCode4ThirdVars);
                         }
                         else
                         {
@@ -672,9 +672,9 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 else
                                 {
                                     if (!string.IsNullOrEmpty(result.SelectedFirstListOfComponents))
-                                        results.SelectedFirstListOfComponents = result.SelectedFirstListOfComponents;
+                                        results.set_SelectedFirstListOfComponents(result.SelectedFirstListOfComponents);
                                     if (!string.IsNullOrEmpty(result.SelectedSecondListOfComponents))
-                                        results.SelectedSecondListOfComponents = result.SelectedSecondListOfComponents;
+                                        results.set_SelectedSecondListOfComponents(result.SelectedSecondListOfComponents);
                                 }
 
                                 results.ContributionBatch = result.ContributionBatch;
@@ -686,7 +686,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                                 // SelectedTimeCodeIndex must be a valid position in TimeCodeArray,
                                 // or this throws an index exception.
-                                results.SelectedTimeCode = specs.TimeCodeArray[result.SelectedTimeCodeIndex];
+                                results.set_SelectedTimeCode(specs.TimeCodeArray[result.SelectedTimeCodeIndex]);
 
                                 if (results.FittedNumberOfComponents > 0)
                                 {
@@ -804,14 +804,14 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 }
 
                                 if (specs.FifthVariablesCount > 0)
-                                    results.TrajectoryVariable = VariablesStringToArray(specs.FifthVariableString)[result.TrajectoryVariableIndex];
+                                    results.set_TrajectoryVariable(VariablesStringToArray(specs.FifthVariableString)[result.TrajectoryVariableIndex]);
 
                                 // Batches are assigned and the trajectory plot added only when at
                                 // least one batch is selected, since the plot needs batches to
                                 // draw.
                                 if (result.SelectedBatchesForTrajectoryPlotArray != null && result.SelectedBatchesForTrajectoryPlotArray.Length > 0)
                                 {
-                                    results.SelectedBatchesForTrajectoryPlot = result.SelectedBatchesForTrajectoryPlotArray.ArrayToObjectArray<string>();
+                                    results.set_SelectedBatchesForTrajectoryPlot(result.SelectedBatchesForTrajectoryPlotArray.ArrayToObjectArray<string>());
 
                                     if (result.VariableTrajectoryPlot)
                                         pResultsDocs.Add(results.VariableTrajectoryPlot);

@@ -122,7 +122,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
                 int nVariables = inputSpreadsheet.NumberOfVariables;
                 list = new string[nVariables];
                 for (int i = 1; i <= nVariables; i++) {
-                    list[i - 1] = inputSpreadsheet.get_VariableName(i);
+                    list[i - 1] = inputSpreadsheet[i];
                 }
             }
             return list;
@@ -146,7 +146,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
             for (int current = 1; current <= nVariables; current++) {
                 // Variable names and the first nVariables case names must match after trimming and
                 // lower-casing, so the leading rows form a square, labelled matrix.
-                var varName = inSpr.get_VariableName(current).Trim().ToLower();
+                var varName = inSpr[current].Trim().ToLower();
                 var caseName = inSpr.get_CaseName(current).Trim().ToLower();
                 if (varName != caseName) return false;
             }
@@ -259,7 +259,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
                 var dialog = analysis.Dialog as SRASimulationFromDistribution;
 
                 if (specs.FirstVariableString != null) {
-                    dialog.Variables = specs.FirstVariableString;
+                    dialog.set_Variables(specs.FirstVariableString);
                 } else {
                     throw new COMException(ErrorMessages.VARIABLES_NOT_SELECTED);
                 }

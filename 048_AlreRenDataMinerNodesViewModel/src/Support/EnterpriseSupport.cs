@@ -14,7 +14,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 		private static ObjectManager _ObjectManager;
 
 		[DllImport("stl_util.dll", CallingConvention = CallingConvention.StdCall)]
-		public static extern void GetApplicationForDotNet(ref object oApp);
+		public static extern void GetApplicationForDotNet([MarshalAs(UnmanagedType.Struct)] ref object oApp);
 
 		public static global::STATISTICA._Application GetApplication()
 		{

@@ -227,7 +227,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       // than at index 0, because a COM-marshalled array may not be zero-based. The clone means
       // later query and DataSource changes never touch the upstream descriptor.
       global::STATISTICA.InputDescriptor inputDescriptor = ((global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0))).Clone(System.Type.Missing, 0);
-      if (string.IsNullOrEmpty(inputDescriptor.InDBAnalyticsInfo[true].Query))
+      if (string.IsNullOrEmpty(inputDescriptor.get_InDBAnalyticsInfo(true).Query))
         throw new COMException(ErrorMessages.ERROR_INPUTQUERY_EMPTY, ComExceptionCodes.E_FAIL);
       if (string.IsNullOrEmpty(Parameters.Specifications.Variables))
         throw new COMException(ErrorMessages.VARIABLES_NOT_SELECTED, ComExceptionCodes.E_FAIL);
@@ -256,14 +256,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         // A temporary table gets its DROP statement registered as finalization SQL, so it lasts
         // only as long as the query helper. A named new table is never dropped here.
         predictionFormulaMapper.CreateTempTable(out tableName);
-        inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].AddFinalizationSQL(predictionFormulaMapper.DropTable(tableName));
+        inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].AddFinalizationSQL(predictionFormulaMapper.DropTable(tableName));
       }
       bCreateSpreasdSheet = false;
       // This probes whether the destination table already exists. The first cell of the first row
       // is non-empty only when it does, and in that case the rows are appended with INSERT INTO
       // unless a drop below resets the flag.
       strDropQuery = predictionFormulaMapper.CheckForTableName(tableName);
-      global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].ExecuteQuery(strDropQuery,
+      global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strDropQuery,
                        bResultsRequired: true, nMaxCases: 0, strMissing: "");
       // Cases.Count is checked first so that get_Text(1,1) is never read from an empty result.
       if (aSpreadsheet.Cases.Count > 0 && !string.IsNullOrEmpty(aSpreadsheet.get_Text(1,1)))
@@ -278,7 +278,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         if (Parameters.Specifications.OverwriteExistingTable || Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.ExistingTable)
         {
           strDropQuery = predictionFormulaMapper.DropTable(tableName);
-          inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].ExecuteQuery(strDropQuery,
+          inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strDropQuery,
                             bResultsRequired: false, nMaxCases: 0, strMissing: "");
           bCreateSpreasdSheet = false;
         }
@@ -291,12 +291,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       {
         strInitQuery = predictionFormulaMapper.CreateTableFromSelect(Parameters.Specifications.VariableList, tableName); 
       }
-      inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].ExecuteQuery(strInitQuery,
+      inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strInitQuery,
                                     bResultsRequired: false, nMaxCases: 0, strMissing: "");
 
       // The upstream query is captured before any reassignment. It is what downstream nodes and
       // sample rows see unless the output option is TableOnly.
-      string lCurrQuery = inputDescriptor.InDBAnalyticsInfo[true].Query;
+      string lCurrQuery = inputDescriptor.get_InDBAnalyticsInfo(true).Query;
 
       strInitQuery = predictionFormulaMapper.Select(Parameters.Specifications.VariableList, tableName);
 
@@ -304,7 +304,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       {
         // With TableOnly, downstream nodes query the written table, limited to the selected
         // columns, instead of the original query.
-        inputDescriptor.InDBAnalyticsInfo[true].Query = strInitQuery;
+        inputDescriptor.get_InDBAnalyticsInfo(true).Query = strInitQuery;
       }
       
       ppOutputData = inputDescriptor;
@@ -312,10 +312,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       if (Parameters.Specifications.CreateSpreadsheet)
       {
         if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
-          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].
                                         ExecuteQuery(strInitQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
         else 
-          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.InDBAnalyticsInfo[true].InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].
                                         ExecuteQuery(lCurrQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
       }
       else

@@ -208,11 +208,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             {
                 if (this.Parameters.SelectionConditions.SelectAll == false)
                 {
-                    processMD.SelectionConditionIncludeExpression = this.Parameters.SelectionConditions.IncludeExpression;
-                    processMD.SelectionConditionIncludeList = this.Parameters.SelectionConditions.IncludeList;
+                    processMD.set_SelectionConditionIncludeExpression(this.Parameters.SelectionConditions.IncludeExpression);
+                    processMD.set_SelectionConditionIncludeList(this.Parameters.SelectionConditions.IncludeList);
                 }
-                processMD.SelectionConditionExcludeExpression = this.Parameters.SelectionConditions.ExcludeExpression;
-                processMD.SelectionConditionExcludeList = this.Parameters.SelectionConditions.ExcludeList;
+                processMD.set_SelectionConditionExcludeExpression(this.Parameters.SelectionConditions.ExcludeExpression);
+                processMD.set_SelectionConditionExcludeList(this.Parameters.SelectionConditions.ExcludeList);
             }
 
             processMD.UseWeights = this.Parameters.UseCaseWeights;

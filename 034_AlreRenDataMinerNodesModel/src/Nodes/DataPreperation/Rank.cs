@@ -100,7 +100,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 // A returned number of 0 clears the weight variable.
                 if (inputKeepWeightVariable > 0)
                 {
-                    vmParam.WeightVariable.Variable = (inputDescriptorArray as global::STATISTICA.Spreadsheet).get_VariableName(inputKeepWeightVariable);
+                    vmParam.WeightVariable.Variable = (inputDescriptorArray as global::STATISTICA.Spreadsheet)[inputKeepWeightVariable];
                 }
                 else
                 {

@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 // Continuous variables come first, then categorical ones, which matches the order
                 // of m_lVariableSummary. The summary rows are read back by position, so the two
                 // orders must stay the same.
-                pDialog.Variables = ContVarStr + " " + CatVarStr;
+                pDialog.set_Variables(ContVarStr + " " + CatVarStr);
                 pDialog.CasewiseDeletionOfMD = 0;
                 pDialog.PairwiseDeletionOfMD = 1;
                 pDialog.DisplayLongVariableNames = 0;
@@ -436,7 +436,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 pAnalysis.Run();
 
                 var pDialog = pAnalysis.Dialog as BasCorrelation;
-                pDialog.VariableList = ContVarStr;
+                pDialog.set_VariableList(ContVarStr);
                 pDialog.DisplayCorrelationMatrix = 1;
                 // Turning on means and standard deviations adds two leading columns to the matrix.
                 // CreateVarCorrSpreadsheet therefore starts reading correlations at column 3 and
@@ -572,7 +572,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
 
                     var ddDialog = pAnalysis.Dialog as BasCrosstabulationSpecifications;
-                    ddDialog.CrossTabulationVariables = varStr;
+                    ddDialog.set_CrossTabulationVariables(varStr);
                     // The first Run opens the specification dialog and the second opens the
                     // results dialog. Each Run needs its own GoBack in the finally block.
                     ddDialog.UseAllIntegerCodesInTheSelectedVariables = 1;
@@ -755,15 +755,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             AlreRen.STATISTICA.NET.Include.Support.SuspendLogging obj = new AlreRen.STATISTICA.NET.Include.Support.SuspendLogging(m_ssVariableSummary, "Creating result spreadsheet");
             // One row per selected variable, in nine columns.
             m_ssVariableSummary.SetSize(NumOfSelectedVars, 9);
-            m_ssVariableSummary.set_VariableName(1, Resource.ID_DATAHEALTHCHECK_VARNO);
-            m_ssVariableSummary.set_VariableName(2, Resource.ID_DATAHEALTHCHECK_VarMeasurementType);
-            m_ssVariableSummary.set_VariableName(3, Resource.ID_DATAHEALTHCHECK_TYPESOFDATA);
-            m_ssVariableSummary.set_VariableName(4, Resource.ID_DATAHEALTHCHECK_VALIDN);
-            m_ssVariableSummary.set_VariableName(5, Resource.ID_DATAHEALTHCHECK_PERCN);
-            m_ssVariableSummary.set_VariableName(6, Resource.ID_DATAHEALTHCHECK_DISTINCTVALUES);
-            m_ssVariableSummary.set_VariableName(7, Resource.ID_DATAHEALTHCHECK_OUTLIERN);
-            m_ssVariableSummary.set_VariableName(8, Resource.ID_DATAHEALTHCHECK_OUTLIERPERC);
-            m_ssVariableSummary.set_VariableName(9, Resource.ID_DATAHEALTHCHECK_VARIABLEHEALTH);
+            m_ssVariableSummary[1] = Resource.ID_DATAHEALTHCHECK_VARNO;
+            m_ssVariableSummary[2] = Resource.ID_DATAHEALTHCHECK_VarMeasurementType;
+            m_ssVariableSummary[3] = Resource.ID_DATAHEALTHCHECK_TYPESOFDATA;
+            m_ssVariableSummary[4] = Resource.ID_DATAHEALTHCHECK_VALIDN;
+            m_ssVariableSummary[5] = Resource.ID_DATAHEALTHCHECK_PERCN;
+            m_ssVariableSummary[6] = Resource.ID_DATAHEALTHCHECK_DISTINCTVALUES;
+            m_ssVariableSummary[7] = Resource.ID_DATAHEALTHCHECK_OUTLIERN;
+            m_ssVariableSummary[8] = Resource.ID_DATAHEALTHCHECK_OUTLIERPERC;
+            m_ssVariableSummary[9] = Resource.ID_DATAHEALTHCHECK_VARIABLEHEALTH;
             int iRow = 1;
             // The records are created before the index lookups. If a lookup fails, the matching
             // entries keep their default values instead of being null.
@@ -1093,12 +1093,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             // Column 1 is the name, column 2 the count, then one column per redundant variable.
             // For example, a maximum of 3 redundancies gives 5 columns.
             m_ssRedundantVariableSummary.SetSize(NumOfSelectedVars, 2 + numOfRedundantVars);
-            m_ssRedundantVariableSummary.set_VariableName(1, Resource.ID_DHC_REDUNDANCIESSUM_VARNAME); ;
-            m_ssRedundantVariableSummary.set_VariableName(2, Resource.ID_DHC_REDUNDANCIESSUM_NUMREDUNDANCIES);
+            m_ssRedundantVariableSummary[1] = Resource.ID_DHC_REDUNDANCIESSUM_VARNAME; ;
+            m_ssRedundantVariableSummary[2] = Resource.ID_DHC_REDUNDANCIESSUM_NUMREDUNDANCIES;
 
             for (int i = 0; i < numOfRedundantVars; i++)
             {
-                m_ssRedundantVariableSummary.set_VariableName(i + 3, Resource.ID_DHC_REDUNDANCIESSUM_REDUNDANTVAR + " " + Convert.ToString(i + 1));
+                m_ssRedundantVariableSummary[i + 3] = Resource.ID_DHC_REDUNDANCIESSUM_REDUNDANTVAR + " " + Convert.ToString(i + 1);
             }
 
             //Add A Row for Each Variable and a Column for each redundant variable and the number of redundant variables per case
@@ -1226,11 +1226,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             ColorCramerVMatrix.SetSize(NumOfCatVars, NumOfCatVars);
             for (int i = 0; i < NumOfCatVars; i++)
             {
-                CramerVMatrix.set_VariableName(i + 1, m_lVariableSummary[i + NumOfContVars].m_sVarName);
+                CramerVMatrix[i + 1] = m_lVariableSummary[i + NumOfContVars].m_sVarName;
                 CramerVMatrix.set_CaseName(i + 1, m_lVariableSummary[i + NumOfContVars].m_sVarName);
 
                 //Set Categorical Variable Row-Name attributes for ColorCramerVMatrix
-                ColorCramerVMatrix.set_VariableName(i + 1, m_lVariableSummary[i + NumOfContVars].m_sVarName);
+                ColorCramerVMatrix[i + 1] = m_lVariableSummary[i + NumOfContVars].m_sVarName;
                 ColorCramerVMatrix.set_CaseName(i + 1, m_lVariableSummary[i + NumOfContVars].m_sVarName);
                 // Only variables with 2 to 100 distinct values are tabulated. For any other
                 // variable the whole row, including the diagonal, is left unset.
@@ -1346,7 +1346,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                     iCl = 16711680;
                     strV = "1.0";
                 }
-                vpFormattedText.Text = vpFormattedText.Text + "   " + strV + "   ";
+                vpFormattedText.Text = vpFormattedText.get_Text() + "   " + strV + "   ";
                 endpoint = vpFormattedText.CharacterCount;
                 vpFormattedText.SetSelection(startpoint, endpoint);
                 var selectedFont = vpFormattedText.SelFont;
@@ -1358,7 +1358,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
             ColorCramerVMatrix.Name = Resource.ID_DATAHEALTHCHECK_CRAMERVCOLORMAPTITLE;
             ColorCramerVMatrix.AutoFitCase();
-            ColorCramerVMatrix.Header.Value = vpFormattedText.Text;
+            ColorCramerVMatrix.Header.Value = vpFormattedText.get_Text();
             ColorCramerVMatrix.AutoFitVariables(true, true, true);
 
             CramerVMatrix.set_DisplayAttribute(SpreadsheetDisplayType.valuesOnly, false);
@@ -1415,8 +1415,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             //Set Variable Names for both Matrices
             for (int j = 1; j <= NumOfContVars; j++)
             {
-                ANOVAMatrix.set_VariableName(j, m_lVariableSummary[j - 1].m_sVarName);
-                ColorANOVAMatrix.set_VariableName(j, m_lVariableSummary[j - 1].m_sVarName);
+                ANOVAMatrix[j] = m_lVariableSummary[j - 1].m_sVarName;
+                ColorANOVAMatrix[j] = m_lVariableSummary[j - 1].m_sVarName;
             }
 
             //Compute ANOVA matrix and difference
@@ -1439,10 +1439,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                         var pDialog = pAnalysis.Dialog as BasBreakdownSpecifications;
                         // The dependent variables are listed before the bar and the grouping
                         // variable after it. Codes "*" uses all codes of the grouping variable.
-                        pDialog.Variables = valStr + " | " + varStr;
+                        pDialog.set_Variables(valStr + " | " + varStr);
                         pDialog.PairwiseDeletionOfMD = 1;
                         pDialog.CasewiseDeletionOfMD = 0;
-                        pDialog.Codes = "*";
+                        pDialog.set_Codes("*");
                         try
                         {
                             pAnalysis.Run();
@@ -1609,7 +1609,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                     iCl = 16711680;
                     strV = "1.0";
                 }
-                vpFormattedText.Text = vpFormattedText.Text + "   " + strV + "   ";
+                vpFormattedText.Text = vpFormattedText.get_Text() + "   " + strV + "   ";
                 endpoint = vpFormattedText.CharacterCount;
                 vpFormattedText.SetSelection(startpoint, endpoint);
                 var selectedFont = vpFormattedText.SelFont;
@@ -1621,7 +1621,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
             ColorANOVAMatrix.Name = Resource.ID_DATAHEALTHCHECK_ANOVACOLORMAPTITLE;
             ColorANOVAMatrix.AutoFitCase();
-            ColorANOVAMatrix.Header.Value = vpFormattedText.Text;
+            ColorANOVAMatrix.Header.Value = vpFormattedText.get_Text();
             ColorANOVAMatrix.AutoFitVariables(true, true, true);
             ANOVAMatrix.set_DisplayAttribute(SpreadsheetDisplayType.valuesOnly, false);
             ANOVAMatrix.Name = Resource.ID_DATAHEALTHCHECK_ANOVATITLE;

@@ -1419,7 +1419,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                     // Duplicate names after formatting is stripped make Add throw
                     // ArgumentException. Listed names not in the sheet make the lookups below
                     // throw KeyNotFoundException.
-                    cols.Add(inputSpreadsheet.StripFormatting(inputSpreadsheet.get_VariableName(i)), i);
+                    cols.Add(inputSpreadsheet.StripFormatting(inputSpreadsheet[i]), i);
                 }
                 if (continuousVariables != null && continuousVariables.Length > 0)
                 {

@@ -226,9 +226,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
             }
             else
             {
-                if (pInputData.ContinuousPredictors != null && pInputData.ContinuousPredictors.Length > 0)
+                if (pInputData.get_ContinuousPredictors() != null && pInputData.get_ContinuousPredictors().Length > 0)
                 {
-                    var inputContinuousPredictors = pInputData.ContinuousPredictors
+                    var inputContinuousPredictors = pInputData.get_ContinuousPredictors()
                         .OfType<object>()
                         .Select(o => o.ToString());
 
@@ -238,9 +238,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                     contVarList = contVarList.Concat<string>(inputContinuousPredictors).ToArray<string>();
                 }
 
-                if (pInputData.ContinuousDependentVariables != null && pInputData.ContinuousDependentVariables.Length > 0)
+                if (pInputData.get_ContinuousDependentVariables() != null && pInputData.get_ContinuousDependentVariables().Length > 0)
                 {
-                    var inputContinuousDependentVariables = pInputData.ContinuousDependentVariables
+                    var inputContinuousDependentVariables = pInputData.get_ContinuousDependentVariables()
                         .OfType<object>()
                         .Select(o => o.ToString());
                     contVarList = contVarList.Concat<string>(inputContinuousDependentVariables).ToArray<string>();
@@ -253,7 +253,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
             // If the list is empty, the dialog's own default variable list is left in place.
             if (!string.IsNullOrEmpty(strIndependentVarList))
             {
-                dlg.Variables = strIndependentVarList;
+                dlg.set_Variables(strIndependentVarList);
             }
 
             /* This executes the contents of the Variables edit box and produces 
@@ -277,8 +277,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
             // Color p vars
             for (var i = 1; i <= varCount; i++)
                 for (var j = 1; j <= varCount; j++)
-                    if (resultSpr.Cells[i, j].Marked)
-                        resultSpr.Cells[i, j].Font.Color = 255;
+                    if (resultSpr.get_Cells(i, j).Marked)
+                        resultSpr.get_Cells(i, j).Font.Color = 255;
 
             return resultSpr;
         }
@@ -346,9 +346,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                 }
                 else
                 {
-                    if (pInputData.ContinuousPredictors != null && pInputData.ContinuousPredictors.Length > 0)
+                    if (pInputData.get_ContinuousPredictors() != null && pInputData.get_ContinuousPredictors().Length > 0)
                     {
-                        var inputContinuousPredictors = pInputData.ContinuousPredictors
+                        var inputContinuousPredictors = pInputData.get_ContinuousPredictors()
                             .OfType<object>()
                             .Select(o => o.ToString());
 
@@ -360,9 +360,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                         contVarList = VariableIndexesToVariableNames(vi_arry, pStructure);
                     }
 
-                    if (pInputData.ContinuousDependentVariables != null && pInputData.ContinuousDependentVariables.Length > 0)
+                    if (pInputData.get_ContinuousDependentVariables() != null && pInputData.get_ContinuousDependentVariables().Length > 0)
                     {
-                        var inputContinuousDependentVariables = pInputData.ContinuousDependentVariables
+                        var inputContinuousDependentVariables = pInputData.get_ContinuousDependentVariables()
                             .OfType<object>()
                             .Select(o => o.ToString());
 
@@ -395,9 +395,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                     }
                     else
                     {
-                        if (pInputData.CategoricalPredictors != null && pInputData.CategoricalPredictors.Length > 0)
+                        if (pInputData.get_CategoricalPredictors() != null && pInputData.get_CategoricalPredictors().Length > 0)
                         {
-                            var inputCategoricalPredictors = pInputData.CategoricalPredictors
+                            var inputCategoricalPredictors = pInputData.get_CategoricalPredictors()
                                 .OfType<object>()
                                 .Select(o => o.ToString());
 
@@ -407,9 +407,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                             catVarList = VariableIndexesToVariableNames(vi_arry, pStructure);
                         }
 
-                        if (pInputData.CategoricalDependentVariables != null && pInputData.CategoricalDependentVariables.Length > 0)
+                        if (pInputData.get_CategoricalDependentVariables() != null && pInputData.get_CategoricalDependentVariables().Length > 0)
                         {
-                            var inputCategoricalDependentVariables = pInputData.CategoricalDependentVariables
+                            var inputCategoricalDependentVariables = pInputData.get_CategoricalDependentVariables()
                                 .OfType<object>()
                                 .Select(o => o.ToString());
 
@@ -518,7 +518,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                                     if (varArr[i] == contVarsArr[j])
                                     {
                                         iVarsIndex = j;
-                                        VarCorrelationMatrixSpreadsheet.VariableExcluded[iVarsIndex + 1] = true;
+                                        VarCorrelationMatrixSpreadsheet.set_VariableExcluded(iVarsIndex + 1, true);
                                     }
                                 }
 
@@ -531,7 +531,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                                             iVarsIndex2 = j;
                                             // In mixed mode CramerVMatrixSpreadsheet must be
                                             // non-null. It comes from ComputeCramersV above.
-                                            CramerVMatrixSpreadsheet.VariableExcluded[iVarsIndex2 + 1] = true;
+                                            CramerVMatrixSpreadsheet.set_VariableExcluded(iVarsIndex2 + 1, true);
                                         }
                                     }
                                 }
@@ -737,8 +737,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
              }
              else
              {
-                 bool contIndpNullOrEmpty = pInputData.ContinuousPredictors == null || pInputData.ContinuousPredictors.Length == 0;
-                 bool contDepNullOrEmpty = pInputData.ContinuousDependentVariables == null || pInputData.ContinuousDependentVariables.Length == 0;
+                 bool contIndpNullOrEmpty = pInputData.get_ContinuousPredictors() == null || pInputData.get_ContinuousPredictors().Length == 0;
+                 bool contDepNullOrEmpty = pInputData.get_ContinuousDependentVariables() == null || pInputData.get_ContinuousDependentVariables().Length == 0;
                  if (contIndpNullOrEmpty && contDepNullOrEmpty)
                  {
                      throw new COMException(ErrorMessages.CONT_VARS_NOT_SELECTED
@@ -747,8 +747,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
 
                  if (specs.VarType == (int)VarType.ContAndCatVars)
                  {
-                     bool catIndpNullOrEmpty = pInputData.CategoricalPredictors == null || pInputData.CategoricalPredictors.Length == 0;
-                     bool catDepNullOrEmpty = pInputData.CategoricalDependentVariables == null || pInputData.CategoricalDependentVariables.Length == 0;
+                     bool catIndpNullOrEmpty = pInputData.get_CategoricalPredictors() == null || pInputData.get_CategoricalPredictors().Length == 0;
+                     bool catDepNullOrEmpty = pInputData.get_CategoricalDependentVariables() == null || pInputData.get_CategoricalDependentVariables().Length == 0;
                      if (catIndpNullOrEmpty && catDepNullOrEmpty)
                      {
                          throw new COMException(ErrorMessages.CAT_VARS_NOT_SELECTED
@@ -815,9 +815,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                     else
                     {
                         string[] contVarList = new string[0];
-                        if (pInputData.ContinuousPredictors != null && pInputData.ContinuousPredictors.Length > 0)
+                        if (pInputData.get_ContinuousPredictors() != null && pInputData.get_ContinuousPredictors().Length > 0)
                         {
-                            var inputContinuousPredictors = pInputData.ContinuousPredictors
+                            var inputContinuousPredictors = pInputData.get_ContinuousPredictors()
                                 .OfType<object>()
                                 .Select(o => o.ToString());
 
@@ -827,9 +827,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                             contVarList = VariableIndexesToVariableNames( vi_arry, pStructure);
                         }
 
-                        if (pInputData.ContinuousDependentVariables != null && pInputData.ContinuousDependentVariables.Length > 0)
+                        if (pInputData.get_ContinuousDependentVariables() != null && pInputData.get_ContinuousDependentVariables().Length > 0)
                         {
-                            var inputContinuousDependentVariables = pInputData.ContinuousDependentVariables
+                            var inputContinuousDependentVariables = pInputData.get_ContinuousDependentVariables()
                                 .OfType<object>()
                                 .Select(o => o.ToString());
 
@@ -858,9 +858,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                         else
                         {
                             string[] catVarList = new string[0];
-                            if (pInputData.CategoricalPredictors != null && pInputData.CategoricalPredictors.Length > 0)
+                            if (pInputData.get_CategoricalPredictors() != null && pInputData.get_CategoricalPredictors().Length > 0)
                             {
-                                var inputCategoricalPredictors = pInputData.CategoricalPredictors
+                                var inputCategoricalPredictors = pInputData.get_CategoricalPredictors()
                                     .OfType<object>()
                                     .Select(o => o.ToString());
 
@@ -870,9 +870,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                                 catVarList = VariableIndexesToVariableNames(vi_arry, pStructure);
                             }
 
-                            if (pInputData.CategoricalDependentVariables != null && pInputData.CategoricalDependentVariables.Length > 0)
+                            if (pInputData.get_CategoricalDependentVariables() != null && pInputData.get_CategoricalDependentVariables().Length > 0)
                             {
-                                var inputCategoricalDependentVariables = pInputData.CategoricalDependentVariables
+                                var inputCategoricalDependentVariables = pInputData.get_CategoricalDependentVariables()
                                     .OfType<object>()
                                     .Select(o => o.ToString());
 

@@ -317,7 +317,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     startDlg.set_NumberOfUserDefinedIntervals(indexOfThisDateInETL, dataparams.NumberOfUserDefinedIntervals);
                     startDlg.set_SpecifyUserDefinedIntervals(indexOfThisDateInETL, SupportFunctions.ArrayToObjectArray(dataparams.SpecifyUserDefinedIntervals));
 
-                    startDlg.set_UseVariablePrefix(indexOfThisDateInETL, dataparams.UseVariablePrefix);
+                    startDlg[indexOfThisDateInETL] = dataparams.UseVariablePrefix;
                     if (dataparams.PrefixVariableName != null) startDlg.set_PrefixVariableName(indexOfThisDateInETL, dataparams.PrefixVariableName);
                     startDlg.set_UseVariablePrefixIfDuplicateNames(indexOfThisDateInETL, dataparams.UseVariablePrefixIfDuplicateNames);
 
@@ -413,7 +413,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                         dataparams.SpecifyUserDefinedIntervals = SupportFunctions.ConvertToArray<double>(startDlg.get_SpecifyUserDefinedIntervals(temp.Data.ActualIndexInETL));
                     }
 
-                    dataparams.UseVariablePrefix = startDlg.get_UseVariablePrefix(temp.Data.ActualIndexInETL);
+                    dataparams.UseVariablePrefix = startDlg[temp.Data.ActualIndexInETL];
                     dataparams.PrefixVariableName = startDlg.get_PrefixVariableName(temp.Data.ActualIndexInETL);
                     dataparams.UseVariablePrefixIfDuplicateNames = startDlg.get_UseVariablePrefixIfDuplicateNames(temp.Data.ActualIndexInETL);
 

@@ -465,24 +465,24 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     // inside either part stops them from being read back.
                     if (validMask == 3)  // 1 + 2
                     {
-                        startDlg.Variables[actualETLIndex] = String.Format("{0} | {1}", strTimeVar, strInputVars);
+                        startDlg.set_Variables(actualETLIndex, String.Format("{0} | {1}", strTimeVar, strInputVars));
                     }
 
                     startDlg.UseVariablePrefix[actualETLIndex] = ddp.UseVariablePrefix;
 
                     if (ddp.PrefixVariableName != null)
-                        startDlg.PrefixVariableName[actualETLIndex] = ddp.PrefixVariableName;
+                        startDlg.set_PrefixVariableName(actualETLIndex, ddp.PrefixVariableName);
 
-                    startDlg.UseVariablePrefixIfDuplicateNames[actualETLIndex] = ddp.UseVariablePrefixIfDuplicateNames;
-                    startDlg.DataSorted[actualETLIndex] = ddp.DataSorted;
-                    startDlg.UseSelectionCondition[actualETLIndex] = ddp.UseSelectionCondition;
+                    startDlg.set_UseVariablePrefixIfDuplicateNames(actualETLIndex, ddp.UseVariablePrefixIfDuplicateNames);
+                    startDlg.set_DataSorted(actualETLIndex, ddp.DataSorted);
+                    startDlg.set_UseSelectionCondition(actualETLIndex, ddp.UseSelectionCondition);
 
                     if (ddp.UseSelectionCondition == true)
                     {
                         SelectionCondition selCond = parameters.SelectionConditions;
                         if (selCond != null)
                         {
-                            startDlg.SelectionConditionEnabled[actualETLIndex] = selCond.Enabled;
+                            startDlg.set_SelectionConditionEnabled(actualETLIndex, selCond.Enabled);
                             if (parameters.SelectionCondition.Enabled == true)
                             {
                                 // The include settings are sent only when SelectAll is off. The
@@ -490,11 +490,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                                 startDlg.SelectionConditionUserDefined[actualETLIndex] = false;      // Always false
                                 if (false == selCond.SelectAll)
                                 {
-                                    startDlg.SelectionConditionIncludeExpression[actualETLIndex] = selCond.IncludeExpression;
-                                    startDlg.SelectionConditionIncludeList[actualETLIndex] = selCond.IncludeList;
+                                    startDlg.set_SelectionConditionIncludeExpression(actualETLIndex, selCond.IncludeExpression);
+                                    startDlg.set_SelectionConditionIncludeList(actualETLIndex, selCond.IncludeList);
                                 }
-                                startDlg.SelectionConditionExcludeExpression[actualETLIndex] = selCond.ExcludeExpression;
-                                startDlg.SelectionConditionExcludeList[actualETLIndex] = selCond.ExcludeList;
+                                startDlg.set_SelectionConditionExcludeExpression(actualETLIndex, selCond.ExcludeExpression);
+                                startDlg.set_SelectionConditionExcludeList(actualETLIndex, selCond.ExcludeList);
                             }
                         }
                     }
@@ -503,13 +503,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     {
                         foreach (KeyValuePair<String, object[]> pair in dp.DataParameters.VariableSpecifications)
                         {
-                            startDlg.VariableSpecs[actualETLIndex, pair.Key] = pair.Value;
+                            startDlg.set_VariableSpecs(actualETLIndex, pair.Key, pair.Value);
                         }
                     }
 
-                    startDlg.AddConstantTime[actualETLIndex] = dp.DataParameters.AddConstantTime;
-                    startDlg.AddTimeTypeOfInterval[actualETLIndex] = dp.DataParameters.AddTimeTypeOfInterval;
-                    startDlg.AddIntervalValue[actualETLIndex] = dp.DataParameters.AddIntervalValue;
+                    startDlg.set_AddConstantTime(actualETLIndex, dp.DataParameters.AddConstantTime);
+                    startDlg.set_AddTimeTypeOfInterval(actualETLIndex, dp.DataParameters.AddTimeTypeOfInterval);
+                    startDlg.set_AddIntervalValue(actualETLIndex, dp.DataParameters.AddIntervalValue);
 
                 }
 
@@ -617,7 +617,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     // be converted back to names from that source.
                     InputSpreadsheet spreadSheet = ((STATISTICADataMiner._DataMiner)pThisNode.Parent).GetNodeFromId(dp.Data.ID).InputDescriptor.DataSource;
 
-                    String strTimeVarAndInputVars = startDlg.Variables[dp.Data.ActualIndexInETL];
+                    String strTimeVarAndInputVars = startDlg.get_Variables(dp.Data.ActualIndexInETL);
                     if (strTimeVarAndInputVars != null)
                     {
                         String[] strTimeVarAndInputVarArray = strTimeVarAndInputVars.Split('|');
@@ -631,11 +631,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     }
 
                     dp.DataParameters.UseVariablePrefix = startDlg.UseVariablePrefix[dp.Data.ActualIndexInETL];
-                    dp.DataParameters.PrefixVariableName = startDlg.PrefixVariableName[dp.Data.ActualIndexInETL];
-                    dp.DataParameters.UseVariablePrefixIfDuplicateNames = startDlg.UseVariablePrefixIfDuplicateNames[dp.Data.ActualIndexInETL];
+                    dp.DataParameters.PrefixVariableName = startDlg.get_PrefixVariableName(dp.Data.ActualIndexInETL);
+                    dp.DataParameters.UseVariablePrefixIfDuplicateNames = startDlg.get_UseVariablePrefixIfDuplicateNames(dp.Data.ActualIndexInETL);
 
-                    dp.DataParameters.DataSorted = startDlg.DataSorted[dp.Data.ActualIndexInETL];
-                    dp.DataParameters.UseSelectionCondition = startDlg.UseSelectionCondition[dp.Data.ActualIndexInETL];
+                    dp.DataParameters.DataSorted = startDlg.get_DataSorted(dp.Data.ActualIndexInETL);
+                    dp.DataParameters.UseSelectionCondition = startDlg.get_UseSelectionCondition(dp.Data.ActualIndexInETL);
 
                     // Specifications are read only for the output variables. Entries for other
                     // keys are not refreshed here.
@@ -643,15 +643,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     {
                         foreach (String strDV in dp.DataParameters.OutputVariables)
                         {
-                            object ve = startDlg.VariableSpecs[dp.Data.ActualIndexInETL, strDV];
+                            object ve = startDlg.get_VariableSpecs(dp.Data.ActualIndexInETL, strDV);
                             object[] veObj = SupportFunctions.ConvertToArray<object>(ve);
                             dp.DataParameters.AddVariableSpecifications(strDV, veObj);
                         }
                     }
 
-                    dp.DataParameters.AddConstantTime = startDlg.AddConstantTime[dp.Data.ActualIndexInETL];
-                    dp.DataParameters.AddIntervalValue = startDlg.AddIntervalValue[dp.Data.ActualIndexInETL];
-                    dp.DataParameters.AddTimeTypeOfInterval = startDlg.AddTimeTypeOfInterval[dp.Data.ActualIndexInETL];
+                    dp.DataParameters.AddConstantTime = startDlg.get_AddConstantTime(dp.Data.ActualIndexInETL);
+                    dp.DataParameters.AddIntervalValue = startDlg.get_AddIntervalValue(dp.Data.ActualIndexInETL);
+                    dp.DataParameters.AddTimeTypeOfInterval = startDlg.get_AddTimeTypeOfInterval(dp.Data.ActualIndexInETL);
                 }
 
                 // Update processing intervals

@@ -76,7 +76,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
 
                 // The handle of the window containing the sender is used as the owner of the
                 // native variable dialog.
-                IntPtr ph = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+                IntPtr ph = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 object newVal = null;
                 newVal = specs.Variables;
@@ -126,7 +126,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                     return;
                 }
 
-                IntPtr ph = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+                IntPtr ph = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.Model.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 object newVal = null;
                 newVal = specs.VariablesOut;
@@ -408,7 +408,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             // Clones the single input descriptor, read at the array's actual lower bound, which
             // may not be zero for arrays coming in through COM.
             InputDescriptor input = ((InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0))).Clone();
-            if (string.IsNullOrEmpty(input.InDBAnalyticsInfo.Query))
+            if (string.IsNullOrEmpty(input.get_InDBAnalyticsInfo().Query))
             {
                 // A Default query was not defined if we are here - Hence a Data Source Define node has not directly preceeded this node.
                 throw new COMException(ErrorMessages.ERROR_INPUTQUERY_EMPTY,
@@ -459,7 +459,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             }
             // The rewritten query replaces the incoming one on the cloned descriptor, so nodes
             // downstream see the distinct-rows query rather than the original.
-            input.InDBAnalyticsInfo.Query = q;
+            input.get_InDBAnalyticsInfo().Query = q;
 
             ppOutputData = input;
 
@@ -468,7 +468,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                 // Rows are fetched only when a spreadsheet is requested, limited to specs.MaxRows.
                 // HasOutputDataset reports the same CreateSpreadsheet flag, so the two have to
                 // agree.
-                ppOutputData.DataSource = (InputSpreadsheet)input.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(q, true, specs.MaxRows, "");
+                ppOutputData.DataSource = (InputSpreadsheet)input.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(q, true, specs.MaxRows, "");
             }
             else
             {

@@ -245,7 +245,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                 }
                 catch (System.Runtime.InteropServices.COMException err)
                 {
-                    ModelBase.ShowErrorMessage(err.Message);
+                    AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(err.Message);
                     if (err.ErrorCode == ComExceptionCodes.E_FAIL)
                         editDialog.Close();
                     return;
@@ -277,7 +277,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             }
             else
             {
-                ModelBase.ShowErrorMessage(ErrorMessages.ERROR_UNABLETOPROCEED);
+                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(ErrorMessages.ERROR_UNABLETOPROCEED);
             }
         }
 

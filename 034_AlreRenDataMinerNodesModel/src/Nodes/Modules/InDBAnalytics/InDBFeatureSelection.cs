@@ -423,11 +423,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
                         if (Parameters.Specifications.FirstVariablesCount > 0)
                         {
-                            inputDes3.ContinuousDependentVariables = Parameters.Specifications.FirstVariableString;
+                            inputDes3.set_ContinuousDependentVariables(Parameters.Specifications.FirstVariableString);
                         }
                         if (Parameters.Specifications.SecondVariablesCount > 0)
                         {
-                            inputDes3.CategoricalDependentVariables = Parameters.Specifications.SecondVariableString;
+                            inputDes3.set_CategoricalDependentVariables(Parameters.Specifications.SecondVariableString);
                         }
                         if (Parameters.Specifications.ThirdVariablesCount > 0) // cont preds
                         {
@@ -440,7 +440,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
                             // A predictor list is replaced only when at least one of its variables
                             // survived; if none did, the cloned assignment for that role is left
                             // as it was.
-                            if(!string.IsNullOrEmpty(vars)) inputDes3.ContinuousPredictors = vars;
+                            if(!string.IsNullOrEmpty(vars)) inputDes3.set_ContinuousPredictors(vars);
                         }
 
                         if (Parameters.Specifications.FourthVariablesCount > 0) // cat preds)
@@ -451,7 +451,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
                                 if (selectedVariables.Contains(selectedvar))
                                     vars = string.Format("{0} \"{1}\"", vars, selectedvar);
                             }
-                            if (!string.IsNullOrEmpty(vars)) inputDes3.CategoricalPredictors = vars;
+                            if (!string.IsNullOrEmpty(vars)) inputDes3.set_CategoricalPredictors(vars);
                         }
                         ppOutputData = inputDes3;
                         break;

@@ -30,7 +30,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 oAnalysis = m_app.Analysis(AnalysisIdentifier.STAMULTIPLE_HISTOGRAM_2D, ss);
                 Histogram2D his2d = (Histogram2D)oAnalysis.Dialog;
-                his2d.Variables = selvars;
+                his2d.set_Variables(selvars);
                 // One page per variable with breaks between columns keeps each variable on its own
                 // graph.
                 his2d.GraphType = TypeOfHistogram.HISTOGRAM_2D_ONE_VARIABLE_PER_PAGE__ONE_PAGE_PER_column;
@@ -134,7 +134,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 // obtain histograms with counts
                 oAnalysis = m_app.Analysis(AnalysisIdentifier.STAMULTIPLE_HISTOGRAM_2D, m_ssInput);
                 var his2d = (Histogram2D)oAnalysis.Dialog;
-                his2d.Variables = m_sSelCatVarsForGraphs;
+                his2d.set_Variables(m_sSelCatVarsForGraphs);
                 his2d.GraphType = TypeOfHistogram.HISTOGRAM_2D_ONE_VARIABLE_PER_PAGE__ONE_PAGE_PER_column;
                 his2d.FitType = TypeOfHistogramFit.HISTOGRAM_2D_NORMAL_FUNCTION;
                 his2d.ShowingType = TypeOfHistogramShowing.BY_COUNTS_AND_PERCENTAGES;
@@ -232,7 +232,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     variables = variables + " ";
                     variables = variables + m_iCatVars[i];
                 }
-                oBasFT.Variables = variables;
+                oBasFT.set_Variables(variables);
 
                 // Every distinct value, including text values, becomes its own category instead of
                 // falling into an interval. The interval settings below then serve only as values
@@ -339,7 +339,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 oAnalysis = m_app.Analysis(AnalysisIdentifier.STAPROBABILITY_PLOTS, m_ssInput);
                 ProbabilityPlot oPP = (ProbabilityPlot)oAnalysis.Dialog;
-                oPP.Variables = m_sSelContVarsForGraphs;
+                oPP.set_Variables(m_sSelContVarsForGraphs);
                 oPP.GraphType = TypeProbabilityPlot.GTPP_NORMAL_PROBABILITY_PLOT;
                 oPP.DisplayShapiroWilkTest = false;
                 oPP.Overlaid = false;
@@ -408,7 +408,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 ((BasStartup)oAnalysis.Dialog).Statistics = BasicStatisticsConstants.BST_DESCRIPTIVE_STATISTICS;
                 oAnalysis.Run();
                 BasDescriptiveStatistics oBasDS = (BasDescriptiveStatistics)oAnalysis.Dialog;
-                oBasDS.Variables = m_sSelContVarsForGraphs;
+                oBasDS.set_Variables(m_sSelContVarsForGraphs);
                 // Casewise deletion drops any case that is missing a value in any selected
                 // variable, so every summary graph is based on the same set of cases.
                 oBasDS.CasewiseDeletionOfMD = 1;
@@ -503,7 +503,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oAnalysis.Run();
                 BasDescriptiveStatistics oBasDS = (BasDescriptiveStatistics)oAnalysis.Dialog;
                 
-                oBasDS.Variables = selvars;
+                oBasDS.set_Variables(selvars);
                 oBasDS.CasewiseDeletionOfMD = 1;
                 oBasDS.PairwiseDeletionOfMD = 0;
                 oBasDS.DisplayLongVariableNames = 0;

@@ -202,7 +202,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     bFound = true;
                     for (int i = 0; i < j; i++)
                     {
-                        if (m_sAllVarArray[iVarCount].Equals(ssTempSpreadSheet.get_VariableName(i + 1)))
+                        if (m_sAllVarArray[iVarCount].Equals(ssTempSpreadSheet[i + 1]))
                         {
                             bFound = false;
                             break;
@@ -232,8 +232,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 {
                     // Puts the input column number on the first line of the header and the name on
                     // the second.
-                    string sTemp = m_iSparseDataCheck_RemovedVars[j].ToString() + "\n" + m_ssSparseVariables.get_VariableName(j + 1);
-                    m_ssSparseVariables.set_VariableName(j + 1, sTemp);
+                    string sTemp = m_iSparseDataCheck_RemovedVars[j].ToString() + "\n" + m_ssSparseVariables[j + 1];
+                    m_ssSparseVariables[j + 1] = sTemp;
                 }
 
                 m_ssSparseVariables.set_DisplayAttribute(SpreadsheetDisplayType.Missing, true);
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     
                 }
                 //setup frequency table
-                dialog.Variables = (object)sVars;
+                dialog.set_Variables((object)sVars);
                 dialog.AllDistinctValues = 1; // value 1
                 dialog.AllDistinctValuesWithTextValues = 1; // value 1
                 dialog.ValueNoOfExactIntervals = 10; // 10

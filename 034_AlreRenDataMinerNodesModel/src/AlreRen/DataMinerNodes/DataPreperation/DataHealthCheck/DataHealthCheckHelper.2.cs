@@ -502,13 +502,13 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     {
                         if (iCntVar <= m_iNoCont)
                         {
-                            ssTemp.set_VariableName(iCntVar, m_ssInput.get_VariableName(m_iContVarArray[iCntVar - 1]));
-                            ssTemp.set_VariableName(iCntVar + m_iNoSelVars, string.Concat(m_ssInput.get_VariableName(m_iContVarArray[iCntVar - 1]), Resource.ID_DATAHEALTHCHECK__New));
+                            ssTemp[iCntVar] = m_ssInput[m_iContVarArray[iCntVar - 1]];
+                            ssTemp[iCntVar + m_iNoSelVars] = string.Concat(m_ssInput[m_iContVarArray[iCntVar - 1]], Resource.ID_DATAHEALTHCHECK__New);
                         }
                         else
                         {
-                            ssTemp.set_VariableName(iCntVar, m_ssInput.get_VariableName(m_iCatVarArray[iCntVar - 1 - m_iNoCont]));
-                            ssTemp.set_VariableName(iCntVar + m_iNoSelVars, string.Concat(m_ssInput.get_VariableName(m_iCatVarArray[iCntVar - 1 - m_iNoCont]), Resource.ID_DATAHEALTHCHECK__New));
+                            ssTemp[iCntVar] = m_ssInput[m_iCatVarArray[iCntVar - 1 - m_iNoCont]];
+                            ssTemp[iCntVar + m_iNoSelVars] = string.Concat(m_ssInput[m_iCatVarArray[iCntVar - 1 - m_iNoCont]], Resource.ID_DATAHEALTHCHECK__New);
                         }
                     }
 

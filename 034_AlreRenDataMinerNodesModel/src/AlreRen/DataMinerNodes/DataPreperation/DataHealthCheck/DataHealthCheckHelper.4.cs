@@ -25,15 +25,15 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             m_ssVariableSummary.SetSize(m_iNoSelVars, 9);
 
             //Set variable headers
-            m_ssVariableSummary.set_VariableName(1, Resource.ID_DATAHEALTHCHECK_VARNO);
-            m_ssVariableSummary.set_VariableName(2, Resource.ID_DATAHEALTHCHECK_VarMeasurementType);
-            m_ssVariableSummary.set_VariableName(3, Resource.ID_DATAHEALTHCHECK_TYPESOFDATA);
-            m_ssVariableSummary.set_VariableName(4, Resource.ID_DATAHEALTHCHECK_VALIDN);
-            m_ssVariableSummary.set_VariableName(5, Resource.ID_DATAHEALTHCHECK_PERCN);
-            m_ssVariableSummary.set_VariableName(6, Resource.ID_DATAHEALTHCHECK_DISTINCTVALUES);
-            m_ssVariableSummary.set_VariableName(7, Resource.ID_DATAHEALTHCHECK_OUTLIERN);
-            m_ssVariableSummary.set_VariableName(8, Resource.ID_DATAHEALTHCHECK_OUTLIERPERC);
-            m_ssVariableSummary.set_VariableName(9, Resource.ID_DATAHEALTHCHECK_VARIABLEHEALTH);
+            m_ssVariableSummary[1] = Resource.ID_DATAHEALTHCHECK_VARNO;
+            m_ssVariableSummary[2] = Resource.ID_DATAHEALTHCHECK_VarMeasurementType;
+            m_ssVariableSummary[3] = Resource.ID_DATAHEALTHCHECK_TYPESOFDATA;
+            m_ssVariableSummary[4] = Resource.ID_DATAHEALTHCHECK_VALIDN;
+            m_ssVariableSummary[5] = Resource.ID_DATAHEALTHCHECK_PERCN;
+            m_ssVariableSummary[6] = Resource.ID_DATAHEALTHCHECK_DISTINCTVALUES;
+            m_ssVariableSummary[7] = Resource.ID_DATAHEALTHCHECK_OUTLIERN;
+            m_ssVariableSummary[8] = Resource.ID_DATAHEALTHCHECK_OUTLIERPERC;
+            m_ssVariableSummary[9] = Resource.ID_DATAHEALTHCHECK_VARIABLEHEALTH;
 
             // Spreadsheet rows and columns are 1-based.
             int iRow = 1;
@@ -204,9 +204,9 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 // m_iNoCont columns; a single variable needs the plain "1" form instead of a
                 // range, e.g. 4 variables give "1-4".
                 if (m_iNoCont == 1)
-                    dlgOutlier.Variables = "1";
+                    dlgOutlier.set_Variables("1");
                 else
-                    dlgOutlier.Variables = "1-" + Convert.ToString(m_iNoCont);
+                    dlgOutlier.set_Variables("1-" + Convert.ToString(m_iNoCont));
                 // Pairwise deletion lets each variable use all its own nonmissing cases.
                 dlgOutlier.CasewiseDeletionOfMD = 0;
                 dlgOutlier.PairwiseDeletionOfMD = 1;
@@ -304,7 +304,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 pAnalysis.Run();
 
                 BasDescriptiveStatistics dlgDesc = (BasDescriptiveStatistics)pAnalysis.Dialog;
-                dlgDesc.Variables = m_sSelContVars;
+                dlgDesc.set_Variables(m_sSelContVars);
                 // The flag selects exactly one deletion mode: true gives complete cases only,
                 // false uses available cases per variable.
                 dlgDesc.CasewiseDeletionOfMD = bCasewiseFlag ? 1 : 0;
@@ -444,7 +444,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 pAnalysis.Run();
 
                 BasDescriptiveStatistics dlgDesc = (BasDescriptiveStatistics)pAnalysis.Dialog;
-                dlgDesc.Variables = m_sSelVars;
+                dlgDesc.set_Variables(m_sSelVars);
                 dlgDesc.CasewiseDeletionOfMD = 1;
                 dlgDesc.PairwiseDeletionOfMD = 0;
 
@@ -539,7 +539,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 pAnalysis.Run();
 
                 BasDescriptiveStatistics dlgDesc = (BasDescriptiveStatistics)pAnalysis.Dialog;
-                dlgDesc.Variables = m_sSelVars;
+                dlgDesc.set_Variables(m_sSelVars);
                 dlgDesc.CasewiseDeletionOfMD = 0;
                 dlgDesc.PairwiseDeletionOfMD = 1;
 

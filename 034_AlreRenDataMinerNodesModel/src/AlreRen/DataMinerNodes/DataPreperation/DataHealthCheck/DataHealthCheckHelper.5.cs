@@ -34,7 +34,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     sCatVars = sCatVars + m_iCatVars[i];
                 }
 
-                oFreqTables.Variables = sCatVars;
+                oFreqTables.set_Variables(sCatVars);
 
                 oFreqTables.AllDistinctValues = 1;
                 oFreqTables.AllDistinctValuesWithTextValues = 1;
@@ -232,9 +232,9 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 m_ssInvariantSummaryContinuous.SetSize(m_iNoCont, 3);
 
-                m_ssInvariantSummaryContinuous.set_VariableName(1, Resource.ID_DATAHEALTHCHECK_StandardDeviaton);
-                m_ssInvariantSummaryContinuous.set_VariableName(2, Resource.ID_DATAHEALTHCHECK_Mean);
-                m_ssInvariantSummaryContinuous.set_VariableName(3, Resource.ID_DATAHEALTHCHECK_CoefficientofVariation);
+                m_ssInvariantSummaryContinuous[1] = Resource.ID_DATAHEALTHCHECK_StandardDeviaton;
+                m_ssInvariantSummaryContinuous[2] = Resource.ID_DATAHEALTHCHECK_Mean;
+                m_ssInvariantSummaryContinuous[3] = Resource.ID_DATAHEALTHCHECK_CoefficientofVariation;
                 m_ssInvariantSummaryContinuous.Header.Value = Resource.ID_DATAHEALTHCHECK_CoefficientofVariancethreshold + Convert.ToString(dThreshold);
             }
 
@@ -242,9 +242,9 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 m_ssInvariantSummaryCategorical.SetSize(m_iNoCat, 3);
 
-                m_ssInvariantSummaryCategorical.set_VariableName(1, Resource.ID_DATAHEALTHCHECK_CategoricalLevel);
-                m_ssInvariantSummaryCategorical.set_VariableName(2, Resource.ID_DATAHEALTHCHECK_Count);
-                m_ssInvariantSummaryCategorical.set_VariableName(3, Resource.ID_DATAHEALTHCHECK_Percentage);
+                m_ssInvariantSummaryCategorical[1] = Resource.ID_DATAHEALTHCHECK_CategoricalLevel;
+                m_ssInvariantSummaryCategorical[2] = Resource.ID_DATAHEALTHCHECK_Count;
+                m_ssInvariantSummaryCategorical[3] = Resource.ID_DATAHEALTHCHECK_Percentage;
             }
 
             if (m_iNoCont > 0)

@@ -254,7 +254,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 				((BasStartup)oAnalysis.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.basicDescriptiveStatistics;
 				oAnalysis.Run();
 				BasDescriptiveStatistics oDescriptive = (BasDescriptiveStatistics)oAnalysis.Dialog;
-				oDescriptive.Variables = m_sSelContVars;
+				oDescriptive.set_Variables(m_sSelContVars);
 				oDescriptive.CasewiseDeletionOfMD = 0;
 				// Pairwise deletion means each variable's N counts only its own valid values after
 				// exclusion.

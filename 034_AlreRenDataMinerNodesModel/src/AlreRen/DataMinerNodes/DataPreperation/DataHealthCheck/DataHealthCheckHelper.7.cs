@@ -98,7 +98,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFont.Color = 16777215;
             }
 
-            return oFormattedText.Text;
+            return oFormattedText.get_Text();
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFont.Color = 16777215;
             }
 
-            return oFormattedText.Text;
+            return oFormattedText.get_Text();
         }
 
         /// <summary>

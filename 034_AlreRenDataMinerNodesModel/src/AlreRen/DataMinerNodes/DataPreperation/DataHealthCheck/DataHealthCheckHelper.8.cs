@@ -60,7 +60,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     // m_lVariableSummary holds the continuous variables first and the categorical
                     // ones after them, so categorical number i sits at index i - 1 + m_iNoCont.
                     String sVarName = m_lVariableSummary[i - 1 + m_iNoCont].m_sVarName;
-                    m_ssCramer.set_VariableName(i, sVarName);
+                    m_ssCramer[i] = sVarName;
                     m_ssCramer.set_CaseName(i, sVarName);
 
                     Int32 iValidDistinctValue = m_lVariableSummary[i - 1 + m_iNoCont].m_iDistinctValues;
@@ -291,7 +291,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 font.Background = iCellBgColor;
                 font.Color = 0xffffff;
             }
-            sHeader = myFormTextCol.Text;
+            sHeader = myFormTextCol.get_Text();
             return sHeader;
         }
 
@@ -392,7 +392,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 for (Int32 i = 1; i <= m_iNoCont; i++)
                 {
-                    m_ssANOVA.set_VariableName(i, m_lVariableSummary[i - 1].m_sVarName);
+                    m_ssANOVA[i] = m_lVariableSummary[i - 1].m_sVarName;
                 }
 
                 if (m_iNoCat > 0)
@@ -444,8 +444,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         {
                             // The dependent list comes before the bar and the grouping variable
                             // after it. Codes "*" uses every code of the grouping variable.
-                            basBreakDownObj.Variables = sContVarIds + " | " + sCatVarIds;
-                            basBreakDownObj.Codes = "*";
+                            basBreakDownObj.set_Variables(sContVarIds + " | " + sCatVarIds);
+                            basBreakDownObj.set_Codes("*");
                             basBreakDownObj.PairwiseDeletionOfMD = -1;
                             
                             #region AnalysisRun

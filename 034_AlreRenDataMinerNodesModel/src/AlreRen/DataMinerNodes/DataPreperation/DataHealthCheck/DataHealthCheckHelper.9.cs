@@ -109,12 +109,12 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             // The column count is 2 plus the longest partner list. For example, if the largest
             // count is 3, the sheet has 5 columns: the name, the count, and partners 1 to 3.
             this.m_ssRedundantVariableSummary.SetSize(this.m_iNoSelVars, 2 + _iMaxRedundanciesInAnyVariable);
-            this.m_ssRedundantVariableSummary.set_VariableName(1, Resource.ID_DHC_REDUNDANCIESSUM_VARNAME);
-            this.m_ssRedundantVariableSummary.set_VariableName(2, Resource.ID_DHC_REDUNDANCIESSUM_NUMREDUNDANCIES);
+            this.m_ssRedundantVariableSummary[1] = Resource.ID_DHC_REDUNDANCIESSUM_VARNAME;
+            this.m_ssRedundantVariableSummary[2] = Resource.ID_DHC_REDUNDANCIESSUM_NUMREDUNDANCIES;
             for (int _j = 0; _j < _iMaxRedundanciesInAnyVariable; _j++)
             {
                 String _sVarName = String.Format("{0} {1}", Resource.ID_DHC_REDUNDANCIESSUM_REDUNDANTVAR, _j + 1);
-                this.m_ssRedundantVariableSummary.set_VariableName(_j + 1 + 2, _sVarName);
+                this.m_ssRedundantVariableSummary[_j + 1 + 2] = _sVarName;
             }
 
             // for continuous, just print the number of redundancies
@@ -251,8 +251,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             // The sheet starts with one reserved row. GenerateRedundancyResults later deletes that
             // row before it sends the sheet onward.
             this.m_ssErrorWarningRedundancyCheck.SetSize(1, 2);
-            this.m_ssErrorWarningRedundancyCheck.set_VariableName(1, Resource.ID_DHC_COLUMNPROCESS);
-            this.m_ssErrorWarningRedundancyCheck.set_VariableName(2, Resource.ID_DHC_COLUMNERRORWARNINGMSG);
+            this.m_ssErrorWarningRedundancyCheck[1] = Resource.ID_DHC_COLUMNPROCESS;
+            this.m_ssErrorWarningRedundancyCheck[2] = Resource.ID_DHC_COLUMNERRORWARNINGMSG;
             this.m_ssErrorWarningRedundancyCheck.Name = Resource.ID_DHC_ERRORWARNINGSPREADSHEETHEADING;
             this.m_ssErrorWarningRedundancyCheck.Header.Value = Resource.ID_DHC_ERRORWARNINGSPREADSHEETHEADING;
 

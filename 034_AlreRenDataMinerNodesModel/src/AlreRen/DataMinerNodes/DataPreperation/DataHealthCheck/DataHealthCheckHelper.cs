@@ -683,11 +683,11 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
             // Create a Spreadsheet to mark all removed cases with 1, else value = 0
             m_ssRemovedCases.SetSize(m_iNoCases, m_iNoSelVars + 1);
-            m_ssRemovedCases.set_VariableName(1, SPARSE_VAR_NAME);
+            m_ssRemovedCases[1] = SPARSE_VAR_NAME;
 
             // Column i + 2 matches summary slot i. Slots for unclassified variables have no name.
             for (int i = 0; i < m_iNoSelVars; ++i)
-                m_ssRemovedCases.set_VariableName(i + 2, m_lVariableSummary[i].m_sVarName);
+                m_ssRemovedCases[i + 2] = m_lVariableSummary[i].m_sVarName;
         }
     }
 }

@@ -62,7 +62,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             var any = false;
             // The input query is wrapped as a derived table aliased sub2, so every template can
             // select from it like a table.
-            var tableOrCommand = $" ({pInputData.InDBAnalyticsInfo.Query}) sub2 ";
+            var tableOrCommand = $" ({pInputData.get_InDBAnalyticsInfo().Query}) sub2 ";
             // variables Codes
             var dcodes = Codes(ssDepCodes, VariablesInfoTemporary.FirstVariableList[0]);
             // With no target codes nothing is queried, crosstab stays null, and null is returned.
@@ -126,7 +126,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                     if (all == null)
                     {
-                        var rst = (Spreadsheet)pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(
+                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
                             ExecuteQueriesOptions.GetSpreadsheetFromHive, sublits.ToArray(),
                             String.Format(
                                 Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -137,7 +137,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             crosstab = rst;
                             // Column 6 (Var2_Type) holds numeric bin bounds for range rows, so it
                             // is forced to Continuous before range results are appended.
-                            crosstab.VariableType[6] = VariableType.Continuous;
+                            crosstab.set_VariableType(6, VariableType.Continuous);
                         }
                     }
                 }
@@ -242,7 +242,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                     if (all == null)
                     {
-                        var rst = (Spreadsheet)pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(
+                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
                             ExecuteQueriesOptions.GetSpreadsheetFromHive, sublits.ToArray(),
                             String.Format(
                                 Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -268,7 +268,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             {
                 // In Accumulate mode the whole UNION ALL statement is run in one call here, after
                 // both predictor kinds have been added.
-                crosstab = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(all.ToString(), true,
+                crosstab = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(all.ToString(), true,
                     ExecuteQueryOptions.GetSpreadsheetFromHive,
                     String.Format(
                         Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -329,7 +329,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             Spreadsheet ssCatcodes, string[] sThirdVarListPercentileBoundaries, int nodeid, string whereclause)
         {
             var all = new StringBuilder("Select ");
-            var tableOrCommand = $" ({pInputData.InDBAnalyticsInfo.Query}) sub2 ";
+            var tableOrCommand = $" ({pInputData.get_InDBAnalyticsInfo().Query}) sub2 ";
             // variables Codes
             var dcodes = Codes(ssDepCodes, VariablesInfoTemporary.FirstVariableList[0]);
             // i numbers each count expression, used as its alias or index in the template. n
@@ -418,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             // taken from the same filtered rows.
             all.Append(string.Format(" From {0} {1}", tableOrCommand,
                 string.IsNullOrEmpty(whereclause) ? "" : " where " + whereclause));
-            var results = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(all.ToString(), true,
+            var results = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(all.ToString(), true,
                 ExecuteQueryOptions.GetSpreadsheetFromHive,
                 String.Format(
                     Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -428,13 +428,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             // laid out in the same seven-column shape that the non-Hive queries return.
             var crosstab = (Spreadsheet) results.Application.Spreadsheets.New();
             crosstab.SetSize(n, 7);
-            crosstab.VariableName[1] = "NodeId";
-            crosstab.VariableName[2] = "Var1";
-            crosstab.VariableName[3] = "Var2";
-            crosstab.VariableName[4] = "Var1_Level";
-            crosstab.VariableName[5] = "Var2_Level";
-            crosstab.VariableName[6] = "Var2_Type";
-            crosstab.VariableName[7] = "CaseCount";
+            crosstab.set_VariableName(1, "NodeId");
+            crosstab.set_VariableName(2, "Var1");
+            crosstab.set_VariableName(3, "Var2");
+            crosstab.set_VariableName(4, "Var1_Level");
+            crosstab.set_VariableName(5, "Var2_Level");
+            crosstab.set_VariableName(6, "Var2_Type");
+            crosstab.set_VariableName(7, "CaseCount");
 
             var k = 1;
             // n is reused as the 1-based row cursor for the rebuilt table. It counts up to the
@@ -452,17 +452,17 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         {
                             foreach (var cc in ccodes)
                             {
-                                crosstab.Value[n, 1] = nodeid;
-                                crosstab.Value[n, 2] = VariablesInfoTemporary.FirstVariableList[0];
-                                crosstab.Value[n, 3] = v;
-                                crosstab.Value[n, 4] = dc;
-                                crosstab.Value[n, 5] = cc;
+                                crosstab.set_Value(n, 1, nodeid);
+                                crosstab.set_Value(n, 2, VariablesInfoTemporary.FirstVariableList[0]);
+                                crosstab.set_Value(n, 3, v);
+                                crosstab.set_Value(n, 4, dc);
+                                crosstab.set_Value(n, 5, cc);
                                 // Categorical rows carry 0 as Var2_Type, matching the value the
                                 // non-Hive template receives.
-                                crosstab.Value[n, 6] = 0;
+                                crosstab.set_Value(n, 6, 0);
                                 // k walks the single result row left to right, in the same order
                                 // the expressions were appended.
-                                crosstab.Value[n, 7] = results.Value[1, k++];
+                                crosstab.set_Value(n, 7, results.get_Value(1, k++));
                                 n++;
                             }
                         }
@@ -487,10 +487,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         var lower_limit = double.NaN;
                         for (var x = 0; x <= originLimits.Length; x++)
                         {
-                            crosstab.Value[n, 1] = nodeid;
-                            crosstab.Value[n, 2] = VariablesInfoTemporary.FirstVariableList[0];
-                            crosstab.Value[n, 3] = VariablesInfoTemporary.ThirdVariableList[index];
-                            crosstab.Value[n, 4] = dc;
+                            crosstab.set_Value(n, 1, nodeid);
+                            crosstab.set_Value(n, 2, VariablesInfoTemporary.FirstVariableList[0]);
+                            crosstab.set_Value(n, 3, VariablesInfoTemporary.ThirdVariableList[index]);
+                            crosstab.set_Value(n, 4, dc);
                             crosstab.Value[n, 5] =
                                                 x == originLimits.Length
                                         ? string.Format("({0},{1}]", lower_limit, "Infy")
@@ -505,7 +505,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                                     ? Queries.MaxValueForInfinity
                                     : originLimits[x].ToString();
 
-                            crosstab.Value[n, 7] = results.Value[1, k++];
+                            crosstab.set_Value(n, 7, results.get_Value(1, k++));
                             if (x < originLimits.Length)
                                 lower_limit = originLimits[x];
 

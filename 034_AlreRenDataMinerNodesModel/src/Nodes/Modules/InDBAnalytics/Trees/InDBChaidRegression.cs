@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
         {
             // The input query is wrapped as a derived table aliased sub2, which the cross-tab
             // query templates select from.
-            string wnClause = @" (" + pInputData.InDBAnalyticsInfo.Query + ") sub2 ";
+            string wnClause = @" (" + pInputData.get_InDBAnalyticsInfo().Query + ") sub2 ";
             // queryStr is non-null only in Accumulate mode. In that mode every per-variable query
             // is joined into one UNION ALL statement that runs once at the end. Otherwise each
             // variable's query runs as its own entry in a batch.
@@ -108,7 +108,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                 if (queryStr == null)
                 {
-                    var objAllVars = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(
+                    var objAllVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
                                         ExecuteQueriesOptions.WaitForOneRSOnly, (object[])categoricalVarsQueryList.ToArray(),
                                         String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid));
                     if (objAllVars != null)
@@ -197,7 +197,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                 if (queryStr == null)
                 {
-                    var objAllVars = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(
+                    var objAllVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
                                         ExecuteQueriesOptions.WaitForOneRSOnly, (object[])contiuousVarQueryList.ToArray(),
                                         String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid));
                     if (objAllVars != null)
@@ -223,7 +223,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             {
                 // In Accumulate mode the single combined query replaces any table built earlier.
                 // The per-batch paths are skipped in that mode, so nothing is lost.
-                ssAllSecondVars = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(queryStr.ToString(), true, 0,
+                ssAllSecondVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(queryStr.ToString(), true, 0,
                                             String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid)) as Spreadsheet;
             }
 

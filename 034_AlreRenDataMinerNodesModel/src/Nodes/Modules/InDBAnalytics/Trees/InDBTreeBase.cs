@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
         private void InitQueriesEngine(InputDescriptor pInputdata)
         {
-            switch (pInputdata.InDBAnalyticsInfo.InDBQueryHelper.DatabaseType)
+            switch (pInputdata.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType)
             {
                 case DatabaseType.SQL:
                     m_Queries = new ChaidSQLQuery(pInputdata);
@@ -223,7 +223,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
         {
             // The input query is wrapped as a derived table so that the percentile SQL can select
             // from it like a table.
-            string tablename = $" ({pInputData.InDBAnalyticsInfo.Query}) temptable";
+            string tablename = $" ({pInputData.get_InDBAnalyticsInfo().Query}) temptable";
 
             string[] queries = null;
             StringBuilder allqueries = null;
@@ -245,8 +245,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             }
 
             object queryexeresults = queries != null ? 
-                pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.DataTable, queries, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
-                : allqueries != null ? pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(allqueries.ToString(), true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
+                pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.DataTable, queries, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
+                : allqueries != null ? pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(allqueries.ToString(), true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
                 : null;
             if(queryexeresults != null)
             {
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             DescriptiveStatsQuery dsq = new DescriptiveStatsQuery();
             var bs = dsq.CreateClass(pInputData, new CDummyBasicStats(parameters, svariables));
             var sqls = (bs as IDescriptiveStatsQuery).SimpleStatsNoMDDeletion(stats);
-            return pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.MultipleColumnsMultipleRow,
+            return pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.MultipleColumnsMultipleRow,
                 sqls.ToArray(), Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGDESCRIPTIVES) as Spreadsheet;
         }
 
@@ -372,7 +372,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             DataManagementQuery dataManager = new DataManagementQuery();
             var dsq = dataManager.CreateClass(pInputData, new CDummyBasicStats(parameters, svariables));
             var dsa = (dsq as IDataManagementQuery).RandomSampleSimpleNumberOfCases(parameters.ClassificaitonSpecifications.InDatabaseAnalyticsSpecificationsObject.IntervalComputationSpecificationsObject.NumberofSamples);
-            Spreadsheet sample = pInputData.InDBAnalyticsInfo.InDBQueryHelper.ExecuteQuery(dsa, true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS) as Spreadsheet;
+            Spreadsheet sample = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(dsa, true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS) as Spreadsheet;
             if (sample != null)
             {
                 Analysis percentan = null;
@@ -940,7 +940,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                     foreach (string varname in VariablesInfoTemporary.FirstVariableList)
                     {
                         codename = codename + id.ToString() + " ";
-                        ssCrossTabCatPredCodes.set_VariableName(id++, varname);
+                        ssCrossTabCatPredCodes[id++] = varname;
 						if (specificationsBase.IsClassificationAnalysis)
 						{
 							string[] codes = null;
@@ -988,7 +988,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         for(var jj = 0; jj < VariablesInfoTemporary.SecondVariablesCount; jj ++)
                         {
                             codename = codename + id.ToString() + " ";
-                            ssCrossTabCatPredCodes.set_VariableName(id++, VariablesInfoTemporary.SecondVariableList[jj]);
+                            ssCrossTabCatPredCodes[id++] = VariablesInfoTemporary.SecondVariableList[jj];
                             string[] codes = null;
                             if ( secondvarcodes != null && !string.IsNullOrEmpty(secondvarcodes[jj]))
                             {
@@ -1038,7 +1038,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         foreach (string varname in VariablesInfoTemporary.ThirdVariableList)
                         {
                             codename = codename + id.ToString() + " ";
-                            ssCrossTabCatPredCodes.set_VariableName(id++, varname);
+                            ssCrossTabCatPredCodes[id++] = varname;
                         }
                     }
                     codename += " | ";
@@ -1055,11 +1055,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                       specificationsBase.FirstVariableString != null)
                     {
                         ITreesSpecification trspecs = (ITreesSpecification)treesvruns.Dialog;
-                        trspecs.Variables = codename;
+                        trspecs.set_Variables(codename);
                         if (catprecodestring.Length > 0)
-                            trspecs.FactorCodes = catprecodestring.ToString();
+                            trspecs.set_FactorCodes(catprecodestring.ToString());
                         if (!string.IsNullOrEmpty(attachedlabels))
-                            trspecs.ResponseCodes = attachedlabels;
+                            trspecs.set_ResponseCodes(attachedlabels);
                         var minnotostop = (int)Specifications.MinimumNToStop;
                         // The stop size is clamped to at least 1.
                         if (minnotostop <= 0)
@@ -1087,7 +1087,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                                 var misclassCost = ((TreeSpecifications)Specifications).UserDefinedMisclassificationCost;
                                  var normalizedCost = (_Model as ModelBase).NormalizeMisclassificationCostStr(specificationsBase.FirstVariableString,
                                      specificationsBase.FirstVariableCode, misclassCost, false);
-                                trspecs.UserDefinedMisclassificationCost = normalizedCost;
+                                trspecs.set_UserDefinedMisclassificationCost(normalizedCost);
                             }
                         }
                         trspecs.UseVFoldCrossValidation = 0;

@@ -175,9 +175,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
                 pNonCochranDialog.Variables = cVariableLabels;  // set the variables to over come the issue of STAEM not selecting the variables 
 
                 // The two codes are passed as their string forms.
-                pNonCochranDialog.CochranCode1 = ((CochranQTestSpecifications)Parameters.Specifications).Code1.ToString();
+                pNonCochranDialog.set_CochranCode1(((CochranQTestSpecifications)Parameters.Specifications).Code1.ToString());
 
-                pNonCochranDialog.CochranCode2 = ((CochranQTestSpecifications)Parameters.Specifications).Code2.ToString();
+                pNonCochranDialog.set_CochranCode2(((CochranQTestSpecifications)Parameters.Specifications).Code2.ToString());
 
                 // Obtain the output document
                 if (((CochranQTestSpecifications)Parameters.Specifications).SummaryCochranQTest || Parameters.OutputDocumentType == CochranQTestOutputDocumentTypes.SummaryCochranQTestDS)

@@ -230,7 +230,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             {
               
                 
-                ANOVAKruskal.Variables = B;
+                ANOVAKruskal.set_Variables(B);
 
                 // The summary table is fetched once and reused for both purposes, so it is needed
                 // if either the results or the downstream spreadsheet asks for it.

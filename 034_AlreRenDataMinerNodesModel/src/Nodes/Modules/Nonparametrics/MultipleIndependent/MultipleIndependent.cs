@@ -308,7 +308,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 				// grouping variable was picked; otherwise no results documents are added.
 				if (inputDescriptor.CategoricalPredictorsString.Length > 0 || Parameters.Specifications.SecondVariableString != null)
 				{
-					analysisBasic.Variables = variableString;
+					analysisBasic.set_Variables(variableString);
 
 					// An empty or missing code list becomes "*", so every code of the grouping
 					// variable forms a group. After this the check below is always true.
@@ -319,7 +319,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 
 					if (Parameters.Specifications.SecondVariableCode != null && Parameters.Specifications.SecondVariableCode.Length > 0)
 					{
-						analysisBasic.Codes = Parameters.Specifications.SecondVariableCode;
+						analysisBasic.set_Codes(Parameters.Specifications.SecondVariableCode);
 					}
 
 					// Pairwise comparisons are highlighted at this p-level, so it is set before

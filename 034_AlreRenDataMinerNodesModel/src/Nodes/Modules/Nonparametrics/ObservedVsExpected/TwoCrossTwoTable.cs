@@ -223,7 +223,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
             // means at least one side holds text.
             if (inputVars != null && inputVars.Length > 3)
             {
-                obsVsExpectedObject.Variables = inputVars;
+                obsVsExpectedObject.set_Variables(inputVars);
 
                 if (Parameters.Specifications.Summary || Parameters.OutputDocumentType == ObservedVsExpectedOutputDocumentTypes.OutputSpreadsheet)
                 {

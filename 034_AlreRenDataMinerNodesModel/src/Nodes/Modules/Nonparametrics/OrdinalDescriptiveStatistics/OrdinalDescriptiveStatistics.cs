@@ -200,7 +200,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.OrdinalDescr
 
             if (inpVariables != null)
             {
-                dialogOptions.Variables = inpVariables;
+                dialogOptions.set_Variables(inpVariables);
                 dialogOptions.FirstPercentile = this.Parameters.Specifications.FirstPercentileBoundary;
                 dialogOptions.SecondPercentile = this.Parameters.Specifications.SecondPercentileBoundary;
 

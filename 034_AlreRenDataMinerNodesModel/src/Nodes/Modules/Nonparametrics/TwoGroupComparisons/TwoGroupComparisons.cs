@@ -458,7 +458,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
             // compared after formatting is stripped, using a case-sensitive comparison.
             for (int j = 1; j <= pSpr.NumberOfVariables; j++)
             {
-                if (string.Compare(pSpr.StripFormatting(pSpr.get_VariableName(j)), var) == 0)
+                if (string.Compare(pSpr.StripFormatting(pSpr[j]), var) == 0)
                 {
                     index[0] = j;
                     break;
@@ -619,9 +619,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
             {
                 if (InputDescriptor.CategoricalPredictorsString.Length > 0 || Parameters.Specifications.SecondVariableString != null)
                 {
-                    pNonTwoGroups.Variables = lVars;
-                    pNonTwoGroups.CodeForGroup1 = Parameters.Specifications.Group1;
-                    pNonTwoGroups.CodeForGroup2 = Parameters.Specifications.Group2;
+                    pNonTwoGroups.set_Variables(lVars);
+                    pNonTwoGroups.set_CodeForGroup1(Parameters.Specifications.Group1);
+                    pNonTwoGroups.set_CodeForGroup2(Parameters.Specifications.Group2);
                     pNonTwoGroups.PLevelForHighlighting = Parameters.Specifications.Pvalue;
                     // The continuity-correction flag is passed as 1 or 0, not as a bool.
                     pNonTwoGroups.MannWhitneyUContinuityCorrection = Parameters.Specifications.ContinuityCorrection ? 1 : 0;

@@ -333,7 +333,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
             //If string is not having any default value, then running analysis is not required as it has no input varible selected
             if(null != VarString)
             {
-                nonTwoVariables.Variables = VarString;
+                nonTwoVariables.set_Variables(VarString);
                 nonTwoVariables.PLevelForHighlighting = Parameters.Specifications.Pvalue;
                 // The sign test is fetched once and serves both uses: the report when the test is
                 // ticked, and the downstream table when that output type is chosen, even if the

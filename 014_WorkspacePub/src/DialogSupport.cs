@@ -24,7 +24,7 @@ using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 using STATISTICA;         // Used to dig into Spreadsheets to show variables used.
 using STATISTICADataMiner;   // STATISTICA References.
-using WorkspacePubBaseWPF;
+using static WorkspacePub.WorkspacePubBaseWPF;
 using PropertyGridHelper;    // Used for several methods here.
 
 namespace WorkspacePub

@@ -1,8 +1,6 @@
 using PropertyGridHelper;
-using AlreRen.CALTELIX.Solution.Resources.WorkspacePub;
-using AlreRen.DataMinerNodes.Definitions;
+using AlreRen.STATISTICA.Solution.Resources.WorkspacePub;
 using AlreRen.DataMinerNodes.View;
-using AlreRen.CALTELIX.API.GenericNodeLib;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using System;

@@ -1,7 +1,5 @@
 using PropertyGridHelper;
-using AlreRen.CALTELIX.Solution.Resources.WorkspacePub;
-using AlreRen.DataMinerNodes.Definitions;
-using AlreRen.CALTELIX.API.GenericNodeLib;
+using AlreRen.STATISTICA.Solution.Resources.WorkspacePub;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using System;

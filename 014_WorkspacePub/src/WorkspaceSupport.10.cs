@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace WorkspacePub
 {
-    internal class WorkspaceSupport
+    internal partial class WorkspaceSupport
     {
 
         /// <summary>

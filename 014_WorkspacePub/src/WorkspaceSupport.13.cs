@@ -10,14 +10,10 @@ using Microsoft.Win32;
 
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using STATISTICA.DataMiner.Interop;
-using sta_net_solution_resources;
 using YamlDotNet.Serialization;
 using YamlDotNet.Serialization.TypeInspectors;
 using SYSTEM_COLORS = System.Windows.SystemColors;
 using SysPath = System.IO.Path;
-using EOpt = sta_net_solution_resources.EasyOptions;
-using DMV = STATISTICA.DataMiner.DMView;
 using PropGridHelp = PropertyGridHelper;
 using System.Xml.Serialization;
 using GenericCodeNode;

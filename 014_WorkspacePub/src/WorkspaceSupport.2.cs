@@ -10,9 +10,7 @@ using STATISTICADataMiner;
 using GenericCodeNode;
 using PropertyGridHelper;
 
-using STATISTICA.DMView;
 
-using AlreRen.CodeShare.IV;
 
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;

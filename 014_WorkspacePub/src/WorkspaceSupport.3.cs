@@ -9,11 +9,9 @@ using System.Text.RegularExpressions;
 using System.Reflection;
 using System.ComponentModel.DataAnnotations;
 using PropertyGridHelper;
-using Utilities;
 using System.Resources;
 using Microsoft.Win32;
 using STATISTICADataMiner;
-using STATISTICA.Prism.ModuleNode;
 
 namespace WorkspacePub {
   // This is a class to contain templates and structures that are shared among various aspects of the implementation of the GenericCodeNodes

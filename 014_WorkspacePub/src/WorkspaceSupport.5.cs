@@ -10,10 +10,8 @@ using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 
 using GenericCodeNode;
-using STATISTICA.DataMiner.Interop;
 using STATISTICADataMiner;
-using STATISTICARuntime.Interop;
-using WorkspacePubBaseWPF;
+using static WorkspacePub.WorkspacePubBaseWPF;
 
 namespace WorkspacePub
 {

@@ -11,7 +11,7 @@ using System.Windows.Input;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using System.Linq;
-using WorkspacePubBaseWPF;
+using static WorkspacePub.WorkspacePubBaseWPF;
 using yaml = YamlDotNet.RepresentationModel;
 using System.Collections;
 using System.Reflection.Emit;

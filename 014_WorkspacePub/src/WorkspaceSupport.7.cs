@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
-using STATISTICA.Resource;
 using PropertyGridHelper;
-using STATISTICA.DMView;
-using STATISTICA.Enums;
-using STATISTICA.DataMiner.Server;
-using STATISTICA.DataMiner;
-using STATISTICA.DataMiner.UI.Controls;
 
 namespace WorkspacePub
 {

@@ -15,8 +15,6 @@ using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using PropertyGridHelper;
 
 using STATISTICA;
-using STATISTICA.Graph.Menus.Graphs;
-using STATISTICA.Menus.Workspace;
 using STATISTICADataMiner;
 
 

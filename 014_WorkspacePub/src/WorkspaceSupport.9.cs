@@ -4,12 +4,8 @@ using System.Linq;
 using AlreRen.STATISTICA.Solution.Resources.WorkspacePub;
 using PropertyGridHelper;
 using System.ComponentModel;
-using AlreRen.STATISTICA.Interop;
-using NativeSTATISTICA;
 using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using System.ComponentModel.DataAnnotations;
-using STATISTICADN;
-using DataMiner;
 using System.Globalization;
 
 namespace WorkspacePub

@@ -91,7 +91,7 @@ namespace Monitor
         /// registered.
         /// </summary>
         [DllImport("sta_emd.dll")]
-       internal static extern bool GetRefreshEnterpriseManagerIDFromDll(ref Object strOutResource);
+       internal static extern bool GetRefreshEnterpriseManagerIDFromDll([MarshalAs(UnmanagedType.Struct)] ref Object strOutResource);
         
 
         protected override void Dispose(bool disposing)

@@ -21,7 +21,7 @@ namespace Monitor
         //This function gets the last selected object in STATISTICA's Database Manager
         //arguments are strange because they are pointers, an may be null
         [DllImport("sta_emd.dll", EntryPoint = "GetLastSelected", CallingConvention = CallingConvention.StdCall),]
-        internal static extern bool GetLastSelected(ref object strDatabaseId, uint allowedtypes, out int type, out int id);
+        internal static extern bool GetLastSelected([MarshalAs(UnmanagedType.Struct)] ref object strDatabaseId, uint allowedtypes, out int type, out int id);
 
         /// <summary>
         /// Closes any previous connection, then reads the session and connection string from

@@ -43,7 +43,60 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         /// </summary>
         private IEnumerable<STASpreadsheet> GenerateOutput(ReportingTableDialog vm)
         {
+#if REPORTINGTABLE_ABC_CONTEXT // another version's loop: its ABC context and breakdown table members exist nowhere
+            int xtnum;
+            string s;
+            for (int i = 1; i <= m_Breakdown.TableCount; i++)
+            {
+                // Queries column and row spec info for each table; the values returned are not
+                // used after the loops.
+                for (int j = 1; j <= m_Breakdown.ColumnSpecCount; ++j)
+                {
+                    m_Breakdown.ColumnSpecGetInfo(j, out s, out xtnum);
+                }
+                for (int j = 1; j <= m_Breakdown.RowSpecCount; ++j)
+                {
+                    m_Breakdown.RowSpecGetInfo(j, out s, out xtnum);
+                }
+                // Associated variables are excluded only when no cross types are defined.
+                m_Breakdown.ExcludeAssociatedVariables = m_Breakdown.CrossTypeCount != 0 ? 0 : 1;
+
+                STATISTICA.Spreadsheet spreadsheet = vm.WorkInProgressABCContext.Visit_UniqueCombinationBreakDownBreakdown(m_Breakdown, vm, isPreview: false, vm.MainView is AlreRen.STATISTICA.Solution.ReportingTable.DataMiner.MainView);
+                // A null spreadsheet ends the enumeration after a message, so tables before it are
+                // still returned and later ones are never built.
+                if (spreadsheet == null)
+                {
+                    // this indicates something very wrong
+                    // likely recovery is to quit the RT session
+                    System.Windows.MessageBox.Show(Resource.ID_ERROR_NOOUTPUTGENERATED, Resource.ID_REPORTINGTABLE, MessageBoxButton.OK);
+                    yield break;
+                }
+                STATISTICA.Format format = GetFormat(mkFormat(m_iStyleHeader));
+                // The header format is a cached object shared by every table, so its override
+                // parts are saved here and put back before the yield.
+                STATISTICA.FormatParts old = format.OverrideParts;           // get the current (presumed) for restore
+
+                ApplyCellSpacingOverride(spreadsheet, m_Breakdown.CrossTypeCount <= 3);
+
+                var monte = vm.WorkInProgressABCContext.TraverseDGMontage(ABCRoot_ReportingTables.XtmSpecToAbc(m_Breakdown, null, true));
+                bool PP = vm.WorkInProgressABCContext.Traverse_Contains(monte, ABCDescriptorFlags.USEPERPAGEPLABELNAME);
+                if (PP && m_Breakdown.PerPageText.Length>0)
+                {                   
+                    // Cell text is masked out of the header format's overrides for this table
+                    // while the per-page text goes into row 1 across all columns in the info area
+                    // style.
+                    format.OverrideParts = (STATISTICA.FormatParts)((int)old & ~(int)STATISTICA.FormatParts.CellText);      // disable cell text
+                    STATISTICA.Format perpageformat = GetFormat(mkFormat(m_iStyleInfoArea));        // then write out the per-page text with that format
+                    spreadsheet.SetStringValue(m_Breakdown.PerPageText, perpageformat, 1, 1, spreadsheet.NumberOfColumns, 1, 1);
+                }
+                // Restored before yielding because the caller may stop enumerating after this
+                // table and the cached format would otherwise keep the masked parts.
+                format.OverrideParts = old;                               // single exit point should always restore it cleanly; we don't know if the cache will persist hereafter
+                yield return spreadsheet;
+            }
+#else
             return executeCode(null);
+#endif
         }
 
         /// <summary>

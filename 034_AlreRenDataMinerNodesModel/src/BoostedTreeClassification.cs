@@ -549,7 +549,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.STAGRAPH;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -46,7 +46,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// The placement of the node - Transformations, models or output.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.dmnPNodeModels;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
 
         /// <summary>

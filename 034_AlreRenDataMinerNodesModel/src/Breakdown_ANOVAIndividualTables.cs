@@ -1658,7 +1658,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodeType.Analysis_DMNode;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -1675,7 +1675,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.dmnpStats;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             public DMNodePlacement Placement
             {
-                get { return DMNodePlacement.dmPlacementAnalysis; }
+                get { return DMNodePlacement.scDMPlacementAnalysis; }
             }
 
             public string CLSID

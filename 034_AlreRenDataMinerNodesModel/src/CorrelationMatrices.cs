@@ -1084,7 +1084,7 @@ namespace AlreRen.DataMinerNodes.Model
         #region IDMNode Interface
         public DMNodeType NodeType
         {
-            get { return DMNodeType.kProcessNode; }
+            get { return DMNodeType.scDMAnalysisNode; }
         }
 
         /// <summary>
@@ -1098,7 +1098,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.kAnyPosition; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)

@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DMNODE_PLACEMENT_LAYOUTSTYLE; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void event_SelectVariables(object sender, ViewModel.ViewModelEventArgs e)

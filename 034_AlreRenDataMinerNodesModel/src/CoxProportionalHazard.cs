@@ -114,7 +114,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// The Node Placement.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.dmNodePlace_StatGen;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         /// <summary>
         /// COM Class id of the node.

@@ -843,7 +843,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public DMNodeType NodeType { get { return DMNodeType.StatisticDataAnalytics; } }
+        public DMNodeType NodeType { get { return DMNodeType.scDMAnalysisNode; } }
 
 
 
@@ -858,7 +858,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.Downstream;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -15,7 +15,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
 		#region PROPERTIES
 		public virtual bool HasOutputDataset { get { return true; } }
-        public virtual DMNodeType NodeType { get { return DMNodeType.DM_NODE_RPT_SHEET; } }
+        public virtual DMNodeType NodeType { get { return DMNodeType.scDMAnalysisNode; } }
 		#endregion
 
 		#region METHODS

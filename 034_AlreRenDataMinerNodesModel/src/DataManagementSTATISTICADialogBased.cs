@@ -18,7 +18,7 @@ namespace AlreRen.DataMinerNodes.Model
 		/// <summary>
 		/// This function returns the node type as well as its icon.
 		/// </summary>
-		public virtual DMNodeType NodeType { get { return DMNodeType.DM_NODE_RPT_SHEET; } }
+		public virtual DMNodeType NodeType { get { return DMNodeType.scDMAnalysisNode; } }
 		#endregion
 	}
 }

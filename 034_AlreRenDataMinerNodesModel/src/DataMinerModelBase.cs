@@ -61,7 +61,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodeType.DMNodeModel;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
         #endregion  

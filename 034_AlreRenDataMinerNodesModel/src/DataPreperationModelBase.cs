@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public virtual DMNodeType NodeType
         {
-            get { return DMNodeType.DM_NODE_GENERIC; }
+            get { return DMNodeType.scDMAnalysisNode; }
         }
 
         /// <summary>

@@ -1167,7 +1167,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodeType.DMNT_AUXILIARY;
+                return STATISTICADataMiner.DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -1191,7 +1191,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DMNP_NEUTRAL;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.Model {
 		/// </summary>
 		public new STATISTICADataMiner.DMNodePlacement Placement {
 			// The node is placed among analysis nodes, not data or output nodes.
-			get { return STATISTICADataMiner.DMNodePlacement.dmnpAnalysis; }
+			get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
 		}
 		/// <summary>
 		/// Get CLSID of this class

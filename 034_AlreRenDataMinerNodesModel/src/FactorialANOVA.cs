@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model
         #endregion 1.1 Parameters
         public DMNodePlacement  Placement
         {
-            get { return DMNodePlacement.UTILITY; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         public string CLSID
         {

@@ -602,7 +602,7 @@ namespace AlreRen.DataMinerNodes.Model
 
     public STATISTICADataMiner.DMNodePlacement Placement
     {
-      get { return STATISTICADataMiner.DMNodePlacement.DMNP_REPORT; }
+      get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
     }
   }
 }

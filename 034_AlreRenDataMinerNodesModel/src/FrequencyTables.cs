@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public STATISTICADataMiner.DMNodeType NodeType
         {
-            get { return DMNodeType.dmntData; }
+            get { return DMNodeType.scDMAnalysisNode; }
         }
 
         public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters
@@ -290,7 +290,7 @@ namespace AlreRen.DataMinerNodes.Model
  
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmnpInFolderOther; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, 

@@ -40,7 +40,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // The two placement flags are combined with a bitwise AND, not OR, so the result
                 // holds only the bits they share.
-                return (DMNodePlacement)(DMNodePlacement.dmSpecialized & DMNodePlacement.dmEsa);
+                return (DMNodePlacement)(DMNodePlacement.scDMPlacementAnalysis & DMNodePlacement.scDMPlacementAnalysis);
             }
         }
 

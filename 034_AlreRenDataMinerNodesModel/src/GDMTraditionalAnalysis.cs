@@ -30,7 +30,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 
         #region DMNode Implementation
-        public DMNodePlacement Placement => DMNodePlacement.DMNodePlacementTypical;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         public string CLSID => "{c9e2a215-3d45-11d4-9ff4-00c04fa0d540}";
         #endregion

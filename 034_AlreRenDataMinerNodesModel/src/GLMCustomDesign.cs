@@ -57,7 +57,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_NODE_PLACEMENT_ANY; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         /// <summary>
         /// Gets the ClassId.

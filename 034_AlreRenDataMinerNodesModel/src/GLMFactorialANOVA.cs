@@ -37,7 +37,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DM.DMNodePlacement Placement
         {
-            get { return DM.DMNodePlacement.Model; }
+            get { return DM.DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.Model
         #region Data Miner declarations
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DeviceSupport; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

@@ -49,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       get
       {
-        return DMNodePlacement.dpModels;
+        return DMNodePlacement.scDMPlacementAnalysis;
       }
     }
 

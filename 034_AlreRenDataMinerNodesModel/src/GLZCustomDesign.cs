@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         new public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DataMiningNode; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         /// <summary>
         /// Must match the GuidAttribute on the class.
@@ -429,7 +429,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         // At most two unique values are requested. The first two entries are read
                         // without checking how many came back.
-                        if (DataMinerHelper.GetInputDatasetUniqueValues(ThisNodePtr, 1, DMUniqueValuesOptions.DMUNIQUEVALUES_ORIGINAL, vbArray1,
+                        if (DataMinerHelper.GetInputDatasetUniqueValues(ThisNodePtr, 1, 0, vbArray1,
                                                                   2, 1e+36, out outputValues, out outputStrValues,
                                                                   out outNumValues, out outMinValue, out outMaxValue) == 0)
                         {

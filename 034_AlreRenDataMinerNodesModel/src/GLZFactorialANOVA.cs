@@ -49,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model
             get { return new GeneralizedLinearModels.GLZFactorialANOVA(); }
         }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.DMNodePlacement_Forecasting_MLData; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         /// <summary>
         /// This must stay identical to the Guid attribute on the class, written in braces.

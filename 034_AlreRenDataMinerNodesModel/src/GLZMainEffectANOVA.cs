@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override ViewModelMainBase NewParameters { get { return new GLZMainEffectANOVAParameters(); } }
 
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return DMNodePlacement.dmpCreate; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         public string CLSID
         {
@@ -83,7 +83,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 GLZMainEffectANOVAParameters parameters = (GLZMainEffectANOVAParameters)((ViewModelEventArgs)e).Parameters;
                 bool flaggedData;
-                InputSpreadsheet spreadsheetForVariables = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, (int)DMNodeInputConnector.dmicDesign, out flaggedData);
+                InputSpreadsheet spreadsheetForVariables = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out flaggedData);
                 if (spreadsheetForVariables == null)
                 {
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
@@ -109,7 +109,7 @@ namespace AlreRen.DataMinerNodes.Model
                 IntPtr hWnd = new WindowInteropHelper(FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The dialog allows at most one continuous variable. The selection comes back in
                 // offsetVariable only when the user confirms.
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, (int)DMNodeInputConnector.dmicDesign, (int)hWnd,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWnd,
                                                (short)DataMinerHelper.VarSelDialogFlags.vdfContinuousFlag, null, Resource.ID_VARIABLESELECTION_OFFSET,
                                                Resource.ID_OFFSETVARIABLE, (short)DataMinerHelper.VarSelDialogFlags.vdfMinFindDialogElementCount,
                                                0, (short)1, ref offsetVariable) && offsetVariable != null)
@@ -169,7 +169,7 @@ namespace AlreRen.DataMinerNodes.Model
                 InputSpreadsheet spreadsheetForVariables = null;
                 try
                 {
-                    spreadsheetForVariables = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, (int)DMNodeInputConnector.dmicDesign, out flaggedData);
+                    spreadsheetForVariables = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out flaggedData);
                 }
                 catch (Exception)
                 {
@@ -195,7 +195,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     do
                     {
-                        if (DataMinerHelper.VarSelDialog2(ThisNodePtr, (int)DMNodeInputConnector.dmicDesign, (int)hWnd,
+                        if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)hWnd,
                             FLAGFOR_VARIABLE_DIALOG, false, null, Resource.ID_VARIABLESELECTION_TITLE,
                             Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT, 2, (short)DataMinerHelper.VarSelDialogFlags.vdfNoneMinElementCount, 1,
                             ref firstVariableString, Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR,
@@ -219,7 +219,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // fewer than two predictors. Cancel leaves the loop without storing anything.
                 while (true)
                 {
-                    if (DataMinerHelper.VarSelDialog3(ThisNodePtr, (int)DMNodeInputConnector.dmicDesign, (int)hWnd,
+                    if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)hWnd,
                         FLAGFOR_VARIABLE_DIALOG, false, null, Resource.ID_VARIABLESELECTION_TITLE,
                         Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT, (short)DataMinerHelper.VarSelDialogFlags.vdfContinuousFlag,
                         1, (short)DataMinerHelper.VarSelDialogFlags.vdfNoneMinElementCount, 1, ref firstVariableString,
@@ -554,7 +554,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 }
                 bool flaggedData = false;
-                InputSpreadsheet spreadsheetForVariables = DataMiner.GetInputDatasetStructure2(pThisNode, (int)DMNodeInputConnector.dmicDesign, out flaggedData);
+                InputSpreadsheet spreadsheetForVariables = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out flaggedData);
 
                 // The test sample object needs this node before it can build the cross-validation
                 // code from the input spreadsheet.

@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <inheritdoc cref="IDMNode.Placement" />
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Production; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <inheritdoc cref="IDMNode.CLSID" />

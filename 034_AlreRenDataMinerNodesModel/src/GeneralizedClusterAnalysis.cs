@@ -1120,7 +1120,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.Scoring; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
     }
 }

@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         #endregion
 
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.UNIVARSEARCH; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
         public string CLSID { get { return "{c9e2a470-3d45-11d4-9ff4-00c04fa0d540}"; } }
         public override ViewModelMainBase NewParameters   {get {return new vm.GoodnessOfFit();}}
 

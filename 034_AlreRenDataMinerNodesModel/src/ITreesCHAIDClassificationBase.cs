@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model
         public DMNodePlacement Placement
         {
             // Fixed placement: this node always reports atStartup regardless of settings.
-            get { return DMNodePlacement.atStartup; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>

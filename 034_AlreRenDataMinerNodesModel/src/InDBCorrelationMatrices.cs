@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodeType.DMNodeType_InDatabase;
+                return STATISTICADataMiner.DMNodeType.scDMAnalysisNode;
             }
         }
         /// <summary>
@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DMNodePlacement_Destination;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

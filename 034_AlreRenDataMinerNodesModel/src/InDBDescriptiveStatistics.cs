@@ -68,7 +68,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <value>Node type</value>
         public STATISTICADataMiner.DMNodeType NodeType
         {
-            get { return STATISTICADataMiner.DMNodeType.InDBPropDistResults; }
+            get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; }
         }
 
         public override int GetMaxNumberOfInputs(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode)
@@ -81,7 +81,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <returns>Node placement.</returns>
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DMIGetPlacementStatic; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
         #endregion
 

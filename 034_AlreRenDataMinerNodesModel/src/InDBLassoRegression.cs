@@ -3848,7 +3848,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 		public DMNodePlacement Placement
 		{
-			get { return DMNodePlacement.dmnpAnalysis; }
+			get { return DMNodePlacement.scDMPlacementAnalysis; }
 		}
 
 		public override InputDescriptor GenerateOutputDatasetStructure(IDMNodeHelper dataMiner, DataMinerNode thisNode, InputDescriptor input, bool inputIsComplete)

@@ -52,7 +52,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Filter; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void event_SelectVariables(object sender, ViewModel.ViewModelEventArgs e)

@@ -57,7 +57,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.InDB; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion

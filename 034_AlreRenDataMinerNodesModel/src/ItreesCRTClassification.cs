@@ -584,7 +584,7 @@ namespace AlreRen.DataMinerNodes.Model
         public virtual DMNodePlacement Placement
         {
             // The node is placed among output nodes.
-            get { return DMNodePlacement.DMNodePlacementOutput; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
     }
 }

@@ -375,7 +375,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMNodePlacementDefinitionPanel; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion

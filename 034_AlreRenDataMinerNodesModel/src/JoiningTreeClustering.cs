@@ -27,7 +27,7 @@ namespace AlreRen.DataMinerNodes.Model
         #region Properties
 
         private JTCParameters Parameters { get => (JTCParameters)_Parameters; set => _Parameters = value; }
-        public DMNodePlacement Placement { get { return DMNodePlacement.kClustering; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         public string CLSID { get => "{c9e2a477-3d45-11d4-9ff4-00c04fa0d540}"; }
         #endregion
 

@@ -42,7 +42,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.dmnppOutput;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

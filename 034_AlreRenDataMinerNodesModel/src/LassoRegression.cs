@@ -73,7 +73,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DM_NODE_PLACEMENT_DOWNSTREAM;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     DataMinerHelper.GetInputDatasetUniqueValues(ThisNodePtr,
                                                                 1,
-                                                                STATISTICADataMiner.DMUniqueValuesOptions.DM_UNIQUE_VALUES_INCLUDE_ALLDEPENDENT,
+                                                                0,
                                                                 oDep,
                                                                 2,
                                                                 1e36,

@@ -855,7 +855,7 @@ namespace AlreRen.DataMinerNodes.Model
 
     public DMNodePlacement Placement
     {
-      get { return DMNodePlacement.Analytic; }
+      get { return DMNodePlacement.scDMPlacementAnalysis; }
     }
   }
 }

@@ -1229,7 +1229,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public virtual void GetIcon(out DMIconType pType, out Object pvIcon)
         {
-            pType = DMIconType.miIconType_None;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = null;
         }
 
@@ -1543,7 +1543,7 @@ namespace AlreRen.DataMinerNodes.Model
                             double mean = 0.0;
                             double std = 0.0;
 
-                            DataMinerHelper.GetInputDatasetUniqueValues(ThisNodePtr, 1, DMUniqueValuesOptions.miGroupingOption_UdfFlag, options2, 99999999, 1e+36, out result, out labels, out valid_n, out mean, out std);
+                            DataMinerHelper.GetInputDatasetUniqueValues(ThisNodePtr, 1, DMUniqueValuesOptions.scDMComputeStats, options2, 99999999, 1e+36, out result, out labels, out valid_n, out mean, out std);
                             return valid_n;
                         }
                         else
@@ -2419,7 +2419,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public virtual DMNodeCanConnectResult CanAddConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeAddConnectionType Type, DataMinerNode pOther)
         {
-            return DMNodeCanConnectResult.miCanConnect_Yes;
+            return DMNodeCanConnectResult.scDMYes;
         }
 
         //------------------CanReplaceConnection-----------------
@@ -2427,7 +2427,7 @@ namespace AlreRen.DataMinerNodes.Model
         // for now we will always allow it to be replaced
         public virtual DMNodeCanConnectResult CanReplaceConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeReplaceConnectionType Type, DataMinerNode pOld, DataMinerNode pNew)
         {
-            return DMNodeCanConnectResult.miCanConnect_Yes;
+            return DMNodeCanConnectResult.scDMYes;
         }
         public virtual int GetOutputDatasetUniqueValues(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMUniqueValuesOptions options, object variables, int maxNbValues, double maxVal, out object pvUniqueValues, out object pvLabels, out int pValidN, out double pMean, out double pStdDev)
         {

@@ -82,7 +82,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Returns the node need for internal computation DataMiner time.
         /// </summary>
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return DMNodePlacement.dmnpSecond; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         /// <summary>
         /// Returns new instance of the node's parameters.
         /// </summary>
@@ -164,8 +164,8 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public override DMNodeCanConnectResult CanAddConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeAddConnectionType Type, DataMinerNode pOther)
         {
-            DMNodeCanConnectResult result = DMNodeCanConnectResult.dmrNO;
-            if (Type == DMNodeAddConnectionType.dmctAdd_as_Input && pOther != null)
+            DMNodeCanConnectResult result = DMNodeCanConnectResult.scDMNo;
+            if (Type == DMNodeAddConnectionType.scDMAddParent && pOther != null)
             {
                 IDMNode pPassedNode = null;
                 try
@@ -190,8 +190,8 @@ namespace AlreRen.DataMinerNodes.Model
                     DMNodeType nodeType = pOther.Type;
                     switch (nodeType)
                     {
-                        case DMNodeType.dmntData_Document:
-                        case DMNodeType.dmntStrip:
+                        case DMNodeType.scDMInputSpreadsheetNode:
+                        case DMNodeType.scDMInPlaceDBNode:
                             {
                                 global::AlreRen.DataMinerNodes.ViewModel.Nodes.NetworkAnalytics.NetworkAnalytics parameters = (pThisNode.Parameters as global::AlreRen.DataMinerNodes.ViewModel.Nodes.NetworkAnalytics.NetworkAnalytics);
                                 if (parameters != null)
@@ -201,11 +201,11 @@ namespace AlreRen.DataMinerNodes.Model
                                     specs.ResetSettingsForUpdateMode();
                                     CreateObjectsForNetworkUpdate(specs, results);
                                 }
-                                result = DMNodeCanConnectResult.dmrYES;
+                                result = DMNodeCanConnectResult.scDMYes;
                             }
                             break;
                         default:
-                            result = DMNodeCanConnectResult.dmrNO_badInput;
+                            result = DMNodeCanConnectResult.scDMNo;
                             break;
                     }
                 }

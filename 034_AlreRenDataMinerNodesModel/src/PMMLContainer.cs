@@ -311,7 +311,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodeType.DMN_Model;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -319,7 +319,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.DMNP_BOTH;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 
@@ -364,13 +364,13 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override DMNodeCanConnectResult CanAddConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeAddConnectionType Type, DataMinerNode pOther)
         {
-            DMNodeCanConnectResult vRes = DMNodeCanConnectResult.DMNCCR_Rejected;
-            if (Type == DMNodeAddConnectionType.DMNACT_LinkFromOtherNode)
+            DMNodeCanConnectResult vRes = DMNodeCanConnectResult.scDMNo;
+            if (Type == DMNodeAddConnectionType.scDMAddParent)
             {
                 // A null target is accepted so a dangling outgoing link can be started; any real
                 // target must accept a PMML model.
                 if (pOther == null)
-                    vRes = DMNodeCanConnectResult.DMNCCR_Accepted;
+                    vRes = DMNodeCanConnectResult.scDMYes;
                 else
                 {
                     IDMNode dmNode = null;
@@ -378,8 +378,8 @@ namespace AlreRen.DataMinerNodes.Model
                     IConsumeModel vModelConsumer = null;
                     if (dmNode is IConsumeModel)
                         vModelConsumer = dmNode as IConsumeModel;
-                    if (vModelConsumer != null && vModelConsumer.CanConsumeModel(DataMiner, pOther, DMModelType.DMMT_PMML, Parameters))
-                        vRes = DMNodeCanConnectResult.DMNCCR_Accepted;
+                    if (vModelConsumer != null && vModelConsumer.CanConsumeModel(DataMiner, pOther, DMModelType.scDMModelTypePMML, Parameters))
+                        vRes = DMNodeCanConnectResult.scDMYes;
                 }
             }
 
@@ -391,7 +391,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Only replacing the link out of another node maps to an outgoing link and can be
             // accepted; every other replacement maps to an incoming link, which CanAddConnection
             // always rejects.
-            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.DMNRCT_OutOfOtherNode ? DMNodeAddConnectionType.DMNACT_LinkFromOtherNode : DMNodeAddConnectionType.DMNACT_LinkIntoOtherNode, pNew);
+            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.scDMReplaceParent ? DMNodeAddConnectionType.scDMAddParent : DMNodeAddConnectionType.scDMAddChild, pNew);
         }
         public override void ClearCachedDataset(IDMNodeHelper DataMiner, DataMinerNode pThisNode)
         {
@@ -877,7 +877,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMModelType GetModelType()
         {
-            return DMModelType.DMMT_PMML;
+            return DMModelType.scDMModelTypePMML;
         }
 
         public object GetModelFilePath()

@@ -913,7 +913,7 @@ namespace AlreRen.DataMinerNodes.Model
 		/// </summary>
 		public DMNodePlacement Placement
 		{
-			get { return DMNodePlacement.dmnpModelBuilding; }
+			get { return DMNodePlacement.scDMPlacementAnalysis; }
 		}
 
 		#endregion

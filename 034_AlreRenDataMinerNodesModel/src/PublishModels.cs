@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Our node is of type ConsumeModel
         /// </summary>
-        public DMNodePlacement Placement { get { return DMNodePlacement.ConsumeModel; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         /// <summary>
         /// Unique ID of this Node
@@ -130,8 +130,8 @@ namespace AlreRen.DataMinerNodes.Model
             // Only parent connections can ever be allowed. A parent that provides a model is
             // accepted outright, and any other parent is accepted only if its input spec turns out
             // valid.
-            DMNodeCanConnectResult CanConnect = DMNodeCanConnectResult.DMNodeCanConnect_Never;
-            if (Type == DMNodeAddConnectionType.DMNodeAddConnectionType_Parent) // we are requested about connecting a node whose output will be input to us
+            DMNodeCanConnectResult CanConnect = DMNodeCanConnectResult.scDMNo;
+            if (Type == DMNodeAddConnectionType.scDMAddParent) // we are requested about connecting a node whose output will be input to us
             {
                 if (pOther != null) // then this is another prospective Training Node.
                 {
@@ -152,15 +152,15 @@ namespace AlreRen.DataMinerNodes.Model
                     }
 
                     if (pProvideModel1 != null)
-                        CanConnect = DMNodeCanConnectResult.DMNodeCanConnect_Yes;
+                        CanConnect = DMNodeCanConnectResult.scDMYes;
                     else
-                        CanConnect = DMNodeCanConnectResult.DMNodeCanConnect_IfInputSpecValid;
+                        CanConnect = DMNodeCanConnectResult.scDMDoDefault;
                 }
             }
             else
             {
                 // don't allow child connections
-                CanConnect = DMNodeCanConnectResult.DMNodeCanConnect_Never;
+                CanConnect = DMNodeCanConnectResult.scDMNo;
             }
 
             return CanConnect;
@@ -178,7 +178,7 @@ namespace AlreRen.DataMinerNodes.Model
             DMModelType Type, object model)
         {
             // A model is accepted only when it is PMML, is non-null and is a PMMLContainer.
-            return ((Type == DMModelType.DMModelType_PMML) &&
+            return ((Type == DMModelType.scDMModelTypePMML) &&
                 (model != null) && (model is PMMLContainer));
         }
         #endregion
@@ -198,7 +198,7 @@ namespace AlreRen.DataMinerNodes.Model
                 ObservableCollection<PMMLInfo> PMMLInfoCollection = new ObservableCollection<PMMLInfo>();
                 if (ThisNodePtr != null)
                 {
-                    foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.DMNodeType_Model))
+                    foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.scDMAnalysisNode))
                     {
                         if ((node.ParametersObject != null) &&
                             (node.ParametersObject is PMMLContainer) &&
@@ -248,7 +248,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             if (ThisNodePtr != null)
             {
-                foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.DMNodeType_Model))
+                foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.scDMAnalysisNode))
                 {
                     if ((node.ParametersObject != null) &&
                         (node.ParametersObject is PMMLContainer))

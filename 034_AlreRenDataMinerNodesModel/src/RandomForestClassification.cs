@@ -414,7 +414,7 @@ namespace AlreRen.DataMinerNodes.Model
             ModelBase.ThrowEFAIL(ModelBase.CategoricalDependentVariableExceptionMessage(inputDescriptor));
         }
 
-        public new DMNodePlacement Placement { get { return DMNodePlacement.DMNP_MODEL; } }
+        public new DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         #endregion
     }

@@ -394,7 +394,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.Placement_TreeModel;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
     }

@@ -85,7 +85,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             // Accepts only .NET PMML containers whose PMML is marked deployable by this step and
             // which match this node.
-            return ((Type == DMModelType.DM_MODELTYPE_NET) && (model != null) && (model is AlreRen.DataMinerNodes.ViewModel.Nodes.PMMLContainer) 
+            return ((Type == DMModelType.scDMModelTypePMML) && (model != null) && (model is AlreRen.DataMinerNodes.ViewModel.Nodes.PMMLContainer) 
                 && (model as AlreRen.DataMinerNodes.ViewModel.Nodes.PMMLContainer).PmmlNodeObject.m_Pmml.CanBeDeployedWithRapidDeployment 
                 && ModelsSupport.IsNewNodeMatch(DataMiner, pThisNode, model));
         }
@@ -973,7 +973,7 @@ namespace AlreRen.DataMinerNodes.Model
         #region IModelComparisonFunctionBase
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_NODENODEPLACEMENT_POSTPMML; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string DependentVariableName(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool IsNodeConnectedToOtherNodes)

@@ -31,8 +31,8 @@ namespace AlreRen.DataMinerNodes.Model
         public override DMNodeCanConnectResult CanAddConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeAddConnectionType Type, DataMinerNode pOther)
         {
             // Unknown is returned for non-child connections and for a null other node.
-            DMNodeCanConnectResult result = DMNodeCanConnectResult.DMNODECANCONNECT_DONTKNOWINANYWAY;
-            if (Type == DMNodeAddConnectionType.DMNODECHILDCONNECTION)
+            DMNodeCanConnectResult result = DMNodeCanConnectResult.scDMDoDefault;
+            if (Type == DMNodeAddConnectionType.scDMAddChild)
             {
                 if (pOther != null)
                 {
@@ -85,13 +85,13 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // Any model provider may connect, whether or not a data source is already
                         // attached.
-                        result = DMNodeCanConnectResult.DMNODECANCONNECT_YES;
+                        result = DMNodeCanConnectResult.scDMYes;
                     }
                     else if (pOtherDM != null && dataSrcPrnt == null)
                     {
                         // Without a data source yet, a non-model node may connect only if it
                         // outputs a dataset.
-                        result = pOtherDM.HasOutputDataset ? DMNodeCanConnectResult.DMNODECANCONNECT_YES : DMNodeCanConnectResult.DMNODECANCONNECT_NO;
+                        result = pOtherDM.HasOutputDataset ? DMNodeCanConnectResult.scDMYes : DMNodeCanConnectResult.scDMNo;
                     }
                     else if (pOtherDM == null && dataSrcPrnt == null)
                     {
@@ -99,15 +99,15 @@ namespace AlreRen.DataMinerNodes.Model
                         // only while no data source is attached.
                         switch (pOther.Type)
                         {
-                            case DMNodeType.DMNODETYPE_DATASOURCE:
-                            case DMNodeType.DMNODETYPE_DATATRANSFORMER:
-                            case DMNodeType.DMNODETYPE_DATATEST:
-                            case DMNodeType.DMNODETYPE_SAMPLER:
-                            case DMNodeType.DMNODETYPE_CALCULATOR:
-                                result = DMNodeCanConnectResult.DMNODECANCONNECT_YES;
+                            case DMNodeType.scDMInputSpreadsheetNode:
+                            case DMNodeType.scDMResultSpreadsheetNode:
+                            case DMNodeType.scDMResultInputSpreadsheetNode:
+                            case DMNodeType.scDMSubsetNode:
+                            case DMNodeType.scDMExcelInputNode:
+                                result = DMNodeCanConnectResult.scDMYes;
                                 break;
                             default:
-                                result = DMNodeCanConnectResult.DMNODECANCONNECT_NO;
+                                result = DMNodeCanConnectResult.scDMNo;
                                 break;
                         }
                     }
@@ -119,20 +119,20 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override DMNodeCanConnectResult CanReplaceConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeReplaceConnectionType Type, DataMinerNode pOld, DataMinerNode pNew)
         {
-            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.DMNODEPARENTCONNECTIONREPLACE ? DMNodeAddConnectionType.DMNODEPARENTCONNECTION : DMNodeAddConnectionType.DMNODECHILDCONNECTION, pNew);
+            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.scDMReplaceParent ? DMNodeAddConnectionType.scDMAddParent : DMNodeAddConnectionType.scDMAddChild, pNew);
         }
 
         public virtual bool CanConsumeModel(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMModelType type, object model)
         {
             // Only external-content models that match this node are accepted.
-            return type == DMModelType.DMMODEL_EXTERNALCONTENT && ModelsSupport.IsNewNodeMatch(DataMiner, pThisNode, model);
+            return type == DMModelType.scDMModelTypePMML && ModelsSupport.IsNewNodeMatch(DataMiner, pThisNode, model);
         }
 
         public virtual DMNodeType NodeType
         {
             get
             {
-                return DMNodeType.DMNODETYPE_STANDALONE;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
     }

@@ -25,7 +25,7 @@ namespace AlreRen.DataMinerNodes.Model
         public override ViewModelMainBase NewParameters => new AlreRen.DataMinerNodes.ViewModel.ReportingTableNode();
 
         public string CLSID => "c9e2a14b-3d45-11d4-9ff4-00c04fa0d540";
-        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.dmNodeModelCreationPoint;
+        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
         public override bool HasOutputDataset => m_HasOutputDataset;
 
         public override bool SupportsByGroup()

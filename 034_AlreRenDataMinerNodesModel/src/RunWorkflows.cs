@@ -146,7 +146,7 @@ namespace AlreRen.DataMinerNodes.Model
     /// </summary>
     public DMNodeType NodeType
     {
-      get { return DMNodeType.kDMTypeDataImporter; }
+      get { return DMNodeType.scDMAnalysisNode; }
     }
 
     /// <summary>
@@ -167,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model
     /// <param name="pvIcon">Icon OBJECT</param>
     public override void GetIcon(out DMIconType pType, out object pvIcon)
     {
-      pType = DMIconType.kDMIconTypeBlob;
+      pType = DMIconType.scDMIconTypeResource;
       pvIcon = 61154;
     }
 
@@ -178,7 +178,7 @@ namespace AlreRen.DataMinerNodes.Model
     /// </summary>
     public DMNodePlacement Placement
     {
-      get { return DMNodePlacement.kDMComboNode; }
+      get { return DMNodePlacement.scDMPlacementAnalysis; }
     }
 
     #endregion

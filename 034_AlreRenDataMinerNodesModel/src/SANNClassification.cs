@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmNodeViewer; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
     }
 }

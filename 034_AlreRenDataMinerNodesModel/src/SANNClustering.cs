@@ -664,7 +664,7 @@ namespace AlreRen.DataMinerNodes.Model
         }
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_HOME_MODEL; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
     }
 }

@@ -364,7 +364,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_PLACEMENT_BOTTOM; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion IModelUnitTesting Members

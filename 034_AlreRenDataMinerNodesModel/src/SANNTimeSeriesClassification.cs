@@ -301,7 +301,7 @@ namespace AlreRen.DataMinerNodes.Model
         #region IModelUnitTesting Members
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_PLACEMENT_BOTTOM; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion IModelUnitTesting Members

@@ -310,7 +310,7 @@ namespace AlreRen.DataMinerNodes.Model
     public STATISTICADataMiner.DMNodePlacement Placement
     {
         // The node is placed as a downstream model that consumes an input dataset.
-        get { return DMNodePlacement.DownstreamModel; }
+        get { return DMNodePlacement.scDMPlacementAnalysis; }
     }
     #endregion
   }

@@ -460,7 +460,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodeType.NODE_TYPE_IS_MODEL;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -473,7 +473,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return (DMNodePlacement)(DMNodePlacement.NODE_PLACEMENT_NORMAL);
+                return (DMNodePlacement)(DMNodePlacement.scDMPlacementAnalysis);
             }
         }
 

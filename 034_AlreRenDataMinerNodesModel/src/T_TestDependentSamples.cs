@@ -145,13 +145,13 @@ namespace AlreRen.DataMinerNodes.Model
         }
 
         #endregion
-        public DMNodeType NodeType { get { return DMNodeType.Analysis; } }
+        public DMNodeType NodeType { get { return DMNodeType.scDMAnalysisNode; } }
         /// <summary>
         /// The node accepts one input, which matches the single-descriptor case handled in
         /// ExecuteModelBase.
         /// </summary>
         public override int GetMaxNumberOfInputs(IDMNodeHelper DataMiner, DataMinerNode pThisNode) { return 1; }
-        public DMNodePlacement Placement { get { return DMNodePlacement.DataGroup; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, Object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;

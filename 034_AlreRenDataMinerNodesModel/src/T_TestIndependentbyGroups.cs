@@ -501,7 +501,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodeType.DMNODE_TYPE_ANALYSIS;
+                return STATISTICADataMiner.DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -524,7 +524,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DMNODE_IS_ANALYSIS;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

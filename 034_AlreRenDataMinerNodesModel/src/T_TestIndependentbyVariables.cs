@@ -127,7 +127,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public STATISTICADataMiner.DMNodeType NodeType
         {
-            get { return DMNodeType.kDMNodeModeler; }
+            get { return DMNodeType.scDMAnalysisNode; }
         }
 
         public override int GetMaxNumberOfInputs(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode)
@@ -137,7 +137,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return DMNodePlacement.kDMNodePlacementResults; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)

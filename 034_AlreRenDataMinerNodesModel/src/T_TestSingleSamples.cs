@@ -192,14 +192,14 @@ namespace AlreRen.DataMinerNodes.Model
 		#endregion
 
 		#region IDMNode members
-		public STATISTICADataMiner.DMNodeType NodeType { get { return STATISTICADataMiner.DMNodeType.DMNODE_TYPE_STANDARD; } }
+		public STATISTICADataMiner.DMNodeType NodeType { get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; } }
 
 		/// <summary>
 		/// The node takes exactly one input dataset.
 		/// </summary>
 		public override int GetMaxNumberOfInputs(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode) { return 1; }
 
-		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.DMNODE_PLACEMENT_OUTPUT; } }
+		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
 
 		public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, Object inputDescriptorArray,
 			StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)

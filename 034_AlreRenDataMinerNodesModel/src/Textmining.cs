@@ -90,7 +90,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       get
       {
-        return DMNodePlacement.kDontCare;
+        return DMNodePlacement.scDMPlacementAnalysis;
       }
     }
 
@@ -1240,9 +1240,9 @@ namespace AlreRen.DataMinerNodes.Model
     /// </summary>
     public override STATISTICADataMiner.DMNodeCanConnectResult CanAddConnection(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, STATISTICADataMiner.DMNodeAddConnectionType Type, STATISTICADataMiner.DataMinerNode pOther)
     {
-      STATISTICADataMiner.DMNodeCanConnectResult addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectDefault;
+      STATISTICADataMiner.DMNodeCanConnectResult addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMDoDefault;
 
-      if (Type == STATISTICADataMiner.DMNodeAddConnectionType.kConnectToBack)
+      if (Type == STATISTICADataMiner.DMNodeAddConnectionType.scDMAddChild)
       {
         if (pOther != null)
         {
@@ -1284,36 +1284,36 @@ namespace AlreRen.DataMinerNodes.Model
 
           if (IProvideModelNode != null)
           {
-            addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectYes;
+            addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
           }
           else if ((IPDMNode != null) && (iPDMDataSourceParent == null))
           {
             if (IPDMNode.HasOutputDataset == true)
             {
-              addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectYes;
+              addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
     }
             else
     {
-              addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectNo;
+              addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
             }
           }
           else if ((IPDMNode == null) && (iPDMDataSourceParent == null))
           {
             switch (pOther.Type)
             {
-              case STATISTICADataMiner.DMNodeType.kChart2DNode:
-              case STATISTICADataMiner.DMNodeType.kEndNode:
-              case STATISTICADataMiner.DMNodeType.kModelNode:
-              case STATISTICADataMiner.DMNodeType.kModelEstimateNode:
-              case STATISTICADataMiner.DMNodeType.kSaveNode:
+              case STATISTICADataMiner.DMNodeType.scDMInputSpreadsheetNode:
+              case STATISTICADataMiner.DMNodeType.scDMInPlaceDBNode:
+              case STATISTICADataMiner.DMNodeType.scDMExcelInputNode:
+              case STATISTICADataMiner.DMNodeType.scDMResultInputSpreadsheetNode:
+              case STATISTICADataMiner.DMNodeType.scDMResultSpreadsheetNode:
                 {
-                  addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectYes;
+                  addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
                 }
                 break;
 
               default:
                 {
-                  addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.kConnectNo;
+                  addConnectionResult = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
                 }
                 break;
             }
@@ -1328,7 +1328,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
       // Replacing an output is checked as a front connection, and any other replacement as a back
       // connection.
-      return CanAddConnection(DataMiner, pThisNode, Type == STATISTICADataMiner.DMNodeReplaceConnectionType.kReplaceOutput ? STATISTICADataMiner.DMNodeAddConnectionType.kConnectFromFront : STATISTICADataMiner.DMNodeAddConnectionType.kConnectToBack, pNew);
+      return CanAddConnection(DataMiner, pThisNode, Type == STATISTICADataMiner.DMNodeReplaceConnectionType.scDMReplaceChild ? STATISTICADataMiner.DMNodeAddConnectionType.scDMAddParent : STATISTICADataMiner.DMNodeAddConnectionType.scDMAddChild, pNew);
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.dmnppOutput;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

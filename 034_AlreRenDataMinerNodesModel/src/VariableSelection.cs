@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.NODE_IN_PIPELINE; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>

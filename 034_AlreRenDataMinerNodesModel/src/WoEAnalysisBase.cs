@@ -516,7 +516,7 @@ namespace AlreRen.DataMinerNodes.Model
                         m_TemporaryEditParametersForSaving = null;
                     }
                 }
-                else if(ThisNodePtr.get_ParentNodes(STATISTICADataMiner.DMNodeType.dmnSourceData).Count > 0)
+                else if(ThisNodePtr.get_ParentNodes(STATISTICADataMiner.DMNodeType.scDMInputSpreadsheetNode).Count > 0)
                     throw new System.Runtime.InteropServices.COMException(null, ComExceptionCodes.E_DM_MUST_EXECUTE);
 
                 return;
@@ -564,7 +564,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmnPlacementCenter; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override global::STATISTICA.InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)

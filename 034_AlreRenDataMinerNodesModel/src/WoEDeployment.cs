@@ -29,11 +29,11 @@ namespace AlreRen.DataMinerNodes.Model
 		}
 		public STATISTICADataMiner.DMNodeType NodeType
 		{
-			get { return STATISTICADataMiner.DMNodeType.DM_NODE_RPT_SHEET; }
+			get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; }
 		}
 		public STATISTICADataMiner.DMNodePlacement Placement
 		{
-			get { return STATISTICADataMiner.DMNodePlacement.DM_NODE_PLACEMENT_ANALYSIS; }
+			get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
 		}
 		#endregion
 
@@ -54,8 +54,8 @@ namespace AlreRen.DataMinerNodes.Model
 		public override STATISTICADataMiner.DMNodeCanConnectResult CanAddConnection(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, STATISTICADataMiner.DMNodeAddConnectionType Type, STATISTICADataMiner.DataMinerNode pOther)
 		{
 			// Any connection other than a new input keeps the host's default rules.
-			STATISTICADataMiner.DMNodeCanConnectResult LRes = STATISTICADataMiner.DMNodeCanConnectResult.DEFAULT_CONNECTION_RULES;
-			if (Type == STATISTICADataMiner.DMNodeAddConnectionType.DM_NODE_NEW_INPUT && pOther != null)
+			STATISTICADataMiner.DMNodeCanConnectResult LRes = STATISTICADataMiner.DMNodeCanConnectResult.scDMDoDefault;
+			if (Type == STATISTICADataMiner.DMNodeAddConnectionType.scDMAddParent && pOther != null)
 			{
 				STATISTICADataMiner.IDMNode LOtherNode = null;
 				// A node the helper cannot resolve is treated as a plain document node, and the
@@ -71,24 +71,24 @@ namespace AlreRen.DataMinerNodes.Model
 				catch (Exception) { LDNode = null; }
 				// Model providers of the STEXT type are always accepted, even when a data source
 				// is already connected.
-				if (LOtherModelProvider != null && LOtherModelProvider.GetModelType() == STATISTICADataMiner.DMModelType.DM_MODEL_STA_STEXT)
-					LRes = STATISTICADataMiner.DMNodeCanConnectResult.CAN_CONNECT;
+				if (LOtherModelProvider != null && LOtherModelProvider.GetModelType() == STATISTICADataMiner.DMModelType.scDMModelTypeWoEProject)
+					LRes = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
 				else if (LOtherNode != null && LDNode == null)
-					LRes = LOtherNode.HasOutputDataset ? STATISTICADataMiner.DMNodeCanConnectResult.CAN_CONNECT : STATISTICADataMiner.DMNodeCanConnectResult.REJECT_CONNECTION_INVALID_TYPE;
+					LRes = LOtherNode.HasOutputDataset ? STATISTICADataMiner.DMNodeCanConnectResult.scDMYes : STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
 				else if (LOtherNode == null && LDNode == null)
 				{
 					switch (pOther.Type)
 					{
-						case STATISTICADataMiner.DMNodeType.DM_NODE_SPREADSHEET:
-						case STATISTICADataMiner.DMNodeType.DM_NODE_DATABASE:
-						case STATISTICADataMiner.DMNodeType.DM_NODE_DATA_SET:
-						case STATISTICADataMiner.DMNodeType.DM_NODE_TABLE:
-						case STATISTICADataMiner.DMNodeType.DM_NODE_RPT_SHEET_PROPERTY:
-							LRes = STATISTICADataMiner.DMNodeCanConnectResult.CAN_CONNECT;
+						case STATISTICADataMiner.DMNodeType.scDMInputSpreadsheetNode:
+						case STATISTICADataMiner.DMNodeType.scDMInPlaceDBNode:
+						case STATISTICADataMiner.DMNodeType.scDMResultInputSpreadsheetNode:
+						case STATISTICADataMiner.DMNodeType.scDMExcelInputNode:
+						case STATISTICADataMiner.DMNodeType.scDMResultSpreadsheetNode:
+							LRes = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
 							return LRes;
 					}
 					// Any other document type is rejected when there is no data source yet.
-					LRes = STATISTICADataMiner.DMNodeCanConnectResult.REJECT_CONNECTION_INVALID_TYPE;
+					LRes = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
 				}
 			}
 			return LRes;
@@ -98,7 +98,7 @@ namespace AlreRen.DataMinerNodes.Model
 		{
 			// A replacement is checked as if pNew were added fresh, input or output kept as it
 			// was.
-			return CanAddConnection(DataMiner, pThisNode, Type == STATISTICADataMiner.DMNodeReplaceConnectionType.DM_NODE_REPLACE_INPUT ? STATISTICADataMiner.DMNodeAddConnectionType.DM_NODE_NEW_INPUT : STATISTICADataMiner.DMNodeAddConnectionType.DM_NODE_NEW_OUTPUT, pNew);
+			return CanAddConnection(DataMiner, pThisNode, Type == STATISTICADataMiner.DMNodeReplaceConnectionType.scDMReplaceParent ? STATISTICADataMiner.DMNodeAddConnectionType.scDMAddParent : STATISTICADataMiner.DMNodeAddConnectionType.scDMAddChild, pNew);
 		}
 
 		/// <summary>
@@ -120,11 +120,11 @@ namespace AlreRen.DataMinerNodes.Model
 				for (int i = Arr.GetLowerBound(0); i <= Arr.GetUpperBound(0); i++)
 				{
 					STATISTICADataMiner.IProvideModel MyModel = (STATISTICADataMiner.IProvideModel)Arr.GetValue(i);
-					if (MyModel.GetModelType() == STATISTICADataMiner.DMModelType.DM_MODEL_STA_STEXT)
+					if (MyModel.GetModelType() == STATISTICADataMiner.DMModelType.scDMModelTypeWoEProject)
 					{
 						Models.Add(MyModel.GetModel());
 						bool found = false;
-						foreach (STATISTICADataMiner.DataMinerNode c in pThisNode.Parent.get_Nodes(STATISTICADataMiner.DMNodeType.DM_NODE_RPT_SHEET))
+						foreach (STATISTICADataMiner.DataMinerNode c in pThisNode.Parent.get_Nodes(STATISTICADataMiner.DMNodeType.scDMAllNodeTypes))
 						{
 							// Reference comparison; if several nodes match, names gets more than
 							// one entry for this model and the alignment with Models shifts.
@@ -236,7 +236,7 @@ namespace AlreRen.DataMinerNodes.Model
 			{
 				// Only non-null STEXT models are consumed, the same type rule CanAddConnection
 				// applies.
-				if (ModelType == STATISTICADataMiner.DMModelType.DM_MODEL_STA_STEXT)
+				if (ModelType == STATISTICADataMiner.DMModelType.scDMModelTypeWoEProject)
 				{
 					return true;
 				}

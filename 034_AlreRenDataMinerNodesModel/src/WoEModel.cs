@@ -32,7 +32,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public DMNodePlacement Placement => DMNodePlacement.EXTERNAL_CONTENT;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
         protected new AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.WoEModel Parameters { get => (AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.WoEModel)_Parameters; set => _Parameters = value; }
         public override ViewModel.ViewModelMainBase NewParameters => new ViewModel.Nodes.Modules.WoE.WoEModel();
         protected override bool CheckForInputDescriptorOnEdit => false;
@@ -111,11 +111,11 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override DMNodeCanConnectResult CanAddConnection(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMNodeAddConnectionType Type, DataMinerNode pOther)
         {
-            DMNodeCanConnectResult result = DMNodeCanConnectResult.DMNODECANCONNECT_NO;
-            if (Type == DMNodeAddConnectionType.DMNODEPARENTCONNECTION)
+            DMNodeCanConnectResult result = DMNodeCanConnectResult.scDMNo;
+            if (Type == DMNodeAddConnectionType.scDMAddParent)
             {
                 if (pOther == null)
-                    result = DMNodeCanConnectResult.DMNODECANCONNECT_YES;
+                    result = DMNodeCanConnectResult.scDMYes;
                 else
                 {
                     //
@@ -125,8 +125,8 @@ namespace AlreRen.DataMinerNodes.Model
                     IConsumeModel pConsumer = (IConsumeModel)DataMiner.GetDMNode(pOther);
                     // A parent link is allowed only when the other node's consumer accepts these
                     // parameters as an in-memory model; a null pOther is allowed outright.
-                    if (pConsumer != null && pConsumer.CanConsumeModel(DataMiner, pOther, DMModelType.DMMODEL_INMEMORY, Parameters))
-                        result = DMNodeCanConnectResult.DMNODECANCONNECT_YES;
+                    if (pConsumer != null && pConsumer.CanConsumeModel(DataMiner, pOther, DMModelType.scDMModelTypeWoEProject, Parameters))
+                        result = DMNodeCanConnectResult.scDMYes;
                 }
             }
 
@@ -137,7 +137,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             // Parent replacements map to parent additions and all others to child additions, so
             // replacing follows the same rules as adding.
-            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.DMNODEPARENTCONNECTIONREPLACE ? DMNodeAddConnectionType.DMNODEPARENTCONNECTION : DMNodeAddConnectionType.DMNODECHILDCONNECTION, pNew);
+            return CanAddConnection(DataMiner, pThisNode, Type == DMNodeReplaceConnectionType.scDMReplaceParent ? DMNodeAddConnectionType.scDMAddParent : DMNodeAddConnectionType.scDMAddChild, pNew);
         }
 
         public override bool SupportsByGroup()
@@ -157,7 +157,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMModelType GetModelType()
         {
-            return DMModelType.DMMODEL_INMEMORY;
+            return DMModelType.scDMModelTypeWoEProject;
         }
         public void LoadPMML(object sender, EventArgs e)
         {

@@ -35,7 +35,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             get
             {
-                return DMNodePlacement.dmplaceLeaf;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

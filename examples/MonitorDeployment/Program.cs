@@ -16,6 +16,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using STATISTICA;
+using Application = System.Windows.Forms.Application;
 
 namespace MonitorDeployment.Example
 {
@@ -72,6 +73,11 @@ namespace MonitorDeployment.Example
             return 0;
         }
 
+        private static string ProfileName(object profile)
+        {
+            return profile is TalreRix.SVBProfile svb ? svb.Name : profile is TalreRix.StandardProfile standard ? standard.Name : profile is TalreRix.ExternalProfile external ? external.Name : "none";
+        }
+
         /// <summary>The monitor as the enterprise database now holds it.</summary>
         private static void Print(SPCLib.CssSPC spc, string path)
         {
@@ -87,10 +93,10 @@ namespace MonitorDeployment.Example
                 return;
             }
             Console.WriteLine("monitor " + monitor.ID + " " + monitor.FullPath + ": type " + monitor.Type + ", " + monitor.SVBMonitorSubType + ", revision " + monitor.Revision
-                              + ", profile " + (monitor.Profile == null ? "none" : monitor.Profile.ToString()) + ", auto update " + monitor.AutoUpdateProperties.Enabled);
+                              + ", profile " + ProfileName(monitor.Profile) + ", auto update " + monitor.AutoUpdateProperties.Enabled);
             foreach (TalreRix.AccessControlItem a in monitor.AccessControlList)
                 Console.WriteLine("  access: " + a.Name + (a.CanEdit ? " (may edit)" : ""));
-            Console.WriteLine("  SVB code: " + (monitor.SVBText ?? "").Split('\n').FirstOrDefault(l => l.Contains("qualifier =")) ?.Trim());
+            Console.WriteLine("  SVB code: " + Convert.ToString(monitor.SVBText).Split('\n').FirstOrDefault(l => l.Contains("qualifier =")) ?.Trim());
             string extra = monitor.ExtraData ?? "";
             Console.WriteLine("  ExtraData (" + extra.Length + " characters): " + string.Join(" ", extra.Split('\n').Select(l => l.Trim()).Where(l => l.Contains("<PMML") || l.Contains("PhaseName") || l.Contains("modelName")).Take(6)));
         }
@@ -181,7 +187,9 @@ namespace MonitorDeployment.Example
                 {
                     TreeView tree = Find<TreeView>("treeViewAttachMonitorSelectAttachTo");
                     tree.SelectedNode = Path(tree, monitor);
-                    Find<Button>("buttonAttachMonitorAttach").PerformClick();
+                    var b = Find<Button>("buttonAttachMonitorAttach");
+                    if (Environment.GetEnvironmentVariable("EXAMPLE_TRACE") != null) Console.WriteLine("attach: " + b.Text + " enabled " + b.Enabled + " canselect " + b.CanSelect + " node " + tree.SelectedNode?.Text + " image " + tree.SelectedNode?.ImageIndex + " tag " + tree.SelectedNode?.Tag);
+                    b.PerformClick();
                 });
             }
             Step("attachMonitor1", () =>
@@ -223,16 +231,22 @@ namespace MonitorDeployment.Example
             if (!Find<Control>(step.Key).Visible)
                 return;
             steps.Dequeue();
+            if (Environment.GetEnvironmentVariable("EXAMPLE_TRACE") != null) Console.WriteLine("step on " + step.Key);
             next = DateTime.Now.AddMilliseconds(delay);
-            try
+            window.BeginInvoke(new System.Action(() =>
             {
-                window.BeginInvoke(step.Value);
-            }
-            catch (Exception e)
-            {
-                Failure = e.Message;
-                window.Close();
-            }
+                try
+                {
+                    step.Value();
+                }
+                catch (Exception e)
+                {
+                    // what the wizard throws ends the walk
+                    Failure = e.ToString();
+                    timer.Stop();
+                    window.Close();
+                }
+            }));
         }
 
         private void Answer(Form dialog)
@@ -266,7 +280,9 @@ namespace MonitorDeployment.Example
             {
                 // a message: confirm it (OK, Yes)
                 answered.Add(dialog);
-                string text = string.Join(" ", all.Where(c => !(c is Button) && c.Text != "").Select(c => c.Text.Replace('\n', ' ')));
+                // Mono's message box draws its text itself
+                object drawn = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(dialog);
+                string text = (drawn as string ?? string.Join(" ", all.Where(c => !(c is Button) && c.Text != "").Select(c => c.Text))).Replace('\n', ' ');
                 Console.WriteLine("message " + dialog.Text + ": " + text);
                 if (!Press(all, "OK") && !Press(all, "Yes") && !Press(all, "&Yes"))
                     dialog.Close();

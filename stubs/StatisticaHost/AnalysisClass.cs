@@ -1,6 +1,6 @@
 // Stand-in for the STATISTICA host application: an analysis on an input spreadsheet, as the Reporting
-// Table (031) drives it. It keeps the options set on it (case selection, case weights, auto-minimize)
-// and computes nothing itself: its dialog does. A reporting table analysis (scReportingTable) has the WPF
+// Table (031) drives it. It keeps the options set on it (case selection, case weights) and computes
+// nothing itself: its dialog does. A reporting table analysis (scReportingTable) has the WPF
 // host dialog (WPFHostClass); a basic statistics analysis (scBasicStatistics) has the startup panel
 // (BasStartupClass), and Run with the unique combination breakdown chosen there makes the breakdown
 // (BreakdownClass) its dialog. Each analysis is registered under its document id with the host's registry
@@ -17,18 +17,9 @@ namespace StatisticaHost
         [DllImport("stl_asup", CharSet = CharSet.Unicode)]
         private static extern void StubRegisterAnalysis(string guid, IntPtr analysis);
 
-        private readonly AnalysisIdentifier id;
-
-        static AnalysisClass()
-        {
-            // The document collection that a reporting table's Summary creates.
-            ComClasses.Register(new Guid("C9E2A066-3D45-11D4-9FF4-00C04FA0D540"), () => new StaDocCollectionClass());
-        }
-
         public AnalysisClass(ApplicationClass application, AnalysisIdentifier id, object input)
         {
             Application = application;
-            this.id = id;
             DataFile = input;
             if (id == AnalysisIdentifier.scReportingTable)
                 Dialog = new WPFHostClass();
@@ -52,17 +43,7 @@ namespace StatisticaHost
 
         public string DocumentId { get; } = Guid.NewGuid().ToString("B");
 
-        public string Name => id.ToString();
-
-        public AnalysisIdentifier StatisticaModule => id;
-
-        public bool Minimize { get; set; }
-
-        public bool Visible { get; set; }
-
         public bool Closed { get; private set; }
-
-        public AnalysisOption AnalysisOption { get; } = new AnalysisOptionClass();
 
         public SelectionConditionSource SelectionConditionSource { get; set; }
 
@@ -111,7 +92,5 @@ namespace StatisticaHost
     public partial class WPFHostClass : STAWPFHost.IWPFHost
     {
         public string DefaultFolderName { get; set; }
-
-        public bool IsHostedAsDataminerNode { get; set; }
     }
 }

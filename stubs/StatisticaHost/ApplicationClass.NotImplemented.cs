@@ -109,5 +109,6 @@ namespace StatisticaHost
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput2(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool makeNewSubFolder, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
+        Formats _Application.Formats { get { throw new NotImplementedException(); } }
     }
 }

@@ -57,5 +57,16 @@ namespace StatisticaHost
         string StaAnalysisDialog.ResultsSaveFileName { set { throw new NotImplementedException(); } }
         object StaAnalysisDialog.ResultsValues { set { throw new NotImplementedException(); } }
         object StaAnalysisDialog.ResultsOutputFields { set { throw new NotImplementedException(); } }
+        string BasUniqueCombinationBreakdown.get_Variables() { throw new NotImplementedException(); }
+        int BasUniqueCombinationBreakdown.AddRecodingFunction( int varno, object vFilterFunc) { throw new NotImplementedException(); }
+        double BasUniqueCombinationBreakdown.ConfidenceLevel { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double BasUniqueCombinationBreakdown.ConfidenceLevelSD { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double BasUniqueCombinationBreakdown.TrimPercentCasesForTrimmedMean { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double BasUniqueCombinationBreakdown.TrimPercentCasesForWinsorizedMean { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double BasUniqueCombinationBreakdown.FirstPercentile { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        double BasUniqueCombinationBreakdown.SecondPercentile { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int BasUniqueCombinationBreakdown.WeightedMoments { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int BasUniqueCombinationBreakdown.DfEqualsWMinus1 { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        int BasUniqueCombinationBreakdown.DfEqualsNMinus1 { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

@@ -5,12 +5,11 @@
 // a statistic of a measured variable (or of the cases, variable -1) is computed over the cases that an
 // aggregation pattern selects around a result: one character per grouping variable, 0 for the result's
 // own value, 4 or 6 for any value but missing data, anything else for any value. It computes the valid
-// N, the mean and the sum; recoding functions are applied to the values of their variables; multiple
-// response groups are not supported. Its other options are kept as they are set.
+// N, the mean and the sum; multiple response groups are not supported. The options the Reporting Table
+// sets and reads are kept as they are set.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 using STABasicStatistics;
 using STATISTICA;
 
@@ -18,8 +17,6 @@ namespace StatisticaHost
 {
     public partial class BreakdownClass : BasUniqueCombinationBreakdown
     {
-        private delegate double Recoding(double x);
-
         // getter index -> the statistic, its decimals, its description and the flag that switches it on
         private static readonly Tuple<BasicStatisticsIdentifier, int, string, string>[] getters =
         {
@@ -29,8 +26,6 @@ namespace StatisticaHost
         };
 
         private readonly _Spreadsheet data;
-        private readonly Dictionary<int, Recoding> recodings = new Dictionary<int, Recoding>();
-        private string variables = "";
         private int[] measured = new int[0];
         private int[] grouping = new int[0];
         private List<double[]> results;
@@ -42,12 +37,9 @@ namespace StatisticaHost
 
         public List<string> AggregateStrings { get; } = new List<string>();
 
-        public string get_Variables() => variables;
-
         public void set_Variables(object pVal)
         {
-            variables = Convert.ToString(pVal);
-            string[] parts = variables.Split('|');
+            string[] parts = Convert.ToString(pVal).Split('|');
             Func<string, int[]> numbers = s => s.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
             measured = numbers(parts[0]);
             grouping = parts.Length > 1 ? numbers(parts[1]) : new int[0];
@@ -59,13 +51,6 @@ namespace StatisticaHost
             if (pVlist == null)
                 return 0;
             throw new NotSupportedException("The stand-in breakdown computes no multiple response groups");
-        }
-
-        public int AddRecodingFunction(int varno, object vFilterFunc)
-        {
-            recodings[varno] = (Recoding)Marshal.GetDelegateForFunctionPointer((IntPtr)vFilterFunc, typeof(Recoding));
-            results = null;
-            return 0;
         }
 
         public void AddAggregateString(string AgPattern) => AggregateStrings.Add(AgPattern);
@@ -134,12 +119,7 @@ namespace StatisticaHost
         // Without IncludeMD a case with missing data in a grouping variable is left out.
         private bool Included(int c) => IncludeMD != 0 || grouping.All(v => !double.IsNaN(Value(c, v)));
 
-        private double Value(int c, int v)
-        {
-            double x = data.get_MissingData(c, v) ? double.NaN : Convert.ToDouble(data.get_Value(c, v));
-            Recoding recoding;
-            return recodings.TryGetValue(v, out recoding) ? recoding(x) : x;
-        }
+        private double Value(int c, int v) => data.get_MissingData(c, v) ? double.NaN : data.get_Value(c, v);
 
         private static bool Same(double x, double y) => double.IsNaN(x) ? double.IsNaN(y) : x == y;
 
@@ -154,14 +134,5 @@ namespace StatisticaHost
         public int UserDefinedPercentiles { get; set; }
         public int TrimmedMean { get; set; }
         public int WinsorizedMean { get; set; }
-        public int WeightedMoments { get; set; }
-        public int DfEqualsWMinus1 { get; set; }
-        public int DfEqualsNMinus1 { get; set; }
-        public double ConfidenceLevel { get; set; }
-        public double ConfidenceLevelSD { get; set; }
-        public double FirstPercentile { get; set; }
-        public double SecondPercentile { get; set; }
-        public double TrimPercentCasesForTrimmedMean { get; set; }
-        public double TrimPercentCasesForWinsorizedMean { get; set; }
     }
 }

@@ -18,5 +18,19 @@ namespace StatisticaHost
         bool Format.MergeCells { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int Format.Blend { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         StaFont Format.Font { get { throw new NotImplementedException(); } }
+        string Format.DisplayName() { throw new NotImplementedException(); }
+        string Format.Serialize { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        FormatParts Format.OverrideParts { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsNumberFormatIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsHorizontalAlignmentIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsVerticalAlignmentIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsOrientationIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsEffect3DIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsWrapTextIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsMergeCellsIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsFontIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsBlendIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsBorderIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Format.IsCellTextIncluded { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the STATISTICA host application: named cell formats (the application's Formats, and
-// those of its spreadsheet layouts). A format keeps its name, its serialized form and which of its parts
-// are included; it renders nothing. There is one spreadsheet layout, "Reporting Tables", with a format
-// for each area of a sheet (info box, header, row and column headers, data).
+// those of its spreadsheet layouts), of which only the names are known; they render nothing. There is
+// one spreadsheet layout, "Reporting Tables", with a format for each area of a sheet (info box, header,
+// row and column headers, data).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,21 +17,6 @@ namespace StatisticaHost
         }
 
         public string Name { get; }
-        public string Serialize { get; set; } = "";
-        public FormatParts OverrideParts { get; set; }
-        public bool IsNumberFormatIncluded { get; set; } = true;
-        public bool IsHorizontalAlignmentIncluded { get; set; } = true;
-        public bool IsVerticalAlignmentIncluded { get; set; } = true;
-        public bool IsOrientationIncluded { get; set; } = true;
-        public bool IsEffect3DIncluded { get; set; } = true;
-        public bool IsWrapTextIncluded { get; set; } = true;
-        public bool IsMergeCellsIncluded { get; set; } = true;
-        public bool IsFontIncluded { get; set; } = true;
-        public bool IsBlendIncluded { get; set; } = true;
-        public bool IsBorderIncluded { get; set; } = true;
-        public bool IsCellTextIncluded { get; set; } = true;
-
-        public string DisplayName() => Name;
     }
 
     /// <summary>Named formats, indexed from 1 or by name.</summary>
@@ -47,13 +32,6 @@ namespace StatisticaHost
         public int Count => formats.Count;
 
         public Format this[object Index] => Index is string ? formats.First(f => f.Name == (string)Index) : formats[Convert.ToInt32(Index) - 1];
-
-        public Format NewFormat(string Name, FormatParts Parts)
-        {
-            var format = new FormatClass(Name) { OverrideParts = Parts };
-            formats.Add(format);
-            return format;
-        }
     }
 
     public partial class SpreadsheetLayoutsClass : SpreadsheetLayouts

@@ -6,6 +6,7 @@ namespace StatisticaHost
 {
     public partial class HeaderRangeClass
     {
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { throw new NotImplementedException(); }
         void Range.ApplyFormat( string Format) { throw new NotImplementedException(); }
         void Range.RowsAutoFit() { throw new NotImplementedException(); }
         Border Range.get_Border( BorderPart Part) { throw new NotImplementedException(); }
@@ -13,5 +14,10 @@ namespace StatisticaHost
         void Range.Select() { throw new NotImplementedException(); }
         object Range.RawData { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         double Range.ColumnWidth { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        void Range.Clear() { throw new NotImplementedException(); }
+        void Range.AutoFit() { throw new NotImplementedException(); }
+        void Range.Apply( Format Format) { throw new NotImplementedException(); }
+        string Range.Text { get { throw new NotImplementedException(); } }
+        string Range.NumberFormat { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

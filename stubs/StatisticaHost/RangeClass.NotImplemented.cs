@@ -6,6 +6,10 @@ namespace StatisticaHost
 {
     public partial class RangeClass
     {
+        void Range.Apply( Format Format) { throw new NotImplementedException(); }
+        bool Range.MergeCells { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        string Range.CellTextString { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool Range.CellTextStyle { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void Range.Select() { throw new NotImplementedException(); }
         double Range.ColumnWidth { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }

@@ -3,8 +3,8 @@
 // header columns before the cases (MaxHeaders), and ranges of those header cells (HeaderRangeClass).
 // Header rows are numbered from the data outwards: row 1 of the variable header is the variables' names,
 // column 1 of the case header the cases' names; the cells further out keep their own values. Every
-// header cell keeps its cell text, whether it shows it, its bold state, number format and format. The
-// layout applied is only remembered; measurement types are not known (unspecified).
+// header cell keeps its cell text, whether it shows it, and its bold state. The layout applied is only
+// remembered; measurement types are not known (unspecified).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,8 +23,6 @@ namespace StatisticaHost
             public bool ShowCellText;
             public bool Bold;
             public bool Merged;
-            public string NumberFormat;
-            public string FormatName;
         }
 
         private readonly Dictionary<Tuple<char, int, int>, HeaderCell> headerCells = new Dictionary<Tuple<char, int, int>, HeaderCell>();
@@ -135,8 +133,6 @@ namespace StatisticaHost
             set => cells.ForEach(c => c.SetValue(value));
         }
 
-        public string Text => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture) ?? "";
-
         public StaFont Font { get; }
 
         /// <summary>Merged cells show one text, the first cell's.</summary>
@@ -165,22 +161,6 @@ namespace StatisticaHost
             get => cells.Count > 0 && cells[0].ShowCellText;
             set => cells.ForEach(c => c.ShowCellText = value);
         }
-
-        public string NumberFormat
-        {
-            get => cells.Count == 0 ? null : cells[0].NumberFormat;
-            set => cells.ForEach(c => c.NumberFormat = value);
-        }
-
-        public void Apply(Format Format) => cells.ForEach(c => c.FormatName = Format.Name);
-
-        public void Clear() => Value = null;
-
-        public void AutoFit()
-        {
-        }
-
-        public System.Collections.IEnumerator GetEnumerator() => cells.Select(c => c.GetValue()).GetEnumerator();
     }
 
     /// <summary>The font of header cells: setting Bold sets it on each cell.</summary>

@@ -6,5 +6,6 @@ namespace StatisticaHost
 {
     public partial class StaDocCollectionClass
     {
+        StaDocuments _StaDocCollection.Spreadsheets { get { throw new NotImplementedException(); } }
     }
 }

@@ -40,5 +40,6 @@ namespace StatisticaHost
         string StaAnalysisDialog.ResultsSaveFileName { set { throw new NotImplementedException(); } }
         object StaAnalysisDialog.ResultsValues { set { throw new NotImplementedException(); } }
         object StaAnalysisDialog.ResultsOutputFields { set { throw new NotImplementedException(); } }
+        bool IWPFHost.IsHostedAsDataminerNode { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

@@ -55,7 +55,7 @@ namespace EnterpriseTools.Tests
                 Assert.Equal("[30]  Churn Tree", Model(form).Text);
                 TreeNode line1 = tree.Nodes[0].Nodes[1];
                 line1.Expand();
-                Assert.Empty(line1.Nodes);
+                Assert.Equal(new[] { "[33]  Line 1 MSPC" }, line1.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 // versioning is on, so the choice of revision is offered; only a model enables the buttons
                 Assert.True(Find<CheckBox>(form, "UseLatestVersion").Enabled);
                 tree.SelectedNode = line1;

@@ -17,7 +17,7 @@ namespace ReportingTable.Tests
         readonly ITestOutputHelper _out;
         public ReportingTableTests(ITestOutputHelper output) { _out = output; }
 
-        // Units sold by region (North, South) and product (A, B, C), two sales per cell but one.
+        // Units sold by region (North, South) and product (A, B, C): one or two sales in each cell.
         static SpreadsheetClass Sales(ApplicationClass app)
         {
             var data = (SpreadsheetClass)app.Spreadsheets.New("Sales");

@@ -150,9 +150,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
 			if (!isValid)
 			{
-				// Incomplete input raises an exception shown as a modal dialog, so a false result
+				// Incomplete input raises an exception that shows the dialog again, so a false result
 				// is never actually returned.
-				throw new CustomNodeException(AzureResource.ID_ERROR_UI_INCOMPLETE) { Action = DialogAction.ModalDialog };
+				throw new CustomNodeException(AzureResource.ID_ERROR_UI_INCOMPLETE) { Action = DialogAction.ShowDialogAgain };
 			}
 			return isValid;
 		}

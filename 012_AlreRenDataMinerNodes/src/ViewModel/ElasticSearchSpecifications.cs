@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             // value instead of the internal variables string.
             get
             {
-                if (IsFlagSet(XMLSerializationIdentifiers.MSTR_SERIALIZATION))
+                if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     return String.Format("\"{0}\"", MacroValue(FirstVariableDisplay));
                 }
@@ -396,7 +396,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 }
                 string sSpec = m_sCustomAnalysisSpec;
                 {
-                    if (IsFlagSet(XMLSerializationIdentifiers.MSTR_SERIALIZATION))
+                    if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                     {
                         // Recorded scripts quote strings with double quotes, so each embedded
                         // quote in the JSON is doubled before the whole spec is wrapped in quotes.
@@ -557,7 +557,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             // recording.
             get
             {
-                if (IsFlagSet(XMLSerializationIdentifiers.MSTR_SERIALIZATION))
+                if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     return null;
                 }
@@ -577,7 +577,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (IsFlagSet(XMLSerializationIdentifiers.MSTR_SERIALIZATION))
+                if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     // Downstream variables are written as one quoted macro value when recording.
                     string sp = MacroValue(m_sDownstreamVariables);
@@ -758,7 +758,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 AnalyzerName = "standard"
             });
             //custom analyzer structure is returned by nest!
-            eclient.Serializer.Serialize(analysis, ms, SerializationFormatting.Indented);
+            eclient.RequestResponseSerializer.Serialize(analysis, ms, SerializationFormatting.Indented);
             result = Encoding.UTF8.GetString(ms.ToArray());
             JObject CustomAnalysisJSON = JObject.Parse(result);
             //remove only settings
@@ -766,7 +766,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
         private string PlainOrRecordingString(string sProp)
         {
-            if (IsFlagSet(XMLSerializationIdentifiers.MSTR_SERIALIZATION))
+            if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
             {
                 return String.Format("\"{0}\"", sProp);
             }
@@ -968,7 +968,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             return true;
         }
 
-        internal string DeserializeObject(string value)
+        public string DeserializeObject(string value)
         {
             // Returns null when no model interface is attached.
             if (this.ModelInterface != null)
@@ -978,7 +978,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             return null;
         }
 
-        internal string SerializeObject(string value)
+        public string SerializeObject(string value)
         {
             if (this.ModelInterface != null)
             {

@@ -134,6 +134,69 @@ namespace STATISTICA
 
         [DispId(1610743810)]
         bool AttachLargeData { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
+
+        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        [DispId(1610743811)]
+        object CaseLabelsVariable { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743811)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.Struct)][DispId(1610743811)] set; }
+
+        [DispId(1610743812)]
+        PlotCoordinate CoordinateSystem { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743812)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743812)] set; }
+
+        [DispId(1610743813)]
+        CaseLabelType DisplayCaseLabels { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743813)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743813)] set; }
+
+        [DispId(1610743814)]
+        bool DisplayCaseLabelsOnOff { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743814)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743814)] set; }
+
+        [DispId(1610743815)]
+        bool DisplayDefaultFootnote { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743815)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743815)] set; }
+
+        [DispId(1610743816)]
+        FitExpressionOption DisplayFitExpressionInTitle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743816)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743816)] set; }
+
+        [DispId(1610743817)]
+        bool DisplayProgressBar { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743817)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743817)] set; }
+
+        [DispId(1610743818)]
+        bool DisplayTextValuesAsAxisValues { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743818)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743818)] set; }
+
+        [DispId(1610743819)]
+        string Footnote { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743819)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743819)] set; }
+
+        [DispId(1610743820)]
+        LogOption LogBase { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743820)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743820)] set; }
+
+        [DispId(1610743821)]
+        PolynomialOrderType PolynomialOrder { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743821)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743821)] set; }
+
+        [DispId(1610743822)]
+        bool RandomSampling { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743822)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743822)] set; }
+
+        [DispId(1610743823)]
+        int RandomSamplingSubsetPercent { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743823)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743823)] set; }
+
+        [DispId(1610743824)]
+        int RandomSamplingSubsetSize { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743824)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743824)] set; }
+
+        [DispId(1610743825)]
+        SpreadsheetAutoUpdateMethod SpreadSheetUpdateMethod { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743825)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743825)] set; }
+
+        [DispId(1610743826)]
+        PositionOfTitle TitlePosition { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743826)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743826)] set; }
+
+        [DispId(1610743827)]
+        bool UpdateFromDialogWhenDataChanged { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743827)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743827)] set; }
+
+        [DispId(1610743828)]
+        PlotOrientation XYAxisPosition { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743828)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743828)] set; }
+
+        [DispId(1610743829)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        ScaleType get_AxisType([In] ScaleAxis Axis);
+
+        [DispId(1610743829)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_AxisType([In] ScaleAxis Axis, [In] ScaleType pVal);
     }
 
     [ComImport]

@@ -21,7 +21,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
   {
     public STATISTICADataMiner.DMNodePlacement Placement
     {
-      get { return STATISTICADataMiner.DMNodePlacement.EndOnly; }
+      get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
     }
     public override void event_SelectVariables(object sender, AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs e)
     {

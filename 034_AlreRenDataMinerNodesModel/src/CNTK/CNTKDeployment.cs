@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
         /// <param name="pvIcon">Icon</param>
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.define;
+            pType = DMIconType.scDMIconTypeResource;
             // Numeric icon identifier passed to the host together with the define icon type.
             pvIcon = 61178;
         }
@@ -98,7 +98,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
         /// Categorization - all classification tree nodes(either Classification Tree or BoostedTrees with Classification selected
         /// Regression - all regression tree nodes(either Regression Tree or BoostedTrees with Regression selected
         /// </summary>
-        public DMNodeType NodeType => DMNodeType.Categorization;
+        public DMNodeType NodeType => DMNodeType.scDMAnalysisNode;
 
         /// <summary>
         /// Gets node placement.
@@ -106,7 +106,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
         /// focused - the node must be connected directly to the model node
         /// free - the node has no placement restrictions
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.focused;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         // Execution. Calculates results (input dataset with predictions)
 

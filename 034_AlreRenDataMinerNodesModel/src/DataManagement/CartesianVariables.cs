@@ -53,7 +53,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// <param name="pvIcon">The image resource ID.</param>
         public override void GetIcon(out STATISTICADataMiner.DMIconType pType, out object pvIcon)
         {
-            pType = STATISTICADataMiner.DMIconType.enumBitmapResourceID;
+            pType = STATISTICADataMiner.DMIconType.scDMIconTypeResource;
 
             // The same bitmap resource ID is returned by the concatenate node, so both merge nodes
             // show one icon.
@@ -67,7 +67,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.enumDesign;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
             }
         }
 

@@ -63,11 +63,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 		public override void GetIcon(out DMIconType pType, out object pvIcon)
 		{
-			pType = DMIconType.DM_ICONTYPE_RESID;
+			pType = DMIconType.scDMIconTypeResource;
 			pvIcon = (Int32) 5034;
 		}
 
-		public DMNodePlacement Placement => DMNodePlacement.DM_NODE_PLACEMENT_SOURCE;
+		public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAcquisition;
 		public string CLSID => "{C9E2A32D-3D45-11d4-9FF4-00C04FA0D540}";
 
 		// override Edit() to use Window instead of Form
@@ -297,7 +297,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 		public override bool get_CanGenerateCode(DMLanguage lang)
 		{
 			// Only C# can be exported. GenerateCode throws E_NOTIMPL for any other language.
-			return (lang == DMLanguage.DM_LANG_CS);
+			return (lang == DMLanguage.scDMLanguageCSharp);
 		}
 
 		public override void GenerateCode(IDMNodeHelper dataMiner, DataMinerNode thisNode, DMLanguage lang, int flags, string nodeObjectName, out string nodeInitializationCode, out string code, out object supportFilesArray, out object referencesArray)
@@ -305,7 +305,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 			bool bBakeInUserCreds = (flags & 0x0001) != 0;		// bake in current user's credentials
 			bool bBakeInPasswords = (flags & 0x0002) != 0;		// bake in passwords
 
-			if (lang != DMLanguage.DM_LANG_CS)
+			if (lang != DMLanguage.scDMLanguageCSharp)
 			{
 				throw new COMException("Requested language not implemented", ComExceptionCodes.E_NOTIMPL);
 			}

@@ -628,7 +628,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         public override void GetIcon(out DMIconType pType,
             out object pvIcon)
         {
-            pType = DMIconType.LargeColor;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 5172;
             return;
         }
@@ -640,7 +640,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// ------------------------------------------------------
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Ouptut; }
+            get { return DMNodePlacement.scDMPlacementReport; }
         }
 
         /// ------------------------------------------------------

@@ -374,7 +374,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public STATISTICADataMiner.DMNodePlacement Placement 
         {
-            get { return DMNodePlacement.dmNODE_PLACE_EXPORT; }
+            get { return DMNodePlacement.scDMPlacementReport; }
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.dmICON_RESOURCE;
+            pType = DMIconType.scDMIconTypeResource;
             // Put the Resource number here...
             pvIcon = 61157;
         }

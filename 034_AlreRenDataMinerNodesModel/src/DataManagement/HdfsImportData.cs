@@ -56,7 +56,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return DMNodeType.dmNODE_TYPE_DATA_SOURCE;
+                return DMNodeType.scDMAnalysisNode;
             }
         }
 
@@ -93,12 +93,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public STATISTICADataMiner.DMNodePlacement Placement 
         {
-            get { return DMNodePlacement.dmNODE_PLACE_DATA_ACQUISITION; }
+            get { return DMNodePlacement.scDMPlacementAcquisition; }
         }
 
         public override void GetIcon(out STATISTICADataMiner.DMIconType pType, out object pvIcon)
         {
-            pType = STATISTICADataMiner.DMIconType.dmICON_RESOURCE;
+            pType = STATISTICADataMiner.DMIconType.scDMIconTypeResource;
             // Put the Resource number here...
             pvIcon = 61153;
         }

@@ -31,7 +31,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMIT_FileResource;
+            pType = DMIconType.scDMIconTypeResource;
             // The icon is an embedded file resource identified by number.
             pvIcon = 5173;
         }
@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             // Source node: it produces data and accepts no inputs, matching GetMaxNumberOfInputs
             // returning 0.
-            get { return DMNodePlacement.DM_NODE_SENDS_DATA; }
+            get { return DMNodePlacement.scDMPlacementAcquisition; }
         }
         public string CLSID
         {

@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// <param name="pvIcon">The pv icon.</param>
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.IconTypeResID;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 5173;
         }
 
@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return DMNodePlacement.DMNodePlacementCompute;
+                return DMNodePlacement.scDMPlacementAcquisition;
             }
         }
 

@@ -395,14 +395,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         }
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMICO_RESID;
+            pType = DMIconType.scDMIconTypeResource;
             // Resource id of the node icon.
             pvIcon = 5171;
         }
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMNODE_DATAINPUT; }
+            get { return DMNodePlacement.scDMPlacementAcquisition; }
         }
 
         public string CLSID

@@ -56,7 +56,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMICON_UNDEFINED;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 5034;
         }
 
@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return DMNodePlacement.tvnpBeforeSpreadsheet;
+                return DMNodePlacement.scDMPlacementAcquisition;
             }
         }
         #region SDC Handling
@@ -552,7 +552,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                     // With the precision option, non-integer values are truncated in place by a
                     // formula so that values differing only in their fraction collapse together.
-                    if ((options & DMUniqueValuesOptions.dmValuesOptionsUsePrecision) != 0)
+                    if ((options & DMUniqueValuesOptions.scDMAsInt) != 0)
                     {
                         if (ds.get_VariableType(1) != VariableType.vtInteger)
                         {
@@ -594,7 +594,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     for (int i = 0; i < ds.NumberOfVariables; i++)
                     {
                         ds.LoggingReason = "dummy_not_translatable";
-                        if ((options & DMUniqueValuesOptions.dmValuesOptionsUsePrecision) != 0)
+                        if ((options & DMUniqueValuesOptions.scDMAsInt) != 0)
                         {
                             if (ds.get_VariableType(i + 1) != VariableType.vtInteger)
                             {
@@ -606,7 +606,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                         {
                             System.Array tmpValues;
                             object tmpLabels;
-                            ds.GetUniqueValues2(i + 1, false, 0 != (options & DMUniqueValuesOptions.dmValuesOptionsUseFormat), out tmpValues, out tmpLabels);
+                            ds.GetUniqueValues2(i + 1, false, 0 != (options & DMUniqueValuesOptions.scDMPutDisplayTextInLabels), out tmpValues, out tmpLabels);
                             vals.Add(tmpValues);
                             labels.Add(tmpLabels);
                         }

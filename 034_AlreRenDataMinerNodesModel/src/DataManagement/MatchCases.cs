@@ -39,13 +39,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
    
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMIconTypePicture;
+            pType = DMIconType.scDMIconTypeResource;
             // The icon is picked by a numeric resource id; this node shares the id with the other
             // merge nodes.
             pvIcon = 8039; // the Merge Match Cases Icon
         }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.NODEDATASTREAM; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
         /// <summary>
         /// Must match the Guid attribute on the class, since both name the same COM class.
         /// </summary>

@@ -35,11 +35,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
    
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMIconTypePicture;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 8039; // the Merge Match Cases Icon
         }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.NODEDATASTREAM; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
         public string CLSID { get { return "{c9e2a2c5-3d45-11d4-9ff4-00c04fa0d540}"; } }
         
         /// <summary>

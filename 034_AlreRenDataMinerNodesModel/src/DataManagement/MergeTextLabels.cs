@@ -35,12 +35,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
    
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMIconTypePicture;
+            pType = DMIconType.scDMIconTypeResource;
             // Shares the numeric icon resource id used by the other merge nodes.
             pvIcon = 8039; // the Merge TextLabels Icon
         }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.NODEDATASTREAM; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
         public string CLSID { get { return "{c9e2a2c0-3d45-11d4-9ff4-00c04fa0d540}"; } }
         
         /// <summary>

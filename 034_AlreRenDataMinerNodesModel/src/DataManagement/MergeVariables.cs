@@ -26,11 +26,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         #region IDMNode overrides
         public override void GetIcon(out STATISTICADataMiner.DMIconType pType, out object pvIcon)
         {
-            pType = STATISTICADataMiner.DMIconType.DMIT_RESOURCE_ID;
+            pType = STATISTICADataMiner.DMIconType.scDMIconTypeResource;
             pvIcon = 8039;
         }
 
-        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.DMNP_DATAMANAGEMENT;
+        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
 
         public string CLSID => "{c9e2a2ac-3d45-11d4-9ff4-00c04fa0d540}";
 

@@ -41,10 +41,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
     public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters { get { return new AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.PIAFData(); } }
     public override void GetIcon(out DMIconType pType, out object pvIcon)
     {
-      pType = DMIconType.DMIconType_Resource;
+      pType = DMIconType.scDMIconTypeResource;
       pvIcon = 8231;
     }
-    public DMNodePlacement Placement { get { return DMNodePlacement.DMNodePlacement_BOTH_TOP; } }
+    public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAcquisition; } }
     public string CLSID { get { return "{c9e2affb-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
     /// <summary>
@@ -86,7 +86,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         AddLogEntry("PIAFData::Edit(): No settings on the node; checking upstream.", DebugLog.LogLevel.Debug_Informational, pThisNode.Application);
         try
         {
-          lUpstreamDMNodes = pThisNode.get_ParentNodes(DMNodeType.DMNodeType_DataManagement_SVC);
+          lUpstreamDMNodes = pThisNode.get_ParentNodes(DMNodeType.scDMAllNodeTypes);
           // ParentNodes is a COM collection indexed from 1, so [1] is the only parent when Count
           // is 1.
           if (lUpstreamDMNodes != null

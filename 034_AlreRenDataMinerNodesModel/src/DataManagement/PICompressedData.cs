@@ -32,12 +32,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 		/// </summary>
 		public override void GetIcon(out DMIconType pType, out Object pvIcon)
 		{
-			pType = DMIconType.WU_BITMAP_ID;
+			pType = DMIconType.scDMIconTypeResource;
 			pvIcon = 8231;
 		}
 			
 
-		public DMNodePlacement Placement { get { return DMNodePlacement.WU_DETACHED;} }
+		public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAcquisition;} }
 		public string CLSID { get { return "{c9e2a2cf-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
         public override void EditParameters(Object val, ViewModelEventArgs args)

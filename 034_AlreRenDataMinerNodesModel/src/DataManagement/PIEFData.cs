@@ -37,10 +37,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
     public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters { get { return new AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.PIEFData(); } }
     public override void GetIcon(out DMIconType pType, out Object pvIcon)
     {
-      pType = DMIconType.DMIconType_Resource;
+      pType = DMIconType.scDMIconTypeResource;
       pvIcon = 8231;
     }
-    public DMNodePlacement Placement { get { return DMNodePlacement.DMNodePlacement_BOTH_TOP; } }
+    public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAcquisition; } }
     public string CLSID { get { return "{c9e2a535-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
     public override int GetMaxNumberOfInputs(IDMNodeHelper DataMiner, DataMinerNode pThisNode)

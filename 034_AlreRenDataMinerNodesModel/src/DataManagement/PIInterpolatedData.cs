@@ -49,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.DMIconType_BuiltIn;
+            pType = DMIconType.scDMIconTypeResource;
             // Built-in icon id supplied by the host; its meaning is defined there.
             pvIcon = 8231;
         }
@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// </summary>
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMPLC_InputGroup; }
+            get { return DMNodePlacement.scDMPlacementAcquisition; }
         }
 
         public string CLSID

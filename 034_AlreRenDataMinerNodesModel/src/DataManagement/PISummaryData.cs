@@ -45,7 +45,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.stDMNodeIconTypeResource;
+            pType = DMIconType.scDMIconTypeResource;
             // Same icon resource id as the timed-data node.
             pvIcon = 8231;
         }
@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return DMNodePlacement.stDMNodePlacementHorzLeft;
+                return DMNodePlacement.scDMPlacementAcquisition;
             }
         }
 

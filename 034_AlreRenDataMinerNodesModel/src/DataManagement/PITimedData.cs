@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.stDMNodeIconTypeResource;
+            pType = DMIconType.scDMIconTypeResource;
             // Resource id of the icon inside the host application, not an index into this
             // assembly.
             pvIcon = 8231;
@@ -63,7 +63,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return DMNodePlacement.stDMNodePlacementHorzLeft;
+                return DMNodePlacement.scDMPlacementAcquisition;
             }
         }
 

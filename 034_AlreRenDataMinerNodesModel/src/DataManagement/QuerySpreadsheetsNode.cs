@@ -213,11 +213,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.kDoubleSizeInternalIcon;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 8501;
         }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.kDataManagement; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAcquisition; } }
         public String CLSID { get { return "{c9e2a328-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
 

@@ -194,7 +194,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// STATISTICADM.dll, an HBITMAP, an HICON or a fileview token.</param>
         public override void GetIcon(out STATISTICADataMiner.DMIconType pType, out object pvIcon)
         {
-            pType = STATISTICADataMiner.DMIconType.DM_ICONTYPE_RESOURCEID;
+            pType = STATISTICADataMiner.DMIconType.scDMIconTypeResource;
             pvIcon = (object)8104;
         }
 
@@ -220,7 +220,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DMNODEPLACEMENT_TRANSFORM;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
             }
         }
 
@@ -472,13 +472,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 		public override bool get_CanGenerateCode(STATISTICADataMiner.DMLanguage lang)
 		{
-			return lang == STATISTICADataMiner.DMLanguage.DMLANG_CSHARP || lang == STATISTICADataMiner.DMLanguage.DMLANG_VBNET;
+			return lang == STATISTICADataMiner.DMLanguage.scDMLanguageCSharp || lang == STATISTICADataMiner.DMLanguage.scDMLanguageRules;
 		}
 
 		public override void GenerateCode(STATISTICADataMiner.IDMNodeHelper dataMiner, STATISTICADataMiner.DataMinerNode thisNode, STATISTICADataMiner.DMLanguage lang, int flags, string nodeObjectName,
 			out string nodeInitializationCode, out string code, out object supportFilesArray, out object referencesArray)
 		{
-			if(lang == STATISTICADataMiner.DMLanguage.DMLANG_CSHARP || lang == STATISTICADataMiner.DMLanguage.DMLANG_VBNET)
+			if(lang == STATISTICADataMiner.DMLanguage.scDMLanguageCSharp || lang == STATISTICADataMiner.DMLanguage.scDMLanguageRules)
 			{
 				nodeInitializationCode = null;
 				supportFilesArray = null;
@@ -491,7 +491,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     throw new COMException(string.Format("Could not get the input dataset in node {0}", thisNode.Name));
                 }
 
-                if (lang == STATISTICADataMiner.DMLanguage.DMLANG_CSHARP)
+                if (lang == STATISTICADataMiner.DMLanguage.scDMLanguageCSharp)
                 {
                     supportFilesArray = new string[] {"StaFormulas.cs", 
                                                       "WorkspaceNode.cs", 
@@ -504,8 +504,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 					LoadRulesObject(thisNode);
 				}
 				m_rules.DataSource = input;
-				string rulesCode = m_rules.GenerateCode(lang, "ExecuteRules", out referencesArray);
-				if(lang == STATISTICADataMiner.DMLanguage.DMLANG_CSHARP)
+				string rulesCode = m_rules.GenerateCode((global::STATISTICA.Language)lang, "ExecuteRules", out referencesArray);
+				if(lang == STATISTICADataMiner.DMLanguage.scDMLanguageCSharp)
 				{
 					rulesCode = CodeGenerationSupport.Indent(rulesCode, 2);
 

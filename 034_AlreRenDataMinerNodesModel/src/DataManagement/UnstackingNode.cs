@@ -143,14 +143,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// no icon.</param>
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
-            pType = DMIconType.NODE_ICON_TYPE_REPOSITORY;                     
+            pType = DMIconType.scDMIconTypeResource;                     
             pvIcon = 8198;
         }
 
         /// <summary>
         /// Gets the placement of the node (Null, Input, Model, Validation)
         /// </summary>
-        public DMNodePlacement Placement { get { return DMNodePlacement.NODE_PLACEMENT_INPUT; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
 
         /// <summary>
         /// Gets the registration class identifier of the node (CLSID)

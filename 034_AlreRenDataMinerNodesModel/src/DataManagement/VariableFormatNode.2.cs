@@ -24,7 +24,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         public override void GetIcon(out DMIconType pType, out object pvIcon)
         {
             // The icon is an embedded file resource identified by number.
-            pType = DMIconType.DMIT_FileResource;
+            pType = DMIconType.scDMIconTypeResource;
             pvIcon = 901;
         }
 
@@ -34,7 +34,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DM_NODE_DATAHANDLING; }
+            get { return DMNodePlacement.scDMPlacementTransform; }
         }
         public string CLSID
         {

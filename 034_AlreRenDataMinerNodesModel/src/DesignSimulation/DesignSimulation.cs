@@ -65,7 +65,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
         /// @see STATISTICADataMiner.DMNodePlacement
         /// </summary>
         public STATISTICADataMiner.DMNodePlacement Placement {
-            get { return STATISTICADataMiner.DMNodePlacement.Low; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>

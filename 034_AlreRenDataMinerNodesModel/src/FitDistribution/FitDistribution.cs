@@ -73,7 +73,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
         {
             get
             {
-                return DMNodePlacement.Data_Preparation;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
         #endregion

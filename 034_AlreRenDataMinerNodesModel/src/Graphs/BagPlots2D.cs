@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMDLG_MenuGraphs; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID { get { return "{c9e2a256-3d45-11d4-9ff4-00c04fa0d540}"; } }

@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DMNPGraphs;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Graphs; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion

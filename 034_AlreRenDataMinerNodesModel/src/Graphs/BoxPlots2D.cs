@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 
         public DMNodePlacement Placement
-        { get { return DMNodePlacement.dmSpecialPurpose; } }
+        { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         /// <summary>
         /// This is the same GUID as the class attribute, written in lower case with braces. The two
@@ -1086,19 +1086,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.AxisTypesX)
             {
                 case global::STATISTICA.ScaleType.scLinear:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scLinear;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXAxis, global::STATISTICA.ScaleType.scLinear);
                     break;
                 case global::STATISTICA.ScaleType.scLogarithmic:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scLogarithmic;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXAxis, global::STATISTICA.ScaleType.scLogarithmic);
                     break;
                 case global::STATISTICA.ScaleType.scProbability:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scProbability;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXAxis, global::STATISTICA.ScaleType.scProbability);
                     break;
                 case global::STATISTICA.ScaleType.scRankLinear:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scRankLinear;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXAxis, global::STATISTICA.ScaleType.scRankLinear);
                     break;
                 case global::STATISTICA.ScaleType.scBreaksLinears:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXAxis] = global::STATISTICA.ScaleType.scBreaksLinears;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXAxis, global::STATISTICA.ScaleType.scBreaksLinears);
                     break;
                 default:
                     break;
@@ -1109,19 +1109,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.AxisTypesY)
             {
                 case global::STATISTICA.ScaleType.scLinear:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scLinear;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scYAxis, global::STATISTICA.ScaleType.scLinear);
                     break;
                 case global::STATISTICA.ScaleType.scLogarithmic:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scLogarithmic;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scYAxis, global::STATISTICA.ScaleType.scLogarithmic);
                     break;
                 case global::STATISTICA.ScaleType.scProbability:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scProbability;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scYAxis, global::STATISTICA.ScaleType.scProbability);
                     break;
                 case global::STATISTICA.ScaleType.scRankLinear:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scRankLinear;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scYAxis, global::STATISTICA.ScaleType.scRankLinear);
                     break;
                 case global::STATISTICA.ScaleType.scBreaksLinears:
-                    dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scYAxis] = global::STATISTICA.ScaleType.scBreaksLinears;
+                    dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scYAxis, global::STATISTICA.ScaleType.scBreaksLinears);
                     break;
                 default:
                     break;
@@ -1129,8 +1129,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // The combined XY axis and the origin axis are always forced to linear, whatever is
             // chosen for X and Y.
-            dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scXYAxis] = global::STATISTICA.ScaleType.scLinear;
-            dialog.Options.AxisType[global::STATISTICA.ScaleAxis.scOriginAxis] = global::STATISTICA.ScaleType.scLinear;
+            dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scXYAxis, global::STATISTICA.ScaleType.scLinear);
+            dialog.Options.set_AxisType(global::STATISTICA.ScaleAxis.scOriginAxis, global::STATISTICA.ScaleType.scLinear);
 
             // Coordinate System Radio Button: -------------------------------------------
 

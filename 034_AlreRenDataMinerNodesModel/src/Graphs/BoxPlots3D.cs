@@ -35,7 +35,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
     #endregion
 
-    public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.DM_ANALYSIS_CATEGORY;
+    public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
 
     /// <summary>
     /// This must match the Guid attribute on the class, written in braces.

@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.DMPLACE_GRAPH_ALL;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -48,7 +48,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 	{
 		get
 		{
-			return DMNodePlacement.PlacementOutput;
+			return DMNodePlacement.scDMPlacementAnalysis;
 		}
 	}
 	/// <summary>

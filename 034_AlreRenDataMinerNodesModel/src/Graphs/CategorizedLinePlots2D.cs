@@ -32,7 +32,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         #region IDMNode
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.PLACEMENT_ANALYSIS; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

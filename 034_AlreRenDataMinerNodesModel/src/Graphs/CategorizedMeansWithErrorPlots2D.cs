@@ -810,7 +810,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.NodePlacement_STATISTICA_Graphs_PLACEMENT;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

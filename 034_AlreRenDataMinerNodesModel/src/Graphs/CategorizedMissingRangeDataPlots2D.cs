@@ -49,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// </summary>
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement._DMPLACE_ANALYSIS; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform; }
         }
 
         public string CLSID
@@ -91,7 +91,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -117,7 +117,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // The dialog is shown again until it either returns false, which is a cancel, or
             // returns a selection that passes the check below. The ref values keep the user's last
             // picks between rounds.
-            while (DataMinerHelper.VarSelDialog2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog2(this.ThisNodePtr, 1, (int)hwindow,
                 FLAGFOR_VARIABLE_DIALOG, true, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_VARIABLESVAR,
                 2, 1, totalVarCount, ref variableArrayVal, Resource.ID_XCATEGORYVAR, 1, 1,
                 1, ref codeCategoryVal))
@@ -157,7 +157,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             try
             {
                 inputDataset = DataMinerHelper.GetInputDatasetStructure2(
-                    this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                    this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -207,7 +207,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasMissingVariables = false;
 
             InputSpreadsheet inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure(
-                this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                this.ThisNodePtr, 1, out hasMissingVariables);
 
             string codeList = (modelParams.Specifications.SecondVariableCode);
 
@@ -252,7 +252,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // codeList is only written back when the dialog returns true. A cancel keeps the
             // earlier codes.
-            if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, (int)hwindow,
                 Resource.ID_CATEGORYCODES_TITLE, (short)0, selectedVariable,
                 1, NumOfCatVal, int.MinValue, int.MaxValue, ref codeList))
             {
@@ -402,7 +402,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -426,7 +426,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // The dialog is shown again while it returns a null selection. A false return, which
             // is a cancel, leaves the stored list unchanged.
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_HISTOGRAMVARS, Resource.ID_SELECT_HISTOGRAMVARS, 1, 0, 1, ref variableArrayVal))
             {
 
@@ -463,7 +463,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -488,7 +488,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // Range variable slot 1. The selection minimum is 0, and clearing is done by the
             // matching DeSelection handler. Slots 1 to 8 are filled into engine positions 0 to 7
             // when the node runs.
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -525,7 +525,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -547,7 +547,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable2List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -583,7 +583,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -605,7 +605,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable3List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -642,7 +642,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -664,7 +664,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable4List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -700,7 +700,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -722,7 +722,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable5List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -759,7 +759,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -781,7 +781,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable6List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -818,7 +818,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -840,7 +840,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable7List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 
@@ -877,7 +877,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             InputSpreadsheet inputSpreadsheet;
             try
             {
-                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, out hasMissingVariables);
+                inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(this.ThisNodePtr, 1, out hasMissingVariables);
             }
             catch (Exception)
             {
@@ -899,7 +899,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             object variableArrayVal = modelSpecs.Specifications.OutliersVariable8List;
 
-            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, (int)STATISTICADataMiner.DMNodePlug._NODE_INPUT_PLUG, (int)hwindow,
+            while (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hwindow,
                 (short)1, null, Resource.ID_SELECT_CATEGORIZEDMDPLOTVARS, Resource.ID_SELECT_HISTOGRAMVARS, 0, 0, totalVarCount, ref variableArrayVal))
             {
 

@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// </summary>
         private AlreRen.DataMinerNodes.ViewModel.CategorizedNormalProbabilityPlots2D Parameters { get => (AlreRen.DataMinerNodes.ViewModel.CategorizedNormalProbabilityPlots2D)_Parameters; set => _Parameters = value; }
         public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters { get => new AlreRen.DataMinerNodes.ViewModel.CategorizedNormalProbabilityPlots2D(); }
-        public DMNodePlacement Placement { get => DMNodePlacement.DATA_MODEL; }
+        public DMNodePlacement Placement { get => DMNodePlacement.scDMPlacementAnalysis; }
         public string CLSID { get => "{c9e2a41e-3d45-11d4-9ff4-00c04fa0d540}"; }
         /// <summary>
         /// Opens the variable picker with three lists: the plotted variables, the X category

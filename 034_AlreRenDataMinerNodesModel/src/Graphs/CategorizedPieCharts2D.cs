@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 		/// <summary>
 		/// Tells the Data Miner workspace to place the results of this node below it.
 		/// </summary>
-		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.kPlaceBelow; } }
+		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
 
 		/// <summary>
 		/// Must match the Guid attribute on the class, braces included, so the host finds the same

@@ -32,7 +32,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         }
 
         public override ViewModelMainBase NewParameters => new ViewModel.CategorizedPlots3D();
-        public DMNodePlacement Placement { get { return DMNodePlacement.DMN_PLACEMENT_OUTPUT; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         public string CLSID { get { return "{c9e2a40f-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
         /// <summary>

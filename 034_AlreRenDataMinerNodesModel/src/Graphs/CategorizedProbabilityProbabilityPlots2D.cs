@@ -52,7 +52,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmpUserDefined; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

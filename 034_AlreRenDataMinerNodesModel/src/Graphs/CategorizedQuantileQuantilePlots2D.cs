@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         // Properties from the IDMNode.
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMNODE_PLACEMENT_DATA_MINING_AGRREGATED_GRAPHSETS; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             set { _Parameters = value; }
         }
         public override ViewModel.ViewModelMainBase NewParameters { get { return new ViewModel.CategorizedScatterPlots2D(); } }
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.dmpGraphs; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
         public string CLSID { get { return "{c9e2a419-3d45-11d4-9ff4-00c04fa0d540}"; } }
         public override void event_SelectVariables(object sender, ViewModel.ViewModelEventArgs e)
         {

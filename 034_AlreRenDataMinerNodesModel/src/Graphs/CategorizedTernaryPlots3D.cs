@@ -38,7 +38,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMNDisplay; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public string CLSID

@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         }
 
         public override ViewModelMainBase NewParameters { get { return new ViewModel.Histograms(); } }
-        public DMNodePlacement Placement { get { return DMNodePlacement.AnalysisNode; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         public string CLSID { get { return "{c9e2a24c-3d45-11d4-9ff4-00c04fa0d540}"; } }
 

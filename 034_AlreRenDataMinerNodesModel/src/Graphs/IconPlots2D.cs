@@ -30,7 +30,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// <summary>
         /// the place in the tree where this node can be "attached"
         /// </summary>
-        public DMNodePlacement Placement { get { return DMNodePlacement.Graphs; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         /// <summary>
         /// uniqie GUID identifier for this type of node; "CLSID" must match regex "^\{[\da-fA-F]{8}-([\da-fA-F]{4}-){3}[\da-fA-F]{12}\}$"... which result in "{00000000-0000-0000-0000-000000000000}"

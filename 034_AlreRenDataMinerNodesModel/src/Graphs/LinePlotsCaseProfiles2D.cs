@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 		public new STATISTICADataMiner.DMNodePlacement Placement
 		{
-			get { return STATISTICADataMiner.DMNodePlacement.dmNodePlacementVertical; }
+			get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
 		}
 
 		public new string CLSID

@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.MethodPaneNode;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -40,7 +40,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             get { return new AlreRen.DataMinerNodes.ViewModel.MatrixPlots(); }
         }
         
-        public DMNodePlacement Placement { get { return DMNodePlacement.Graph; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         
         public string CLSID { get { return "{c9e2a428-3d45-11d4-9ff4-00c04fa0d540}"; } }
         

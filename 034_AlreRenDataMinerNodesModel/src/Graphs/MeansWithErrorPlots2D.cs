@@ -62,7 +62,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public DMNodePlacement Placement
         {
             // Graph nodes are preferably placed at End.
-            get { return DMNodePlacement.End; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         #region Model Identification Information 
         public STATISTICADataMiner.DMNodePlacement Placement //Specify where this node should appear
         {
-            get { return STATISTICADataMiner.DMNodePlacement.dmPlcVisualizationGeneral; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform; }
         }
 
         public string CLSID //Specify the COM class identifier value

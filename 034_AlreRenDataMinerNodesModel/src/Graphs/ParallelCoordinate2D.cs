@@ -46,7 +46,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         #region (from STATISTICADataMiner.dll) - Interface to STATISTICA's DataMiner ...
 
-        public DMNodePlacement Placement => DMNodePlacement.DM_GRAPHS;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         public string CLSID => "{c9e2a546-3d45-11d4-9ff4-00c04fa0d540}";
 

@@ -60,7 +60,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DATAMINERNODEPLACEMENT_FEATUREGTOOLS; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         private new ViewModel.ProbabilityProbabilityPlots2D Parameters { get { return (ViewModel.ProbabilityProbabilityPlots2D)_Parameters; } set { _Parameters = value; } }
         public override ViewModelMainBase NewParameters { get { return new ViewModel.ProbabilityProbabilityPlots2D(); } }
 
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.Model; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
         /// <summary>
         /// Must match the Guid attribute on the class, written with braces.
         /// </summary>

@@ -58,7 +58,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.dmnpAnalyze;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

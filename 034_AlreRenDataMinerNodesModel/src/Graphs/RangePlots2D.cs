@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             get { return new ViewModel.RangePlots2D(); }
         }
 
-        public new DMNodePlacement Placement { get { return DMNodePlacement.PLACEMENT_ON_DATA; } }
+        public new DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
         public new string CLSID { get { return "{c9e2a265-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
         public override void event_SelectVariables(object sender, ViewModelEventArgs e)

@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         new private ViewModel.RawDataPlots3D Parameters { get => (ViewModel.RawDataPlots3D)this._Parameters; set => this._Parameters = value; }
         public override ViewModelMainBase NewParameters => new ViewModel.RawDataPlots3D();
 
-        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.dmpGraphs;
+        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
 
         /// <summary>
         /// Same value as the Guid attribute above, in braces, as the host expects.

@@ -34,7 +34,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     /// <summary>
     /// Define the placement of the node where the node will be inserted when dragged to the Data Miner diagram.
     /// </summary>
-    public DMNodePlacement Placement { get { return DMNodePlacement.Graph; } }
+    public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
     /// <summary>
     /// CLSID of the Node

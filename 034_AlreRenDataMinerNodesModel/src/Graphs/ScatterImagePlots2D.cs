@@ -42,7 +42,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// </summary>
         public override ViewModelMainBase NewParameters => new ViewModel.ScatterImagePlots2D();
 
-        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.MODELING;
+        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
 
         /// <summary>
         /// Must match the Guid attribute on the class.

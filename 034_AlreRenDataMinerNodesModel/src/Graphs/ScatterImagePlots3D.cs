@@ -49,7 +49,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DM_InputOutput;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -60,7 +60,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.DM_PLACEMENT_GRAPHS;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

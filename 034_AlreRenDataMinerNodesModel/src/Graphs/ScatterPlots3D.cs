@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public STATISTICADataMiner.DMNodePlacement Placement  
         {   get
             {
-                return DMNodePlacement.InStatistica;  //מ Specifies if the node bar in the ribbon or within STATISTICA
+                return DMNodePlacement.scDMPlacementAnalysis;  //מ Specifies if the node bar in the ribbon or within STATISTICA
             }
         }
 

@@ -42,7 +42,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// <summary>
         ///     Specifies the node interface type for the IDMNode interface.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.DMNP_DM_NODE_COMPARER;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         /// <summary>
         ///     Identifies this DLL with a global unique identifier. This value should not

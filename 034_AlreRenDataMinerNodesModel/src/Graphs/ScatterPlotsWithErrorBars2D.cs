@@ -45,7 +45,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
       #endregion Properties
 
       public DMNodePlacement Placement {
-         get { return DMNodePlacement.SPECIAL_PURPOSE; }
+         get { return DMNodePlacement.scDMPlacementAnalysis; }
       }
 
       // CAUTION: This identifier must be in sync with the GUID specified

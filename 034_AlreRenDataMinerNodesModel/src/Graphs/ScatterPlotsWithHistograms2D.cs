@@ -56,7 +56,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public DMNodePlacement Placement
         {
             // The node is always placed as a result node.
-            get { return DMNodePlacement.Result; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         #endregion
 

@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.kDocumentMode;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

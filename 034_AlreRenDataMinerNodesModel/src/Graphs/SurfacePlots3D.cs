@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         #region ================== Properties ==================
         private AlreRen.DataMinerNodes.ViewModel.SurfacePlots3D Parameters { get => (AlreRen.DataMinerNodes.ViewModel.SurfacePlots3D)_Parameters; set => _Parameters = value; }
         public override ViewModelMainBase NewParameters { get => new AlreRen.DataMinerNodes.ViewModel.SurfacePlots3D(); }
-        public DMNodePlacement Placement { get => DMNodePlacement.dmNPValuesProcGraph; }
+        public DMNodePlacement Placement { get => DMNodePlacement.scDMPlacementAnalysis; }
         public string CLSID { get => "{c9e2a3e7-3d45-11d4-9ff4-00c04fa0d540}"; }
         #endregion
 

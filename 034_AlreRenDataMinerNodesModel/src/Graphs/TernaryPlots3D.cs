@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// Parameters (Example)
         public override ViewModel.ViewModelMainBase NewParameters { get { return new ViewModel.TernaryPlots3D(); } }
         /// Placement
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.miangCatBased; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
 
         /// Unique Identifier for this node - should be unique across all instances of a node.
         public String CLSID

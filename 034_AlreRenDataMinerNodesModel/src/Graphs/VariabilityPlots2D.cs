@@ -36,7 +36,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             get
             {
-                return DMNodePlacement.kResults;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// <summary>
         /// Determines the menu in which the node will be placed.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.statGraphs;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         public string CLSID => "{c9e2a3e2-3d45-11d4-9ff4-00c04fa0d540}";
         #endregion

@@ -906,7 +906,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DMNPLACEMENT_HIERARCHICAL; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion

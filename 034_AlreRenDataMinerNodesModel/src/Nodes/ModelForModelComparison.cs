@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
             switch (node.Type)
             {
                 #region Assigned nodes - recycling
-                case STATISTICADataMiner.DMNodeType.OpenDocument:
+                case STATISTICADataMiner.DMNodeType.scDMAnalysisNode2:
 #pragma warning disable 618
                     // An open-document node only qualifies when its IDMNode implements the IDMNode
                     // interface, is not itself a comparison node, and has a document.
@@ -105,11 +105,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     boolOut = true;
                     break;
                 #endregion
-                case STATISTICADataMiner.DMNodeType.DataMining:
-                case STATISTICADataMiner.DMNodeType.Analysis:
-                case STATISTICADataMiner.DMNodeType.Model:
-                case STATISTICADataMiner.DMNodeType.Graphs:
-                case STATISTICADataMiner.DMNodeType.BasicStatistics:
+                case STATISTICADataMiner.DMNodeType.scDMAnalysisNode:
                     boolOut = true;
                     break;
                 default:
@@ -123,7 +119,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                 global::STATISTICA.InputDescriptor inputdescriptor = null;
                 // Open-document nodes provide their dataset structure through
                 // GetOutputDatasetStructure; other accepted types expose InputDescriptor directly.
-                if (node.Type == STATISTICADataMiner.DMNodeType.OpenDocument)
+                if (node.Type == STATISTICADataMiner.DMNodeType.scDMAnalysisNode2)
                 {
 #pragma warning disable 618
                     bool recycledNode = false;

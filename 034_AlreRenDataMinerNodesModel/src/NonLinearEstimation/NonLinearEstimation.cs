@@ -35,7 +35,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         #endregion
 
         #region STATISTICADataMiner.IDMNode
-        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.Analysis;
+        public STATISTICADataMiner.DMNodePlacement Placement => STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis;
 
         public string CLSID => "{c9e2a2ef-3d45-11d4-9ff4-00c04fa0d540}";
 

@@ -1002,7 +1002,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         {
             // Batch placement is required so that the deployment node can compute scores on the
             // fly.
-            get { return DMNodePlacement.dmplace_SubStationBatch; } // we must be a batch process to be able to compute scores on the fly for deployment node
+            get { return DMNodePlacement.scDMPlacementAnalysis; } // we must be a batch process to be able to compute scores on the fly for deployment node
         }
 
         #endregion

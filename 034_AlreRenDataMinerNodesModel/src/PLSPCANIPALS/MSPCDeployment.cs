@@ -76,7 +76,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         /// <summary>
         /// Where this node is located in the node tree.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.Model;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
         /// <summary>
         /// Does this node supply data.

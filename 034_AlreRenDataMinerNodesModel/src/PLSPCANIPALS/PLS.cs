@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Analysis; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #endregion

@@ -617,7 +617,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             get
             {
                 // The node is placed among output nodes.
-                return (STATISTICADataMiner.DMNodePlacement.DMNPM_OUTPUT);
+                return (STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis);
             }
         }
     }

@@ -941,7 +941,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         /// <summary>
         /// Specifies where this node is placed on the Model tab of the Document flow partition.
         /// </summary>
-        public DMNodePlacement Placement { get { return DMNodePlacement.dmPlaceModel; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         #endregion
     }

@@ -38,7 +38,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
 
         public override ViewModelMainBase NewParameters { get { return new RunSimulationViewModel(); } }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.Simulation; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
 
         public override void event_SelectVariables(object sender, ViewModelEventArgs e) {
             RunSimulationViewModel currentViewModel = e.Parameters as RunSimulationViewModel;

@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
     }
     public STATISTICADataMiner.DMNodePlacement Placement
     {
-      get { return STATISTICADataMiner.DMNodePlacement.StartOnly; }
+      get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementReport; }
     }
     public string CLSID
     {
@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
     }
     public STATISTICADataMiner.DMNodeType NodeType
     {
-      get { return STATISTICADataMiner.DMNodeType.NODE_DATAANALYSIS; }
+      get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; }
     }
     public override int GetMaxNumberOfInputs(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode)
     {

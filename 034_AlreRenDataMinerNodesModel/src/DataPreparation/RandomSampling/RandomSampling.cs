@@ -54,7 +54,7 @@ namespace AlreRen.DataMinerNodes.Model.DataPreparation.RandomSampling
         {
             get
             {
-                return DMNodePlacement.After;
+                return DMNodePlacement.scDMPlacementTransform;
             }
         }
         #endregion

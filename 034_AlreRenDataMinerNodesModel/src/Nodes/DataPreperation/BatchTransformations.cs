@@ -39,13 +39,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.kDMPlacement_Analysis;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
             }
         }
 
         public override void GetIcon(out STATISTICADataMiner.DMIconType pType, out object pvIcon)
         {
-            pType = STATISTICADataMiner.DMIconType.kDMIconTypeResID;
+            pType = STATISTICADataMiner.DMIconType.scDMIconTypeResource;
             // Resource ID of the node icon in the host's resources.
             pvIcon = 61135;
         }

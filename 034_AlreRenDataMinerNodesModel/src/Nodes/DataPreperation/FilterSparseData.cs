@@ -33,7 +33,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         /// resolve to this class.
         /// </summary>
         public string CLSID { get { return "{c9e2a12b-3d45-11d4-9ff4-00c04fa0d540}"; } }
-        public DMNodePlacement Placement { get { return DMNodePlacement.DMNP_Other; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
 
         //GetOutputDatasetUniqueValues
         public override int GetOutputDatasetUniqueValues(IDMNodeHelper DataMiner, DataMinerNode pThisNode, DMUniqueValuesOptions options, object variables, int maxNbValues, double maxVal, out object pvUniqueValues, out object pvLabels, out int pValidN, out double pMean, out double pStdDev)

@@ -38,7 +38,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.kDMPlacement_Analysis;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
             }
         }
 

@@ -163,7 +163,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
         public string CLSID { get { return "{c9e2a112-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.PLACEMENT_POSTPROCESSING; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
 
         /// <summary>
         /// Recoding can change values and add variables, so unique values come from the changed

@@ -34,7 +34,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
         public string CLSID { get { return "{c9e2a137-3d45-11d4-9ff4-00c04fa0d540}"; } }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.PLACEMENT_POSTPROCESSING; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
 
         /// <summary>
         /// Outlier recoding changes values, so unique values come from the output structure.

@@ -64,7 +64,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         {
             get
             {
-                return DMNodePlacement.Before;
+                return DMNodePlacement.scDMPlacementTransform;
             }
         }
 

@@ -316,7 +316,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             // This indexes the ModelComparisonNode key directly. Only that node type is collected
             // under the Consumer flag, but if the key is absent the lookup throws
             // KeyNotFoundException.
-            foreach (NodeAndInterface q in modelnodes[DMNodeType.ModelComparisonNode])
+            foreach (NodeAndInterface q in modelnodes[DMNodeType.scDMAnalysisNode])
             {
                 returnvalue.Add(q.Node);
             }
@@ -406,7 +406,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 switch (kvp.Key)
                 {
                     #region Type: Data
-                    case DMNodeType.DataNode:
+                    case DMNodeType.scDMInputSpreadsheetNode:
                         {
                             // Flag All is 0, so it has to be tested separately. Masking against 0
                             // would never match.
@@ -435,7 +435,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                     #endregion
                     #region Type: Model Comparison
 
-                    case DMNodeType.ModelComparisonNode:
+                    case DMNodeType.scDMAnalysisNode:
                         {
                             foreach (DataMinerNode node in kvp.Value)
                             {
@@ -508,7 +508,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             arrNodes = null;
             error = ErrorCodes.None;
             // Get all nodes is ParentNodes
-            STATISTICADataMiner.DataMinerNodes connectedNodes = pThisNode.get_ParentNodes(DMNodeType.DataMinerNodeType);
+            STATISTICADataMiner.DataMinerNodes connectedNodes = pThisNode.get_ParentNodes(DMNodeType.scDMAllNodeTypes);
 
             // No parent links at all is reported as NoNodeConnected.
             if (connectedNodes == null || connectedNodes.Count <= 0)

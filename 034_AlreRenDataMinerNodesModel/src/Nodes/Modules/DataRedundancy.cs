@@ -47,7 +47,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.Normal; }
+            get { return DMNodePlacement.scDMPlacementTransform; }
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
 
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DMNodePlacementBottom; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
         public string CLSID
         {
@@ -102,9 +102,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
         {
             // Stays MaybeLater unless a branch below decides otherwise, so an output-type
             // connection or a null other node is deferred rather than refused.
-            STATISTICADataMiner.DMNodeCanConnectResult Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultMaybeLater;
+            STATISTICADataMiner.DMNodeCanConnectResult Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMDoDefault;
 
-            if ((Type == STATISTICADataMiner.DMNodeAddConnectionType.DMNodeInput) && (pOther != null))
+            if ((Type == STATISTICADataMiner.DMNodeAddConnectionType.scDMAddParent) && (pOther != null))
             {
                 STATISTICADataMiner.IDMNode DMN_Other = null;
                 try
@@ -150,7 +150,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                 // dependent-variable check runs.
                 if (PM_Other != null)
                 {
-                    Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultNo;
+                    Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
                 }
                 else if (DMN_Other != null && pParent == null)
                 {
@@ -182,11 +182,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                 {
                     switch (pOther.Type)
                     {
-                        case STATISTICADataMiner.DMNodeType.DMNodeTypeDataInput:
-                        case STATISTICADataMiner.DMNodeType.DMNodeTypeWorkSheet:
-                        case STATISTICADataMiner.DMNodeType.DMNodeTypeGraph:
-                        case STATISTICADataMiner.DMNodeType.DMNodeTypeMemoryDataset:
-                        case STATISTICADataMiner.DMNodeType.DMNodeTypeDataset:
+                        case STATISTICADataMiner.DMNodeType.scDMInputSpreadsheetNode:
+                        case STATISTICADataMiner.DMNodeType.scDMExcelInputNode:
+                        case STATISTICADataMiner.DMNodeType.scDMResultSpreadsheetNode:
+                        case STATISTICADataMiner.DMNodeType.scDMResultInputSpreadsheetNode:
+                        case STATISTICADataMiner.DMNodeType.scDMInPlaceDBNode:
                             try
                             {
                                 otherModelComparisonNodeInterface = new DataSourceDeploymentModelComparison(pOther);
@@ -199,7 +199,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                         default:
                             // Unrecognised node types that are not DMNodes are accepted without
                             // any dependent-variable check.
-                            Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultYes;
+                            Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
                             break;
                     }
                 }
@@ -207,7 +207,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                 // Only reached when the other node's dependent variable can be determined; the
                 // rule is that every input must have a different target, so a name equal to this
                 // node's target is refused.
-                if (Result != STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultNo &&
+                if (Result != STATISTICADataMiner.DMNodeCanConnectResult.scDMNo &&
                     otherModelComparisonNodeInterface != null)
                 {
                     bool IsThisNodeConnectedToOtherNodes = false;
@@ -222,7 +222,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                         // such a connection is refused.
                         if (!IsThisNodeConnectedToOtherNodes)
                         {
-                            Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultNo;
+                            Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
                         }
                         else if (ThisNodeDependentVariable != null)
                         {
@@ -230,24 +230,24 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                             // "y" count as different targets.
                             if (ThisNodeDependentVariable.Equals(OtherNodeDependentVariable))
                             {
-                                Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultNo;
+                                Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
                             }
                             else
                             {
-                                Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultYes;
+                                Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
                             }
                         }
                         else
                         {
                             // This node is connected but its target could not be determined, so
                             // the connection is refused rather than risk a duplicate.
-                            Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultNo;
+                            Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMNo;
                         }
                     }
                     else
                     {
                         // Nothing is connected to the other node!
-                        Result = STATISTICADataMiner.DMNodeCanConnectResult.DMNodeCanConnectResultYes;
+                        Result = STATISTICADataMiner.DMNodeCanConnectResult.scDMYes;
                     }
                 }
             }

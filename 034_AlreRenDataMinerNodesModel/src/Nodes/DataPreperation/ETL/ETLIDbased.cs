@@ -37,7 +37,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
 
         public STATISTICADataMiner.DMNodePlacement Placement 
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DM_NODEPLACEMENT_CANCREATEDATASET; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform; }
         }
 
         /// <summary>

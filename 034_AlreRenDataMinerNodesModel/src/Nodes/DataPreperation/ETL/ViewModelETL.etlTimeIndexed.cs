@@ -59,7 +59,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
         {
             get
             {
-                return DMNodePlacement.dmNodePlacementTransformational;
+                return DMNodePlacement.scDMPlacementTransform;
             }
         }
 

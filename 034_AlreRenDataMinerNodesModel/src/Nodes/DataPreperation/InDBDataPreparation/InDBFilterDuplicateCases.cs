@@ -167,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
         /// the dataminer project.</value>
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return STATISTICADataMiner.DMNodePlacement.DMNP_LEFT_TO_OTHERS; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform; }
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
         /// <value>The type of the node.</value>
         public STATISTICADataMiner.DMNodeType NodeType
         {
-            get { return STATISTICADataMiner.DMNodeType.DMNT_SIMPLE_DATA_EXPLORATION; }
+            get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; }
         }
         #endregion
 

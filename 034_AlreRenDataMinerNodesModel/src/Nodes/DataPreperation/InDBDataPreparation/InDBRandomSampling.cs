@@ -90,7 +90,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.kDMNodePlacementDataPreparation; }
+            get { return DMNodePlacement.scDMPlacementTransform; }
         }
 
         public override int GetMaxNumberOfInputs(IDMNodeHelper DataMiner, DataMinerNode pThisNode)

@@ -31,7 +31,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
 
         public string CLSID { get { return "{47450245-BC24-48EF-8E6D-7E4CDEB47FA5}";} }
 
-        public DMNodePlacement Placement { get { return DMNodePlacement.PLACEMENT_MIDDLE; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementTransform; } }
 
         public override bool IsInDBNode() { return true; }
 
@@ -43,7 +43,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
         /// </summary>
         public override bool HasOutputDataset { get { return (this.Parameters != null && ((InDBSortSpec)this.Parameters.Specifications).CreateSpreadsheet); } }
 
-        public DMNodeType NodeType { get { return DMNodeType.NODE_DATAMANAGEMENT; } }
+        public DMNodeType NodeType { get { return DMNodeType.scDMAnalysisNode; } }
 
         public override int GetMaxNumberOfInputs(IDMNodeHelper DataMiner, DataMinerNode pThisNode){return(1); }
 

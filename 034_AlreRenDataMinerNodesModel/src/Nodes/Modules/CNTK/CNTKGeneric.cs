@@ -36,7 +36,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.CNTK
         {
             get
             {
-                return DMNodePlacement.Model;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -42,7 +42,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.DataManagement
 
 	public override void GetIcon(out DMIconType pType, out object pvIcon)
 		{
-			pType = DMIconType.IconResource;
+			pType = DMIconType.scDMIconTypeResource;
             pvIcon = 61158;
 		}
 
@@ -50,7 +50,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.DataManagement
         {
             get
             {
-                return DMNodePlacement.Data;
+                return DMNodePlacement.scDMPlacementAcquisition;
             }
         }
 		

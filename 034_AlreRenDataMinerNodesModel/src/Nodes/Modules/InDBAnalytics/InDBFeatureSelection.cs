@@ -56,7 +56,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.DMN_Write; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override Boolean HasOutputQuery

@@ -234,7 +234,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         public override STATISTICADataMiner.DMNodeType NodeType
         {
-            get { return STATISTICADataMiner.DMNodeType.dmReporting; }
+            get { return STATISTICADataMiner.DMNodeType.scDMAnalysisNode; }
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         {
             get
             {
-                return STATISTICADataMiner.DMNodePlacement.dmPlaceDataPreperation;
+                return STATISTICADataMiner.DMNodePlacement.scDMPlacementTransform;
             }
         }
 

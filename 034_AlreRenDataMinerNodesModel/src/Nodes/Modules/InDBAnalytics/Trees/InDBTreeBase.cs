@@ -116,7 +116,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                 double punMissingValCnt = 0;
                 double punMaxLabelLen = 0;
                 DMNodeHelperStateFlags nState = pDataMinerHelper.StateFlags;
-                pDataMinerHelper.StateFlags |= DMNodeHelperStateFlags.DMNodeHelperState_ProgressOff;
+                pDataMinerHelper.StateFlags |= DMNodeHelperStateFlags.scDMDoNotWarnBeforeQuery;
                 int nRetStatus =
                             pDataMinerHelper.GetInputDatasetUniqueValues(
                               pThisNode,

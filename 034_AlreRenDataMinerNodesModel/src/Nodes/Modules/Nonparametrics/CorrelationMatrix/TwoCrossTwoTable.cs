@@ -371,7 +371,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
         /// <summary>
         /// This property defines the placement of the node in the DataMiner Node Category Palette
         /// </summary>
-        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.NONPARAMETRIC; } }
+        public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
         #endregion
 
     }

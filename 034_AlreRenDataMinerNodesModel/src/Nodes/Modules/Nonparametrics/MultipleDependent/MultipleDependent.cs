@@ -293,7 +293,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
         /// <summary>
         /// Places the node in the middle position of the workspace.
         /// </summary>
-        public DMNodePlacement Placement => DMNodePlacement.MiddleMost;
+        public DMNodePlacement Placement => DMNodePlacement.scDMPlacementAnalysis;
 
        
         #endregion

@@ -397,6 +397,6 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 			GC.KeepAlive(analysis);
 		}
 
-		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.DMNODEPLACEMENT_SPECIAL1; } }
+		public STATISTICADataMiner.DMNodePlacement Placement { get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; } }
 	}
 }

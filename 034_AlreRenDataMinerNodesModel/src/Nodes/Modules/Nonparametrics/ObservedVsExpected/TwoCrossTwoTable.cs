@@ -249,6 +249,6 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
         /// <summary>
         /// The node is placed in the middle position of the workflow.
         /// </summary>
-        public DMNodePlacement Placement { get { return DMNodePlacement.nppMiddle; } }
+        public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
     }
 }

@@ -259,7 +259,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.OrdinalDescr
         #region IDMNode Members
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmDataInspection; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         #endregion
     }

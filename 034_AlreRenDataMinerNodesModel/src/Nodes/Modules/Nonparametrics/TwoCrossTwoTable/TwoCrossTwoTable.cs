@@ -239,7 +239,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoT
         #region IDMNode Members
         public DMNodePlacement Placement
         {
-            get { return DMNodePlacement.dmDataInspection; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
         #endregion
     }

@@ -694,7 +694,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
             get
             {
                 // The node is placed with the data-entry nodes.
-                return DMNodePlacement.DATAENTRY;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

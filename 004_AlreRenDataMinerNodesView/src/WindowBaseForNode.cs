@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ViewModel = AlreRen.DataMinerNodes.ViewModel;
 using WpfControlLibrary = AlreRen.WpfControlLibrary;
-using Model = AlreRen.DataMinerNodes.ViewModel;
 using System.Collections;
 using System.Windows;
 using System.Windows.Media;
@@ -12,6 +11,8 @@ using System.Windows.Controls;
 
 namespace AlreRen.DataMinerNodes.View
 {
+    // inside the namespace, so that it is found before the namespace AlreRen.DataMinerNodes.Model
+    using Model = AlreRen.DataMinerNodes.ViewModel;
     /// <summary>
     /// base class (derived from AlreRen.WpfControlLibrary.WindowBase) to be used for dialog boxes
     /// </summary>

@@ -26,6 +26,7 @@ using STATISTICA;         // Used to dig into Spreadsheets to show variables use
 using STATISTICADataMiner;   // STATISTICA References.
 using static WorkspacePub.WorkspacePubBaseWPF;
 using PropertyGridHelper;    // Used for several methods here.
+using PropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid;
 
 namespace WorkspacePub
 {

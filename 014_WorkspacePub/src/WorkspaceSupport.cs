@@ -22,7 +22,7 @@ namespace WorkspacePub
     using STATISTICADataMiner;
     using AlreRen.STATISTICA.Solution.Resources.WorkspacePub;
     using System.Xml.XPath;
-    using WorkspacePubBaseWPF;
+    using static WorkspacePubBaseWPF;
     using GenericCodeNode;
 
     internal partial class WorkspaceSupport

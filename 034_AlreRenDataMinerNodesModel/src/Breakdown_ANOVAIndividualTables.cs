@@ -262,13 +262,13 @@ namespace AlreRen.DataMinerNodes.Model
                 int[] var_in = variableIDs;
                 int[] dvl_in = new int[var_in.Length];
                 int[] fcp_in = new int[var_in.Length];
-                Support.SupportFunctions.Populate(dvl_in, 1);
-                Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
+                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(dvl_in, 1);
+                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
                 if (AlreRen.STATISTICA.NET.Include.Support.Funcs.InternalCodeSelectionDialog1(ref pvar, 1, Model.Support.Resource.ID_SELECTCODES,
                     callbackPointsLoopCount, var_in.Length, var_in, dvl_in, fcp_in, int.MinValue, false, int.MaxValue, false, effective_num_byvar1,
                     var_in.Length, pcbp_array, codesString) == 1)
                 {
-                    var results = Support.SupportFunctions.ConvertToArray < int >(effective_num_byvar1);
+                    var results = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray < int >(effective_num_byvar1);
 
                     // Product of the effective code counts per grouping variable, for example 4 ×
                     // 5 = 20 groups. Post hoc is enabled only when this product is at most
@@ -356,7 +356,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                             if (saveSettings)
                             {
-                                int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                                int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                                 parameters._CategorizedBoxWhiskerPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                             }
                             else
@@ -425,7 +425,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._CategorizedHistogramsVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                         }
                         else
@@ -583,8 +583,8 @@ namespace AlreRen.DataMinerNodes.Model
                     // prior check states in columnNo stay in place.
                     if ((columnIDsToBeChecked != null) && (columnIDsToBeChecked.GetType().BaseType == typeof(Array)))
                     {
-                        columnNo = Support.SupportFunctions.ConvertToArray<short>(columnIDsToBeChecked);
-                        listcount = Support.SupportFunctions.ConvertToArray<short>(effectiveCount)[0];
+                        columnNo = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<short>(columnIDsToBeChecked);
+                        listcount = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<short>(effectiveCount)[0];
                     }
 
                     // With nothing checked, the previous factor selection is kept rather than
@@ -740,7 +740,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._CategorizedNormalPPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                         }
                         else
@@ -801,7 +801,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._CategorizedHalfNormalPPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                         }
                         else
@@ -862,7 +862,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._CategorizedDetrendedNormalPPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                         }
                         else
@@ -923,7 +923,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._Means_STDVsPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                         }
                         else
@@ -1102,7 +1102,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (saveSettings)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VariableList1);
                             parameters._InteractionPlotVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
 
                             // The arrange dialog is needed only when there is more than one
@@ -1227,8 +1227,8 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (retValue)
                         {
-                            int[] variableIndexes1 = Support.SupportFunctions.ConvertToArray<int>(data_VarArray1);
-                            int[] variableIndexes2 = Support.SupportFunctions.ConvertToArray<int>(data_VarArray2);
+                            int[] variableIndexes1 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VarArray1);
+                            int[] variableIndexes2 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(data_VarArray2);
                             parameters._CategorizedScatterplotFirstVariableList = VariableIndexesToVariableNames(variableIndexes1, inputDataSource);
                             parameters._CategorizedScatterplotSecondVariableList = VariableIndexesToVariableNames(variableIndexes2, inputDataSource);
                             parameters.CategorizedScatterplot = true;
@@ -1275,7 +1275,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // Ranges below are resolved against this list, so they follow its order
                         // rather than numeric order.
                         pSpr.GetUniqueValues(groupingVarIDs[j], true, out ORIGINALvalues, out UPDATEDvalues); //call this function will detect all of the codes in the column.
-                        string[] uniqueInputValues_Temp2 = Support.SupportFunctions.ConvertToArray<string>(UPDATEDvalues); //so that data_vars can be type casted.
+                        string[] uniqueInputValues_Temp2 = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<string>(UPDATEDvalues); //so that data_vars can be type casted.
 
                         //Fix the variable values in the uniqueInputValues array....
                         for (int k = 0; k < uniqueInputValues_Temp2.Length; k++)
@@ -1542,8 +1542,8 @@ namespace AlreRen.DataMinerNodes.Model
                                 //convert back to Int16 array values from opaque type....
                                 if ((columnIDsToBeChecked != null) && (columnIDsToBeChecked.GetType().BaseType == typeof(Array)))
                                 {
-                                    staiv = Support.SupportFunctions.ConvertToArray<short>(columnIDsToBeChecked);
-                                    val = Support.SupportFunctions.ConvertToArray<short>(effectiveCount);
+                                    staiv = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<short>(columnIDsToBeChecked);
+                                    val = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<short>(effectiveCount);
                                 }
 
                                 string selectedGroups = "";
@@ -1703,14 +1703,14 @@ namespace AlreRen.DataMinerNodes.Model
                 var var_in = CODEfind_var_in;
                 var dvl_in = new int[var_in.Length];
                 var fcp_in = new int[var_in.Length];
-                Support.SupportFunctions.Populate(dvl_in, 1);
-                Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
+                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(dvl_in, 1);
+                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
 
                 if (AlreRen.STATISTICA.NET.Include.Support.Funcs.InternalCodeSelectionDialog1(ref pvar, 1, Model.Support.Resource.ID_SELECTCODES,
                     callbackPointsLoopCount, var_in.Length, var_in, dvl_in, fcp_in, int.MinValue, false, int.MaxValue, false, effective_num_byvar1,
                     var_in.Length, pcbp_array, codeListUserInput) == 1)
                 {
-                    var results = Support.SupportFunctions.ConvertToArray<int>(effective_num_byvar1);
+                    var results = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<int>(effective_num_byvar1);
 
                     int m = 1;
                     for (int ig = 0; ig < results.Length; ig++)

@@ -544,7 +544,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 // The unique values of the chosen factor decide how many contrast
                                 // coefficients are expected.
                                 dataset.GetUniqueValues(secondVariableIndex[Parameters.Results.CategoricalFactorIndexComps], true, out uniqueValues, out stats);
-                                string[] allPSStat = Support.SupportFunctions.ConvertToArray<string>(stats);
+                                string[] allPSStat = AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.ConvertToArray<string>(stats);
                                 string[] contrastCoefficient = Parameters.Specifications.Contrast.Split(new char[] { ' ' });
                                 // Coefficients are applied only when their count equals the number
                                 // of unique values or the number of entries in stats. For example,

@@ -698,7 +698,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // degenerate statistics.
                     if (Parameters.WeightVariable != null && Parameters.IsWeightOn)
                     {
-                        global::STATISTICA.Spreadsheet sumOfWeights = inpDesc.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as global::STATISTICA.Spreadsheet;
+                        global::STATISTICA.Spreadsheet sumOfWeights = inpDesc.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(newQuery.CasewiseDeletedSumofWts(), true, 0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as global::STATISTICA.Spreadsheet;
                         if (sumOfWeights != null)
                         {
                             if (sumOfWeights.get_Value(1, 1) < 3)
@@ -710,7 +710,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // This single query result feeds every later table: summary, matrix, partials
                     // and covariances are all built from correlationsFT.
-                    correlationsFT = AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(newQuery, inpDesc.get_InDBAnalyticsInfo().InDBQueryHelper);
+                    correlationsFT = AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(newQuery, inpDesc.get_InDBAnalyticsInfo().get_InDBQueryHelper());
                     // An output choice that cannot exist in the current list mode is reset to
                     // Original. Matrix and covariance outputs exist only for one list, and the
                     // partial outputs only for two. Without the reset, ppOutputData would stay

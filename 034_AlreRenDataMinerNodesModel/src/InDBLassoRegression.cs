@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerNodes.Model
 					try
 					{
 						string query = sCov[0];
-						outputmeans = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeans
+						outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeans
 						m_dYM = outputmeans.get_Value(1, 1);
 						// The placeholders must be filled in with invariant culture, because a
 						// comma decimal separator would break the SQL.
@@ -263,10 +263,10 @@ namespace AlreRen.DataMinerNodes.Model
 							sCov[1] = sCov[1].Replace(string.Format("[v{0}]", i - 1), m_vXM[i - 2].ToString("G", CultureInfo.InvariantCulture));
 						}
 						query = sCov[1];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix
 
 						query = sCov[2];
-						outputvariance = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputvariance = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						m_dYS = outputvariance.get_Value(1, 1);
 						sCov[3] = sCov[3].Replace("[vy]", m_dYS.ToString("G", CultureInfo.InvariantCulture));
 
@@ -285,11 +285,11 @@ namespace AlreRen.DataMinerNodes.Model
 							}
 						}
 						query = sCov[3];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
 
 						//Compute weights after scaling the columns
 						query = sCov[4];
-						outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						for (int i = 1; i <= m_iVars; ++i)
 						{
 							m_vG.Add(outputWts.get_Value(1, i));
@@ -324,16 +324,16 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						List<double> outputsum = new List<double>();
 						string query = sCov[0];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix squared
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix squared
 
 						query = sCov[1];
-						outputmeans = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						for (int i = 1; i <= m_iVars + 1; ++i)
 						{
 							outputsum.Add(outputmeans.get_Value(1, i));
 						}
 						query = sCov[2];
-						outputvariance = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputvariance = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						for (int i = 1; i <= m_iVars + 1; ++i)
 						{
 							// Without an intercept the scale is sqrt(E[x^2] - sum), computed from
@@ -355,11 +355,11 @@ namespace AlreRen.DataMinerNodes.Model
 
 						}
 						query = sCov[3];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
 
 						//Compute weights after scaling the columns
 						query = sCov[4];
-						outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						for (int i = 1; i <= m_iVars; ++i)
 						{
 							// Without an intercept the diagonal becomes 1 + sum / scale^2. With
@@ -417,7 +417,7 @@ namespace AlreRen.DataMinerNodes.Model
 				List<string> cov = pLassoRegression.StandardizationQuery(LassoAnalysisType.scLogistic, Parameters.Specifications.IncludeIntercept, m_iVars);
 
 				string query = cov[0];
-				Spreadsheet outputmeans = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+				Spreadsheet outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 				if (Parameters.Specifications.IncludeIntercept)
 				{
 					Spreadsheet outputvariance = null;
@@ -430,10 +430,10 @@ namespace AlreRen.DataMinerNodes.Model
 							cov[1] = cov[1].Replace(string.Format("[v{0}]", i), m_vXM[i - 1].ToString("G", CultureInfo.InvariantCulture));
 						}
 						query = cov[1];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - centerMatrix
 
 						query = cov[2];
-						outputvariance = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputvariance = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						for (int i = 1; i <= m_iVars; ++i)
 						{
 							m_vXS.Add(outputvariance.get_Value(1, i));
@@ -448,7 +448,7 @@ namespace AlreRen.DataMinerNodes.Model
 						}
 
 						query = cov[3];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
 
 					}
 					catch
@@ -480,7 +480,7 @@ namespace AlreRen.DataMinerNodes.Model
 							}
 						}
 						query = cov[1];
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, false, 0, Resource.ID_LASSO_STANDARDIZEMATRIX); // Temporary table - scaleMatrix
 
 					}
 					catch
@@ -881,7 +881,7 @@ namespace AlreRen.DataMinerNodes.Model
 									// Each candidate needs a fresh X_j·r from the database,
 									// because the residual table changes after every accepted
 									// step.
-									Spreadsheet outputmatrx = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.DotProductXYQuery(LassoAnalysisType.scLinear, j + 1),
+									Spreadsheet outputmatrx = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.DotProductXYQuery(LassoAnalysisType.scLinear, j + 1),
 										true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product, is actually X*Y*
 									try
 									{
@@ -932,7 +932,7 @@ namespace AlreRen.DataMinerNodes.Model
 										//Pass the named scaled predictor in the database
 										List<string> outputy = pLassoRegression.UpdateYQuery(LassoAnalysisType.scLinear, j + 1, da); //Update R, j+1 are the indices of predictors
 
-										pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputy[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update Y values
+										pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputy[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update Y values
 							
 									}
 								}
@@ -955,7 +955,7 @@ namespace AlreRen.DataMinerNodes.Model
 									string query = pLassoRegression.GradientQuery(LassoAnalysisType.scLinear, m_iVars, violations);
 									if (!String.IsNullOrEmpty(query))
 									{
-										outputmaxdiff = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
+										outputmaxdiff = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
 									}
 									try
 									{
@@ -1005,7 +1005,7 @@ namespace AlreRen.DataMinerNodes.Model
 							{
 								int k = m_vIA[j];
 								xtx = 0.0;
-								Spreadsheet outputmatrx = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(
+								Spreadsheet outputmatrx = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(
 									pLassoRegression.DotProductXYQuery(LassoAnalysisType.scLinear, k + 1),
 									true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product, is actually X*Z
 
@@ -1046,7 +1046,7 @@ namespace AlreRen.DataMinerNodes.Model
 									//Pass the named scaled predictor in the database
 									List<string> outputy = pLassoRegression.UpdateYQuery(LassoAnalysisType.scLinear, k + 1, da); //Update R, k+1 are the indices of predictors
 
-									pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputy[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update Y values
+									pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputy[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update Y values
 
 
 								}
@@ -1149,7 +1149,7 @@ namespace AlreRen.DataMinerNodes.Model
 				// count, weight sum and residual slope are read back.
 				if (1 == logisticinitqueries.Count)
 				{
-					outputdata = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(logisticinitqueries[0], true, 0, "Initializing parameters") as Spreadsheet;
+					outputdata = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[0], true, 0, "Initializing parameters") as Spreadsheet;
 					if (null != outputdata)
 					{
 						m_iCases = Convert.ToInt32(outputdata.get_Value(1, 1));
@@ -1168,7 +1168,7 @@ namespace AlreRen.DataMinerNodes.Model
 				}
 				else
 				{
-					outputest = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(logisticinitqueries[0], true, 0, "Initializing parameters") as Spreadsheet;
+					outputest = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[0], true, 0, "Initializing parameters") as Spreadsheet;
 					if (null != outputest)
 					{
 						if (Parameters.Specifications.IncludeIntercept)
@@ -1199,9 +1199,9 @@ namespace AlreRen.DataMinerNodes.Model
 					// comma-decimal locale the generated SQL would carry commas.
 					logisticinitqueries[1] = logisticinitqueries[1].Replace("q0", init.ToString());
 					logisticinitqueries[1] = logisticinitqueries[1].Replace("xmz", hess_int.ToString());
-					pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(logisticinitqueries[1], false, 0, "");
+					pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[1], false, 0, "");
 
-					outputest = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(logisticinitqueries[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
+					outputest = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
 					if (null != outputest)
 					{
 						m_iCases = Convert.ToInt32(outputest.get_Value(1, 1));
@@ -1218,7 +1218,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 				#region Lambda Zero
 				//Compute the gradient
-				outputint = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.GradientQuery(LassoAnalysisType.scLogistic, m_iVars, violations), true, 0, Resource.ID_LASSO_COMPGRADIENT) as Spreadsheet;
+				outputint = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.GradientQuery(LassoAnalysisType.scLogistic, m_iVars, violations), true, 0, Resource.ID_LASSO_COMPGRADIENT) as Spreadsheet;
 				if (null != outputint)
 				{
 					for (int j = 1; j <= m_iVars; ++j)
@@ -1262,7 +1262,7 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						//This updates the xv matrix for each non-linear-Lasso run
 						violations = new List<int>(Enumerable.Repeat<int>(1, m_iVars));
-						Spreadsheet outputxvt = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.LogisticXVQuery(false,m_iVars, violations), 
+						Spreadsheet outputxvt = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.LogisticXVQuery(false,m_iVars, violations), 
 							true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
 						//Reset to zero, otherwise the strong rules conditions are met apriori
 						violations = new List<int>(Enumerable.Repeat<int>(0, m_iVars));
@@ -1358,7 +1358,7 @@ namespace AlreRen.DataMinerNodes.Model
 							string query = pLassoRegression.LogisticXVQuery(true, m_iVars, violations);
 							if (!String.IsNullOrEmpty(query))
 							{
-								Spreadsheet outputxv1 = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(
+								Spreadsheet outputxv1 = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(
 									query,
 									true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
 								// The Hessian query returns only flagged columns, in index order,
@@ -1389,7 +1389,7 @@ namespace AlreRen.DataMinerNodes.Model
 							{
 								if (0 != violations[j])
 								{
-									Spreadsheet outputxvr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(
+									Spreadsheet outputxvr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(
 										pLassoRegression.DotProductXYQuery(LassoAnalysisType.scLogistic, j + 1),
 										true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
 									double res = outputxvr.get_Value(1, 1);
@@ -1418,12 +1418,12 @@ namespace AlreRen.DataMinerNodes.Model
 										Spreadsheet outputr = null;
 										if (1 == outputrs.Count)
 										{
-											outputr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[0], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Update R database
+											outputr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[0], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Update R database
 										}
 										else
 										{
-											pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
-											outputr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[1], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Rt*R
+											pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
+											outputr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[1], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Rt*R
 										}
 										res_slope = outputr.get_Value(1, 1);
 										Marshal.ReleaseComObject(outputr);
@@ -1462,7 +1462,7 @@ namespace AlreRen.DataMinerNodes.Model
 								outer_prb[m_iVars] += da;
 								diff = Math.Max(diff, hess_int * da * da);
 								List<string> outputrints = pLassoRegression.UpdateYQuery(LassoAnalysisType.scLogistic, 0, da); //Update R
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrints[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrints[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
 							}
 							if (diff < conv_sum)
 							{
@@ -1477,7 +1477,7 @@ namespace AlreRen.DataMinerNodes.Model
 								for (int j = 0; j < m_iVarsInModel; ++j)
 								{
 									int n = m_vIA[j];
-									Spreadsheet outputrj = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(
+									Spreadsheet outputrj = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(
 										pLassoRegression.DotProductXYQuery(LassoAnalysisType.scLogistic, n + 1),
 										true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Rt*X
 									double res = outputrj.get_Value(1, 1);
@@ -1506,12 +1506,12 @@ namespace AlreRen.DataMinerNodes.Model
 										Spreadsheet outputr = null;
 										if (1 == outputrs.Count)
 										{
-											outputr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[0], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Update R database
+											outputr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[0], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Update R database
 										}
 										else
 										{
-											pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
-											outputr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrs[1], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Rt*R
+											pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
+											outputr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrs[1], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Rt*R
 										}
 										res_slope = outputr.get_Value(1, 1);
 										Marshal.ReleaseComObject(outputr);
@@ -1529,7 +1529,7 @@ namespace AlreRen.DataMinerNodes.Model
 									outer_prb[m_iVars] += da;
 									diff = Math.Max(diff, hess_int * da * da);
 									List<string> outputrints = pLassoRegression.UpdateYQuery(LassoAnalysisType.scLogistic, 0, da); //Update R
-									pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputrints[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
+									pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputrints[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update R database
 								}
 							} while (!(diff < conv_sum) && m_iCurrentIteration < Parameters.Specifications.NumberOfIterations);
 						} while (m_iCurrentIteration < Parameters.Specifications.NumberOfIterations);
@@ -1548,28 +1548,28 @@ namespace AlreRen.DataMinerNodes.Model
 							List<string> outputys = pLassoRegression.LogisticPredictionQuery(up_lim, pr_judge, coverged, m_iVarsInModel, m_vIA, outer_prb);
 							if (1 == outputys.Count)
 							{
-								Spreadsheet outputpt = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[0], true, 0, Resource.ID_LASSO_COMPPREDICTIONS) as Spreadsheet; //Compute logistic LP values
+								Spreadsheet outputpt = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[0], true, 0, Resource.ID_LASSO_COMPPREDICTIONS) as Spreadsheet; //Compute logistic LP values
 								xv_max = outputpt.get_Value(1, 1);
 								res_slope = outputpt.get_Value(1, 2);
 								Marshal.ReleaseComObject(outputpt);
 							}
 							else
 							{
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update intercept
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[0], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update intercept
 
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[1], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update X
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[1], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update X
 
 								//Compute Max X, replace the max X value
-								Spreadsheet outputpr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute max X
+								Spreadsheet outputpr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute max X
 								double xmax = outputpr.get_Value(1, 1);
 								Marshal.ReleaseComObject(outputpr);
 								// xmax is substituted with the current culture's ToString, like
 								// init above.
 								outputys[3] = outputys[3].Replace("xmax", xmax.ToString()); //Populate max X
 
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[3], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update wy
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[3], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update wy
 
-								outputpr = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(outputys[4], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
+								outputpr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[4], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
 								xv_max = outputpr.get_Value(1, 1);
 								res_slope = outputpr.get_Value(1, 2);
 								Marshal.ReleaseComObject(outputpr);
@@ -1603,7 +1603,7 @@ namespace AlreRen.DataMinerNodes.Model
 									string query = pLassoRegression.GradientQuery(LassoAnalysisType.scLogistic, m_iVars, violations);
 									if (!String.IsNullOrEmpty(query))
 									{
-										Spreadsheet outputmaxdiff = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_COMPGRADIENT) as Spreadsheet;
+										Spreadsheet outputmaxdiff = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_COMPGRADIENT) as Spreadsheet;
 										for (int j = 0, l = 0; j < m_iVars; j++)
 										{
 											if (1 != violations[j])
@@ -1659,7 +1659,7 @@ namespace AlreRen.DataMinerNodes.Model
 					}
 					m_iLambdaSteps = i;
 					//The deviance is needed in every iteration since it is used in evaluation tables
-					Spreadsheet outputdev = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.DevianceQuery(),
+					Spreadsheet outputdev = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.DevianceQuery(),
 						true, 0, Resource.ID_LASSO_COMPDEVIANCE) as Spreadsheet; //Compute loss function
 					// Stores the fraction of null deviance explained, (loss0 - deviance) /
 					// null_dev, in the slot the linear solvers use for R-squared.
@@ -1718,18 +1718,18 @@ namespace AlreRen.DataMinerNodes.Model
 				// substituted into the second.
 				if (1 == scalingweights.Count)
 				{
-					pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(scalingweights[0], false, 0, Resource.ID_LASSO_SCALINGWEIGHTS);
+					pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(scalingweights[0], false, 0, Resource.ID_LASSO_SCALINGWEIGHTS);
 				}
 				else
 				{
 
-					Spreadsheet outputm = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(scalingweights[0], true, 0, Resource.ID_LASSO_SCALINGWEIGHTS) as Spreadsheet;
+					Spreadsheet outputm = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(scalingweights[0], true, 0, Resource.ID_LASSO_SCALINGWEIGHTS) as Spreadsheet;
 					double 	sumw = outputm.get_Value(1, 1);
 
 					// sumw is written with the current culture's ToString.
 					scalingweights[1] = scalingweights[1].Replace("[v]", sumw.ToString());
 
-					pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(scalingweights[1], false, 0, Resource.ID_LASSO_SCALINGWEIGHTS); // Temporary table Weights
+					pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(scalingweights[1], false, 0, Resource.ID_LASSO_SCALINGWEIGHTS); // Temporary table Weights
 				}
 				if (Parameters.Specifications.LassoLinearRegression)
 				{
@@ -1809,7 +1809,7 @@ namespace AlreRen.DataMinerNodes.Model
 			string [] xtest1 = VariablesStringToArray(Parameters.Specifications.FirstVariableString + " "+Parameters.Specifications.ThirdVariableString); //Dependent + Continuous
 	
 			//calculate nCases and the variance for each iterative variable in specs
-			Spreadsheet output = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, GetVarianceQuery().ToArray(), Resource.ID_LASSO_INVARIANTCHECK) as Spreadsheet; 
+			Spreadsheet output = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, GetVarianceQuery().ToArray(), Resource.ID_LASSO_INVARIANTCHECK) as Spreadsheet; 
 			SuspendLogging sl = new SuspendLogging(output, "Creating result spreadsheet");
 			// The first column of the variance result is the case count. It is removed so the
 			// remaining columns line up with the variables.
@@ -1836,7 +1836,7 @@ namespace AlreRen.DataMinerNodes.Model
 			}
 
 			//Check that the design matrix fits into a database table
-			if (AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBSupportFunctions.GetMaxAllowedColsPerTable(pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType) < xtest1.Length)
+			if (AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBSupportFunctions.GetMaxAllowedColsPerTable(pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType) < xtest1.Length)
 			{
 				sDialogWarnings = Support.Resource.INDBLOGISTICDESIGNMATRIXTABLEMAXLENREACHED;
 			}
@@ -1883,7 +1883,7 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						//Compute covariance elements
 						string query = sCov[0].Replace("[nCases]", nResults.ToString("G", CultureInfo.InvariantCulture));
-						outputmeans = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeans
+						outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeans
 						m_dYM = outputmeans.get_Value(1, 1);
 						sCov[1] = sCov[1].Replace("[v0]", m_dYM.ToString("G", CultureInfo.InvariantCulture));
 						for (int i = 2; i <= m_iVars + 1; ++i)
@@ -1893,7 +1893,7 @@ namespace AlreRen.DataMinerNodes.Model
 						}
 
 						query = sCov[1].Replace("[nCases]", nResults.ToString("G", CultureInfo.InvariantCulture));
-						outputvariance = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+						outputvariance = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
 						m_dYS = outputvariance.get_Value(1, 1);
 						sCov[2] = sCov[2].Replace("[vv0]", m_dYS.ToString("G", CultureInfo.InvariantCulture));
 						sCov[2] = sCov[2].Replace("[v0]", m_dYM.ToString("G", CultureInfo.InvariantCulture));
@@ -1912,7 +1912,7 @@ namespace AlreRen.DataMinerNodes.Model
 						// first row.
 						if (3 == sCov.Count)
 						{
-							outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(sCov[2].ToString(), true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
+							outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(sCov[2].ToString(), true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
 						}
 						else
 						{
@@ -1929,7 +1929,7 @@ namespace AlreRen.DataMinerNodes.Model
 								}
 							}
 							//Compute weights after scaling the columns
-							outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, sCov.ToArray(), Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
+							outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, sCov.ToArray(), Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
 						}
 
 						for (int i = 1; i <= m_iVars; ++i)
@@ -1962,7 +1962,7 @@ namespace AlreRen.DataMinerNodes.Model
 						int nXSCount = m_iVars + 1;
 						string query = sCov[0].Replace("[nCases]", nResults.ToString("G", CultureInfo.InvariantCulture));
 
-						outputmeans = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeansandVariances
+						outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; //GetColumnMeansandVariances
 						for (int i = 1; i <= m_iVars + 1; ++i)
 						{
 							m_vXM.Add(outputmeans.get_Value(1, i));
@@ -1976,7 +1976,7 @@ namespace AlreRen.DataMinerNodes.Model
 						
 						if (2 == sCov.Count)
 						{
-							outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; 
+							outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; 
 						}
 						else
 						{
@@ -1993,7 +1993,7 @@ namespace AlreRen.DataMinerNodes.Model
 								}
 							}
 							//Compute weights after scaling the columns
-							outputWts = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, sCov.ToArray(), Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
+							outputWts = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, sCov.ToArray(), Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet; // Temporary table - scaleMatrix
 						}
 
 						for (int i = 1; i <= m_iVars; ++i)
@@ -2553,12 +2553,12 @@ namespace AlreRen.DataMinerNodes.Model
 				Spreadsheet output = null;
 				if (null == sQuery)
 				{
-					output = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.ModelPredictionsQuery(m_iLambdaSteps, m_iVarsInModel, m_vVarsSequence, 
+					output = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.ModelPredictionsQuery(m_iLambdaSteps, m_iVarsInModel, m_vVarsSequence, 
 						m_vPredictorsSeq, m_vInterceptSequence, m_vCoefficients), true, 0, Resource.ID_LASSO_COMPPREDICTIONS) as Spreadsheet;
 				}
 				else
 				{
-					output = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(sQuery, true, 0, Resource.ID_LASSO_COMPPREDICTIONS) as Spreadsheet;
+					output = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(sQuery, true, 0, Resource.ID_LASSO_COMPPREDICTIONS) as Spreadsheet;
 				}
 				if (null != output)
 				{
@@ -2887,7 +2887,7 @@ namespace AlreRen.DataMinerNodes.Model
 							int currentqueries = (5 < outstr.Count) ? 5 : outstr.Count;
 							List<string> liststrqueries = (outstr.GetRange(0, currentqueries));
 
-							Spreadsheet outputxv = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, liststrqueries.ToArray(), Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
+							Spreadsheet outputxv = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, liststrqueries.ToArray(), Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
 
 							outputxv.TransposeFile(false);
 							if (null != outputss1)
@@ -2917,7 +2917,7 @@ namespace AlreRen.DataMinerNodes.Model
 				}
 				else
 				{
-					Spreadsheet outputss1 = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, outstr.ToArray(), Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
+					Spreadsheet outputss1 = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, outstr.ToArray(), Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute Dot Product
 					outputss1.TransposeFile(false);
 					return outputss1;
 				}
@@ -3367,7 +3367,7 @@ namespace AlreRen.DataMinerNodes.Model
 			string[] xtest2 = Parameters.Specifications.LassoLinearRegression ? 
                 VariablesStringToArray(Parameters.Specifications.SecondVariableString): VariablesStringToArray(Parameters.Specifications.FirstVariableString + " " + Parameters.Specifications.SecondVariableString); //Dependent + categorical Predictors
 			string[] xtest1 = Parameters.Specifications.LassoLinearRegression ? VariablesStringToArray(Parameters.Specifications.FirstVariableString + " " + Parameters.Specifications.ThirdVariableString) : VariablesStringToArray(Parameters.Specifications.ThirdVariableString); //Dependent + Continuous predictors
-			Spreadsheet output = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, GetVarianceQuery().ToArray(), Resource.ID_LASSO_INVARIANTCHECK) as Spreadsheet; 
+			Spreadsheet output = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, GetVarianceQuery().ToArray(), Resource.ID_LASSO_INVARIANTCHECK) as Spreadsheet; 
 			SuspendLogging sl = new SuspendLogging(output, "Creating result spreadsheet");
 			double nResults = output.get_Value(1, 1);
 			m_iCases = Convert.ToInt32(nResults);
@@ -3411,7 +3411,7 @@ namespace AlreRen.DataMinerNodes.Model
 			{
 				PredVariablesLevleSS = null;
 				// get the primary target levels and current target column indexes
-				Spreadsheet tmp = (pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.GetParentNodeQuery(), true, 1, Resource.ID_LASSO_GETCODES)) as Spreadsheet ;
+				Spreadsheet tmp = (pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.GetParentNodeQuery(), true, 1, Resource.ID_LASSO_GETCODES)) as Spreadsheet ;
 				nTextColLen = GetMaxTextVarLengthFromInputSS(tmp);
 				string[] arrMutualInformationCodes = pLassoRegression.DesignMatrixQuery(nTextColLen).ToArray();
 				//Hive fetches the codes in batches
@@ -3425,7 +3425,7 @@ namespace AlreRen.DataMinerNodes.Model
 						{
 							int currentqueries = (5 < lilststrqueries.Count) ? 5 : lilststrqueries.Count;
 							List<string> liststrqueries = (lilststrqueries.GetRange(0, currentqueries));
-							Spreadsheet outputss = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchAllRows, liststrqueries.ToArray(), Resource.ID_LASSO_CHECKCODES) as Spreadsheet;
+							Spreadsheet outputss = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchAllRows, liststrqueries.ToArray(), Resource.ID_LASSO_CHECKCODES) as Spreadsheet;
 							if (null != PredVariablesLevleSS)
 							{
 								PredVariablesLevleSS.MergeCasesEx2(outputss, SpreadsheetType4.mStackVariables, "*", "*");
@@ -3449,7 +3449,7 @@ namespace AlreRen.DataMinerNodes.Model
 				}
 				else
 				{
-					PredVariablesLevleSS = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.eqFetchAllRows, arrMutualInformationCodes, Resource.ID_LASSO_CHECKCODES) as Spreadsheet; //Fetch variable codes
+					PredVariablesLevleSS = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.eqFetchAllRows, arrMutualInformationCodes, Resource.ID_LASSO_CHECKCODES) as Spreadsheet; //Fetch variable codes
 				}
 				if (Parameters.Specifications.LassoLogisticRegression)
 				{
@@ -3491,7 +3491,7 @@ namespace AlreRen.DataMinerNodes.Model
 					currentNCols += 4;
 				}
 				//Check that the design matrix fits into a database table
-				if (AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBSupportFunctions.GetMaxAllowedColsPerTable(pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType) < currentNCols)
+				if (AlreRen.DataMinerNodes.Model.InDBAnalytics.InDBSupportFunctions.GetMaxAllowedColsPerTable(pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType) < currentNCols)
 				{
 					errorString = Support.Resource.INDBLOGISTICDESIGNMATRIXTABLEMAXLENREACHED;
 				}
@@ -3609,7 +3609,7 @@ namespace AlreRen.DataMinerNodes.Model
 							if (1 == outputq.Count)
 							{
 								TmpTableQuery.Add(outputq[0]);
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(TmpTableQuery[0], false, 0, Resource.ID_LASSO_CREATEDESIGNMATRIX);
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(TmpTableQuery[0], false, 0, Resource.ID_LASSO_CREATEDESIGNMATRIX);
 							}
 							else
 							{
@@ -3617,7 +3617,7 @@ namespace AlreRen.DataMinerNodes.Model
 								{
 									
 									TmpTableQuery.Add(ss);
-									pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(ss, false, 0, Resource.ID_LASSO_CREATEDESIGNMATRIX);
+									pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(ss, false, 0, Resource.ID_LASSO_CREATEDESIGNMATRIX);
 								}
 							}
 							// Set only after the table exists, so the finally block in
@@ -4006,10 +4006,10 @@ namespace AlreRen.DataMinerNodes.Model
 							else
 							{
 								//Less convoluted way to get model predictions without regenerating the design matrix just for the sake of DIP
-								pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.DropTableQuery(), false, 0, Resource.ID_LASSO_DELETEDESIGNMATRIX);
+								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.DropTableQuery(), false, 0, Resource.ID_LASSO_DELETEDESIGNMATRIX);
 								foreach (String ss in TmpTableQuery)
 								{
-									pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(ss, false, 0, Resource.ID_LASSO_COMPPREDICTIONS);
+									pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(ss, false, 0, Resource.ID_LASSO_COMPPREDICTIONS);
 								}
 								GetModelPredicitons(pInputData, ref pResultsDocs);
 							}
@@ -4086,7 +4086,7 @@ namespace AlreRen.DataMinerNodes.Model
 					//In any case, be sure to delete the active database table or lifetime will be affected
 					if (m_bDropTable)
 					{
-						pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(pLassoRegression.DropTableQuery(), false, 0, Resource.ID_LASSO_DELETEDESIGNMATRIX);
+						pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(pLassoRegression.DropTableQuery(), false, 0, Resource.ID_LASSO_DELETEDESIGNMATRIX);
 					}
 				}
 			}

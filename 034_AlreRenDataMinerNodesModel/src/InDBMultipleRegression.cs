@@ -239,7 +239,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // least 3 before regression is attempted.
                 if (this.Parameters.WeightVariable != null && this.Parameters.IsWeightOn)
                 {
-                    cases = pInputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(query.CasewiseDeletedSumofWts(), true,
+                    cases = pInputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(query.CasewiseDeletedSumofWts(), true,
                                                              0, Resource.INDBPROGRESSBARCALCULATINGVALIDCASES) as Spreadsheet;
                     if (cases != null)
                     {
@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerNodes.Model
                         cases = null;
                     }
                 }
-                results = InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(query, pInputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true]);
+                results = InDBCorrelationsSupportFuncs.ExecuteCorrelationMatrixQueries(query, pInputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true));
 
                 // The correlation matrix spreadsheed has to be created before we create the regression analysis object. Otherwise the frame window that gets created 
                 // "switches" the current view to itself and also switches the analysis switchboard to the stats tab. We could simply switch the tab 

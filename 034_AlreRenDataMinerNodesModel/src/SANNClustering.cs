@@ -21,7 +21,7 @@ namespace AlreRen.DataMinerNodes.Model
     {
         private AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering Parameters
         {
-            get { return (Nodes.SANN.SANNClustering)_Parameters; }
+            get { return (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering)_Parameters; }
             set { _Parameters = value; }
         }
 
@@ -32,14 +32,14 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override ViewModelMainBase NewParameters
         {
-            get { return new Nodes.SANN.SANNClustering(); }
+            get { return new AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering(); }
         }
 
         public override void SelectVariablesCommandMethod(object sender, EventArgs e)
         {
             var structureChanged = false;
             InputSpreadsheet inputSpreadsheet;
-            var paramInput = (Nodes.SANN.SANNClustering) ((ViewModelEventArgs) e).Parameters;
+            var paramInput = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering) ((ViewModelEventArgs) e).Parameters;
 
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0) return;
             try
@@ -116,11 +116,11 @@ namespace AlreRen.DataMinerNodes.Model
         public override void PredictionsVariableCommand(object sender, EventArgs e)
         {
             var t = ((ViewModelEventArgs) e).Parameters.GetType();
-            var t1 = typeof(Nodes.SANN.SANNClusteringResultsSpecifications);
+            var t1 = typeof(AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringResultsSpecifications);
 
             if (!t.IsSubclassOf(t1)) return;
 
-            var paramResult = (Nodes.SANN.SANNClusteringResultsSpecifications) ((ViewModelEventArgs) e).Parameters;
+            var paramResult = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringResultsSpecifications) ((ViewModelEventArgs) e).Parameters;
             var structureChanged = false;
             var inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out structureChanged);
             if (inputSpreadsheet == null)
@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             //Remove any variables that the user has already selected. That is, only variables
             //that have not yet been selected should be shown in the Results Spec dialog.
-            var paramSpec = (Nodes.SANN.SANNClusteringSpecifications) paramResult.ViewModelSpecifications;
+            var paramSpec = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringSpecifications) paramResult.ViewModelSpecifications;
             if (paramSpec != null)
             {
                 try
@@ -203,7 +203,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             // Edit works on a copy, so cancelling the dialog leaves the stored parameters
             // untouched. The copy replaces them only on OK.
-            var paramCopy = (Nodes.SANN.SANNClustering) Parameters.CreateCopy();
+            var paramCopy = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering) Parameters.CreateCopy();
             paramCopy.WireCommands(this);
 
             var viewWindow = new View.SANNClustering {DataContext = paramCopy};
@@ -213,7 +213,7 @@ namespace AlreRen.DataMinerNodes.Model
             // actually changed.
             if (retValue.HasValue && retValue.Value)
             {
-                Parameters = (Nodes.SANN.SANNClustering) viewWindow.DataContext;
+                Parameters = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClustering) viewWindow.DataContext;
 
                 bChangesMade = true;
                 bOutputDatasetChanged = true;
@@ -628,15 +628,15 @@ namespace AlreRen.DataMinerNodes.Model
 
             switch (Parameters.OutputDocumentType)
             {
-                case Nodes.SANN.SANNClusteringOutputDocumentTypes.None:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.None:
                     ppOutputData = null;
                     break;
-                case Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications:
-                case Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions:
                     object dwnSt = null;
-                    if (Parameters.OutputDocumentType == Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications)
+                    if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications)
                         dwnSt = results.SummaryOfNetworks;
-                    else if (Parameters.OutputDocumentType == Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions)
+                    else if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions)
                     {
                         // The Predictions spreadsheet is read again for the downstream document,
                         // so the extra variable settings are reapplied here. This covers the case

@@ -142,7 +142,7 @@ namespace MonitorDeployment.Example
                 Step("selectProfile1", () =>
                 {
                     TreeView tree = Find<TreeView>("TreeViewSelectProfileProfiles");
-                    tree.SelectedNode = All(tree.Nodes).First(n => n.Text == profile);
+                    tree.SelectedNode = Node(All(tree.Nodes), profile, "profile");
                     if (walk.Contains("approved"))
                         Find<RadioButton>("radioButtonSelectProfileLatestApprovedVersion").Checked = true;
                     Next();
@@ -160,7 +160,7 @@ namespace MonitorDeployment.Example
                     {
                         string who = o.Substring(o.IndexOf(':') + 1).TrimEnd('+');
                         string text = o.StartsWith("group:") ? who + " (Group)" : who;
-                        all.SelectedNode = All(all.Nodes).First(n => n.Text == text);
+                        all.SelectedNode = Node(All(all.Nodes), text, "user or group");
                         Find<Button>("buttonAdd").PerformClick();
                         chosen.Nodes[chosen.Nodes.Count - 1].Checked = o.EndsWith("+");
                     }
@@ -187,9 +187,7 @@ namespace MonitorDeployment.Example
                 {
                     TreeView tree = Find<TreeView>("treeViewAttachMonitorSelectAttachTo");
                     tree.SelectedNode = Path(tree, monitor);
-                    var b = Find<Button>("buttonAttachMonitorAttach");
-                    if (Environment.GetEnvironmentVariable("EXAMPLE_TRACE") != null) Console.WriteLine("attach: " + b.Text + " enabled " + b.Enabled + " canselect " + b.CanSelect + " node " + tree.SelectedNode?.Text + " image " + tree.SelectedNode?.ImageIndex + " tag " + tree.SelectedNode?.Tag);
-                    b.PerformClick();
+                    Find<Button>("buttonAttachMonitorAttach").PerformClick();
                 });
             }
             Step("attachMonitor1", () =>
@@ -231,7 +229,6 @@ namespace MonitorDeployment.Example
             if (!Find<Control>(step.Key).Visible)
                 return;
             steps.Dequeue();
-            if (Environment.GetEnvironmentVariable("EXAMPLE_TRACE") != null) Console.WriteLine("step on " + step.Key);
             next = DateTime.Now.AddMilliseconds(delay);
             window.BeginInvoke(new System.Action(() =>
             {
@@ -311,8 +308,16 @@ namespace MonitorDeployment.Example
         {
             TreeNode node = tree.Nodes[0];
             foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
-                node = node.Nodes.Cast<TreeNode>().First(n => n.Text == part);
+                node = Node(node.Nodes.Cast<TreeNode>(), part, "folder or monitor");
             return node;
+        }
+
+        private static TreeNode Node(IEnumerable<TreeNode> nodes, string text, string what)
+        {
+            TreeNode found = nodes.FirstOrDefault(n => n.Text == text);
+            if (found == null)
+                throw new InvalidOperationException("no " + what + " " + text + " is offered (" + string.Join(", ", nodes.Select(n => n.Text)) + ")");
+            return found;
         }
     }
 }

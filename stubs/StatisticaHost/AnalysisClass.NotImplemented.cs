@@ -20,7 +20,6 @@ namespace StatisticaHost
         event AnalysisEvents_BeforeStartEventHandler AnalysisEvents_Event.BeforeStart { add { } remove { } }
         event AnalysisEvents_BeforeOutputEventHandler AnalysisEvents_Event.BeforeOutput { add { } remove { } }
         event AnalysisEvents_EndEventHandler AnalysisEvents_Event.End { add { } remove { } }
-        bool _Analysis.Minimize { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         AnalysisOption _Analysis.AnalysisOption { get { throw new NotImplementedException(); } }
         bool _Analysis.Visible { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         AnalysisIdentifier _Analysis.StatisticaModule { get { throw new NotImplementedException(); } }

@@ -177,6 +177,50 @@ namespace STATISTICA
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
         [DispId(1610747090)]
         public virtual extern bool IsDeployment { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747090)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747090)] set; }
+        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        [DispId(1610747091)]
+        public virtual extern string ContinuousDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] set; }
+        [DispId(1610747092)]
+        public virtual extern string CategoricalDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747092)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747092)] set; }
+        [DispId(1610747093)]
+        public virtual extern string ContinuousPredictorsString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747093)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747093)] set; }
+        [DispId(1610747094)]
+        public virtual extern string CategoricalPredictorsString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747094)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747094)] set; }
+        [DispId(1610747095)]
+        public virtual extern int NumberOfContinuousDependentVariables { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747095)] get; }
+        [DispId(1610747096)]
+        public virtual extern int NumberOfCategoricalDependentVariables { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747096)] get; }
+        [DispId(1610747097)]
+        public virtual extern int NumberOfContinuousPredictors { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747097)] get; }
+        [DispId(1610747098)]
+        public virtual extern int NumberOfCategoricalPredictors { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747098)] get; }
+        [DispId(1610747099)]
+        public virtual extern SelectionCondition SelectionCondition { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747099)] get; }
+        [DispId(1610747100)]
+        public virtual extern CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
+        [DispId(1610747101)]
+        public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; }
+        [DispId(1610747102)]
+        public virtual extern string CountsVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747102)] get; }
+        [DispId(1610747103)]
+        public virtual extern string LearningTestingVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747103)] get; }
+        [DispId(1610747104)]
+        public virtual extern string CensoringVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747104)] get; }
+        [DispId(1610747105)]
+        public virtual extern string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; }
+        [DispId(1610747106)]
+        public virtual extern string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; }
+        [DispId(1610747107)]
+        public virtual extern string WeightVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] set; }
+        [DispId(1610747108)]
+        public virtual extern bool ReturnVarNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747108)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747108)] set; }
+        [DispId(1610747109)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object get_Variables();
+        [DispId(1610747109)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Variables([In, MarshalAs(UnmanagedType.Struct)] object pVal);
     }
 
     /// <summary>

@@ -52,6 +52,14 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface InDBAnalyticsInfo
     {
+        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        [DispId(1610743808)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        InDBQueryHelper get_InDBQueryHelper([In] bool bCreateIfNotExist = true);
+
+        [DispId(1610743809)]
+        string Query { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743809)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743809)] set; }
     }
 
     [ComImport]
@@ -118,6 +126,41 @@ namespace STATISTICA
 
         [DispId(1610743812)]
         CatUniqueSortOrder CatUniqueSort { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743812)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743812)] set; }
+
+        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        [DispId(1610743813)]
+        bool AutoCategory { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743813)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743813)] set; }
+
+        [DispId(1610743814)]
+        string Boundary { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743814)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610743814)] set; }
+
+        [DispId(1610743815)]
+        TypeBoundaryDef BoundaryDefinition { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743815)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743815)] set; }
+
+        [DispId(1610743816)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int get_Categories();
+
+        [DispId(1610743816)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_Categories([In] int pVal);
+
+        [DispId(1610743817)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_MultipleSubsets([In] int Index);
+
+        [DispId(1610743817)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_MultipleSubsets([In] int Index, [In, MarshalAs(UnmanagedType.BStr)] string pVal);
+
+        [DispId(1610743818)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        TypeOfSubset get_MultipleSubsetsType([In] int Index);
+
+        [DispId(1610743818)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_MultipleSubsetsType([In] int Index, [In] TypeOfSubset pVal);
     }
 
     [ComImport]

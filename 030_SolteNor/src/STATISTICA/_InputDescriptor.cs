@@ -188,5 +188,49 @@ namespace STATISTICA
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
         [DispId(1610747090)]
         bool IsDeployment { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747090)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747090)] set; }
+        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        [DispId(1610747091)]
+        string ContinuousDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] set; }
+        [DispId(1610747092)]
+        string CategoricalDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747092)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747092)] set; }
+        [DispId(1610747093)]
+        string ContinuousPredictorsString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747093)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747093)] set; }
+        [DispId(1610747094)]
+        string CategoricalPredictorsString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747094)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747094)] set; }
+        [DispId(1610747095)]
+        int NumberOfContinuousDependentVariables { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747095)] get; }
+        [DispId(1610747096)]
+        int NumberOfCategoricalDependentVariables { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747096)] get; }
+        [DispId(1610747097)]
+        int NumberOfContinuousPredictors { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747097)] get; }
+        [DispId(1610747098)]
+        int NumberOfCategoricalPredictors { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747098)] get; }
+        [DispId(1610747099)]
+        SelectionCondition SelectionCondition { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747099)] get; }
+        [DispId(1610747100)]
+        CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
+        [DispId(1610747101)]
+        string ID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; }
+        [DispId(1610747102)]
+        string CountsVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747102)] get; }
+        [DispId(1610747103)]
+        string LearningTestingVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747103)] get; }
+        [DispId(1610747104)]
+        string CensoringVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747104)] get; }
+        [DispId(1610747105)]
+        string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; }
+        [DispId(1610747106)]
+        string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; }
+        [DispId(1610747107)]
+        string WeightVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] set; }
+        [DispId(1610747108)]
+        bool ReturnVarNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747108)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747108)] set; }
+        [DispId(1610747109)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object get_Variables();
+        [DispId(1610747109)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void set_Variables([In, MarshalAs(UnmanagedType.Struct)] object pVal);
     }
 }

@@ -256,7 +256,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // A path that does not resolve to an external profile makes this cast throw;
             // CreateOutputDatasetStructure uses "as" and returns null instead.
             TalreRix.ExternalProfile profile = (TalreRix.ExternalProfile)om.Profiles[specifications.DataConfigurationPath];
-            id.get_InDBAnalyticsInfo().InDBQueryHelper.Connect(profile.ExternalDatabaseConnection);
+            id.get_InDBAnalyticsInfo().get_InDBQueryHelper().Connect(profile.ExternalDatabaseConnection);
 
             // Maps the node's DBType setting to the query helper's type. Unknown values fall
             // through to dctUndefined, which the allowed-types check below then accepts or
@@ -264,46 +264,46 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             switch (specifications.DatabaseType)
             {
                 case (DBType.Oracle):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctOracle;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctOracle;
                     break;
 
                 case (DBType.SQLAnywhere):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSqlAnywhere;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctSqlAnywhere;
                     break;
 
                 case (DBType.PostgreSql):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctPostgreSql;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctPostgreSql;
                     break;
 
                 case (DBType.MySql):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctMySql;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctMySql;
                     break;
 
                 case(DBType.Sybase):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSybase;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctSybase;
                     break;
 
                 case (DBType.Teradata):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctTeradata;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctTeradata;
                     break;
 
                 case (DBType.Snowflake):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctSnowflake;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctSnowflake;
                     break;
 
                 case (DBType.MsSqlServer):
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctMsSqlServer;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctMsSqlServer;
                     break;
 
                 case (DBType.Undefined):
                 default:
-                    id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType = global::STATISTICA.DatabaseType.dctUndefined;
+                    id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctUndefined;
                     break;
             }
 
             // Rejects database types the application does not allow before any SQL is generated.
             DatabaseType[] allowedTypes = Parameters.GetAllowedDatabaseTypes(thisNode.Parent.Application);
-            DatabaseType current_type = id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType;
+            DatabaseType current_type = id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType;
             if (!Array.Exists(allowedTypes, delegate(DatabaseType t) { return t == current_type; }))
             {
                 throw new COMException(String.Format(Resource.UNSUPPORTED_DATABASE_TYPE, current_type.ToString()));
@@ -324,13 +324,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             
             // Type-specific fixing is applied once here, so every caller, including the
             // unique-values queries that wrap this text, sees the same SQL.
-            id.get_InDBAnalyticsInfo().Query = this.FixQuery(arr[0], id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType);
+            id.get_InDBAnalyticsInfo().Query = this.FixQuery(arr[0], id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType);
  
             if (bCreateSpreadsheet)
             {
                 // MaxRows is passed straight through; GetOutputDatasetStructure treats 0 as no row
                 // limit.
-                id.DataSource = (InputSpreadsheet)id.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(id.get_InDBAnalyticsInfo().Query, true, specifications.MaxRows, "");
+                id.DataSource = (InputSpreadsheet)id.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(id.get_InDBAnalyticsInfo().Query, true, specifications.MaxRows, "");
             }
 
             return id;
@@ -505,7 +505,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // false: only the connection and query are needed here, not a loaded spreadsheet. The
             // connection is released in the finally block.
             InputDescriptor id = CreateResultInputDescriptor(thisNode, false);
-            DatabaseType type = id.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType;
+            DatabaseType type = id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType;
 
             try
             {
@@ -545,7 +545,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                 // Max rows 0 does not cap the distinct result; this replaces ds with the query
                 // result.
-                ds = (Spreadsheet)id.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(query, true, 0, "");
+                ds = (Spreadsheet)id.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, "");
                 if (single)
                 {
                     ds.LoggingReason = "dummy_not_translatable";
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             finally
             {
                 // Prevent leaking ADO connections, especially with Teradata MiniApp
-                id.get_InDBAnalyticsInfo().InDBQueryHelper.Disconnect();
+                id.get_InDBAnalyticsInfo().get_InDBQueryHelper().Disconnect();
             }
         }
 

@@ -118,7 +118,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     VariableSpecs varSpec = null;
                     // Settings are keyed by the current variable name; variables without an entry
                     // keep all their properties.
-                    if (configVariables.TryGetValue(ssVarFormat.get_VariableName(iVar + 1), out varSpec))
+                    if (configVariables.TryGetValue(ssVarFormat[iVar + 1], out varSpec))
                     {
                         if (bForUI)
                         {

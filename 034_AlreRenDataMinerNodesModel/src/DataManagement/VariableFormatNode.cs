@@ -153,7 +153,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 specs[i] = new VariableSpecs();
                 // InputName starts out equal to Name, so later renames can still be matched back
                 // to the original input column.
-                specs[i].InputName = specs[i].Name = ss.get_VariableName(i + 1);
+                specs[i].InputName = specs[i].Name = ss[i + 1];
                 specs[i].LongName = ss.get_VariableLongName(i + 1);
 
                 specs[i].Type = ss.get_VariableType(i + 1);

@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     int index = contVarIndices[i];
                     if(pSpr.get_VariableType(index) == global::STATISTICA.VariableType.Text)
                     {
-                        variables += $"{pSpr.get_VariableName(index)} ";
+                        variables += $"{pSpr[index]} ";
                     } 
                 }
             }
@@ -104,7 +104,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     int index = discVarIndices[i];
                     if (pSpr.get_VariableType(index) == global::STATISTICA.VariableType.Text)
                     {
-                        variables += $"{pSpr.get_VariableName(index)} ";
+                        variables += $"{pSpr[index]} ";
                     }
                 }
             }

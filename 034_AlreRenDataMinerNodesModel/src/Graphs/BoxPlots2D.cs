@@ -575,14 +575,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
                                 condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
-                                dialog.Intervals.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.Intervals.MultipleSubsets[counter] = condition.ConditionInPlainString;
+                                dialog.Intervals.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.Intervals.set_MultipleSubsets(counter, condition.ConditionInPlainString);
                             }
                             else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
                                 condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
-                                dialog.Intervals.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.Intervals.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
+                                dialog.Intervals.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.Intervals.set_MultipleSubsets(counter, condition.CaseNumberInPlainString);
                             }
                             counter++;
                         }
@@ -667,7 +667,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // The mean family stores its coefficients under the scMean_SE key even when CI is
                 // chosen as the middle point. The median family uses scMedian_Quartiles in the
                 // same way.
-                dialog.WhiskerCoefficient[global::STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                dialog.set_WhiskerCoefficient(global::STATISTICA.MidPoint.scMean_SE, Parameters.Specifications.WhiskerCoefficientNumUpDown);
 
                 integralIndex = Parameters.Specifications.BoxIndexMean;
                 switch (integralIndex)
@@ -691,7 +691,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         break;
                 }
 
-                dialog.BoxCoefficient[global::STATISTICA.MidPoint.scMean_SE] = Parameters.Specifications.BoxCoefficientNumUpDown;
+                dialog.set_BoxCoefficient(global::STATISTICA.MidPoint.scMean_SE, Parameters.Specifications.BoxCoefficientNumUpDown);
             }
             else
             {
@@ -721,7 +721,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         break;
                 }
 
-                dialog.WhiskerCoefficient[global::STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                dialog.set_WhiskerCoefficient(global::STATISTICA.MidPoint.scMedian_Quartiles, Parameters.Specifications.WhiskerCoefficientNumUpDown);
 
                 integralIndex = Parameters.Specifications.BoxIndexMedian;
                 switch (integralIndex)
@@ -739,7 +739,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         break;
                 }
 
-                dialog.BoxCoefficient[global::STATISTICA.MidPoint.scMedian_Quartiles] = Parameters.Specifications.BoxCoefficientNumUpDown;
+                dialog.set_BoxCoefficient(global::STATISTICA.MidPoint.scMedian_Quartiles, Parameters.Specifications.BoxCoefficientNumUpDown);
             }
 
             integralIndex = Parameters.Specifications.ColumnStyleIndex;
@@ -908,14 +908,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
                                     condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
-                                dialog.CategoryOne.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.CategoryOne.MultipleSubsets[counter] = condition.ConditionInPlainString;
+                                dialog.CategoryOne.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.CategoryOne.set_MultipleSubsets(counter, condition.ConditionInPlainString);
                             }
                             else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
                                         condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
-                                dialog.CategoryOne.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.CategoryOne.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
+                                dialog.CategoryOne.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.CategoryOne.set_MultipleSubsets(counter, condition.CaseNumberInPlainString);
                             }
                             counter++;
                         }
@@ -995,14 +995,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             if (condition.Type == global::STATISTICA.TypeOfSubset.scBySubset ||
                                     condition.Type == global::STATISTICA.TypeOfSubset.scSubsetByGroup)
                             {
-                                dialog.CategoryTwo.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.CategoryTwo.MultipleSubsets[counter] = condition.ConditionInPlainString;
+                                dialog.CategoryTwo.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.CategoryTwo.set_MultipleSubsets(counter, condition.ConditionInPlainString);
                             }
                             else if (condition.Type == global::STATISTICA.TypeOfSubset.scByCase ||
                                         condition.Type == global::STATISTICA.TypeOfSubset.scCaseByGroup)
                             {
-                                dialog.CategoryTwo.MultipleSubsetsType[counter] = condition.Type;
-                                dialog.CategoryTwo.MultipleSubsets[counter] = condition.CaseNumberInPlainString;
+                                dialog.CategoryTwo.set_MultipleSubsetsType(counter, condition.Type);
+                                dialog.CategoryTwo.set_MultipleSubsets(counter, condition.CaseNumberInPlainString);
                             }
                             counter++;
                         }

@@ -629,13 +629,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     {
                         if (condition.Type == TypeOfSubset.SubsetFromFileGroupingVar || condition.Type == TypeOfSubset.SubsetFromFileCreateSubGroups)
                         {
-                            graphType.Intervals.MultipleSubsetsType[i] = condition.Type;
-                            graphType.Intervals.MultipleSubsets[i] = condition.ConditionInPlainString;
+                            graphType.Intervals.set_MultipleSubsetsType(i, condition.Type);
+                            graphType.Intervals.set_MultipleSubsets(i, condition.ConditionInPlainString);
                         }
                         else if (condition.Type == TypeOfSubset.Inclusion || condition.Type == TypeOfSubset.SubsetFromFileExclusion)
                         {
-                            graphType.Intervals.MultipleSubsetsType[i] = condition.Type;
-                            graphType.Intervals.MultipleSubsets[i] = condition.CaseNumberInPlainString;
+                            graphType.Intervals.set_MultipleSubsetsType(i, condition.Type);
+                            graphType.Intervals.set_MultipleSubsets(i, condition.CaseNumberInPlainString);
                         }
                         i++;
                     }
@@ -765,7 +765,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             break;
                         }
                 }
-                graphType.WhiskerCoefficient[MidPoint.Mean] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                graphType.set_WhiskerCoefficient(MidPoint.Mean, Parameters.Specifications.WhiskerCoefficientNumUpDown);
             }
             else
             {
@@ -793,7 +793,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             break;
                         }
                 }
-                graphType.WhiskerCoefficient[MidPoint.Median] = Parameters.Specifications.WhiskerCoefficientNumUpDown;
+                graphType.set_WhiskerCoefficient(MidPoint.Median, Parameters.Specifications.WhiskerCoefficientNumUpDown);
             }
 
             #endregion
@@ -1056,13 +1056,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         {
                             if (condition.Type == TypeOfSubset.SubsetFromFileGroupingVar || condition.Type == TypeOfSubset.SubsetFromFileCreateSubGroups)
                             {
-                                graphType.CategoryOne.MultipleSubsetsType[i] = condition.Type;
-                                graphType.CategoryOne.MultipleSubsets[i] = condition.ConditionInPlainString;
+                                graphType.CategoryOne.set_MultipleSubsetsType(i, condition.Type);
+                                graphType.CategoryOne.set_MultipleSubsets(i, condition.ConditionInPlainString);
                             }
                             else if (condition.Type == TypeOfSubset.Inclusion || condition.Type == TypeOfSubset.SubsetFromFileExclusion)
                             {
-                                graphType.CategoryOne.MultipleSubsetsType[i] = condition.Type;
-                                graphType.CategoryOne.MultipleSubsets[i] = condition.CaseNumberInPlainString;
+                                graphType.CategoryOne.set_MultipleSubsetsType(i, condition.Type);
+                                graphType.CategoryOne.set_MultipleSubsets(i, condition.CaseNumberInPlainString);
                             }
                             i++;
                         }
@@ -1178,13 +1178,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         {
                             if (condition.Type == TypeOfSubset.SubsetFromFileGroupingVar || condition.Type == TypeOfSubset.SubsetFromFileCreateSubGroups)
                             {
-                                graphType.CategoryTwo.MultipleSubsetsType[i] = condition.Type;
-                                graphType.CategoryTwo.MultipleSubsets[i] = condition.ConditionInPlainString;
+                                graphType.CategoryTwo.set_MultipleSubsetsType(i, condition.Type);
+                                graphType.CategoryTwo.set_MultipleSubsets(i, condition.ConditionInPlainString);
                             }
                             else if (condition.Type == TypeOfSubset.Inclusion || condition.Type == TypeOfSubset.SubsetFromFileExclusion)
                             {
-                                graphType.CategoryTwo.MultipleSubsetsType[i] = condition.Type;
-                                graphType.CategoryTwo.MultipleSubsets[i] = condition.CaseNumberInPlainString;
+                                graphType.CategoryTwo.set_MultipleSubsetsType(i, condition.Type);
+                                graphType.CategoryTwo.set_MultipleSubsets(i, condition.CaseNumberInPlainString);
                             }
                             i++;
                         }

@@ -37,7 +37,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             // any unmapped enum value, into one COMException naming the database.
             try
             {
-                switch (pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType)
+                switch (pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType)
                 {
                     case DatabaseType.DatabaseType_Unknown: lType = DBUnknownClassType; break;
                     case DatabaseType.DatabaseType_SQLServer: lType = SQLServerClassType; break;
@@ -53,7 +53,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             }
             catch
             {
-                ThrowNotImplementedException(pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType);
+                ThrowNotImplementedException(pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType);
             }
 
             // The chosen type must have a public constructor taking (InputDescriptor,

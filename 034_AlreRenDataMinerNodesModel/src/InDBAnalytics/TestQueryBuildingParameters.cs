@@ -13,7 +13,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         {
             // Rejects an unknown database type here as well as in the factory, so callers see the
             // "database not recognised" message.
-            if (pInputData == null || (pInputData != null && pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType == DatabaseType.DatabaseType_Unknown))
+            if (pInputData == null || (pInputData != null && pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType == DatabaseType.DatabaseType_Unknown))
                 throw new COMException(ErrorMessages.ERROR_INPUTDATABASENOTRECOGNIZED, ComExceptionCodes.E_FAIL);
 
             // An empty upstream query cannot be wrapped as a subquery.

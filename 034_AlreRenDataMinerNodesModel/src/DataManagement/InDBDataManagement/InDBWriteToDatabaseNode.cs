@@ -256,14 +256,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         // A temporary table gets its DROP statement registered as finalization SQL, so it lasts
         // only as long as the query helper. A named new table is never dropped here.
         predictionFormulaMapper.CreateTempTable(out tableName);
-        inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].AddFinalizationSQL(predictionFormulaMapper.DropTable(tableName));
+        inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).AddFinalizationSQL(predictionFormulaMapper.DropTable(tableName));
       }
       bCreateSpreasdSheet = false;
       // This probes whether the destination table already exists. The first cell of the first row
       // is non-empty only when it does, and in that case the rows are appended with INSERT INTO
       // unless a drop below resets the flag.
       strDropQuery = predictionFormulaMapper.CheckForTableName(tableName);
-      global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strDropQuery,
+      global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strDropQuery,
                        bResultsRequired: true, nMaxCases: 0, strMissing: "");
       // Cases.Count is checked first so that get_Text(1,1) is never read from an empty result.
       if (aSpreadsheet.Cases.Count > 0 && !string.IsNullOrEmpty(aSpreadsheet.get_Text(1,1)))
@@ -278,7 +278,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         if (Parameters.Specifications.OverwriteExistingTable || Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.ExistingTable)
         {
           strDropQuery = predictionFormulaMapper.DropTable(tableName);
-          inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strDropQuery,
+          inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strDropQuery,
                             bResultsRequired: false, nMaxCases: 0, strMissing: "");
           bCreateSpreasdSheet = false;
         }
@@ -291,7 +291,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       {
         strInitQuery = predictionFormulaMapper.CreateTableFromSelect(Parameters.Specifications.VariableList, tableName); 
       }
-      inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].ExecuteQuery(strInitQuery,
+      inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strInitQuery,
                                     bResultsRequired: false, nMaxCases: 0, strMissing: "");
 
       // The upstream query is captured before any reassignment. It is what downstream nodes and
@@ -312,10 +312,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       if (Parameters.Specifications.CreateSpreadsheet)
       {
         if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
-          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).
                                         ExecuteQuery(strInitQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
         else 
-          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).InDBQueryHelper[true].
+          ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).
                                         ExecuteQuery(lCurrQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
       }
       else

@@ -468,7 +468,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                 // Rows are fetched only when a spreadsheet is requested, limited to specs.MaxRows.
                 // HasOutputDataset reports the same CreateSpreadsheet flag, so the two have to
                 // agree.
-                ppOutputData.DataSource = (InputSpreadsheet)input.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(q, true, specs.MaxRows, "");
+                ppOutputData.DataSource = (InputSpreadsheet)input.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(q, true, specs.MaxRows, "");
             }
             else
             {

@@ -126,7 +126,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                     if (all == null)
                     {
-                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
+                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(
                             ExecuteQueriesOptions.GetSpreadsheetFromHive, sublits.ToArray(),
                             String.Format(
                                 Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -242,7 +242,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                     if (all == null)
                     {
-                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
+                        var rst = (Spreadsheet)pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(
                             ExecuteQueriesOptions.GetSpreadsheetFromHive, sublits.ToArray(),
                             String.Format(
                                 Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -268,7 +268,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             {
                 // In Accumulate mode the whole UNION ALL statement is run in one call here, after
                 // both predictor kinds have been added.
-                crosstab = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(all.ToString(), true,
+                crosstab = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(all.ToString(), true,
                     ExecuteQueryOptions.GetSpreadsheetFromHive,
                     String.Format(
                         Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -418,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             // taken from the same filtered rows.
             all.Append(string.Format(" From {0} {1}", tableOrCommand,
                 string.IsNullOrEmpty(whereclause) ? "" : " where " + whereclause));
-            var results = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(all.ToString(), true,
+            var results = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(all.ToString(), true,
                 ExecuteQueryOptions.GetSpreadsheetFromHive,
                 String.Format(
                     Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
@@ -428,13 +428,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             // laid out in the same seven-column shape that the non-Hive queries return.
             var crosstab = (Spreadsheet) results.Application.Spreadsheets.New();
             crosstab.SetSize(n, 7);
-            crosstab.set_VariableName(1, "NodeId");
-            crosstab.set_VariableName(2, "Var1");
-            crosstab.set_VariableName(3, "Var2");
-            crosstab.set_VariableName(4, "Var1_Level");
-            crosstab.set_VariableName(5, "Var2_Level");
-            crosstab.set_VariableName(6, "Var2_Type");
-            crosstab.set_VariableName(7, "CaseCount");
+            crosstab[1] = "NodeId";
+            crosstab[2] = "Var1";
+            crosstab[3] = "Var2";
+            crosstab[4] = "Var1_Level";
+            crosstab[5] = "Var2_Level";
+            crosstab[6] = "Var2_Type";
+            crosstab[7] = "CaseCount";
 
             var k = 1;
             // n is reused as the 1-based row cursor for the rebuilt table. It counts up to the

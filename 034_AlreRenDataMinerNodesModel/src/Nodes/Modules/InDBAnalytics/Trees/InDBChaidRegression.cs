@@ -108,7 +108,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                 if (queryStr == null)
                 {
-                    var objAllVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
+                    var objAllVars = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(
                                         ExecuteQueriesOptions.WaitForOneRSOnly, (object[])categoricalVarsQueryList.ToArray(),
                                         String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid));
                     if (objAllVars != null)
@@ -197,7 +197,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
                 if (queryStr == null)
                 {
-                    var objAllVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(
+                    var objAllVars = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(
                                         ExecuteQueriesOptions.WaitForOneRSOnly, (object[])contiuousVarQueryList.ToArray(),
                                         String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid));
                     if (objAllVars != null)
@@ -223,7 +223,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             {
                 // In Accumulate mode the single combined query replaces any table built earlier.
                 // The per-batch paths are skipped in that mode, so nothing is lost.
-                ssAllSecondVars = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(queryStr.ToString(), true, 0,
+                ssAllSecondVars = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(queryStr.ToString(), true, 0,
                                             String.Format(Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE, nodeid)) as Spreadsheet;
             }
 

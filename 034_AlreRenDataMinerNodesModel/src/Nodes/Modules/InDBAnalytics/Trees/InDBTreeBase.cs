@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
         private void InitQueriesEngine(InputDescriptor pInputdata)
         {
-            switch (pInputdata.get_InDBAnalyticsInfo().InDBQueryHelper.DatabaseType)
+            switch (pInputdata.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType)
             {
                 case DatabaseType.SQL:
                     m_Queries = new ChaidSQLQuery(pInputdata);
@@ -245,8 +245,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             }
 
             object queryexeresults = queries != null ? 
-                pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.DataTable, queries, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
-                : allqueries != null ? pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(allqueries.ToString(), true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
+                pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.DataTable, queries, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
+                : allqueries != null ? pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(allqueries.ToString(), true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS)
                 : null;
             if(queryexeresults != null)
             {
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             DescriptiveStatsQuery dsq = new DescriptiveStatsQuery();
             var bs = dsq.CreateClass(pInputData, new CDummyBasicStats(parameters, svariables));
             var sqls = (bs as IDescriptiveStatsQuery).SimpleStatsNoMDDeletion(stats);
-            return pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQueries(ExecuteQueriesOptions.MultipleColumnsMultipleRow,
+            return pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQueries(ExecuteQueriesOptions.MultipleColumnsMultipleRow,
                 sqls.ToArray(), Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGDESCRIPTIVES) as Spreadsheet;
         }
 
@@ -372,7 +372,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             DataManagementQuery dataManager = new DataManagementQuery();
             var dsq = dataManager.CreateClass(pInputData, new CDummyBasicStats(parameters, svariables));
             var dsa = (dsq as IDataManagementQuery).RandomSampleSimpleNumberOfCases(parameters.ClassificaitonSpecifications.InDatabaseAnalyticsSpecificationsObject.IntervalComputationSpecificationsObject.NumberofSamples);
-            Spreadsheet sample = pInputData.get_InDBAnalyticsInfo().InDBQueryHelper.ExecuteQuery(dsa, true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS) as Spreadsheet;
+            Spreadsheet sample = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(dsa, true, 0, Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGINTERVALS) as Spreadsheet;
             if (sample != null)
             {
                 Analysis percentan = null;

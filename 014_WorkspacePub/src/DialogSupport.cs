@@ -392,7 +392,7 @@ namespace WorkspacePub
                 // (3) VarToUse Checks...
                 // If we are here, then we were called from a custom property handler.  For Codes (category or ordinal)
                 // the selection function should be a code selection function.
-                bool bLookingAtDataStructureElement = (node.Type == DMNodeType.DataStructureElement);
+                bool bLookingAtDataStructureElement = (node.Type == DMNodeType.scDMInputSpreadsheetNode);
                 Dictionary<string, string> dictVarToUseReference = null;
                 if (bLookingAtDataStructureElement)
                 {

@@ -198,13 +198,12 @@ namespace WorkspacePub
             // found.
             switch (nodeObj.Type)
             {
-                case STATISTICADataMiner.DMNodeType.DMSystemNode:
-                case STATISTICADataMiner.DMNodeType.DMUserNode:
+                case STATISTICADataMiner.DMNodeType.scDMAnalysisNode:
                     {
                         xRes = FindPropertyInSVBObject(nodeObj.ParametersObject, sPropName, ref bFoundProperty);
                     }
                     break;
-                case STATISTICADataMiner.DMNodeType.DMCodeNode:
+                case STATISTICADataMiner.DMNodeType.scDMAnalysisNode2:
                     {
                         Type paramType = nodeObj.ParametersObject.GetType();
                         // A GCNViewModel is searched directly. Other code-node parameter objects

@@ -111,7 +111,7 @@ namespace WorkspacePub
             int nNodeOrdering = 0;
             // Only the node collection indexed by dmNode_Loop is walked. The switch below still
             // dispatches on each node's own Type.
-            foreach (DataMinerNode oneLoopNode in dmObj.Nodes[DMNodeType.dmNode_Loop])
+            foreach (DataMinerNode oneLoopNode in dmObj.get_Nodes(DMNodeType.scDMAllNodeTypes))
             {
                 try
                 {
@@ -145,9 +145,7 @@ namespace WorkspacePub
                     bool bNodeNotYetProcessed = true;
                     switch (oneLoopNode.Type)
                     {
-                        case DMNodeType.dmNode_Statistics:
-                        case DMNodeType.dmNode_Graph:
-                        case DMNodeType.dmNode_StatisticalQualityControl:
+                        case DMNodeType.scDMAnalysisNode2:
                             {
                                 Type nodeParamType = null;
                                 if (oneLoopNode.ParametersObject != null)
@@ -226,7 +224,7 @@ namespace WorkspacePub
                                 }
                             }
                             break;
-                        case DMNodeType.dmNode_Loop:
+                        case DMNodeType.scDMAnalysisNode:
                             {
                                 // Same reuse rule as the statistics branch: an existing mask entry
                                 // for a loop node replaces rebuilding.

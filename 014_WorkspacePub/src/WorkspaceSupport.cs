@@ -57,10 +57,10 @@ namespace WorkspacePub
             if (paramObj == null) { return fRetVal; }
             if (writebackObj == null) { return fRetVal; }
 
-            // Routine: get all non-Data node (DMNodeType.LastNode) nodes
+            // Routine: get all nodes; the switch below takes the analysis nodes
             IDMNodeHelper helperObj = dmObj as IDMNodeHelper;
 
-            var nodes = dmObj.get_Nodes(DMNodeType.LastNode);
+            var nodes = dmObj.get_Nodes(DMNodeType.scDMAllNodeTypes);
 
             foreach (DataMinerNode nodeObj in nodes)
             {
@@ -78,15 +78,13 @@ namespace WorkspacePub
 
                     switch (nodeObj.Type) // With each node, send params, writebackinfo down-level and write them back
                     {
-                        case DMNodeType.Graph:
-                        case DMNodeType.Page:
-                        case DMNodeType.SVB:
+                        case DMNodeType.scDMAnalysisNode:
                             // Graph, Page and SVB nodes all take parameters through the same Set
                             // call on their parameters object.
                             fNodeSuccess = WriteParametersBackToNode(helperObj, nodeObj, paramSubObj, changeSubObj, writebackSubObj, NodeType.SVB);
                             fRetVal &= fNodeSuccess;
                             break;
-                        case DMNodeType.Program:  // Not that we allow changing code nodes right now but ... someone might want to...
+                        case DMNodeType.scDMAnalysisNode2:  // Not that we allow changing code nodes right now but ... someone might want to...
                             // Program nodes holding a GCNViewModel go through the code-node path
                             // with password encryption; any other parameters object is written by
                             // reflection.

@@ -63,7 +63,7 @@ namespace EnterpriseTools.Tests
             Assert.Equal("4", Ref(m, "Folder"));
             Assert.Equal("1", Value(m, "Type"));
             Assert.Equal("2", Value(m, "SVBMonitorSubType"));
-            Assert.StartsWith("<PMML", Value(m, "ExtraData"));
+            Assert.Contains("<TreeModel modelName=\"Churn Tree\"", Value(m, "ExtraData"));
             // the data mining script, with the monitor's qualifier filled in
             Assert.Contains("qualifier = \"Qualifier\"", Value(m, "SVBText"));
         }

@@ -42,19 +42,26 @@ namespace EnterpriseTools.Tests
             return (IList)Data.GetProperty("Sessions").GetValue(data, null);
         }
 
+        /// <summary>Parser.Default.ParseArguments&lt;LogonOptions&gt;(args), as GetLogonopOptions calls it.</summary>
+        private static object Parse(params string[] args)
+        {
+            var parse = typeof(Parser).GetMethods().Single(m => m.Name == "ParseArguments" && m.IsGenericMethodDefinition && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 1);
+            return parse.MakeGenericMethod(Options).Invoke(new Parser(), new object[] { args });
+        }
+
         private static object Value(object o, string property) => o.GetType().GetProperty(property).GetValue(o, null);
 
         [Fact]
         public void Logon_TheCommandLineParsesWithTheProgramPathInFront_AndHelpDoesNot()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SessionViewer.exe");
-            ParserResult<object> parsed = new Parser().ParseArguments(new[] { exe, "-c", "DSN=plant", "-u", " Admin ", "-p", "abcdef", "-s", "7" }, Options);
-            Assert.Equal(ParserResultType.Parsed, parsed.Tag);
-            object o = ((Parsed<object>)parsed).Value;
+            object parsed = Parse(exe, "-c", "DSN=plant", "-u", " Admin ", "-p", "abcdef", "-s", "7");
+            Assert.Equal(ParserResultType.Parsed, Value(parsed, "Tag"));
+            object o = Value(parsed, "Value");
             Assert.Equal("DSN=plant", Value(o, "ConnectionString"));
             Assert.Equal(" Admin ", Value(o, "UserName"));
             Assert.Equal(7, Value(o, "SessionId"));
-            Assert.Equal(ParserResultType.NotParsed, new Parser().ParseArguments(new[] { exe, "--help" }, Options).Tag);
+            Assert.Equal(ParserResultType.NotParsed, Value(Parse(exe, "--help"), "Tag"));
         }
 
         [Fact]

@@ -1,3 +1,0 @@
-// TEMPORARY (helper [S]) - to be deleted
-namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation { public class DataHealthCheck : DataMiningViewModelMainBase, IDataHealthCheck { public DataHealthCheckSpec Specifications { get; set; } public override AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications QuickSpecifications => null; protected override object CreateCopyViewModel() => null; protected override string SaveXMLViewModel() => null; } }
-namespace AlreRen.DataMinerNodes.View { public class ImportDataHost : System.Windows.FrameworkElement { public System.IntPtr m_hwnd; } }

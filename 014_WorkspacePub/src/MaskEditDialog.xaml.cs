@@ -2,6 +2,7 @@ using PropertyGridHelper;
 using AlreRen.STATISTICA.Solution.Resources.WorkspacePub;
 using AlreRen.DataMinerNodes.View;
 using Xceed.Wpf.Toolkit.PropertyGrid;
+using PropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using System;
 using System.Collections.Generic;
@@ -96,10 +97,10 @@ namespace WorkspacePub
                 {
                 string str = rgsFieldInError.Item1;
                 str = Environment.NewLine + Environment.NewLine +
-                    AlreRen.CALTELIX.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsRefLabel +
+                    AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsRefLabel +
                     str.Trim(new char[] { '|' });
                 MessageBox.Show(rgsFieldInError.Item2 + str,
-                                AlreRen.CALTELIX.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsTitle,
+                                AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsTitle,
                                 MessageBoxButton.OK);
                 return;
                 }
@@ -109,10 +110,10 @@ namespace WorkspacePub
                 // Get the fields in error
                 string str = DialogSupport.GetErrorFieldName(amObj);
                 str = Environment.NewLine + Environment.NewLine +
-                    AlreRen.CALTELIX.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsRefLabel +
+                    AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.DesignViewConflictsRefLabel +
                     str.Trim(new char[] { '|' });
-                MessageBox.Show(AlreRen.CALTELIX.Solution.Resources.WorkspacePub.Resources.InvalidParameterValues + str,
-                                AlreRen.CALTELIX.Solution.Resources.WorkspacePub.Resources.InvalidParameterValuesTitle,
+                MessageBox.Show(AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.InvalidParameterValues + str,
+                                AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.InvalidParameterValuesTitle,
                                 MessageBoxButton.OK);
                 return;
                 }
@@ -208,7 +209,7 @@ namespace WorkspacePub
             if (!ignoreAddHandler.ContainsKey(iHashCode))
                 {
                 ignoreAddHandler.Add(iHashCode, 0);
-                e.PropertyItem.AddHandler(Control.MouseDoubleClickEvent, new MouseButtonEventHandler(OnPropertyItemDoubleClicked));
+                ((UIElement)e.PropertyItem).AddHandler(Control.MouseDoubleClickEvent, new MouseButtonEventHandler(OnPropertyItemDoubleClicked));
                 }
             }
 

@@ -453,7 +453,7 @@ namespace WorkspacePub
         {
             // the names of each entry on the resx class corresponds to the C# type info for which the boolean value determines whether or not it is a valid
             // RBMD type for our workspace.
-            Dictionary<string, string> dictBoolString = GenerateDictionaryFromRBMDResx(typeof(RBMDInclusionTable));
+            Dictionary<string, string> dictBoolString = GenerateDictionaryFromRBMDResx(typeof(AlreRen.CALTELIX.Solution.Resources.RBMD.RBMDInclusionTable));
             Dictionary<string, bool> retDictionary = new Dictionary<string, bool>();
             foreach (KeyValuePair<string, string> kvp in dictBoolString)
             {

@@ -194,8 +194,8 @@ namespace WorkspacePub
             {
                 return xRes;
             }
-            // Node types other than system, user and code nodes are not searched and report not
-            // found.
+            // Node types other than SVB (scDMAnalysisNode) and .NET (scDMAnalysisNode2) nodes are
+            // not searched and report not found.
             switch (nodeObj.Type)
             {
                 case STATISTICADataMiner.DMNodeType.scDMAnalysisNode:

@@ -34,7 +34,7 @@ namespace WorkspacePub
             {
                 // NodeData is dynamic, so a missing Tabs or Parameters member fails only at run
                 // time and is caught below.
-                dynamic dcNodeData = nodeObj.ParametersObject.NodeData;
+                dynamic dcNodeData = ((dynamic)nodeObj.ParametersObject).NodeData;
                 // Stack layout expected: the top entry is discarded, the next is the tab's
                 // variable name, then zero or more nested object names, and the bottom entry is
                 // the field name. The stack is consumed and ends empty.
@@ -109,8 +109,8 @@ namespace WorkspacePub
             // The ordering counter advances only for nodes that go through a
             // PropertyOrderAttribute path, so skipped nodes leave no gaps.
             int nNodeOrdering = 0;
-            // Only the node collection indexed by dmNode_Loop is walked. The switch below still
-            // dispatches on each node's own Type.
+            // Every node is walked; the switch below dispatches on each node's own Type: .NET
+            // nodes (scDMAnalysisNode2) and SVB nodes (scDMAnalysisNode).
             foreach (DataMinerNode oneLoopNode in dmObj.get_Nodes(DMNodeType.scDMAllNodeTypes))
             {
                 try
@@ -311,7 +311,7 @@ namespace WorkspacePub
             AmorphicObject rootAmorphicObject = new AmorphicObject();
             AmorphicObject rootParametersObject = new AmorphicObject();
 
-            dynamic dcNodeData = nodeObj.ParametersObject.NodeData;
+            dynamic dcNodeData = ((dynamic)nodeObj.ParametersObject).NodeData;
             // Ordering starts at 1 and increases only when a tab is actually added.
             int nNodeOrdering = 1;
 

@@ -79,8 +79,8 @@ namespace WorkspacePub
                     switch (nodeObj.Type) // With each node, send params, writebackinfo down-level and write them back
                     {
                         case DMNodeType.scDMAnalysisNode:
-                            // Graph, Page and SVB nodes all take parameters through the same Set
-                            // call on their parameters object.
+                            // SVB nodes take parameters through the Set call on their parameters
+                            // object.
                             fNodeSuccess = WriteParametersBackToNode(helperObj, nodeObj, paramSubObj, changeSubObj, writebackSubObj, NodeType.SVB);
                             fRetVal &= fNodeSuccess;
                             break;

@@ -13,14 +13,14 @@ namespace DataMinerRecipe.Tests
     {
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
-        private static (int Code, string Output) Run(params string[] args)
+        private static (int Code, string Output) Run(string job, params string[] rest)
         {
             string dir = Path.Combine(Path.GetTempPath(), "dmr-" + Guid.NewGuid().ToString("N"));
             string exe = Path.Combine(Bin, "DataMinerRecipe.Example.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
             var psi = new ProcessStartInfo(mono ? "mono" : exe)
             {
-                Arguments = (mono ? "\"" + exe + "\" " : "") + string.Join(" ", args.Concat(new[] { dir }).Select(a => "\"" + a + "\"")),
+                Arguments = (mono ? "\"" + exe + "\" " : "") + string.Join(" ", new[] { job, dir }.Concat(rest).Select(a => "\"" + a + "\"")),
                 WorkingDirectory = Bin,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -28,19 +28,26 @@ namespace DataMinerRecipe.Tests
             };
             // the recipe builds its paths with backslashes
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (Process p = Process.Start(psi))
+            try
             {
-                var error = p.StandardError.ReadToEndAsync();
-                string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return (p.ExitCode, output + error.Result);
+                using (Process p = Process.Start(psi))
+                {
+                    var error = p.StandardError.ReadToEndAsync();
+                    string output = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    return (p.ExitCode, output + error.Result);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
         }
 
         [Fact]
         public void ApplicationView_IsShown_OnTheStandInSpreadsheet()
         {
-            var (code, output) = Run("show");
+            var (code, output) = Run("show", "2");
             Assert.True(code == 0, output);
             Assert.Contains("shown: ", output);
             Assert.Contains("sample.sta", output);

@@ -22,5 +22,7 @@ namespace STATISTICA
         // the names 023 (Weight of Evidence) uses: a spreadsheet's serialized content, its plain text and a PNG
         wjournal = scSTACompressedBase64, SERIAL_STRING = scSTACompressedBase64, Psp = scSTACompressedBase64,
         fsPlainText = scTXT, CSVText = scTXT, ffIMAGE_PNG = scPNG,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        FileFormat_HCO = 32,
     }
 }

@@ -6,6 +6,9 @@ namespace STATISTICA
     public enum ImportRecodeType : int
     {
         scImportTextToTV = 0,
-        scImportTextToMD = 1
+        scImportTextToMD = 1,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        irtCasesAsVariables = 2,
+        irtNone = 3,
     }
 }

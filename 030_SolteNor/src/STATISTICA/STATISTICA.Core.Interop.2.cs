@@ -233,6 +233,16 @@ namespace STATISTICA
         Show_fitted_frequency_counts,
         // named by 013 (Stepwise Model Builder); values not confirmed
         THYO_Density,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        SAME_RANGE_FOR_ALL_OUTPUT_PAGES = 13,
+        HYAO_FREQUENCY = 14,
+        HYAO_PERCENTAGE = 15,
+        HYAO_FRACTION = 16,
+        HYAO_COUNT = 17,
+        Frequency = 18,
+        Percent = 19,
+        CumulativeFrequency = 20,
+        CumulativePercent = 21,
     }
     /// <summary>
     /// The values are implicit, 0 to 3 in declaration order; scHorzCenter is 2, so it does not

@@ -234,7 +234,32 @@ namespace STATISTICA
         scCloneSubset = 2,
         scCloneSelect = 3,
         scCloneSubsetAndSelect = 4,
-        scCloneVirtual = 5
+        scCloneVirtual = 5,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        cAllSpreadsheet = 6,
+        NEW_SPREADSHEET = 7,
+        DescriptorDefaultClone = 8,
+        idcEntireDataset = 9,
+        DESCRIPTIONONLY_NO_COMPLETE = 10,
+        MERGEVARS = 11,
+        DATA_THAT_IS_DATASET = 12,
+        stDoNotCloneResultsDoc = 13,
+        kCloneTypeInput = 14,
+        DMCloneSpreadsheet = 15,
+        DMCloneDatabase = 16,
+        INPDESC_CLONE_DEFAULT = 17,
+        idctData = 18,
+        icTemplate = 19,
+        StructureAndInDBAnalyticsInfo = 20,
+        icVirtual = 21,
+        icNormal = 22,
+        AllPropertiesExceptDataSource = 23,
+        ICLONE_WITHCOLORS = 24,
+        InputDescriptorCloneAttachResultsDocOrCopyTemporary = 25,
+        GeneralStructureOnly = 26,
+        icAll = 27,
+        Copy = 28,
+        AllDataSelection = 29,
     }
 
     /// <summary>
@@ -246,6 +271,11 @@ namespace STATISTICA
         scCodeComplete = 0,
         scCodeCensored = 1,
         scCodeLearning = 2,
-        scCodeTest = 3
+        scCodeTest = 3,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Censored = 4,
+        Complete = 5,
+        Learning = 6,
+        Test = 7,
     }
 }

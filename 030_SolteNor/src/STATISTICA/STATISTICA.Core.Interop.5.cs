@@ -172,6 +172,10 @@ namespace STATISTICA
         ///local expression
         ///</summary>
         scSourceLocal,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        SELECTED_IN_DIALOG_DEFINITIONS = 2,
+        NONE = 3,
+        SelectionMode = 4,
     }
     
     /// <summary>
@@ -609,6 +613,9 @@ namespace STATISTICA
         ///Replace formula with results
         ///</summary>
         scReplaceFormula,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        sstrMerge = 4,
+        TransformRows = 5,
     }
     
     /// <summary>
@@ -631,6 +638,8 @@ namespace STATISTICA
         ///Transform and save results of formulas after transform
         ///</summary>
         scAfterFormulaII,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        tsoReadTransformationFromArray = 3,
     }
     
     /// <summary>
@@ -652,5 +661,9 @@ namespace STATISTICA
         ///update is locked
         ///</summary>
         scLocked,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        ONLY_CREATE_ONE_SINGLE_PASS = 3,
+        staAddNewSheet = 4,
+        SpreadsheetAutoUpdateMethodAlways = 5,
     }
 }

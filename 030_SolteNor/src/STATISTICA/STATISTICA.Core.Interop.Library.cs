@@ -155,6 +155,10 @@ namespace STATISTICA
         scTextEncodingANSI = 0,
         scTextEncodingUTF8 = 1,
         scTextEncodingUnicode = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        tencANSI = 3,
+        tencUTF8 = 4,
+        tencUTF8B = 5,
     }
 
     /// <summary>A workbook not attached to an open application window.</summary>

@@ -78,6 +78,10 @@ namespace STATISTICA
     {
         oltStdDev = 0,
         oltCatIQR = 1,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        ValidRange = 2,
+        F = 3,
+        HampelXrtrem = 4,
     }
 
     /// <summary>What Spreadsheet.RecodeOutliers makes of an outlier.</summary>
@@ -88,11 +92,15 @@ namespace STATISTICA
         MEASURED_TO_BLANK = orcMakeBlank,
         MEASURED_TO_BOUNDARY = 1,
         MEASURED_TO_NUMBER = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        BlankOut = 3,
     }
 
     /// <summary>How Spreadsheet.RecodeOutliers marks a recoded cell.</summary>
     public enum OutlierMarkType
     {
         omtNone = 0,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Square_ = 1,
     }
 }

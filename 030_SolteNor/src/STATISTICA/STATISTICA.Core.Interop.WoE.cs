@@ -9,6 +9,9 @@ namespace STATISTICA
     {
         statContinuous,
         statCategorized,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        VT_CONTINOUS = 2,
+        VT_CATEGORICAL = 3,
     }
 
     /// <summary>

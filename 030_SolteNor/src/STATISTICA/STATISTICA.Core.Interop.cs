@@ -202,6 +202,40 @@ namespace STATISTICA {
         scHive = 6,
         scStaOLEDB = 7,
         scApacheSpark = 8,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        dctMsSqlServer = 9,
+        dctOracle = 10,
+        dctSqlAnywhere = 11,
+        dctPostgreSql = 12,
+        dctMySql = 13,
+        dctSybase = 14,
+        dctTeradata = 15,
+        dctSnowflake = 16,
+        dctUndefined = 17,
+        DatabaseType_SQLServer = 18,
+        dbtMSSQL = 19,
+        dbtAccess = 20,
+        dbtHive = 21,
+        dbtMySQL = 22,
+        dbtSpark = 23,
+        dbtStaOLE = 24,
+        dbtOracle = 25,
+        dbtTeradata = 26,
+        dbtUnknown = 27,
+        DatabaseType_Unknown = 28,
+        DatabaseType_Oracle = 29,
+        DatabaseType_MySQL = 30,
+        DatabaseType_Teradata = 31,
+        DatabaseType_Access = 32,
+        DatabaseType_Hive = 33,
+        DatabaseType_StaOLEDB = 34,
+        DatabaseType_ApacheSpark = 35,
+        ciDB4Hadoop = 36,
+        SQL = 37,
+        HIVE = 38,
+        Oracle = 39,
+        Teradata = 40,
+        MySQL = 41,
     }
     
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
@@ -687,6 +721,13 @@ namespace STATISTICA {
         scEllipesNormal = 1,
         
         scEllipesRange = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Off = 3,
+        Normal = 4,
+        Interquartile = 5,
+        NoEllipse = 6,
+        NormalEllipse = 7,
+        Range = 8,
     }
 
     public enum ExcelAnalyisVariableType {

@@ -32,7 +32,14 @@ namespace STATISTICA
 		// named by the graph node view models (048); values not known from any copy
 		lpMarks,
 		lpLine,
-		lpMarksLine
+		lpMarksLine,
+		// names used by sta_net_DMModel; values not confirmed by the type library
+		DISPLAYLINE = 6,
+		DISPLAYPOINT = 7,
+		DISPLAYPOINTANDLINE = 8,
+		plStyleYellow = 9,
+		plStyleWhite = 10,
+		plStyleNone = 11,
 	}
 	/// <summary>
 	/// Older ordering: Off is 0 and Auto is 2, the reverse of Line2DPlotStyle. Convert between the
@@ -292,7 +299,9 @@ namespace STATISTICA
 	    lpContinuous = scSolidThinLine,
 	    lpDash = scDashDotLine,
 	    // the name the Reporting Table (031) uses
-	    None = scNoLine
+	    None = scNoLine,
+	    // names used by sta_net_DMModel; values not confirmed by the type library
+	    LinePatternSingle = 8,
 	}
 	/// <summary>
 	/// Vtable order rule as in LineCaseProfiles. From AggregateSpan on, the ids differ from
@@ -491,7 +500,77 @@ namespace STATISTICA
 	public enum LogOption
 	{
 		scLogOptionTenBase,
-		scLogOptionLogBase
+		scLogOptionLogBase,
+		// names used by sta_net_DMModel; values not confirmed by the type library
+		NATURAL_LOG_E = 2,
+		staBase10 = 3,
+		NaturalBaseE = 4,
+		Base10 = 5,
+		LogOption_Base10 = 6,
+		LogOption_BaseE = 7,
+		scDefaultBased = 8,
+		scFixedBased = 9,
+		LogOption_Loge = 10,
+		LogOption_Log10 = 11,
+		NaturalLog = 12,
+		LOG_SEP = 13,
+		LOG_10 = 14,
+		BASEE = 15,
+		BASE10 = 16,
+		LogOption_LogE = 17,
+		LogOptionBaseE = 18,
+		LogOptionBase10 = 19,
+		Ten = 20,
+		E = 21,
+		lgNatural = 22,
+		lgDecimal = 23,
+		kLogBase10 = 24,
+		kLogBaseNatural = 25,
+		BaseTen = 26,
+		BaseTwo = 27,
+		Log10 = 28,
+		Natural = 29,
+		cpp_log_10 = 30,
+		cpp_loge = 31,
+		LogeBase = 32,
+		Log_10_Base = 33,
+		LO_Natural = 34,
+		LO_Common = 35,
+		logBase10 = 36,
+		logBaseNatural = 37,
+		loe = 38,
+		lo10 = 39,
+		Base2 = 40,
+		dmpLog10 = 41,
+		dmpLogE = 42,
+		logBaseTEN = 43,
+		logBaseE = 44,
+		Common = 45,
+		exp_e = 46,
+		exp_10 = 47,
+		ptLog10 = 48,
+		ptNatLog = 49,
+		LOG_OPT_NATURAL = 50,
+		LOG_OPT_10 = 51,
+		LOGOPTION_LOGEBASE = 52,
+		LOGOPTION_LOG10BASE = 53,
+		LOGBASE_BASE2 = 54,
+		LOGBASE_NATURAL = 55,
+		tlog_Log = 56,
+		tlog_Natural = 57,
+		kBase10 = 58,
+		kNaturalLog = 59,
+		BaseE = 60,
+		stLogBaseE = 61,
+		stLogBase10 = 62,
+		STA_LO_E = 63,
+		STA_LO_0to1 = 64,
+		BaseExponential = 65,
+		STA_LOG_ln = 66,
+		STA_LOG_log = 67,
+		scLogBase10 = 68,
+		scLogBaseE = 69,
+		BaseNatural = 70,
 	}
 	/// <summary>
 	/// Positional values 0 to 6. The application stores and compares the numbers, so new actions
@@ -507,7 +586,10 @@ namespace STATISTICA
 		scFlagMD,
 		scRecodeMDToValueAndFlag,
 	    // Called by 016 (Data Miner Recipe); its value is not known from any copy.
-	    mdSetUserMissingCodes = 7
+	    mdSetUserMissingCodes = 7,
+	    // names used by sta_net_DMModel; values not confirmed by the type library
+	    MDR_SETPROPORTIONS = 8,
+	    MDR_SETPATTERNPROPORTIONS = 9,
 	}
 	/// <summary>
 	/// Positional values 0 to 3, with 0 meaning no word-processor output. Keep the existing order,

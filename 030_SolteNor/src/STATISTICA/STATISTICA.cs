@@ -99,7 +99,13 @@ public enum SpreadsheetType1
 	/// Both members share the value 2, so a stored 2 cannot tell them apart; converting it back to
 	/// a name yields one of the two, and a switch cannot have a case for each.
 	/// </summary>
-	scMergeRelationalHierarchical = 2
+	scMergeRelationalHierarchical = 2,
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	SSMerge_FileA = 3,
+	SSMerge_FileBA = 4,
+	MERGEVARS_MULTIPLECASES_FILLMD = 5,
+	MERGEVARS_MULTIPLECASES_CARTESIAN = 6,
+	STC_MG_BY_POSITION = 7,
 }
 
 public enum SpreadsheetType2
@@ -111,26 +117,58 @@ public enum SpreadsheetType2
 	// named by 013 (Stepwise Model Builder); values not confirmed
 	InputSpreadsheet = 4,
 	tpInput = InputSpreadsheet,
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	all = 5,
+	stType2Mismatch2 = 6,
+	stType2Mismatch0 = 7,
+	stType2NoErrorCheck = 8,
+	SSMerge_Abort = 9,
+	SSMerge_Cartesian = 10,
+	SSMerge_Delete = 11,
+	SSMerge_MDRetain = 12,
+	MERGEVARS_UNMATCHED_IGNORE = 13,
+	MERGEVARS_UNMATCHED_ABORT = 14,
+	MERGEVARS_UNMATCHED_CARTESIAN = 15,
+	MERGEVARS_UNMATCHED_TOTALDELETE = 16,
+	STC_MR_KEEP = 17,
+	STC_MC_KEEP = 18,
 }
 
 public enum SpreadsheetType3
 {
 	scMergeNumeric,
 	scMergeText,
-	scMergeAuto
+	scMergeAuto,
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	SSMatch_Auto = 3,
+	SSMatch_Numeric = 4,
+	SSMatch_Mixed = 5,
+	MERGEVARS_MATCHVARS_NONENUMERIC = 6,
+	MERGEVARS_MATCHVARS_AUTOMATIC = 7,
+	MERGEVARS_MATCHVARS_NUMERIC = 8,
+	STC_MD_MATCH_TO_FIRST = 9,
 }
 
 public enum SpreadsheetType4
 {
 	scMergeAdjustText,
-	scMergeLeaveText
+	scMergeLeaveText,
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	SSConcatenate_Cases = 2,
+	SSConcatenate_VarLabels = 3,
+	stSpreadMergeWholeFile = 4,
+	mStackVariables = 5,
 }
 
 public enum SpreadsheetType5
 {
 	scMergeReplaceText,
 	scMergeConcatenateText1,
-	scMergeConcatenateText2
+	scMergeConcatenateText2,
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	SSMerge_TextLabels = 3,
+	SSMerge_ReplaceLabels = 4,
+	SSMerge_RemoveLabels = 5,
 }
 
 /// <summary>

@@ -31,5 +31,27 @@ namespace STATISTICA
         svReal = scDouble,
         // the name 023 (Weight of Evidence) uses
         textColumn = scText,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        vtLong = 4,
+        vtShort = 5,
+        vtSingle = 6,
+        vtString = 7,
+        STA_VAlpha = 8,
+        Text = 9,
+        C_DOUBLE = 10,
+        SvText = 11,
+        stNumericVariable = 12,
+        vtText = 13,
+        kString = 14,
+        vtMeasurements = 15,
+        vtTEXT = 16,
+        TEXT = 17,
+        TypeTextVariable = 18,
+        strField = 19,
+        kVarTypeText = 20,
+        variableTypeContinuous = 21,
+        Continuous = 22,
+        STA_DataTypeString = 23,
+        VarNumeric = 24,
     }
 }

@@ -37,5 +37,14 @@ namespace STATISTICA
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
         [DispId(1610747110)]
         int Handle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747110)] get; }
+        // Called by 014 (WorkspacePub) to centre its dialogs on the window; their DispIds are not known from these files.
+        [DispId(1610747111)]
+        int Left { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747111)] get; }
+        [DispId(1610747112)]
+        int Top { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747112)] get; }
+        [DispId(1610747113)]
+        int Width { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747113)] get; }
+        [DispId(1610747114)]
+        int Height { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747114)] get; }
     }
 }

@@ -357,6 +357,8 @@ namespace SpreadsheetImporter
         siFree = 1,
         // the delimited mode 002 (stat.exe) imports CSV in
         imDelimited = siFree,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Mode_ImportDelimited = 2,
     }
 
     /// <summary>
@@ -552,5 +554,7 @@ namespace SpreadsheetImporter
         // named by the import node view models (048) for the case delimiter match; values not known
         ieCaseSensitive = 2,
         ieCaseInsensitive = 3,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Mode_ExactString = 4,
     }
 }

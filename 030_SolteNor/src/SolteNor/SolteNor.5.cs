@@ -60,7 +60,11 @@ namespace SolteNor
         NoUpdate,
         All,
         NotAll,
-        SelectedMarker
+        SelectedMarker,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        iu_WhenPointChanges = 9,
+        iu_WhenPointIsSelectedOnly = 10,
+        iu_WhenPointIsHoveredOver = 11,
     }
 
     /// <summary>

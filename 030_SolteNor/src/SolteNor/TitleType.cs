@@ -16,5 +16,7 @@ namespace SolteNor {
     
     ///scgRightTitle -> 1280
     scgRightTitle = 1280,
+    // names used by sta_net_DMModel; values not confirmed by the type library
+    staTitleMain = 1281,
   }
 }

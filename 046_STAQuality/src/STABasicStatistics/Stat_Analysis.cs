@@ -103,6 +103,9 @@ namespace STACanonical {
   public enum CanInputFile {
     scCanRawData = 0,
     scCanCorrelationMatrix = 1,
+    // names used by sta_net_DMModel; values not confirmed by the type library
+    VarsAsRows = 2,
+    Raw = 3,
   };
 
   [Guid("C9E2C03A-3D45-11D4-9FF4-00C04FA0D540")]

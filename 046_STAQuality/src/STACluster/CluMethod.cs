@@ -8,6 +8,11 @@ namespace STACluster
     {
         scCluJoining = 0, // Joining (tree clustering) 
         scCluKMeans = 1, // k-Means clustering 
-        scCluTwowayJoining = 2 // Two-way Joining 
+        scCluTwowayJoining = 2, // Two-way Joining 
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        CLU_METHOD_JOIN = 3,
+        kCluJoin = 4,
+        cluKmeans = 5,
+        cluTwowayJoining = 6,
     };
 }

@@ -11,6 +11,9 @@ namespace STAFactor {
     public enum FacInputFile {
         scFacRawData = 0,
         scFacCorrelationMatrix = 1,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        incRawFile = 2,
+        incCorrelations = 3,
     }
 
     /// <summary>

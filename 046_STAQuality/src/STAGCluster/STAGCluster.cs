@@ -525,6 +525,10 @@ namespace STAGCluster
         /// <summary>
         ///      Member scGCluTreeClustering.</summary>
         scGCluTreeClustering,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        gDoKClusterAnalysis = 3,
+        gDoExpMaxClusterAnalysis = 4,
+        gDoTreeClusterAnalysis = 5,
     }
     
     /// <summary>
@@ -558,6 +562,11 @@ namespace STAGCluster
         /// <summary>
         ///      Member scGCluChebychev.</summary>
         scGCluChebychev,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        gcEuclid = 4,
+        gcSEuclid = 5,
+        gcCityBlock = 6,
+        gcBray = 7,
     }
     
     /// <summary>
@@ -567,6 +576,8 @@ namespace STAGCluster
         /// <summary>
         ///      Member scAllClusters.</summary>
         scAllClusters,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        gAll = 1,
     }
     
     /// <summary>

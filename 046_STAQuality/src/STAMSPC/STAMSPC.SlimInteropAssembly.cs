@@ -183,6 +183,12 @@ namespace STAMSPC
         scMspcTimewiseMultiwayPLS = 5,
         
         scMspcHierarchicalModel = 6,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        spcsaBMPLS = 7,
+        MSPC = 8,
+        PLS = 9,
+        TMPCA_ANALYSIS = 10,
+        MSPC_PMP = 11,
     }
     
     /// <summary>
@@ -281,5 +287,12 @@ namespace STAMSPC
         scMspcShewhartMeanRange = 1,
         
         scMspcShewhartMeanStd = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Individuals = 3,
+        Samples = 4,
+        Batches = 5,
+        None = 6,
+        ShewhartSchart = 7,
+        SlidingSchart = 8,
     }
 }

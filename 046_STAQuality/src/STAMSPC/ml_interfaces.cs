@@ -416,5 +416,9 @@ namespace STAMachineLearning
         scMLSVM,  // Support Vector Machines
         scMLNB, // Naive Bayes
         scMLKNN, // k-Nearest Neighbours
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        SNN_Analysis = 3,
+        kNaiveBayes = 4,
+        Regression = 5,
     }
 }

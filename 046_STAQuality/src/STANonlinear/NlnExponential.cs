@@ -181,6 +181,9 @@ namespace STANonlinear
     {        
         scNlnCodesAndCounts = 0,       
         scNlnCodesAndNoCounts = 1,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        NlnInputFileContains_RawData = 2,
+        NlnInputFileContains_MeanSDsN = 3,
     }
     
     /// <summary>
@@ -196,6 +199,14 @@ namespace STANonlinear
         scNlnHookeJeevesAndQuasiNewton = 4,
         scNlnRosenBrock = 5,
         scNlnRosenBrockAndQuasiNewton = 6,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        IM_UnivariateSimplexNewton = 7,
+        IM_Newton = 8,
+        IM_QuasiNewton = 9,
+        IM_Simplex = 10,
+        IM_HookeJeeves = 11,
+        IM_Rosenbrock = 12,
+        IM_HookeJeevesQuasiNewton = 13,
     }
     
     /// <summary>
@@ -205,6 +216,9 @@ namespace STANonlinear
     {        
         scNlnGaussNewton = 0,
         scNlnLevenbergMarquardt = 1,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        IMLS_GaussNewton = 2,
+        IMLS_LevenbergMarquardt = 3,
     }
 
     /// <summary>

@@ -211,6 +211,13 @@ namespace STANonlinear
         scNlnLogisticRegression = 3,
         scNlnProbitRegression,
         scNlnExponentialGrowthRegression,
-        scNlnPiecewiseLinearRegression
+        scNlnPiecewiseLinearRegression,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        NlnMethod_LossFunction = 7,
+        NlnMethod_LeastSquares = 8,
+        NlnMethod_Logistic = 9,
+        NlnMethod_Probit = 10,
+        NlnMethod_Exponential = 11,
+        NlnMethod_Piecewise = 12,
     }
 }

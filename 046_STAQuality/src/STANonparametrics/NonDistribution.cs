@@ -20,5 +20,17 @@ namespace STANonparametrics
         scNonPoisson,
         scNonGeometric,
         scNonBernoulli,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        stasNonDisExponential = 7,
+        stasNonDisExtreme = 8,
+        stasNonLogGamma = 9,
+        stasNonLogNormal = 10,
+        stasNonNormal = 11,
+        stasNonRayleigh = 12,
+        stasNonWeibull = 13,
+        stasNonGeometric = 14,
+        stasNonNegativeBinomial = 15,
+        stasNonPoisson = 16,
+        stasNonBernoulli = 17,
     }
 }

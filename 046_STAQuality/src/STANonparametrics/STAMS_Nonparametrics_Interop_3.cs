@@ -20,6 +20,11 @@ namespace STANonparametrics
         /// A value of 2 is passed through ResultsTableFormat.
         /// </summary>
         scNonSquareMatrix = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        CompleteS = 3,
+        nonSpreadsheet = 4,
+        nonSpearmanTable = 5,
+        nonOneVariable = 6,
     }
 
     /// <summary>

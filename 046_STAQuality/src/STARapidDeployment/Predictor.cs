@@ -11,7 +11,11 @@ namespace STARapidDeployment
 		{
 			scDefaultScoring,
 			scSetPredictionsToMissingData,
-			scInterruptScoring
+			scInterruptScoring,
+			// names used by sta_net_DMModel; values not confirmed by the type library
+			UNMATCHED_ASSIGN_DEFAULT_CATEGORY = 3,
+			UNMATCHED_ASSIGN_MISSING = 4,
+			UNMATCHED_INTERRUPT_PROCESSING = 5,
 		}
 		/// <summary>
 		/// This is the interface RPDPredictorClass implements. Its GUID and DispId must match the

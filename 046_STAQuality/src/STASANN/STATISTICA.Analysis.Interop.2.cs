@@ -16,7 +16,13 @@ namespace STASANN
         scSANNClassification,
         scSANNTimeseriesRegression,
         scSANNTimeseriesClassification,
-        scSANNCluster
+        scSANNCluster,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        sanntypeofClassification = 5,
+        Clustering = 6,
+        SANNTypeOfAnalysisRegression = 7,
+        SANNTypeOfAnalysisTimeSeriesClassification = 8,
+        SANNTimeSeriesRegression = 9,
     }
 
     /// <summary>

@@ -21,6 +21,21 @@ namespace STATextMine
         scTxtRussian = 11,
         scTxtSpanish = 12,
         scTxtSwedish = 13,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        txtStemmingLanguageDefault = 14,
+        txtStemmingLanguageAuto = 15,
+        txtStemmingLanguageDanish = 16,
+        txtStemmingLanguageDutch = 17,
+        txtStemmingLanguageFinnish = 18,
+        txtStemmingLanguageFrench = 19,
+        txtStemmingLanguageGerman = 20,
+        txtStemmingLanguageHungarian = 21,
+        txtStemmingLanguageItalian = 22,
+        txtStemmingLanguageNorwegian = 23,
+        txtStemmingLanguagePortuguese = 24,
+        txtStemmingLanguageRussian = 25,
+        txtStemmingLanguageSpanish = 26,
+        txtStemmingLanguageSwedish = 27,
     }
 
     /// <summary>

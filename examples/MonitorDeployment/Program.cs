@@ -9,7 +9,8 @@
 //   deployment) or an analysis id.
 //   WALK: create NAME PROFILE FOLDER [approved] [user:NAME[+]]... [group:NAME[+]]... [phase:NAME]
 //         modify FOLDER/MONITOR [phase:NAME]
-//   (+: the user or group may edit the monitor; phase: a multiple-phase MSPC deployment, its new phase)
+//   (+: the user or group may edit the monitor; phase: a multiple-phase MSPC deployment, its new phase;
+//   EXAMPLE_STEP_DELAY_MS slows the walk down to watch it)
 using System;
 using System.Collections.Generic;
 using System.IO;

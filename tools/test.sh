@@ -25,6 +25,10 @@ $SU "psql -tc \"SELECT 1 FROM pg_roles WHERE rolname='stat_test'\"" | grep -q 1 
 $SU "psql -tc \"SELECT 1 FROM pg_database WHERE datname='stat_test'\"" | grep -q 1 || $SU "createdb -O stat_test stat_test"
 
 export MONO_IOMAP=all
+# every test project must be in the solution, or it would not be built
+for t in tests/*/*.Tests.csproj; do
+  dotnet sln Statistica.sln list | tr '\\' / | grep -qx "$t" || { echo "not in Statistica.sln: $t"; exit 1; }
+done
 dotnet build Statistica.sln -nologo -v q
 for t in tests/*/*.Tests.csproj; do
   xvfb-run -a dotnet test "$t" --no-build -nologo

@@ -1875,11 +1875,11 @@ namespace AlreRen.DataMinerNodes.Model
 
                 //YOU HAVE TO select Grouping Variables based on the list in Test of Two way tables...
                 if (Parameters.Specifications.ReorderFactorsInTable == true)
-                    var_output.ReorderFactorsInTable = Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariableNamesToVariableIndexes(Parameters.Specifications._ReorderedFactorVariableList, inputDesc.DataSource, false), null, null, null); //this is for the Orderfactors suboption features...
+                    var_output.set_ReorderFactorsInTable(Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(VariableNamesToVariableIndexes(Parameters.Specifications._ReorderedFactorVariableList, inputDesc.DataSource, false), null, null, null)); //this is for the Orderfactors suboption features...
                 else
                 {
                     int[] tmpixForGroupingVarIDsList = VariablesStringToIntegerArray(Parameters.Specifications.SecondVariableString);
-                    var_output.ReorderFactorsInTable = Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(tmpixForGroupingVarIDsList, null, null, null); //this is default if user didn't check checkmark for Order factors subdialog features.
+                    var_output.set_ReorderFactorsInTable(Model.Nodes.Modules.BasicStatistics.Support.Funcs.VariablesStringFromKeysLists(tmpixForGroupingVarIDsList, null, null, null)); //this is default if user didn't check checkmark for Order factors subdialog features.
                 }
 
                 var_output.ConfLimitsForMeans = Parameters.Specifications.ConfLimitsforMeans == true ? 1 : 0;

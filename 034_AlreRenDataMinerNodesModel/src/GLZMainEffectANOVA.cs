@@ -874,8 +874,8 @@ namespace AlreRen.DataMinerNodes.Model
                     if (Parameters.Specifications.DistributionType != 4 && Parameters.Specifications.DistributionType != 5
                         && Parameters.Specifications.SecondVariableString != null)
                     {
-                        results.EffectForMarginalMeans = String.Format("\"{0}\"",
-                            Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]);
+                        results.set_EffectForMarginalMeans(String.Format("\"{0}\"",
+                            Parameters.Specifications.CategoricalProfilerItemSource[Parameters.Results.MeansCategoricalFactorIndex]));
                         if (Parameters.Results.ShowStdError == false)
                         {
                             results.ShowStandardErrors = 0;

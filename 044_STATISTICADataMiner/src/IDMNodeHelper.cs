@@ -152,5 +152,8 @@ namespace STATISTICADataMiner
         /// with key, false restores it; the result comes back in result.
         /// </summary>
         void Ifqkwxc([In] bool protect, [In, MarshalAs(UnmanagedType.BStr)] string value, [In, MarshalAs(UnmanagedType.BStr)] string key, [MarshalAs(UnmanagedType.BStr)] out string result);
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic VarSelDialogFlags { get; set; }
     }
 }

@@ -110,5 +110,29 @@ namespace StatisticaHost
         object _Application.SelectSpreadsheetDialog(bool RequireInputSpreadsheet) { throw new NotImplementedException(); }
         ApplicationOutput _Application.RouteOutput2(object docs, string topFolderName, bool makeNewTopFolder, string subFolderName, bool makeNewSubFolder, bool newMultipleWorkbook, object Location, object itemTitle) { throw new NotImplementedException(); }
         Formats _Application.Formats { get { throw new NotImplementedException(); } }
+        dynamic _Application.ExtractEnterpriseData(object p1, object p2, object p3, object p4, object p5, object p6, object p7) { throw new NotImplementedException(); }
+        dynamic _Application.LoadFromByteArray(object p1, object p2, object p3) { throw new NotImplementedException(); }
+        dynamic _Application.ImportXLSSheetNames(object p1) { throw new NotImplementedException(); }
+        dynamic _Application.ImportXLSAsSpreadsheet(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9) { throw new NotImplementedException(); }
+        dynamic _Application.ImportXLSAsSpreadsheetEx(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIAFSettings(object p1, object p2) { throw new NotImplementedException(); }
+        dynamic _Application.get_PICompressedDataNP(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12, object p13) { throw new NotImplementedException(); }
+        dynamic _Application.get_PICompressedDataNPSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12, object p13, object p14) { throw new NotImplementedException(); }
+        dynamic _Application.get_PICompressedData(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PICompressedDataSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12, object p13) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIEFSettings(object p1, object p2) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIInterpolatedDataItvl(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIInterpolatedDataItvlSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIInterpolatedDataObs(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11) { throw new NotImplementedException(); }
+        dynamic _Application.get_PIInterpolatedDataObsSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PISummariesDataItvl(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11) { throw new NotImplementedException(); }
+        dynamic _Application.get_PISummariesDataItvlSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PISummariesDataObs(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11) { throw new NotImplementedException(); }
+        dynamic _Application.get_PISummariesDataObsSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11, object p12) { throw new NotImplementedException(); }
+        dynamic _Application.get_PITimedDataSS(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11) { throw new NotImplementedException(); }
+        dynamic _Application.MatrixObject { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Application.Enterprise { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Application.Application { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Application.Version { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

@@ -33,7 +33,9 @@ namespace StatisticaHost
             Type == DMNodeType.scDMAllNodeTypes || !(n is DataMinerNodeClass node) || node.NodeType == DMNodeType.scDMNodeTypeNone || node.NodeType == Type).ToList());
 
         bool _DataMiner.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        Window _DataMiner.Window { get { throw new NotImplementedException(); } }
         DataMinerNode _DataMiner.InputNode { get { throw new NotImplementedException(); } }
+        string _DataMiner.SimplifiedUIMask { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void _DataMiner.Activate() { throw new NotImplementedException(); }
         void _DataMiner.RemoveNode(DataMinerNode Node) { throw new NotImplementedException(); }
         void _DataMiner.RemoveNodes(DataMinerNodes Nodes) { throw new NotImplementedException(); }

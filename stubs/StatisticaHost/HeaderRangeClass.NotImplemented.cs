@@ -19,5 +19,14 @@ namespace StatisticaHost
         void Range.Apply( Format Format) { throw new NotImplementedException(); }
         string Range.Text { get { throw new NotImplementedException(); } }
         string Range.NumberFormat { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.AddToMarked() { throw new NotImplementedException(); }
+        dynamic Range.RemoveFromMarked() { throw new NotImplementedException(); }
+        dynamic Range.HorizontalAlignment { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.VerticalAlignment { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.ColumnType { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.ColumnName { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.Marked { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.StaFont { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic Range.ColumnStats(object p1, out object p2) { throw new NotImplementedException(); }
     }
 }

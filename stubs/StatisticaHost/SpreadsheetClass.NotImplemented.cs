@@ -224,5 +224,12 @@ namespace StatisticaHost
         object InputSpreadsheet.VariablesDelete( object From, object To) { throw new NotImplementedException(); }
         string InputSpreadsheet.FileName { get { throw new NotImplementedException(); } }
         string InputSpreadsheet.VariablesInAllCases { get { throw new NotImplementedException(); } }
+        dynamic _Spreadsheet.Subset(object p1, object p2, object p3, object p4, object p5) { throw new NotImplementedException(); }
+        dynamic _Spreadsheet.VariableNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Spreadsheet.Path { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Spreadsheet.LabelVariable { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic _Spreadsheet.Value { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        dynamic InputSpreadsheet.SubsetEx2(object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8) { throw new NotImplementedException(); }
+        dynamic InputSpreadsheet.VariableNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

@@ -17,7 +17,7 @@ namespace StatisticaHost
         public bool EmbedInputFiles { get; set; }
     }
 
-    public class AnalysisOptionClass : AnalysisOption
+    public partial class AnalysisOptionClass : AnalysisOption
     {
         public bool AutoMinimize { get; set; }
         public bool ShowWarnings { get; set; } = true;

@@ -28,5 +28,9 @@ namespace STATISTICA
 
         [DispId(1610747032)]
         bool DisplayProgressBar { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747032)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747032)] set; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic AutoVariableClassification { get; set; }
+        dynamic AutoVariableClassificationMaxCases { get; set; }
     }
 }

@@ -55,5 +55,8 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743816)]
         void CopyTo([In, MarshalAs(UnmanagedType.Interface)] NamedProperties p);
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic get_Count();
     }
 }

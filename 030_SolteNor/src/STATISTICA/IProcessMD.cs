@@ -47,5 +47,16 @@ namespace STATISTICA
 
         [DispId(1610747106)]
         bool WhiteSpaceAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747106)] set; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic useSelectionConditions { get; set; }
+        dynamic set_SelectionConditionIncludeExpression(object p1 = null);
+        dynamic set_SelectionConditionIncludeList(object p1 = null);
+        dynamic set_SelectionConditionExcludeExpression(object p1 = null);
+        dynamic set_SelectionConditionExcludeList(object p1 = null);
+        dynamic UseWeights { get; set; }
+        dynamic CopyFormatting { get; set; }
+        dynamic Frequencies { get; set; }
+        dynamic set_MDValues(object p1 = null, object p2 = null);
     }
 }

@@ -61,5 +61,28 @@ namespace STATISTICA
         // Called by 023 (Weight of Evidence): the data the rules node reads; its DispId is not known from these files.
         [DispId(1610743864)]
         object DataSource { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] set; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic RulesXML { get; set; }
+        dynamic TraceXML { get; set; }
+        dynamic TraceWorkbook { get; set; }
+        dynamic RulesReport { get; set; }
+        dynamic ErrorCode { get; set; }
+        dynamic ErrorDescription { get; set; }
+        dynamic ErrorCount { get; set; }
+        dynamic CasesRead { get; set; }
+        dynamic CasesWritten { get; set; }
+        dynamic TempVariables { get; set; }
+        dynamic OutputTextVariables { get; set; }
+        dynamic ID { get; set; }
+        dynamic Dictionary { get; set; }
+        dynamic GenerateTraceXML { get; set; }
+        dynamic GenerateTraceWorkbook { get; set; }
+        dynamic MDAsError { get; set; }
+        dynamic OutputErrorVariable { get; set; }
+        dynamic MaxErrorCount { get; set; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic get_OutputVariables();
     }
 }

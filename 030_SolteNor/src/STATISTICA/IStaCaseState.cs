@@ -24,5 +24,8 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743824)]
         void Disconnect();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic Off { get; set; }
     }
 }

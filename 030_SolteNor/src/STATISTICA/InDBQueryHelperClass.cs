@@ -53,5 +53,8 @@ namespace STATISTICA
         [DispId(0x6002000b)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddFinalizationSQL([In] [MarshalAs(UnmanagedType.BStr)] string SQL);
+
+        // Members used by sta_net_DMModel (see the interface); no DispIds known.
+        public virtual extern dynamic DatabaseType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -126,5 +126,16 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747102)]
         void Select();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic HorizontalAlignment { get; set; }
+        dynamic AddToMarked();
+        dynamic RemoveFromMarked();
+        dynamic VerticalAlignment { get; set; }
+        dynamic ColumnType { get; set; }
+        dynamic ColumnName { get; set; }
+        dynamic Marked { get; set; }
+        dynamic StaFont { get; set; }
+        dynamic ColumnStats(object p1, out object p2);
     }
 }

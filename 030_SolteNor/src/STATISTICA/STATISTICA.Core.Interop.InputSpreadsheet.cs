@@ -658,5 +658,9 @@ namespace STATISTICA
         [DispId(1610743904)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object VariablesDelete([In][MarshalAs(UnmanagedType.Struct)] object From, [In][MarshalAs(UnmanagedType.Struct)] object To);
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic SubsetEx2(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null);
+        dynamic VariableNames { get; set; }
     }
 }

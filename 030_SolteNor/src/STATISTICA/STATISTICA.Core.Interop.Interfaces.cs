@@ -240,6 +240,10 @@ namespace STATISTICA
         [DispId(1610743829)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_AxisType([In] ScaleAxis Axis, [In] ScaleType pVal);
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic RandomSamplingMethod { get; set; }
+        dynamic AutoUpdateType { get; set; }
     }
 
     [ComImport]

@@ -65,6 +65,9 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747122)]
         void Activate();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic ExecuteWithArgument(object p1 = null);
     }
 
     [ComImport]

@@ -300,6 +300,27 @@ namespace STATISTICA
 
         [DispId(1610809346)]
         TypeOfFit FitType { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)] [param: In] set; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic DisplayRSquare { get; set; }
+        dynamic DisplayCorrelationAndP { get; set; }
+        dynamic DisplayRegressionEquation { get; set; }
+        dynamic ShowPointWithImage { get; set; }
+        dynamic ImageUsage { get; set; }
+        dynamic set_ImageFileName(object p1 = null, object p2 = null);
+        dynamic set_ImageUpdate(object p1 = null, object p2 = null);
+        dynamic set_ImageTransparentBackground(object p1 = null, object p2 = null);
+        dynamic set_ImageSizeOption(object p1 = null, object p2 = null);
+        dynamic set_ImageHorizontalSize(object p1 = null, object p2 = null);
+        dynamic set_ImageVerticalSize(object p1 = null, object p2 = null);
+        dynamic GraphType { get; set; }
+        dynamic Ellipse { get; set; }
+        dynamic EllipseCoefficient { get; set; }
+        dynamic RegressionBands { get; set; }
+        dynamic RegressionBandsLevel { get; set; }
+        dynamic EnableMultipleSubsets { get; set; }
+        dynamic set_MultipleSubsetsType(object p1 = null, object p2 = null);
+        dynamic set_MultipleSubsets(object p1 = null, object p2 = null);
     }
 
     /// <summary>
@@ -395,5 +416,8 @@ namespace STATISTICA
         [DispId(1610809369)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_WhiskerCoefficient([In] MidPoint Index, [In] double pVal);
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic MultipleBoxLayout { get; set; }
     }
 }

@@ -484,7 +484,10 @@ namespace STATISTICA
 		[TypeLibVar(TypeLibVarFlags.FHidden)]
 		scLogLevelSpecial,
 		[TypeLibVar(TypeLibVarFlags.FHidden)]
-		scSpecialLevelStartBitFlag
+		scSpecialLevelStartBitFlag,
+		// names used by sta_net_DMModel; values not confirmed by the type library
+		Critical = 9,
+		Debug_Informational = 10,
 	}
 	/// <summary>
 	/// Single-bit values (8, 16, 32) that sit above every LogLevel number, so they can be ORed

@@ -198,6 +198,9 @@ public class StaCaseStateClass : IStaCaseState, StaCaseState
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall), DispId(1610743824)]
 	public virtual extern void Disconnect();
+
+    // Members used by sta_net_DMModel (see the interface); no DispIds known.
+    public virtual extern dynamic Off { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 }
 
 [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C9E2A066-3D45-11D4-9FF4-00C04FA0D540"), TypeLibType(TypeLibTypeFlags.FCanCreate)]

@@ -39,5 +39,8 @@ namespace STATISTICA
         // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
         [DispId(1610747030)]
         AnalysisOption Analysis { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747030)] get; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic get_StatOpts(object p1 = null);
     }
 }

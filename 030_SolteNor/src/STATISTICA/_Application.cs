@@ -339,5 +339,31 @@ namespace STATISTICA
 
         [DispId(1610747031)]
         SpreadsheetLayouts SpreadsheetLayouts { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747031)] get; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic MatrixObject { get; set; }
+        dynamic ExtractEnterpriseData(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null);
+        dynamic LoadFromByteArray(object p1 = null, object p2 = null, object p3 = null);
+        dynamic Enterprise { get; set; }
+        dynamic ImportXLSSheetNames(object p1 = null);
+        dynamic ImportXLSAsSpreadsheet(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null);
+        dynamic ImportXLSAsSpreadsheetEx(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PIAFSettings(object p1 = null, object p2 = null);
+        dynamic get_PICompressedDataNP(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null, object p13 = null);
+        dynamic get_PICompressedDataNPSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null, object p13 = null, object p14 = null);
+        dynamic get_PICompressedData(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PICompressedDataSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null, object p13 = null);
+        dynamic get_PIEFSettings(object p1 = null, object p2 = null);
+        dynamic get_PIInterpolatedDataItvl(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
+        dynamic get_PIInterpolatedDataItvlSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PIInterpolatedDataObs(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
+        dynamic get_PIInterpolatedDataObsSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PISummariesDataItvl(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
+        dynamic get_PISummariesDataItvlSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PISummariesDataObs(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
+        dynamic get_PISummariesDataObsSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null, object p12 = null);
+        dynamic get_PITimedDataSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
+        dynamic Application { get; set; }
+        dynamic Version { get; set; }
     }
 }

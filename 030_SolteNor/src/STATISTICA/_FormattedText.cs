@@ -45,5 +45,11 @@ namespace STATISTICA
 		[DispId(0x60020017)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		bool IsFormattedText([In][MarshalAs(UnmanagedType.BStr)] string Text);
+
+	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    dynamic CharacterCount { get; set; }
+	    dynamic Text { get; set; }
+	    dynamic SelText { get; set; }
+	    dynamic SelFont { get; set; }
 	}
 }

@@ -38,5 +38,8 @@ namespace STATISTICA
 		[DispId(0x6002000B)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void AddFinalizationSQL([In][MarshalAs(UnmanagedType.BStr)] string SQL);
+
+	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    dynamic DatabaseType { get; set; }
 	}
 }

@@ -66,5 +66,11 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747053)]
         void Activate();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic CharacterCount { get; set; }
+        dynamic SetSelection(object p1 = null, object p2 = null);
+        dynamic SelectionFont { get; set; }
+        dynamic get_ContentData(object p1 = null);
     }
 }

@@ -2771,5 +2771,12 @@ namespace STATISTICA
         // Called by 023 (Weight of Evidence): the selected range; its DispId is not known from these files.
         [DispId(1610747102)]
         Range Selection { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747102)] get; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic VariableNames { get; set; }
+        dynamic Path { get; set; }
+        dynamic LabelVariable { get; set; }
+        dynamic Subset(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null);
+        dynamic Value { get; set; }
     }
 }

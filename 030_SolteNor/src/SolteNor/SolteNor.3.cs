@@ -576,5 +576,9 @@ public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnRefer
         // Called by 023 (Weight of Evidence); see _Graph.
         [DispId(1610743901)]
         public virtual extern Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
+
+            // Members used by sta_net_DMModel (see the interface); no DispIds known.
+            public virtual extern dynamic Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+            public virtual extern dynamic Content { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         }
 }

@@ -303,5 +303,9 @@ namespace SolteNor
         // Called by 023 (Weight of Evidence): the graph's titles (as GraphObject.Titles); its DispId is not known from these files.
         [DispId(1610743901)]
         Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic Name { get; set; }
+        dynamic Content { get; set; }
     }
 }

@@ -329,7 +329,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 						cloneType = global::STATISTICA.InputDescriptorCloneType.DMCloneDatabase;
 					inputDesc = inputData.Clone(inputData.DataSource, cloneType);
 					inputDesc.ClearSelections();
-					inputDesc.ContinuousDependentVariables = ourParameters.VariablesToCopy; //Selected variables are expected to be Contiuous dependents.
+					inputDesc.set_ContinuousDependentVariables(ourParameters.VariablesToCopy); //Selected variables are expected to be Contiuous dependents.
                     bool allContinuousDependentVariables = false;
                     // If every variable was selected, nothing has to be deleted after the merge.
                     // CopySettings is then used to carry the input's variable modifiers over.

@@ -545,8 +545,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         if (null != specifications.TestSample && specifications.TestSample.StatusOn)
                         {
                             startup.UseAnalysisAndTestSample = -1; //true
-                            startup.AnalysisAndTestSamples =
-                                VariableNamesToMacroString(specifications.TestSample.VariableForAnalysisString, DataMiner, pThisNode);
+                            startup.set_AnalysisAndTestSamples(VariableNamesToMacroString(specifications.TestSample.VariableForAnalysisString, DataMiner, pThisNode));
                             startup.set_CodeForLearningSample(specifications.TestSample.CodeSelected);
                         }
                         startup.MaxIterations = specifications.MaxIterations;

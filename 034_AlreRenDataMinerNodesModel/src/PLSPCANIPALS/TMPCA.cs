@@ -421,8 +421,8 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         {
                             // Otherwise the user's earlier choices are passed back, but only the
                             // non-empty ones.
-                            if (!string.IsNullOrEmpty(TMPCAResults.SelectedFirstListOfComponents)) { results.SelectedFirstListOfComponents = TMPCAResults.SelectedFirstListOfComponents; }
-                            if (!string.IsNullOrEmpty(TMPCAResults.SelectedSecondListOfComponents)) { results.SelectedSecondListOfComponents = TMPCAResults.SelectedSecondListOfComponents; }
+                            if (!string.IsNullOrEmpty(TMPCAResults.SelectedFirstListOfComponents)) { results.set_SelectedFirstListOfComponents(TMPCAResults.SelectedFirstListOfComponents); }
+                            if (!string.IsNullOrEmpty(TMPCAResults.SelectedSecondListOfComponents)) { results.set_SelectedSecondListOfComponents(TMPCAResults.SelectedSecondListOfComponents); }
                         }
                         results.set_ContributionBatch(TMPCAResults.ContributionBatch);
 

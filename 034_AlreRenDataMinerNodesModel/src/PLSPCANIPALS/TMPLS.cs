@@ -519,7 +519,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             startup.IsRawData = 1;
                             startup.NumberOfTimeIntervals = specs.NumberOfTimeIntervals;
                             // An empty list makes the analysis treat the responses as one block.
-                            startup.TimeCodeForDependents = specs.TimeCodeDependentVariables.ToString();//csv string, if empty will pick as one block
+                            startup.set_TimeCodeForDependents(specs.TimeCodeDependentVariables.ToString());//csv string, if empty will pick as one block
                         }
 
 

@@ -64,6 +64,9 @@ namespace STABTrees
         stree_analysis_regression = scRegressionAnalysis,
         treaClassification = scClassificationAnalysis,
         treaRegression = scRegressionAnalysis,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        Classification = 2,
+        Regression = 3,
     }
     /// <summary>
     /// Duplicates TypeOfTreeAnalysis with the same values, so a cast between the two keeps the

@@ -119,5 +119,9 @@ namespace STAEMAddInLib
 
 		[DispId(1610743810), MethodImpl(MethodImplOptions.InternalCall)]
 		void DeploySVBDataConfig([In] int hwndParent, [In] DeploySVBDataConfigFlags Flags, [In, MarshalAs(UnmanagedType.BStr)] string DataConfigName, [In, MarshalAs(UnmanagedType.BStr)] string ScriptFile, [In, MarshalAs(UnmanagedType.BStr)] string ExtraData, out int DataConfigID);
+
+	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    dynamic DeployBinaryDocument(object p1, object p2, object p3, object p4, out int p5);
+	    dynamic DeployBinaryDocument2(object p1, object p2, object p3, object p4, object p5, out int p6);
 	}
 }

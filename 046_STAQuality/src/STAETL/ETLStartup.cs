@@ -1070,5 +1070,8 @@ namespace STAETL
       [In] int dataSourceId,
       [In] [MarshalAs(UnmanagedType.Struct)] object variable,
       [In] AggregationStatisticsType stat);
+
+      // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+      dynamic SelectionConditionUserDefined { get; set; }
   }
 }

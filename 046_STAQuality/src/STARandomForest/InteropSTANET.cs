@@ -114,6 +114,9 @@ namespace STARandomForest
         treaRegression = scRegressionAnalysis,
         ClassificationForest = scClassificationAnalysis,
         RegressionForest = scRegressionAnalysis,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        ClassificationBoosting = 2,
+        Regression = 3,
     }
 
     /// <summary>

@@ -127,6 +127,33 @@ namespace STASANN {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809418)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object ActivationFunctions();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic UseMultilayerPerceptron { get; set; }
+        dynamic UseRadialBasisFunction { get; set; }
+        dynamic UseCrossEntropyErrorFunction { get; set; }
+        dynamic UseSumOfSquaresErrorFunction { get; set; }
+        dynamic NumberOfNetworksToTrainCustom { get; set; }
+        dynamic NumberOfNeuronsForTheHiddenLayer { get; set; }
+        dynamic LearningRate { get; set; }
+        dynamic Momentum { get; set; }
+        dynamic NumberOfTrainingCycles { get; set; }
+        dynamic UniformRandomizeTheWeights { get; set; }
+        dynamic GaussRandomizeTheWeights { get; set; }
+        dynamic MeanForGaussRandomization { get; set; }
+        dynamic VarianceForGaussRandomization { get; set; }
+        dynamic ApplyStoppingConditions { get; set; }
+        dynamic ErrorImprovement { get; set; }
+        dynamic NumberOfCyclesForErrorImprovement { get; set; }
+        dynamic UseHidWeightDecay { get; set; }
+        dynamic HiddenLayerDecayConstant { get; set; }
+        dynamic UseOutWeightDecay { get; set; }
+        dynamic OutputLayerDecayConstant { get; set; }
+        dynamic UseFixedSeedForNetworkInitialization { get; set; }
+        dynamic SeedValueForNetworkInitialization { get; set; }
+        dynamic DisplayRealTimeTrainingGraph { get; set; }
+        dynamic IncludeTestErrorInRealTimeTrainGraph { get; set; }
+        dynamic IncludeTrainErrorInRealTimeTrainGraph { get; set; }
     }
 
     /// <summary>
@@ -227,6 +254,32 @@ namespace STASANN {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object ActivationFunctions();
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic UseMultilayerPerceptron { get; set; }
+        dynamic UseRadialBasisFunction { get; set; }
+        dynamic UseCrossEntropyErrorFunction { get; set; }
+        dynamic UseSumOfSquaresErrorFunction { get; set; }
+        dynamic NumberOfNeuronsForTheHiddenLayer { get; set; }
+        dynamic LearningRate { get; set; }
+        dynamic Momentum { get; set; }
+        dynamic NumberOfTrainingCycles { get; set; }
+        dynamic UniformRandomizeTheWeights { get; set; }
+        dynamic GaussRandomizeTheWeights { get; set; }
+        dynamic MeanForGaussRandomization { get; set; }
+        dynamic VarianceForGaussRandomization { get; set; }
+        dynamic ApplyStoppingConditions { get; set; }
+        dynamic ErrorImprovement { get; set; }
+        dynamic NumberOfCyclesForErrorImprovement { get; set; }
+        dynamic UseHidWeightDecay { get; set; }
+        dynamic HiddenLayerDecayConstant { get; set; }
+        dynamic UseOutWeightDecay { get; set; }
+        dynamic OutputLayerDecayConstant { get; set; }
+        dynamic UseFixedSeedForNetworkInitialization { get; set; }
+        dynamic SeedValueForNetworkInitialization { get; set; }
+        dynamic DisplayRealTimeTrainingGraph { get; set; }
+        dynamic IncludeTestErrorInRealTimeTrainGraph { get; set; }
+        dynamic IncludeTrainErrorInRealTimeTrainGraph { get; set; }
     }
 
     /// <summary>

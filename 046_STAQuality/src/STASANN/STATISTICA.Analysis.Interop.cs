@@ -62,5 +62,35 @@ namespace STASANN
         void SaveNetworksJavaMapReduce([In, MarshalAs(UnmanagedType.BStr)] string filename = "");
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003004A)]
         void SaveNetworksPMML4_2([In, MarshalAs(UnmanagedType.BStr)] string filename = "");
+
+        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        dynamic UseRBFNetwork { get; set; }
+        dynamic MinimumNumberOfHiddenUnitsRBF { get; set; }
+        dynamic MaximumNumberOfHiddenUnitsRBF { get; set; }
+        dynamic UseMLPNetwork { get; set; }
+        dynamic MinimumNumberOfHiddenUnits { get; set; }
+        dynamic MaximumNumberOfHiddenUnits { get; set; }
+        dynamic NumberOfNetworksToTrain { get; set; }
+        dynamic NumberOfNetworksToRetain { get; set; }
+        dynamic UseEntropyError { get; set; }
+        dynamic UseSOSError { get; set; }
+        dynamic IdentityHiddenActivationFunction { get; set; }
+        dynamic SigmoidHiddenActivationFunction { get; set; }
+        dynamic TanhHiddenActivationFunction { get; set; }
+        dynamic ExpHiddenActivationFunction { get; set; }
+        dynamic SineHiddenActivationFunction { get; set; }
+        dynamic IdentityOutputActivationFunction { get; set; }
+        dynamic SigmoidOutputActivationFunction { get; set; }
+        dynamic TanhOutputActivationFunction { get; set; }
+        dynamic ExpOutputActivationFunction { get; set; }
+        dynamic SineOutputActivationFunction { get; set; }
+        dynamic UseHiddenWeightDecay { get; set; }
+        dynamic MinimumHiddenWeightDecay { get; set; }
+        dynamic MaximumHiddenWeightDecay { get; set; }
+        dynamic UseOutputWeightDecay { get; set; }
+        dynamic MinimumOutputWeightDecay { get; set; }
+        dynamic MaximumOutputWeightDecay { get; set; }
+        dynamic UseFixedSeedForNetworkInitialization { get; set; }
+        dynamic SeedValueForNetworkInitialization { get; set; }
     }
 }

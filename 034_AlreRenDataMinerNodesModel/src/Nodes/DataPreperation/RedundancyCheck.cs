@@ -1346,7 +1346,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                     iCl = 16711680;
                     strV = "1.0";
                 }
-                vpFormattedText.Text = vpFormattedText.get_Text() + "   " + strV + "   ";
+                vpFormattedText.Text = vpFormattedText.Text + "   " + strV + "   ";
                 endpoint = vpFormattedText.CharacterCount;
                 vpFormattedText.SetSelection(startpoint, endpoint);
                 var selectedFont = vpFormattedText.SelFont;
@@ -1358,7 +1358,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
             ColorCramerVMatrix.Name = Resource.ID_DATAHEALTHCHECK_CRAMERVCOLORMAPTITLE;
             ColorCramerVMatrix.AutoFitCase();
-            ColorCramerVMatrix.Header.Value = vpFormattedText.get_Text();
+            ColorCramerVMatrix.Header.Value = vpFormattedText.Text;
             ColorCramerVMatrix.AutoFitVariables(true, true, true);
 
             CramerVMatrix.set_DisplayAttribute(SpreadsheetDisplayType.valuesOnly, false);
@@ -1609,7 +1609,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                     iCl = 16711680;
                     strV = "1.0";
                 }
-                vpFormattedText.Text = vpFormattedText.get_Text() + "   " + strV + "   ";
+                vpFormattedText.Text = vpFormattedText.Text + "   " + strV + "   ";
                 endpoint = vpFormattedText.CharacterCount;
                 vpFormattedText.SetSelection(startpoint, endpoint);
                 var selectedFont = vpFormattedText.SelFont;
@@ -1621,7 +1621,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
             ColorANOVAMatrix.Name = Resource.ID_DATAHEALTHCHECK_ANOVACOLORMAPTITLE;
             ColorANOVAMatrix.AutoFitCase();
-            ColorANOVAMatrix.Header.Value = vpFormattedText.get_Text();
+            ColorANOVAMatrix.Header.Value = vpFormattedText.Text;
             ColorANOVAMatrix.AutoFitVariables(true, true, true);
             ANOVAMatrix.set_DisplayAttribute(SpreadsheetDisplayType.valuesOnly, false);
             ANOVAMatrix.Name = Resource.ID_DATAHEALTHCHECK_ANOVATITLE;

@@ -468,7 +468,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                         startDlg.set_Variables(actualETLIndex, String.Format("{0} | {1}", strTimeVar, strInputVars));
                     }
 
-                    startDlg.UseVariablePrefix[actualETLIndex] = ddp.UseVariablePrefix;
+                    startDlg[actualETLIndex] = ddp.UseVariablePrefix;
 
                     if (ddp.PrefixVariableName != null)
                         startDlg.set_PrefixVariableName(actualETLIndex, ddp.PrefixVariableName);
@@ -630,7 +630,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                         }
                     }
 
-                    dp.DataParameters.UseVariablePrefix = startDlg.UseVariablePrefix[dp.Data.ActualIndexInETL];
+                    dp.DataParameters.UseVariablePrefix = startDlg[dp.Data.ActualIndexInETL];
                     dp.DataParameters.PrefixVariableName = startDlg.get_PrefixVariableName(dp.Data.ActualIndexInETL);
                     dp.DataParameters.UseVariablePrefixIfDuplicateNames = startDlg.get_UseVariablePrefixIfDuplicateNames(dp.Data.ActualIndexInETL);
 

@@ -98,7 +98,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFont.Color = 16777215;
             }
 
-            return oFormattedText.get_Text();
+            return oFormattedText.Text;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 STABasicStatistics.BasCorrelation basCorr = oAnalysis.Dialog as STABasicStatistics.BasCorrelation;
 
-                basCorr.VariableList = m_sSelContVars;		// Select continuous variables.
+                basCorr.set_VariableList(m_sSelContVars);		// Select continuous variables.
                 basCorr.DisplayCorrelationMatrix = 1;		// Display summary correlation matrix. 
                 basCorr.MeansAndStandardDeviations = 1;		// Display summary mean/standard deviation table.
                 basCorr.CasewiseDeletionOfMD = 0;		   // 'Casewise Deletion of Missing Data' [Deselected]. (Default value)
@@ -530,7 +530,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFont.Color = 16777215;
             }
 
-            return oFormattedText.get_Text();
+            return oFormattedText.Text;
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 STABasicStatistics.BasCrosstabulationSpecifications basCrossTab = oAnalysis.Dialog as STABasicStatistics.BasCrosstabulationSpecifications;
 
-                basCrossTab.CrossTabulationVariables = sCrossTabVars;	// Select pair of categorical variables.
+                basCrossTab.set_CrossTabulationVariables(sCrossTabVars);	// Select pair of categorical variables.
                 basCrossTab.UseAllIntegerCodesInTheSelectedVariables = 1;
 
                 oAnalysis.Run();

@@ -291,7 +291,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 font.Background = iCellBgColor;
                 font.Color = 0xffffff;
             }
-            sHeader = myFormTextCol.get_Text();
+            sHeader = myFormTextCol.Text;
             return sHeader;
         }
 

@@ -172,7 +172,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
 
             if (cVariableLabels != null)
             {
-                pNonCochranDialog.Variables = cVariableLabels;  // set the variables to over come the issue of STAEM not selecting the variables 
+                pNonCochranDialog.set_Variables(cVariableLabels);  // set the variables to over come the issue of STAEM not selecting the variables 
 
                 // The two codes are passed as their string forms.
                 pNonCochranDialog.set_CochranCode1(((CochranQTestSpecifications)Parameters.Specifications).Code1.ToString());

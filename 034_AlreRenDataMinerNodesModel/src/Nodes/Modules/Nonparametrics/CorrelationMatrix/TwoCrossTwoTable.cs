@@ -312,7 +312,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
             if (cVariableLabels != null && cVariableLabels.Length > 0)
             {
                 // Variables are set explicitly here rather than left to the by-group setup.
-                pNonRankDialog.Variables = cVariableLabels;  // set the variables to over come the issue of STAEM not selecting the variables and only doing the select by group
+                pNonRankDialog.set_Variables(cVariableLabels);  // set the variables to over come the issue of STAEM not selecting the variables and only doing the select by group
 
                 // Obtain the output document Spearman rank
                 if (((CorrelationMatrixSpecifications)Parameters.Specifications).SpearmanRank || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.SpearmanDS)

@@ -41,6 +41,9 @@ namespace DebugLog {
         Exception = scLogLevelCritical,
         Info = scLogLevelInformational,
         Detail = scLogLevelDetailed,
-        Debug = scLogEverything
+        Debug = scLogEverything,
+        // names used by sta_net_DMModel
+        Critical = scLogLevelCritical,
+        Debug_Informational = scLogLevelInformational,
     }
 }

@@ -66,6 +66,27 @@ namespace STATISTICA
         ByPercent = 59,
         ApproximateNumberCases = 60,
         ApproximatePercentageCases = 61,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        MethodOfSubSampling_NumberOfCases = 62,
+        MethodOfSubSampling_PercentOfCases = 63,
+        scBySize = 64,
+        scByPercent = 65,
+        MethodOfSubSampling_FixedNumberOfCases = 66,
+        MethodOfSubSampling_FixedPercentOfCases = 67,
+        METHOD_APPROXIMATE = 68,
+        METHOD_CUMULATIVE_PROPORTION = 69,
+        METHOD_N = 70,
+        METHOD_P = 71,
+        mossNCases = 72,
+        mossNPercent = 73,
+        FixedNumber = 74,
+        FixedProportion = 75,
+        SampleSize = 76,
+        SampleProportion = 77,
+        STA_SMS_NumberOfCases = 78,
+        STA_SMS_Percentage = 79,
+        CasesRandom = 80,
+        PercentCasesRandom = 81,
     }
 
     public enum NonlinearMethods
@@ -220,6 +241,9 @@ namespace STATISTICA
         IndividualMiddlePoints = 3,
         RP_MULTIPLOT_OVERLAID = 4,
         RP_MULTIPLOT_SEPARATE = 5,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        scOverLaid = 6,
+        scSeparate = 7,
     }
 
     public enum PlotTypePieLegend
@@ -244,6 +268,8 @@ namespace STATISTICA
         NO_UPDATING = 0,
         staAutoUpdateOnReanalysis = 1,
         MtlOnChange = 2,
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        TypeOfGraphAutoUpdateAlways = 3,
     }
 
     public enum SurfaceTestType

@@ -26,8 +26,9 @@ $SU "psql -tc \"SELECT 1 FROM pg_database WHERE datname='stat_test'\"" | grep -q
 
 export MONO_IOMAP=all
 # every test project must be in the solution, or it would not be built
+projects=$(dotnet sln Statistica.sln list | tr '\\' /)
 for t in tests/*/*.Tests.csproj; do
-  dotnet sln Statistica.sln list | tr '\\' / | grep -qx "$t" || { echo "not in Statistica.sln: $t"; exit 1; }
+  grep -qx "$t" <<<"$projects" || { echo "not in Statistica.sln: $t"; exit 1; }
 done
 dotnet build Statistica.sln -nologo -v q
 for t in tests/*/*.Tests.csproj; do

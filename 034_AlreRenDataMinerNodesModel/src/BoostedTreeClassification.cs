@@ -332,10 +332,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     //OutputDocumentType == Results should produce unformatted output
                     //For UT, it forces the creation of the predictor importance spreadsheet
-                    if (Parameters.Results.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Results)
+                    if (Parameters.Results.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                     {
                         Object spreadsheetImportancePredictor = result.SpreadsheetOfImportanceOfPredictors;
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Results)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(spreadsheetImportancePredictor);
                         }
@@ -389,7 +389,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     //OutputDocumentType == Spreadsheet should produce unformatted output
                     //For UT, it forces the creation of the predicted values spreadsheet
-                    if (Parameters.Results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.Results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         bool bIncludeVariablesWithPredictions = false; 
 
@@ -409,7 +409,7 @@ namespace AlreRen.DataMinerNodes.Model
                             (((spreadsheetPredictedValue as StaDocuments)[1]) as Spreadsheet).Name = Resource.ID_TREEMODEL_PREDICTEDVALUES_TITLE;
                         }
 
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(spreadsheetPredictedValue);
                         }

@@ -229,10 +229,10 @@ namespace AlreRen.DataMinerNodes.Model
                     // The importance spreadsheet is fetched once and shared. It can feed the
                     // downstream output, the visible results, or both, without being produced
                     // twice.
-                    if ( (Parameters.Results.PredictorImportance) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Table) )
+                    if ( (Parameters.Results.PredictorImportance) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance) )
                     {
                         Object importanceOfPredictorsSpreadsheet = boostedTreeRegressionResults.SpreadsheetOfImportanceOfPredictors;
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Table)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                             ppOutputData = GenerateDownstreamDoc( importanceOfPredictorsSpreadsheet );
                         if ( Parameters.Results.PredictorImportance )
                             pResultsDocs.Add( importanceOfPredictorsSpreadsheet );
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model
                         pResultsDocs.Add( boostedTreeRegressionResults.GraphOfObservedAndResidual );
                     // Predictions are produced when the user wants to see them or when they are
                     // the node's Dataset output.
-                    if ( (Parameters.Results.PredictedValues) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Dataset) )
+                    if ( (Parameters.Results.PredictedValues) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues) )
                     {
                         Boolean resultsVariablesSpecified = false;
                         if ( ( Parameters.Results.IncludeVariablesWithPredictions ) && ( Parameters.Results.ResultsVariablesList != null ) )
@@ -286,7 +286,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             (((predicted as StaDocuments)[1]) as Spreadsheet).Name = Support.Resource.ID_TREEMODEL_PREDICTEDVALUES_TITLE;
                         }
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Dataset)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                             ppOutputData = GenerateDownstreamDoc( predicted );
                         if (Parameters.Results.PredictedValues)
                             pResultsDocs.Add( predicted );

@@ -235,12 +235,12 @@ namespace AlreRen.DataMinerNodes.Model
                                             1, //input port index                                                           
                                             (int)windowHandle,
                                             Model.Support.Resource.ID_SELECTCODES,
-                                            true, //multiple selection mode
+                                            1, //multiple selection mode
                                             variableIDs, //DefinedVarIDs
                                             fromCaseNumbers, //FromCases
                                             toCaseNumbers, //ToCases
-                                            int.MinValue, true,
-                                            int.MaxValue, false,
+                                            int.MinValue,
+                                            int.MaxValue,
                                             ref codesString))
             {
                 parameters.CodesforGroupingVars = codesString;
@@ -262,8 +262,8 @@ namespace AlreRen.DataMinerNodes.Model
                 int[] var_in = variableIDs;
                 int[] dvl_in = new int[var_in.Length];
                 int[] fcp_in = new int[var_in.Length];
-                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(dvl_in, 1);
-                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
+                SupportFunctions.Populate(dvl_in, 1);
+                SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
                 if (AlreRen.STATISTICA.NET.Include.Support.Funcs.InternalCodeSelectionDialog1(ref pvar, 1, Model.Support.Resource.ID_SELECTCODES,
                     callbackPointsLoopCount, var_in.Length, var_in, dvl_in, fcp_in, int.MinValue, false, int.MaxValue, false, effective_num_byvar1,
                     var_in.Length, pcbp_array, codesString) == 1)
@@ -1703,8 +1703,8 @@ namespace AlreRen.DataMinerNodes.Model
                 var var_in = CODEfind_var_in;
                 var dvl_in = new int[var_in.Length];
                 var fcp_in = new int[var_in.Length];
-                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(dvl_in, 1);
-                AlreRen.DataMinerNodes.ViewModel.Support.SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
+                SupportFunctions.Populate(dvl_in, 1);
+                SupportFunctions.Populate(fcp_in, MAX_NUM_MULTIPLECODES);
 
                 if (AlreRen.STATISTICA.NET.Include.Support.Funcs.InternalCodeSelectionDialog1(ref pvar, 1, Model.Support.Resource.ID_SELECTCODES,
                     callbackPointsLoopCount, var_in.Length, var_in, dvl_in, fcp_in, int.MinValue, false, int.MaxValue, false, effective_num_byvar1,
@@ -1797,7 +1797,7 @@ namespace AlreRen.DataMinerNodes.Model
                     breakdown_specs.WeightedMoments = Parameters.Specifications.WghtdMomnts == true ? 1 : 0;
                     if (Parameters.Specifications.WghtdMomnts == true)
                     {
-                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WminusOne)
+                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                         {
                             breakdown_specs.DfEqualsWMinus1 = 1;
                             breakdown_specs.DfEqualsNMinus1 = 0;
@@ -1814,7 +1814,7 @@ namespace AlreRen.DataMinerNodes.Model
                     analysis.CaseWeight.Enabled = false;
                 }
 
-                if (Parameters.Specifications.MDDeletionType == MDDeletion.pairwise)
+                if (Parameters.Specifications.MDDeletionType == MDDeletion.Pairwise)
                 {
                     breakdown_specs.PairwiseDeletionOfMD = 1;
                     breakdown_specs.CasewiseDeletionOfMD = 0;
@@ -1925,13 +1925,13 @@ namespace AlreRen.DataMinerNodes.Model
                 //These options will be displayed in its own html on the dataminer workspace...
 
                 if (Parameters.Specifications.SummaryTableofStatistics == true ||
-                    Parameters.OutputDocumentType == BreakdownANOVAIndividualTablesOutputDocumentTypes.InputSpreadsheet)
+                    Parameters.OutputDocumentType == BreakdownANOVAIndividualTablesOutputDocumentTypes.scBreakdownDescriptives)
                 {
                     // The summary may go downstream, to the results, or both. It is fetched once
                     // so both uses share the same document.
                     var tables_output = var_output.Summary;
 
-                    if (Parameters.OutputDocumentType == BreakdownANOVAIndividualTablesOutputDocumentTypes.InputSpreadsheet)
+                    if (Parameters.OutputDocumentType == BreakdownANOVAIndividualTablesOutputDocumentTypes.scBreakdownDescriptives)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(tables_output);
                     }

@@ -288,7 +288,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The two degrees-of-freedom options are mutually exclusive, so both are
                         // set every time and a value left from before cannot stay on.
-                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.SumOfWMinus1)
+                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                         {
                             myDialog.DfEqualsWMinus1 = 1;
                             myDialog.DfEqualsNMinus1 = 0;
@@ -379,7 +379,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (Parameters.Specifications.PercentileBoundaries)
                 {
                     myDialog.UserDefinedPercentiles = 1;
-                    if (Parameters.Specifications.PercentileBoundariesType == PercentileOptions.FirstPSecondP)
+                    if (Parameters.Specifications.PercentileBoundariesType == PercentileOptions.TwoBoundaries)
                     {
                         myDialog.FirstPercentile = Parameters.Specifications.FirstPercentile;
                         myDialog.SecondPercentile = Parameters.Specifications.SecondPercentile;
@@ -413,10 +413,10 @@ namespace AlreRen.DataMinerNodes.Model
                 myDialog.ResultsVariables = variables;
 
                 //Mine the summary statistics
-                if (Parameters.Specifications.SummaryStatistics || Parameters.OutputDocumentType == BreakdownNonfactorialOutputDocumentTypes.OutputData)
+                if (Parameters.Specifications.SummaryStatistics || Parameters.OutputDocumentType == BreakdownNonfactorialOutputDocumentTypes.scBreakdownDescriptives)
                 {                    
                     object ipdtableDataDoc = myDialog.Summary;
-                    if (Parameters.OutputDocumentType == BreakdownNonfactorialOutputDocumentTypes.OutputData)
+                    if (Parameters.OutputDocumentType == BreakdownNonfactorialOutputDocumentTypes.scBreakdownDescriptives)
                     {
                         global::STATISTICA.InputDescriptor ipdViewedDoc = ModelBase.GenerateDownstreamDoc(ipdtableDataDoc);
                         ppOutputData = ipdViewedDoc;

@@ -298,7 +298,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 
             // DATA EXTRACTION
-            var inputInfo = (ViewModel.InputDescriptorInfo)base.GetInformation(ViewModel.ModelInformationType.FirstInputDescriptorInfo, null);
+            var inputInfo = (ViewModel.InputDescriptorInfo)base.GetInformation(ViewModel.ModelInformationType.GetInputDescriptor, null);
 
             var analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scCanonicalAnalysis, iDescriptor);
             var startUP = analysis.Dialog as STACanonical.CanStartup;
@@ -332,10 +332,10 @@ namespace AlreRen.DataMinerNodes.Model
             }
             // Eigenvalues are fetched either when the table is requested or when they are the
             // downstream output. The table is added to the results only when Summary is also on.
-            if (Parameters.Results.Eigenvalues || Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.Eigenvalues)
+            if (Parameters.Results.Eigenvalues || Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.scEigenValues)
             {
                 object eigenvalues = template.Eigenvalues;
-                if (Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.Eigenvalues)
+                if (Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.scEigenValues)
                 {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(eigenvalues);
                 }
@@ -391,11 +391,11 @@ namespace AlreRen.DataMinerNodes.Model
             }
             // Canonical scores follow the same rule as eigenvalues. The result variables are set
             // on the template before the scores are read.
-            if (Parameters.Results.SaveCanonicalScores || Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.CanonicalScores)
+            if (Parameters.Results.SaveCanonicalScores || Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.scCanonicalScores)
             {
                 template.ResultsVariables = Parameters.Results.ResultVariables;
                 object canonicalScores = template.SaveCanonicalScores;
-                if (Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.CanonicalScores)
+                if (Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.scCanonicalScores)
                 {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(canonicalScores);
                 }

@@ -382,8 +382,8 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                 }
                 
-                xyzpS.GraphStyle = (Int32)Parameters.Specifications.UseGraphStyle;
-                xyzpS.DocumentStyle = (Int32)Parameters.Specifications.UseDocumentStyle;
+                xyzpS.GraphStyle = Parameters.Specifications.UseGraphStyle;
+                xyzpS.DocumentStyle = Parameters.Specifications.UseDocumentStyle;
 
                 // Boolean selection option
                 if (Parameters.Specifications.HistXCatOn)

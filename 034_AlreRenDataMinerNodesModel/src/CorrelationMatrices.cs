@@ -30,6 +30,9 @@ namespace AlreRen.DataMinerNodes.Model
     {
         #region Attributes & Properties
 
+        // Variable and codes dialog flag for a multiple choice; value not confirmed.
+        private const short FLAGFOR_MULTIPLE_CHOICE = 1;
+
         /// <summary>
         /// _Parameters is held as the base type. This cast fails if anything other than
         /// BasCorrelationMatrices is stored there.
@@ -685,9 +688,9 @@ namespace AlreRen.DataMinerNodes.Model
                         int mergedLength = mergedVarOrdinals.Length;
 
                         // Three variables
-                        object varName1 = SupportFunctions.VariablesArrayToString(spec.ThreeDScatFirstVariableList);
-                        object varName2 = SupportFunctions.VariablesArrayToString(spec.ThreeDScatSecondVariableList);
-                        object varName3 = SupportFunctions.VariablesArrayToString(spec.ThreeDScatThirdVariableList);
+                        object varName1 = ViewModel.Support.SupportFunctions.VariablesArrayToString(spec.ThreeDScatFirstVariableList);
+                        object varName2 = ViewModel.Support.SupportFunctions.VariablesArrayToString(spec.ThreeDScatSecondVariableList);
+                        object varName3 = ViewModel.Support.SupportFunctions.VariablesArrayToString(spec.ThreeDScatThirdVariableList);
                         // Both dialog flags are combined for this plot only. The other
                         // three-variable handlers pass FLAGFOR_MULTIPLE_CHOICE alone.
                         Int16 holdAndMove = (Int16)(FLAGFOR_MULTIPLE_CHOICE | FLAGFOR_VARIABLE_DIALOG);
@@ -1067,7 +1070,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             // Only an explicit true result commits the edit. False and null are both treated as
             // cancel.
-            bool? bDialogResult = module.ShowDialog((IntPtr)HWNDParent, this as IModelUnitTesting);
+            bool? bDialogResult = module.ShowDialog(HWNDParent, this as IModelUnitTesting);
 
             if (bDialogResult.HasValue && (bool)bDialogResult)
             {
@@ -1214,7 +1217,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // Pairwise and casewise deletion are written as a pair so that only one is on.
                     // Any value other than PairwiseMD falls through to casewise.
-                    if (Parameters.Specifications.MDDeletionType == MDDeletion.PairwiseMD)
+                    if (Parameters.Specifications.MDDeletionType == MDDeletion.Pairwise)
                     {
                         input.PairwiseDeletionOfMD = 1;
                         input.CasewiseDeletionOfMD = 0;
@@ -1227,13 +1230,13 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // Exactly one display format flag is set to 1. A format not listed here sets
                     // none of them and leaves the analysis defaults.
-                    if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.CorrelationMatrix)
+                    if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.Display_SimpleMatrix)
                         input.DisplayCorrelationMatrix = 1;
                     else
-                        if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.pAndN)
+                        if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.Display_r_p_N)
                             input.DisplayPAndN = 1;
                         else
-                            if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.DetailedTableOfResults)
+                            if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.Display_DetailedTable)
                                 input.DetailedTableOfResults = 1;
 
                     // Means and SDs are written only while the checkbox is enabled. Otherwise the
@@ -1249,21 +1252,21 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // The three colour map flags are mutually exclusive. A format not listed here
                     // writes none of them.
-                    if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.simple)
+                    if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.Display_Simple_rValueMatrix)
                     {
                         input.IsColorMapOfSimpleMatrix = 1;
                         input.IsColorMapOfAbsoluteRValues = 0;
                         input.IsColorMapOfPValues = 0;
                     }
                     else
-                        if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.absoluteR)
+                        if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.Display_Absolute_rValueMatrix)
                         {
                             input.IsColorMapOfSimpleMatrix = 0;
                             input.IsColorMapOfAbsoluteRValues = 1;
                             input.IsColorMapOfPValues = 0;
                         }
                         else
-                            if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.pValue)
+                            if (Parameters.Specifications.Statistics.Colormaps_DisplayFormatType == Colormaps_DisplayFormat.Display_pValueMatrix)
                             {
                                 input.IsColorMapOfSimpleMatrix = 0;
                                 input.IsColorMapOfAbsoluteRValues = 0;
@@ -1275,11 +1278,11 @@ namespace AlreRen.DataMinerNodes.Model
                         input.ReorderColorMaps = (Parameters.Specifications.ReorderColorMapVariables) ? 1 : 0;
 
                     // Query results
-                    if (Parameters.Specifications.SummaryCorrelations || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.SummaryCorrelations)
+                    if (Parameters.Specifications.SummaryCorrelations || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scSummaryCorrelations)
                     {
                         var summaryDoc = input.Summary;
 
-                        if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.SummaryCorrelations)
+                        if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scSummaryCorrelations)
                         {
                             // Only one output document type can be selected, so at most one of
                             // these blocks sets ppOutputData. If none matches, ppOutputData stays
@@ -1302,11 +1305,11 @@ namespace AlreRen.DataMinerNodes.Model
                     // Only one-list correlations fetch the square correlation matrix. The two-list
                     // case is handled by the partial-correlation blocks below.
                     if (!Parameters.Specifications.IsTwoListsCorrelation)
-                        if (Parameters.Specifications.CorrelationMatrix || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.CorrelationMatrix)
+                        if (Parameters.Specifications.CorrelationMatrix || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scCorrelationMatrix)
                         {
                             var correlDoc = input.CorrelationMatrix;
 
-                            if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.CorrelationMatrix)
+                            if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scCorrelationMatrix)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(correlDoc);
                             }
@@ -1325,11 +1328,11 @@ namespace AlreRen.DataMinerNodes.Model
                     // CorrelationMatrix output document type is served here by the partial
                     // correlations matrix instead.
                     if (Parameters.Specifications.IsTwoListsCorrelation)
-                        if (Parameters.Specifications.PartialCorrelationsMatrix || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.CorrelationMatrix)
+                        if (Parameters.Specifications.PartialCorrelationsMatrix || Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scCorrelationMatrix)
                         {
                             var partialCorrelDoc = input.PartialCorrelationsMatrix;
 
-                            if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.CorrelationMatrix)
+                            if (Parameters.OutputDocumentType == CorrelationMatricesOutputDocumentTypes.scCorrelationMatrix)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(partialCorrelDoc);
                             }

@@ -1543,7 +1543,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // downstream document is chosen. Without this, a run could later require a
                     // combination that was never entered.
                     results.Estimate = false;
-					parameters.OutputDocumentType = CoxProportionalHazardOutputDocumentTypes.None;
+					parameters.OutputDocumentType = CoxProportionalHazardOutputDocumentTypes.scNone;
 				}
             }
             catch (Exception ex)
@@ -2145,11 +2145,11 @@ namespace AlreRen.DataMinerNodes.Model
                     // Each report is produced when it is shown in results or chosen as the
                     // downstream document. It goes into the results only when it is shown. Only
                     // one document type can match, so at most one branch sets ppOutputData.
-                    if (results.GoodnessOfFit ||  Parameters.OutputDocumentType== CoxProportionalHazardOutputDocumentTypes.GoodnessOfFit)
+                    if (results.GoodnessOfFit ||  Parameters.OutputDocumentType== CoxProportionalHazardOutputDocumentTypes.scGoodnessOfFit)
                     {
                         object oDoc = result.GoodnessOfFit;
 
-                        if ( Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.GoodnessOfFit)
+                        if ( Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scGoodnessOfFit)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc((oDoc));
 
@@ -2162,11 +2162,11 @@ namespace AlreRen.DataMinerNodes.Model
                         oDoc = null;
                     }
 
-                    if (results.IterationHistory || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.IterationHistory )
+                    if (results.IterationHistory || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scIterationHistory )
                     {
                         object oDoc = result.IterationHistory;
 
-                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.IterationHistory)
+                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scIterationHistory)
                         {
                             ppOutputData= ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2179,11 +2179,11 @@ namespace AlreRen.DataMinerNodes.Model
                         oDoc = null;
                     }
 
-                    if (results.ParameterHistory || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.ParameterHistory )
+                    if (results.ParameterHistory || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scParameterEstimates )
                     {
                         object oDoc = result.ParameterEstimates;
 
-                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.ParameterHistory)
+                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scParameterEstimates)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2196,7 +2196,7 @@ namespace AlreRen.DataMinerNodes.Model
                         oDoc = null;
                     }
 
-                    if (results.Type3Tests || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Type3Tests)
+                    if (results.Type3Tests || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scType3Tests)
                     {
                         // Type 3 tests need at least one factor. Without one, the option is
                         // cleared and a warning is added instead of requesting the report.
@@ -2204,7 +2204,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             object oDoc = result.Type3Test;
 
-                            if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Type3Tests)
+                            if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scType3Tests)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2224,18 +2224,18 @@ namespace AlreRen.DataMinerNodes.Model
                                 results.NotifyType3Tests();
                                 warningMessage = warningMessage + ErrorMessages.WARNING_COX_RESULTS_TYPE3TESTS + "\n";
                             }
-                            if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Type3Tests)
+                            if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scType3Tests)
                             {
                                 warningMessage = warningMessage + ErrorMessages.WARNING_COX_DOWNSTREAM_TYPE3TESTS + "\n";
                             }
                          }
                     }
 
-                    if (results.DesignTerms || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.DesignTerms)
+                    if (results.DesignTerms || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scDesignTerms)
                     {
                         object oDoc = result.DesignTerms;
 
-                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.DesignTerms)
+                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scDesignTerms)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2248,11 +2248,11 @@ namespace AlreRen.DataMinerNodes.Model
                         oDoc = null;
                     }
 
-                    if (results.CovarianceMatrix || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.CovarianceMatrix)
+                    if (results.CovarianceMatrix || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scCovarianceMatrix)
                     {
                         object oDoc = result.CovarianceMatrix;
 
-                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.CovarianceMatrix)
+                        if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scCovarianceMatrix)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2266,11 +2266,11 @@ namespace AlreRen.DataMinerNodes.Model
                     }
 
 
-					if (results.CorrelationMatrix || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.CorrelationMatrix)
+					if (results.CorrelationMatrix || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scCorrelationMatrix)
 					{
 						object oDoc = result.CorrelationMatrix;
 
-						if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.CorrelationMatrix)
+						if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scCorrelationMatrix)
 						{
 							ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2286,7 +2286,7 @@ namespace AlreRen.DataMinerNodes.Model
 					string sLinearCombination = string.Format("{0}", results.SpecifyLinearCombination);
                     if (!string.IsNullOrEmpty(sLinearCombination))
                     {
-                        if (results.Estimate || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.EstimateLinearCombination)
+                        if (results.Estimate || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scEstimate)
                         { 
                             // The check is repeated against the fitted model. For example, 4
                             // weights against 2 coefficients passes as two combinations.
@@ -2302,7 +2302,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                                 object oDoc = result.EstimateLinearCombination;
 
-                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.EstimateLinearCombination)
+                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scEstimate)
                                 {
                                     ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2320,15 +2320,15 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                         }
                     }
-                    else if (results.Estimate || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.EstimateLinearCombination)
+                    else if (results.Estimate || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scEstimate)
                     {
                         if (results.Estimate)
                         {
                             results.Estimate = false;
                         }
-                        if(Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.EstimateLinearCombination)
+                        if(Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scEstimate)
                         {
-                            Parameters.OutputDocumentType = CoxProportionalHazardOutputDocumentTypes.None;
+                            Parameters.OutputDocumentType = CoxProportionalHazardOutputDocumentTypes.scNone;
                         }
                         System.Windows.MessageBox.Show(ErrorMessages.ERR_COX_ESTIMATE_VALIDATIONMSG);                         
                     }
@@ -2338,11 +2338,11 @@ namespace AlreRen.DataMinerNodes.Model
                         // type selected. Asking for either with none selected throws.
                         if (results.Martingale || results.Deviance || results.Score || results.Schoenfeld || results.ScSchoenfeld || results.Dfbeta || results.Xbeta || results.StdXBeta || results.LikelihoodDisplacement || results.Lmax)
                         {
-                            if (results.Residuals || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Residuals)
+                            if (results.Residuals || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResiduals)
                             {
                                 object oDoc = result.ResidualSummary;
 
-                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Residuals)
+                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResiduals)
                                 {
                                     ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2357,13 +2357,13 @@ namespace AlreRen.DataMinerNodes.Model
 
                             // Saving also needs at least one variable to carry along. Without one,
                             // the save is skipped silently.
-                            if ((results.SaveResidualsAndPredictedValues || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.SaveResidualsAndPredictedValues)
+                            if ((results.SaveResidualsAndPredictedValues || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResidualsWithSavedVariables)
                             && ((results.ResultsVariablesList != null) &&(results.ResultsVariablesList.Length > 0)))
                             {
                                 result.ResultsVariables = results.VariablesSerialization;
                                 object oDoc = result.SaveResidualsAndPredictedValues;
 
-                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.SaveResidualsAndPredictedValues)
+                                if (Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResidualsWithSavedVariables)
                                 {
                                     ppOutputData = ModelBase.GenerateDownstreamDoc(oDoc);
 
@@ -2378,7 +2378,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         else
                         {
-                            if (results.Residuals || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.Residuals || results.SaveResidualsAndPredictedValues || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.SaveResidualsAndPredictedValues)
+                            if (results.Residuals || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResiduals || results.SaveResidualsAndPredictedValues || Parameters.OutputDocumentType == CoxProportionalHazardOutputDocumentTypes.scResidualsWithSavedVariables)
                             {
                                 throw new Exception(ErrorMessages.ERR_COX_RESIDUALS_VALIDATIONMSG);
                             }

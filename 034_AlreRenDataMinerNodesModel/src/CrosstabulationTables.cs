@@ -1,5 +1,6 @@
 using Window = System.Windows.Window;
 using STATISTICA;
+using AnalysisID = STATISTICA.AnalysisIdentifier;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics;
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.BasicStatistics.Support;
 using AlreRen.DataMinerNodes.Model.Support;
@@ -25,6 +26,9 @@ namespace AlreRen.DataMinerNodes.Model
     [ClassInterface(ClassInterfaceType.None)]
     public class CrosstabulationTables : BasicStatsModelBase, IModelUnitTesting, IDMNode, ITablesAndBanners
     {
+        // First input data source of the node (input ids start at 1).
+        private const int INPUT_DATA_SOURCE_1 = 1;
+
         #region Properties
         /// <summary>
         /// Parameters casted to correct type.
@@ -1099,7 +1103,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // Finds the position of OutputVariable in SpecifiedTables, starting from
                         // 1. Entry 0 is "All Tables", so the first real table lands on 2. If no
                         // entry matches, the result is the length plus one.
-                        if (Parameters.OutputDocumentType != CrosstabulationTablesOutputDocumentTypes.NoneSelected)
+                        if (Parameters.OutputDocumentType != CrosstabulationTablesOutputDocumentTypes.scNone)
                         {
                             foreach (string tblName in Parameters.Specifications.SpecifiedTables)
                             {
@@ -1110,7 +1114,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 summaryreporttable++;
                             }
                         }
-                        if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.SummaryTableReport)
+                        if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.scSummaryTables)
                         {
                             crosstabulationResults.ResultsSelection = (object)(summaryreporttable).ToString();
                             // Selecting a single table for the downstream document replaces the
@@ -1143,7 +1147,7 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             pResultsDocs.Add(crosstabulationResults.DetailedTwoWayTables);
                         }
-                        if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.DetailedTwowayTable)
+                        if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.scDetailedTwoWayTables)
                         {
                             crosstabulationResults.ResultsSelection = (object)(summaryreporttable).ToString();
                             ppOutputData = ModelBase.GenerateDownstreamDoc(crosstabulationResults.DetailedTwoWayTables);

@@ -17,6 +17,7 @@ using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using STATISTICADataMiner;
+using DataMiningAnalysis = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.Model
 {
@@ -71,7 +72,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             switch (eInfo)
             {
-                case ModelInformationType.UsePreviousVariableSelectionSupport:
+                case ModelInformationType.IsPreviousVariableSelectionCheckboxVisible:
                     return true;
                 default:
                     return base.GetInformation(eInfo, arguments);
@@ -310,7 +311,7 @@ namespace AlreRen.DataMinerNodes.Model
                     variablesSelected = VariablesStringToIntegerArray(parameters.QuickSpecifications.FirstVariableString);
                     if (variablesSelected == null || variablesSelected.Length == 0)
                     {
-                        throw new CustomNodeException(ErrorMessages.DependetVariableNotSelected) { Action = DialogAction.Standard };
+                        throw new CustomNodeException(ErrorMessages.DependetVariableNotSelected) { Action = DialogAction.ShowDialogAgain };
                     }
                 }
                 catch (Exception exception)
@@ -405,7 +406,7 @@ namespace AlreRen.DataMinerNodes.Model
                     variablesSelected = VariablesStringToIntegerArray(parameters.QuickSpecifications.SecondVariableString);
                     if (variablesSelected == null || variablesSelected.Length == 0)
                     {
-                        throw new CustomNodeException(ErrorMessages.PredictorCodeNotSelected) { Action = DialogAction.Standard };
+                        throw new CustomNodeException(ErrorMessages.PredictorCodeNotSelected) { Action = DialogAction.ShowDialogAgain };
                     }
                 }
                 catch (Exception exception)
@@ -1052,7 +1053,7 @@ namespace AlreRen.DataMinerNodes.Model
         public static bool GenerateLatestPMMLOnThePMMLNode(DataMinerNode pThisNode)
         {
             bool bResult = false;
-            int helpIndex;
+            int helpIndex = 0;
 
             // True only when the statistics option reads as the integer 1; a missing node or a
             // non-numeric value gives false.

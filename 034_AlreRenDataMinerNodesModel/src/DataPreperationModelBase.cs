@@ -14,6 +14,9 @@ namespace AlreRen.DataMinerNodes.Model
     /// </summary>
     public abstract class DataPreperationModelBase : ModelBase
     {
+        // First input data source of the node (input ids start at 1).
+        protected const int SOURCEINPUT1 = 1;
+
         /// <summary>
         /// Gets the flag indicating whether node generates output dataset.
         /// Return value of true ought to be taken with a grain of salt

@@ -1278,7 +1278,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The two degrees-of-freedom flags are set as a pair, one to 1 and the
                         // other to 0, so the dialog never holds both at once.
-                        if (Parameters.Specifications.DFforWghtsType == ViewModel.DFforWghts.DF_W_minus_1)
+                        if (Parameters.Specifications.DFforWghtsType == ViewModel.DFforWghts.WMinus1)
                         {
                             DescriptiveStatisticsGeneralDialog.DfEqualsWMinus1 = 1;
                             DescriptiveStatisticsGeneralDialog.DfEqualsNMinus1 = 0;
@@ -1296,7 +1296,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 // Set the rest of the START panel properties.
-                if (Parameters.Specifications.MDDeletionType == ViewModel.MDDeletion.MDDI_PAIRWISE)
+                if (Parameters.Specifications.MDDeletionType == ViewModel.MDDeletion.Pairwise)
                 {
                     DescriptiveStatisticsGeneralDialog.PairwiseDeletionOfMD = 1;
                     DescriptiveStatisticsGeneralDialog.CasewiseDeletionOfMD = 0;
@@ -1337,17 +1337,17 @@ namespace AlreRen.DataMinerNodes.Model
                 if (Parameters.Specifications.PercentileBoundaries)
                 {
                     DescriptiveStatisticsGeneralDialog.UserDefinedPercentiles = 1;
-                    if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.PercentileTwoBounds)
+                    if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.TwoBoundaries)
                     {
                         DescriptiveStatisticsGeneralDialog.FirstPercentile = Parameters.Specifications.FirstPercentile;
                         DescriptiveStatisticsGeneralDialog.SecondPercentile = Parameters.Specifications.SecondPercentile;
                     }
-                    else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.PercentileListOfBoundaries)
+                    else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.ListOfBoundaries)
                     {
                         DescriptiveStatisticsGeneralDialog.ListOfBoundaries = 1;
                         DescriptiveStatisticsGeneralDialog.set_Boundaries(Parameters.Specifications.PercentileBoundaryList);
                     }
-                    else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.PercentileIntervals)
+                    else if (Parameters.Specifications.PercentileBoundariesType == ViewModel.PercentileOptions.Intervals)
                     {
                         DescriptiveStatisticsGeneralDialog.Intervals = 1;
                         DescriptiveStatisticsGeneralDialog.IntervalValue = Parameters.Specifications.PercentileIntervals;
@@ -1433,7 +1433,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // The normality tests and expected frequencies are sent only for the "number of
                 // intervals" categorization, and only when those options are enabled. Any other
                 // type sets the integer-intervals flag to 1 or 0.
-                if (Parameters.Specifications.Statistics.CategorizationIntervalType == ViewModel.Descriptives.CategorizationIntervals.NumberOfIntervals)
+                if (Parameters.Specifications.Statistics.CategorizationIntervalType == ViewModel.Descriptives.CategorizationIntervals.UseNumberofIntervals)
                 {
                     DescriptiveStatisticsGeneralDialog.UseNumberOfIntervals = 1;
 
@@ -1446,7 +1446,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 {
-                    DescriptiveStatisticsGeneralDialog.UseIntegerIntervalsCategories = ((Parameters.Specifications.Statistics.CategorizationIntervalType == ViewModel.Descriptives.CategorizationIntervals.IntegerIntervals)) ? 1 : 0;
+                    DescriptiveStatisticsGeneralDialog.UseIntegerIntervalsCategories = ((Parameters.Specifications.Statistics.CategorizationIntervalType == ViewModel.Descriptives.CategorizationIntervals.UseIntegerIntervals)) ? 1 : 0;
                 }
 
                 // The interval count is sent whatever the categorization type, so the dialog
@@ -1459,11 +1459,11 @@ namespace AlreRen.DataMinerNodes.Model
                 // downstream dataset when the output type is DataSet, and it goes into the results
                 // only when summary statistics are ticked. So a DataSet output can feed later
                 // nodes without showing the table.
-                if (((Parameters.Specifications).SummaryStatistics) || (Parameters.OutputDocumentType == ViewModel.DescriptiveStatisticsOutputDocumentTypes.DataSet))
+                if (((Parameters.Specifications).SummaryStatistics) || (Parameters.OutputDocumentType == ViewModel.DescriptiveStatisticsOutputDocumentTypes.scSummaryDescriptives))
                 {
                     object Summary = DescriptiveStatisticsGeneralDialog.Summary;               
                     
-                    if (Parameters.OutputDocumentType == ViewModel.DescriptiveStatisticsOutputDocumentTypes.DataSet)
+                    if (Parameters.OutputDocumentType == ViewModel.DescriptiveStatisticsOutputDocumentTypes.scSummaryDescriptives)
                     {
                         // ppOutputData stays null unless the output type is DataSet, and then
                         // later nodes get no dataset from this node.

@@ -24,6 +24,10 @@ namespace AlreRen.DataMinerNodes.Model {
 			get { return (DistributionFittingParameters)_Parameters; }
 			set { _Parameters = value; }
 		}
+		// Positions in the dialog's continuous and discrete lists, in the order the cases use; not confirmed.
+		private const int CONTINUOUS_EXPONENTIAL = 0, CONTINUOUS_EXTREME = 1, CONTINUOUS_GAMMA = 2, CONTINUOUS_LOGNORMAL = 3,
+			CONTINUOUS_NORMAL = 4, CONTINUOUS_RAYLEIGH = 5, CONTINUOUS_WEIBULL = 6;
+		private const int DISCRETE_GEOMETRIC = 0, DISCRETE_NEGATIVE_BINOMIAL = 1, DISCRETE_POISSON = 2, DISCRETE_BERNOULLI = 3;
 		/// <summary>
 		/// Get placement of this node
 		/// </summary>

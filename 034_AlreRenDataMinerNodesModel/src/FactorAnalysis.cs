@@ -713,18 +713,18 @@ namespace AlreRen.DataMinerNodes.Model
                         // first or set of popoup which are based on InputFile
                         switch (vParameters.InputFileType)
                         {
-                            case FactorAnalysisInputFileType.RawDataFile:
+                            case FactorAnalysisInputFileType.scRawData:
                                 mStartupDlg.InputFile = FacInputFile.incRawFile;  // 0
                                 // second or set of popup which will be enabled if raw data selected from above
                                 switch (vParameters.MDDeletion)
                                 {
-                                    case FactorMDDeletion.CaseWise:
+                                    case FactorMDDeletion.Casewise:
                                         mStartupDlg.CasewiseDeletionOfMD = 1;
                                         break;
                                     case FactorMDDeletion.Pairwise:
                                         mStartupDlg.PairwiseDeletionOfMD = 1;
                                         break;
-                                    case FactorMDDeletion.MeanSubstitution:
+                                    case FactorMDDeletion.Meansubstitution:
                                         mStartupDlg.MeanSubstitutionOfMD = 1;
                                         break;
                                     default:
@@ -733,7 +733,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         throw new COMException(Resource.IDFACTORANALYSISINVALIDMDOPTIONSPECIFIED, ComExceptionCodes.E_FAIL);
                                 }
                                 break;
-                            case FactorAnalysisInputFileType.Correlations:
+                            case FactorAnalysisInputFileType.scCorrelationMatrix:
                                 try
                                 {
                                     mStartupDlg.InputFile = FacInputFile.incCorrelations;  // 1
@@ -754,10 +754,10 @@ namespace AlreRen.DataMinerNodes.Model
                         switch (vParameters.FEMethod)
                         {
                             // starting from 1, as default is already checked, otherwise it was causing issues
-                            case FactorExtractionMethod.PrincipleComponents:
+                            case FactorExtractionMethod.PrincipalComponents:
                                 mFacExtractionDlg.PrincipalComponents = 1;
                                 break;
-                            case FactorExtractionMethod.CommunalityEqualsMultipleRSquared:
+                            case FactorExtractionMethod.CommunalitiesEqualsMultipleRSquare:
                                 mFacExtractionDlg.CommunalitiesEqualsMultipleRSquare = 1;
                                 break;
                             case FactorExtractionMethod.IteratedCommunalitiesMINRES:
@@ -873,25 +873,25 @@ namespace AlreRen.DataMinerNodes.Model
                 // first or set of popoup which are based on InputFile
                 switch (Parameters.Specifications.InputFileType)
                 {
-                    case FactorAnalysisInputFileType.RawDataFile:
+                    case FactorAnalysisInputFileType.scRawData:
                         mStartupDlg.InputFile = FacInputFile.incRawFile;  // 0
                         // second or set of popup which will be enabled if raw data selected from above
                         switch (Parameters.Specifications.MDDeletion)
                         {
-                            case FactorMDDeletion.CaseWise:
+                            case FactorMDDeletion.Casewise:
                                 mStartupDlg.CasewiseDeletionOfMD = 1;
                                 break;
                             case FactorMDDeletion.Pairwise:
                                 mStartupDlg.PairwiseDeletionOfMD = 1;
                                 break;
-                            case FactorMDDeletion.MeanSubstitution:
+                            case FactorMDDeletion.Meansubstitution:
                                 mStartupDlg.MeanSubstitutionOfMD = 1;
                                 break;
                             default:
                                 throw new COMException(Resource.IDFACTORANALYSISINVALIDMDOPTIONSPECIFIED, ComExceptionCodes.E_FAIL);
                         }
                         break;
-                    case FactorAnalysisInputFileType.Correlations:
+                    case FactorAnalysisInputFileType.scCorrelationMatrix:
                         mStartupDlg.InputFile = FacInputFile.incCorrelations; // 1
                         break;
                     default:
@@ -904,10 +904,10 @@ namespace AlreRen.DataMinerNodes.Model
                 switch (Parameters.Specifications.FEMethod)
                 {
                     // starting from 1, as default is already checked, otherwise it was causing issues
-                    case FactorExtractionMethod.PrincipleComponents:
+                    case FactorExtractionMethod.PrincipalComponents:
                         mFacExtractionDlg.PrincipalComponents = 1;
                         break;
-                    case FactorExtractionMethod.CommunalityEqualsMultipleRSquared:
+                    case FactorExtractionMethod.CommunalitiesEqualsMultipleRSquare:
                         mFacExtractionDlg.CommunalitiesEqualsMultipleRSquare = 1;
                         break;
                     case FactorExtractionMethod.IteratedCommunalitiesMINRES:
@@ -992,10 +992,10 @@ namespace AlreRen.DataMinerNodes.Model
                 // A result is fetched if the user asked to see it or if it is the chosen
                 // downstream output. It is added to the result documents only in the first case,
                 // so choosing it as output alone does not show it.
-                if (Parameters.Specifications.FactorLoadings || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Loadings)
+                if (Parameters.Specifications.FactorLoadings || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scSummaryFactorLoadings)
                 {
                     object document = mResultsDlg.FactorLoadings;
-                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Loadings)
+                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scSummaryFactorLoadings)
                     {
                         // Only one OutputDocumentType matches, so at most one of these branches
                         // sets ppOutputData. If the chosen result's block never runs, the output
@@ -1008,10 +1008,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     document = null;
                 }
-                if (Parameters.Specifications.Eigenvalues || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Eigenvalues)
+                if (Parameters.Specifications.Eigenvalues || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scEigenvalues)
                 {
                     object document = mResultsDlg.Eigenvalues;
-                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Eigenvalues)
+                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scEigenvalues)
                     {
                         ppOutputData = GenerateDownstreamDoc(document);
                     }
@@ -1021,10 +1021,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     document = null;
                 }
-                if (Parameters.Specifications.Communalities || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Communalities)
+                if (Parameters.Specifications.Communalities || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scCommunalities)
                 {
                     object document = mResultsDlg.Communalities;
-                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.Communalities)
+                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scCommunalities)
                     {
                         ppOutputData = GenerateDownstreamDoc(document);
                     }
@@ -1045,10 +1045,10 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     pResultsDocs.Add(mResultsDlg.GoodnessOfFitTest);
                 }
-                if (Parameters.Specifications.ReproducedAndResidualCorrelations || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.ReproducedAndResidualCorrelations)
+                if (Parameters.Specifications.ReproducedAndResidualCorrelations || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scReproducedAndResidualCorres)
                 {
                     object document = mResultsDlg.ReproducedAndResidualCorrelations;
-                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.ReproducedAndResidualCorrelations)
+                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scReproducedAndResidualCorres)
                     {
                         ppOutputData = GenerateDownstreamDoc(document);
                     }
@@ -1090,10 +1090,10 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     pResultsDocs.Add(mResultsDlg.HierarchicalAnalysisOfObliqueFactors);
                 }
-                if (Parameters.Specifications.FactorScoreCoefficients || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.FactorScoreCoefficients)
+                if (Parameters.Specifications.FactorScoreCoefficients || Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scFactorScoreCoefficients)
                 {
                     object document = mResultsDlg.FactorScoreCoefficients;
-                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.FactorScoreCoefficients)
+                    if (Parameters.OutputDocumentType == FactorAnalysisOutputDocumentTypes.scFactorScoreCoefficients)
                     {
                         ppOutputData = GenerateDownstreamDoc(document);
                     }

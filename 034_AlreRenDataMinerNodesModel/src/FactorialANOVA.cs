@@ -22,6 +22,9 @@ namespace AlreRen.DataMinerNodes.Model
     {
         #region 1. Properties
 
+        // Off/on values of the cluster dialog's switches, as JoiningTreeClustering sets them.
+        private enum Flags { VDLG_NO = 0, VDLG_YES = 1 }
+
         #region 1.1 Parameters
         /// <summary>
         /// Typed view of the shared _Parameters field. The cast throws if the field holds a
@@ -277,10 +280,10 @@ namespace AlreRen.DataMinerNodes.Model
             // This cast depends on the first Run having reached the specifications dialog.
             var IndPropDlg = (STACluster.CluJoiningSpecifications)analysis.Dialog;
             // Set case weight
-            CaseWeight(analysis, DataMiner, pThisNode, descriptor, Parameters.WeightVariable);
+            CaseWeight(analysis, DataMiner, pThisNode, descriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
             
             //Selection conditions
-            SelectionConditions(analysis, DataMiner, pThisNode, descriptor, Parameters.SelectionConditions);
+            SelectionConditions(analysis, DataMiner, pThisNode, descriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
             // With no variable selected, the analysis is not run. An error is shown, and the input
             // is still passed through.

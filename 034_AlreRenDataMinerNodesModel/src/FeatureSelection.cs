@@ -309,11 +309,11 @@ namespace AlreRen.DataMinerNodes.Model
           }
           // The summary is fetched once and serves both needs: it can become the downstream
           // document, and it can be added to the results.
-          if (Parameters.Results.Summary || Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamDoc)
+          if (Parameters.Results.Summary || Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scSummaryBestKPredictors)
           {
             object summaryResults = predictorScreeningAnalysisResults.Summary;
 
-            if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamDoc)
+            if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scSummaryBestKPredictors)
             { 
               ppOutputData = GenerateDownstreamDoc(summaryResults);
             }
@@ -326,7 +326,7 @@ namespace AlreRen.DataMinerNodes.Model
             summaryResults = null;
           }
 
-          if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariables || Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariablesInSameDoc)
+          if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputSubset || Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor)
           {
             StaDocuments summaryResults = predictorScreeningAnalysisResults.Summary as StaDocuments;
             global::STATISTICA.InputDescriptor outputDescriptorForSelectedVariables = new InputDescriptorClass();
@@ -446,7 +446,7 @@ namespace AlreRen.DataMinerNodes.Model
                   tmpSelectorCounts.Add(countVariablePosition[0]);
                 }
 
-                if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariables)
+                if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputSubset)
                 {
                   // In this mode a virtual spreadsheet holds just the combined columns, so
                   // positions are renumbered. Roles are therefore matched by variable name against
@@ -527,7 +527,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                   }
                 }
-                else if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.DownstreamVariablesInSameDoc)
+                else if (Parameters.OutputDocumentType == FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor)
                 { 
                   // In this mode the original data source is kept, so the roles are given with the
                   // original column positions.

@@ -158,8 +158,8 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             FSpecs.UptoEightVarsSelected = false;
 
-                            if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggGroupingCodes)
-                                Parameters.Specifications.CategorizationMethod = CategorizationMethod.ggAllDistinctValues;
+                            if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.SpecificGroupingCodes)
+                                Parameters.Specifications.CategorizationMethod = CategorizationMethod.AllDistinctValues;
                         }
 
                         FSpecs.SpecificGroupingCodes = "";
@@ -379,27 +379,27 @@ namespace AlreRen.DataMinerNodes.Model
                 Dialog.IntegerCategories = 0;
                 Dialog.SpecificGroupingCodesValues = 0;
 
-                if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggAllDistinctValues)
+                if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.AllDistinctValues)
                 {
                     Dialog.AllDistinctValues = 1;
                 }
-                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggNoOfExactIntervals)
+                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.NumberofExactIntervals)
                 {
                     Dialog.NoOfExactIntervals = 1;
                 }
-                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggNeatIntervalsAppNo)
+                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.NeatIntervals)
                 {
                     Dialog.NeatIntervalsAppNo = 1;
                 }
-                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggStepSize)
+                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.StepSize)
                 {
                     Dialog.StepSize = 1;
                 }
-                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggIntegerCategories)
+                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.IntegerCategories)
                 {
                     Dialog.IntegerCategories = 1;
                 }
-                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.ggGroupingCodes)
+                else if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.SpecificGroupingCodes)
                 {
                     Dialog.SpecificGroupingCodesValues = 1;
                 }
@@ -424,7 +424,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // Pairwise and casewise deletion are exclusive; any deletion type other than pair
                 // falls back to casewise.
-                if (Parameters.Specifications.MDDeletionType == MDDeletion.mdDeletePair)
+                if (Parameters.Specifications.MDDeletionType == MDDeletion.Pairwise)
                 {
                     Dialog.PairwiseDeletionOfMD = 1;
                     Dialog.CasewiseDeletionOfMD = 0;
@@ -465,11 +465,11 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // The summary is computed when it is either displayed or sent downstream, and each
                 // of those two uses is decided separately below.
-                if (Parameters.Specifications.SummaryFrequencyTables || Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.ggSummaryFrequencyTable)
+                if (Parameters.Specifications.SummaryFrequencyTables || Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.scFrequencyTables)
                 {
                     object Res = Dialog.Summary;
 
-                    if (Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.ggSummaryFrequencyTable)
+                    if (Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.scFrequencyTables)
                     {
                         // nIoVariable is the zero-based position of OutputVariable in the variable
                         // list; if no name matches it ends up equal to the list length. For
@@ -515,11 +515,11 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // As with the summary, descriptive statistics are computed when they are displayed
                 // or chosen as the downstream document.
-                if (Parameters.Specifications.DescriptiveStatistics || Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.ggDescriptiveStatistics)
+                if (Parameters.Specifications.DescriptiveStatistics || Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.scSummaryDescriptives)
                 {
                     object Res = Dialog.DescriptiveStatistics;
 
-                    if (Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.ggDescriptiveStatistics)
+                    if (Parameters.OutputDocumentType == FrequencyTablesOutputDocumentTypes.scSummaryDescriptives)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(Res);
                     }

@@ -12,6 +12,7 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.GDM;
 using Win32 = Microsoft.Win32;
 using System.Windows.Controls;
 using GDMViewModel = AlreRen.DataMinerNodes.ViewModel.Nodes.GDM.GDMGeneralDiscriminantAnalysis;
+using DataMiningAnalysis = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 namespace AlreRen.DataMinerNodes.Model
 {
     [ComVisible(true), Guid("c9e2a21c-3d45-11d4-9ff4-00c04fa0d540"), ClassInterface(ClassInterfaceType.None)]
@@ -751,7 +752,7 @@ namespace AlreRen.DataMinerNodes.Model
                 global::STATISTICA.Analysis pAnalysis;
                 pAnalysis = ThisNodePtr.Application.Analysis(global::STATISTICA.AnalysisIdentifier.QM_GeneralDiscriminantAnalysis, iDescription);
                 STAVGDA.GDAStartup gda = (STAVGDA.GDAStartup)pAnalysis.Dialog;
-                gda.GDAAnalysisItem = (int)STAVGDA.GdaAnalysis.GdaGenDiscrimStatistics;
+                gda.GDAAnalysisItem = (int)STAVGDA.GdaConstants.scGdaGeneral;
                 pAnalysis.Run();
 
                 string varas = "";
@@ -876,7 +877,7 @@ namespace AlreRen.DataMinerNodes.Model
             STAVGDA.GDAStartup gda = (STAVGDA.GDAStartup)pGDA.Dialog;
 
             #region Launch
-            gda.GDAAnalysisItem = (int)STAVGDA.GdaAnalysis.GdaGenDiscrimStatistics;
+            gda.GDAAnalysisItem = (int)STAVGDA.GdaConstants.scGdaGeneral;
             CaseWeight(pGDA, DataMiner, pThisNode, idesDataSource, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
             // Weighted-moment options are only touched when weighting is enabled. DfEqualsWMinus1
             // takes precedence over DfEqualsNMinus1.
@@ -1623,10 +1624,10 @@ namespace AlreRen.DataMinerNodes.Model
                 // The predicted and residual spreadsheet is fetched once and used both as this
                 // node's downstream output, when the output type is Spreadsheet, and as a result
                 // document, when that was requested.
-                if ((Parameters.Results.SpreadsheetPreResidual) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet))
+                if ((Parameters.Results.SpreadsheetPreResidual) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues))
                 {
                     Object hh = gdaResults.PredictedAndResiduals;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         // ppOutputData stays null unless this branch runs. Any exception in this
                         // block leaves it null, because the catch only reads the message.

@@ -1551,10 +1551,10 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // The predicted-and-residuals data is fetched once and used for the downstream
                 // document, the results collection, or both.
-                if ((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).SpreadsheetPreResidual || (Parameters.OutputDocumentType) == ViewModel.DataMiningOutputDocumentTypes.CITrue)
+                if ((Parameters.Results as ViewModel.Nodes.GDM.GDMResults).SpreadsheetPreResidual || (Parameters.OutputDocumentType) == ViewModel.DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     object data = _Results.PredictedAndResiduals;
-                    if (Parameters.OutputDocumentType == ViewModel.DataMiningOutputDocumentTypes.CITrue)
+                    if (Parameters.OutputDocumentType == ViewModel.DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         // ppOutputData is set only on this path. Otherwise it stays null, as
                         // assigned at the start of the method.

@@ -4,7 +4,7 @@ namespace AlreRen.DataMinerNodes.Model
     using AlreRen.DataMinerNodes.ViewModel.Nodes.GLM;
     using AlreRen.DataMinerNodes.Model.Support;
     using AlreRen.DataMinerNodes.View;
-    using STATISTICA;
+    using global::STATISTICA;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -612,7 +612,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // an index other than 0.
                 ppDesc = (global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
-            InputDescriptorInfo inputDescInfo = (InputDescriptorInfo)GetInformation(ModelInformationType.InputDescriptorInfo);
+            InputDescriptorInfo inputDescInfo = (InputDescriptorInfo)GetInformation(ModelInformationType.GetInputDescriptor, null);
             global::STATISTICA._Application application = pThisNode.Application;
             global::STATISTICA.Analysis pAnalysis = application.Analysis(AnalysisIdentifier.glm_analysis_ID, ppDesc);
             STAVGLM.GLMStartup gLMStartup = (STAVGLM.GLMStartup)pAnalysis.Dialog;
@@ -1949,10 +1949,10 @@ namespace AlreRen.DataMinerNodes.Model
                         // The predicted and residual spreadsheet is built when it is requested as
                         // a result or when this node passes a spreadsheet downstream. The same
                         // page serves both uses.
-                        if (this.Parameters.Results.SpreadsheetPreResidual || this.Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DataMiningOutputDocumentTypesSpreadsheet)
+                        if (this.Parameters.Results.SpreadsheetPreResidual || this.Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             Object OPSPage = glmResult.DisplayPredictedAndResidualValues;
-                            if (this.Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DataMiningOutputDocumentTypesSpreadsheet)
+                            if (this.Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                             {
                                 // Only this path sets ppOutputData, so no other output type
                                 // returns downstream data.

@@ -295,8 +295,8 @@ namespace AlreRen.DataMinerNodes.Model
                 STAVGLM.GLMSpecifications Analysis = admin.Dialog as STAVGLM.GLMSpecifications;
                 // Case weights and selection conditions are applied before Variables is assigned.
                 // Both use the same input and the UsePreviousVariableSelection flag.
-                AlreRen.DataMinerNodes.Model.Support.AnalysisHelpers.CaseWeight(admin, DataMiner, pThisNode, input, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
-                AlreRen.DataMinerNodes.Model.Support.AnalysisHelpers.SelectionConditions(admin, DataMiner, pThisNode, input, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
+                CaseWeight(admin, DataMiner, pThisNode, input, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
+                SelectionConditions(admin, DataMiner, pThisNode, input, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
                 Analysis.Variables = variableAssignment;
 
                 // Factor codes are sent only when stored. With null, the analysis keeps the codes
@@ -836,10 +836,10 @@ namespace AlreRen.DataMinerNodes.Model
                     // The predicted-and-residuals document is fetched once. It becomes the
                     // downstream output when the output type is spreadsheet, and is also added to
                     // the results when asked for.
-                    if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == SM.DataMiningOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == SM.DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         object o = Result.DisplayPredictedAndResidualValues;
-                        if (Parameters.OutputDocumentType == SM.DataMiningOutputDocumentTypes.Spreadsheet)
+                        if (Parameters.OutputDocumentType == SM.DataMiningOutputDocumentTypes.scPredictedValues)
                             ppOutputData = GenerateDownstreamDoc(o);
                         if (Parameters.Results.SpreadsheetPreResidual)
                             pResultsDocs.Add(o);

@@ -947,10 +947,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // The predicted and residual document is read once and used both as the
                     // downstream output and as a result document.
-                    if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.PredictedAndResiduals)
+                    if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         object predictedAndResiduals = pSpecs.DisplayPredictedAndResidualValues;
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.PredictedAndResiduals)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             // This is the only place ppOutputData gets a value.
                             ppOutputData = ModelBase.GenerateDownstreamDoc(predictedAndResiduals);

@@ -547,10 +547,10 @@ namespace AlreRen.DataMinerNodes.Model
         // The predicted and residual values document is fetched once and used twice. It becomes
         // this node's output for downstream nodes, and it is also added to the results when
         // requested.
-        if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamDoc)
+        if (Parameters.Results.SpreadsheetPreResidual || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
         {
           object obj = staVglmResults.DisplayPredictedAndResidualValues;
-          if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamDoc)
+          if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
             ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
           if (Parameters.Results.SpreadsheetPreResidual)
             pResultsDocs.Add(obj);

@@ -101,7 +101,7 @@ namespace AlreRen.DataMinerNodes.Model
                 AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GLZCustomDesign model = (AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GLZCustomDesign)((ViewModelEventArgs)e).Parameters;
                 string formula = "";
 
-                Spreadsheet spreadsheet = new SpreadsheetClass();
+                Spreadsheet spreadsheet = (Spreadsheet)new SpreadsheetClass();
                 string decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
                 // The spreadsheet formula's argument separator follows the decimal separator, so
@@ -121,7 +121,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // This runs a throwaway binomial/logit analysis on the scratch spreadsheet only so
                 // that the native scale-parameter dialog has a results object to work on. Its
                 // estimates are never stored.
-                Analysis analysis = ThisNodePtr.Application.Analysis(STAVGLZ_GENERATED.AnalysisIdentifier.stavglz_idGLZStartup, spreadsheet);
+                Analysis analysis = ThisNodePtr.Application.Analysis(AnalysisIdentifier.stavglz_idGLZStartup, spreadsheet);
 
                 GLZStartup glzstart = (GLZStartup)analysis.Dialog;
                 glzstart.Distribution = GlzDistributions.DIST_BINOMIAL; //Distribution (binomial)
@@ -141,7 +141,7 @@ namespace AlreRen.DataMinerNodes.Model
                 ((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).MaxIterations = 2;
                 glzspec.AnalysisSyntax = ((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).ModifySyntax(4, glzspec.AnalysisSyntax, null);
                 ((AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GeneralizedLinearModelsSpecs)model.Specifications).MaxIterations = temp;
-                short iRc = analysis.Run();
+                short iRc = (short)analysis.Run();
 
                 // Only a return code of 1 leads to the results dialog. Any other code skips the
                 // scale dialog and changes nothing.
@@ -461,7 +461,7 @@ namespace AlreRen.DataMinerNodes.Model
                 bool outputDataSetChanged = false;
                 InputDescriptor inputDescriptorX = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out outputDataSetChanged);
 
-                Analysis analysis = ThisNodePtr.Application.Analysis(AlreRen.STATISTICA.NET.Include.AnalysisIdentifier.stavglm_idGLMStartup, inputDescriptorX);
+                Analysis analysis = ThisNodePtr.Application.Analysis(global::STATISTICA.AnalysisIdentifier.stavglm_idGLMStartup, inputDescriptorX);
 
                 GLMStartup glmstart = (GLMStartup)analysis.Dialog;
 
@@ -668,7 +668,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (((Array)inputDescriptorArray).Length == 1)
                 inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
-            InputDescriptorInfo idInfo = (InputDescriptorInfo)GetInformation(ModelInformationType.MIT_DMNodeParameters, null);
+            InputDescriptorInfo idInfo = (InputDescriptorInfo)GetInformation(ModelInformationType.GetInputDescriptor, null);
 
             Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.stavglz_idGLZStartup, inputDescriptor);
 
@@ -1247,10 +1247,10 @@ namespace AlreRen.DataMinerNodes.Model
 
                         // A single PredictedValues document serves both the downstream spreadsheet
                         // output and the optional results entry.
-                        if (Parameters.Results.SpreadSheetPredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DM_DOCTYPE_SPREADSHEET)
+                        if (Parameters.Results.SpreadSheetPredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             object PredictedValues = glzresult.PredictedValues;
-                            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DM_DOCTYPE_SPREADSHEET)
+                            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                             {
                                 ppOutputData = GenerateDownstreamDoc(PredictedValues);
                             }

@@ -777,10 +777,10 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 // Predicted values are fetched once, then used for the downstream dataset, the
                 // results, or both.
-                if ((Parameters.Results.SpreadSheetPredictedValues) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DataSpreadSheet))
+                if ((Parameters.Results.SpreadSheetPredictedValues) || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues))
                 {
                     Object predVal = GLZFactorialRes.PredictedValues;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DataSpreadSheet)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = GenerateDownstreamDoc(predVal);
                     }

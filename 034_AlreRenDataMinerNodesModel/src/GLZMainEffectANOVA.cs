@@ -222,7 +222,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)hWnd,
                         FLAGFOR_VARIABLE_DIALOG, false, null, Resource.ID_VARIABLESELECTION_TITLE,
                         Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT, (short)DataMinerHelper.VarSelDialogFlags.vdfContinuousFlag,
-                        1, (short)DataMinerHelper.VarSelDialogFlags.vdfNoneMinElementCount, 1, ref firstVariableString,
+                        (short)DataMinerHelper.VarSelDialogFlags.vdfNoneMinElementCount, 1, ref firstVariableString,
                         Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR, (short)DataMinerHelper.VarSelDialogFlags.vdfNoneMinElementCount,
                         2, columnCount, ref secondVariableString,
                         Resource.ID_VARIABLESELECTION_FIRST_COUNT, (short)DataMinerHelper.VarSelDialogFlags.vdfMinFindDialogElementCount,
@@ -734,11 +734,11 @@ namespace AlreRen.DataMinerNodes.Model
                     pResultsDocs.Add(results.BasicResiduals);
                 }
                 // predicted only visible in the ouput checkbox or when the output is spreadsheet
-                if (Parameters.Results.SpreadSheetPredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Downstream)
+                if (Parameters.Results.SpreadSheetPredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     object dataSheet = results.PredictedValues;
 
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Downstream)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(dataSheet);
                     }

@@ -717,11 +717,11 @@ namespace AlreRen.DataMinerNodes.Model
                 // Predicted values are fetched once and shared by the downstream output and the
                 // spreadsheet result.
                 if (Parameters.Results.SpreadSheetPredictedValues == true ||
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNodes)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     object predictedValues = glzResult.PredictedValues;
 
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNodes)  // send our output to downstream nodes
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)  // send our output to downstream nodes
                     {
                         ppOutputData = GenerateDownstreamDoc(predictedValues);
                     }

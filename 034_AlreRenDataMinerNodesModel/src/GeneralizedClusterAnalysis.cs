@@ -802,10 +802,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // One document can both feed downstream and appear in the report, so it is
                     // read once and used for both.
-                    if ((specs.EMAlgo == true) && (results.ClassificationPriorProbailities == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAClusterWeights))
+                    if ((specs.EMAlgo == true) && (results.ClassificationPriorProbailities == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.ClassificationProbabilities))
                     {
-                        StaDocument doc = resultDialog.ClusterWeights;
-                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAClusterWeights)
+                        StaDocument doc = (StaDocument)resultDialog.ClusterWeights;
+                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.ClassificationProbabilities)
                         {
                             ppOutputData = GenerateDownstreamDoc(doc);
                         }
@@ -841,10 +841,10 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                     }
 
-                    if ((specs.kMeanAlgo == true) && (results.MemberAndDistances == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAMemberDistance))
+                    if ((specs.kMeanAlgo == true) && (results.MemberAndDistances == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.Members))
                     {
-                        StaDocument doc = resultDialog.MembersAndDistances;
-                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAMemberDistance)
+                        StaDocument doc = (StaDocument)resultDialog.MembersAndDistances;
+                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.Members)
                         {
                             ppOutputData = GenerateDownstreamDoc(doc);
                         }
@@ -857,10 +857,10 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // EM reuses the GCAMemberDistance output type to send members and
                     // probabilities downstream.
-                    if ((specs.EMAlgo == true) && (results.MemberAndProbabilities == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAMemberDistance))
+                    if ((specs.EMAlgo == true) && (results.MemberAndProbabilities == true || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.Members))
                     {
-                        StaDocument doc = resultDialog.MembersAndProbabilities;
-                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAMemberDistance)
+                        StaDocument doc = (StaDocument)resultDialog.MembersAndProbabilities;
+                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.Members)
                         {
                             ppOutputData = GenerateDownstreamDoc(doc);
                         }
@@ -872,15 +872,15 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                 }
 
-                if (results.Classifications || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAClassifications)
+                if (results.Classifications || (this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.SaveClassifications)
                 {
                     // Classifications need result variables; without them neither the report nor
                     // the downstream output is produced, even if requested.
                     if (!string.IsNullOrEmpty(results.ResultsVariables))
                     {
                         resultDialog.ResultsVariables = results.ResultsVariables;
-                        StaDocument doc = resultDialog.Classifications;
-                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.GCAClassifications)
+                        StaDocument doc = (StaDocument)resultDialog.Classifications;
+                        if ((this.Parameters as AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GeneralizedClusterAnalysis).OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedClusterAnalysis.GCAOutDocTypes.SaveClassifications)
                         {
                             ppOutputData = GenerateDownstreamDoc(doc);
                         }

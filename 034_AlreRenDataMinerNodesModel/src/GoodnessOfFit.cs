@@ -260,7 +260,7 @@ namespace AlreRen.DataMinerNodes.Model
                     STAGoodnessOfFit.GOFResult gofr = (STAGoodnessOfFit.GOFResult)GOF.Dialog;
 
                     // This is a list of available downstream results in GOF
-                    if (Parameters.Results.SummaryGoodnessOfFitMeasures || Parameters.OutputDocumentType == GoodnessOfFitOutputDocumentTypes.DownstreamDocument)
+                    if (Parameters.Results.SummaryGoodnessOfFitMeasures || Parameters.OutputDocumentType == vm.GoodnessOfFitOutputDocumentTypes.scSummaryGoodnessOfFit)
                     {
                         object Summary = gofr.Summary;
                         Spreadsheet pout = null;
@@ -282,7 +282,7 @@ namespace AlreRen.DataMinerNodes.Model
                             log.ResumeLogging();
                         }
 
-                        if (Parameters.OutputDocumentType == GoodnessOfFitOutputDocumentTypes.DownstreamDocument)
+                        if (Parameters.OutputDocumentType == vm.GoodnessOfFitOutputDocumentTypes.scSummaryGoodnessOfFit)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(pout);
                         }

@@ -35,6 +35,14 @@ namespace AlreRen.DataMinerNodes.Model
             get { return DMNodeType.scDMAnalysisNode; }
         }
 
+        /// <summary>
+        /// A new analysis of the given identifier on the node's input.
+        /// </summary>
+        protected Analysis GetNewAnalysis(DataMinerNode pThisNode, int analysisIdentifier, InputDescriptor inputDescriptor)
+        {
+            return pThisNode.Application.Analysis((AnalysisIdentifier)analysisIdentifier, inputDescriptor);
+        }
+
         #region Events
         /// <summary>
         /// X-category variable selection event handler.

@@ -21,9 +21,9 @@ namespace AlreRen.DataMinerNodes.Model
         /// Typed view over the base _Parameters field; the "as" cast yields null when the stored
         /// object is not an ItreesCHAIDClassification, so reads can return null even after a set.
         /// </summary>
-        private ItreesCHAIDClassification Parameters {
+        private ViewModel.Nodes.ITrees.ItreesCHAIDClassification Parameters {
             get {
-                return _Parameters as ItreesCHAIDClassification;
+                return _Parameters as ViewModel.Nodes.ITrees.ItreesCHAIDClassification;
             }
             set {
                 _Parameters = value;
@@ -40,7 +40,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // Each read builds a fresh default settings object; callers that need to keep it
                 // must hold the returned instance.
-                return new ItreesCHAIDClassification();
+                return new ViewModel.Nodes.ITrees.ItreesCHAIDClassification();
             }
         }
 
@@ -76,10 +76,10 @@ namespace AlreRen.DataMinerNodes.Model
             // The dialog edits a copy; the live Parameters are only replaced when the user
             // confirms, so a cancelled edit leaves them untouched. With no saved settings the
             // defaults are edited instead.
-            ItreesCHAIDClassification TempParameters = new ItreesCHAIDClassification();
+            ViewModel.Nodes.ITrees.ItreesCHAIDClassification TempParameters = new ViewModel.Nodes.ITrees.ItreesCHAIDClassification();
             if (Parameters != null)
             {
-                TempParameters = (ItreesCHAIDClassification)Parameters.CreateCopy();
+                TempParameters = (ViewModel.Nodes.ITrees.ItreesCHAIDClassification)Parameters.CreateCopy();
             }
             // Commands must be wired to this node before the dialog binds to the copy.
             TempParameters.WireCommands(this);
@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (result == true)
             {
                 // ReSharper disable once CSharpWarnings::CS0252
-                Parameters = (ItreesCHAIDClassification)dv.DataContext;
+                Parameters = (ViewModel.Nodes.ITrees.ItreesCHAIDClassification)dv.DataContext;
                 // Accepting always marks the output dataset as changed, even if no setting
                 // actually differs, so downstream nodes are re-run.
                 bChangesMade = true;
@@ -221,13 +221,13 @@ namespace AlreRen.DataMinerNodes.Model
                 if (Parameters.Specifications.UseUserDefinedMisclassificationCost)
                 {
                     cPdotPr.UseUserDefinedMisclassificationCost = 1;
-                    string sMC = Parameters.Specifications.get_UserDefinedMisclassificationCost();
+                    string sMC = Parameters.Specifications.UserDefinedMisclassificationCost;
                     // The cost string is rewritten against the dependent variable and its codes
                     // before being passed on, so it lines up with the classes actually analysed.
                     string sMCout = NormalizeMisclassificationCostStr(
                         Parameters.Specifications.FirstVariableString,
                         Parameters.Specifications.FirstVariableCode,
-                        sMC);
+                        sMC, false);
 
                     cPdotPr.set_UserDefinedMisclassificationCost(sMCout);
                 }
@@ -355,12 +355,12 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 //section controll managing of calculation spreadsheet
                 if (Parameters.Results.PredictorImportance ||//added 01.08.2018 when PredictorImportance checkbox is disabled
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                 {
                     // Fetched once and shared: the same sheet can become the downstream document
                     // and also be added to the results.
                     object oPredictorImportance = pdotPrOut.SpreadsheetOfImportanceOfPredictors;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                     {
                         ppOutputData = GenerateDownstreamDoc(oPredictorImportance);
                     }
@@ -419,7 +419,7 @@ namespace AlreRen.DataMinerNodes.Model
                 /* Tab Classification Results & Code Generation */
                 //section controll managing of prediction spreadsheet
                 if (Parameters.Results.PredictedValues ||
-                     Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.STWorkbook)
+                     Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {//added 31.07.2018 when Predicted value are disabled sheet was delivered to downstream
                     // When extra variables are to be included, SavePredicted is read instead of
                     // PredictedValues, and its first document gets a fixed title.
@@ -438,7 +438,7 @@ namespace AlreRen.DataMinerNodes.Model
                         ((oPredictedValues as StaDocuments)[1] as Spreadsheet).Name = Support.Resource.ID_TREEMODEL_PREDICTEDVALUES_TITLE;
                     }
 
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.STWorkbook)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = GenerateDownstreamDoc(oPredictedValues);
                     }

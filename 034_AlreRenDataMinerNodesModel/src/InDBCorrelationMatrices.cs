@@ -600,6 +600,70 @@ namespace AlreRen.DataMinerNodes.Model
         }
 
         /// <summary>
+        /// Partial correlations among the first list with the second list held constant, from the
+        /// square block of the matrix sheet: S = R11 - R12·R22⁻¹·R21 and r(i,j) = S(i,j) / √(S(i,i)·S(j,j)).
+        /// The result has one case and one variable per first-list variable.
+        /// </summary>
+        public global::STATISTICA.Spreadsheet ComputePartialCorrelations(global::STATISTICA.Spreadsheet CorrMatrixSS)
+        {
+            int p = ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariablesCount;
+            int q = ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).SecondVariablesCount;
+            // R22 is inverted by Gauss-Jordan elimination with partial pivoting.
+            double[,] a = new double[q, 2 * q];
+            for (int i = 0; i < q; ++i)
+            {
+                for (int j = 0; j < q; ++j)
+                    a[i, j] = CorrMatrixSS.get_Value(p + i + 1, p + j + 1);
+                a[i, q + i] = 1;
+            }
+            for (int c = 0; c < q; ++c)
+            {
+                int pivot = c;
+                for (int i = c + 1; i < q; ++i)
+                    if (Math.Abs(a[i, c]) > Math.Abs(a[pivot, c]))
+                        pivot = i;
+                for (int j = 0; j < 2 * q; ++j)
+                {
+                    double tmp = a[c, j]; a[c, j] = a[pivot, j]; a[pivot, j] = tmp;
+                }
+                double d = a[c, c];
+                for (int j = 0; j < 2 * q; ++j)
+                    a[c, j] /= d;
+                for (int i = 0; i < q; ++i)
+                {
+                    if (i == c) continue;
+                    double f = a[i, c];
+                    for (int j = 0; j < 2 * q; ++j)
+                        a[i, j] -= f * a[c, j];
+                }
+            }
+            double[,] s = new double[p, p];
+            for (int i = 0; i < p; ++i)
+            {
+                for (int j = 0; j < p; ++j)
+                {
+                    double sum = 0;
+                    for (int k = 0; k < q; ++k)
+                        for (int l = 0; l < q; ++l)
+                            sum += CorrMatrixSS.get_Value(i + 1, p + k + 1) * a[k, q + l] * CorrMatrixSS.get_Value(p + l + 1, j + 1);
+                    s[i, j] = CorrMatrixSS.get_Value(i + 1, j + 1) - sum;
+                }
+            }
+            global::STATISTICA.Spreadsheet partials = new global::STATISTICA.Spreadsheet();
+            partials.SetSize(p, p);
+            for (int i = 0; i < p; ++i)
+            {
+                partials.set_CaseName(i + 1, CorrMatrixSS.get_CaseName(i + 1));
+                partials[i + 1] = CorrMatrixSS[i + 1];
+                partials.get_Variable(i + 1).NumberFormat = "0.000000";
+                for (int j = 0; j < p; ++j)
+                    partials.set_Value(i + 1, j + 1, s[i, j] / Math.Sqrt(s[i, i] * s[j, j]));
+            }
+            partials.Header.Value = Resource.INDBPARTIALCORRELATIONMATRIX;
+            return partials;
+        }
+
+        /// <summary>
         /// Raises the shared error when any selected variable in either list is text or date-time,
         /// because correlations need numeric columns.
         /// </summary>
@@ -689,7 +753,7 @@ namespace AlreRen.DataMinerNodes.Model
                     Parameters.Specifications.PartialCorrelations ||
                     Parameters.Specifications.PartialCorrelationsMatrix ||
                     Parameters.Specifications.PartialCovariances ||
-                    Parameters.OutputDocumentType != AlreRen.DataMinerNodes.ViewModel.InDBCorrelationMatricesOutputDocumentTypes.Original)
+                    Parameters.OutputDocumentType != AlreRen.DataMinerNodes.ViewModel.InDBCorrelationMatricesOutputDocumentTypes.scNone)
                 {
                     ICorrelationMatrixQuery newQuery = new CorrelationMatrixQuery().CreateClass(inpDesc, this) as ICorrelationMatrixQuery;
 
@@ -716,17 +780,17 @@ namespace AlreRen.DataMinerNodes.Model
                     // partial outputs only for two. Without the reset, ppOutputData would stay
                     // null for those choices.
                     if ((Parameters.Specifications.IsTwoListsCorrelation &&
-                        (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CorrelationMatrix ||
-                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CovarianceMatrix))
+                        (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCorrelationMatrix ||
+                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCovariances))
                         ||
                         (!Parameters.Specifications.IsTwoListsCorrelation &&
-                        (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelations ||
-                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelationsMatrix ||
-                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCovariancesMatrix)))
-                        Parameters.OutputDocumentType = InDBCorrelationMatricesOutputDocumentTypes.Original;
+                        (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelations ||
+                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelationMatrix ||
+                        Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCovariances)))
+                        Parameters.OutputDocumentType = InDBCorrelationMatricesOutputDocumentTypes.scNone;
                     // The summary is built when it is shown as a result or chosen as the output.
                     // DN receives the case count used later for the t statistics.
-                    if (Parameters.Specifications.SummaryCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.SummaryCorrelations)
+                    if (Parameters.Specifications.SummaryCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scSummaryCorrelations)
                     {
                         double DN = 0;
                         summaryCorrelations = InDBCorrelationsSupportFuncs.SummaryCorrelationsFromSpreadsheetResults(correlationsFT, VariablesStringToArray(Parameters.Specifications.FirstVariableString + " " + Parameters.Specifications.SecondVariableString), Parameters.Specifications.CheckToIncludeMeansAndSDInSquareMatrices, out DN);
@@ -750,7 +814,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             FormatCorrelationsSummary(summaryCorrelations, DN);
                         }
-                        if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.SummaryCorrelations)
+                        if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scSummaryCorrelations)
                         {
                             // The downstream document must be the same table that is displayed:
                             // the detailed one when the detailed option is on, otherwise the
@@ -764,11 +828,11 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // The matrix branch runs for one-list correlation or covariance requests, and
                     // for two-list partial requests. Both need the full correlation matrix first.
-                    if (!Parameters.Specifications.IsTwoListsCorrelation && (Parameters.Specifications.CorrelationMatrix || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CorrelationMatrix ||
-                        Parameters.Specifications.Covariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CovarianceMatrix)
-                        || Parameters.Specifications.IsTwoListsCorrelation && (Parameters.Specifications.PartialCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelations ||
-                        Parameters.Specifications.PartialCorrelationsMatrix || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelationsMatrix ||
-                        Parameters.Specifications.PartialCovariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCovariancesMatrix))
+                    if (!Parameters.Specifications.IsTwoListsCorrelation && (Parameters.Specifications.CorrelationMatrix || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCorrelationMatrix ||
+                        Parameters.Specifications.Covariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCovariances)
+                        || Parameters.Specifications.IsTwoListsCorrelation && (Parameters.Specifications.PartialCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelations ||
+                        Parameters.Specifications.PartialCorrelationsMatrix || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelationMatrix ||
+                        Parameters.Specifications.PartialCovariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCovariances))
                     {
                         correlations = InDBCorrelationsSupportFuncs.CorrelationMatrixFromSpreadsheetResults(correlationsFT, VariablesStringToArray(Parameters.Specifications.FirstVariableString + " " + Parameters.Specifications.SecondVariableString));
                         // Header and name are set together, so the result document and its header
@@ -785,11 +849,11 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 pResultsDocs.Add(correlations);
                             }
-                            if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelationsMatrix)
+                            if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelationMatrix)
                             {
                                 ppOutputData = GenerateDownstreamDoc(correlations);
                             }
-                            if (Parameters.Specifications.PartialCovariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCovariancesMatrix)
+                            if (Parameters.Specifications.PartialCovariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCovariances)
                             {
                                 // Covariances are derived from the correlation matrix, which still
                                 // holds the trailing statistic rows that ComputeCovariances
@@ -799,12 +863,12 @@ namespace AlreRen.DataMinerNodes.Model
                                 {
                                     pResultsDocs.Add(covariances);
                                 }
-                                if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCovariancesMatrix)
+                                if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCovariances)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(covariances);
                                 }
                             }
-                            if (Parameters.Specifications.PartialCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelations)
+                            if (Parameters.Specifications.PartialCorrelations || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelations)
                             {
                                 if (Parameters.Specifications.Display_DetailedTable)
                                 {
@@ -813,7 +877,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     {
                                         pResultsDocs.Add(patialCorrelationsFT);
                                     }
-                                    if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelations)
+                                    if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelations)
                                     {
                                         ppOutputData = GenerateDownstreamDoc(patialCorrelationsFT);
                                     }
@@ -824,7 +888,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     {
                                         pResultsDocs.Add(patialCorrelations);
                                     }
-                                    if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.PartialCorrelations)
+                                    if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scPartialCorrelations)
                                     {
                                         ppOutputData = GenerateDownstreamDoc(patialCorrelations);
                                     }
@@ -837,18 +901,18 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 pResultsDocs.Add(correlations);
                             }
-                            if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CorrelationMatrix)
+                            if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCorrelationMatrix)
                             {
                                 ppOutputData = GenerateDownstreamDoc(correlations);
                             }
-                            if (Parameters.Specifications.Covariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CovarianceMatrix)
+                            if (Parameters.Specifications.Covariances || Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCovariances)
                             {
                                 covariances = ComputeCovariances(correlations);
                                 if (Parameters.Specifications.Covariances)
                                 {
                                     pResultsDocs.Add(covariances);
                                 }
-                                if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.CovarianceMatrix)
+                                if (Parameters.OutputDocumentType == InDBCorrelationMatricesOutputDocumentTypes.scCovariances)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(covariances);
                                 }

@@ -182,7 +182,7 @@ namespace AlreRen.DataMinerNodes.Model
         public Spreadsheet CreateBlankOutputSpreadsheet(string Header1, string Header2)
         {
             string[] vars = this.VariablesStringToArray(Parameters.Specifications.FirstVariableString);
-            Spreadsheet ss = new SpreadsheetClass();
+            Spreadsheet ss = (Spreadsheet)new SpreadsheetClass();
             ss.SetSize(vars.Length, Parameters.Specifications.SelectedStats());
             for (int i = 0; i < vars.Length; i++)
                 ss.set_CaseName(i + 1, vars[i]);
@@ -330,7 +330,7 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 switch (Parameters.Specifications.PercentileBoundariesType)
                                 {
-                                    case ViewModel.PercentileOptions.Option1:
+                                    case ViewModel.PercentileOptions.TwoBoundaries:
                                         if (!bfoundPreviousPercentiles)
                                         {
                                             // Headers are formatted with five decimals. A first
@@ -340,7 +340,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         }
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]); break;
-                                    case ViewModel.PercentileOptions.Option2:
+                                    case ViewModel.PercentileOptions.ListOfBoundaries:
                                         //process each percentile here in the list
                                         foreach (string pStr in Parameters.Specifications.PercentileBoundaryList.Split(' '))
                                         {
@@ -356,7 +356,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             }
                                         }
                                         break;
-                                    case ViewModel.PercentileOptions.Option3:
+                                    case ViewModel.PercentileOptions.Intervals:
                                         // At least 2 intervals are needed for any inner boundary
                                         // to exist.
                                         if (Parameters.Specifications.PercentileIntervals >= 2)
@@ -441,7 +441,7 @@ namespace AlreRen.DataMinerNodes.Model
                             {
                                 switch (Parameters.Specifications.PercentileBoundariesType)
                                 {
-                                    case ViewModel.PercentileOptions.Option1:
+                                    case ViewModel.PercentileOptions.TwoBoundaries:
                                         if (!bfoundPreviousPercentiles)
                                         {
                                             pRowWiseOutput[++iaddPercentile] = string.Format(Resource.INDBDESCRIPTIVES_PERCENTILE, Environment.NewLine, string.Format("{0:0.00000}", Parameters.Specifications.FirstPercentile));
@@ -449,7 +449,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         }
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]);
                                         pRowWiseOutput.set_Value(j + 1, simpleStatCols2Skip + ++percentileVarAdder, percentilesStr2[percentileVarAdder - 1]); break;
-                                    case ViewModel.PercentileOptions.Option2:
+                                    case ViewModel.PercentileOptions.ListOfBoundaries:
                                         //process each percentile here in the list
                                         foreach (string pStr in Parameters.Specifications.PercentileBoundaryList.Split(' '))
                                         {
@@ -465,7 +465,7 @@ namespace AlreRen.DataMinerNodes.Model
                                             }
                                         }
                                         break;
-                                    case ViewModel.PercentileOptions.Option3:
+                                    case ViewModel.PercentileOptions.Intervals:
                                         if (Parameters.Specifications.PercentileIntervals >= 2)
                                         {
                                             double pIntervalSize = 100.0 / Parameters.Specifications.PercentileIntervals;
@@ -584,7 +584,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     // The spreadsheet is built when it is shown as a result, passed downstream, or
                     // both.
-                    if (Parameters.Specifications.SummaryStatistics || Parameters.OutputDocumentType == DescriptiveStatisticsOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.Specifications.SummaryStatistics || Parameters.OutputDocumentType == DescriptiveStatisticsOutputDocumentTypes.scSummaryDescriptives)
                     {
                         Spreadsheet outputSS = CreateBlankOutputSpreadsheet(Resource.INDBDESCRIPTIVES_TITLE, Resource.INDBDESCRIPTIVES_CASETITLE);
                         if (Parameters.Specifications.SelectedSimpleStats() > 0)
@@ -645,7 +645,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         // The same spreadsheet can also be wrapped as the downstream input
                         // descriptor.
-                        if (Parameters.OutputDocumentType == DescriptiveStatisticsOutputDocumentTypes.Spreadsheet)
+                        if (Parameters.OutputDocumentType == DescriptiveStatisticsOutputDocumentTypes.scSummaryDescriptives)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(outputSS);
                         }

@@ -23,6 +23,9 @@ namespace AlreRen.DataMinerNodes.Model
 	[ClassInterface(ClassInterfaceType.None), ComVisible(true), Guid("c9e2a3a4-3d45-11d4-9ff4-00c04fa0d540")]
 	public class InDBLassoRegression : DataMinerModelBase, IModelUnitTesting, IDMNode, ILassoRegressionModel
     {
+		// The node's single input, 1 as in the other in-database nodes.
+		private enum _input { hi = 1 }
+
 		#region Wrapper method
 		[DllImport("stl_util.dll", CallingConvention = CallingConvention.StdCall)]
 		public static extern void _RunningInOptimizedRulesMode(int flag);
@@ -2181,7 +2184,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 		private void GetSummary(ref StaDocCollection pResultsDocs)
 		{
-			Spreadsheet outputss = new SpreadsheetClass();
+			Spreadsheet outputss = (Spreadsheet)new SpreadsheetClass();
 			try
 			{
 			int iRow = 1;
@@ -2220,7 +2223,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 		private void GetCoefficients(ref StaDocCollection pResultsDocs, ResultType resultType, global::STATISTICA._Application App = null)
 		{
-			Spreadsheet outputss = new SpreadsheetClass();
+			Spreadsheet outputss = (Spreadsheet)new SpreadsheetClass();
 			try
 			{
 				// The columns are lambda (or its substitute), df, an optional intercept, then one
@@ -2431,7 +2434,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 		private Spreadsheet GetRegularizationPath(ref StaDocCollection pResultsDocs)
 		{
-			Spreadsheet outputss = new SpreadsheetClass();
+			Spreadsheet outputss = (Spreadsheet)new SpreadsheetClass();
 			try
 			{
 				//Populate Header
@@ -2477,7 +2480,7 @@ namespace AlreRen.DataMinerNodes.Model
 		private void GetModelCoefficients(ref StaDocCollection pResultsDocs)
 		{
 			//Produce Ordered Coefficients
-			Spreadsheet outputss = new SpreadsheetClass();
+			Spreadsheet outputss = (Spreadsheet)new SpreadsheetClass();
 			try
 			{
 				int iVars = m_iVars;
@@ -2862,7 +2865,7 @@ namespace AlreRen.DataMinerNodes.Model
 			iStackOffset = permScalerList.Count + ((Parameters.Specifications.IncludeIntercept) ? 1 : 0);
 			strPMML.Replace("reP", iStackOffset.ToString());
 			Object varoutxml = strPMML.ToString();
-			Report tmpreport = new ReportClass();
+			Report tmpreport = (Report)new ReportClass();
 			tmpreport.Name = sDependentColumnName;
 			tmpreport.SelectionText = strPMML.ToString();
 			pResultsDocs.Add(tmpreport);
@@ -3405,8 +3408,8 @@ namespace AlreRen.DataMinerNodes.Model
 				throw new COMException(string.Format(Support.Resource.INDBNOTENOUGHPREDICTORCODES, strIndices, Environment.NewLine), Support.ComExceptionCodes.E_FAIL);
 			}
 
-			PredVariablesLevleSS = new SpreadsheetClass();
-			TargetVariablesLevelSS = new SpreadsheetClass();
+			PredVariablesLevleSS = (Spreadsheet)new SpreadsheetClass();
+			TargetVariablesLevelSS = (Spreadsheet)new SpreadsheetClass();
 			if (null != xtest2 && xtest2.Length != 0)
 			{
 				PredVariablesLevleSS = null;
@@ -3598,7 +3601,7 @@ namespace AlreRen.DataMinerNodes.Model
 							else
 							{
 								sl3.ResumeLogging();
-								errorString = Support.Resource.INDBLOGISTICDESIGNMATRIXCREATIONERROR;
+								errorString = Support.Resource.INDBLOGISTICREGRESSIONDESIGNMATRIXCREATIONERROR;
 							}
 						}
 						if (null == errorString)
@@ -3958,10 +3961,10 @@ namespace AlreRen.DataMinerNodes.Model
 					try
 					{
 						if (Parameters.Results.RegularizationPath
-							|| Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.RegularizationTable)
+							|| Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.scSummaryResults)
 						{
 							outputss2 = GetRegularizationPath(ref pResultsDocs);
-							if (Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.RegularizationTable)
+							if (Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.scSummaryResults)
 							{
 								ppOutputData = ModelBase.GenerateDownstreamDoc(outputss2);
 							}
@@ -4027,7 +4030,7 @@ namespace AlreRen.DataMinerNodes.Model
 					catch { }
 					try
 					{
-						if (Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.DesignMatrix)
+						if (Parameters.OutputDocumentType == InDBLassoRegressionOutputDocumentTypes.scBundledInputDescriptor)
 						{
 							InputDescriptor pInputData2 = pInputData.Clone(Type.Missing, InputDescriptorCloneType.icTemplate);
 							if (Parameters.Specifications.LassoLinearRegression)

@@ -894,11 +894,11 @@ namespace AlreRen.DataMinerNodes.Model
                 CreatePMMLNode(DataMiner, pThisNode, ref PMMLOutputString);
                 // Formatting changes the table in place, so PMML is built first, from the
                 // unformatted estimates.
-                if (Parameters.Specifications.SummaryResults || Parameters.OutputDocumentType == ViewModel.InDBLogisticRegressionOutputDocumentTypes.DownstreamDocument)
+                if (Parameters.Specifications.SummaryResults || Parameters.OutputDocumentType == ViewModel.InDBLogisticRegressionOutputDocumentTypes.scSummaryResults)
                 {
                     FormatParametersEstimationSS(i);
 
-                    if (Parameters.OutputDocumentType == ViewModel.InDBLogisticRegressionOutputDocumentTypes.DownstreamDocument)
+                    if (Parameters.OutputDocumentType == ViewModel.InDBLogisticRegressionOutputDocumentTypes.scSummaryResults)
                         ppOutputData = GenerateDownstreamDoc(i);
 
                     if (Parameters.Specifications.SummaryResults)

@@ -215,7 +215,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // The single element is read at the array's lower bound, because COM arrays need
                 // not start at 0. The clone keeps the structure and the in-database info that the
                 // queries need.
-                pInputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)).Clone(System.Type.Missing, InputDescriptorCloneType.StructureAndInDBAnalyticsInfo);
+                pInputDescriptor = ((InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0))).Clone(System.Type.Missing, InputDescriptorCloneType.StructureAndInDBAnalyticsInfo);
 
                 Spreadsheet correlMatrix = null;
 
@@ -303,12 +303,12 @@ namespace AlreRen.DataMinerNodes.Model
                     
                     // The summary is fetched when it is either reported or needed as the
                     // downstream document.
-                    if (this.Parameters.Specifications.SummaryRegressionResults || this.Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.Documentoutputonly)
+                    if (this.Parameters.Specifications.SummaryRegressionResults || this.Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.scSummaryRegressionResults)
                     {
                         var summaryRegressionResults = regResultsDialog.Summary;
                         InDBCorrelationsSupportFuncs.FormatTitleAndName(summaryRegressionResults, titleString);
                         // This has to be created as the downstream document only if the output is doc only.
-                        if (this.Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.Documentoutputonly && summaryRegressionResults is StaDocuments)
+                        if (this.Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.scSummaryRegressionResults && summaryRegressionResults is StaDocuments)
                         {
                             //Dependant Variable is the second sheet, so we execute that exclusively if the document is selected.
                             StaDocuments document = summaryRegressionResults as StaDocuments;
@@ -347,7 +347,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     
                     //If InDB correlations are selected as downstream doc, pass the correlation matrix on
-                    if (Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.IndbCorrelation)
+                    if (Parameters.OutputDocumentType == ViewModel.InDBMultipleRegressionOutputDocumentTypes.scSummaryCorrelations)
                     {
                         ppOutputData = GenerateDownstreamDoc(correlMatrix);
                     }

@@ -367,10 +367,10 @@ namespace AlreRen.DataMinerNodes.Model
                 // The importance spreadsheet is read once and used twice: as the downstream output
                 // when importances are the chosen output type, and as a shown result when
                 // requested.
-                if (Parameters.Results.PredictorImportance || ((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.ImportancesDocType)
+                if (Parameters.Results.PredictorImportance || ((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                 {
                     object io_pDoc = treesResults.SpreadsheetOfImportanceOfPredictors;
-                    if (((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.ImportancesDocType)
+                    if (((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(io_pDoc);
                     }
@@ -461,7 +461,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // Predicted values serve both as a shown result and as the downstream scored-cases
                 // output.
-                if (Parameters.Results.PredictedValues || ((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.ScoreCasesDocType)
+                if (Parameters.Results.PredictedValues || ((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     bool bResultsVariables = false;
                     // With extra variables chosen, the saved predictions document replaces the
@@ -478,7 +478,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         ((io_pDoc as Statistica.StaDocuments)[1] as Statistica.Spreadsheet).Name = Resource.ID_TREEMODEL_PREDICTEDVALUES_TITLE;
                     }
-                    if (((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.ScoreCasesDocType)
+                    if (((DataMiningViewModelMainBase)Parameters).OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(io_pDoc);
                     }

@@ -213,13 +213,13 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // Importance of predictors
                 if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Results) Parameters.Results).PredictorImportance ||
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Diagrams)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                 {
                     object spreadOfImportanceOfPredictors = pres.SpreadsheetOfImportanceOfPredictors;
                     // In diagram output mode the importance spreadsheet becomes the downstream
                     // document. It is added to the results only when its own option is on, so one
                     // fetch serves both uses.
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Diagrams)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                         ppOutputData = GenerateDownstreamDoc(spreadOfImportanceOfPredictors);
                     if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Results) Parameters.Results).PredictorImportance)
                         pResultsDocs.Add(spreadOfImportanceOfPredictors);
@@ -270,7 +270,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // Include variables + predicted values
                 if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Results) Parameters.Results).PredictedValues ||
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     bool includeAdditionalInfo = false;
                     if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Results)Parameters.Results).IncludeVariablesWithPredictions
@@ -293,7 +293,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // In spreadsheet output mode the predictions feed the downstream document even
                     // when the PredictedValues result is off; they are added to the results only
                     // when that option is on.
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         ppOutputData = GenerateDownstreamDoc(predictedValues);
                     if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Results) Parameters.Results).PredictedValues)
                         pResultsDocs.Add(predictedValues);

@@ -242,8 +242,8 @@ namespace AlreRen.DataMinerNodes.Model
 
             CluJoiningSpecifications oClusterOpts = (CluJoiningSpecifications)Analysis.Dialog;
 
-            this.CaseWeight(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable);
-            this.SelectionConditions(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions);
+            this.CaseWeight(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
+            this.SelectionConditions(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
             // The check is on the node's own variable string even when the previous selection is
             // to be used instead; when it is null the analysis is not configured and an error is
@@ -354,10 +354,10 @@ namespace AlreRen.DataMinerNodes.Model
                     // Each result is read when it is either shown as a report or chosen as the
                     // downstream output, and is added to the reports only if its report option is
                     // set.
-                    if (Parameters.Results.DistanceMatrix || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DistanceMatrix)
+                    if (Parameters.Results.DistanceMatrix || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scDistanceMatrix)
                     {
                         object Output = oShell.DistanceMatrix;
-                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DistanceMatrix)
+                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scDistanceMatrix)
                         {
                             // Only one output type can match, so at most one of these blocks sets
                             // ppOutputData.
@@ -440,10 +440,10 @@ namespace AlreRen.DataMinerNodes.Model
                         pResultsDocs.Add(oShell.HorizontalHierarchicalTreePlot);
                     }
 
-                    if (Parameters.Results.DescriptiveStatistics || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DescriptiveStatistics)
+                    if (Parameters.Results.DescriptiveStatistics || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scDescriptiveStatistics)
                     {
                         object Output = oShell.DescriptiveStatistics;
-                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DescriptiveStatistics)
+                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scDescriptiveStatistics)
                         {
                             ppOutputData = GenerateDownstreamDoc(Output);
                         }
@@ -451,12 +451,12 @@ namespace AlreRen.DataMinerNodes.Model
                         Output = null;
                     }
 
-                    if (Parameters.Results.Matrix || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DataMatrix)
+                    if (Parameters.Results.Matrix || Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scMatrix)
                     {
 
                         // The data-matrix output is taken from the saved distance matrix.
                         object Output = oShell.SaveDistanceMatrix;
-                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.DataMatrix)
+                        if (Parameters.OutputDocumentType == JoiningTreeClusteringOutputDocumentTypes.scMatrix)
                         {
                             ppOutputData = GenerateDownstreamDoc(Output);
                         }

@@ -10,7 +10,7 @@ using STATISTICADataMiner;
 using STATISTICA;
 using StAn = AlreRen.DataMinerNodes.ViewModel.KMC;
 using StaRes = AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes;
-using StaSpc = AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringSpecs;
+using StaSpc = AlreRen.DataMinerNodes.ViewModel.KMC;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -258,14 +258,14 @@ namespace AlreRen.DataMinerNodes.Model
                         // Each result is fetched when it is either shown or chosen as the output
                         // document, so an output document is still available when its table is not
                         // shown.
-                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).SummaryMeansDistances || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.MeansOfClusteringVariables || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.ClusterDistances)
+                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).SummaryMeansDistances || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scSummary || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scSummaryDistances)
                         {
                             object obj = results.ClusterMeansEuclideanDistances;
-                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.MeansOfClusteringVariables)
+                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scSummary)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
                             }
-                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.ClusterDistances && obj != null)
+                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scSummaryDistances && obj != null)
                             {
                                 // The cluster-distance output is the second document of the
                                 // means-and-distances collection, so it is only taken when the
@@ -277,35 +277,35 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).SummaryMeansDistances)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }
-                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).AnalysisOfVariance || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.VariancAnalysyzOnOutputCluster)
+                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).AnalysisOfVariance || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scAnalysisVariance)
                         {
                             object obj = results.AnalysisOfVariance;
-                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.VariancAnalysyzOnOutputCluster)
+                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scAnalysisVariance)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).AnalysisOfVariance)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }
                         if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).GraphOfMeans)
                         {
-                            pResultsDocs.Add(results.PlotOfMeans, Type.Missing);
+                            pResultsDocs.Add(results.PlotOfMeans);
                         }
                         // One-based number of the output cluster, used to pick one document from
                         // per-cluster collections. Example: 3 with a five-document collection
                         // passes on the third one; 0 or 6 passes on the whole collection.
                         int numOutput = Parameters.OutputClusterID();
-                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).DescriptiveStatisticsCluster || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.DescriptiveStatisticForOutputCluster)
+                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).DescriptiveStatisticsCluster || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scDescriptiveStatistics)
                         {
                             object obj = results.DescriptiveStatisticsForEachCluster;
-                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.DescriptiveStatisticForOutputCluster)
+                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scDescriptiveStatistics)
                             {
                                 if (obj != null && numOutput > 0  && numOutput <= ((StaDocuments)obj).Count)
                                 {
@@ -318,14 +318,14 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).DescriptiveStatisticsCluster)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }
-                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).MembersClusterDistances || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.ClusterMemberStatistics)
+                        if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).MembersClusterDistances || Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scMemberAndDistances)
                         {
                             object obj = results.MembersOfEachClusterDistances;
-                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.ClusterMemberStatistics)
+                            if (Parameters.OutputDocumentType == StAn.KMeansClusteringOutputDocumentTypes.scMemberAndDistances)
                             {
                                 if (obj != null && numOutput > 0 && numOutput <= ((StaDocuments)obj).Count)
                                 {
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.KMC.KMeansClusteringRes)Parameters.Results).MembersClusterDistances)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }

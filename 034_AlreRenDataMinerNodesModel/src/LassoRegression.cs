@@ -533,10 +533,10 @@ namespace AlreRen.DataMinerNodes.Model
                 pResultsDocs.Add(dialogResult.GraphOfCoefficientsPath);
             // The regularization path is fetched if it is either shown or used as the downstream
             // document. The same object can serve both.
-            if (Results.RegularizationPath || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.RegularizationPathDocument)
+            if (Results.RegularizationPath || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scRegularizationPath)
             {
                 object o = dialogResult.RegularizationPath;
-                if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.RegularizationPathDocument)
+                if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scRegularizationPath)
                     ppOutputData = ModelBase.GenerateDownstreamDoc(o);
                 if (Parameters.Results.RegularizationPath)
                     pResultsDocs.Add(o);
@@ -557,10 +557,10 @@ namespace AlreRen.DataMinerNodes.Model
             { }
             // The model coefficients are fetched if they are either shown or used as the
             // downstream document.
-            if (Results.ModelCoefficients || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.ModelCoefficientsDocument)
+            if (Results.ModelCoefficients || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scParameterEstimates)
             {
                 object o = dialogResult.ModelCoefficients;
-                if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.ModelCoefficientsDocument)
+                if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scParameterEstimates)
                     ppOutputData = ModelBase.GenerateDownstreamDoc(o);
                 if (Results.ModelCoefficients)
                     pResultsDocs.Add(o);
@@ -571,7 +571,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             // This output type replaces any downstream document set earlier, but only when
             // GetVariableBundle returns 0. Otherwise the earlier value stays.
-            if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.SpreadsheetWithVariableBundle)
+            if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scBundledInputDescriptor)
             {
                 global::STATISTICA.InputDescriptor outputData = ModelBase.GenerateDownstreamDoc(pInputDataSource.DataSource);
                 object analysisObj = (object)analysis;
@@ -599,7 +599,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         int[] selvars = MacroVariableStringToVariableArray(tmp2.ToString());
                         outputData.set_ContinuousPredictors(selvars);
-                        varBundles.Add(Support.Resource.ID_LASSO_CONT_BUNDLE, selvars);
+                        varBundles.Add(Support.Resource.ID_LASSO_CONT_BUNDLE, string.Join(" ", selvars));
                     }
                     string[] CatTmpVar = bundleVarNames[1].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     if (CatTmpVar.Length > 1)
@@ -611,7 +611,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         int[] catvars = MacroVariableStringToVariableArray(tmp3.ToString());
                         outputData.set_CategoricalPredictors(catvars);
-                        varBundles.Add(Support.Resource.ID_LASSO_CAT_BUNDLE, catvars);
+                        varBundles.Add(Support.Resource.ID_LASSO_CAT_BUNDLE, string.Join(" ", catvars));
                     }
                     ppOutputData = outputData;
                 }

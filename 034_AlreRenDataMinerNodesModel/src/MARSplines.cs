@@ -591,11 +591,11 @@ namespace AlreRen.DataMinerNodes.Model
 
         // The importance document is fetched when the output type is spreadsheet even if its
         // report is not wanted, because the downstream data set is built from its first document.
-        if (Parameters.Results.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.SpreadSheet)
+        if (Parameters.Results.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
         {
           object importDoc = staModsres.NumberOfReferences;
 
-          if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.SpreadSheet)
+          if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
           {
             global::STATISTICA.InputDescriptor pOuputData = new global::STATISTICA.InputDescriptor();
             if (importDoc != null && importDoc is global::STATISTICA.StaDocuments)
@@ -679,11 +679,11 @@ namespace AlreRen.DataMinerNodes.Model
 
           // Predictions are fetched for the downstream output even when the prediction report
           // itself is not added to the results.
-          if (Parameters.Results.Predictions || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownStreamDataAnalysis)
+          if (Parameters.Results.Predictions || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
           {
             object predResult = staModsres.PredictionsAndResiduals;
 
-            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownStreamDataAnalysis)
+            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
             {
               ppOutputData = ModelBase.GenerateDownstreamDoc(predResult);
             }
@@ -701,7 +701,7 @@ namespace AlreRen.DataMinerNodes.Model
             pResultsDocs.Add(staModsres.DescriptiveStatistics);
           }
         }
-        else if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownStreamDataAnalysis)
+        else if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
         {
           ModelBase.ShowWarningMessage(Model.Support.ErrorMessages.WARNING_DOWNSTREAM_OPTION_NULL);
         }

@@ -1437,12 +1437,12 @@ namespace AlreRen.DataMinerNodes.Model
         {
             switch (eInfo)
             {
-                case ModelInformationType.miiNodeName:
+                case ModelInformationType.NodeName:
                     if (ThisNodePtr != null)
                         return ThisNodePtr.Name;
                     else
                         return null;
-                case ModelInformationType.miiCategoricalDependentChosen:
+                case ModelInformationType.IsDependentVariableSelectedPreviously:
                     {
                         if (DataMinerHelper == null || ThisNodePtr == null)
                             return null;
@@ -1455,7 +1455,7 @@ namespace AlreRen.DataMinerNodes.Model
                         else
                             return false;
                     }
-                case ModelInformationType.miiCategoricalPredictorChosen:
+                case ModelInformationType.IsPredictorVariableSelectedPreviously:
                     {
                         if (DataMinerHelper == null || ThisNodePtr == null)
                             return null;
@@ -1488,7 +1488,7 @@ namespace AlreRen.DataMinerNodes.Model
                         else
                             return false;
                     }
-                case ModelInformationType.miiNumberOfCategoricalPredictors:
+                case ModelInformationType.NumberOfCategoricalPredictorSelected:
                     {
                         if (DataMinerHelper == null && ThisNodePtr == null)
                             return null;
@@ -1503,7 +1503,7 @@ namespace AlreRen.DataMinerNodes.Model
                             return null;
                         }
                     }
-                case ModelInformationType.miiContinuousPredictorChosen:
+                case ModelInformationType.IsContinousPredictorVariableSelectedPreviously:
                     {
                         if (DataMinerHelper == null && ThisNodePtr == null)
                             return null;
@@ -1787,7 +1787,7 @@ namespace AlreRen.DataMinerNodes.Model
                     vcaseweight.Variable = IndexofVariableName(weight.Variable,pDataMiner,pThisNode);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(vcaseweight);
             }
-            else if (pInputData != null &  bUsePreviousWeights && (pInputData.CaseWeight.Variable > 0))
+            else if (pInputData != null &  bUsePreviousWeights && (Convert.ToInt32(pInputData.CaseWeight.Variable) > 0))
             {
                 //CaseWeight SelectionConditions applied previously
                 CaseWeight vcaseweight = analysis.CaseWeight;
@@ -1804,8 +1804,8 @@ namespace AlreRen.DataMinerNodes.Model
 
             weight.Enabled = pInputData.CaseWeight.Enabled;
 
-            if (pInputData.CaseWeight.Variable > 0)
-                weight.Variable = VariableIndextoString(pInputData.CaseWeight.Variable, pDataMiner, pThisNode);
+            if (Convert.ToInt32(pInputData.CaseWeight.Variable) > 0)
+                weight.Variable = VariableIndextoString(Convert.ToInt32(pInputData.CaseWeight.Variable), pDataMiner, pThisNode);
             return weight;
         }
 
@@ -2841,7 +2841,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// given than there are columns. When flag is 1, names are wrapped in double quotes for use
         /// inside macro variable lists.
         /// </summary>
-        public string[] VariableIndexesToVariableNames(int[] Var, InputSpreadsheet pTable, int flag)
+        public string[] VariableIndexesToVariableNames(int[] Var, InputSpreadsheet pTable, int flag = 0)
         {
             string[] vars = null;
 

@@ -718,7 +718,7 @@ namespace AlreRen.DataMinerNodes.Model
                                  + " FROM " + RESERVED_CLASSES.naJob.ToString()
                                  + " WHERE " + COMMON_PROPERTIES.CreatedBy.ToString() + "='" + EscapeSqlValue(specs.Username) + "'";
                 NetworkAnalyticsSpecifications.OPERATIONS operation = ((NetworkAnalyticsSpecifications.OPERATIONS)Enum.Parse(typeof(NetworkAnalyticsSpecifications.OPERATIONS), specs.Operation));
-                if (operation != NetworkAnalyticsSpecifications.OPERATIONS.None || status != NetworkAnalyticsResults.RESULT_FILTER_STATUSES.NoFilter)
+                if (operation != NetworkAnalyticsSpecifications.OPERATIONS.None || status != NetworkAnalyticsResults.RESULT_FILTER_STATUSES.None)
                 {
                     command += " AND ";
                     if (operation != NetworkAnalyticsSpecifications.OPERATIONS.None)
@@ -747,7 +747,7 @@ namespace AlreRen.DataMinerNodes.Model
                             command += " OR " + COMMON_PROPERTIES.Operation.ToString() + "='" + NetworkAnalyticsSpecifications.OPERATIONS.Unknown.ToString() + "'";
                         }
                     }
-                    if (status != NetworkAnalyticsResults.RESULT_FILTER_STATUSES.NoFilter)
+                    if (status != NetworkAnalyticsResults.RESULT_FILTER_STATUSES.None)
                     {
                         if (operation != NetworkAnalyticsSpecifications.OPERATIONS.None)
                         {
@@ -1670,7 +1670,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         private global::STATISTICA.Spreadsheet CreateEmptyOutSpreadsheet(List<Tuple<string, string>> metaData, string header)
         {
-            var document = new global::STATISTICA.SpreadsheetClass();
+            var document = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
             document.Header.Value = header;
             for (int i = 0; i < metaData.Count; i++)
             {

@@ -637,12 +637,12 @@ namespace AlreRen.DataMinerNodes.Model
             InputSpreadsheet InputDatasetStructure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bInputDatasetStructureChanged);
 
             uniqueInstance.Results.EnableCaseName = true;
-            var window = new DataMinerNodes.View.PCCA
+            var window = new AlreRen.DataMinerNodes.View.PCCA
             {
                 DataContext = uniqueInstance,
             };
 
-            var dialogResult = window.ShowDialog(ModelBase.HWNDParent, this);
+            var dialogResult = window.ShowDialog(HWNDParent, this);
 
             // Only an OK result replaces the stored parameters with the edited copy. Cancel leaves
             // the previous settings untouched.
@@ -790,11 +790,11 @@ namespace AlreRen.DataMinerNodes.Model
 
 
                     // Summary results (display only numbers and text) START
-                    if (resultsParams.FactorCoordinatesOfvariables || Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAFactorCoordinatesOfVariables)
+                    if (resultsParams.FactorCoordinatesOfvariables || Parameters.OutputDocumentType == PCCAOutDocTypes.scFactorCoornidatesOfVariables)
                     {
                         var Selections = results.Summary;
 
-                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAFactorCoordinatesOfVariables)
+                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.scFactorCoornidatesOfVariables)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(Selections);
 
                         if (resultsParams.FactorCoordinatesOfvariables)
@@ -803,10 +803,10 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // Summary results (display only numbers and text) END
 
-                    if (resultsParams.FactorCoordinatesOfCases || Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAFactorCoordinatesOfCases)
+                    if (resultsParams.FactorCoordinatesOfCases || Parameters.OutputDocumentType == PCCAOutDocTypes.scFactorCoornidatesOfCases)
                     {
                         var Predicted = results.FactorCoordinates;
-                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAFactorCoordinatesOfCases)
+                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.scFactorCoornidatesOfCases)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(Predicted);
 
                         if (resultsParams.FactorCoordinatesOfCases)
@@ -875,10 +875,10 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         pResultsDocs.Add(results.Communalities);
                     }
-                    if (resultsParams.ContributionVariable || Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAContributionOfVariables)
+                    if (resultsParams.ContributionVariable || Parameters.OutputDocumentType == PCCAOutDocTypes.scContributionsOfVariables)
                     {
                         var BoxCoxVariables = results.ContributionsOfVariables;
-                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAContributionOfVariables)
+                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.scContributionsOfVariables)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(BoxCoxVariables);
 
                         if (resultsParams.ContributionVariable)
@@ -897,20 +897,20 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         pResultsDocs.Add(results.FactorScoreCoefficients);
                     }
-                    if (resultsParams.ContributionCases || Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAContributionOfCases)
+                    if (resultsParams.ContributionCases || Parameters.OutputDocumentType == PCCAOutDocTypes.scContributionsOfCases)
                     {
                         var diagnostics = results.ContributionsOfCases;
-                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.PCCAContributionOfCases)
+                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.scContributionsOfCases)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(diagnostics);
 
                         if (resultsParams.ContributionCases)
                             pResultsDocs.Add(diagnostics);
                         diagnostics = null;
                     }
-                    if (resultsParams.Cosine || Parameters.OutputDocumentType == PCCAOutDocTypes.PCCACosineSquared)
+                    if (resultsParams.Cosine || Parameters.OutputDocumentType == PCCAOutDocTypes.scCosineSquared)
                     {
                         var diagnCorr = results.CosineSquared;
-                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.PCCACosineSquared)
+                        if (Parameters.OutputDocumentType == PCCAOutDocTypes.scCosineSquared)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(diagnCorr);
 
                         if (resultsParams.Cosine)

@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.Model
             string linkedSPMML = null;
             string error = null;
             bool bDif = false;
-            if (param.PmmlNodeObject.Flag == PMMLContainerFlag.FilePath)
+            if (param.PmmlNodeObject.Flag == PMMLContainerFlag.File)
                 bDif = GetLocalPMMLIfDifferent(param, param.PmmlNodeObject.m_Pmml.Pmml, ref linkedSPMML, ref error);
             else
                 bDif = GetEnterprisePMMLIfDifferent(param, param.PmmlNodeObject.m_Pmml.Pmml, ref linkedSPMML, ref error);
@@ -240,7 +240,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.PMMLCONTAINER_LinkEnterpriseModel, MessageBoxButton.YesNo) == MessageBoxResult.No)
                         return false;
 
-                    if (param.PmmlNodeObject.Flag == PMMLContainerFlag.FilePath)
+                    if (param.PmmlNodeObject.Flag == PMMLContainerFlag.File)
                     {
                         param.PMML = linkedSPMML;
                     }
@@ -469,7 +469,7 @@ namespace AlreRen.DataMinerNodes.Model
             error = null;
             string nodeError = (pThisNode != null ? pThisNode.Name + ": " : "");
             // Get the PMML from the current properties - could be linked or an actual copy
-            if ((PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.Copy) || (PMMLparam.SaveOption == PMMLContainerSaveOptions.Copy && !bForceGetCopyFromSource))
+            if ((PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.PMML) || (PMMLparam.SaveOption == PMMLContainerSaveOptions.Copy && !bForceGetCopyFromSource))
             {
                 if (PMMLparam.PmmlNodeObject.m_Pmml.Pmml == null)
                 {
@@ -481,7 +481,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Load the PMML from the linked path
             else
             {
-                if (PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.FilePath)
+                if (PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.File)
                 {
                     // Resolves the file path against the workspace first; this can set
                     // m_PathChanged, which the instance overload uses to mark the workspace
@@ -499,7 +499,7 @@ namespace AlreRen.DataMinerNodes.Model
                             error = nodeError + string.Format(AlreRen.DataMinerNodes.Model.Support.ErrorMessages.ERROR_PMMLContainer_FileDoesNotExist, strFilePath);
                     }
                 }
-                else if (PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.EnterpriseLink)
+                else if (PMMLparam.PmmlNodeObject.Flag == PMMLContainerFlag.Enterprise)
                 {
                     if (PMMLparam.PmmlNodeObject.m_EnterprisePath != null)
                     {
@@ -556,7 +556,7 @@ namespace AlreRen.DataMinerNodes.Model
                         pSPC = new CssSPCClass();
                         pSPC.SPCReconnect(sConnectionString, (int)lspcSession);
                         manager.Reconnect(pSPC);
-                        object monObject = manager.Monitors[(string)PMMLparam.PmmlNodeObject.m_EnterprisePath];
+                        object monObject = manager.Monitors.get_Item((string)PMMLparam.PmmlNodeObject.m_EnterprisePath);
                         if (monObject != null && monObject is Monitor)
                         {
                             return (monObject as Monitor).ExtraData;
@@ -619,7 +619,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // Generic deployment models take their own deployment-script path and return
                     // early; everything else goes through the standard monitor deployment.
                     if (pPMMLobj != null && pPMMLobj.m_Pmml != null &&
-                        pPMMLobj.m_Pmml.IsGenericDeploymentKModel(ref pKModel))
+                        pPMMLobj.m_Pmml.IsGenericDeploymentKModel(out pKModel))
                     {
                         // Tries the value as an absolute or relative file first, then relative to
                         // the application folder; if neither exists, the value itself is used as
@@ -684,7 +684,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 try
                 {
-                    global::STATISTICA.Spreadsheet pDoc = new global::STATISTICA.SpreadsheetClass();
+                    global::STATISTICA.Spreadsheet pDoc = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
                     global::STATISTICA.StaDocCollection resultDocs = new global::STATISTICA.StaDocCollectionClass();
                     var ao = (app as global::STATISTICA._Application).Analysis((global::STATISTICA.AnalysisIdentifier)16181, pDoc);
                     STARapidDeployment.RAPCodeGeneratorStartup d = (STARapidDeployment.RAPCodeGeneratorStartup)ao.Dialog;
@@ -775,7 +775,7 @@ namespace AlreRen.DataMinerNodes.Model
                                         SBDAServer pSBDASvr = dispatch as SBDAServer;
                                         string error;
                                         error = null;
-                                        var kitengaCmd = ViewModel.Support.SBDASupport.AuthenticateAndCreateKitengaCommandObject(pSBDASvr, ref error);
+                                        var kitengaCmd = ViewModel.Support.SBDASupport.AuthenticateAndCreateKitengaCommandObject(pSBDASvr, out error);
                                         if (String.IsNullOrEmpty(error) && kitengaCmd != null)
                                         {
                                             kitengaCmd.CompileStatisticaJavMapReduceCodeIntoSBDAPE(procElName.ToString(), (bool)fOverwrite, pAlgo, ref error);
@@ -883,7 +883,7 @@ namespace AlreRen.DataMinerNodes.Model
         public object GetModelFilePath()
         {
             // Only linked files report a path; copies and server links return null.
-            return (Parameters.PmmlNodeObject.Flag == PMMLContainerFlag.FilePath) ? Parameters.FilePathActual as object : null;
+            return (Parameters.PmmlNodeObject.Flag == PMMLContainerFlag.File) ? Parameters.FilePathActual as object : null;
         }
 
         public AlreRen.DataMinerNodes.ViewModel.Nodes.IModelDataDetails ModelData

@@ -353,7 +353,7 @@ namespace AlreRen.DataMinerNodes.Model
 			ViewModel.Nodes.PredictorScreening.PredictorScreening objViewModel = (ViewModel.Nodes.PredictorScreening.PredictorScreening)((ViewModel.ViewModelEventArgs)e).Parameters;
 
 			bool bDrop;
-			InputSpreadsheet pSpr = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bDrop);
+			InputSpreadsheet pSpr = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bDrop);
 
 			var window = FindParent<Window>((FrameworkElement)sender);
 			IntPtr handle = new System.Windows.Interop.WindowInteropHelper(window).Handle;
@@ -395,7 +395,7 @@ namespace AlreRen.DataMinerNodes.Model
 			ViewModel.Nodes.PredictorScreening.PredictorScreening objViewModel = (ViewModel.Nodes.PredictorScreening.PredictorScreening)((ViewModel.ViewModelEventArgs)e).Parameters;
 
 			bool bDrop;
-			InputSpreadsheet pSpr = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bDrop);
+			InputSpreadsheet pSpr = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bDrop);
 
 			var window = FindParent<Window>((FrameworkElement)sender);
 			IntPtr handle = new System.Windows.Interop.WindowInteropHelper(window).Handle;
@@ -776,7 +776,7 @@ namespace AlreRen.DataMinerNodes.Model
 					pResultsDocs.Add(pResultsView.RulesReport);
 
 				// Process chart outputs to the workflow
-				if (Parameters.OutputDocumentType == PredictorScreeningOutputDocumentTypes.Chart)
+				if (Parameters.OutputDocumentType == PredictorScreeningOutputDocumentTypes.scScreenedPredictors)
 				{
 					List<String> lstPredictors = new List<string>();
 					List<String> lstCPredictors = new List<string>();

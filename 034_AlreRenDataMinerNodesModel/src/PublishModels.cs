@@ -16,6 +16,7 @@ namespace AlreRen.DataMinerNodes.Model
     using System.Collections.ObjectModel;
     using STATISTICA;
     using AlreRen.DataMinerNodes.Model.Support;
+    using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 
     /// <summary>
     /// This class implements our interface with the STATISTICA Decisioning Platform.
@@ -201,10 +202,10 @@ namespace AlreRen.DataMinerNodes.Model
                     foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.scDMAnalysisNode))
                     {
                         if ((node.ParametersObject != null) &&
-                            (node.ParametersObject is PMMLContainer) &&
+                            (node.ParametersObject is ViewModel.Nodes.PMMLContainer) &&
                             (node.get_ConnectionEnabled(ThisNodePtr)))
                         {
-                            var pcontainer = node.ParametersObject as PMMLContainer;
+                            var pcontainer = node.ParametersObject as ViewModel.Nodes.PMMLContainer;
                             // The server-side name defaults to the node name with every
                             // non-alphanumeric character replaced by "_", so a node named "Tree 1"
                             // becomes "Tree_1".
@@ -251,9 +252,9 @@ namespace AlreRen.DataMinerNodes.Model
                 foreach (DataMinerNode node in ThisNodePtr.get_ParentNodes(DMNodeType.scDMAnalysisNode))
                 {
                     if ((node.ParametersObject != null) &&
-                        (node.ParametersObject is PMMLContainer))
+                        (node.ParametersObject is ViewModel.Nodes.PMMLContainer))
                     {
-                        var pcontainer = node.ParametersObject as PMMLContainer;
+                        var pcontainer = node.ParametersObject as ViewModel.Nodes.PMMLContainer;
                         // The match is case-sensitive and ordinal-culture free of options, and it
                         // returns the first parent with that name. Unlike UpdateConnectedModels,
                         // it does not check whether the connection is enabled.
@@ -468,7 +469,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (publishReport == null)
                         {
-                            publishReport = new ReportClass();
+                            publishReport = (Report)new ReportClass();
                             publishReport.Name = Resource.PUBLISHMODELS_SUMMARYREPORT_NAME;
                         }
 

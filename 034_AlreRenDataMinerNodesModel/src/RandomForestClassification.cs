@@ -269,10 +269,10 @@ namespace AlreRen.DataMinerNodes.Model
                 if (classBoostingResults.BargraphOfPredictorImportance) pResultsDocs.Add(Specs.GraphOfImportanceOfPredictors);
                 // The importance spreadsheet is also fetched when the node's downstream output is
                 // Xml, even if it is not among the displayed results.
-                if (classBoostingResults.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Xml)
+                if (classBoostingResults.PredictorImportance || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                 {
                     var docIndex1 = Specs.SpreadsheetOfImportanceOfPredictors;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Xml)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                     {
                         ppOutputData = GenerateDownstreamDoc(docIndex1);
                     }
@@ -316,7 +316,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                 }
                 
-                if (classBoostingResults.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Data)
+                if (classBoostingResults.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     bool bFlag = false;
                     // Extra variables only go with the predictions when a list exists; then
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     // For Data output the predictions become the downstream input, even when they
                     // are not added to the displayed results.
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Data)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = GenerateDownstreamDoc(docIndex2);
                     }

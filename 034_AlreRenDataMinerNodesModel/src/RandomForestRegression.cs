@@ -213,10 +213,10 @@ namespace AlreRen.DataMinerNodes.Model
                 // when the output type is Graph, and it is added to the results only when the user
                 // asked for it.
                 if (((Parameters.Results.PredictorImportance 
-                            || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Graph))))
+                            || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance))))
                 {
                     object SPImpVar = clsResults.SpreadsheetOfImportanceOfPredictors;
-                    if ((Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Graph))
+                    if ((Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance))
                     {
                         ppOutputData = GenerateDownstreamDoc(SPImpVar);
                     }
@@ -268,7 +268,7 @@ namespace AlreRen.DataMinerNodes.Model
                     clsResults.PredictionDataSet = 1;
                 }
                 if ((Parameters.Results.PredictedValues 
-                            || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Data)))
+                            || (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)))
                 {
                     object PredVar;
                     Boolean includedVar = false;
@@ -291,7 +291,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // Predictions go downstream only for the Data output type. If the Graph branch
                     // above already set ppOutputData, that value is replaced here only when the
                     // type is Data.
-                    if ((Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Data))
+                    if ((Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues))
                     {
                         ppOutputData = GenerateDownstreamDoc(PredVar);
                     }

@@ -156,7 +156,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         catch (Exception exp)
                         {
-                            throw new CustomNodeException(exp.Message) { Action = DialogAction.ValidateOnOK };
+                            throw new CustomNodeException(exp.Message) { Action = DialogAction.ShowDialogAgain };
                         }
                     }
                 }
@@ -789,7 +789,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // feeds downstream, or when predicted values are requested; all later chart and
                 // write-back steps use this same engine state.
                 if (flag == 1 ||
-                    (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.Downstream) ||
+                    (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.SummaryOfDeployment) ||
                     true == (bool)Parameters.Results.PredictedValues)
                 {
                     predictionResults = (StaDocuments)pRAPStartup.SummaryPrediction;
@@ -801,7 +801,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         if (spr != null)
                         {
-                            if (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.Downstream)
+                            if (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.SummaryOfDeployment)
                             {
                                 ppOutputData = (ModelBase.GenerateDownstreamDoc(spr));
                             }
@@ -836,10 +836,10 @@ namespace AlreRen.DataMinerNodes.Model
                             pRAPStartup.ResultsVariables = string.Empty;
                         }
                     }
-                    if (Parameters.Results.SavePrediction || (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.SavedSpreadsheet))
+                    if (Parameters.Results.SavePrediction || (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.InputSpreadsheetFromDeployment))
                     {
                         object sprOutPut = pRAPStartup.SavePrediction;
-                        if (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.SavedSpreadsheet)
+                        if (Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.InputSpreadsheetFromDeployment)
                         {
                             ppOutputData = (ModelBase.GenerateDownstreamDoc(sprOutPut));
                         }
@@ -862,7 +862,7 @@ namespace AlreRen.DataMinerNodes.Model
                     #region writeback
                     string writeBackToOtherFile = Parameters.Results.DataInputFileNameToWriteBack;
                     bool writeBackFile = !Parameters.Results.WriteBackToInput && !string.IsNullOrEmpty(writeBackToOtherFile);
-                    bool writeBackAssign = Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.AssignedStatistics;
+                    bool writeBackAssign = Parameters.OutputDocumentType == RapidDeploymentOutDocTypes.AssignedStatisticsToSelectedVariables;
                     // Write-back of any kind needs the assigned output fields; with write-back to
                     // the input or a file and no fields, an error is raised below.
                     if ((Parameters.Results.WriteBackToInput || writeBackFile || writeBackAssign) 

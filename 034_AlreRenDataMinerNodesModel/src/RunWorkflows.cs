@@ -295,7 +295,7 @@ namespace AlreRen.DataMinerNodes.Model
         // Fill up the server list 
         // ignore the offline servers
 
-        foreach (var sbdaServer in sbdServers)
+        foreach (SBDAServer sbdaServer in sbdServers)
         {
           ServerInfo serverInfo = new ServerInfo();
           serverInfo.Name = sbdaServer.Name;
@@ -335,7 +335,7 @@ namespace AlreRen.DataMinerNodes.Model
             // sbdServers is walked in the same order the list was built, so the index lines up. If
             // several servers match, the last one wins. With no match the selected index is left
             // unchanged.
-            foreach (var sbdaServer in sbdServers)
+            foreach (SBDAServer sbdaServer in sbdServers)
             {
               if (currentSelectedServer.ServerID == sbdaServer.ID)
               {
@@ -445,7 +445,7 @@ namespace AlreRen.DataMinerNodes.Model
       string strErrors = null;
       bool bUseExistingConnection = true;
       // Reuses the existing connection, while the other handlers reconnect each time.
-      var kitobj = parameters.AuthenticateAndCreateKitengaObject(ref strErrors, bUseExistingConnection);
+      var kitobj = parameters.AuthenticateAndCreateKitengaObject(out strErrors, bUseExistingConnection);
       if (strErrors == null)
       {
         //
@@ -496,7 +496,7 @@ namespace AlreRen.DataMinerNodes.Model
       //
       // Authenticate 
       //
-      var kitobj = parameters.AuthenticateAndCreateKitengaObject(ref strErrors, false);
+      var kitobj = parameters.AuthenticateAndCreateKitengaObject(out strErrors, false);
       if (strErrors == null)
       {
         //
@@ -504,7 +504,7 @@ namespace AlreRen.DataMinerNodes.Model
         //
         string strJobID = "";
         string strStatus = kitobj.GetModelRunStatus(ref strJobID);
-        if (string.IsNullOrEmpty(strStatus))
+        if (!string.IsNullOrEmpty(strStatus))
         {
           var nodex = XMLParser.GetNodeValue(strStatus, strmsg);
           if (nodex.Count >= 1)
@@ -545,7 +545,7 @@ namespace AlreRen.DataMinerNodes.Model
       //
       // Authenticate 
       //
-      var kitobj = parameters.AuthenticateAndCreateKitengaObject(ref strErrors, false);
+      var kitobj = parameters.AuthenticateAndCreateKitengaObject(out strErrors, false);
       if (strErrors == null)
       {
         bool fileExists = false;
@@ -557,7 +557,7 @@ namespace AlreRen.DataMinerNodes.Model
         }
         else
         {
-          kitobj.CheckIfFileExistsOnServer(parameters.GetSelectedSinkURI(), ref fileExists, ref strdate, ref strErrors, false);
+          kitobj.CheckIfFileExistsOnServer(parameters.GetSelectedSinkURI(), out fileExists, out strdate, out strErrors, false);
           if (strErrors == null)
           {
             if (fileExists)
@@ -644,7 +644,7 @@ namespace AlreRen.DataMinerNodes.Model
       //
       // Authenticate 
       //
-      var kitobj = parameters.AuthenticateAndCreateKitengaObject(ref strErrors, bUseExistingConnection);
+      var kitobj = parameters.AuthenticateAndCreateKitengaObject(out strErrors, bUseExistingConnection);
       if (strErrors == null)
       {
         //
@@ -672,7 +672,7 @@ namespace AlreRen.DataMinerNodes.Model
       // Defaults to OK, so when no sinks exist the job starts with no prompt.
       MessageBoxResult OkToDelete = System.Windows.MessageBoxResult.OK;
       string sinkNamesWhichExists = string.Empty;
-      if (parameters.SelectedRunOption == ViewModel.RunWorkflowsSpecifications.RunModelOption.NewAsynchronousJob)
+      if (parameters.SelectedRunOption == ViewModel.RunWorkflowsSpecifications.RunModelOption.AsyncTask)
       {
         sinkNamesWhichExists = kitobj.GetAllSinkNames(ref strErrors);
         if (!string.IsNullOrEmpty(sinkNamesWhichExists))
@@ -741,7 +741,7 @@ namespace AlreRen.DataMinerNodes.Model
         // (such that it does not match the Job ID of the parameters object).  This causes the next
         // reconnection to do a fresh CreateModel rather a ReconnectToModel
         //
-        if (parameters.SelectedRunOption == ViewModel.RunWorkflowsSpecifications.RunModelOption.NewAsynchronousJob
+        if (parameters.SelectedRunOption == ViewModel.RunWorkflowsSpecifications.RunModelOption.AsyncTask
           || parameters.SelectedRunOption == ViewModel.RunWorkflowsSpecifications.RunModelOption.ReconnectToAsynchronousJob)
         {
           // Clearing the running ID makes RunModel create a new job instead of reconnecting to the
@@ -844,7 +844,7 @@ namespace AlreRen.DataMinerNodes.Model
         //
         // Authenticate; note the connection gets refreshed everytime the user clicks this button
         //
-        var kitobj = parameters.AuthenticateAndCreateKitengaObject(ref strErrors, false);
+        var kitobj = parameters.AuthenticateAndCreateKitengaObject(out strErrors, false);
         if (strErrors == null)
         {
           //
@@ -866,7 +866,7 @@ namespace AlreRen.DataMinerNodes.Model
               switch (parameters.SelectedRunOption)
               {
 
-                case ViewModel.RunWorkflowsSpecifications.RunModelOption.NewSynchronousJob:
+                case ViewModel.RunWorkflowsSpecifications.RunModelOption.SyncTaskNew:
                   {
                     WarnAndRunKitengaModel(ref kitobj, ref parameters, out strErrors, out jobDetails, Status);
                   }
@@ -878,7 +878,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // from the previous run
                 //
 
-                case ViewModel.RunWorkflowsSpecifications.RunModelOption.NewSynchronousJob_ReportExtantSinkIfWithinExpirationPeriod:
+                case ViewModel.RunWorkflowsSpecifications.RunModelOption.SyncTaskExistingOrNew:
                   {
                     string jobStatus = "";
                     // The status text is matched by substring. Anything that contains neither "Not
@@ -961,7 +961,7 @@ namespace AlreRen.DataMinerNodes.Model
                 //
 
 
-                case ViewModel.RunWorkflowsSpecifications.RunModelOption.NewAsynchronousJob:
+                case ViewModel.RunWorkflowsSpecifications.RunModelOption.AsyncTask:
                   {
                     string jobStatus = "";
 
@@ -1009,7 +1009,7 @@ namespace AlreRen.DataMinerNodes.Model
                 //
 
 
-                case ViewModel.RunWorkflowsSpecifications.RunModelOption.NewAsynchronousJob_ReportExtantSinkIfWithinExpirationPeriod:
+                case ViewModel.RunWorkflowsSpecifications.RunModelOption.UseExistingResults:
                   {
 
                     bool isSinkObsolete = false;
@@ -1072,7 +1072,7 @@ namespace AlreRen.DataMinerNodes.Model
                               var mode = parameters.DealWithInvalidResults;
                               switch (mode)
                               {
-                                case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Warn:
+                                case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.PromptUserToRunModel:
                                   {
                                     string message = null;
                                     if (status != null && status.Count >= 1)
@@ -1106,7 +1106,7 @@ namespace AlreRen.DataMinerNodes.Model
                                     }
                                   }
                                   break;
-                                case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Ignore:
+                                case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.ReportErrorAndStop:
                                   {
                                     OkToDeleteToReconnectToExpiredSink = MessageBoxResult.No;
                                   }
@@ -1154,7 +1154,7 @@ namespace AlreRen.DataMinerNodes.Model
                           var mode = parameters.DealWithInvalidResults;
                           switch (mode)
                           {
-                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Warn:
+                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.PromptUserToRunModel:
                               {
                                 string message = parameters.RunAsStatisticaServerTask ? Model.Support.Resource.ID_SBDA_MODELINPUTISNEWER
                                     :
@@ -1166,7 +1166,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 }
                               }
                               break;
-                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Ignore:
+                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.ReportErrorAndStop:
                               {
                                 OkToDeleteToReconnectToExpiredSink = MessageBoxResult.No;
                               }
@@ -1202,7 +1202,7 @@ namespace AlreRen.DataMinerNodes.Model
                           var mode = parameters.DealWithInvalidResults;
                           switch (mode)
                           {
-                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Warn:
+                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.PromptUserToRunModel:
                               {
                                 var errormsg = parameters.RunAsStatisticaServerTask
                                   ? strErrors
@@ -1216,7 +1216,7 @@ namespace AlreRen.DataMinerNodes.Model
                                 }
                               }
                               break;
-                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.Ignore:
+                            case ViewModel.RunWorkflowsSpecifications.DealWithExistingInvalidResults.ReportErrorAndStop:
                               {
                                 OkToDeleteToReconnectToExpiredSink = MessageBoxResult.No;
                               }
@@ -1303,7 +1303,7 @@ namespace AlreRen.DataMinerNodes.Model
       var selectedOption = parameters.SelectedRunOption;
       // Forces the asynchronous path regardless of the saved choice, so this button always starts
       // or checks a background job. The user's option is put back right after the run.
-      parameters.m_SelectedRunOption = AlreRen.DataMinerNodes.ViewModel.RunWorkflowsSpecifications.RunModelOption.NewAsynchronousJob;
+      parameters.m_SelectedRunOption = AlreRen.DataMinerNodes.ViewModel.RunWorkflowsSpecifications.RunModelOption.AsyncTask;
       RunKitengaModelUsingParametersObject(parameters, out jobDetails, out strErrors, out Status);
       parameters.m_SelectedRunOption = selectedOption;
       if (strErrors != null)

@@ -628,15 +628,15 @@ namespace AlreRen.DataMinerNodes.Model
 
             switch (Parameters.OutputDocumentType)
             {
-                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.None:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.scNone:
                     ppOutputData = null;
                     break;
-                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications:
-                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.scSummary:
+                case AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.scPredictions:
                     object dwnSt = null;
-                    if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Classifications)
+                    if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.scSummary)
                         dwnSt = results.SummaryOfNetworks;
-                    else if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.Predictions)
+                    else if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringOutputDocumentTypes.scPredictions)
                     {
                         // The Predictions spreadsheet is read again for the downstream document,
                         // so the extra variable settings are reapplied here. This covers the case

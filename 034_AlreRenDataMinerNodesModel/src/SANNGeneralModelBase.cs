@@ -20,6 +20,7 @@ namespace AlreRen.DataMinerNodes.Model
     using System.Collections.Generic;
     using System.Windows.Interop;
     using AlreRen.DataMinerNodes.Model.Support;
+    using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
     using STASANN;
     using static AlreRen.DataMinerNodes.Model.DataMinerModelBase;
 
@@ -145,7 +146,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (Specifications.SANNTestSampleSpecification != null &&
                         Specifications.SANNTestSampleSpecification.Status)
                     {
-                        var TestVarIndex = DataMinerModelBase.VariableNamesToVariableIndexes(new string[] {
+                        var TestVarIndex = VariableNamesToVariableIndexes(new string[] {
                     Specifications.SANNTestSampleSpecification.VariableSelected ?? "" }, input, false);
 
                         string sCode;
@@ -176,7 +177,7 @@ namespace AlreRen.DataMinerNodes.Model
                     if (Specifications.SANNValidationSampleSpecification != null &&
                         Specifications.SANNValidationSampleSpecification.Status)
                     {
-                        var ValidationVarIndex = DataMinerModelBase.VariableNamesToVariableIndexes(new string[] {
+                        var ValidationVarIndex = VariableNamesToVariableIndexes(new string[] {
                     Specifications.SANNValidationSampleSpecification.VariableSelected ?? "" }, input, false);
 
                         string sCode;
@@ -762,9 +763,9 @@ namespace AlreRen.DataMinerNodes.Model
 
             if (tSpec.ContinuousTargetsList != null)
             {
-                var input = (InputDescriptorInfo)GetInformation(ModelInformationType.MIT_INPUTDATASOURCE_INFORMATION);
+                var input = (InputDescriptorInfo)GetInformation(ModelInformationType.GetInputDescriptor, null);
 
-                global::STATISTICA.InputSpreadsheet iData = GetInputSpreadsheet(inputId: 1);
+                global::STATISTICA.InputSpreadsheet iData = GetInputSpreadsheet(1);
                 _Spreadsheet SubC;
 
                 // With previous variable selection, the selection conditions stored on the input
@@ -865,9 +866,9 @@ namespace AlreRen.DataMinerNodes.Model
                     false,
                     true,
                     true,
-                    __passEvents: out discarded_spr,
-                    bNotifyWhenFilter: false,
-                    __passEvents1: out SubC2);
+                    out discarded_spr,
+                    false,
+                    out SubC2);
 
                 // With exactly one matching case, the result is enabled only if that case has at
                 // least one non-missing cell. With more than one case, it is always enabled.

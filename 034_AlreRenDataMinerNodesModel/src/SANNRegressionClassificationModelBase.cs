@@ -45,37 +45,37 @@ namespace AlreRen.DataMinerNodes.Model
             // past the seventh are ignored.
             int nActivationFunctions = 7;
 
-            // ViewModel.Nodes.SANN.SANNActivationFunctionType.None may be part of the list 
+            // ViewModel.Nodes.SANN.SANNActivationFunctionType.scNone may be part of the list 
             m_DictionaryActivationFunctionNames = new Dictionary<ViewModel.Nodes.SANN.SANNActivationFunctionType, string>();
             // "None" is always present, whichever branch runs. Without it, a lookup for an unset
             // activation function in the CNN or subsampling assignment would throw
             // KeyNotFoundException.
-            m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.None, "None");
+            m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scNone, "None");
             // A shorter or empty array falls back to the built-in English names below, so the
             // table always holds exactly eight keys. Because every key is added only once after a
             // fresh dictionary is created, Add can never hit a duplicate here.
             if (oArrayActivationFunctions.Length >= nActivationFunctions)
             {
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Identity, oArrayActivationFunctions[0]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Logistic, oArrayActivationFunctions[1]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Tanh, oArrayActivationFunctions[2]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Sine, oArrayActivationFunctions[3]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Exponential, oArrayActivationFunctions[4]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Gaussian, oArrayActivationFunctions[5]);
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Softmax, oArrayActivationFunctions[6]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scIdentity, oArrayActivationFunctions[0]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scLogistic, oArrayActivationFunctions[1]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scTanh, oArrayActivationFunctions[2]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scSine, oArrayActivationFunctions[3]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scExponential, oArrayActivationFunctions[4]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scGaussian, oArrayActivationFunctions[5]);
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scSoftmax, oArrayActivationFunctions[6]);
             }
             else
             {
                 // no SANNModule activation function names have been gathered, use the default names
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Exponential, "Exponential");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scExponential, "Exponential");
                 // The insertion order in this branch differs from the engine-order branch. This
                 // does not matter, because lookups go by key and not by position.
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Gaussian, "Gaussian");
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Logistic, "Logistic");
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Identity, "Identity");
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Sine, "Sine");
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Softmax, "Softmax");
-                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.Tanh, "Tanh");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scGaussian, "Gaussian");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scLogistic, "Logistic");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scIdentity, "Identity");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scSine, "Sine");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scSoftmax, "Softmax");
+                m_DictionaryActivationFunctionNames.Add(ViewModel.Nodes.SANN.SANNActivationFunctionType.scTanh, "Tanh");
             }
         }
 
@@ -440,7 +440,7 @@ namespace AlreRen.DataMinerNodes.Model
                     pSpec.set_TrainingAlgorithm(Specifications.CNNTrainingAlgorithmList[(int)Specifications.CNNMLPTrainingAlgorithm]);
 
                     // Learning rate and momentum are sent only for back-propagation.
-                    if (Specifications.CNNMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.BackProp)
+                    if (Specifications.CNNMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.scGradientDescent)
                     {
                         pSpec.LearningRate = Specifications.CNNMLPLearningRate;
                         pSpec.Momentum = Specifications.CNNMLPMomentum;
@@ -610,7 +610,7 @@ namespace AlreRen.DataMinerNodes.Model
                 // order.
                 pSpec.set_TrainingAlgorithm(Specifications.SSTrainingAlgorithmList[(int)Specifications.SSMLPTrainingAlgorithm]);
 
-                if (Specifications.SSMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.BackProp)
+                if (Specifications.SSMLPTrainingAlgorithm == ViewModel.Nodes.SANN.SANNTrainingAlgorithmType.scGradientDescent)
                 {
                     pSpec.LearningRate = Specifications.SSMLPLearningRate;
                     pSpec.Momentum = Specifications.SSMLPMomentum;
@@ -1075,18 +1075,18 @@ namespace AlreRen.DataMinerNodes.Model
             if (pResults == null)
                 return;
 
-            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.None)
+            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scNone)
             {
                 ppOutputData = null;
                 return;
             }
 
             object pSrcodc = null;
-            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.Summary)
+            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scSummary)
             {
                 pSrcodc = (object)(pResults.SummaryOfNetworks);
             }
-            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.Predictions)
+            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scPredictions)
             {
                 // Repeats the other-variable settings before the predictions spreadsheet is read,
                 // so the downstream copy includes the same extra variables as the results.
@@ -1099,7 +1099,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 pSrcodc = (object)(pResults.PredictionsSpreadsheet);
             }
-            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.ROCSpreadsheet)
+            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scROCSpreadsheet)
             {
                 // When the ROC spreadsheet is disabled, or when ODType matches none of these
                 // cases, pSrcodc stays null and null is what gets passed to GenerateDownstreamDoc.
@@ -1108,7 +1108,7 @@ namespace AlreRen.DataMinerNodes.Model
                     pSrcodc = (object)(pResults.PrintROCSpreadsheet);
                 }
             }
-            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.TimeSeries)
+            if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scTimeSeriesData)
             {
                 pSrcodc = (object)(pResults.TimeseriesSpreadsheet);
             }

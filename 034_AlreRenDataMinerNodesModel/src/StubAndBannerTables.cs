@@ -656,11 +656,11 @@ namespace AlreRen.DataMinerNodes.Model
 
                     // The stub-and-banner table is fetched once and can feed both the downstream
                     // document and the results collection.
-                    if (Parameters.Specifications.StubAndBannerTable || Parameters.OutputDocumentType == StubAndBannerTablesOutputDocumentTypes.DownstreamDocKeyTable)
+                    if (Parameters.Specifications.StubAndBannerTable || Parameters.OutputDocumentType == StubAndBannerTablesOutputDocumentTypes.scStubandBannerTable)
                     {
                         object getres = sBasCrosstabulationResults.StubAndBannerTables;
 
-                        if (Parameters.OutputDocumentType == StubAndBannerTablesOutputDocumentTypes.DownstreamDocKeyTable)
+                        if (Parameters.OutputDocumentType == StubAndBannerTablesOutputDocumentTypes.scStubandBannerTable)
                             ppOutputData = ModelBase.GenerateDownstreamDoc(getres);
 
                         if (Parameters.Specifications.StubAndBannerTable)

@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // Only one of the two degrees-of-freedom modes is ever set to 1; the other
                         // is cleared explicitly so a prior setting on the dialog does not linger.
-                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.DF_eq_W_minus_1)
+                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                         {
                             dependentTTest.DfEqualsWMinus1 = 1;
                             dependentTTest.DfEqualsNMinus1 = 0;
@@ -237,7 +237,7 @@ namespace AlreRen.DataMinerNodes.Model
                     dependentTTest.CasewiseDeletionOfMD = 1;
                     dependentTTest.PairwiseDeletionOfMD = 0;
                 }
-                if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.Detailed)
+                if (Parameters.Specifications.Statistics.DisplayFormatType == DisplayFormat.Display_DetailedResults)
                 {
                     dependentTTest.DisplayDetailedTableOfResults = 1;
                     dependentTTest.DisplayMatrixOfTTestsMeans = 0;
@@ -276,14 +276,14 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // Check to see if the Results from this node
                 // will be displayed.
-                if (Parameters.Specifications.SummaryTTests || Parameters.OutputDocumentType == TTestOutputDocumentTypes.DSBuilder)
+                if (Parameters.Specifications.SummaryTTests || Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
                 {
                     // The summary is fetched once and shared: it feeds the downstream data when
                     // DSBuilder output is chosen and is added to the results only when the summary
                     // option is on.
                     Object resultsDoc = dependentTTest.Summary;
 
-                    if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.DSBuilder)
+                    if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
                     {
                         ppOutputData = GenerateDownstreamDoc(resultsDoc);
                     }
@@ -301,15 +301,15 @@ namespace AlreRen.DataMinerNodes.Model
                     // ResultsOption stays 4 for any BoxWhisker value other than the three listed;
                     // those map to 1, 2 and 3.
                     int ResultsOption = 4;
-                    if (Parameters.Specifications.BoxWhisker == BoxWhisker.Box_Whiskers)
+                    if (Parameters.Specifications.BoxWhisker == BoxWhisker.Median_Quartiles_Range)
                     {
                         ResultsOption = 1;
                     }
-                    else if (Parameters.Specifications.BoxWhisker == BoxWhisker.BoxWhiskers_Confid)
+                    else if (Parameters.Specifications.BoxWhisker == BoxWhisker.Mean_SE_SD)
                     {
                         ResultsOption = 2;
                     }
-                    else if (Parameters.Specifications.BoxWhisker == BoxWhisker.BoxWhiskers_SD)
+                    else if (Parameters.Specifications.BoxWhisker == BoxWhisker.Mean_SD)
                     {
                         ResultsOption = 3;
                     }

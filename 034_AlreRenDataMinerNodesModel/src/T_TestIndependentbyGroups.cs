@@ -619,7 +619,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     if (Parameters.Specifications.WghtdMomnts)
                     {
-                        if (this.Parameters.Specifications.DFforWghtsType == DFforWghts.WminusOne)
+                        if (this.Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                         {
                             specs.DfEqualsWMinus1 = 1;
                             specs.DfEqualsNMinus1 = 0;
@@ -638,7 +638,7 @@ namespace AlreRen.DataMinerNodes.Model
                     o.CaseWeight.Enabled = false;
                 }
 
-                if (this.Parameters.Specifications.MDDeletionType == MDDeletion.pairwise)
+                if (this.Parameters.Specifications.MDDeletionType == MDDeletion.Pairwise)
                 {
                     specs.PairwiseDeletionOfMD = 1;
                     specs.CasewiseDeletionOfMD = 0;
@@ -658,7 +658,7 @@ namespace AlreRen.DataMinerNodes.Model
                     specs.TTestWithSeparateVarianceEstimates =
                         ((IndependentTTestByGroups)this.Parameters.Specifications).TTestWithSeparateVarianceEstimates ? 1 : 0;
                 }
-                else if (this.Parameters.Specifications.DFforWghtsType == DFforWghts.WminusOne)
+                else if (this.Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                 {
                     specs.TTestWithSeparateVarianceEstimates =
                         ((IndependentTTestByGroups)this.Parameters.Specifications).TTestWithSeparateVarianceEstimates ? 1 : 0;
@@ -722,14 +722,14 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 if (this.Parameters.Specifications.SummaryTTests ||
-                    (this.Parameters.OutputDocumentType == TTestOutputDocumentTypes.DataAnalysisReport))
+                    (this.Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests))
                 {
                     // The summary is taken once and used both for the downstream report and for
                     // the results, so asking for the report alone still builds it without adding
                     // it to the results.
                     StaDoc p = (StaDoc)specs.Summary;
 
-                    if (this.Parameters.OutputDocumentType == TTestOutputDocumentTypes.DataAnalysisReport)
+                    if (this.Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
                     {
                         // create a document, fill it in with stuffedReference
                         ppOutputData = GenerateDownstreamDoc(p);

@@ -195,7 +195,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // The two degrees-of-freedom flags exclude each other, so one is set to 1
                         // and the other to 0.
-                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WmNMinusOne)
+                        if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                         {
                             dialog.DfEqualsWMinus1 = (1);
                             dialog.DfEqualsNMinus1 = (0);
@@ -220,7 +220,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                   dialog.TTestWithSeparateVarianceEstimates = Parameters.Specifications.TTestWithSeparateVarianceEstimates ? 1 : 0;
                 }
-                else if (Parameters.Specifications.DFforWghtsType == DFforWghts.WmNMinusOne)
+                else if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
                   {
                   dialog.TTestWithSeparateVarianceEstimates = Parameters.Specifications.TTestWithSeparateVarianceEstimates ? 1 : 0;
                   }          
@@ -252,13 +252,13 @@ namespace AlreRen.DataMinerNodes.Model
                   }
                 }
 
-                if (Parameters.Specifications.SummaryTTests || Parameters.OutputDocumentType == TTestOutputDocumentTypes.DownstreamDoc)
+                if (Parameters.Specifications.SummaryTTests || Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
                 {
                   // Summary is fetched once and the same document serves both the downstream
                   // output and the results.
                   var summaryResults = dialog.Summary;
 
-                  if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.DownstreamDoc)
+                  if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
                   {
                     ppOutputData = GenerateDownstreamDoc(summaryResults);
                   }

@@ -65,7 +65,7 @@ namespace AlreRen.DataMinerNodes.Model
 							else if (specs.UserDefinedConstantsArray.Length != numberofGroups)
 								// create array with size equal to selected variables and default value(0)
 								specs.UserDefinedConstantsArray = new double[numberofGroups];
-							if (specs.ReferenceValues == ReferenceValues.SpecifyMultipleConstants && specs.EnableSpecifyMultipleConstantsButton == false)
+							if (specs.ReferenceValues == ReferenceValues.MultipleConstants && specs.EnableSpecifyMultipleConstantsButton == false)
 							{
 								specs.EnableSpecifyMultipleConstantsButton = true;
 							}
@@ -252,7 +252,7 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						// The two df options are mutually exclusive, so the flag that is not
 						// chosen is cleared explicitly.
-						if (Parameters.Specifications.DFforWghtsType == DFforWghts.DfEqualsWMinus1)
+						if (Parameters.Specifications.DFforWghtsType == DFforWghts.WMinus1)
 						{
 							singleTTests.DfEqualsWMinus1 = 1;
 							singleTTests.DfEqualsNMinus1 = 0;
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model
 					analysis.CaseWeight.Enabled = false;
 				}
 
-				if (Parameters.Specifications.MDDeletionType == MDDeletion.PairwiseDeletion)
+				if (Parameters.Specifications.MDDeletionType == MDDeletion.Pairwise)
 				{
 					singleTTests.PairwiseDeletionOfMD = 1;
 					singleTTests.CasewiseDeletionOfMD = 0;
@@ -315,10 +315,10 @@ namespace AlreRen.DataMinerNodes.Model
 
 				// The summary table is built when it is shown or when a spreadsheet must be passed
 				// downstream, so both uses share one document.
-				if ((Parameters.Specifications.SummaryTTests) || (Parameters.OutputDocumentType == TTestOutputDocumentTypes.Spreadsheet))
+				if ((Parameters.Specifications.SummaryTTests) || (Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests))
 				{
 					object oTTests = singleTTests.TTests;
-					if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.Spreadsheet)
+					if (Parameters.OutputDocumentType == TTestOutputDocumentTypes.scSummaryTTests)
 					{
 						ppOutputData = GenerateDownstreamDoc(oTTests);
 					}
@@ -341,15 +341,15 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						// Any box-whisker option not matched below keeps id 1.
 						int boxWhisker_id = 1;
-						if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.XBarPlusMinus45)
+						if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.Mean_SE_SD)
 						{
 							boxWhisker_id = 2;
 						}
-						else if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.MeanPlusMinus1Dot96SigmaConfidenceInt)
+						else if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.Mean_SD)
 						{
 							boxWhisker_id = 3;
 						}
-						else if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.MeanPlusMinus2SEConfidenceInt)
+						else if (Parameters.Specifications.BoxWhisker == AlreRen.DataMinerNodes.ViewModel.BoxWhisker.Mean_SE)
 						{
 							boxWhisker_id = 4;
 						}

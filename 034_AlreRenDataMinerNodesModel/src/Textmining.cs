@@ -993,7 +993,7 @@ namespace AlreRen.DataMinerNodes.Model
           if (isValid == false)
           {
             results.ResultsVariables = null;
-            parameters.OutputDocumentType = VNMNTM.TextMiningOutputDocumentTypes.TextMining;
+            parameters.OutputDocumentType = VNMNTM.TextMiningOutputDocumentTypes.scSaveFrequencies;
             results.SaveFrequencies = false;
           }
         }
@@ -1838,14 +1838,14 @@ namespace AlreRen.DataMinerNodes.Model
               }
               // Each output table can go to the results, be sent downstream, or both. When several
               // are chosen downstream, the last assignment to ppOutputData in this method wins.
-              if (results.DocumentScore || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.URScores)
+              if (results.DocumentScore || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scDocumentScores)
               {
                 // This repeats the enclosing condition, so the else branch and its warnings cannot
                 // be reached at present.
                 if (textMiningSpec.CreateNewProject || (textMiningSpec.UseExistingProject && textMiningSpec.DeployNewDocuments == false))
                 {
                   object docScores = pISetIn.DocumentScores;
-                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.URScores)
+                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scDocumentScores)
                   {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(docScores);
                   }
@@ -1863,19 +1863,19 @@ namespace AlreRen.DataMinerNodes.Model
                     strWarnings += Support.ErrorMessages.WARNING_TEXTMINING_RESULTS_DOCSCORES + "\n";
                   }
 
-                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.URScores)
+                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scDocumentScores)
                   {
                     strWarnings += Support.ErrorMessages.WARNING_TEXTMINING_DOWNSTREAM_DOCSCORES + "\n";
                   }
                 }
               }
 
-              if (results.Coefficient || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.U)
+              if (results.Coefficient || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scWordCoefficients)
               {
                 if (textMiningSpec.CreateNewProject || (textMiningSpec.UseExistingProject && textMiningSpec.DeployNewDocuments == false))
                 {
                   object wordCoff = pISetIn.WordCoefficients;
-                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.U)
+                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scWordCoefficients)
                   {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(wordCoff);
                   }
@@ -1891,7 +1891,7 @@ namespace AlreRen.DataMinerNodes.Model
                     strWarnings += Support.ErrorMessages.WARNING_TEXTMINING_RESULTS_WORDCOFFS + "\n";
                   }
 
-                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.U)
+                  if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scWordCoefficients)
                   {
                     strWarnings += Support.ErrorMessages.WARNING_TEXTMINING_DOWNSTREAM_WORDCOFFS + "\n";
                   }
@@ -1942,10 +1942,10 @@ namespace AlreRen.DataMinerNodes.Model
           }
         }
 
-        if (results.FrequencyMatrix || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.FWM)
+        if (results.FrequencyMatrix || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scFrequencyMatrix)
         {
           object sumOfFreq = pISetIn.SummaryOfFrequency;
-          if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.FWM)
+          if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scFrequencyMatrix)
           {
             ppOutputData = ModelBase.GenerateDownstreamDoc(sumOfFreq);
           }
@@ -1957,7 +1957,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         // ResultsVariables may hold quoted names, so the quotes are stripped before it is handed
         // to the dialog.
-        if (results.SaveFrequencies || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.TextMining)
+        if (results.SaveFrequencies || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scSaveFrequencies)
         {
           string variableName = string.Empty;
           if (!string.IsNullOrEmpty(results.ResultsVariables))
@@ -1966,7 +1966,7 @@ namespace AlreRen.DataMinerNodes.Model
             pISetIn.ResultsVariables = variableName;
           }
           object ds = pISetIn.SaveFrequencies;
-          if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.TextMining)
+          if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scSaveFrequencies)
           {
             ppOutputData = ModelBase.GenerateDownstreamDoc(ds);
           }
@@ -1978,12 +1978,12 @@ namespace AlreRen.DataMinerNodes.Model
 
         if (!textMiningSpec.DeployNewDocuments)
         {
-          if (results.IndexDocument || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.A)
+          if (results.IndexDocument || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scSummaryOfDocuments)
           {
             object docSum = pISetIn.SummaryOfDocuments;
             if (docSum != null)
             {
-              if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.A)
+              if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scSummaryOfDocuments)
               {
                 ppOutputData = ModelBase.GenerateDownstreamDoc(docSum);
               }
@@ -2000,12 +2000,12 @@ namespace AlreRen.DataMinerNodes.Model
           }
         }
 
-        if (results.SelectedWords || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.T)
+        if (results.SelectedWords || Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scWordsSummary)
         {
           object selWords = pISetIn.SummaryOfWords;
           if (selWords != null)
           {
-            if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.T)
+            if (Parameters.OutputDocumentType == VNMNTM.TextMiningOutputDocumentTypes.scWordsSummary)
             {
               ppOutputData = ModelBase.GenerateDownstreamDoc(selWords);
             }

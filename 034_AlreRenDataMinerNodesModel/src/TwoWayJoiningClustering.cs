@@ -10,7 +10,7 @@ using STATISTICADataMiner;
 using STATISTICA;
 using StAn = AlreRen.DataMinerNodes.ViewModel.TWJC;
 using StaRes = AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes;
-using StaSpc = AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringSpecs;
+using StaSpc = AlreRen.DataMinerNodes.ViewModel.TWJC;
 using System.Windows.Interop;
 
 namespace AlreRen.DataMinerNodes.Model
@@ -186,7 +186,7 @@ namespace AlreRen.DataMinerNodes.Model
             // exactly one input was connected.
             analysis.CaseWeightSource = CaseWeightSource.cwUserSpecification;
             analysis.CaseWeight.Enabled = InputSpecs.CaseWeight.Enabled;
-            if (InputSpecs.CaseWeight.Variable > 0)
+            if (Convert.ToInt32(InputSpecs.CaseWeight.Variable) > 0)
                 analysis.CaseWeight.Variable = InputSpecs.CaseWeight.Variable;
             // The node's own weight and selection settings are applied after the copied weighting,
             // so they take effect last.
@@ -232,49 +232,49 @@ namespace AlreRen.DataMinerNodes.Model
                         if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).SummaryTwoWayJoiningGraph)
                         {
                             
-                                pResultsDocs.Add(results.TwoWayJoiningPlot, Type.Missing);
+                                pResultsDocs.Add(results.TwoWayJoiningPlot);
                             
                         }
                        
                         // Each result is fetched when it is either shown or chosen as the output
                         // document, so the output document does not depend on the table being
                         // shown.
-                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsCases || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.DescriptiveStatisticForCases)
+                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsCases || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scDescriptiveStatisticsForCases)
                         {
                             object obj = results.DescriptiveStatisticsForCases;
-                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.DescriptiveStatisticForCases)
+                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scDescriptiveStatisticsForCases)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsCases)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }
-                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsVariables || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.DescriptiveStatisticForVariables)
+                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsVariables || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scDescriptiveStatisticsForVariables)
                         {
                             object obj = results.DescriptiveStatisticsForVariables;
-                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.DescriptiveStatisticForVariables)
+                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scDescriptiveStatisticsForVariables)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).DescriptiveStatisticsVariables)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }
-                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).ReorderedDataMatrix || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.ReorderedDataMatrix)
+                        if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).ReorderedDataMatrix || Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scReorderedDataMatrix)
                         {
                             object obj = results.ReorderedDataMatrix;
-                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.ReorderedDataMatrix)
+                            if (Parameters.OutputDocumentType == StAn.TwoWayJoiningClusteringDocumentTypes.scReorderedDataMatrix)
                             {
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(obj);
                             }
                             if (((AlreRen.DataMinerNodes.ViewModel.TWJC.TwoWayJoiningClusteringRes)Parameters.Results).ReorderedDataMatrix)
                             {
-                                pResultsDocs.Add(obj, Type.Missing);
+                                pResultsDocs.Add(obj);
                             }
                             obj = null;
                         }

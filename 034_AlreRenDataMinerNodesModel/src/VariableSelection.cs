@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 using STATISTICA;
+using SelectionCondition = STATISTICA.SelectionCondition;
 
 using STATISTICADataMiner;
 
@@ -59,7 +60,7 @@ namespace AlreRen.DataMinerNodes.Model
                 bPrev => indes.ReturnVarNames = bPrev))
             {
                 var specs = Parameters.Specifications;
-                specs.Variables = indes.get_Variables();
+                specs.Variables = (string)indes.get_Variables();
                 specs.PredictorCodes = indes.PredictorCodesStringAll;
                 specs.DependentVariableCodes = indes.DependentVariableCodesStringAll;
                 specs.IsDeployment = indes.IsDeployment;

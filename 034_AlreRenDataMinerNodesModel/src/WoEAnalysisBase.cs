@@ -201,7 +201,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     PredictorVarInfo.WoEVariableTypes predType = parameters.Preds_List[sIndex].VarType;
 
-                    if (predType == PredictorVarInfo.WoEVariableTypes.wtCategorical || predType == PredictorVarInfo.WoEVariableTypes.wtCategoricalText)
+                    if (predType == PredictorVarInfo.WoEVariableTypes.Categorical || predType == PredictorVarInfo.WoEVariableTypes.wtCategoricalText)
                     {
                         global::STATISTICA.StaDocCollection pStaDocCollection = parameters.CreateResultsForPredictor(m_SelectedGrpResults, false, sIndex) as global::STATISTICA.StaDocCollection;
 
@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                         }
                     }
-                    else if ((predType == PredictorVarInfo.WoEVariableTypes.wtIntermediateSelected || predType == PredictorVarInfo.WoEVariableTypes.wtIntermediateNonselected) && pInteractionDocs != null && pInteractionDocs.Count > 0)
+                    else if ((predType == PredictorVarInfo.WoEVariableTypes.Interaction || predType == PredictorVarInfo.WoEVariableTypes.wtIntermediateNonselected) && pInteractionDocs != null && pInteractionDocs.Count > 0)
                     {
                         // Interaction results are looked up by predictor name. The indexer throws
                         // if an intermediate predictor has no entry in the dictionary.
@@ -693,7 +693,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (pWoEDialogViewModel.Specifications.VarsSelected && pWoEDialogViewModel.Specifications.IsRecalcGroupsComplete)
                 {
                     bool grpRecordLimitExceeded = false;
-                    pWoEDialogViewModel.Specifications.DeployGroups(this, ref grpRecordLimitExceeded);
+                    pWoEDialogViewModel.Specifications.DeployGroups(this, out grpRecordLimitExceeded);
 
                     // If the group record limit is exceeded, the summary workbook is skipped, but
                     // rules are still generated further down.
@@ -796,7 +796,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
             }
 
-            if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.WoEOutputDocumentTypes.Downstream)
+            if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.WoEOutputDocumentTypes.scPredictorVariablesSummary)
             {
                 // Only the first document of the overall selected-group results goes downstream.
                 // StaDocCollection indexes from 1.

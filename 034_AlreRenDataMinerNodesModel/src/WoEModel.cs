@@ -10,6 +10,7 @@ using AlreRen.DataMinerNodes.Model.Support;
 using Microsoft.Win32;
 using AlreRen.STATISTICA.Solution.WoE.Model;
 using AlreRen.STATISTICA.Solution.WoE.ViewModel;
+using ViewModelEventArgs = AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs;
 using System.Xml.Serialization;
 using System.Windows;
 using System.Linq;

@@ -20,15 +20,15 @@ namespace AlreRen.DataMinerNodes.Model
     {
         #region Properties
 
-        private ItreesCHAIDRegression Parameters
+        private ViewModel.Nodes.ITrees.ItreesCHAIDRegression Parameters
         {
-            get { return _Parameters as ItreesCHAIDRegression; }
+            get { return _Parameters as ViewModel.Nodes.ITrees.ItreesCHAIDRegression; }
             set { _Parameters = value; }
         }
 
         public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters
         {
-            get { return new ItreesCHAIDRegression(); }
+            get { return new ViewModel.Nodes.ITrees.ItreesCHAIDRegression(); }
         }
 
         public DMNodePlacement Placement
@@ -60,15 +60,15 @@ namespace AlreRen.DataMinerNodes.Model
         {
             bChangesMade = false;
             bOutputDatasetChanged = false;
-            var control = new ItreesCHAIDRegression();
+            var control = new ViewModel.Nodes.ITrees.ItreesCHAIDRegression();
             if (Parameters != null)
-                control = (Parameters as ViewModelMainBase).CreateCopy() as ItreesCHAIDRegression;
+                control = (Parameters as ViewModelMainBase).CreateCopy() as ViewModel.Nodes.ITrees.ItreesCHAIDRegression;
             control.WireCommands(this);
             var window = this.getViewDialog();
             window.DataContext = control;
             if (window.ShowDialog(HWNDParent, this) == true)
             {
-                Parameters = window.DataContext as ItreesCHAIDRegression;
+                Parameters = window.DataContext as ViewModel.Nodes.ITrees.ItreesCHAIDRegression;
                 bChangesMade = true;
                 bOutputDatasetChanged = true;
             }
@@ -88,7 +88,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             // The analysis is created on the input descriptor, so the input data source must
             // already be set before the startup dialog is configured.
-            var analysis = pThisNode.Application.Analysis(AnalysisIdentifiers.kAdvTrees, pInputData) as Analysis;
+            var analysis = pThisNode.Application.Analysis((AnalysisIdentifier)AnalysisIdentifiers.kAdvTrees, pInputData) as Analysis;
 
             var startup = (ITreesStartup)analysis.Dialog;
             startup.PredictionMethod = predictionMethod;
@@ -270,12 +270,12 @@ namespace AlreRen.DataMinerNodes.Model
 
                 // importance of predictors as both results and Output datasets
                 if (Parameters.Results.PredictorImportance ||
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.ImportanceOfPredictors)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                 {
                     // One spreadsheet serves both as the downstream output and as a report
                     // document, so it is fetched only once.
                     var oDocSpreadsheet = results.SpreadsheetOfImportanceOfPredictors;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.ImportanceOfPredictors)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictorImportance)
                         ppOutputData = GenerateDownstreamDoc(oDocSpreadsheet);
                     if (Parameters.Results.PredictorImportance)
                         pResultsDocs.Add(oDocSpreadsheet);
@@ -334,7 +334,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 // Predicted values as both results and Output datasets
-                if (Parameters.Results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.SelectedVariablesAndPredictions)
+                if (Parameters.Results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     bool bsavePredicted = false;
                     // Saving with selected variables needs the variable list in macro form first.
@@ -353,7 +353,7 @@ namespace AlreRen.DataMinerNodes.Model
                         ((oDocPredict as StaDocuments)[1] as Spreadsheet).Name = AlreRen.DataMinerNodes.Model.Support.Resource.ID_TREEMODEL_PREDICTEDVALUES_TITLE;
                     }
 
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.SelectedVariablesAndPredictions)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         ppOutputData = GenerateDownstreamDoc(oDocPredict);
 
                     if (Parameters.Results.PredictedValues)

@@ -995,6 +995,21 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
+        bool m_bWhiskerRowWiseCoefficient = false;
+
+        public bool WhiskerRowWiseCoefficient
+        {
+            get
+            {
+                return m_bWhiskerRowWiseCoefficient;
+            }
+            set
+            {
+                m_bWhiskerRowWiseCoefficient = value;
+                OnPropertyChanged("WhiskerRowWiseCoefficient");
+            }
+        }
+
         private TypeOfFit m_iFitType = TypeOfFit.tfit_none;
 
         public TypeOfFit FitType

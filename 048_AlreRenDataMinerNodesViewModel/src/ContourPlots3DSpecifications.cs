@@ -197,6 +197,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         internal enum enumDistributionType { RBBTEST1 = 1, RBBTEST2 = 2, RBBTEST4 = 3, RBBTEST3 = 4, RBBTEST5 = 5 }
 
+        /// <summary>
+        /// The DistributionType values by the test they select, as the model maps them.
+        /// </summary>
+        public enum DistributionTypeIndex { NORMAL = 1, CHISQUARE_PEARSON = 2, CHISQUARE_FREEMANTUKEY = 3, CHISQUARE_NEWMAN_GRIGG = 4, USER_SPECIFIED_RANGE = 5 } // 3 and 4 not confirmed
+
         int m_DistributionType = (int)enumDistributionType.RBBTEST1;
         public int DistributionType
         {

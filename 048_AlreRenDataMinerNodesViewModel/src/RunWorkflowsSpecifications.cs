@@ -599,7 +599,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             SyncTaskNew,
             SyncTaskExistingOrNew,
             AsyncTask,
-            UseExistingResults
+            UseExistingResults,
+            // names used by sta_net_DMModel; values not confirmed
+            ReconnectToAsynchronousJob = 4
         }
 
         public RunModelOption SelectedRunOption

@@ -232,6 +232,24 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
+        private int m_iGroupingCountIndex;
+
+        /// <summary>
+        /// 0: one image, from the first grouping; 1: one image per grouping.
+        /// </summary>
+        public int GroupingCountIndex
+        {
+            get
+            {
+                return m_iGroupingCountIndex;
+            }
+            set
+            {
+                m_iGroupingCountIndex = value;
+                OnPropertyChanged("GroupingCountIndex");
+            }
+        }
+
         [System.Xml.Serialization.XmlIgnore]
         public bool SpecsForSelectedMarkerEnabled
         {

@@ -12,6 +12,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         public object Parameters { get; set; }
 
         /// <summary>
+        /// The host window, helper and node of the node whose dialog raised the event.
+        /// </summary>
+        public int HWNDParent { get; set; }
+        public STATISTICADataMiner.IDMNodeHelper DataMinerHelper { get; set; }
+        public STATISTICADataMiner.DataMinerNode NodePtr { get; set; }
+
+        /// <summary>
         /// Carries the view model that raised the event so the node can read its settings.
         /// </summary>
         public ViewModelEventArgs(object viewmodel)

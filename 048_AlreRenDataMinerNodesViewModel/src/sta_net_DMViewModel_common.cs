@@ -663,7 +663,16 @@ namespace AlreRen.DataMinerNodes.ViewModel
         Quartimax_raw,
         Quartimax_normalized,
         Equamax_raw,
-        Equamax_normalized
+        Equamax_normalized,
+        // names used by sta_net_DMModel; values not confirmed
+        VARIMAX = 9,
+        EquamaxS = 10,
+        QUARTIMAX = 11,
+        PromaxWithKappa = 12,
+        ObliqueWithDeltaClosedtoZeroCarroll = 13,
+        ObliqueWithGamma0OrthProcrustes = 14,
+        ObliqueWithDeltasClosedtoOneORTHOBLIQUE = 15,
+        ObliqueWithKappaJennrich = 16
     }
 
     [ComVisible(true), Guid("bacb04db-444a-40bf-8e78-afbd3ea57030")]

@@ -638,6 +638,8 @@ namespace TalreRix
         ProductTraceabilityRole ProductTraceabilityRole { [DispId(1610743828), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610743828), MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610743830)]
         ProductTraceabilityAggregationType ProductTraceabilityAggregationType { [DispId(1610743830), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610743830), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610743832)]
+        int Type { [DispId(1610743832), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport]
@@ -753,6 +755,10 @@ namespace TalreRix
         object DependentMonitors { [DispId(1610744034), MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610744036)]
         string FullPath { [DispId(1610744036), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610744038)]
+        DataSourceType DataSourceType { [DispId(1610744038), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610744040)]
+        object DataSource { [DispId(1610744040), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     public partial interface ExternalQuery
@@ -1143,6 +1149,12 @@ namespace TalreRix
     {
         ssDataValue = 0,
         ssDataLabel = 1
+    }
+
+    public enum DataSourceType
+    {
+        OleDbDataSource = 0,
+        AdoNetDataSource = 1
     }
 
     public enum SampleCompleteStatus

@@ -1,7 +1,7 @@
 // The host's part for the ElasticSearch node: start the Elasticsearch stand-in on 127.0.0.1, reach it
 // through ElasticSearchConfiguration (the node's URL setting), read the text files of a folder with
-// DumpFileReader, create the index from CodeTemplates, bulk-index the documents through the attachment
-// pipeline and read each document's term frequencies back.
+// DumpFileReader, and hand them to the node's run (ElasticSearchIndexing, as the node's Execute does): the
+// index from CodeTemplates, the bulk load through the attachment pipeline, each document's term frequencies back.
 // Usage: ElasticSearchNode.Example FOLDER [port]
 using System;
 using System.IO;
@@ -33,27 +33,15 @@ namespace ElasticSearchNodeExample
             var reader = new DumpFileReader(folder, "*.txt");
             output.WriteLine(reader.FilesCount + " files in " + folder);
 
-            Check(client.Ingest.PutPipeline(CodeTemplates.ID_STD_ATTACHMENT, p => p
-                .Processors(pr => pr.Attachment<TextMinerDoc>(a => a.Field(f => f.Content).TargetField(f => f.Attachment)))));
-            Check(client.Indices.Create(CodeTemplates.GetAnalyzerTemplate(new ESDescriptor { Attachment = true, IndexName = index, AnalyzerName = "standard" })));
-            var bulk = Check(client.Bulk(b => b.Index(index).Pipeline(CodeTemplates.ID_STD_ATTACHMENT).IndexMany(reader.Documents)));
-            output.WriteLine("indexed " + bulk.Items.Count + " documents into " + index);
-            Check(client.Indices.Refresh(index));
+            var descriptor = new ESDescriptor { Attachment = true, IndexName = index, AnalyzerName = "standard" };
+            // bulk size, parallelism, back-off retries and time: the node's defaults; 30 s to wait
+            int indexed = ElasticSearchIndexing.IndexDocuments(client, descriptor, reader.Documents, true, 10, 2, 2, 30, 30);
+            output.WriteLine("indexed " + indexed + " documents into " + index);
 
-            foreach (var hit in Check(client.Search<TextMinerDoc>(s => s.Size(reader.FilesCount))).Hits)
-            {
-                var vectors = Check(client.TermVectors<TextMinerDoc>(t => t.Id(hit.Id).Fields("attachment.content").TermStatistics()));
-                output.WriteLine(hit.Id + ": " + string.Join(", ", vectors.TermVectors["attachment.content"].Terms
+            foreach (var document in ElasticSearchIndexing.ReadTermFrequencies(client, index, true, reader.FilesCount))
+                output.WriteLine(document.Key + ": " + string.Join(", ", document.Value
                     .OrderByDescending(t => t.Value.TermFrequency).ThenBy(t => t.Key)
                     .Select(t => t.Key + "=" + t.Value.TermFrequency + " (in " + t.Value.DocumentFrequency + " docs)")));
-            }
-        }
-
-        private static T Check<T>(T response) where T : IResponse
-        {
-            if (!response.IsValid)
-                throw new InvalidOperationException(response.DebugInformation);
-            return response;
         }
     }
 }

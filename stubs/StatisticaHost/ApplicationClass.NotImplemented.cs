@@ -134,5 +134,9 @@ namespace StatisticaHost
         dynamic _Application.Enterprise { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         dynamic _Application.Application { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         dynamic _Application.Version { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        bool _Application.get_PICompressedDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool numPointsFlag, ref int numPoints, ref int direction, ref int bdry, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool goodOnly, ref bool mergeResults) { throw new NotImplementedException(); }
+        bool _Application.get_PIInterpolatedDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool sampItvlFlag, ref string sampItvl, ref int obs, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool goodOnly) { throw new NotImplementedException(); }
+        bool _Application.get_PISummariesDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool sampItvlFlag, ref string sampItvl, ref int obs, ref int summaryType, ref int calculationBasis, ref bool goodOnly) { throw new NotImplementedException(); }
+        bool _Application.get_PITimedDataDialog(InputSpreadsheet inputSpreadsheet, ref object servers, ref object users, ref object pwds, ref object tags, ref int dateVariable, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool discreteOnly, ref bool goodOnly) { throw new NotImplementedException(); }
     }
 }

@@ -18,12 +18,12 @@ namespace StatisticaHost
         int _InputDescriptor.NumberOfCategoricalPredictors { get { throw new NotImplementedException(); } }
         SelectionCondition _InputDescriptor.SelectionCondition { get { throw new NotImplementedException(); } }
         CaseWeight _InputDescriptor.CaseWeight { get { throw new NotImplementedException(); } }
-        string _InputDescriptor.ID { get { throw new NotImplementedException(); } }
+        int _InputDescriptor.ID { get { throw new NotImplementedException(); } }
         string _InputDescriptor.CountsVariableName { get { throw new NotImplementedException(); } }
         string _InputDescriptor.LearningTestingVariableName { get { throw new NotImplementedException(); } }
         string _InputDescriptor.CensoringVariableName { get { throw new NotImplementedException(); } }
-        string _InputDescriptor.PredictorCodesStringAll { get { throw new NotImplementedException(); } }
-        string _InputDescriptor.DependentVariableCodesStringAll { get { throw new NotImplementedException(); } }
+        string _InputDescriptor.PredictorCodesStringAll { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+        string _InputDescriptor.DependentVariableCodesStringAll { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         string _InputDescriptor.WeightVariableName { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool _InputDescriptor.ReturnVarNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }

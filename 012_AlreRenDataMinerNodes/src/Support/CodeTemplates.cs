@@ -8,13 +8,13 @@ using AlreRen.DataMinerNodes.Model;
 
 namespace AlreRen.DataMinerNodes.Support
 {
-    static class CodeTemplates
+    public static class CodeTemplates
     {
         /// <summary>
         /// The order of this array matters: GetStemmerBasedOnCurrentLocale returns an index into it
         /// and uses 10 as the fallback for "english".
         /// </summary>
-        internal static readonly string[] ID_ANALYZERS = new[] { "standard", "arabic", "basque", "brazilian", "bulgarian", "catalan", "chinese", "czech", "danish", 
+        public static readonly string[] ID_ANALYZERS = new[] { "standard", "arabic", "basque", "brazilian", "bulgarian", "catalan", "chinese", "czech", "danish", 
                                                                   "dutch", "english", "finnish", "french", "galician", "german", "greek", "hungarian", "indonesian",
                                                                   "irish", "italian", "japanese", "korean", "latvian", "lithuanian", "norwegian", "persian", "polish",
                                                                   "portuguese", "romanian", "russian", "sorani", "spanish", "swedish", "thai", "turkish", "ukrainian"}; 
@@ -24,7 +24,7 @@ namespace AlreRen.DataMinerNodes.Support
         /// </summary>
         internal static readonly string ID_DEFAULT_INDEX = "statistica_%user%_%computer%_%mode%";
         internal static readonly string ID_DEFAULT_TYPE = "textminerdoc";
-        internal static readonly string ID_STD_ATTACHMENT = "statattach";
+        public static readonly string ID_STD_ATTACHMENT = "statattach";
         internal static readonly string ID_TM_ANALYZER    = "tmanalyzer";
         internal static readonly string ID_STD_SETTINGS_TEMPLATE = @"{""settings"":{""index"":{""number_of_shards"":1,""number_of_replicas"":0},@ReplaceAnalysis},@ReplaceMappings}";
         internal static int GetStemmerBasedOnCurrentLocale()
@@ -390,7 +390,7 @@ namespace AlreRen.DataMinerNodes.Support
         /// Entry point: builds the mappings, then the analysis settings for
         /// descriptor.AnalyzerName. Each branch sets one shard and no replicas.
         /// </summary>
-        internal static CreateIndexDescriptor GetAnalyzerTemplate(ESDescriptor descriptor)
+        public static CreateIndexDescriptor GetAnalyzerTemplate(ESDescriptor descriptor)
         {
             CreateIndexDescriptor retVal = null;
             string sStop = $"{descriptor.AnalyzerName}_stop";

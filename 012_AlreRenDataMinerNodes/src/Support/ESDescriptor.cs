@@ -6,7 +6,7 @@ namespace AlreRen.DataMinerNodes.Support
 	/// Holds the index settings: the analyzer name, the synonym list and the stop list. The lists
 	/// stay null until they are assigned.
 	/// </summary>
-	internal class ESDescriptor
+	public class ESDescriptor
 	{
 		public bool Attachment { get; set; }
 		public bool NoStopList { get; set; }

@@ -99,14 +99,6 @@ namespace STATISTICA
         ExponentialFunctionRegression = 5,
     }
 
-    public enum JoiningTreeClusteringUIIndexes
-    {
-        InputFileIndices = 0,
-        ClusterIndices = 1,
-        DistanceMeasureIndices = 2,
-        AmalgamationRuleIndices = 3,
-    }
-
     public enum VariableListLimits
     {
         None = 0,
@@ -353,12 +345,6 @@ namespace STATISTICA
         XYZ_NON_SMOOTH_AREAS = 1,
     }
 
-    public enum DataSourceType
-    {
-        OleDbDataSource = 0,
-        AdoNetDataSource = 1,
-    }
-
     public enum SPCAPPPERMISSIONS
     {
         SPCAP_SERVER_ADMIN = 0,
@@ -502,7 +488,7 @@ namespace STATISTICA
 
     public enum DMStateFlags
     {
-        dmStateExecuted = 0,
+        dmStateExecuted = 2, // tested as a bit of IDMNodeHelper.StateFlags; apart from DMNodeHelperStateFlags' bits
     }
 
     public enum SelectionType
@@ -563,11 +549,6 @@ namespace STATISTICA
     public enum VariableSelectionLimitations
     {
         None = 0,
-    }
-
-    public enum MachineLearningID
-    {
-        MachineLearningSVM = 0,
     }
 
     public enum VariableSelectionFlags

@@ -377,6 +377,10 @@ namespace STATISTICA
         // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
+        dynamic set_RefLine(object p1 = null, object p2 = null);
+        dynamic set_RefLineValue(object p1 = null, object p2 = null);
+        dynamic GraphStyle { get; set; }
+        dynamic DocumentStyle { get; set; }
         dynamic Options { get; set; }
         dynamic Graphs { get; set; }
     }
@@ -420,6 +424,23 @@ namespace STATISTICA
 
         // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
         dynamic Execute(object p1 = null, object p2 = null);
+        bool Edit(object input, string query, string layoutData, bool useActiveQueryBuilder, int hwndParent, out string newQuery, out string newLayoutData);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface Document
+    {
+    }
+
+    // Module constants of the type library named by sta_net_DMModel; values not confirmed.
+    public static class AlreRenConstants
+    {
+        public const AnalysisIdentifier STA_ID_DIST_FIT = AnalysisIdentifier.scDistributions;
+    }
+
+    public static class Constants
+    {
+        public const int STA_PIECHARTS = (int)AnalysisIdentifier.sc2dPies;
     }
 
     public enum RegressionBandOption

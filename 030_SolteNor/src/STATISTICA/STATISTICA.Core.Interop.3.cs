@@ -199,7 +199,7 @@ namespace STATISTICA
         [DispId(1610747100)]
         public virtual extern CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
         [DispId(1610747101)]
-        public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; }
+        public virtual extern int ID { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747101)] get; }
         [DispId(1610747102)]
         public virtual extern string CountsVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747102)] get; }
         [DispId(1610747103)]
@@ -207,9 +207,9 @@ namespace STATISTICA
         [DispId(1610747104)]
         public virtual extern string CensoringVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747104)] get; }
         [DispId(1610747105)]
-        public virtual extern string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; }
+        public virtual extern string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] set; }
         [DispId(1610747106)]
-        public virtual extern string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; }
+        public virtual extern string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] set; }
         [DispId(1610747107)]
         public virtual extern string WeightVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] set; }
         [DispId(1610747108)]

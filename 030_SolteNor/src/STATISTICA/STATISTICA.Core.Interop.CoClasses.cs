@@ -78,6 +78,7 @@ namespace STATISTICA
 
     [ComImport]
     [Guid("C9E2A019-3D45-11D4-9FF4-00C04FA0D540")]
+    [CoClass(typeof(ReportClass))]
     public interface Report : _Report, ReportEvents_Event
     {
     }
@@ -118,6 +119,7 @@ namespace STATISTICA
 
     [ComImport]
     [Guid("C9E2A015-3D45-11D4-9FF4-00C04FA0D540")]
+    [CoClass(typeof(WorkbookClass))]
     public interface Workbook : _Workbook, WorkbookEvents_Event
     {
     }

@@ -230,6 +230,10 @@ public class StaDocCollectionClass : _StaDocCollection, StaDocCollection, IEnume
 	// Called by the Reporting Table (031); see _StaDocCollection.
 	[DispId(0x60020009)]
 	public virtual extern StaDocuments Spreadsheets { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009)] get; }
+
+	// Called by 034 (DataMiner node models); see _StaDocCollection.
+	[DispId(0)]
+	public virtual extern object this[[In] int Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(0)] get; }
 }
 
 /// <summary>

@@ -365,5 +365,11 @@ namespace STATISTICA
         dynamic get_PITimedDataSS(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null, object p9 = null, object p10 = null, object p11 = null);
         dynamic Application { get; set; }
         dynamic Version { get; set; }
+
+        // The PI data nodes' host dialogs (sta_net_DMModel), typed from their callers; no DispIds known.
+        bool get_PICompressedDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool numPointsFlag, ref int numPoints, ref int direction, ref int bdry, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool goodOnly, ref bool mergeResults);
+        bool get_PIInterpolatedDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool sampItvlFlag, ref string sampItvl, ref int obs, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool goodOnly);
+        bool get_PISummariesDataDialog(ref object servers, ref object users, ref object pwds, ref object tags, ref object startDate, ref object stopDate, ref bool sampItvlFlag, ref string sampItvl, ref int obs, ref int summaryType, ref int calculationBasis, ref bool goodOnly);
+        bool get_PITimedDataDialog(InputSpreadsheet inputSpreadsheet, ref object servers, ref object users, ref object pwds, ref object tags, ref int dateVariable, ref bool filterExprFlag, ref string filterExpr, ref int show, ref bool discreteOnly, ref bool goodOnly);
     }
 }

@@ -210,7 +210,7 @@ namespace STATISTICA
         [DispId(1610747100)]
         CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
         [DispId(1610747101)]
-        string ID { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747101)] get; }
+        int ID { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747101)] get; }
         [DispId(1610747102)]
         string CountsVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747102)] get; }
         [DispId(1610747103)]
@@ -218,9 +218,9 @@ namespace STATISTICA
         [DispId(1610747104)]
         string CensoringVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747104)] get; }
         [DispId(1610747105)]
-        string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; }
+        string PredictorCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747105)] set; }
         [DispId(1610747106)]
-        string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; }
+        string DependentVariableCodesStringAll { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747106)] set; }
         [DispId(1610747107)]
         string WeightVariableName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747107)] set; }
         [DispId(1610747108)]

@@ -36,5 +36,8 @@ namespace STATISTICA
         /// <summary>The collection's spreadsheets (a StaFileDocuments).</summary>
         [DispId(0x60020009)]
         StaDocuments Spreadsheets { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009)] get; }
+        // Called by 034 (DataMiner node models), indexed from 1; its DispId is not known from these files.
+        [DispId(0)]
+        object this[[In] int Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(0)] get; }
     }
 }

@@ -233,6 +233,9 @@ namespace SolteNor {
         scgLeftHorizontalLine = 12,
         
         scgMarkerTypeText = 13,
+        
+        // names used by sta_net_DMModel; values not confirmed by the type library
+        staX = scgCross,
     }
 
     /// <summary>

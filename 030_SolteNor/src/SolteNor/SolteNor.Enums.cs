@@ -55,6 +55,11 @@ namespace SolteNor
 
     public enum PolynomialOrder
     {
+        // names used by sta_net_DMModel; values not confirmed
+        kPolynomialFitLinear,
+        kPolynomialFitQuad,
+        kPolynomialFitCubic,
+        kPolynomialFitQuartic,
     }
 
     public enum ReconnectType

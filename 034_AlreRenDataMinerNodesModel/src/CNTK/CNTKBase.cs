@@ -57,9 +57,9 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
           if (DataMinerHelper.VarSelDialog2(this.ThisNodePtr, 1, (int)hwndDlg, base.FLAGFOR_VARIABLE_DIALOG, false, null, 
                                       Resource.ID_VARIABLESELECTION_TITLE,
                                       Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
-                                        specifications.IsClassificationAnalysis ? VARSELECT_V1.MustBeCategorical : VARSELECT_V1.MustBeContinuous, 1, 1,
+                                        (int)(specifications.IsClassificationAnalysis ? VARSELECT_V1.MustBeCategorical : VARSELECT_V1.MustBeContinuous), 1,
                                         1, ref passVariableInfo_Dependent,
-                                      Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR, VARSELECT_V3.NoDefaultRequired, 1, numberOfVariables,
+                                      Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR, (int)VARSELECT_V3.NoDefaultRequired, 1, numberOfVariables,
                                         ref passVariableInfo_Predictor) == true)
           {
             if(passVariableInfo_Dependent != null && this.NumberOfVariablesSpecifiedBy(passVariableInfo_Dependent) == 1 && this.NumberOfVariablesSpecifiedBy(passVariableInfo_Predictor) > 0)

@@ -7,6 +7,7 @@ using SWLMonitorService;
 using TalreRix;
 using SPCLib;
 using STATISTICA;
+using VariableType = STATISTICA.VariableType;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -105,12 +106,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 						RemoveDictionaryValue(parms, "BinaryDocument");
 						RemoveDictionaryValue(parms, "DataConfiguration");
 
-						if (Parameters.Specifications.EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Profile)
+						if (Parameters.Specifications.EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.DataConfiguration)
 						{
 							var value = Parameters.Specifications.DataConfigurationPath;
 							SetDictionaryValue(parms, "DataConfiguration", value);
 						}
-						else if (Parameters.Specifications.EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument)
+						else if (Parameters.Specifications.EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Spreadsheet)
 						{
 							var value = Parameters.Specifications.DataConfigurationPath;
 							SetDictionaryValue(parms, "BinaryDocument", value);
@@ -158,13 +159,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 			pDSet = thisNode.Document as _Spreadsheet;
 			var objectType = ((EnterpriseDataConfigurationSpec) Parameters.Specifications).EnterpriseObjectType;
-			if (objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.UNKNOWN)
+			if (objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Unknown)
 			{
 				throw new COMException(string.Format(ErrorMessages.Object_Not_Found, parms.DataConfigurationPath), ComExceptionCodes.E_FAIL);
 			}
 			
-			bIsProfile = objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Profile;
-			bIsDocument = objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument;
+			bIsProfile = objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.DataConfiguration;
+			bIsDocument = objectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Spreadsheet;
 			
 			if (bIsProfile)
 			{
@@ -255,7 +256,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 						// A stored spreadsheet is fully known from its file. A data
 						// configuration's layout comes only from column metadata, so it stays
 						// incomplete until the node is run.
-						if(((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument)
+						if(((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Spreadsheet)
 						{
 							pbIsComplete = true;
 						}
@@ -310,7 +311,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 				throw new COMException("Requested language not implemented", ComExceptionCodes.E_NOTIMPL);
 			}
 
-			if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument)
+			if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Spreadsheet)
 			{
 				throw new COMException("Cannot export C# code for a Data Config node backed by a STATISTICA spreadsheet", ComExceptionCodes.E_FAIL);
 			}
@@ -398,7 +399,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 			// Get the SQL Code from the monitor service
 			
-			MonitorService monitorService = new MonitorServiceCreatorClass().CurrentServiceEx[thisNode.Parent.Application] as MonitorService; // to retrieve generated SQL
+			MonitorService monitorService = new MonitorServiceCreatorClass().get_CurrentServiceEx(thisNode.Parent.Application) as MonitorService; // to retrieve generated SQL
 			MonitorRunOption monitorRunOptions = (MonitorRunOption)new MonitorRunOptionClass();
 			// Runs the SQL build without touching the monitor_run entry, so missing user fields on
 			// that entry cannot throw here.
@@ -443,7 +444,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 			Spreadsheet pDSet = null;
 
-			if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Profile)
+			if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.DataConfiguration)
 			{
 				ExternalProfile pProfile = pObjectManager.Profiles[parms.DataConfigurationPath] as ExternalProfile;
 				SVBProfile pSVBProfile = pObjectManager.Profiles[parms.DataConfigurationPath] as SVBProfile;
@@ -511,7 +512,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 						
 					for (int k = 1; k <= pSVBProfile.Columns.Count; k++)
 					{
-						 var ifciColumn = pSVBProfile.Columns[k];
+						 var ifciColumn = pSVBProfile.Columns.get_Item(k);
 
 						// Type 1 columns become text variables of width 20. Other types are cast
 						// straight to VariableType, and date targets get a date display format.
@@ -523,17 +524,17 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 						{
 							pDSet.set_VariableType(k, (VariableType)ifciColumn.Type);
 
-							if (ifciColumn.TargetType == ExternalColumnTargetType.Date)
+							if ((ExternalColumnTargetType)ifciColumn.TargetType == ExternalColumnTargetType.Date)
 							{
 								pDSet.set_VariableFormatString(k, "[WINDOW DATE FORMAT]");
 							}
 						}
 
-						pDSet[k] = ifciColumn.TargetName;
+						pDSet[k] = (string)ifciColumn.TargetName;
 					}
 				}
 			}
-			else if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.BinaryDocument)
+			else if (((EnterpriseDataConfigurationSpec)Parameters.Specifications).EnterpriseObjectType == EnterpriseDataConfigurationSpec.EnterpriseObjectTypeEnum.Spreadsheet)
 			{
 				pDSet = thisNode.Application.LoadFromByteArray(pObjectManager.BinaryDocuments[((EnterpriseDataConfigurationSpec)Parameters.Specifications).DataConfigurationPath].Data, "sta", false) as Spreadsheet;
 			}

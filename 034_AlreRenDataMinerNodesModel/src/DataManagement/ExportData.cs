@@ -107,7 +107,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
             STAEMAddInLib.DeployBinaryDocumentFlags flags = 0;
             int iRet = 0;
-            global::STATISTICA.Spreadsheet spInput = new global::STATISTICA.SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spInput = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
 
             string sError = "";
 
@@ -141,7 +141,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 bool bVersioning = (objm.SystemOptions.SDMSIntegration.Enabled &&
                     objm.SystemOptions.SDMSIntegration.BinaryDocumentVersioning);
 
-                int canonicalTotalVars = Resource.ID_CANONICAL_TOTALVARS;
+                var canonicalTotalVars = Resource.ID_CANONICAL_TOTALVARS;
 
                 // The versioning question is asked only for new documents and only when
                 // document-management versioning is on. Answering No deploys with versioning

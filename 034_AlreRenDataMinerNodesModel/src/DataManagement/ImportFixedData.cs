@@ -116,7 +116,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // The native text-import dialog is opened with the collection built from the working
             // copy before the WPF window is shown, so the host window can embed it; its result
             // code is not checked here.
-            int dlgResult = TextImportPInvoke.TextImportDlgData(System.IntPtr.Zero, ref vType);
+            TextImportPInvoke.TextImportDlgData(System.IntPtr.Zero, ref vType);
 
             object dlgHost = vwImportData.FindName("_ImportFixedDataHost");
             // If the host element is missing, the native dialog opened above is never closed or

@@ -6,6 +6,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using STATISTICA;
+using VariableType = STATISTICA.VariableType;
 using STATISTICADataMiner;
 using System.Collections.Generic;
 using System.ComponentModel;

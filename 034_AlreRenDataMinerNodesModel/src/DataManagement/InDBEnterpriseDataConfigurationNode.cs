@@ -2,6 +2,7 @@ using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
 using Window = System.Windows.Window;
 using DICTIONARYLib;
 using STATISTICA;
+using VariableType = STATISTICA.VariableType;
 using SWLMonitorService;
 using TalreRix;
 using System;
@@ -263,7 +264,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // rejects.
             switch (specifications.DatabaseType)
             {
-                case (DBType.Oracle):
+                case (DBType.scOracle):
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctOracle;
                     break;
 
@@ -275,7 +276,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctPostgreSql;
                     break;
 
-                case (DBType.MySql):
+                case (DBType.scMySQL):
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctMySql;
                     break;
 
@@ -283,7 +284,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctSybase;
                     break;
 
-                case (DBType.Teradata):
+                case (DBType.scTeradata):
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctTeradata;
                     break;
 
@@ -291,11 +292,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctSnowflake;
                     break;
 
-                case (DBType.MsSqlServer):
+                case (DBType.scSQLServer):
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctMsSqlServer;
                     break;
 
-                case (DBType.Undefined):
+                case (DBType.scAutoDetermine):
                 default:
                     id.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType = global::STATISTICA.DatabaseType.dctUndefined;
                     break;
@@ -495,9 +496,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             pStdDev = 0.0;
 
             // Read before the state check, so a dm that is not a _DataMiner throws here first.
-            IntPtr hWnd = (dm as _DataMiner).Window.Handle;
+            IntPtr hWnd = (IntPtr)(dm as _DataMiner).Window.Handle;
             // Unique values are read from the database, so the flow must have executed first.
-            if ((dm.StateFlags & DMStateFlags.dmStateExecuted) == 0)
+            if (((int)dm.StateFlags & (int)DMStateFlags.dmStateExecuted) == 0)
             {
                 throw new System.Runtime.InteropServices.COMException(null, ComExceptionCodes.E_DM_MUST_EXECUTE_QUERY);
             }
@@ -554,7 +555,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     // formula so that values differing only in their fraction collapse together.
                     if ((options & DMUniqueValuesOptions.scDMAsInt) != 0)
                     {
-                        if (ds.get_VariableType(1) != VariableType.vtInteger)
+                        if (ds.get_VariableType(1) != VariableType.scInteger)
                         {
                             ds.set_VariableLongName(1, @"=trunc(vcur)");
                             ds.Recalculate(1, Type.Missing, Type.Missing);
@@ -573,11 +574,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     // Statistics are filled only for non-integer columns; for integer columns
                     // pValidN, pMean and pStdDev stay 0. They are computed over the distinct
                     // values, not over all rows.
-                    if (ds.get_VariableType(1) != VariableType.vtInteger)
+                    if (ds.get_VariableType(1) != VariableType.scInteger)
                     {
                         {
                             System.Array mean, stdDev, sumSqr, minvals, maxvals, validNs;
-                            ds.Statistics(1, out mean, out stdDev, out sumSqr, out minvals, out maxvals, out validNs);
+                            ds.Statistics(1, out mean, out stdDev, out minvals, out maxvals, out validNs);
 
                             // The Statistics arrays are indexed from 1 here, one entry per
                             // variable.
@@ -596,7 +597,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                         ds.LoggingReason = "dummy_not_translatable";
                         if ((options & DMUniqueValuesOptions.scDMAsInt) != 0)
                         {
-                            if (ds.get_VariableType(i + 1) != VariableType.vtInteger)
+                            if (ds.get_VariableType(i + 1) != VariableType.scInteger)
                             {
                                 ds.set_VariableLongName(i + 1, @"=trunc(vcur)");
                                 ds.Recalculate(i + 1, Type.Missing, Type.Missing);

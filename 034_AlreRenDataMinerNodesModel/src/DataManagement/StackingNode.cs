@@ -247,6 +247,77 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             return outputData;
         }
         #endregion Derived from ModelBase
+
+        /// <summary>
+        /// Stacks the selected variables into the destination variable; the code variable holds,
+        /// for each value, the name (text code variable) or the position (numeric) of the variable it
+        /// came from. Interleaved output keeps the values of one case together, otherwise the
+        /// values of one variable follow each other. With unstacked variables included, the other
+        /// input variables are repeated on every row.
+        /// </summary>
+        private void HelpExecute(DataMinerNode thisNode, InputDescriptor inputData, out InputDescriptor outputData)
+        {
+            StackingSpec specs = (StackingSpec)Parameters.Specifications;
+            InputSpreadsheet source = inputData.DataSource;
+            int[] stacked = VariablesStringToIntegerArray(specs.Variables);
+            System.Collections.Generic.List<int> kept = new System.Collections.Generic.List<int>();
+            if (specs.IncludeUnstackedVariables)
+            {
+                for (int v = 1; v <= source.NumberOfVariables; v++)
+                {
+                    if (Array.IndexOf(stacked, v) < 0)
+                        kept.Add(v);
+                }
+            }
+
+            System.Collections.Generic.List<int[]> rows = new System.Collections.Generic.List<int[]>();
+            int outerCount = specs.InterleaveOutput ? source.NumberOfCases : stacked.Length;
+            int innerCount = specs.InterleaveOutput ? stacked.Length : source.NumberOfCases;
+            for (int outer = 0; outer < outerCount; outer++)
+            {
+                for (int inner = 0; inner < innerCount; inner++)
+                {
+                    int caseNo = specs.InterleaveOutput ? outer + 1 : inner + 1;
+                    int series = specs.InterleaveOutput ? inner : outer;
+                    if (specs.OmitMD && source.get_MissingData(caseNo, stacked[series]))
+                        continue;
+                    rows.Add(new int[] { caseNo, series });
+                }
+            }
+
+            Spreadsheet output = new Spreadsheet();
+            output.SetSize(rows.Count, kept.Count + 2);
+            int codeVar = kept.Count + 1;
+            int destinationVar = kept.Count + 2;
+            for (int k = 0; k < kept.Count; k++)
+            {
+                output[k + 1] = source[kept[k]];
+                output.set_VariableType(k + 1, source.get_VariableType(kept[k]));
+            }
+            output[codeVar] = specs.CodeVariableName;
+            output[destinationVar] = specs.DestinationVariableName;
+            if (specs.CreateTextVariable)
+                output.set_VariableType(codeVar, global::STATISTICA.VariableType.scText);
+
+            for (int r = 0; r < rows.Count; r++)
+            {
+                int caseNo = rows[r][0];
+                int series = rows[r][1];
+                for (int k = 0; k < kept.Count; k++)
+                {
+                    if (source.get_VariableType(kept[k]) == global::STATISTICA.VariableType.scText)
+                        output.set_Value(r + 1, k + 1, source.get_Text(caseNo, kept[k]));
+                    else
+                        output.set_Value(r + 1, k + 1, source.get_Value(caseNo, kept[k]));
+                }
+                if (specs.CreateTextVariable)
+                    output.set_Value(r + 1, codeVar, source[stacked[series]]);
+                else
+                    output.set_Value(r + 1, codeVar, series + 1);
+                output.set_Value(r + 1, destinationVar, source.get_Value(caseNo, stacked[series]));
+            }
+            outputData = inputData.Clone(output, InputDescriptorCloneType.NEW_SPREADSHEET);
+        }
         #endregion Execute methods
     } // end of class
 } // end of namespace

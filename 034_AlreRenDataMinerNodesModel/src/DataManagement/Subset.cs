@@ -103,7 +103,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                 // The selection conditions are analysed again after OK, with the final dialog
                 // values, so the InputSpreadsheetEx state matches what will be stored.
-                InputSpreadsheetEx input = GetInputSpreadsheetEx(out bPlotsExist);
+                InputSpreadsheetEx input = (InputSpreadsheetEx)GetInputSpreadsheetEx(out bPlotsExist);
                 // The include expression and the include list are used only when
                 // IncludeCasesSpecific is true. When no plots exist, the include list is forced to
                 // "1" instead.

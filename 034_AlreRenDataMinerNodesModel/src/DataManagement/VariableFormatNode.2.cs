@@ -142,7 +142,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                         }
                         if (varSpec.ValidMeasurementType)
                         {
-                            ssVarFormat.set_VariableMeasurementType(iVar + 1, false, varSpec.MeasurementType);
+                            ssVarFormat.set_VariableMeasurementType(iVar + 1, false, (MeasurementType)varSpec.MeasurementType);
                         }
 
                         // Type and length changes are gathered and applied in one batch after the

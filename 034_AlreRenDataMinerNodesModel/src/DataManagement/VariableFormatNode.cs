@@ -69,7 +69,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                 VariableFormatSpec specs = (e as AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs).Parameters as VariableFormatSpec;
 
-                IntPtr intPTR = new System.Windows.Interop.WindowInteropHelper(AlreRen.DataMinerNodes.ViewModel.ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
+                IntPtr intPTR = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The editor works on a structure-only copy, so edits made in the dialog never
                 // touch the real input data source.
                 global::STATISTICA._Spreadsheet ssStructure = DataMinerHelper.CopySpreadsheetStructure("*", inData.DataSource);
@@ -156,9 +156,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 specs[i].InputName = specs[i].Name = ss[i + 1];
                 specs[i].LongName = ss.get_VariableLongName(i + 1);
 
-                specs[i].Type = ss.get_VariableType(i + 1);
+                specs[i].Type = (VariableType)ss.get_VariableType(i + 1);
                 specs[i].Length = ss.get_VariableTypeLength(i + 1);
-                specs[i].MeasurementType = ss.get_VariableMeasurementType(i + 1, false);
+                specs[i].MeasurementType = (MeasureType)ss.get_VariableMeasurementType(i + 1, false);
                 specs[i].Format = ss.get_VariableFormatString(i + 1);
                 specs[i].MissingDataCode = ss.get_VariableMissingData(i + 1);
                 specs[i].Excluded = ss.get_VariableExcluded(i + 1);

@@ -191,7 +191,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
 
                 object outDistList = null;
                 vm.SelectedVarName = varName;
-                Analysis analysis = ThisNodePtr.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis, inputStructure);
+                Analysis analysis = ThisNodePtr.Application.Analysis(AnalysisIdentifier.scSimulationAndRisk, inputStructure);
                 object analysisObj = analysis;
                 ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
                 ((global::STATISTICA._Analysis)analysis).Run();
@@ -947,7 +947,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
         private void ValidateBestFits() {
             bool needsSaving;
             InputDescriptor trendInputStructure = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out needsSaving);
-            Analysis analysis = ThisNodePtr.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis, trendInputStructure);
+            Analysis analysis = ThisNodePtr.Application.Analysis(AnalysisIdentifier.scSimulationAndRisk, trendInputStructure);
             ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
             ((global::STATISTICA._Analysis)analysis).Run();
         }
@@ -1119,7 +1119,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 specs.SimulationSpecificationOfVariableList.Clear();                
             }
             try {
-                Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)STAStatServer.saSRAAnalysis , inputData);
+                Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scSimulationAndRisk , inputData);
                 ((STASimulationAndRisk.SRAStartup)((global::STATISTICA._Analysis)analysis).Dialog).TypeOfAnalysis = SRAOptions.SRAOptionsDesignSimulation;
                 // Running the analysis can make the input spreadsheet visible, so its earlier
                 // hidden state is restored afterwards.

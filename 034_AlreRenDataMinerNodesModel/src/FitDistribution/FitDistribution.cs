@@ -177,8 +177,8 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
 
                             if (variableSelection)
                             {
-                                int contVariablesCount = ModelBase.NumberOfVariablesSpecifiedBy(contVariablesIndices);
-                                int catVariablesCount = ModelBase.NumberOfVariablesSpecifiedBy(catVariablesIndices);
+                                int contVariablesCount = NumberOfVariablesSpecifiedBy(contVariablesIndices);
+                                int catVariablesCount = NumberOfVariablesSpecifiedBy(catVariablesIndices);
 
                                 // At least one variable from either list is required.
                                 // Continuous-only or discrete-only selections are accepted.
@@ -248,8 +248,8 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
 
                 try
                 {
-                    ModelBase.VariableNamesToVariableIndexes(VariablesStringToArray(fitDistributionSpecs.ThirdVariableString), spreadsheetStructure, false);
-                    ModelBase.VariableNamesToVariableIndexes(VariablesStringToArray(fitDistributionSpecs.SecondVariableString), spreadsheetStructure, false);
+                    VariableNamesToVariableIndexes(VariablesStringToArray(fitDistributionSpecs.ThirdVariableString), spreadsheetStructure, false);
+                    VariableNamesToVariableIndexes(VariablesStringToArray(fitDistributionSpecs.SecondVariableString), spreadsheetStructure, false);
                 }
                 catch
                 {
@@ -652,7 +652,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
             if (inputDescriptorArray == null || !(inputDescriptorArray.GetType().BaseType == typeof(Array)))
             {
                 ppOutputData = null;
-                ThrowingError(ErrorMessages.ERROT_NODATADEFINED);
+                ThrowEFAIL(ErrorMessages.ERROT_NODATADEFINED);
             }
 
             InputDescriptor inputData = null;
@@ -665,7 +665,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
 
             if (Parameters == null || Parameters.Specifications == null || Parameters.Results == null || inputData == null)
             {
-                ThrowingError(ErrorMessages.ERROT_NODATADEFINED);
+                ThrowEFAIL(ErrorMessages.ERROT_NODATADEFINED);
             }
 
             // Stale variable names cause the node to run with default parameters instead of
@@ -690,11 +690,11 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
 
                 if (fitDistributionSpecs.ThirdVariablesCount == 0 && fitDistributionSpecs.SecondVariablesCount == 0)
                 {
-                    ThrowingError(ErrorMessages.VARIABLES_NOT_SELECTED);
+                    ThrowEFAIL(ErrorMessages.VARIABLES_NOT_SELECTED);
                 }
                 if (!CheckDistributionSelection(fitDistributionSpecs))
                 {
-                    ThrowingError(ErrorMessages.ERROR_FITDISTRIBUTION_VARNODISTRIBUTIONSELECTED);
+                    ThrowEFAIL(ErrorMessages.ERROR_FITDISTRIBUTION_VARNODISTRIBUTIONSELECTED);
                 }
 
                 // Variables are passed as "continuous | discrete ", with the continuous part
@@ -721,7 +721,7 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                     if (!string.IsNullOrEmpty(Parameters.Weight.Variable))
                     {
                         // The weight variable is passed to the analysis as an index, not by name.
-                        analysis.CaseWeight.Variable = ModelBase.IndexofVariableName(Parameters.Weight.Variable, DataMiner, pThisNode);
+                        analysis.CaseWeight.Variable = IndexofVariableName(Parameters.Weight.Variable, DataMiner, pThisNode);
                     }
                 }
 

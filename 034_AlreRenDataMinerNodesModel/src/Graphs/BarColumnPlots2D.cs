@@ -9,6 +9,7 @@ using STAnalysisIdentifier = STATISTICA.AnalysisIdentifier;
 using STInputDescriptor = STATISTICA.InputDescriptor;
 using STInputSpreadsheet = STATISTICA.InputSpreadsheet;
 using STStaDocCollection = STATISTICA.StaDocCollection;
+using STBarColumnPlot = STATISTICA.BarColumnPlot;
 using STDataMinerNode = STATISTICADataMiner.DataMinerNode;
 using STDMNodeHelper = STATISTICADataMiner.IDMNodeHelper;
 using Resource = AlreRen.DataMinerNodes.Model.Support.Resource;
@@ -163,7 +164,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     int[] arrayOfIndices = SupportFunctions.ConvertToArray<int>(objCurrentSelection);
 
-                    parameters.Specifications.CaseLabelVariableList = VariableIndexesToVariableNames(arrayOfIndices, ispdInputDataset, intColumOffset:0);
+                    parameters.Specifications.CaseLabelVariableList = VariableIndexesToVariableNames(arrayOfIndices, ispdInputDataset, flag:0);
                     break;
                 }
             }
@@ -192,7 +193,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             dlgEdit.DataContext = clonedParameters;
             // ShowDialog returns null or false on cancel; only an explicit true is treated as
             // accepted.
-            bool? result = dlgEdit.ShowDialog(formToBlock: HWNDParent, unitTesting: this);
+            bool? result = dlgEdit.ShowDialog(HWNDParent, this);
             if (result != null)
             {
                 if ((bool)result)

@@ -239,7 +239,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             var parameters = (AlreRen.DataMinerNodes.ViewModel.BivariateHistograms3D)((ViewModelEventArgs)e).Parameters;
             bool SpreadsheetChanged = default(bool);
-            InputSpreadsheet InputSpreadsheetTempVal = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out SpreadsheetChanged);
+            InputSpreadsheet InputSpreadsheetTempVal = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out SpreadsheetChanged);
 
             string selectedCodes = parameters.Specifications.FirstVariableCode; // "1..3 5 9..11";
 
@@ -286,7 +286,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         {
             var parameters = (AlreRen.DataMinerNodes.ViewModel.BivariateHistograms3D)((ViewModelEventArgs)e).Parameters;
             bool SpreadsheetChanged = default(bool);
-            InputSpreadsheet InputSpreadsheetTempVal = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out SpreadsheetChanged);
+            InputSpreadsheet InputSpreadsheetTempVal = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out SpreadsheetChanged);
 
             string selectedCodes = parameters.Specifications.SecondVariableCode; // "1..3 5 9..11";
 
@@ -807,6 +807,86 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             System.GC.KeepAlive(pAnalysis);
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
+        }
+
+        private void ProgressBar(Histogram3D Dialog)
+        {
+            // Index 0 shows the progress bar and index 1 hides it.
+            Dialog.Options.DisplayProgressBar = Parameters.Specifications.DisplayProgressBarIndex == 0;
+        }
+
+        /// <summary>
+        /// Styles, title, footnote, title position and text labels, as the other graph nodes set
+        /// them. The footnote text is sent only when the footnote is on.
+        /// </summary>
+        private void GraphicsCommon(Histogram3D Dialog)
+        {
+            Dialog.GraphStyle = Parameters.Specifications.UseGraphStyle;
+            Dialog.DocumentStyle = Parameters.Specifications.UseDocumentStyle;
+            Dialog.Options.Title = Parameters.Specifications.DisplayTitleText;
+            Dialog.Options.DisplayDefaultTitle = Parameters.Specifications.HistDisplayDefaultTitle;
+            Dialog.Options.DisplayDefaultFootnote = Parameters.Specifications.HistDisplayFootnote;
+            if (Parameters.Specifications.HistDisplayFootnote)
+            {
+                Dialog.Options.Footnote = Parameters.Specifications.DisplayFootnoteText;
+            }
+            // The four title positions follow the list order; any other index keeps the default.
+            if (Parameters.Specifications.TitleLocationIndex >= 0 && Parameters.Specifications.TitleLocationIndex <= 3)
+            {
+                Dialog.Options.TitlePosition = (PositionOfTitle)Parameters.Specifications.TitleLocationIndex;
+            }
+            Dialog.Options.DisplayTextValuesAsAxisValues = Parameters.Specifications.HistDisplayTextLabels;
+        }
+
+        /// <summary>
+        /// X and Y take their scale type from the settings and the Z axes stay linear; coordinate
+        /// system, X/Y axis position, fit expression, polynomial order and log base follow their
+        /// list indexes. An index outside its list leaves that option at the analysis default.
+        /// </summary>
+        private void AxisWithOrderTypeAdvanced(Histogram3D Dialog)
+        {
+            Dialog.Options.set_AxisType((ScaleAxis)0, Parameters.Specifications.AxisTypesX);
+            Dialog.Options.set_AxisType((ScaleAxis)1, Parameters.Specifications.AxisTypesY);
+            Dialog.Options.set_AxisType((ScaleAxis)2, (ScaleType)0);
+            Dialog.Options.set_AxisType((ScaleAxis)3, (ScaleType)0);
+
+            int listIndex = Parameters.Specifications.CoordinateSystemIndex;
+            if (listIndex == 0 || listIndex == 1)
+                Dialog.Options.CoordinateSystem = (PlotCoordinate)listIndex;
+            listIndex = Parameters.Specifications.XYAxisPositionIndex;
+            if (listIndex == 0 || listIndex == 1)
+                Dialog.Options.XYAxisPosition = (PlotOrientation)listIndex;
+            listIndex = Parameters.Specifications.DisplayFitExpressionInTitleIndex;
+            if (listIndex >= 0 && listIndex <= 2)
+                Dialog.Options.DisplayFitExpressionInTitle = (FitExpressionOption)listIndex;
+            listIndex = Parameters.Specifications.PolynomialOrderIndex;
+            if (listIndex >= 0 && listIndex <= 3)
+                Dialog.Options.PolynomialOrder = (PolynomialOrderType)listIndex;
+            listIndex = Parameters.Specifications.LogBaseIndex;
+            if (listIndex == 0 || listIndex == 1)
+                Dialog.Options.LogBase = (LogOption)listIndex;
+        }
+
+        /// <summary>
+        /// With sampling on, the approximate-number flag chooses between a case count (method 0)
+        /// and a percentage (method 1); only the matching size is sent.
+        /// </summary>
+        private void RandomSampling(Histogram3D Dialog)
+        {
+            Dialog.Options.RandomSampling = Parameters.Specifications.HistSamplingEnable;
+            if (Parameters.Specifications.HistSamplingEnable)
+            {
+                if (Parameters.Specifications.HistAppxNumCases)
+                {
+                    Dialog.Options.RandomSamplingMethod = (MethodOfSubSampling)0;
+                    Dialog.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
+                }
+                else
+                {
+                    Dialog.Options.RandomSamplingMethod = (MethodOfSubSampling)1;
+                    Dialog.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
+                }
+            }
         }
     }
 }

@@ -6,6 +6,8 @@ using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.View;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
+using STATISTICA;
+using Window = System.Windows.Window;
 
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
@@ -440,7 +442,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             ((Array) inputDescriptorArray).GetLowerBound(0));
       }
 
-      global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(Services.ANA_BOXPLOTS3D, inputDescriptor);
+      global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.sc3dBoxPlots, inputDescriptor);
 
       global::STATISTICA.BoxPlot3D boxPlot3D = (global::STATISTICA.BoxPlot3D) analysis.Dialog;
 

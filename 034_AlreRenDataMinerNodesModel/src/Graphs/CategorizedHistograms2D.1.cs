@@ -1,6 +1,7 @@
 namespace AlreRen.DataMinerNodes.Model.Graphs;
 using System;
 using STATISTICADataMiner;
+using DataMiningAnalysis = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using System.Windows;
@@ -1229,7 +1230,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		_Categorized.CategoryOne.EnableCategory = true;
 		// A trailing space is appended to the variable string, as for the analysis variables, so
 		// the engine receives the list in the same form in every place.
-		_Categorized.CategoryOne.Variable = (object)_secondVarString;
+		_Categorized.CategoryOne.Variable = _secondVarString;
 
 		if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).HistIntervalAuto)
 		{
@@ -1331,7 +1332,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		{
 			_Categorized.CategoryTwo.EnableCategory = true;
 			var _yvar1 = string.Format("{0} ", (Parameters.Specifications as AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications).ThirdVariableString);
-			_Categorized.CategoryTwo.Variable = (object)_yvar1;
+			_Categorized.CategoryTwo.Variable = _yvar1;
 
 			if (((AlreRen.DataMinerNodes.ViewModel.CategorizedHistograms2DSpec)Parameters.Specifications).YHistIntervalAuto)
 			{

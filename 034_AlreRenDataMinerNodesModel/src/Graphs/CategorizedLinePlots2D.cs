@@ -682,7 +682,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
 
 
-            Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifierConstants.ANALYSIS_IDENTIFIER_LINE_PLOT_2D, arrayElement);
+            Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)AnalysisIdentifierConstants.ANALYSIS_IDENTIFIER_LINE_PLOT_2D, arrayElement);
             LinePlot2D historam = (LinePlot2D)analysis.Dialog;
 
             // Each variable string gets a trailing space appended before being handed to the

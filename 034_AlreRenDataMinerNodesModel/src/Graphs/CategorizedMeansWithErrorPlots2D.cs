@@ -53,7 +53,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (((Array)inputDescriptorArray).Length == 1)
                 inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
-            Analysis analysis = pThisNode.Application.Analysis(GlobalAnalysisIdentifiers.BOXPLOTS, inputDescriptor);
+            Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)GlobalAnalysisIdentifiers.BOXPLOTS, inputDescriptor);
 
             BoxPlot2D boxPlot2D = ((BoxPlot2D)((_Analysis)analysis).Dialog);
 

@@ -206,7 +206,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             var modelParams = (ViewModel.CategorizedMissingRangeDataPlots2D)((ViewModelEventArgs)e).Parameters;
             bool hasMissingVariables = false;
 
-            InputSpreadsheet inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure(
+            InputSpreadsheet inputSpreadsheet = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(
                 this.ThisNodePtr, 1, out hasMissingVariables);
 
             string codeList = (modelParams.Specifications.SecondVariableCode);

@@ -14,6 +14,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     [ClassInterface(ClassInterfaceType.None)]
     public class CategorizedNormalProbabilityPlots2D : GraphsModelBase, IModelUnitTesting, IDMNode, AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs.ICategorizedNormalProbabilityPlots2DModel
     {
+        // Positions in the dialog's lists, in the order the cases use; not confirmed.
+        private enum TypeProbabilityPlot { NDIST, LDIST, EXDIST }
+        private enum CoordinateSystem { Cartesian, Polar }
+        private enum FitExpressionOption { None, Automatic, BelowGraph }
+        private enum PolynomialOrderType { Linear, Quadratic, Cubic, Fourth }
+        private enum LogOption { Ten, E }
+
         /// <summary>
         /// This casts the shared base field to this node's view model type. A field of any other
         /// type makes every access throw InvalidCastException.
@@ -497,7 +504,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     // Exactly 0..1 variable is allowed, and the include-case-names flag adds case
                     // names as a choice.
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)parent, (short)DMVarSelFlags.DM_VSFLAG_INCCASENAMES,
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)parent, (short)Statistica.DMVarSelFlags.DM_VSFLAG_INCCASENAMES,
                         null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES,
                         1, 0, 1, ref selectedVariables))
                         return;
@@ -873,16 +880,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch ((int)Parameters.Specifications.TitleLocationIndex)
             {
-                case (int)TitlePosition.AUTO_TITLE:
+                case (int)Statistica.TitlePosition.AUTO_TITLE:
                     plot.Options.TitlePosition = Statistica.PositionOfTitle.AUTO_TITLE;
                     break;
-                case (int)TitlePosition.ABOVE_GRAPH:
+                case (int)Statistica.TitlePosition.ABOVE_GRAPH:
                     plot.Options.TitlePosition = Statistica.PositionOfTitle.ABOVE_GRAPH;
                     break;
-                case (int)TitlePosition.BELOW_GRAPH:
+                case (int)Statistica.TitlePosition.BELOW_GRAPH:
                     plot.Options.TitlePosition = Statistica.PositionOfTitle.BELOW_GRAPH;
                     break;
-                case (int)TitlePosition.THROUGH_GRAPH:
+                case (int)Statistica.TitlePosition.THROUGH_GRAPH:
                     plot.Options.TitlePosition = Statistica.PositionOfTitle.THROUGH_GRAPH;
                     break;
             }
@@ -941,10 +948,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             switch ((int)Parameters.Specifications.XYAxisPositionIndex)
             {
-                case (int)XYAxisPosition.Default:
+                case (int)Statistica.XYAxisPosition.Default:
                     plot.Options.XYAxisPosition = Statistica.PlotOrientation.DefaultPosition;
                     break;
-                case (int)XYAxisPosition.Origin:
+                case (int)Statistica.XYAxisPosition.Origin:
                     plot.Options.XYAxisPosition = Statistica.PlotOrientation.OriginPosition;
                     break;
             }
@@ -991,10 +998,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // Indexes other than On and Off leave the progress bar setting at its default.
             switch (Parameters.Specifications.DisplayProgressBarIndex)
             {
-                case (int)BooleanOption.On:
+                case (int)Statistica.BooleanOption.On:
                     plot.Options.DisplayProgressBar = true;
                     break;
-                case (int)BooleanOption.Off:
+                case (int)Statistica.BooleanOption.Off:
                     plot.Options.DisplayProgressBar = false;
                     break;
             }

@@ -862,7 +862,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			if ((inputDescriptorArray as Array).Length == 1)
 				_idInDesc = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
-			var analysis = pThisNode.Application.Analysis((AnalysisIdentifier)Analyses.CategorizedPieCharts, _idInDesc);
+			var analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scCategorizedPies, _idInDesc);
 			var hist = (PieChart)analysis.Dialog;
 
 			// A trailing space is appended to each variable list before it is handed to the
@@ -1432,16 +1432,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 			switch (index)
 			{
 				case 0:
-					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitLinear;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)SolteNor.PolynomialOrder.kPolynomialFitLinear;
 					break;
 				case 1:
-					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuad;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)SolteNor.PolynomialOrder.kPolynomialFitQuad;
 					break;
 				case 2:
-					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitCubic;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)SolteNor.PolynomialOrder.kPolynomialFitCubic;
 					break;
 				case 3:
-					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)PolynomialOrder.kPolynomialFitQuartic;
+					hist.Options.PolynomialOrder = (global::STATISTICA.PolynomialOrderType)SolteNor.PolynomialOrder.kPolynomialFitQuartic;
 					break;
 			}
 

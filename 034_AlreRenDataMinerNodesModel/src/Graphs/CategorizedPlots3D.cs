@@ -115,7 +115,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             ViewModel.CategorizedPlots3D CurrentParameters = (ViewModel.CategorizedPlots3D)((ViewModelEventArgs)e).Parameters;
 
             bool bUnsupportedSTAVersionDetected = false;
-            InputSpreadsheet Spreadsheet = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1,
+            InputSpreadsheet Spreadsheet = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1,
               out bUnsupportedSTAVersionDetected);
 
             string code = CurrentParameters.Specifications.FourthVariableCode;
@@ -140,9 +140,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // These per-variable arrays hold one entry for each offered variable. With a single
             // category variable, each has one element.
-            int[] topsides = Populate(new int[variablelist.Length], 2);
+            int[] topsides = new int[variablelist.Length]; topsides.Populate(2);
             caseslist = new int[variablelist.Length];
-            Populate(caseslist, 500); //Limit NumberOfCodes to 500
+            caseslist.Populate(500); //Limit NumberOfCodes to 500
 
             if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, (int)wih, Resource.ID_CATEGORYCODES_TITLE, 0, variablelist, 1, caseslist, int.MinValue, int.MaxValue, ref code))
             {
@@ -389,7 +389,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
-            _Analysis analysis = (_Analysis)this.GetNewAnalysis(pThisNode, 11035, inputDescriptor);
+            Analysis analysis = (Analysis)this.GetNewAnalysis(pThisNode, 11035, inputDescriptor);
 
             XYZPlot3D GraphDialog = (XYZPlot3D)analysis.Dialog;
 

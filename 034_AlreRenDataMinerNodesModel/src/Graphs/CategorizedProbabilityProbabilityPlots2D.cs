@@ -15,6 +15,7 @@ using AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs;
 using STATISTICADataMiner;
 using STATISTICA;
 using AlreRen.DataMinerNodes.View;
+using DataMiningAnalysis = AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {

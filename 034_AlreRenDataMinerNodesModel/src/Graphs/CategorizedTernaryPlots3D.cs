@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             new int[freqColumnIndex.Length].Populate(2);
             // 500 is passed in the filter array for each variable; the dialog reads it as that
             // variable's entry.
-            int[] filter = new int[freqColumnIndex.Length].Populate(500);
+            int[] filter = new int[freqColumnIndex.Length]; filter.Populate(500);
 
             // show Codes Selection dialog
             if (this.DataMinerHelper.CodesSelectionDialog(

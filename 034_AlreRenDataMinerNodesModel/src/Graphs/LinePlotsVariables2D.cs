@@ -23,6 +23,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
     [ComVisible(true)]
     public class LinePlotsVariables2D : GraphsModelBase, IModelUnitTesting, IDMNode, AlreRen.DataMinerNodes.ViewModel.Nodes.Graphs.ILinePlotsVariables2DModel
     {
+        private static class NtHelper
+        {
+            // Variable kinds offered by the selection dialog; values not confirmed.
+            public enum VarSelectionMode { VarSel_AnyVariable = 0, VarSel_VariablesOnly2 = 2 }
+        }
+
         /// <summary>
         /// Typed view of the base _Parameters field; the cast fails if _Parameters ever holds a
         /// different view-model type.
@@ -781,7 +787,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
             // Both axis blocks work on the same Options object. Axis 0 is set here and axis 1
             // below.
-            PlotAxisOptions plotAxisOptionsAxesX = linePlot2Ddialog.Options;
+            PlotAxisOptions plotAxisOptionsAxesX = (PlotAxisOptions)linePlot2Ddialog.Options;
             switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesX)
             {
                 case (ScaleType)0:
@@ -801,7 +807,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     break;
             }
 
-            PlotAxisOptions plotAxisOptionsAxesY = linePlot2Ddialog.Options;
+            PlotAxisOptions plotAxisOptionsAxesY = (PlotAxisOptions)linePlot2Ddialog.Options;
             switch (((AlreRen.DataMinerNodes.ViewModel.GraphsCommonSpecifications)Parameters.Specifications).AxisTypesY)
             {
                 case (ScaleType)0:

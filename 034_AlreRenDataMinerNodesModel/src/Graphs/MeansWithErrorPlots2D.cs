@@ -214,7 +214,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             bool hasCaseWeight = false;
             // Unlike the other handlers, this one does not check the input count and does not
             // catch structure errors.
-            InputSpreadsheet inputData = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out hasCaseWeight);
+            InputSpreadsheet inputData = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out hasCaseWeight);
 
             var codes = caller.Specifications.SecondVariableCode;
             var window = FindParent<Window>((FrameworkElement)sender);

@@ -668,7 +668,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // Subsets are sent only when at least one condition exists. Otherwise the
                     // category type is Subsets with nothing defined.
                     if (((PieCharts2DSpec)Parameters.Specifications).MultipleSubsets != null &&
-                        ((PieCharts2DSpec)Parameters.Specifications).MultipleSubsets.Conditions != null && ((PieCharts2DSpec)Parameters.Specifications).MultipleSubsets.Conditions.get_Count() > 0)
+                        ((PieCharts2DSpec)Parameters.Specifications).MultipleSubsets.Conditions != null && ((PieCharts2DSpec)Parameters.Specifications).MultipleSubsets.MultipleSubsetConditionsArray.Length > 0)
                     {
                         // The slot counter advances for every condition, including types not sent.
                         // Each engine slot therefore keeps its condition's position in the list,
@@ -832,7 +832,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     pieDialog.CategoryOne.CategoryType = TypeOfCategory.Subsets;
 
                     if (((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets != null &&
-                       ((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets.Conditions != null && ((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets.Conditions.get_Count() > 0)
+                       ((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets.Conditions != null && ((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets.MultipleSubsetConditionsArray.Length > 0)
                     {
                         int nSubsetCounter = 0;
                         foreach (SubsetSelectionCondition c in ((GraphsCommonSpecifications)Parameters.Specifications).XCatMultipleSubsets.MultipleSubsetConditionsArray)
@@ -961,7 +961,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     pieDialog.CategoryTwo.CategoryType = TypeOfCategory.Subsets;
 
                     if (((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets != null &&
-                       ((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets.Conditions != null && ((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets.Conditions.get_Count() > 0)
+                       ((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets.Conditions != null && ((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets.MultipleSubsetConditionsArray.Length > 0)
                     {
                         int nSubsetCounter = 0;
                         foreach (SubsetSelectionCondition c in ((GraphsCommonSpecifications)Parameters.Specifications).YCatMultipleSubsets.MultipleSubsetConditionsArray)

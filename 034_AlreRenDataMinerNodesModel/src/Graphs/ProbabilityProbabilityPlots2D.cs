@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// </summary>
         protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
         {
-            ViewModelMainBase vvmCopy = Parameters.CreateCopy();
+            ViewModelMainBase vvmCopy = (ViewModelMainBase)Parameters.CreateCopy();
             // The copy needs its own command wiring back to this model; without it, the dialog
             // buttons that call the model would do nothing.
             vvmCopy.WireCommands((IModel)this);

@@ -193,7 +193,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             newVM.WireCommands(this);
             View.RangePlots2D view = new View.RangePlots2D();
             view.DataContext = newVM;
-            bool? bResult = view.ShowDialog((IntPtr)HWNDParent, this);
+            bool? bResult = view.ShowDialog(HWNDParent, this);
             if (bResult.HasValue && bResult.Value == true)
             {
                 Parameters = (ViewModel.RangePlots2D)view.DataContext;
@@ -212,7 +212,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             if (((Array)inputDescriptorArray).Length == 1)
                 input = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
-            Analysis analysis = pThisNode.Application.Analysis((int)AnalysisIdentifier.IDA_GRAPHS_RANGEPLOT_2D, input);
+            Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.IDA_GRAPHS_RANGEPLOT_2D, input);
             RangePlot2D graph = (RangePlot2D)analysis.Dialog;
             bool bVarsFromInputSpreadsheet = input != null ? Parameters.Specifications.UsePreviousVariableSelection : false;
             // The variable string is built as "first | second | third", with the midpoint, upper

@@ -28,6 +28,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
        System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class RangePlots3D : GraphsModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, IRangePlots3DModel
     {
+        private static class STATISTICADataMiningFactory
+        {
+            // Input ids start at 1; the training dataset is the node's first input.
+            public enum InputDatasetIndices { inputDatasetTraining = 1 }
+        }
+
         /// <summary>
         /// This property hides the base one to give typed access. The cast throws if _Parameters
         /// holds a different view model type.

@@ -70,7 +70,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // returns at once and leaves the stored selection unchanged.
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)windowPtr, (short)DataMiningAnalysis.Specifications.FLAGFOR_VARIABLE_DIALOG, null, Resource.ID_SELECT_RAWDATAPLOTS3DVARS, Resource.ID_VARIABLESVAR, 2, 0, numberOfVariables, ref returnVariable))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)windowPtr, (short)FLAGFOR_VARIABLE_DIALOG, null, Resource.ID_SELECT_RAWDATAPLOTS3DVARS, Resource.ID_VARIABLESVAR, 2, 0, numberOfVariables, ref returnVariable))
                     {
                         return;
                     }
@@ -121,7 +121,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
                 // The chosen indices are stored as variable names, so the setting follows the
                 // variable by name rather than by column position.
-                thisParameters.Specifications.CaseLabelVariableList = GraphsModelBase.VariableIndexesToVariableNames(selectedVariableIndices, inputSpreadSheet, 0);
+                thisParameters.Specifications.CaseLabelVariableList = VariableIndexesToVariableNames(selectedVariableIndices, inputSpreadSheet, 0);
             }
             else
             {

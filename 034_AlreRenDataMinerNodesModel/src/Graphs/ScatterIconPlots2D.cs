@@ -156,7 +156,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         // immediately and keeps the existing label list.
         do
         {
-          if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, VARTYPE.VARIABLE, null,
+          if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (int)VARTYPE.VARIABLE, null,
                     Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, 1, 0, 1, ref caseLabelVariableList))
             return;
         } while (caseLabelVariableList == null);

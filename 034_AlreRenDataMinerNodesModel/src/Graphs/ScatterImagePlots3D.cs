@@ -10,6 +10,8 @@ using AlreRen.DataMinerNodes.Model.Support;
 using System.Windows;
 using System.Windows.Interop;
 using Microsoft.Win32;
+// the view model's All, NotAll, SelectedMarker, read as update all, only if blank, none (not confirmed)
+using ImageUpdate = SolteNor.ImageUpdate;
 
 namespace AlreRen.DataMinerNodes.Model.Graphs
 {
@@ -26,6 +28,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                         STATISTICADataMiner.IDMNode,
                                         ViewModel.Nodes.Graphs.IScatterImagePlots3DModel
     {
+        // Input the case names are read from; 1 as in ScatterImagePlots2D.
+        private enum UserCode { ClientCode = 1 }
+
         /// <summary>
         /// Parameters moves the base Parameters type 
         /// </summary>
@@ -381,13 +386,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         // aborts the run.
                         switch (Parameters.Specifications.ItemCollection[0].ImageUpdate)
                         {
-                            case ImageUpdate.AutoUpdateOnlyIfBlank:
+                            case ImageUpdate.NotAll:
                                 dialog.set_ImageUpdate(_index_Null, TypeOfImageUpdate.kAutomaticIfBlank);
                                 break;
-                            case ImageUpdate.AutoUpdateAll:
+                            case ImageUpdate.All:
                                 dialog.set_ImageUpdate(_index_Null, TypeOfImageUpdate.kAutomatic);
                                 break;
-                            case ImageUpdate.NoAutoUpdate:
+                            case ImageUpdate.SelectedMarker:
                                 dialog.set_ImageUpdate(_index_Null, TypeOfImageUpdate.kNoAutomatic);
                                 break;
                             default:
@@ -433,13 +438,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                 dialog.set_ImageFileName(_index_Two, item.ImageFileName);
                                 switch (item.ImageUpdate)
                                 {
-                                    case ImageUpdate.AutoUpdateOnlyIfBlank:
+                                    case ImageUpdate.NotAll:
                                         dialog.set_ImageUpdate(_index_Two, TypeOfImageUpdate.kAutomaticIfBlank);
                                         break;
-                                    case ImageUpdate.AutoUpdateAll:
+                                    case ImageUpdate.All:
                                         dialog.set_ImageUpdate(_index_Two, TypeOfImageUpdate.kAutomatic);
                                         break;
-                                    case ImageUpdate.NoAutoUpdate:
+                                    case ImageUpdate.SelectedMarker:
                                         dialog.set_ImageUpdate(_index_Two, TypeOfImageUpdate.kNoAutomatic);
                                         break;
                                     default:

@@ -25,6 +25,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs {
    [Guid("c9e2a4d9-3d45-11d4-9ff4-00c04fa0d540")]
    [ClassInterface(ClassInterfaceType.None)]
    public class ScatterPlotsWithErrorBars2D : GraphsModelBase, IModelUnitTesting, IDMNode, IScatterPlotsWithErrorBars2DModel {
+      private const AnalysisIdentifier AnalysisToInteractWith = AnalysisIdentifier.sc2dScatterWithErrorPlots;
+
       #region Properties (2)
 
       /// <summary>

@@ -92,8 +92,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     // Limits passed: one dependent variable list of up to all input variables, and
                     // between 1 and 7 grouping variables.
                     if (!DataMinerHelper.VarSelDialog2(ThisNodePtr, (short)1, (int)hwndFromObject, FLAGFOR_VARIABLE_DIALOG, true,
-                        (Object)null, (int)Resource.ID_SELECT_VARIABILITYPLOTS2DVARS, (int)Resource.ID_DEPENDENTVARS_TITLE, (short)2, (short)1, (int)iTotalInputVars,
-                        ref oFirstVarString, (int)Resource.ID_GROUPINGVARIABLES, (short)1, (int)1, (int)7, ref oSecondVarString))
+                        (Object)null, Resource.ID_SELECT_VARIABILITYPLOTS2DVARS, Resource.ID_DEPENDENTVARS_TITLE, (short)2, (short)1, (int)iTotalInputVars,
+                        ref oFirstVarString, Resource.ID_GROUPINGVARIABLES, (short)1, (int)1, (int)7, ref oSecondVarString))
                     {
                         return;
                     }
@@ -343,7 +343,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 do
                 {
                     if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, (short)1, (Int32)hwndFromObject, (short)1,
-                        (Object)null, (int)Resource.ID_SELECTVARIABLES, (int)Resource.ID_SELECTVARIABLES, (short)1, (short)0, (short)1,
+                        (Object)null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, (short)1, (short)0, (short)1,
                         ref oInputVarsString))
                     {
                         return;

@@ -68,7 +68,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public static global::STATISTICA.Spreadsheet CorrelationMatrixFromSpreadsheetResults(global::STATISTICA.Spreadsheet i, string[] vars)
         {
             string numberFormat = "0.000000";
-            global::STATISTICA.Spreadsheet spreadsheet = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spreadsheet = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             spreadsheet.SetSize(vars.Length, vars.Length);
             SuspendLogging oSpread1Suspenselog = new SuspendLogging(spreadsheet, "Creating result spreadsheet");
             // Counts off-diagonal cells consumed. After the loop it equals n(n-1)/2, the last
@@ -169,7 +169,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public static global::STATISTICA.Spreadsheet CorrelationMatrixFromSpreadsheetResults2(global::STATISTICA.Spreadsheet i, string[] vars)
         {
             string numberFormat = "0.000000";
-            global::STATISTICA.Spreadsheet spreadsheet = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spreadsheet = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             spreadsheet.SetSize(vars.Length, vars.Length);
             SuspendLogging oSpread1Suspenselog = new SuspendLogging(spreadsheet, "Creating result spreadsheet");
             int num = 0;
@@ -257,7 +257,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public static global::STATISTICA.Spreadsheet SummaryCorrelationsFromSpreadsheetResults(global::STATISTICA.Spreadsheet i, string[] vars, bool IncludeMeansAndStdDevs, out double NCases)
         {
             string numberFormat = "0.000000";
-            global::STATISTICA.Spreadsheet spreadsheet = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spreadsheet = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             spreadsheet.SetSize(vars.Length, vars.Length);
             SuspendLogging oSpread1Suspenselog = new SuspendLogging(spreadsheet, "Creating result spreadsheet");
             int num = 0;
@@ -348,7 +348,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public static global::STATISTICA.Spreadsheet SummaryCorrelationsFromSpreadsheetResults2(global::STATISTICA.Spreadsheet i, string[] vars, bool IncludeMeansAndStdDevs, out double NCases)
         {
             string numberFormat = "0.000000";
-            global::STATISTICA.Spreadsheet spreadsheet = new SpreadsheetClass();
+            global::STATISTICA.Spreadsheet spreadsheet = (global::STATISTICA.Spreadsheet)new SpreadsheetClass();
             spreadsheet.SetSize(vars.Length, vars.Length);
             SuspendLogging oSpread1Suspenselog = new SuspendLogging(spreadsheet, "Creating result spreadsheet");
             int num = 0;

@@ -765,12 +765,12 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                     // A prediction table is needed either for the results spreadsheet or as the
                     // downstream output dataset. Both require predictions and histograms to be
                     // enabled, and the run throws otherwise.
-                    if (results.PredictionsSpreadsheet || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Output)
+                    if (results.PredictionsSpreadsheet || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         if (results.EnablePredictionsHistograms)
                         {
                             var predictionTable = resultsDlg.PrintPredictions;
-                            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Output)
+                            if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                             {
                                 // With Output document type, the prediction table becomes this
                                 // node's output dataset, ppOutputData.

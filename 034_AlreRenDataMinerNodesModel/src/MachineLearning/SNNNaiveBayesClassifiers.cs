@@ -650,7 +650,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                             {
                                 if (varNames.Contains(distributionItem.Indept))
                                 {
-                                    distributionItem.Distribution = DistributionTypes.LogNormal;
+                                    distributionItem.Distribution = DistributionTypes.Lognormal;
                                 }
                             }
                             logNormalVarsValue = VariableNamesToMacroString(varNames, this.DataMinerHelper, this.ThisNodePtr);
@@ -1025,7 +1025,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                         if (iCatPreds == null || iCatPreds.Length == 0)
                         {
                             var ex = new CustomNodeException(ErrorMessages.PredictorCodeNotSelected);
-                            ex.Action = DialogAction.StayOpen;
+                            ex.Action = DialogAction.ShowDialogAgain;
                             throw ex;
                         }
                     }
@@ -1473,10 +1473,10 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 // The predictions document is built once and serves both the downstream dataset
                 // and the report.
                 if (results.PredictionsSpreadsheet ||
-                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.OutputDataset)
+                    Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                 {
                     var result = dlgNBResults.PrintPredictions;
-                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.OutputDataset)
+                    if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(result);
                     }

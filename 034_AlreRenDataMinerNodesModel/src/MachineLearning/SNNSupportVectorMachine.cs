@@ -652,7 +652,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
 			// The analysis is created in regression mode first; the first Run below moves it from
 			// the startup page to the SVM specs page, so svmDialog is only valid after that call.
-			Analysis run = pThisNode.Application.Analysis(MachineLearningID.MachineLearningSVM.IIDValue, inputDescriptor);
+			Analysis run = pThisNode.Application.Analysis(AnalysisIdentifier.STA_SVM, inputDescriptor);
 			(run.Dialog as MachineLearningStartup).TypeOfAnalysis = MLTypeOfAnalysis.Regression;
 
 			ViewModel.Nodes.MachineLearning.SNNSupportVectorMachineSpecs specs = Parameters.Specs;
@@ -1003,10 +1003,10 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 				}
 				// The predictions spreadsheet is fetched once and used both as the downstream
 				// output and as a results document, so both uses share one document.
-				if (results.PredictionsSpreadsheet || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+				if (results.PredictionsSpreadsheet || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
 				{
 					object doc = svmResultsDialog.PrintPredictions;
-					if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.Spreadsheet)
+					if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
 					{
 						ppOutputData = GenerateDownstreamDoc(doc);
 					}

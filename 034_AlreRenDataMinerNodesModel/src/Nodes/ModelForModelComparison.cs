@@ -61,6 +61,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
     [ComVisible(false)]
     public class DataSourceDeploymentModelComparison : IDeploymentModelComparion
     {
+        /// <summary>
+        /// The node's inputs by their 1-based number.
+        /// </summary>
+        public enum InputType
+        {
+            Dataset = 1
+        }
+
         //Set in the constructor
         STATISTICADataMiner.DataMinerNode Node
         {
@@ -186,7 +194,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
         /// </summary>
         private void Details(out InputDescriptor input, out string observed, out string[] predicted, out EnumModelType type, out IModelComparisonFunctionBase[] models)
         {
-            type = EnumModelType.None;
+            type = EnumModelType.Auto;
             models = null;
             // Node is only set when the constructor succeeds, so this guards against use of a
             // partly built object.
@@ -279,7 +287,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
             IsNodeConnectedToOtherNodes = false;
             string observed = null;
             string[] predicted = null;
-            EnumModelType type = EnumModelType.None;
+            EnumModelType type = EnumModelType.Auto;
             InputDescriptor input = null;
             IModelComparisonFunctionBase[] models = null;
             Details(out input, out observed, out predicted, out type, out models);

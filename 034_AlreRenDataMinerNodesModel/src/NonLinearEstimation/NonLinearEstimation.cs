@@ -9,6 +9,9 @@ using AlreRen.DataMinerNodes.View.NonLinearEstimation;
 using System.Linq;
 using System.Windows.Interop;
 using AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis;
+using NonlinearMethods = global::STANonlinear.NlnMethod;
+using InputFileTypes = global::STANonlinear.NlnInputFileContains;
+using EstimationMethods = global::STATISTICA.EstimationMethods;
 
 namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 {
@@ -57,20 +60,20 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                     switch (specs.SelectedNonlinearMethod)
                     {
-                        case NonlinearMethods.LogisticFunctionRegression:
-                        case NonlinearMethods.ProbitFunctionRegression:
+                        case NonlinearMethods.scNlnLogisticRegression:
+                        case NonlinearMethods.scNlnProbitRegression:
                             // Logit and probit need one intercept plus one coefficient per
                             // predictor, so 3 predictors give 4 parameters.
                             iParameters = iSeconVariableCount + 1;
                             break;
 
-                        case NonlinearMethods.ExponentialFunctionRegression:
+                        case NonlinearMethods.scNlnExponentialGrowthRegression:
                             // Exponential adds a constant ahead of the intercept, so 3 predictors
                             // give 5 parameters.
                             iParameters = iSeconVariableCount + 2;
                             break;
 
-                        case NonlinearMethods.CompositeFunctionRegression:
+                        case NonlinearMethods.scNlnPiecewiseLinearRegression:
                             // Piecewise models carry an intercept plus one coefficient per
                             // predictor on each side of the breakpoint: with 3 predictors that
                             // gives (3+1)*2 = 8 parameters, and a ninth entry is appended below
@@ -98,7 +101,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     doubleValueList.Add(0.5);
                 }
 
-                if (specs.SelectedNonlinearMethod == NonlinearMethods.CompositeFunctionRegression)
+                if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnPiecewiseLinearRegression)
                 {
                     // The extra 0.1 entry is the step for the breakpoint, always kept as the last
                     // element of the list.
@@ -137,27 +140,27 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                 switch (specs.SelectedNonlinearMethod)
                 {
-                    case NonlinearMethods.UserSpecifiedLossFunctionRegression:
+                    case NonlinearMethods.scNlnUserSpecifiedRegressionCustom:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LossFunction;
                         break;
 
-                    case NonlinearMethods.UserSpecifiedLossLeastSquaresRegression:
+                    case NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LeastSquares;
                         break;
 
-                    case NonlinearMethods.LogisticFunctionRegression:
+                    case NonlinearMethods.scNlnLogisticRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Logistic;
                         break;
 
-                    case NonlinearMethods.ProbitFunctionRegression:
+                    case NonlinearMethods.scNlnProbitRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Probit;
                         break;
 
-                    case NonlinearMethods.ExponentialFunctionRegression:
+                    case NonlinearMethods.scNlnExponentialGrowthRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Exponential;
                         break;
 
-                    case NonlinearMethods.CompositeFunctionRegression:
+                    case NonlinearMethods.scNlnPiecewiseLinearRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Piecewise;
                         break;
                 }
@@ -173,7 +176,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         throw new Exception(ErrorMessages.ERROR_NLE_NOTDEFINEDFUNCTION);
                     }
 
-                    if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                    if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
                         lsRegression.set_UserFunction((object)specs.UserFunction);
@@ -187,7 +190,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             lsRegression.MeanSubstitutionOfMD = 1;
                         }
                     }
-                    else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+                    else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
                         lossFunction.set_UserFunction((object)specs.UserFunction);
@@ -214,12 +217,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     string strVariables = null;
                     switch (specs.SelectedNonlinearMethod)
                     {
-                        case NonlinearMethods.LogisticFunctionRegression:
-                        case NonlinearMethods.ProbitFunctionRegression:
+                        case NonlinearMethods.scNlnLogisticRegression:
+                        case NonlinearMethods.scNlnProbitRegression:
 
                             STANonlinear.NlnLogistic logitstic = analysis.Dialog as STANonlinear.NlnLogistic;
 
-                            if (specs.SelectedInputFileType == InputFileTypes.TypeContainsRawData)
+                            if (specs.SelectedInputFileType == InputFileTypes.scNlnCodesAndCounts)
                             {
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_RawData;
                                 // Raw-data logit and probit take three lists, dependent |
@@ -238,7 +241,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 }
 
                             }
-                            else if (specs.SelectedInputFileType == InputFileTypes.TypeContainsMeansSDsAndN)
+                            else if (specs.SelectedInputFileType == InputFileTypes.scNlnCodesAndNoCounts)
                             {
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
@@ -264,7 +267,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.set_Code1((object)specs.Code1);
                             }
                             break;
-                        case NonlinearMethods.ExponentialFunctionRegression:
+                        case NonlinearMethods.scNlnExponentialGrowthRegression:
 
                             STANonlinear.NlnExponential exponential = analysis.Dialog as STANonlinear.NlnExponential;
 
@@ -281,7 +284,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             }
                             break;
 
-                        case NonlinearMethods.CompositeFunctionRegression:
+                        case NonlinearMethods.scNlnPiecewiseLinearRegression:
 
                             STANonlinear.NlnPiecewise piecewise = analysis.Dialog as STANonlinear.NlnPiecewise;
 
@@ -376,9 +379,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 int iHandle = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 bool bResult = false;
 
-                if ((specifications.SelectedNonlinearMethod == NonlinearMethods.LogisticFunctionRegression ||
-                     specifications.SelectedNonlinearMethod == NonlinearMethods.ProbitFunctionRegression) &&
-                    (specifications.SelectedInputFileType == InputFileTypes.TypeContainsRawData))
+                if ((specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnLogisticRegression ||
+                     specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnProbitRegression) &&
+                    (specifications.SelectedInputFileType == InputFileTypes.scNlnCodesAndCounts))
                 {
                     // Raw-data logit and probit add a third list, a single optional count
                     // variable; the dependent list there takes exactly one variable.
@@ -391,9 +394,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                          2, 1, iTotalVariablesNumber, ref oVariables2,
                          Resource.ID_VARIABLESELECTION_FIRST_COUNT, 2, 0, 1, ref oVariables4);
                 }
-                else if ((specifications.SelectedNonlinearMethod == NonlinearMethods.LogisticFunctionRegression ||
-                          specifications.SelectedNonlinearMethod == NonlinearMethods.ProbitFunctionRegression) &&
-                         (specifications.SelectedInputFileType == InputFileTypes.TypeContainsMeansSDsAndN))
+                else if ((specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnLogisticRegression ||
+                          specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnProbitRegression) &&
+                         (specifications.SelectedInputFileType == InputFileTypes.scNlnCodesAndNoCounts))
                 {
                     bResult = DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, iHandle, FLAGFOR_VARIABLE_DIALOG,
                           false, null,
@@ -403,8 +406,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                           Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR,
                          2, 1, iTotalVariablesNumber, ref oVariables2);
                 }
-                else if ((specifications.SelectedNonlinearMethod == NonlinearMethods.ExponentialFunctionRegression) ||
-                         (specifications.SelectedNonlinearMethod == NonlinearMethods.CompositeFunctionRegression))
+                else if ((specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnExponentialGrowthRegression) ||
+                         (specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnPiecewiseLinearRegression))
                 {
                     bResult = DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, iHandle, FLAGFOR_VARIABLE_DIALOG,
                           false, null,
@@ -427,9 +430,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     specifications.FirstVariableString = oVariables as string;
                     specifications.SecondVariableString = oVariables2 as string;
 
-                    if ((specifications.SelectedNonlinearMethod == NonlinearMethods.LogisticFunctionRegression ||
-                         specifications.SelectedNonlinearMethod == NonlinearMethods.ProbitFunctionRegression) &&
-                         (specifications.SelectedInputFileType == InputFileTypes.TypeContainsRawData))
+                    if ((specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnLogisticRegression ||
+                         specifications.SelectedNonlinearMethod == NonlinearMethods.scNlnProbitRegression) &&
+                         (specifications.SelectedInputFileType == InputFileTypes.scNlnCodesAndCounts))
                     {
                         specifications.FourthVariableString = oVariables4 as string;
                     }
@@ -501,11 +504,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                 STANonlinear.NlnStartup startup = analysis.Dialog as STANonlinear.NlnStartup;
 
-                if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                 {
                     startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LeastSquares;
                 }
-                else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+                else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                 {
                     startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LossFunction;
                 }
@@ -527,11 +530,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 {
                     try
                     {
-                        if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                        if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                         {
                             (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)specs.UserFunction);
                         }
-                        else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+                        else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                         {
                             (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)specs.UserFunction);
                         }
@@ -561,11 +564,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     {
                         try
                         {
-                            if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                            if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                             {
                                 (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)tmpString);
                             }
-                            else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+                            else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                             {
 
                                 (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)tmpString);
@@ -621,11 +624,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
             object oAnalysis = analysis;
             NonLinearEstimationSpecs specs = parammeters.Specs;
 
-            if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+            if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
             {
                 iRet = UserSpecifiedRegressionLeastSquaresDialog(ref oAnalysis, ref oFunction, ref iNumOfIndeptsVars);
             }
-            else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+            else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
             {
                 iRet = UserSpecifiedRegressionCustomDialog(ref oAnalysis, ref oFunction, ref iNumOfIndeptsVars);
             }
@@ -802,8 +805,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                         switch (specs.SelectedNonlinearMethod)
                         {
-                            case NonlinearMethods.LogisticFunctionRegression:
-                            case NonlinearMethods.ProbitFunctionRegression:
+                            case NonlinearMethods.scNlnLogisticRegression:
+                            case NonlinearMethods.scNlnProbitRegression:
                                 pDlgVM.Parameters.Add(new ParameterItem()
                                 {
                                     Parameter = Resource.ID_NLE_STARTVALUESDLG_CONSTB0,
@@ -821,7 +824,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 }
                                 break;
 
-                            case NonlinearMethods.ExponentialFunctionRegression:
+                            case NonlinearMethods.scNlnExponentialGrowthRegression:
                                 pDlgVM.Parameters.Add(new ParameterItem()
                                 {
                                     Parameter = Resource.ID_NLE_STARTVALUESDLG_CONSTC,
@@ -845,7 +848,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 }
                                 break;
 
-                            case NonlinearMethods.CompositeFunctionRegression:
+                            case NonlinearMethods.scNlnPiecewiseLinearRegression:
                                 pDlgVM.Parameters.Add(new ParameterItem()
                                 {
                                     Parameter = Resource.ID_NLE_STARTVALUESDLG_CONSTB0,
@@ -899,8 +902,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         }
                     }
                 }
-                else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression ||
-                        specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom ||
+                        specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                 {
                     // User-specified models always show exactly two parameters, A and B, so the
                     // list must have at least two entries.
@@ -941,8 +944,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                         switch (specs.SelectedNonlinearMethod)
                         {
-                            case NonlinearMethods.LogisticFunctionRegression:
-                            case NonlinearMethods.ProbitFunctionRegression:
+                            case NonlinearMethods.scNlnLogisticRegression:
+                            case NonlinearMethods.scNlnProbitRegression:
                                 string[] strVariables = VariablesStringToArray(specs.SecondVariableString);
                                 pDlgVM.Parameters.Add(new ParameterItem()
                                 {
@@ -960,7 +963,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 }
                                 break;
 
-                            case NonlinearMethods.ExponentialFunctionRegression:
+                            case NonlinearMethods.scNlnExponentialGrowthRegression:
                                 string[] LogisticStringVariables = VariablesStringToArray(specs.SecondVariableString);
 
                                 pDlgVM.Parameters.Add(new ParameterItem()
@@ -986,7 +989,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 }
                                 break;
 
-                            case NonlinearMethods.CompositeFunctionRegression:
+                            case NonlinearMethods.scNlnPiecewiseLinearRegression:
                                 string[] CompositVariables = VariablesStringToArray(specs.SecondVariableString);
 
                                 pDlgVM.Parameters.Add(new ParameterItem()
@@ -1031,8 +1034,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         }
                     }
                 }
-                else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression ||
-                        specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom ||
+                        specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                 {
                     pDlgVM.Parameters.Add(new ParameterItem()
                     {
@@ -1545,27 +1548,27 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                 switch (specs.SelectedNonlinearMethod)
                 {
-                    case NonlinearMethods.UserSpecifiedLossFunctionRegression:
+                    case NonlinearMethods.scNlnUserSpecifiedRegressionCustom:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LossFunction;
                         break;
 
-                    case NonlinearMethods.UserSpecifiedLossLeastSquaresRegression:
+                    case NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_LeastSquares;
                         break;
 
-                    case NonlinearMethods.LogisticFunctionRegression:
+                    case NonlinearMethods.scNlnLogisticRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Logistic;
                         break;
 
-                    case NonlinearMethods.ProbitFunctionRegression:
+                    case NonlinearMethods.scNlnProbitRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Probit;
                         break;
 
-                    case NonlinearMethods.ExponentialFunctionRegression:
+                    case NonlinearMethods.scNlnExponentialGrowthRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Exponential;
                         break;
 
-                    case NonlinearMethods.CompositeFunctionRegression:
+                    case NonlinearMethods.scNlnPiecewiseLinearRegression:
                         startup.NonlinearMethod = STANonlinear.NlnMethod.NlnMethod_Piecewise;
                         break;
                 }
@@ -1583,7 +1586,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         return;
                     }
 
-                    if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossLeastSquaresRegression)
+                    if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
                         lsRegression.set_UserFunction((object)specs.UserFunction);
@@ -1597,7 +1600,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             lsRegression.MeanSubstitutionOfMD = 1;
                         }
                     }
-                    else if (specs.SelectedNonlinearMethod == NonlinearMethods.UserSpecifiedLossFunctionRegression)
+                    else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
                         lossFunction.set_UserFunction((object)specs.UserFunction);
@@ -1624,12 +1627,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                     switch (specs.SelectedNonlinearMethod)
                     {
-                        case NonlinearMethods.LogisticFunctionRegression:
-                        case NonlinearMethods.ProbitFunctionRegression:
+                        case NonlinearMethods.scNlnLogisticRegression:
+                        case NonlinearMethods.scNlnProbitRegression:
 
                             STANonlinear.NlnLogistic logitstic = analysis.Dialog as STANonlinear.NlnLogistic;
 
-                            if (specs.SelectedInputFileType == InputFileTypes.TypeContainsRawData)
+                            if (specs.SelectedInputFileType == InputFileTypes.scNlnCodesAndCounts)
                             {
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_RawData;
                                 strVariables = string.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.FourthVariableString);
@@ -1644,7 +1647,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                     logitstic.MeanSubstitutionOfMD = 1;
                                 }
                             }
-                            else if (specs.SelectedInputFileType == InputFileTypes.TypeContainsMeansSDsAndN)
+                            else if (specs.SelectedInputFileType == InputFileTypes.scNlnCodesAndNoCounts)
                             {
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
@@ -1670,7 +1673,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.set_Code1((object)specs.Code1);
                             }
                             break;
-                        case NonlinearMethods.ExponentialFunctionRegression:
+                        case NonlinearMethods.scNlnExponentialGrowthRegression:
                             STANonlinear.NlnExponential exponential = analysis.Dialog as STANonlinear.NlnExponential;
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
                             exponential.set_Variables((object)strVariables);
@@ -1684,7 +1687,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             }
                             break;
 
-                        case NonlinearMethods.CompositeFunctionRegression:
+                        case NonlinearMethods.scNlnPiecewiseLinearRegression:
                             STANonlinear.NlnPiecewise piecewise = analysis.Dialog as STANonlinear.NlnPiecewise;
 
                             if (specs.BreakPointEstimatedByProgram)
@@ -1847,11 +1850,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     // Predicted values are fetched also when only the downstream output needs
                     // them; they are added to the result documents only if the user asked for
                     // them.
-                    if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
+                    if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
-                        global::STATISTICA.Document doc = lsResults.PredictedValues;
+                        global::STATISTICA.Document doc = (global::STATISTICA.Document)lsResults.PredictedValues;
 
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(doc);
                         }
@@ -1964,11 +1967,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         pResultsDocs.Add(nonlinearResults.Summary);
                     }
 
-                    if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
+                    if (results.PredictedValues || Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                     {
-                        global::STATISTICA.Document doc = nonlinearResults.PredictedValues;
+                        global::STATISTICA.Document doc = (global::STATISTICA.Document)nonlinearResults.PredictedValues;
 
-                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.DownstreamNode)
+                        if (Parameters.OutputDocumentType == DataMiningOutputDocumentTypes.scPredictedValues)
                         {
                             ppOutputData = ModelBase.GenerateDownstreamDoc(doc);
                         }
@@ -1982,7 +1985,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                     switch (specs.SelectedNonlinearMethod)
                     {
-                        case NonlinearMethods.UserSpecifiedLossFunctionRegression:
+                        case NonlinearMethods.scNlnUserSpecifiedRegressionCustom:
                             if (specs.NumberOfIndependentVariables == 1 && results.PlotOfFitted2DFunction)
                             {
                                 pResultsDocs.Add(nonlinearResults.PlotOfFitted2DFunction);
@@ -1994,9 +1997,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             break;
 
-                        case NonlinearMethods.LogisticFunctionRegression:
-                        case NonlinearMethods.ProbitFunctionRegression:
-                        case NonlinearMethods.ExponentialFunctionRegression:
+                        case NonlinearMethods.scNlnLogisticRegression:
+                        case NonlinearMethods.scNlnProbitRegression:
+                        case NonlinearMethods.scNlnExponentialGrowthRegression:
                             // For the built-in models the plot depends on the number of predictors
                             // rather than the number of independent variables typed for a user
                             // function.
@@ -2017,14 +2020,14 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                         // MS error scaling is never requested for the logit model, and confidence
                         // limits only for the models not listed below.
-                        if (results.ScaleMSErrorTo1 && specs.SelectedNonlinearMethod != NonlinearMethods.LogisticFunctionRegression)
+                        if (results.ScaleMSErrorTo1 && specs.SelectedNonlinearMethod != NonlinearMethods.scNlnLogisticRegression)
                         {
                             nonlinearResults.ScaleMSErrorTo1 = 1;
                         }
 
-                        if (specs.SelectedNonlinearMethod != NonlinearMethods.ProbitFunctionRegression &&
-                            specs.SelectedNonlinearMethod != NonlinearMethods.ExponentialFunctionRegression &&
-                            specs.SelectedNonlinearMethod != NonlinearMethods.CompositeFunctionRegression)
+                        if (specs.SelectedNonlinearMethod != NonlinearMethods.scNlnProbitRegression &&
+                            specs.SelectedNonlinearMethod != NonlinearMethods.scNlnExponentialGrowthRegression &&
+                            specs.SelectedNonlinearMethod != NonlinearMethods.scNlnPiecewiseLinearRegression)
                         {
                             nonlinearResults.AlphaForLimits = results.AlphaForLimits;
                         }

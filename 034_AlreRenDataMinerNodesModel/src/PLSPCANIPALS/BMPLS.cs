@@ -210,7 +210,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             if (specifications.FirstVariablesCount > 0)
             {
                 bool bResetPreview;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bResetPreview);
+                InputSpreadsheet spreadsheet = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bResetPreview);
 
                 // The first selected batch variable column is used; this code runs only when
                 // FirstVariablesCount is greater than zero.
@@ -828,10 +828,10 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             }
 
                             // Predictions
-                            if (results.Predictions || Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.OutputDocTypePredictions)
+                            if (results.Predictions || Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                             {
                                 object obj = oPLSResults.Predictions;
-                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.OutputDocTypePredictions)
+                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(obj);
                                 }
@@ -843,10 +843,10 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             }
 
                             //Residuals
-                            if (results.Residuals || Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.OutputDocTypeResiduals)
+                            if (results.Residuals || Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Residuals)
                             {
                                 object obj = oPLSResults.Residuals;
-                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.OutputDocTypeResiduals)
+                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Residuals)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(obj);
                                 }

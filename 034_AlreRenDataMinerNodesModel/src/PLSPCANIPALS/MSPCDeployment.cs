@@ -178,7 +178,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             switch (parser.CurrentNode)
             {
                 case PMMLParser.AnalysisNodes.MBPCAAnalysis:
-                case PMMLParser.AnalysisNodes.MBPLSAnalysis:
+                case PMMLParser.AnalysisNodes.BMPLS:
                 case PMMLParser.AnalysisNodes.MPCAAnalysis:
                     //Init Time
                     if (spreadSheetResults.TimeForContribution == null || spreadSheetResults.TimeForContribution.Length == 0)
@@ -200,8 +200,8 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     trajectoryVariableArray = parser.ContPredictors.ToArray();
                     spreadSheetResults.TrajectoryVariableArray = trajectoryVariableArray;
                     break;
-                case PMMLParser.AnalysisNodes.MPLSAnalysis:
-                case PMMLParser.AnalysisNodes.MSPCAAnalysis:
+                case PMMLParser.AnalysisNodes.PLS:
+                case PMMLParser.AnalysisNodes.PCA:
                     // Continuous models list observations by case id instead of batch codes.
                     string[] caseIds = GetCaseIds();
                     if (caseIds != null)
@@ -510,14 +510,14 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     String defaultVars = String.Empty;
                     switch (vM.CurrentNode)
                     {
-                        case PMMLParser.AnalysisNodes.MPLSAnalysis:
-                        case PMMLParser.AnalysisNodes.MSPCAAnalysis:
+                        case PMMLParser.AnalysisNodes.PLS:
+                        case PMMLParser.AnalysisNodes.PCA:
                             // Models of these types have no batch or time columns, so no default
                             // is proposed and the dialog opens with only the previous selection.
                             defaultVars = null;
                             break;
                         case PMMLParser.AnalysisNodes.MBPCAAnalysis:
-                        case PMMLParser.AnalysisNodes.MBPLSAnalysis:
+                        case PMMLParser.AnalysisNodes.BMPLS:
                         case PMMLParser.AnalysisNodes.MPCAAnalysis:
                             List<string> nameList = new List<string>();
                             if (vM.BatchVariable != null)
@@ -749,20 +749,20 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                 // Model types that are not listed here leave CurrentNode as it was.
                 switch (parser.CurrentNode)
                 {
-                    case PMMLParser.AnalysisNodes.MSPCAAnalysis:
-                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.MSPCAAnalysis;
+                    case PMMLParser.AnalysisNodes.PCA:
+                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.PCA;
                         break;
                     case PMMLParser.AnalysisNodes.MBPCAAnalysis:
                         spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.MBPCAAnalysis;
                         break;
-                    case PMMLParser.AnalysisNodes.MBPLSAnalysis:
-                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.MBPLSAnalysis;
+                    case PMMLParser.AnalysisNodes.BMPLS:
+                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.BMPLS;
                         break;
                     case PMMLParser.AnalysisNodes.MPCAAnalysis:
                         spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.MPCAAnalysis;
                         break;
-                    case PMMLParser.AnalysisNodes.MPLSAnalysis:
-                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.MPLSAnalysis;
+                    case PMMLParser.AnalysisNodes.PLS:
+                        spreadSheetResults.CurrentNode = PMMLParser.AnalysisNodes.PLS;
                         break;
                     default:
                         break;
@@ -771,7 +771,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                 switch (parser.CurrentNode)
                 {
                     case PMMLParser.AnalysisNodes.MBPCAAnalysis:
-                    case PMMLParser.AnalysisNodes.MBPLSAnalysis:
+                    case PMMLParser.AnalysisNodes.BMPLS:
                     case PMMLParser.AnalysisNodes.MPCAAnalysis:
                         //Init batch and time variable 
                         spreadSheetResults.BatchVariable = parser.BatchVariable;
@@ -844,7 +844,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         ret = false;
                     }
                     break;
-                case PMMLParser.AnalysisNodes.MBPLSAnalysis:
+                case PMMLParser.AnalysisNodes.BMPLS:
                     if (parameter.ScoreTrajectoryChart || parameter.ScoreTrajectoryChartWithBrushing ||
                         parameter.ScoreTrajectorySpreadsheet || parameter.ShowMarkersForScorePlot
                         || parameter.SaveScores)
@@ -862,7 +862,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         ret = false;
                     }
                     break;
-                case PMMLParser.AnalysisNodes.MPLSAnalysis:
+                case PMMLParser.AnalysisNodes.PLS:
                     if (parameter.ResultsForYOnly || parameter.LineplotsOfYScores ||
                         parameter.LineplotsOfYScoresWithBrushing || parameter.YScoreSpreadsheet ||
                         parameter.ScoreTrajectoryChart || parameter.ScoreTrajectoryChartWithBrushing ||
@@ -873,7 +873,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         ret = false;
                     }
                     break;
-                case PMMLParser.AnalysisNodes.MSPCAAnalysis:
+                case PMMLParser.AnalysisNodes.PCA:
                     if (parameter.ScoreTrajectoryChart || parameter.ScoreTrajectoryChartWithBrushing ||
                         parameter.ScoreTrajectorySpreadsheet || parameter.ShowMarkersForScorePlot ||
                         (parameter.TimeForContribution != null && parameter.TimeForContribution.Length > 0)

@@ -894,11 +894,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                             // Predictions are read when shown as a result or when they are the
                             // downstream output; the same object can serve both.
-                            if (results.Predictions || Parameters.OutputDocumentType == PLSPCAOutDocTypes.OutputData)
+                            if (results.Predictions || Parameters.OutputDocumentType == PLSPCAOutDocTypes.Predictions)
                             {
                                 object predictions = dialog.Predictions;
                                 
-                                if (Parameters.OutputDocumentType == PLSPCAOutDocTypes.OutputData)
+                                if (Parameters.OutputDocumentType == PLSPCAOutDocTypes.Predictions)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(predictions);
                                 }
@@ -910,11 +910,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             // Residuals are read the same way; if both output types matched,
                             // residuals would replace predictions as downstream data, but only one
                             // OutputDocumentType can hold at a time.
-                            if (results.Residuals || Parameters.OutputDocumentType == PLSPCAOutDocTypes.OutputDataResiduals)
+                            if (results.Residuals || Parameters.OutputDocumentType == PLSPCAOutDocTypes.Residuals)
                             {
                                 object residuals = dialog.Residuals;
                                 
-                                if (Parameters.OutputDocumentType == PLSPCAOutDocTypes.OutputDataResiduals)
+                                if (Parameters.OutputDocumentType == PLSPCAOutDocTypes.Residuals)
                                 {
                                     ppOutputData = GenerateDownstreamDoc(residuals);
                                 }

@@ -969,13 +969,13 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 // output data and as a results document.
                                 if (results2.Predictions
                                     || Parameters.OutputDocumentType
-                                    == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.PredictionsSpreadsheet)
+                                    == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                                 {
                                     var preds = results.Predictions;
                                     // Only one output type can be chosen. Predictions and
                                     // residuals therefore never both set ppOutputData.
                                     if (Parameters.OutputDocumentType
-                                        == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.PredictionsSpreadsheet)
+                                        == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                                     {
                                         ppOutputData = ModelBase.GenerateDownstreamDoc(preds);
                                     }
@@ -987,11 +987,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                 }
                                 if (results2.Residuals
                                     || Parameters.OutputDocumentType
-                                    == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.ResidualsSpreadsheet)
+                                    == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Residuals)
                                 {
                                     var resids = results.Residuals;
                                     if (Parameters.OutputDocumentType
-                                        == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.ResidualsSpreadsheet)
+                                        == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Residuals)
                                     {
                                         ppOutputData = ModelBase.GenerateDownstreamDoc(resids);
                                     }
@@ -1124,7 +1124,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             {
                                 // Reading the PMML generator can throw when no model is available.
                                 // That case is treated as having no PMML.
-                                pmml = results.CodeGeneratorPMML;
+                                pmml = (StaDocuments)results.CodeGeneratorPMML;
                             }
                             catch (Exception)
                             {

@@ -79,7 +79,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                 
                 if (DataMinerHelper != null && ThisNodePtr != null)
                 {
-                    InputSpreadsheet pInSpr = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bUseUserMissingValues);
+                    InputSpreadsheet pInSpr = (InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bUseUserMissingValues);
                     if (pInSpr != null)
                     {
                         int[] varsInGreid = VariablesStringToIntegerArray(specs.FirstVariableString);

@@ -500,10 +500,10 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             if (TMPCAResults.UseOriginalScale) { results.UseOriginalScale = 1; }
                             // The document is fetched when it is either shown or chosen as the
                             // downstream output. The same object can serve as both.
-                            if (TMPCAResults.Predictions || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Scores)
+                            if (TMPCAResults.Predictions || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                             {
                                 object pOutDoc = results.Predictions;
-                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Scores)
+                                if (Parameters.OutputDocumentType == ViewModel.Nodes.PLSPCANIPALS.PLSPCAOutDocTypes.Predictions)
                                 {
                                     ppOutputData = ModelBase.GenerateDownstreamDoc(pOutDoc);
                                 }

@@ -102,7 +102,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     if (DataMinerHelper.VarSelDialog5(ThisNodePtr, 1, (int)handle, FLAGFOR_VARIABLE_DIALOG, false, null, Resource.ID_VARIABLESELECTION_TITLE,
                         Resource.ID_VARIABLESELECTION_FIRST_BATCHVARIABLE, 0, 1, 1, ref pfirstvars,
                         Resource.ID_VARIABLESELECTION_FIRST_TIMEVARIABLE, 0, 1, 1, ref psecondvars,
-                        Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT, pars.Specifications.IfClassificationAnalysis ? 1 : 2, 1, numVariables, ref pthirdvars,
+                        Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT, pars.Specifications.IsClassificationAnalysis ? 1 : 2, 1, numVariables, ref pthirdvars,
                         Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR, 1, 0, numVariables, ref pfourthvars,
                         Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR, 2, 0, numVariables, ref pfifthvars))
                     {
@@ -723,11 +723,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                                 // The spreadsheet is fetched when it is either shown or chosen as
                                 // the downstream output; the two uses are decided separately.
-                                if (result.XPredictions || Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetXPredictions)
+                                if (result.XPredictions || Parameters.OutputDocumentType == TMPLSOutDocTypes.XPredictions)
                                 {
                                     object o_XPredictions = results.XPredictions;
 
-                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetXPredictions)
+                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.XPredictions)
                                         ppOutputData = ModelBase.GenerateDownstreamDoc(o_XPredictions);
 
                                     if (result.XPredictions)
@@ -738,11 +738,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                     o_XPredictions = null;
                                 }
 
-                                if (result.XResiduals || Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetXResiduals)
+                                if (result.XResiduals || Parameters.OutputDocumentType == TMPLSOutDocTypes.XResiduals)
                                 {
                                     object o_XResiduals = results.XResiduals;
 
-                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetXResiduals)
+                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.XResiduals)
                                         ppOutputData = ModelBase.GenerateDownstreamDoc(o_XResiduals);
 
                                     if (result.XResiduals)
@@ -750,11 +750,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                                     o_XResiduals = null;
                                 }
-                                if (result.YPredictions || Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetYPredictions)
+                                if (result.YPredictions || Parameters.OutputDocumentType == TMPLSOutDocTypes.YPredictions)
                                 {
                                     object o_YPredictions = results.YPredictions;
 
-                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetYPredictions)
+                                    if (Parameters.OutputDocumentType == TMPLSOutDocTypes.YPredictions)
                                         ppOutputData = ModelBase.GenerateDownstreamDoc(o_YPredictions);
 
                                     if (result.YPredictions)
@@ -856,10 +856,10 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                             // Y residuals and Y statistics are handled even when no components
                             // were fitted.
-                            if (result.YResiduals || Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetYResiduals)
+                            if (result.YResiduals || Parameters.OutputDocumentType == TMPLSOutDocTypes.YResiduals)
                             {
                                 object o_YResiduals = results.YResiduals;
-                                if (Parameters.OutputDocumentType == TMPLSOutDocTypes.out_SpreadsheetYResiduals)
+                                if (Parameters.OutputDocumentType == TMPLSOutDocTypes.YResiduals)
                                     ppOutputData = ModelBase.GenerateDownstreamDoc(o_YResiduals);
 
                                 if (result.YResiduals)

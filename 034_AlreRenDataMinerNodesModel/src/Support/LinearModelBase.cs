@@ -26,7 +26,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
         public override void event_GetTestSample(object sender, ViewModelEventArgs e)
         {
             bool bRowSelect = false;
-            InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+            InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
 
             ViewModelEventArgs parameter = e;
 
@@ -71,7 +71,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
         public override void event_SelectCodesTestSample(object sender, ViewModelEventArgs e)
         {
             bool bRowSelect = false;
-            if (DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect) == null)
+            if (DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect) == null)
             {
                 throw new Exception(ErrorMessages.UnableToGetSpreadsheetStructure);
             }
@@ -95,7 +95,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
             }
             // Lists all codes of the first analysis variable. The first code is used as the
             // default when none has been chosen yet.
-            string[] codes = SupportFunctions.ConvertToArray<string>(VariableCodesToArray(DataMinerHelper, (int)ThisNodePtr, 1, tss.VariablesForAnalysis[0], "*"));
+            string[] codes = SupportFunctions.ConvertToArray<string>(VariableCodesToArray(DataMinerHelper, ThisNodePtr, 1, tss.VariablesForAnalysis[0], "*"));
             string strCode = null;
             if (tss.CodeSelected == null)
                 strCode = codes[0];
@@ -103,14 +103,14 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 strCode = tss.CodeSelected;
             var vHWNDParent = new WindowInteropHelper(owner).Handle;
             // The selection is restricted to one code, with no bounds on its numeric value.
-            if (DataMinerHelper.CodesSelectionDialog((int)ThisNodePtr, 1, (int)vHWNDParent, Resource.ID_CROSSVALIDATIONCODE, (short)1
+            if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, (int)vHWNDParent, Resource.ID_CROSSVALIDATIONCODE, (short)1
                                                      , selectedVariables
                                                      , 1, 1, int.MinValue, int.MaxValue, ref strCode))
             {
 
                 // The chosen code is kept only if it resolves to a non-empty set of codes for the
                 // first selected variable. Otherwise CodeSelected keeps its earlier value.
-                var pVal = VariableCodesToArray(DataMinerHelper, (int)ThisNodePtr, 1, selectedVariables[0], strCode);
+                var pVal = VariableCodesToArray(DataMinerHelper, ThisNodePtr, 1, selectedVariables[0], strCode);
                 if (pVal != null && pVal.GetType().BaseType == typeof(System.Array))
                 {
                     var arr = SupportFunctions.ConvertToArray<string>(pVal);
@@ -172,7 +172,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
         {
             bool rowSelect = false;
             int numCatPreds = -1;
-            InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out rowSelect);
+            InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out rowSelect);
             GLMSpecifications parameter = (GLMSpecifications)e.Parameters;
 
             // Falls back to the stored parent handle if the sender's window cannot be found.
@@ -273,9 +273,9 @@ namespace AlreRen.DataMinerNodes.Model.Support
 
             bool bRowSelect = false;
             InputSpreadsheet spreadsheet = null;
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
-                spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
             }
             else
             {
@@ -424,12 +424,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionProfiler(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -456,7 +456,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 // The dependent column indexes are the candidates offered. The current selection
                 // is passed in and returned through pvAdditionalVariables. A cancel or a null
                 // result leaves the setting unchanged.
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -524,12 +524,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionUnweight(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -553,7 +553,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -569,12 +569,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionWeight(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -596,7 +596,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.ObservedWeightPlotVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -612,12 +612,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionLSM(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -639,7 +639,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.ObservedLSMPlotVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -655,12 +655,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionReisdual(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -682,7 +682,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.DependentResidualsVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -698,12 +698,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionPostHoc(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -725,7 +725,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.DependentVariablesPostHoc;
 
                 IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -742,12 +742,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_DependentVariableSelectionAssumption(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -775,7 +775,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.AssumptionDependentVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -793,12 +793,12 @@ namespace AlreRen.DataMinerNodes.Model.Support
         /// </summary>
         public void event_RandomFactors(object sender, EventArgs e)
         {
-            if (DataMinerHelper.GetInputDataSourceCount((int)ThisNodePtr) > 0)
+            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 GLMSpecifications tss = (GLMSpecifications)((ViewModelEventArgs)(object)e).Parameters; // this is the pointer to the spec tab
 
                 bool bRowSelect = false;
-                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2((int)ThisNodePtr, 1, out bRowSelect);
+                InputSpreadsheet spreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bRowSelect);
                 if (spreadsheet == null)
                     throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
 
@@ -820,7 +820,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The extra flag makes the dialog work with a selection string. The minimum of 0
                 // allows no factor to be selected.
-                if (DataMinerHelper.VarSelDialog1((int)ThisNodePtr, 1, (int)hWndParent, (short)(1 | FLAGFOR_VARIABLE_DIALOG), (object)vvavrCategorical,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)(1 | FLAGFOR_VARIABLE_DIALOG), (object)vvavrCategorical,
                     Resource.ID_RANDOMEFFECTTITLE, Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR,
                     0, 0, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables is string && !String.IsNullOrEmpty(pvAdditionalVariables as string))
                 {

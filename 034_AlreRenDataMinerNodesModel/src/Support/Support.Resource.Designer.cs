@@ -379,6 +379,12 @@ namespace AlreRen.DataMinerNodes.Model.Support {
             }
         }
         
+        internal static string ID_DATAHEALTHCHECK_NotProcessedCorrelatedVarRemoved {
+            get {
+                return ResourceManager.GetString("ID_DATAHEALTHCHECK_NotProcessedCorrelatedVarRemoved", resourceCulture);
+            }
+        }
+        
         internal static string ID_DATAHEALTHCHECK_None {
             get {
                 return ResourceManager.GetString("ID_DATAHEALTHCHECK_None", resourceCulture);

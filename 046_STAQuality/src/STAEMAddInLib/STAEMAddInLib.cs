@@ -106,6 +106,12 @@ namespace STAEMAddInLib
 		sotBinaryDocument = 32769,
 	}
 
+	// names used by sta_net_DMModel; values not confirmed by the type library
+	public enum DeployBinaryDocumentFlags
+	{
+		sdtfDeclareNoVersioning = 1,
+	}
+
 	[ComImport]
 	[Guid("ED19643E-7C1E-45C3-BA1D-533474FFE785")]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

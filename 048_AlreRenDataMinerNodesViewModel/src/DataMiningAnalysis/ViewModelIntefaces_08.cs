@@ -602,7 +602,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         GetInputDescriptor,
         NodeName,
         GetUniqueVariableCode,
-        IsPreviousVariableSelectionCheckboxVisible
+        IsPreviousVariableSelectionCheckboxVisible,
+        // names used by sta_net_DMModel; values not confirmed
+        miiContinuousDependentChosen = 11,
+        miOptimalBinNumber = 12,
+        miiBasicEditForm = 13
     }
 
     /// <summary>

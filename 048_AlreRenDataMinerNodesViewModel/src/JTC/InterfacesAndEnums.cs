@@ -275,6 +275,46 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
         scDescriptiveStatistics,
         scMatrix
     }
+
+    /// <summary>
+    /// The list positions of the JoiningTreeClusteringSpecs index properties (InputFileIndex,
+    /// ClusterIndex, DistanceMeasureIndex, AmalgamationRuleIndex), as the model compares them.
+    /// </summary>
+    [ComVisible(false)]
+    public static class JoiningTreeClusteringUIIndexes
+    {
+        public enum InputFileIndices
+        {
+            Raw = 0
+        }
+
+        public enum ClusterIndices
+        {
+            Cases = 0
+        }
+
+        public enum DistanceMeasureIndices
+        {
+            Euclidean = 0,
+            Squared_Euclidean = 1,
+            Chebychev = 2,
+            City_Block_Manhattan = 3,
+            Power = 4,
+            Pearson_R = 5,
+            Percent_Disagreement = 6
+        }
+
+        public enum AmalgamationRuleIndices
+        {
+            Single_Linkage = 0,
+            Complete_Linkage = 1,
+            Un_Weighted_Pair_Group_Method_Average = 2,
+            Weighted_Pair_Group_Method_Average = 3,
+            Un_Weighted_Pair_Group_Method_Centroid = 4,
+            Weighted_Pair_Group_Method_Centroid = 5,
+            Wards = 6
+        }
+    }
 }
 
 

@@ -96,7 +96,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes
         [DisplayStringAttributeModelComparison("scSumofsquarederror", typeof(EnumRegressionCompareType))]
         scSumofsquarederror = 4,
         [DisplayStringAttributeModelComparison("scRSquared", typeof(EnumRegressionCompareType))]
-        scRSquared = 5
+        scRSquared = 5,
+        // names used by sta_net_DMModel; values not confirmed
+        MAD = 6,
+        AdjustedR2 = 7
         
     }
 

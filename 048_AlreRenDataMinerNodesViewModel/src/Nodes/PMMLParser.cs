@@ -22,7 +22,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes
         /// also the element tag searched for.
         /// </summary>
         private static string[] AnalysisNodeNames = new[] { "None", "BMPLS", "TMPLS", "TMPCA", "PCA", "PLS" };
-        public enum AnalysisNodes { None = 0, BMPLS = 1, TMPLS = 2, TMPCA = 3, PCA = 4, PLS = 5 };
+        public enum AnalysisNodes { None = 0, BMPLS = 1, TMPLS = 2, TMPCA = 3, PCA = 4, PLS = 5,
+            // names used by sta_net_DMModel; values not confirmed
+            MBPCAAnalysis = 6, MPCAAnalysis = 7 };
         private List<string> m_DependentVariable;
         private List<string> m_Predictors;
         private bool? m_IsResponseCategorical;

@@ -15,7 +15,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
     // the nonlinear module's own enums (046, STANonlinear) under the names this file uses
     using NonlinearMethods = global::STANonlinear.NlnMethod;
     using InputFileTypes = global::STANonlinear.NlnInputFileContains;
-    using EstimationMethods = global::STANonlinear.NlnIterativeMethod;
+    // two least-squares methods first, as SelectedEstimationMethod below counts them
+    using EstimationMethods = global::STATISTICA.EstimationMethods;
 
 	/// <summary>
 	/// Settings for the nonlinear estimation node. Setters raise change notifications for every

@@ -164,7 +164,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
 
           if (bResult != null && (bool)bResult)
           {
-            if (newParams.Specifications.DestinationType == AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement.InDBWriteBackDestinationOptions.NewTable)
+            if (newParams.Specifications.DestinationType == AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.InDBDataManagement.InDBWriteBackDestinationOptions.PersistentTable)
             {
               if (newParams.Specifications.OverwriteExistingTable && !string.IsNullOrEmpty(newParams.Specifications.DestinationTableName))
               {
@@ -238,7 +238,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       Parameters.Specifications.VariableList = this.VariablesStringToArray(Parameters.Specifications.Variables);
       if (Parameters.Specifications.VariableList == null || Parameters.Specifications.VariableList.Length == 0)
         throw new COMException(ErrorMessages.VARIABLES_NOT_SELECTED, ComExceptionCodes.E_FAIL);
-      if (Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.NewTable && string.IsNullOrEmpty(Parameters.Specifications.DestinationTableName))
+      if (Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.PersistentTable && string.IsNullOrEmpty(Parameters.Specifications.DestinationTableName))
         throw new COMException(Resource.INDBWRITETODATABASE_NOTABLENAME, ComExceptionCodes.E_FAIL);
 
       IDataManagementQuery predictionFormulaMapper = new DataManagementQuery().CreateClass(inputDescriptor, this) as IDataManagementQuery;
@@ -247,7 +247,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       string strInitQuery = string.Empty;
       string tableName = string.Empty;
 
-      if (Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.NewTable)
+      if (Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.PersistentTable)
       {
         tableName = Parameters.Specifications.DestinationTableName;
       }
@@ -264,7 +264,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       // unless a drop below resets the flag.
       strDropQuery = predictionFormulaMapper.CheckForTableName(tableName);
       global::STATISTICA.Spreadsheet aSpreadsheet = (global::STATISTICA.Spreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strDropQuery,
-                       bResultsRequired: true, nMaxCases: 0, strMissing: "");
+                       true, 0, "");
       // Cases.Count is checked first so that get_Text(1,1) is never read from an empty result.
       if (aSpreadsheet.Cases.Count > 0 && !string.IsNullOrEmpty(aSpreadsheet.get_Text(1,1)))
       {
@@ -275,11 +275,11 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         // An existing table is dropped and rebuilt with CREATE TABLE ... AS SELECT when overwrite
         // is on, or whenever the destination type is ExistingTable. In the ExistingTable case,
         // prior contents are therefore always replaced.
-        if (Parameters.Specifications.OverwriteExistingTable || Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.ExistingTable)
+        if (Parameters.Specifications.OverwriteExistingTable || Parameters.Specifications.DestinationType == InDBWriteBackDestinationOptions.TempTable)
         {
           strDropQuery = predictionFormulaMapper.DropTable(tableName);
           inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strDropQuery,
-                            bResultsRequired: false, nMaxCases: 0, strMissing: "");
+                            false, 0, "");
           bCreateSpreasdSheet = false;
         }
       }
@@ -292,7 +292,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
         strInitQuery = predictionFormulaMapper.CreateTableFromSelect(Parameters.Specifications.VariableList, tableName); 
       }
       inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQuery(strInitQuery,
-                                    bResultsRequired: false, nMaxCases: 0, strMissing: "");
+                                    false, 0, "");
 
       // The upstream query is captured before any reassignment. It is what downstream nodes and
       // sample rows see unless the output option is TableOnly.
@@ -300,7 +300,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
 
       strInitQuery = predictionFormulaMapper.Select(Parameters.Specifications.VariableList, tableName);
 
-      if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
+      if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableQuery)
       {
         // With TableOnly, downstream nodes query the written table, limited to the selected
         // columns, instead of the original query.
@@ -311,12 +311,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
 
       if (Parameters.Specifications.CreateSpreadsheet)
       {
-        if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
+        if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableQuery)
           ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).
-                                        ExecuteQuery(strInitQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
+                                        ExecuteQuery(strInitQuery, true, Parameters.Specifications.MaxRows, "");
         else 
           ppOutputData.DataSource = (global::STATISTICA.InputSpreadsheet)inputDescriptor.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).
-                                        ExecuteQuery(lCurrQuery, bResultsRequired: true, nMaxCases: Parameters.Specifications.MaxRows, strMissing: "");
+                                        ExecuteQuery(lCurrQuery, true, Parameters.Specifications.MaxRows, "");
       }
       else
         ppOutputData.DataSource = null;
@@ -325,7 +325,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
     public override global::STATISTICA.InputDescriptor GenerateOutputDatasetStructure(STATISTICADataMiner.IDMNodeHelper dataMiner, STATISTICADataMiner.DataMinerNode thisNode, global::STATISTICA.InputDescriptor input, bool inputIsComplete)
     {
       global::STATISTICA.InputDescriptor inputDescriptor = input.Clone(System.Type.Missing, 0);
-      if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableOnly)
+      if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableQuery)
       {
         int iVarCount = ((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).Variables.Count;
         Array ddd = (Array)((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).VariableNames;

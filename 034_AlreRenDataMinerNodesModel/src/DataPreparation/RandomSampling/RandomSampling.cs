@@ -751,9 +751,9 @@ namespace AlreRen.DataMinerNodes.Model.DataPreparation.RandomSampling
                     sVariables = CODE_SELECT_ALL;
                 }
 
-                if (Parameters.SelectedMethod == SamplingMethod.SimpleRandomSampling)
+                if (Parameters.SelectedMethod == SamplingMethod.SimpleSampling)
                 {
-                    if (Parameters.SimpleRandomSampling == RandomSamplingOption.RandomSampling)
+                    if (Parameters.SimpleRandomSampling == RandomSamplingOption.SimpleRandomSampling)
                     {
                         if (Parameters.IsCalculateBasedOnApproximatePercentage)
                         {                            
@@ -800,7 +800,7 @@ namespace AlreRen.DataMinerNodes.Model.DataPreparation.RandomSampling
 
                     }
                 }
-                else if (Parameters.SelectedMethod == SamplingMethod.StatifiedRandomSampling)
+                else if (Parameters.SelectedMethod == SamplingMethod.StratifiedSampling)
                 {
                     object oDepVarStTxt = string.Empty;
                     if (Parameters.StrataVar != null)

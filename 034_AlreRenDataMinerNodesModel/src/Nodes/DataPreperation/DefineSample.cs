@@ -63,7 +63,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             // Only the variable selection request with an object[] argument is handled here;
             // args[0] is the row action, args[2] the WPF element whose host window becomes the
             // dialog owner.
-            if (eInfo == ModelInformationType.VariableSelectionDialog && arguments != null && arguments is object[])
+            if (eInfo == ModelInformationType.None && arguments != null && arguments is object[])
             {
                 object[] args = arguments as object[];
                 AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.RecodeRowAction eAction = (AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.RecodeRowAction)args[0];
@@ -85,7 +85,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                     {
                         throw new COMException(ErrorMessages.UnableToGetSpreadsheetStructure, ComExceptionCodes.E_FAIL);
                     }
-                    if (eAction == AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.RecodeRowAction.Edit)
+                    if (eAction == AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.RecodeRowAction.SelectVariable)
                     {
                         object answer = null;
                         // Returns the chosen variable only when the dialog reports success; any
@@ -182,7 +182,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             string strMsg = null;
             // The sample item array is rebuilt only for a complete definition; an incomplete one
             // shows the message and the base handler, which stores the parameters, is not called.
-            if (parameters != null && parameters.IsRecodeDefinitionComplete(ref strMsg))
+            if (parameters != null && parameters.IsRecodeDefinitionComplete(out strMsg))
             {
                 //Build the string values and intervals for reuse in the work function
                 parameters.GenerateSampleItemArray();
@@ -231,7 +231,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 {
                     string strMsg = null;
                     AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.DefineSample parameters = (((DataMinerNodes.View.WindowBaseForNode)window).DataContext as AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.DefineSample);
-                    if (parameters.IsRecodeDefinitionComplete(ref strMsg))
+                    if (parameters.IsRecodeDefinitionComplete(out strMsg))
                     {
                         Parameters = ((DataMinerNodes.View.WindowBaseForNode)window).DataContext as AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.DefineSample;
                         bChangesMade = true;
@@ -263,7 +263,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             string strMsg = null;
             // An incomplete definition fails the run with E_FAIL rather than producing a partly
             // defined variable.
-            if (!Parameters.IsRecodeDefinitionComplete(ref strMsg))
+            if (!Parameters.IsRecodeDefinitionComplete(out strMsg))
             {
                 throw new COMException(strMsg, ComExceptionCodes.E_FAIL);
             }
@@ -284,7 +284,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         private void ApplyRecode(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptor, out InputDescriptor ppOutputData)
         {
             InputDescriptor theInputData;
-            Spreadsheet pOutputSpreadsheet = SpreadsheetForExecuteFunction(DataMiner, pThisNode, inputDescriptor, null, out theInputData, createOutputSpreadSheetForEdit: false, newOutputCase: true) as Spreadsheet;
+            Spreadsheet pOutputSpreadsheet = SpreadsheetForExecuteFunction(DataMiner, pThisNode, inputDescriptor, null, out theInputData, false, true) as Spreadsheet;
             // The recode is applied to a virtual spreadsheet built over the output spreadsheet.
             pOutputSpreadsheet = ModelBase.CreateVirtualSpreadsheet(pOutputSpreadsheet as InputSpreadsheet);
             ApplyRecodeConditions(ref pOutputSpreadsheet);

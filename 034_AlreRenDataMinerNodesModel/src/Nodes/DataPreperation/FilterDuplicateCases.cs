@@ -186,7 +186,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             }
 
             InputDescriptor theInputData;
-            Spreadsheet theWorksheet = SpreadsheetForExecuteFunction(dataMiner, thisNode, inputDescriptorArray, null, out theInputData, createOutputSpreadSheetForEdit: false, newOutputCase: true) as Spreadsheet;
+            Spreadsheet theWorksheet = SpreadsheetForExecuteFunction(dataMiner, thisNode, inputDescriptorArray, null, out theInputData, false, true) as Spreadsheet;
             Parameters.SetIModel(this);
 
             _Spreadsheet theOutputSpreadsheet, theOutputResultsSpreadsheet;

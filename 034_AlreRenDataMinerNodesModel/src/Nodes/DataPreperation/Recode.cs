@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         /// </summary>
         protected override object GetInformation(ViewModel.ModelInformationType eInfo, object arguments)
         {
-            if (eInfo == ViewModel.ModelInformationType.DataMinerSelectVariable)
+            if (eInfo == ViewModel.ModelInformationType.None)
             {
                 if (arguments == null || !(arguments is object[]))
                     return null;
@@ -75,7 +75,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                         }
 
                     }
-                    else if ((ViewModel.Nodes.DataPreperation.RecodeRowAction)parameters[0] == ViewModel.Nodes.DataPreperation.RecodeRowAction.EditRecodeDefinition)
+                    else if ((ViewModel.Nodes.DataPreperation.RecodeRowAction)parameters[0] == ViewModel.Nodes.DataPreperation.RecodeRowAction.DefineRecodeCondition)
                     {
                         ViewModel.Nodes.DataPreperation.RecodeItem row = (ViewModel.Nodes.DataPreperation.RecodeItem)parameters[1];
                         if (row.CreateNewVariable)

@@ -216,8 +216,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         {
             // Both defaults are replaced when CreateVirtualSpreadsheet succeeds. If the first
             // virtual spreadsheet is null, the empty default pssOut is returned.
-            Spreadsheet pssTemp = new SpreadsheetClass();
-            Spreadsheet pssOut = new SpreadsheetClass();
+            Spreadsheet pssTemp = (Spreadsheet)new SpreadsheetClass();
+            Spreadsheet pssOut = (Spreadsheet)new SpreadsheetClass();
 
             InputDataSource = pInputData;
             pssTemp = ModelBase.CreateVirtualSpreadsheet(InputDataSource.DataSource);
@@ -750,7 +750,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
         /// </summary>
         public void PrepareVarSummarySpreadsheet()
         {
-            m_ssVariableSummary = new SpreadsheetClass();
+            m_ssVariableSummary = (Spreadsheet)new SpreadsheetClass();
             string str_indicate, str_status;
             AlreRen.STATISTICA.NET.Include.Support.SuspendLogging obj = new AlreRen.STATISTICA.NET.Include.Support.SuspendLogging(m_ssVariableSummary, "Creating result spreadsheet");
             // One row per selected variable, in nine columns.
@@ -1088,7 +1088,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             }
 
             //Create New redundant variables spreadsheet
-            m_ssRedundantVariableSummary = new SpreadsheetClass();
+            m_ssRedundantVariableSummary = (Spreadsheet)new SpreadsheetClass();
             m_ssRedundantVariableSummary.Name = Resource.ID_DATA_REDUNDANCY_SUMMARY_NAME;
             // Column 1 is the name, column 2 the count, then one column per redundant variable.
             // For example, a maximum of 3 redundancies gives 5 columns.
@@ -1218,8 +1218,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             double dMaxCor = CramersV;
             bool bHL = false;
 
-            CramerVMatrix = new SpreadsheetClass();
-            ColorCramerVMatrix = new SpreadsheetClass();
+            CramerVMatrix = (Spreadsheet)new SpreadsheetClass();
+            ColorCramerVMatrix = (Spreadsheet)new SpreadsheetClass();
             var varCorrSS_SupressLogging = new AlreRen.STATISTICA.NET.Include.Support.SuspendLogging(CramerVMatrix, "Creating result spreadsheet");
             var colMapSS_SupressLogging = new AlreRen.STATISTICA.NET.Include.Support.SuspendLogging(ColorCramerVMatrix, "Creating result spreadsheet");
             CramerVMatrix.SetSize(NumOfCatVars, NumOfCatVars);
@@ -1398,9 +1398,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
 
 
             //Initialize matrices to zero
-            ANOVAMatrix = new SpreadsheetClass();
+            ANOVAMatrix = (Spreadsheet)new SpreadsheetClass();
             ANOVAMatrix.SetSize(NumOfCatVars, NumOfContVars);
-            ColorANOVAMatrix = new SpreadsheetClass();
+            ColorANOVAMatrix = (Spreadsheet)new SpreadsheetClass();
             ColorANOVAMatrix.SetSize(NumOfCatVars, NumOfContVars);
             var varCorrSS_SupressLogging = new SuspendLogging(ANOVAMatrix, "Creating result spreadsheet");
             var colMapSS_SupressLogging = new SuspendLogging(ColorANOVAMatrix, "Creating result spreadsheet");

@@ -85,7 +85,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             // changed.
             if (((ViewModelMainBase)Parameters).CreateCopy() is AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.Seed copiedObject)
             {
-                SeedSpecifications objCopiedSpecifications = copiedObject.Specifications;
+                SeedSpecs objCopiedSpecifications = copiedObject.Specifications;
 
                 ((ViewModelMainBase)copiedObject).WireCommands(this);
 

@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             ViewModel.Nodes.DataPreperation.Sort sort = args.Parameters as ViewModel.Nodes.DataPreperation.Sort;
 
             bool createNewSpreadsheet = sort.Parameters.CreateNewSpreadsheet;
-            bool copyFormatting = sort.CopyFormatting;
+            bool copyFormatting = (bool)sort.CopyFormatting;
             object ssObject = null;
 
             object ssInput = SpreadsheetForEditFunction();
@@ -91,7 +91,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 Parameters.Parameters.Direction,
                 Parameters.Parameters.SortBy,
                 Parameters.Parameters.CreateNewSpreadsheet,
-                Parameters.CopyFormatting);
+                Parameters.Formatting);
 
             ppOutputData = descInput.Clone(s, InputDescriptorCloneType.InputDescriptorCloneAttachResultsDocOrCopyTemporary);
         }

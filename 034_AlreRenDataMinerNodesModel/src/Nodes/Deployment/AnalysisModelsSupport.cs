@@ -160,9 +160,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             {
                 returnobj = pModelProvider as IModelForModelComparison;
             }
-            else if (pModelProvider is PMMLContainer)
+            else if (pModelProvider is ViewModel.Nodes.PMMLContainer)
             {
-                returnobj = new ModelForModelComparison(new ModelPMMLContainerWrapper() { PMMLContainer = pModelProvider as PMMLContainer });
+                returnobj = new ModelForModelComparison(new ModelPMMLContainerWrapper() { PMMLContainer = pModelProvider as ViewModel.Nodes.PMMLContainer });
             }
             return returnobj;
         }
@@ -420,7 +420,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                                         // left out without error.
                                         try
                                         {
-                                            DataSourceDeploymentModelComparison oDSDSModelComp = new Deployment.DataSourceDeploymentModelComparison(node);
+                                            DataSourceDeploymentModelComparison oDSDSModelComp = new DataSourceDeploymentModelComparison(node);
                                             AddModelNode(kvp.Key, new NodeAndInterface(oDSDSModelComp, node, sequence++), ref oModelNodes);
                                         }
                                         catch
@@ -459,7 +459,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                                         {
                                             try
                                             {
-                                                DataSourceDeploymentModelComparison oDSDSModelComp = new Deployment.DataSourceDeploymentModelComparison(node);
+                                                DataSourceDeploymentModelComparison oDSDSModelComp = new DataSourceDeploymentModelComparison(node);
                                                 AddModelNode(kvp.Key, new NodeAndInterface(oDSDSModelComp, node, sequence++), ref oModelNodes);
                                             }
                                             catch
@@ -648,7 +648,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
         public object InputDescriptorArray(IDMNodeHelper dhelper, DataMinerNode pNode)
         {
             bool isconnected = false;
-            InputDescriptor dataset = dhelper.GetInputDatasetStructure(pNode,(int)Deployment.DataSourceDeploymentModelComparison.InputType.Dataset, out isconnected);
+            InputDescriptor dataset = dhelper.GetInputDatasetStructure(pNode,(int)DataSourceDeploymentModelComparison.InputType.Dataset, out isconnected);
             if (isconnected)
             {
                 return new object[] { dataset};
@@ -786,14 +786,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
 
             // With no prior type, the found type is adopted, so the next check only fails when the
             // user's explicit choice differs from it.
-            if (type == EnumModelType.NotSelected)
+            if (type == EnumModelType.Auto)
             {
                 // if the users has not specified the user selected model type to compared then take the same as the found
                 type = findtypeformodels;
             }
 
             // found the type of the model. expected the  type of model to 
-            if (findtypeformodels != EnumModelType.NotSelected)
+            if (findtypeformodels != EnumModelType.Auto)
             {
                 if (type != findtypeformodels)
                 {
@@ -802,7 +802,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 }
 
                 // if the user choice is different from the found model type then throw the error
-                if (userdefiend != EnumModelType.NotSelected && userdefiend != type)
+                if (userdefiend != EnumModelType.Auto && userdefiend != type)
                 {
                     error = ErrorCodes.DifferentModelTypesFound;
                     throw new Exception(AnalysisModelsSupport.ErrorMessage(error));
@@ -835,7 +835,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             ModelComparisonParameters parameters = ((ModelBase)model).Parameters as ModelComparisonParameters;
 
             // get the user defined model type.
-            EnumModelType type = EnumModelType.NotSelected;
+            EnumModelType type = EnumModelType.Auto;
             // if the user defined model type is not "Any" then got to check if the connected provider is compactible with the defined type described by the user.
             EnumModelType userdefiend = parameters.Specifications.TypeOfModel;
             SortedList<string, IModelForModelComparison> interalmodels = new SortedList<string, IModelForModelComparison>();
@@ -874,12 +874,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                     }
 
                     // check if the type of the model given is compactible with the connected  
-                    type = EnumModelType.NotSelected;
+                    type = EnumModelType.Auto;
                     CheckModelTypeCompatibility(models1, ref type, userdefiend, out error);
 
                     // deployment nodes dont have any type assigned so it will first goiven the type of the user else it will 
                     // get the type from the model.
-                    if (userdefiend != EnumModelType.NotSelected)
+                    if (userdefiend != EnumModelType.Auto)
                     {
                         type = userdefiend;
                     }
@@ -936,12 +936,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                     }
 
                     // check if the type of the model given is compactible with the connected  
-                    type = EnumModelType.NotSelected;
+                    type = EnumModelType.Auto;
                     CheckModelTypeCompatibility(new IModelComparisonFunctionBase[] { oModel.ModelComparisonFunctionBase }, ref type, userdefiend, out error);
 
                     // deployment nodes dont have any type assigned so it will first goiven the type of the user else it will 
                     // get the type from the model.
-                    if (userdefiend != EnumModelType.NotSelected)
+                    if (userdefiend != EnumModelType.Auto)
                     {
                         type = userdefiend;
                     }
@@ -992,7 +992,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             // The type here is left from the last source in the loop unless the user chose one.
             // With no user choice, the criterion is picked from whatever type the final model
             // reported.
-            if (userdefiend != EnumModelType.NotSelected)
+            if (userdefiend != EnumModelType.Auto)
             {
                 type = userdefiend;
             }
@@ -1119,12 +1119,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
         {
             // Error-type criteria are better when smaller. R2 and AdjustedR2 are better when
             // larger. Any other value defaults to smaller-is-better.
-            if (enumRegressionCompareType == EnumRegressionCompareType.MAD || enumRegressionCompareType == EnumRegressionCompareType.MSE || enumRegressionCompareType == EnumRegressionCompareType.MAE || enumRegressionCompareType == EnumRegressionCompareType.RMSE)
+            if (enumRegressionCompareType == EnumRegressionCompareType.MAD || enumRegressionCompareType == EnumRegressionCompareType.scMeansquarederror || enumRegressionCompareType == EnumRegressionCompareType.scAbsolutemeanerror || enumRegressionCompareType == EnumRegressionCompareType.scRootMeansquarederror)
             {
                 return false;
             }
 
-            if (enumRegressionCompareType == EnumRegressionCompareType.R2 || enumRegressionCompareType == EnumRegressionCompareType.AdjustedR2)
+            if (enumRegressionCompareType == EnumRegressionCompareType.scRSquared || enumRegressionCompareType == EnumRegressionCompareType.AdjustedR2)
             {
                 return true;
             }
@@ -1261,7 +1261,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             // This appends the input's cases to the accumulated output, matching variables by
             // position over the full range of each sheet.
             output.MergeVariablesMatchingEx2(input, SpreadsheetType1.STC_MG_BY_POSITION, SpreadsheetType2.STC_MR_KEEP, SpreadsheetType2.STC_MC_KEEP, SpreadsheetType3.STC_MD_MATCH_TO_FIRST,
-                false, string.Format("1-{0}", output.NumberOfVariables), string.Format("1-{0}", input.NumberOfVariables), "", "", "", "", "", "", "", "", "", false, false, false, false, false, false, false, false, false);
+                false, string.Format("1-{0}", output.NumberOfVariables), string.Format("1-{0}", input.NumberOfVariables), "", "", "", "", "", "", "", "", "", "", false, false, false, false, false, false, false, false, false);
             return output;
         }
 
@@ -1279,9 +1279,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             if (oModels == null || oModels.Length == 0)
             {
                 error = ErrorCodes.NoNodeConnected;
-                return EnumModelType.NotSelected;
+                return EnumModelType.Auto;
             }
-            EnumModelType foundmodeltype = EnumModelType.NotSelected;
+            EnumModelType foundmodeltype = EnumModelType.Auto;
             // The first model fixes the type. The first model that differs stops the scan with
             // DifferentModelTypesFound. Any entry that is not a model throws
             // NotSupportedException.
@@ -1289,7 +1289,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
             {
                 if (modelcomparisonbasemodel is IModelForModelComparison)
                 {
-                    if (foundmodeltype == EnumModelType.NotSelected)
+                    if (foundmodeltype == EnumModelType.Auto)
                     {
                         foundmodeltype = (modelcomparisonbasemodel as IModelForModelComparison).ModelData.TypeOfModel;
                     }

@@ -699,7 +699,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                  else 
                  { 
                      // other erros are shown as MBs
-                     this.ShowErrorMessage(ex.Message);
+                     ShowErrorMessage(ex.Message);
                  }
              }
              catch (Exception ex)
@@ -904,7 +904,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                             pResultsDocs.Add(VarCorrelationMatrixSpreadsheet);
                         }
                         // Set output dataset
-                        if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.Spreadsheet)
+                        if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.VarCorrelationMatrix)
                         {
                             InputDescriptor inputDes = new InputDescriptor();
                             if (VarCorrelationMatrixSpreadsheet != null)
@@ -926,7 +926,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                     else if (specs.UseSpearmanRank)
                     {
                         VarCorrelationMatrixSpreadsheet = GetSpearmanRankSpr(specs, pInputData);
-                        if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.Spreadsheet)
+                        if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.VarCorrelationMatrix)
                         {
                             InputDescriptor inputDes = new InputDescriptor();
                             if (VarCorrelationMatrixSpreadsheet != null)
@@ -1002,7 +1002,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
                     }
 
                     // Set output dataset
-                    if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.ReducedSubsetOfVariables)
+                    if (Parameters.OutputDocumentType == DataRedundancyOutDocTypes.NonRedundantDataset)
                     {
                         InputDescriptor inputDes = new InputDescriptor();
                         if (vhc.NonRedundantVarSubset != null)

@@ -18,6 +18,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         scAccess = 5,
         scHive = 6,
         scStaOLEDB = 7,
-        scApacheSpark = 8
+        scApacheSpark = 8,
+        // names used by sta_net_DMModel; values not confirmed
+        SQLAnywhere = 9,
+        PostgreSql = 10,
+        Sybase = 11,
+        Snowflake = 12
     }
 }

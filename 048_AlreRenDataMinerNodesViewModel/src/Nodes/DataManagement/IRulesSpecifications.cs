@@ -98,6 +98,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
     public enum RulesSource
     {
         scEmbeddedRules = 0,
-        scLinkedRules = 1
+        scLinkedRules = 1,
+        // names used by sta_net_DMModel; values not confirmed
+        Advisor = 2,
+        Expert = 3
     }
 }

@@ -13,7 +13,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		public enum SeparationOfVariableTypes
 		{
 			Auto,
-			Manual
+			Manual,
+			// names used by sta_net_DMModel; values not confirmed
+			SummaryOnly = 2
 		}
 
 		private SeparationOfVariableTypes m_SelectedVariableType;
@@ -34,6 +36,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		}
 		// internal used for serialization
 		public bool ShouldSerializeSeparationOfVariableType() => !IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro);  // no serialization in script 
+
+		[System.Xml.Serialization.XmlIgnore] public bool AutomaticallyClassifyVariables => SeparationOfVariableType == SeparationOfVariableTypes.Auto;
+
+		[System.Xml.Serialization.XmlIgnore] public bool ManuallyClassifyVariables => SeparationOfVariableType == SeparationOfVariableTypes.Manual;
 
 		/// <summary>
 		/// When earlier variable selection is reused, the string is built from the first variable
@@ -201,13 +207,18 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		public enum AutomaticCategoricalDefinitionTypes
 		{
 			GlobalAutoVariableClassificationDefinition_1,
-			GlobalAutoVariableClassificationDefinition_2
+			GlobalAutoVariableClassificationDefinition_2,
+			// names used by sta_net_DMModel; values not confirmed
+			DiscreteIntegerData = 2,
+			IntegerValues = 3
 		}
 
 		public enum AutomaticCategoricalByValueTypes
 		{
 			NCases,
-			Percentage
+			Percentage,
+			// names used by sta_net_DMModel; values not confirmed
+			MaximumLevels = 2
 		}
 
 		/// <summary>
@@ -788,7 +799,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		public enum ContinuousOutlierTypes
 		{
 			KSDFromMean,
-			Tukey
+			Tukey,
+			// names used by sta_net_DMModel; values not confirmed
+			SD = KSDFromMean,
+			MAD = 3,
+			QuantilesRange = Tukey
 		}
 
 		private ContinuousOutlierTypes m_ContinuousOutlierType;
@@ -869,7 +884,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		public enum CategoricalOutlierTypes
 		{
 			Percentage,
-			NoOfObs
+			NoOfObs,
+			// names used by sta_net_DMModel; values not confirmed
+			AbsoluteFrequency = NoOfObs
 		}
 
 		private CategoricalOutlierTypes m_CategoricalOutlierThresholdType;
@@ -1102,7 +1119,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		public enum CategoricalInvariantTypes
 		{
 			Percentage,
-			NoOfObs
+			NoOfObs,
+			// names used by sta_net_DMModel; values not confirmed
+			Number = NoOfObs,
+			Threshold_Number_Of_Obs = NoOfObs,
+			Threshold_Percent = Percentage
 		}
 
 		private CategoricalInvariantTypes m_CategoricalinvariantType;
@@ -1414,7 +1435,21 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 			OutputReportOnly = 0,
 			OutputReportAndDataCleaning = 1,
 			OutputReportAndVariablesExcluded = 2,
-			DataCleaningOnly = 3
+			DataCleaningOnly = 3,
+			// names used by sta_net_DMModel; values not confirmed
+			CleanedData = DataCleaningOnly,
+			Both = OutputReportAndDataCleaning,
+			ReportViewer = 6,
+			SpreadsheetOnly = DataCleaningOnly,
+			ReportOnly = OutputReportOnly,
+			html = 9,
+			rtf = 10,
+			Badobserv_List = 11,
+			Goodobserv_List = 12,
+			Variable_List = 13,
+			VARIABLES = OutputReportAndVariablesExcluded,
+			CASES_AND_VARIABLES = OutputReportAndDataCleaning,
+			CASES = 16
 		}
 
 		private OutputTypes m_OutputType;

@@ -15,7 +15,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
         /// Zero is Percentage, so an unset value falls back to percentage.
         /// </summary>
         Percentage = 0,
-        NCases = 1
+        NCases = 1,
+        // names used by sta_net_DMModel; values not confirmed
+        Absolute = NCases,
+        PercentageOfCases = Percentage
     }
     #endregion
 }

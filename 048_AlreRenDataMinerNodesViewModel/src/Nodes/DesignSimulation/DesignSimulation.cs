@@ -30,6 +30,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
 
         #endregion
 
+        /// <summary>
+        /// Positions in DesignSimulationSpecs.DistributionList.
+        /// </summary>
+        public enum Distributions
+        {
+            Normal = 0,
+            Poisson = 12
+        }
+
         #region public properties
 
         

@@ -1373,7 +1373,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.NetworkAnalytics
             Filtering,
             Clustering,
             Scoring,
-            AnomalyDetection
+            AnomalyDetection,
+            // names used by sta_net_DMModel; values not confirmed
+            Unknown = 5
         }
 
         public enum CODE_TYPES

@@ -451,6 +451,20 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
         }
 
         /// <summary>
+        /// The interval count as the dialog edits it; it reads and writes NumberOfTimeIntervals.
+        /// </summary>
+        [XmlIgnore]
+        public int NumberOfTimeIntervalsUI
+        {
+            get { return NumberOfTimeIntervals; }
+            set
+            {
+                NumberOfTimeIntervals = value;
+                OnPropertyChanged("NumberOfTimeIntervalsUI");
+            }
+        }
+
+        /// <summary>
         /// Write-only: a recorded macro sets the variable blocks it carries.
         /// </summary>
         [XmlIgnore]
@@ -537,6 +551,16 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
         public string[] GetControlVariables()
         {
             return ThirdVariableList;
+        }
+
+        /// <summary>
+        /// The variable lists, first to fifth, one entry each (null where a list is empty), for the
+        /// standard deviations dialog.
+        /// </summary>
+        [XmlIgnore]
+        public object AllVarLists
+        {
+            get { return new object[] { FirstVariableList, SecondVariableList, ThirdVariableList, FourthVariableList, FifthVariableList }; }
         }
 
         /// <summary>

@@ -310,10 +310,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     // single TimeIntervalDefinition value. The interval counts are passed whatever
                     // the mode is.
                     startDlg.set_None(temp.Data.ActualIndexInETL, dataparams.TimeIntervalDefinition == TimeIntervalDefinitionType.None);
-                    startDlg.set_UseEqualIntervals(indexOfThisDateInETL, dataparams.TimeIntervalDefinition == TimeIntervalDefinitionType.UseEqualIntervals);
+                    startDlg.set_UseEqualIntervals(indexOfThisDateInETL, dataparams.TimeIntervalDefinition == TimeIntervalDefinitionType.NEqualInterval);
                     startDlg.set_NumberOfEqualIntervals(indexOfThisDateInETL, dataparams.NumberOfEqualIntervals);
 
-                    startDlg.set_UserSpecifiedInterval(indexOfThisDateInETL, dataparams.TimeIntervalDefinition == TimeIntervalDefinitionType.UserSpecifiedInterval);
+                    startDlg.set_UserSpecifiedInterval(indexOfThisDateInETL, dataparams.TimeIntervalDefinition == TimeIntervalDefinitionType.NUserSpecifiedIntervals);
                     startDlg.set_NumberOfUserDefinedIntervals(indexOfThisDateInETL, dataparams.NumberOfUserDefinedIntervals);
                     startDlg.set_SpecifyUserDefinedIntervals(indexOfThisDateInETL, SupportFunctions.ArrayToObjectArray(dataparams.SpecifyUserDefinedIntervals));
 
@@ -361,11 +361,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 // The dialog takes these options as 0/1 integers. Each enum value maps to exactly
                 // one flag being 1.
                 startDlg.PreserveOrderInData = etlparams.PreserveOrderInData ? 1 : 0;
-                startDlg.MultipleCasesFillWithMD = (etlparams.MultipleCases == MultipleCaseActionType.FillWithMissingValues) ? 1 : 0;
+                startDlg.MultipleCasesFillWithMD = (etlparams.MultipleCases == MultipleCaseActionType.FillWithMD) ? 1 : 0;
                 startDlg.MultipleCasesCopyDown = (etlparams.MultipleCases == MultipleCaseActionType.CopyDown) ? 1 : 0;
-                startDlg.UnmatchedCasesFillWithMD = (etlparams.UnmatchedCases == UnmatchedCasesActionType.FillWithMissingValues) ? 1 : 0;
+                startDlg.UnmatchedCasesFillWithMD = (etlparams.UnmatchedCases == UnmatchedCasesActionType.FillWithMD) ? 1 : 0;
                 startDlg.UnmatchedCasesDeleteCases = (etlparams.UnmatchedCases == UnmatchedCasesActionType.DeleteCases) ? 1 : 0;
-                startDlg.UnmatchedCasesGenerateCartesian = (etlparams.UnmatchedCases == UnmatchedCasesActionType.GenerateCartesianCombinations) ? 1 : 0;
+                startDlg.UnmatchedCasesGenerateCartesian = (etlparams.UnmatchedCases == UnmatchedCasesActionType.GenerateCartesian) ? 1 : 0;
                 startDlg.UnmatchedCasesAbortMerge = (etlparams.UnmatchedCases == UnmatchedCasesActionType.AbortMerge) ? 1 : 0;
             }
         }
@@ -403,12 +403,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                     }
                     else if (startDlg.get_UseEqualIntervals(temp.Data.ActualIndexInETL))
                     {
-                        dataparams.TimeIntervalDefinition = TimeIntervalDefinitionType.UseEqualIntervals;
+                        dataparams.TimeIntervalDefinition = TimeIntervalDefinitionType.NEqualInterval;
                         dataparams.NumberOfEqualIntervals = startDlg.get_NumberOfEqualIntervals(temp.Data.ActualIndexInETL);
                     }
                     else if (startDlg.get_UserSpecifiedInterval(temp.Data.ActualIndexInETL))
                     {
-                        dataparams.TimeIntervalDefinition = TimeIntervalDefinitionType.UserSpecifiedInterval;
+                        dataparams.TimeIntervalDefinition = TimeIntervalDefinitionType.NUserSpecifiedIntervals;
                         dataparams.NumberOfUserDefinedIntervals = startDlg.get_NumberOfUserDefinedIntervals(temp.Data.ActualIndexInETL);
                         dataparams.SpecifyUserDefinedIntervals = SupportFunctions.ConvertToArray<double>(startDlg.get_SpecifyUserDefinedIntervals(temp.Data.ActualIndexInETL));
                     }
@@ -444,7 +444,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 try
                 {
                     if (startDlg.MultipleCasesFillWithMD != 0)
-                        etlparams.MultipleCases = MultipleCaseActionType.FillWithMissingValues;
+                        etlparams.MultipleCases = MultipleCaseActionType.FillWithMD;
                 }
                 catch { }
 
@@ -460,7 +460,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 try
                 {
                     if (startDlg.UnmatchedCasesFillWithMD != 0)
-                        etlparams.UnmatchedCases = UnmatchedCasesActionType.FillWithMissingValues;
+                        etlparams.UnmatchedCases = UnmatchedCasesActionType.FillWithMD;
                 }
                 catch { }
 
@@ -474,7 +474,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 try
                 {
                     if (startDlg.UnmatchedCasesGenerateCartesian != 0)
-                        etlparams.UnmatchedCases = UnmatchedCasesActionType.GenerateCartesianCombinations;
+                        etlparams.UnmatchedCases = UnmatchedCasesActionType.GenerateCartesian;
                 }
                 catch { }
 

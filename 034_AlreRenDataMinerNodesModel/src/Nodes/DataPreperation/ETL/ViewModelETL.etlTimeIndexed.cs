@@ -2,6 +2,7 @@ using STATISTICA;
 using STATISTICADataMiner;
 using AlreRen.DataMinerNodes.Model.Support;
 using AlreRen.DataMinerNodes.ViewModel;
+using SelectionCondition = AlreRen.DataMinerNodes.ViewModel.SelectionCondition;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL;
 using System;
 using System.Collections.Generic;
@@ -736,8 +737,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.ETL
                 parameters.ETLParameter.UseUserDefinedDateTime = (startDlg.UseUserDefinedDateTime != 0) ? true : false;
                 startDlg.UseUserDefinedDateTime = 1;
 
-                parameters.ETLParameter.BeginDate = startDlg.BeginDate;
-                parameters.ETLParameter.EndDate = startDlg.EndDate;
+                parameters.ETLParameter.BeginDate = (string)startDlg.BeginDate;
+                parameters.ETLParameter.EndDate = (string)startDlg.EndDate;
             }
         }
 

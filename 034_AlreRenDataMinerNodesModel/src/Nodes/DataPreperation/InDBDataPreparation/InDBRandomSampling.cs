@@ -597,9 +597,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             string strSQL = "";
 
             IDataManagementQuery pDMQ = (new DataManagementQuery().CreateClass(pInputData, this)) as IDataManagementQuery;
-            if (Parameters.SelectedMethod == InDBSamplingMethod.SimpleRandom)
+            if (Parameters.SelectedMethod == InDBSamplingMethod.SimpleSampling)
             {
-                if (Parameters.SimpleRandomSampling == InDBRandomSamplingOption.RandomSampling)
+                if (Parameters.SimpleRandomSampling == InDBRandomSamplingOption.SimpleRandomSampling)
                 {
                     if (Parameters.IsCalculateBasedOnApproximatePercentage)
                     {
@@ -617,12 +617,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                         strSQL = pDMQ.RandomSampleSimpleNumberOfCases(Parameters.SimpleSamplingN);
                     }
                 }
-                else if (Parameters.SimpleRandomSampling == InDBRandomSamplingOption.SystematicSampling)
+                else if (Parameters.SimpleRandomSampling == InDBRandomSamplingOption.SystematicRandomSampling)
                 {
                     strSQL = pDMQ.RandomSampleSimpleSystematic(Parameters.RandomSamplingK);
                 }
             }
-            else if (Parameters.SelectedMethod == InDBSamplingMethod.StratifiedRandom)
+            else if (Parameters.SelectedMethod == InDBSamplingMethod.StratifiedSampling)
             {
                 if (Parameters.IsCalculateBasedOnApproximatePercentage)
                 {

@@ -74,7 +74,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.DataManagement
 			var clonedVm = Parameters.CreateCopy() as ViewModel.Nodes.DataManagement.GNIPImportData;
 			try
 			{
-			    m_Spreadsheet = new SpreadsheetClass();
+			    m_Spreadsheet = (Spreadsheet)new SpreadsheetClass();
 			    SetupColumns(m_Spreadsheet, string.Empty);
 	            PrepareTextDisplay(clonedVm.Specifications, m_Spreadsheet);
 				clonedVm.WireCommands(this);

@@ -65,7 +65,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
             {
                 // True only for the Data output type, which makes GenerateOutputDatasetStructure
                 // pass the input structure through unchanged; for other types it returns null.
-                if (Parameters != null && Parameters.OutputDocumentType == ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.Data)
+                if (Parameters != null && Parameters.OutputDocumentType == ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor)
                     return true;
                 return false;
             }
@@ -356,7 +356,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
                 var selectedVariables = new List<string>();
                 // Names of the kept predictors are collected only when the report or the Data
                 // output needs them; otherwise the list stays empty.
-                if (Parameters.Results.BestKPredictors || Parameters.OutputDocumentType == ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.Data)
+                if (Parameters.Results.BestKPredictors || Parameters.OutputDocumentType == ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor)
                 {
                     selectedVariables = new List<string>();
                     for (Int32 i = 1; i <= spreadsheet.NumberOfCases; i++)
@@ -403,13 +403,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
                 switch (Parameters.OutputDocumentType)
                 {
-                    case ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.Query:
+                    case ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.scSummaryBestKPredictors:
                         // The Query output wraps the reduced importance spreadsheet itself and
                         // returns at once.
                         ppOutputData = (InputDescriptor) GenerateDownstreamDoc(spreadsheet);
 
                         return;
-                    case ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.Data:
+                    case ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor:
                         InputDescriptor inputDescriptor = null;
                         // Exactly one upstream descriptor is expected; with any other count
                         // inputDescriptor stays null and Clone below fails.

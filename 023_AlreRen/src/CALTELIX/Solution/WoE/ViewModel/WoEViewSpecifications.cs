@@ -86,6 +86,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 OnPropertyChanged("IsSaveRequired");
             }
         }
+
+        /// <summary>
+        /// Set by the node while it deploys results (summary and rules), cleared after.
+        /// </summary>
+        [XmlIgnore]
+        public bool DeploymentStageUnboundedIntervals { get; set; }
         internal WoEViewModel ParametersWoEViewModel => ParametersObject;
 
         double m_Version = ViewModelBase.BeginningVersion;

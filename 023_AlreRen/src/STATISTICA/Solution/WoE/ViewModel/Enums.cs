@@ -40,6 +40,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
         xmlrecordMacro = 4,
 
-        xmlRecordForModelNode = 8
+        xmlRecordForModelNode = 8,
+        // names used by sta_net_DMModel; values not confirmed
+        DataMinerNodeXMLSerializationID = 16
     }
 }

@@ -31,6 +31,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         Undefined = None,
         DefineStage1 = None,
         Deploy,
-        Interactions
+        Interactions,
+        // names used by sta_net_DMModel; values not confirmed
+        woeRecalculateMode = 8,
+        woeOpenTestSetMode = 9,
+        woeFinalMode = 10,
+        woeWorkspaceMode = 11
     }
 }

@@ -772,7 +772,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
       NotDefined,
       Continuous,
       Categorical,
-      Interaction
+      Interaction,
+      // names used by sta_net_DMModel; values not confirmed
+      wtCategoricalText = 4,
+      wtIntermediateNonselected = 5
     }
   }
 }

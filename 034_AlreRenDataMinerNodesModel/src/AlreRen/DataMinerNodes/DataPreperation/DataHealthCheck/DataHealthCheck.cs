@@ -1,4 +1,5 @@
 using Window = System.Windows.Window;
+using ModelBase = AlreRen.DataMinerNodes.Model.ModelBase;
 using System;
 using System.Windows;
 using System.Windows.Interop;
@@ -17,6 +18,15 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class DataHealthCheck : DataMinerModelBase, IModelUnitTesting, IDMNode
     {
+        // Removal reasons add up per variable; 2 is the invariant code, the other values are not confirmed.
+        public enum RemovalReasonTypes
+        {
+            DueToPartialInvariant = 2,
+            DueToPartialInvariantWithFullMissing = 8,
+            DueToCompleteRedundancyNAN = 16,
+            ConstantString = 32
+        }
+
         /// <summary>
         /// A connection is accepted only when the base check passes and, if specifications exist,
         /// those specifications also check out against the input. Missing parameters or
@@ -103,7 +113,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             object oContinuous = null;
             object oCategorical = null;
 
-            DataHealthCheckSpecifications specifications = (DataHealthCheckSpecifications)e.Parameters;
+            DataHealthCheckSpec specifications = (DataHealthCheckSpec)e.Parameters;
             // Without an input data source there is no variable list to choose from, so no dialog
             // is shown.
             if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)

@@ -118,7 +118,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 int iCurHighestCase = 0;
                 iResultNoVars = ssTempSpreadSheet.NumberOfVariables;
                 SequentialIntervalListBuilder intervalList = new SequentialIntervalListBuilder();
-                m_ssSparseDataCheckRemovedCases = new SpreadsheetClass();
+                m_ssSparseDataCheckRemovedCases = (Spreadsheet)new SpreadsheetClass();
                 m_ssSparseDataCheckRemovedCases.SetSize(iNoRemovedCases, iNoVarsActual);
                 // Reads the original case index of every case still in the temp sheet from its
                 // last column, which is the appended case index variable, and builds a case

@@ -32,6 +32,14 @@ public class DataHealthCheckVariableSummary
     ContainsTextOnly,
     ContainsOnlyMissingData
   }  
+  // 4 is the sparse code of the variable health column; the other values are not confirmed.
+  public enum VarRemovalReason
+  {
+    SparseData = 4,
+    Constant = 64,
+    RecodeAllSame = 128,
+    LowCompleteness = 256
+  }
   public int m_iPairwiseValidN;
   public int m_iVarNo;
   public string m_sVarName = "";
@@ -42,6 +50,7 @@ public class DataHealthCheckVariableSummary
   public MeasurementType m_MeasurementType;
   public double m_dMean;
   public double m_dSD;
+  public double m_dVariance;
   public double m_dCV;
   public double m_dIQR;
   public double m_dQ75;
@@ -69,11 +78,12 @@ public class DataHealthCheckVariableSummary
   /// </summary>
   public int m_iVarRemovalReason;//0 - not removed; 1 - sparse; 2 - affected perc of complete cases; 3 - too few values; 4 - incompatibe with sparse data; 5 - incompatible with outliers removal; 6 - too many values; 7 - too many distinct values; 8 - only 1 distinct value; 9 - too many missing values; 10 - no valid data
   public Boolean m_bRemoved = false;
+  public bool m_bHTestDiff = false;
 }
 public partial class DataHealthCheckHelper
 {
     private static readonly string SPARSE_VAR_NAME = Resource.ID_DATAHEALTHCHECK_SPARSE;
-    private Spreadsheet m_ssErrorWarningRedundancyCheck = new SpreadsheetClass();
+    private Spreadsheet m_ssErrorWarningRedundancyCheck = (Spreadsheet)new SpreadsheetClass();
     private Dictionary<String, List<int>> m_dicCatVarsErrors = new Dictionary<string, List<int>>();
     /// <summary>
     /// Appends the sparse-categories section to the report. It writes nothing when flagging of
@@ -81,7 +91,7 @@ public partial class DataHealthCheckHelper
     /// </summary>
     private void IdentifySparseCatVars()
     {
-      DataHealthCheckSpecifications specifications = Parameters.Specifications;
+      DataHealthCheckSpec specifications = Parameters.Specifications;
       if (specifications.FlagSparseCategories)
       {
         Boolean bFound = false;
@@ -162,7 +172,7 @@ public partial class DataHealthCheckHelper
         // just because the data had no sparse parts.
         if (!m_bSparseVarRemovalFlag && !m_bSparseCaseRemovalFlag)
         {
-          Report rOut = new ReportClass();
+          Report rOut = (Report)new ReportClass();
           rOut.TreeVisible = false;
           rOut.SelectAll();
           rOut.SelectionText = Resource.ID_DATAHEALTHCHECK_Nosparsevariablesorcasesdetected;

@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         void GenerateVariableSummary()
         {
             //Creating empty report
-            m_DataHealthReport = new ReportClass();
+            m_DataHealthReport = (Report)new ReportClass();
             m_DataHealthReport.Name = Resource.ID_DATAHEALTHCHECK_DataHealthCheckreport;
             m_DataHealthReport.TreeVisible = false;
 
@@ -251,7 +251,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// <param name="pThisNode"></param>
         void GenerateSupplementaryOutput(StaDocCollection oDocs, DataMinerNode pThisNode)
         {
-            DataHealthCheckSpecifications specifications = Parameters.Specifications;
+            DataHealthCheckSpec specifications = Parameters.Specifications;
             // Categorical Histograms
             if (m_iNoCat > 0)
             {
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         void GenerateDownstreamDoc(StaDocCollection oDocs, DataMinerNode pThisNode)
         {
 
-            DataHealthCheckSpecifications specifications = Parameters.Specifications;
+            DataHealthCheckSpec specifications = Parameters.Specifications;
 
             // whether to add Downstreamrstem to docs to be routed as final output
             m_bDownstream = false; //by default
@@ -348,7 +348,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             Spreadsheet ssDistributions;
 
             // Spreadsheet empty constructor
-            ssDistributions = new SpreadsheetClass();
+            ssDistributions = (Spreadsheet)new SpreadsheetClass();
 
             //initialise
             m_sRemovedCasesAsString = "";
@@ -364,8 +364,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             }
 
             // Get all input case numbers for unselected input spreadsheet so that we work with non casewise deleted data
-            if (specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.VARIABLES
-                    || specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.CASES_AND_VARIABLES)
+            if (specifications.OutputType == DataHealthCheckSpec.OutputTypes.VARIABLES
+                    || specifications.OutputType == DataHealthCheckSpec.OutputTypes.CASES_AND_VARIABLES)
             {
                 for (int iCntVar = 0; iCntVar < m_iNoVars; iCntVar++)
                 {
@@ -388,7 +388,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         sSelectVars = string.Concat(sSelectVars, " ", Convert.ToString(iCntVar + 1));
                 }
             }
-            else if (specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.CASES)
+            else if (specifications.OutputType == DataHealthCheckSpec.OutputTypes.CASES)
             {
                 for (int iCntVar = 0; iCntVar < m_iNoVars; iCntVar++)
                 {
@@ -436,15 +436,15 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     oAttachResultSpreadsheetSL.ResumeLogging();
                 }
 
-                if (specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.VARIABLES
-                            || specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.CASES_AND_VARIABLES)
+                if (specifications.OutputType == DataHealthCheckSpec.OutputTypes.VARIABLES
+                            || specifications.OutputType == DataHealthCheckSpec.OutputTypes.CASES_AND_VARIABLES)
                 {
                     // This takes the variables chosen above, with no case filters, and drops the
                     // case numbers listed in m_sRemovedCasesAsString.
                     m_ssDownstream = (Spreadsheet)m_ssInput.get_Subset(sSelectVars, "", "", "", m_sRemovedCasesAsString);
                     m_bDownstream = true;
                 }
-                else if (specifications.OutputType == DataHealthCheckSpecifications.OutputTypes.CASES)
+                else if (specifications.OutputType == DataHealthCheckSpec.OutputTypes.CASES)
                 {
                     m_ssDownstream = (Spreadsheet)m_ssInput.get_Subset(sSelectVars, "", "", "", m_sRemovedCasesAsString);
 
@@ -488,7 +488,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 if (specifications.GraphicalComparativeSummaryDisplay == true
                     || specifications.Histograms==true)
                 {
-                    Spreadsheet ssTemp = new SpreadsheetClass();
+                    Spreadsheet ssTemp = (Spreadsheet)new SpreadsheetClass();
 
                     SuspendLogging oStatus = new SuspendLogging(ssTemp, "Creating result spreadsheet");
 

@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
     {
         private void GenerateFinalOuput(StaDocCollection oDocs, DataMinerNode pThisNode)
         {
-            DataHealthCheckSpecifications oSpecs = Parameters.Specifications;
+            DataHealthCheckSpec oSpecs = Parameters.Specifications;
 
             // Report documents are produced unless only the spreadsheet was requested. The
             // downstream document is produced unless only the report was requested, so the
@@ -60,7 +60,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 GetInputData( pInputData, out m_ssInput);
 
-                DataHealthCheckSpecifications oSpecs = Parameters.Specifications;
+                DataHealthCheckSpec oSpecs = Parameters.Specifications;
 
                 dMISSING = m_iNoCases;
 
@@ -652,7 +652,7 @@ END:
 
         private void AddHealthOnCatVarWithTooManyLevelsReport(global::STATISTICA.MeasurementType measurementType, int icase, int removalReason)
         {
-            DataHealthCheckSpecifications oSpecs = Parameters.Specifications;
+            DataHealthCheckSpec oSpecs = Parameters.Specifications;
             if (oSpecs.MarkAllCategoricalVarsWithMoreThanKLevels)
             {
                 string varName = m_ssVariableSummary.get_TextEx(icase, 2);
@@ -680,6 +680,55 @@ END:
                     }
                 }
 
+            }
+        }
+
+        private void AddHealthOnHTestandCIforVariableSummarySpreadsheet(bool bHTestDiff, int icase)
+        {
+            // No reason text exists for a significant difference, so the row is only highlighted.
+            if (bHTestDiff)
+            {
+                m_ssVariableSummary.get_CellsRange(icase, 1, icase, 9).Font.Background = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Red);
+            }
+        }
+
+        private void AddHealthOnCorrelationLevelAndCVReport()
+        {
+            DataHealthCheckSpec oSpecs = Parameters.Specifications;
+            for (int i = 0; i < m_lVariableSummary.Length; i++)
+            {
+                DataHealthCheckVariableSummary varSumm = m_lVariableSummary[i];
+                // Variables with a removal reason already carry it in column 9.
+                if (varSumm.m_iVarRemovalReason != 0)
+                {
+                    continue;
+                }
+
+                string sHealth = null;
+                if (oSpecs.RunRedundancyCheck && varSumm.m_iNoRedundancies > 0)
+                {
+                    sHealth = Resource.ID_DATAHEALTHCHECK_Redundant;
+                }
+                else if (oSpecs.RunInvarianceCheck && varSumm.m_MeasurementType == MeasurementType.staContinuous && varSumm.m_dCV < oSpecs.CoefficentOfVariationThreshold)
+                {
+                    sHealth = Resource.ID_DATAHEALTHCHECK_Invariant2;
+                }
+
+                if (sHealth != null)
+                {
+                    int icase = i + 1;
+                    string sReason = m_ssVariableSummary.get_TextEx(icase, 9);
+                    if (String.IsNullOrEmpty(sReason) || sReason == Resource.ID_DATAHEALTHCHECK_OK)
+                    {
+                        m_ssVariableSummary.set_Value(icase, 9, sHealth);
+                    }
+                    else
+                    {
+                        m_ssVariableSummary.set_Value(icase, 9, sReason + "," + sHealth);
+                    }
+
+                    m_ssVariableSummary.get_CellsRange(icase, 1, icase, 9).Font.Background = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Red);
+                }
             }
         }
     }

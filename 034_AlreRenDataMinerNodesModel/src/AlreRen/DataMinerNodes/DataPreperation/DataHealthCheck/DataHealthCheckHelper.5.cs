@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             global::STATISTICA.Analysis oFreqAnalysis = null;
             try
             {
-                DataHealthCheckSpecifications pSpecifications = Parameters.Specifications;
+                DataHealthCheckSpec pSpecifications = Parameters.Specifications;
                 string sCatVars = "";
 
 
@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         private bool RunInvariantCheck(ref global::STATISTICA.StaDocCollection pResultsDocs)
         {
-            DataHealthCheckSpecifications pSpecifications = Parameters.Specifications;
+            DataHealthCheckSpec pSpecifications = Parameters.Specifications;
 
             double dThreshold = pSpecifications.CoefficentOfVariationThreshold;
             double dCatThreshold = pSpecifications.CategoricalInvariantThreshold_Number;
@@ -329,7 +329,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         private void GenerateInvariantReporting()
         {
-            DataHealthCheckSpecifications pSpec = Parameters.Specifications;
+            DataHealthCheckSpec pSpec = Parameters.Specifications;
             if (pSpec.RunInvarianceCheck)
             {
                 m_DataHealthReport.SelectionText = m_DataHealthReport.SelectionText + "\n";
@@ -394,7 +394,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         }
         private void GenerateInvariantResults(global::STATISTICA.StaDocCollection oDocs, DataMinerNode pThisNode)
         {
-            DataHealthCheckSpecifications pSpecs = Parameters.Specifications;
+            DataHealthCheckSpec pSpecs = Parameters.Specifications;
             if (pSpecs.RunInvarianceCheck)
             {
 
@@ -426,7 +426,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         private bool CheckOutlierOptions()
         {
-            DataHealthCheckSpecifications pSpecifications = Parameters.Specifications;
+            DataHealthCheckSpec pSpecifications = Parameters.Specifications;
 
             return true;
         }

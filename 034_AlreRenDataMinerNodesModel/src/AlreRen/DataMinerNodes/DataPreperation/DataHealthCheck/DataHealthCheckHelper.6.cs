@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
 		private bool RunOutlierDetection(ref global::STATISTICA.StaDocCollection pResultsDocs)
 		{
-			DataHealthCheckSpecifications spec = Parameters.Specifications;
+			DataHealthCheckSpec spec = Parameters.Specifications;
 			int iIterations = 1;
 			int iNoCatForOutliers = 0;
 			bool bOutliersFound = false;
@@ -343,7 +343,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
 		private void GenerateOutlierReporting()
 		{
-			DataHealthCheckSpecifications spec = Parameters.Specifications;
+			DataHealthCheckSpec spec = Parameters.Specifications;
 
 			if (spec.RunOutlierDetection == false) return;
 
@@ -443,7 +443,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 			}
 			else
 			{
-				global::STATISTICA.Report oReport = new global::STATISTICA.Report();
+				global::STATISTICA.Report oReport = (global::STATISTICA.Report)new global::STATISTICA.ReportClass();
 				oReport.TreeVisible = false;
 				oReport.SelectAll();
 				oReport.SelectionText = Resource.ID_DATAHEALTHCHECK_Nooutliersdetected;

@@ -89,7 +89,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFormattedText.SetSelection(iBegin, iEnd);
 
                 // Get selected text formatting.
-                global::STATISTICA.Font oFont = oFormattedText.SelFont;
+                global::STATISTICA.StaFont oFont = oFormattedText.SelFont;
 
                 // Set selected text bg color
                 oFont.Background = iColor;
@@ -521,7 +521,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 oFormattedText.SetSelection(iBegin, iEnd);
 
                 // Get selected text formatting.
-                global::STATISTICA.Font oFont = oFormattedText.SelFont;
+                global::STATISTICA.StaFont oFont = oFormattedText.SelFont;
 
                 // Set selected text bg color
                 oFont.Background = iColor;

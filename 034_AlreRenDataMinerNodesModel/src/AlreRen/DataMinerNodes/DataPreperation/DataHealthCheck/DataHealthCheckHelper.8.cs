@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         {
             try
             {
-                ViewModel.Nodes.DataPreperation.DataHealthCheckSpecifications specification = Parameters.Specifications;
+                ViewModel.Nodes.DataPreperation.DataHealthCheckSpec specification = Parameters.Specifications;
                 Int32 _R = 0;
                 Int32 _C = 0;
                 Double dCramersV = 0.0;
@@ -30,7 +30,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 // Rows and columns are both the categorical variables, so the matrix is m_iNoCat
                 // by m_iNoCat.
                 _R = _C = m_iNoCat;
-                m_ssCramer = new SpreadsheetClass();
+                m_ssCramer = (Spreadsheet)new SpreadsheetClass();
                 m_ssCramer.SetSize(_R, _C);
 
                 SuspendLogging logging = new SuspendLogging(m_ssCramer, "Creating result spreadsheet");
@@ -287,7 +287,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 myFormTextCol.Text += String.Format("  {0}  ", val);
                 iTextPostionEnd = myFormTextCol.CharacterCount;
                 myFormTextCol.SetSelection(iTextPostionStart, iTextPostionEnd);
-                global::STATISTICA.Font font = myFormTextCol.SelFont;
+                global::STATISTICA.StaFont font = myFormTextCol.SelFont;
                 font.Background = iCellBgColor;
                 font.Color = 0xffffff;
             }
@@ -362,7 +362,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             _Analysis myAnalysis = null;
             try
             {
-                ViewModel.Nodes.DataPreperation.DataHealthCheckSpecifications specification = Parameters.Specifications;
+                ViewModel.Nodes.DataPreperation.DataHealthCheckSpec specification = Parameters.Specifications;
                 // Only continuous variables with a pairwise valid N above zero are passed to the
                 // analysis. Their ids are joined as a space-separated list, for example " 1 3 4".
                 Boolean[] isValidContVar = new Boolean[m_iNoCont];
@@ -670,7 +670,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         private Boolean CheckRedundancyOptions()
         {
-            ViewModel.Nodes.DataPreperation.DataHealthCheckSpecifications specification = Parameters.Specifications;
+            ViewModel.Nodes.DataPreperation.DataHealthCheckSpec specification = Parameters.Specifications;
             return true;
         }
 

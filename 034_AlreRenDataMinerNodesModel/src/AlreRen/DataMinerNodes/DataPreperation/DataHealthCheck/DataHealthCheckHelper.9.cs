@@ -23,7 +23,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// </summary>
         private void PrepareRedundantSpreadsheet()
         {
-            DataHealthCheckSpecifications _pObjSpec = this.Parameters.Specifications;
+            DataHealthCheckSpec _pObjSpec = this.Parameters.Specifications;
             double _dRedundantRValue = _pObjSpec.RedundancyRValue;
             double _dRedundantRSquaredValue = _pObjSpec.RedundancyRSquaredValue; // ANOVA
             double _dRedundantCramersVRValue = _pObjSpec.RedundancyCramersV;
@@ -283,7 +283,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         private void GenerateRedundancySummary()
         {
-            DataHealthCheckSpecifications _pObjSpec = this.Parameters.Specifications;
+            DataHealthCheckSpec _pObjSpec = this.Parameters.Specifications;
             if (_pObjSpec.RunRedundancyCheck)
             {
                 #region Print Redundancy Summary for each variable strings

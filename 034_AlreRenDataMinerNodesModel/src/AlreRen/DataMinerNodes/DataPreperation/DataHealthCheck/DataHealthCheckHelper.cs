@@ -162,7 +162,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// <param name="m_ssInput"></param>
         private void GetInputData(InputDescriptor pInputData, out Spreadsheet m_ssInput)
         {
-            Spreadsheet ssInput = new SpreadsheetClass();
+            Spreadsheet ssInput = (Spreadsheet)new SpreadsheetClass();
             ssInput = ModelBase.CreateVirtualSpreadsheet(pInputData.DataSource);
 
             // Suspend logging while the case number variable is added
@@ -256,7 +256,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// </summary>
         private void CheckCategoricalVariablesForTooManyLevels()
         {
-            DataHealthCheckSpecifications specifications = Parameters.Specifications;
+            DataHealthCheckSpec specifications = Parameters.Specifications;
 
             // Only compute the levels if show type of data option selected - otherwise it is unnecessary
             if (specifications.ShowTypesOfDataOnVariableSummary)
@@ -351,7 +351,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// </summary>
         private bool VerifyUserInput()
         {
-            DataHealthCheckSpecifications specifications = Parameters.Specifications;
+            DataHealthCheckSpec specifications = Parameters.Specifications;
 
             // Variable Selection Check
             if (!VariableSelectionCheck())
@@ -421,21 +421,21 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             m_iSparseDataCheck_RemovedVars = new List<int>();
             m_iSparseDataCheck_RemovedCases = new List<int>();
 
-            m_ssRedundantVariableSummary = new SpreadsheetClass();
-            m_ssSparseDataCheckRemovedCases = new SpreadsheetClass();
-            m_ssOutlierRemovedCases = new SpreadsheetClass();
-            m_ssBasicStats_pairwise = new SpreadsheetClass();
-            m_ssBasicStats_casewise = new SpreadsheetClass();
-            m_ssRemovedCases = new SpreadsheetClass();
+            m_ssRedundantVariableSummary = (Spreadsheet)new SpreadsheetClass();
+            m_ssSparseDataCheckRemovedCases = (Spreadsheet)new SpreadsheetClass();
+            m_ssOutlierRemovedCases = (Spreadsheet)new SpreadsheetClass();
+            m_ssBasicStats_pairwise = (Spreadsheet)new SpreadsheetClass();
+            m_ssBasicStats_casewise = (Spreadsheet)new SpreadsheetClass();
+            m_ssRemovedCases = (Spreadsheet)new SpreadsheetClass();
             m_iRemovedCaseIndices = new List<int>();
-            m_ssSparseVariables = new SpreadsheetClass();
+            m_ssSparseVariables = (Spreadsheet)new SpreadsheetClass();
 
-            m_ssANOVA = new SpreadsheetClass();
-            m_ssANOVAColorMap = new SpreadsheetClass();
-            m_ssInvariantSummaryCategorical = new SpreadsheetClass();
-            m_ssInvariantSummaryContinuous = new SpreadsheetClass();
-            m_ssOutlier = new SpreadsheetClass();
-            m_ssOutlierStats = new SpreadsheetClass();
+            m_ssANOVA = (Spreadsheet)new SpreadsheetClass();
+            m_ssANOVAColorMap = (Spreadsheet)new SpreadsheetClass();
+            m_ssInvariantSummaryCategorical = (Spreadsheet)new SpreadsheetClass();
+            m_ssInvariantSummaryContinuous = (Spreadsheet)new SpreadsheetClass();
+            m_ssOutlier = (Spreadsheet)new SpreadsheetClass();
+            m_ssOutlierStats = (Spreadsheet)new SpreadsheetClass();
             m_bOutliersInData = false;
 
             m_iNoCont = 0;
@@ -457,7 +457,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// </summary>
         private void AutoVariableSelection(InputDescriptor pInputData, double dNCases, ref int iCheckFirstCases, ref string sCases)
         {
-            DataHealthCheckSpecifications specifications = Parameters.Specifications;
+            DataHealthCheckSpec specifications = Parameters.Specifications;
 
             if (specifications.AutomaticallyClassifyVariables)
             {
@@ -468,7 +468,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 // Auto-classify based on Type 2 (by levels)
                 if (specifications.AutomaticCategoricalByValue ==
-                    DataHealthCheckSpecifications.AutomaticCategoricalByValueTypes.MaximumLevels)
+                    DataHealthCheckSpec.AutomaticCategoricalByValueTypes.MaximumLevels)
                 {
                     // With the maximum levels setting, the number of cases to test is a percentage
                     // of all cases. For example, 10 percent of 2,345 cases gives Math.Round(234.5)
@@ -487,7 +487,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 // default:autoclassification type - this is what we want + less checks/messages (assume bounds for continuous variables)
                 if (
                     specifications.AutomaticCategoricalDefinition ==
-                    DataHealthCheckSpecifications.AutomaticCategoricalDefinitionTypes.DiscreteIntegerData)
+                    DataHealthCheckSpec.AutomaticCategoricalDefinitionTypes.DiscreteIntegerData)
                 {
                     // This sets the application-wide classification option, so it stays in effect
                     // beyond this node until it is changed again.
@@ -497,7 +497,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                 // No. of Cases to Test
                 if (specifications.AutomaticCategoricalDefinition ==
-                    DataHealthCheckSpecifications.AutomaticCategoricalDefinitionTypes.IntegerValues)
+                    DataHealthCheckSpec.AutomaticCategoricalDefinitionTypes.IntegerValues)
                 {
                     // The number-of-integer-values setting is passed as the classifier's maximum
                     // case count.

@@ -33,12 +33,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 
         public override ItreesCHAIDSpecification Specifications
         {
-            get { return ((ItreesCHAIDClassification) (Parameters as ItreesCHAIDClassificationInDB)).Specifications; }
+            get { return ((ViewModel.Nodes.ITrees.ItreesCHAIDClassification) (Parameters as ItreesCHAIDClassificationInDB)).Specifications; }
         }
 
         public override ItreesCRTResults Results
         {
-            get { return ((ItreesCHAIDClassification) (Parameters as ItreesCHAIDClassificationInDB)).Results; }
+            get { return ((ViewModel.Nodes.ITrees.ItreesCHAIDClassification) (Parameters as ItreesCHAIDClassificationInDB)).Results; }
         }
 
         protected override Spreadsheet GetCrossTabSpreadsheet(InputDescriptor pInputData, Spreadsheet ssDepCodes,
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                 // In Accumulate mode the whole UNION ALL statement is run in one call here, after
                 // both predictor kinds have been added.
                 crosstab = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(all.ToString(), true,
-                    ExecuteQueryOptions.GetSpreadsheetFromHive,
+                    (int)ExecuteQueryOptions.GetSpreadsheetFromHive,
                     String.Format(
                         Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
                         nodeid)) as Spreadsheet;
@@ -419,7 +419,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             all.Append(string.Format(" From {0} {1}", tableOrCommand,
                 string.IsNullOrEmpty(whereclause) ? "" : " where " + whereclause));
             var results = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(all.ToString(), true,
-                ExecuteQueryOptions.GetSpreadsheetFromHive,
+                (int)ExecuteQueryOptions.GetSpreadsheetFromHive,
                 String.Format(
                     Resource.ID_MSG_PROGRESSBAR_CHAID_COMPUTINGCROSSTABFORNODE,
                     nodeid)) as Spreadsheet;

@@ -21,7 +21,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
         {
             get
             {
-                return ((ItreesCHAIDRegression)(Parameters as ViewModel.Nodes.Modules.InDBAnalytics.Trees.ItreesCHAIDRegressionInDB)).Specifications;
+                return ((ViewModel.Nodes.ITrees.ItreesCHAIDRegression)(Parameters as ViewModel.Nodes.Modules.InDBAnalytics.Trees.ItreesCHAIDRegressionInDB)).Specifications;
             }
         }
 
@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
         {
             get
             {
-                return ((ItreesCHAIDRegression)(Parameters as ViewModel.Nodes.Modules.InDBAnalytics.Trees.ItreesCHAIDRegressionInDB)).Results;
+                return ((ViewModel.Nodes.ITrees.ItreesCHAIDRegression)(Parameters as ViewModel.Nodes.Modules.InDBAnalytics.Trees.ItreesCHAIDRegressionInDB)).Results;
             }
         }
 

@@ -11,6 +11,7 @@ using AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.Tree
 using AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.Trees.Chaid;
 using AlreRen.DataMinerNodes.ViewModel;
 using STABasicStatistics;
+using BasDescriptiveStatistics = STABasicStatistics.BasDescriptiveStatistics;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.InDBAnalytics.Trees;
 using AlreRen.DataMinerNodes.Model.InDBAnalytics;
 using STAITrees;
@@ -47,19 +48,19 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             switch (pInputdata.get_InDBAnalyticsInfo().get_InDBQueryHelper().DatabaseType)
             {
                 case DatabaseType.SQL:
-                    m_Queries = new ChaidSQLQuery(pInputdata);
+                    m_Queries = new ChaidSQLQuery(pInputdata, _Model as ModelBase);
                     break;
                 case DatabaseType.HIVE:
-                    m_Queries = new ChaidHiveQuery(pInputdata);
+                    m_Queries = new ChaidHiveQuery(pInputdata, _Model as ModelBase);
                     break;
                 case DatabaseType.Oracle:
-                    m_Queries = new ChaidOracleQuery(pInputdata);
+                    m_Queries = new ChaidOracleQuery(pInputdata, _Model as ModelBase);
                     break;
                 case DatabaseType.Teradata:
-                    m_Queries = new ChaidTeradataQuery(pInputdata);
+                    m_Queries = new ChaidTeradataQuery(pInputdata, _Model as ModelBase);
                     break;
                 case DatabaseType.MySQL:
-                    m_Queries = new ChaidMySQLQuery(pInputdata);
+                    m_Queries = new ChaidMySQLQuery(pInputdata, _Model as ModelBase);
                     break;
                 default: throw new NotImplementedException();
             }
@@ -382,7 +383,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                     (percentan.Dialog as BasStartup).Statistics = BasicStatisticsConstants.basStatDescriptive;
                     percentan.Run();
                     BasDescriptiveStatistics descriptiveStatistics = (BasDescriptiveStatistics)percentan.Dialog;
-                    descriptiveStatistics.Variables = "*";
+                    descriptiveStatistics.set_Variables("*");
                     descriptiveStatistics.PairwiseDeletionOfMD = 1;
                     descriptiveStatistics.ValidN = 1;
                     descriptiveStatistics.Mean = 0;
@@ -461,13 +462,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
             
             switch (parameters.ClassificaitonSpecifications.InDatabaseAnalyticsSpecificationsObject.IntervalComputationSpecificationsObject.IntervalsComputationalMethod)
             {
-                case IntervalsComputationalMethodType.ExcuteSortToComputeIntervals:
+                case IntervalsComputationalMethodType.scExact:
                     boundaries = PercentileBoundariesActualUsingSort(pInputData, svariables, parameters);
                     break;
-                case IntervalsComputationalMethodType.UsingJohnsonDistributionRandomVariables:
+                case IntervalsComputationalMethodType.scNonNormalApproximation:
                     boundaries = PercentileBoundariesActualUsingNonNormalApproximation(pInputData, svariables, parameters);
                     break;
-                case IntervalsComputationalMethodType.SampleTheDataToCalculateIntervals:
+                case IntervalsComputationalMethodType.scFastApproximation:
                     boundaries = PercentileBoundariesActualUsingSampling(pInputData, svariables, parameters);
                     break;
                 default:
@@ -1158,10 +1159,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             pResultsDocs.Add(ppResults.TreeStructure);
                         if (Results.TerminalNodes)
                             pResultsDocs.Add(ppResults.TerminalNodes);
-                        if (resultsBase.PredictorImportance || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.DataMiningOutputDocumentTypes.DataMiningDataSet)
+                        if (resultsBase.PredictorImportance || Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.DataMiningOutputDocumentTypes.scPredictorImportance)
                         {
                             var spreadsheet = ppResults.SpreadsheetOfImportanceOfPredictors;
-                            if(Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.DataMiningOutputDocumentTypes.DataMiningDataSet)
+                            if(Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.DataMiningOutputDocumentTypes.scPredictorImportance)
                                 ppOutputData = ModelBase.GenerateDownstreamDoc(spreadsheet);
                             if (resultsBase.PredictorImportance)
                             {

@@ -180,14 +180,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
                 pNonCochranDialog.set_CochranCode2(((CochranQTestSpecifications)Parameters.Specifications).Code2.ToString());
 
                 // Obtain the output document
-                if (((CochranQTestSpecifications)Parameters.Specifications).SummaryCochranQTest || Parameters.OutputDocumentType == CochranQTestOutputDocumentTypes.SummaryCochranQTestDS)
+                if (((CochranQTestSpecifications)Parameters.Specifications).SummaryCochranQTest || Parameters.OutputDocumentType == CochranQTestOutputDocumentTypes.scCochranQTest)
                 {
                     object SummaryStaDoc;
 
                     // Read once and shared between the downstream data and the results list.
                     SummaryStaDoc = pNonCochranDialog.Summary;
 
-                    if (Parameters.OutputDocumentType == CochranQTestOutputDocumentTypes.SummaryCochranQTestDS)
+                    if (Parameters.OutputDocumentType == CochranQTestOutputDocumentTypes.scCochranQTest)
                         ppOutputData = ModelBase.GenerateDownstreamDoc(SummaryStaDoc);
 
                     if (((CochranQTestSpecifications)Parameters.Specifications).SummaryCochranQTest)

@@ -146,7 +146,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
             object cGroupingVarList = data.Groupingvariable;
             IntPtr hWnd = new System.Windows.Interop.WindowInteropHelper(FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender)).Handle;
             //1 integer as grouping
-            if (DataMinerHelper.VarSelDialog1(ThisNodePtr, Constants.INPUT_DataSET_ID, (int)hWnd, (short)VariableSelectionFlags.FLAGFOR_CONTINUOUS, null,
+            if (DataMinerHelper.VarSelDialog1(ThisNodePtr, Constants.INPUT_DataSET_ID, (int)hWnd, (short)global::STATISTICA.VariableSelectionFlags.FLAGFOR_CONTINUOUS, null,
                                              Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                                              2, 1, nNoOfVars, ref cGroupingVarList))
             {
@@ -315,12 +315,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
                 pNonRankDialog.set_Variables(cVariableLabels);  // set the variables to over come the issue of STAEM not selecting the variables and only doing the select by group
 
                 // Obtain the output document Spearman rank
-                if (((CorrelationMatrixSpecifications)Parameters.Specifications).SpearmanRank || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.SpearmanDS)
+                if (((CorrelationMatrixSpecifications)Parameters.Specifications).SpearmanRank || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scSpearmanRankR)
                 {
                     // The document is read once and shared, so the downstream data and the results
                     // list use the same object.
                     object SpearmanStaDoc = pNonRankDialog.SpearmanRankR;
-                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.SpearmanDS)
+                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scSpearmanRankR)
                         ppOutputData = ModelBase.GenerateDownstreamDoc(SpearmanStaDoc);
 
                     if (((CorrelationMatrixSpecifications)Parameters.Specifications).SpearmanRank)
@@ -336,11 +336,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
                     pResultsDocs.Add(pNonRankDialog.ScatterplotMatrix);
 
                 // Obtain the output document Gamma
-                if (((CorrelationMatrixSpecifications)Parameters.Specifications).Gamma || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.GammaDS)
+                if (((CorrelationMatrixSpecifications)Parameters.Specifications).Gamma || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scGamma)
                 {
                     // Read only when Gamma is ticked or chosen as the downstream data.
                     object GammaStaDoc = pNonRankDialog.Gamma;
-                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.GammaDS)
+                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scGamma)
                         ppOutputData = ModelBase.GenerateDownstreamDoc(GammaStaDoc);
 
                     if (((CorrelationMatrixSpecifications)Parameters.Specifications).Gamma)
@@ -350,11 +350,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
                 }
 
                 // Obtain the output document Kendall-Tau
-                if (((CorrelationMatrixSpecifications)Parameters.Specifications).KendallTau || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.KendallTauDS)
+                if (((CorrelationMatrixSpecifications)Parameters.Specifications).KendallTau || Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scKendallTau)
                 {
                     // Same read-once pattern as Spearman and Gamma.
                     object KendallTauStaDoc = pNonRankDialog.KendallTau;
-                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.KendallTauDS)
+                    if (Parameters.OutputDocumentType == CorrelationMatrixOutputDocumentTypes.scKendallTau)
                         ppOutputData = ModelBase.GenerateDownstreamDoc(KendallTauStaDoc);
 
                     if (((CorrelationMatrixSpecifications)Parameters.Specifications).KendallTau)

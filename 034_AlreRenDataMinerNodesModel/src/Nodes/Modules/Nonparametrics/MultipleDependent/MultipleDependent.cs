@@ -234,14 +234,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
 
                 // The summary table is fetched once and reused for both purposes, so it is needed
                 // if either the results or the downstream spreadsheet asks for it.
-                if (Parameters.Specifications.Summary || Parameters.OutputDocumentType == ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependentOutputDocumentTypes.Spreadsheet)
+                if (Parameters.Specifications.Summary || Parameters.OutputDocumentType == ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependentOutputDocumentTypes.scSummary)
                 {
 
                     object output = ANOVAKruskal.Summary;
                   
                     // The summary is passed downstream only when the output type is Spreadsheet,
                     // independent of whether it is also shown in the results.
-                    if (Parameters.OutputDocumentType == ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependentOutputDocumentTypes.Spreadsheet)
+                    if (Parameters.OutputDocumentType == ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependentOutputDocumentTypes.scSummary)
                     {
                         ppOutputData = GenerateDownstreamDoc(output);
                     }

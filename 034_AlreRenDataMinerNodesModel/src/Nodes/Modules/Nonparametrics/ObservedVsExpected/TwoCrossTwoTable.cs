@@ -225,13 +225,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
             {
                 obsVsExpectedObject.set_Variables(inputVars);
 
-                if (Parameters.Specifications.Summary || Parameters.OutputDocumentType == ObservedVsExpectedOutputDocumentTypes.OutputSpreadsheet)
+                if (Parameters.Specifications.Summary || Parameters.OutputDocumentType == ObservedVsExpectedOutputDocumentTypes.scSummary)
                 {
                     // The summary is fetched once and shared by the downstream spreadsheet and the
                     // results report.
                     var outAnalysisSummary = obsVsExpectedObject.Summary;
 
-                    if (Parameters.OutputDocumentType == ObservedVsExpectedOutputDocumentTypes.OutputSpreadsheet)
+                    if (Parameters.OutputDocumentType == ObservedVsExpectedOutputDocumentTypes.scSummary)
                     {
                         ppOutputData = GenerateDownstreamDoc(outAnalysisSummary);
                     }

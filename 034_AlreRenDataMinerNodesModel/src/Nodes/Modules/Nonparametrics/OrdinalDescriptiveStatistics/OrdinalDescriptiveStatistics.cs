@@ -205,11 +205,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.OrdinalDescr
                 dialogOptions.SecondPercentile = this.Parameters.Specifications.SecondPercentileBoundary;
 
                 if (this.Parameters.Specifications.SummaryOrdinalDescriptiveStatistics
-                    || this.Parameters.OutputDocumentType == OrdinalDescriptiveStatisticsOutputDocumentTypes.Script)
+                    || this.Parameters.OutputDocumentType == OrdinalDescriptiveStatisticsOutputDocumentTypes.scSummaryOrdinalDescriptiveStatistics)
                 {
                     Object summary = dialogOptions.Summary;
 
-                    if (this.Parameters.OutputDocumentType == OrdinalDescriptiveStatisticsOutputDocumentTypes.Script)
+                    if (this.Parameters.OutputDocumentType == OrdinalDescriptiveStatisticsOutputDocumentTypes.scSummaryOrdinalDescriptiveStatistics)
                     {
                         ppOutputData = ModelBase.GenerateDownstreamDoc(summary);
                     }

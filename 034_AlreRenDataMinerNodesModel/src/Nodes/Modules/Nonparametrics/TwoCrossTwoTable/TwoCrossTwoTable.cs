@@ -187,7 +187,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoT
             // index of 0 or less leaves the analysis's weight variable unchanged.
             analysis.CaseWeightSource = CaseWeightSource.caseWeightVariable;
             analysis.CaseWeight.Enabled = inputDescriptor.CaseWeight.Enabled;
-            if (inputDescriptor.CaseWeight.Variable > 0)
+            if (Convert.ToInt32(inputDescriptor.CaseWeight.Variable) > 0)
             {
                 analysis.CaseWeight.Variable = inputDescriptor.CaseWeight.Variable;
             }
@@ -210,11 +210,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoT
             dialogOptions.TwoByTwoElement22 = this.Parameters.Specifications.TwoByTwoElement22;
 
             // Summary is read once when either the results list or a script output needs it.
-            if (this.Parameters.Specifications.Summary || this.Parameters.OutputDocumentType == TwoCrossTwoTableOutputDocumentTypes.Script)
+            if (this.Parameters.Specifications.Summary || this.Parameters.OutputDocumentType == TwoCrossTwoTableOutputDocumentTypes.scSummaryTable)
             {
                 Object summary = dialogOptions.Summary;
 
-                if (this.Parameters.OutputDocumentType == TwoCrossTwoTableOutputDocumentTypes.Script)
+                if (this.Parameters.OutputDocumentType == TwoCrossTwoTableOutputDocumentTypes.scSummaryTable)
                 {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(summary);
                 }

@@ -629,10 +629,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
                     // Each result is fetched when it is either shown or chosen as the downstream
                     // table. OutputDocumentType holds one value, so at most one of the three
                     // blocks sets ppOutputData.
-                    if (Parameters.Specifications.WaldWolfowitz || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.STATISTICA_DOCUMENT)
+                    if (Parameters.Specifications.WaldWolfowitz || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scWaldWolfowitz)
                     {
                         object waldWolfowitzRunsTest = pNonTwoGroups.WaldWolfowitzRunsTest;
-                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.STATISTICA_DOCUMENT)
+                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scWaldWolfowitz)
                             ppOutputData = GenerateDownstreamDoc(waldWolfowitzRunsTest);
                         if (Parameters.Specifications.WaldWolfowitz)
                             pResultsDocs.Add(waldWolfowitzRunsTest);
@@ -640,19 +640,19 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
                         // keeps its own reference if the result was added.
                         waldWolfowitzRunsTest = null;
                     }
-                    if (Parameters.Specifications.KolmogorovSmirnov || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.KOLMOGOROVSMIRNOV_DOCUMENT)
+                    if (Parameters.Specifications.KolmogorovSmirnov || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scKolmogorovSmirnov)
                     {
                         object kolmogorovSmirNovTest = pNonTwoGroups.KolmogorovSmirnovTwoSampleTest;
-                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.KOLMOGOROVSMIRNOV_DOCUMENT)
+                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scKolmogorovSmirnov)
                             ppOutputData = GenerateDownstreamDoc(kolmogorovSmirNovTest);
                         if (Parameters.Specifications.KolmogorovSmirnov)
                             pResultsDocs.Add(kolmogorovSmirNovTest);
                         kolmogorovSmirNovTest = null;
                     }
-                    if (Parameters.Specifications.MannWhitney || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.MANNWHITNEY_DOCUMENT)
+                    if (Parameters.Specifications.MannWhitney || Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scMannWhitney)
                     {
                         object mannWhitneyUTest = pNonTwoGroups.MannWhitneyUTest;
-                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.MANNWHITNEY_DOCUMENT)
+                        if (Parameters.OutputDocumentType == TwoGroupComparisonsOutputDocumentTypes.scMannWhitney)
                         {
                             ppOutputData = GenerateDownstreamDoc(mannWhitneyUTest);
                         }

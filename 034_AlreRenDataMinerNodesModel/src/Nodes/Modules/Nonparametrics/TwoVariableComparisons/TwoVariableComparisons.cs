@@ -338,10 +338,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
                 // The sign test is fetched once and serves both uses: the report when the test is
                 // ticked, and the downstream table when that output type is chosen, even if the
                 // test itself is not ticked.
-                if (Parameters.Specifications.SignTest || Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.DownstreamDocument)
+                if (Parameters.Specifications.SignTest || Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.scSignTest)
                 {
                     object signTestResults = nonTwoVariables.SignTest;
-                    if (Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.DownstreamDocument)
+                    if (Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.scSignTest)
                     {
                         ppOutputData = GenerateDownstreamDoc(signTestResults);
                     }
@@ -354,10 +354,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
                 }
                 // Same pattern for the Wilcoxon test. When this branch sets ppOutputData, it
                 // replaces any value the sign-test branch set above.
-                if (Parameters.Specifications.WilcoxonMatchedPairsTest || Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.UpstreamDocument)
+                if (Parameters.Specifications.WilcoxonMatchedPairsTest || Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.scWilcoxonMatchedPairsTest)
                 {
                     object wilcoxonResults = nonTwoVariables.WilcoxonMatchedPairsTest;
-                    if (Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.UpstreamDocument)
+                    if (Parameters.OutputDocumentType == TwoVariableComparisonsOutputDocumentTypes.scWilcoxonMatchedPairsTest)
                     {
                         ppOutputData = GenerateDownstreamDoc(wilcoxonResults);
                     }

@@ -1,3 +1,5 @@
+using AlreRen.DataMinerNodes.Model.InDBAnalytics;
+
 namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.Trees.Chaid
 {
    /// <summary>
@@ -54,5 +56,16 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
       /// Maximum value PERCENT_RANK can get.
       /// </summary>
       string MaxValueForInfinity { get; }
+
+      /// <summary>
+      /// Accumulate joins the sub-queries into one statement; otherwise each runs on its own.
+      /// </summary>
+      EnumQueryRunningOptions QueryRunningOption { get; }
+
+      /// <summary>
+      /// Identifier delimiters of the database dialect.
+      /// </summary>
+      char LDelimiter { get; }
+      char RDelimiter { get; }
    }
 }

@@ -1,0 +1,18 @@
+using System.Windows;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    /// <summary>
+    /// Dialog of the HdfsImportData editor (its XAML design is not in this assembly): shows the native
+    /// import dialog, which its caller finds as "_ImportDataHost".
+    /// </summary>
+    public class HdfsImportData : ViewModelDialog
+    {
+        protected override UIElement CreateBody()
+        {
+            ImportDataHost host = new ImportDataHost();
+            RegisterBodyName("_ImportDataHost", host);
+            return host;
+        }
+    }
+}

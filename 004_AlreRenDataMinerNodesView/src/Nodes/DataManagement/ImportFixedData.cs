@@ -1,0 +1,18 @@
+using System.Windows;
+
+namespace AlreRen.DataMinerNodes.View
+{
+    /// <summary>
+    /// Dialog of the ImportFixedData editor (its XAML design is not in this assembly): shows the native
+    /// import dialog, which its caller finds as "_ImportFixedDataHost".
+    /// </summary>
+    public class ImportFixedData : ViewModelDialog
+    {
+        protected override UIElement CreateBody()
+        {
+            ImportFixedDataHost host = new ImportFixedDataHost();
+            RegisterBodyName("_ImportFixedDataHost", host);
+            return host;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+
+namespace STAVGDA
+{
+    // Analysis dialogs named by sta_net_DMModel (034) that no copy of the type library holds. Their GUIDs and
+    // DispIds are not known, so they are plain dispatch interfaces; members are those the callers use.
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ViewProfilerResults
+    {
+    }
+}

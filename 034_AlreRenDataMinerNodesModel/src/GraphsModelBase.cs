@@ -43,6 +43,15 @@ namespace AlreRen.DataMinerNodes.Model
             return pThisNode.Application.Analysis((AnalysisIdentifier)analysisIdentifier, inputDescriptor);
         }
 
+        /// <summary>
+        /// Keeps the graph analysis in the background: its window stays minimized while the node
+        /// builds the graphs (reading of "low priority" not confirmed).
+        /// </summary>
+        protected void LowPriorityGraph(Analysis analysis, IDMNodeHelper pDataMiner, DataMinerNode pThisNode, InputDescriptor pInputData)
+        {
+            analysis.Minimize = true;
+        }
+
         #region Events
         /// <summary>
         /// X-category variable selection event handler.

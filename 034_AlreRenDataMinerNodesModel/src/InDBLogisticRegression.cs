@@ -829,6 +829,239 @@ namespace AlreRen.DataMinerNodes.Model
             return QueryReturnNoCase;
         }
 
+        /// <summary>
+        /// Fits the model in the database by iteratively reweighted least squares. Each iteration
+        /// turns the linear predictor in the working table into the working response and weights,
+        /// sums the weighted cross products there, solves the normal equations here and writes the
+        /// new linear predictor back. Returns the estimates: the intercept, the continuous
+        /// predictors, then one row per non-reference level of each categorical predictor. On a
+        /// problem it returns null with nodeStatusMessage set.
+        /// </summary>
+        private Spreadsheet AnalyzeServer(DataMinerNode pThisNode, InputDescriptor pInputData, out string nodeStatusMessage)
+        {
+            nodeStatusMessage = null;
+            InDBQueryHelper helper = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper();
+            ILogisticRegressionQuery query = new LogisticRegressionQuery().CreateClass(pInputData, this) as ILogisticRegressionQuery;
+            bool bDropTable = false;
+            try
+            {
+                Spreadsheet output = helper.ExecuteQueries(ExecuteQueriesOptions.eqFetchFirstRow, query.VarianceAndDistinctCodes().ToArray(), Resource.INDBPROGRESSBARCOMPUTINGVARIANCES) as Spreadsheet;
+                int nContVarsWithNoCases = 0;
+                int nCatVarsWithNoCases = 0;
+                string[] ZeroVarianceContPreds = CheckForZeroVarianceContPredictors(output, ref nContVarsWithNoCases);
+                int[] ZeroVarianceCatPreds = CheckForZeroVarianceCatPredictors(output, ref nCatVarsWithNoCases);
+                if (CheckIfResponseHasNoCases(output) != 0)
+                {
+                    nodeStatusMessage = Resource.INDBLOGISTICREGRESSIONNOTENOUGHVALIDCASES;
+                    return null;
+                }
+                if (ZeroVarianceCatPreds.Length != 0)
+                {
+                    nodeStatusMessage = string.Format(Resource.INDBNOTENOUGHPREDICTORCODES, string.Join(" ", ZeroVarianceCatPreds), Environment.NewLine);
+                    return null;
+                }
+
+                Spreadsheet InputSSOneCase = helper.ExecuteQuery(query.GetParentNodeQuery(), true, 1, Resource.INDBPROGRESSBARCREATINGDESIGNMATRIX) as Spreadsheet;
+                Spreadsheet DesignMatrixss = helper.ExecuteQueries(ExecuteQueriesOptions.eqFetchAllRows, new string[] { query.DesignMatrixQuery(GetMaxTextVarLengthFromInputSS(InputSSOneCase)) }, Resource.INDBPROGRESSBARCREATINGDESIGNMATRIX) as Spreadsheet;
+                Spreadsheet Targetvarlevels = DesignMatrixss.get_Subset("*", strColName + "='" + Parameters.Specifications.FirstVariableString + "'") as Spreadsheet;
+                string[] SelectedDependentCodes = null;
+                List<string[]> SelectedPredictorsCodes = new List<string[]>();
+                int NTempTableCols = 0;
+                DealWithCodes(ref Targetvarlevels, ref DesignMatrixss, ref SelectedDependentCodes, ref SelectedPredictorsCodes, ref NTempTableCols, out nodeStatusMessage);
+                if (nodeStatusMessage != null)
+                {
+                    return null;
+                }
+                string[] contPreds = (ThirdVariableList ?? new string[0]).Where(w => !ZeroVarianceContPreds.Contains(w)).ToArray();
+                if (InDBSupportFunctions.GetMaxAllowedColsPerTable(helper.DatabaseType) < NTempTableCols + contPreds.Length + 4)
+                {
+                    nodeStatusMessage = Resource.INDBLOGISTICDESIGNMATRIXTABLEMAXLENREACHED;
+                    return null;
+                }
+
+                // Design matrix for the table queries: name, level coded 1, reference level coded
+                // -1. Sigma-restricted coding takes the last level of each categorical predictor
+                // as its reference, so that level's own row and the response's rows go.
+                string responseName = VariablesStringToArray(Parameters.Specifications.FirstVariableString)[0];
+                Dictionary<string, int> nLevels = new Dictionary<string, int>();
+                SuspendLogging SL = new SuspendLogging(DesignMatrixss, "Creating result spreadsheet");
+                DesignMatrixss.MoveVariables(2, 2, 0);
+                DesignMatrixss.AddVariables(strVersusLevel, 2, 1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                string groupName = null;
+                string versusCode = null;
+                for (int r = DesignMatrixss.NumberOfCases; r >= 1; r--)
+                {
+                    string name = DesignMatrixss.get_Text(r, 1).Trim(DelimitersToTrim);
+                    if (name != responseName && name == groupName)
+                    {
+                        DesignMatrixss.set_Value(r, 3, versusCode);
+                        nLevels[name]++;
+                        continue;
+                    }
+                    if (name != responseName)
+                    {
+                        groupName = name;
+                        versusCode = DesignMatrixss.get_Text(r, 2);
+                        nLevels[name] = 1;
+                    }
+                    DesignMatrixss.DeleteCases(r, r);
+                }
+                SL.ResumeLogging();
+
+                // Column k+1 of the table (X1, X2 ...) holds predictor k: continuous ones first,
+                // then the design matrix rows, as the table queries number them.
+                int nPreds = contPreds.Length + DesignMatrixss.NumberOfCases;
+                string[,] PredNamesCombined = new string[nPreds, 2];
+                for (int k = 0; k < nPreds; k++)
+                {
+                    PredNamesCombined[k, 0] = k < contPreds.Length ? contPreds[k] : DesignMatrixss.get_Text(k - contPreds.Length + 1, 1).Trim(DelimitersToTrim);
+                    PredNamesCombined[k, 1] = "X" + (k + 1).ToString();
+                }
+
+                foreach (string sql in query.CreateLogisticRegressionTable(InputSSOneCase, Targetvarlevels, DesignMatrixss, ZeroVarianceContPreds, SelectedDependentCodes, SelectedPredictorsCodes))
+                {
+                    helper.ExecuteQuery(sql, false, 0, Resource.INDBPROGRESSBARCREATINGDESIGNMATRIX);
+                }
+                bDropTable = true;
+
+                List<string>[] ParameterQueries = query.CreateLogisticParametersQueries(PredNamesCombined);
+                // Converge is the exponent of the criterion, as for the GLZ nodes (7 = 1E-7); not confirmed.
+                double convergeval = Math.Pow(10, -Parameters.Specifications.Converge);
+                System.Array coeffArray = new double[nPreds + 1];
+                System.Array coeffArray_prev = new double[nPreds + 1];
+                Spreadsheet SeparationCounts = null;
+                bool bConverged = false;
+                for (int iter = 1; iter <= Parameters.Specifications.MaxIterations && !bConverged; iter++)
+                {
+                    // Returns the number of cases and the counts of completely and quasi-completely
+                    // separated cases.
+                    SeparationCounts = helper.ExecuteQueries(ExecuteQueriesOptions.eqo_LastRsResults, query.EstimateLogisticParameters().ToArray(), Resource.INDBPROGRESSBARESTIMATINGPARAMETERSFORITERATION + " " + iter.ToString()) as Spreadsheet;
+                    if (SeparationCounts.get_Value(1, 1) < 1)
+                    {
+                        nodeStatusMessage = Resource.INDBLOGISTICREGRESSIONNOTENOUGHVALIDCASES;
+                        return null;
+                    }
+                    List<double> sums = new List<double>();
+                    foreach (List<string> chunk in ParameterQueries)
+                    {
+                        if (chunk.Count == 0) continue;
+                        Spreadsheet ss = helper.ExecuteQueries(ExecuteQueriesOptions.eqParallelCondSetsOnlyQueryFirstMult, chunk.ToArray(), Resource.INDBPROGRESSBARCREATINGPARAMETERESTIMATIONTABLE) as Spreadsheet;
+                        for (int c = 1; c <= ss.NumberOfVariables; c++)
+                        {
+                            sums.Add(ss.get_Value(1, c));
+                        }
+                    }
+                    coeffArray = SolveWeightedNormalEquations(sums, nPreds + 1);
+                    bConverged = !ConvergenceNotSatisfied(coeffArray, ref coeffArray_prev, convergeval);
+                    if (!bConverged)
+                    {
+                        helper.ExecuteQuery(query.Predict(PredNamesCombined, coeffArray), false, 0, Resource.INDBPROGRESSBARPREDICTINGEFFECTS);
+                    }
+                }
+                if (!bConverged)
+                {
+                    string warning = ErrorMessages.WARNING_INDBLOGISTICREGRESSION_MAXITERATIONS;
+                    if (SeparationCounts != null)
+                    {
+                        double n = SeparationCounts.get_Value(1, 1);
+                        double nCSep = SeparationCounts.get_Value(1, 2);
+                        double nQSep = SeparationCounts.get_Value(1, 3);
+                        if (nCSep == n)
+                            warning = Resource.INDBLOGISTICREGRESSION_COMPLETESEPARATION;
+                        else if (nQSep == n)
+                            warning = Resource.INDBLOGISTICREGRESSION_QUASICOMPLETESEPARATION;
+                        else if (nCSep + nQSep == n)
+                            warning = Resource.INDBLOGISTICREGRESSION_QUASIORCOMPLETESEPARATION;
+                    }
+                    pThisNode.Application.AddAnalysisWarning(warning, "", "", "");
+                }
+
+                Spreadsheet i = (Spreadsheet)new SpreadsheetClass();
+                SL = new SuspendLogging(i, "Creating result spreadsheet");
+                i.SetSize(nPreds + 1, 6);
+                i[1] = strColName;
+                i[2] = strColCode;
+                i[3] = strVersusLevel;
+                i[4] = strNLevels;
+                i[5] = Parameters.Specifications.FirstVariableString.Trim(DelimitersToTrim);
+                i[6] = Resource.INDBLOGISTICREGRESSIONPARAM;
+                i.Header.Value = string.Format(Resource.INDBLOGISTICREGRESSIONRESULTHEADER, Parameters.Specifications.FirstVariableString, Targetvarlevels.get_Text(1, 1));
+                i.set_CaseName(1, Resource.INDBLOGISTICREGRESSIONINTERCEPT);
+                i.set_Value(1, 5, coeffArray.GetValue(0));
+                for (int k = 0; k < nPreds; k++)
+                {
+                    i.set_CaseName(k + 2, PredNamesCombined[k, 0]);
+                    i.set_Value(k + 2, 1, PredNamesCombined[k, 0]);
+                    if (k >= contPreds.Length)
+                    {
+                        i.set_Value(k + 2, 2, DesignMatrixss.get_Text(k - contPreds.Length + 1, 2));
+                        i.set_Value(k + 2, 3, DesignMatrixss.get_Text(k - contPreds.Length + 1, 3));
+                        i.set_Value(k + 2, 4, nLevels[PredNamesCombined[k, 0]]);
+                    }
+                    i.set_Value(k + 2, 5, coeffArray.GetValue(k + 1));
+                    i.set_Value(k + 2, 6, PredNamesCombined[k, 1]);
+                }
+                AddBackZeroVarianceContVarEstimates(ref i);
+                SL.ResumeLogging();
+                return i;
+            }
+            finally
+            {
+                if (bDropTable)
+                {
+                    helper.ExecuteQuery(query.DropTable(), false, 0, Resource.INDBPROGRESSBARDROPTABLE);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Solves X'WX b = X'Wz from the sums in the order CreateLogisticParameters selects them:
+        /// Y_0..Y_p, X_0_0..X_0_p, then X_i_j for 1 &lt;= i &lt;= j &lt;= p. A parameter whose
+        /// column is (nearly) a combination of earlier ones is aliased and set to 0.
+        /// </summary>
+        private static double[] SolveWeightedNormalEquations(List<double> sums, int nParams)
+        {
+            double[,] a = new double[nParams, nParams];
+            double[] b = new double[nParams];
+            double[] diag = new double[nParams];
+            double[] coeff = new double[nParams];
+            bool[] aliased = new bool[nParams];
+            int idx = 0;
+            for (int k = 0; k < nParams; k++)
+                b[k] = sums[idx++];
+            for (int k = 0; k < nParams; k++)
+                a[0, k] = a[k, 0] = sums[idx++];
+            for (int k = 1; k < nParams; k++)
+                for (int l = k; l < nParams; l++)
+                    a[k, l] = a[l, k] = sums[idx++];
+            for (int k = 0; k < nParams; k++)
+                diag[k] = a[k, k];
+            for (int k = 0; k < nParams; k++)
+            {
+                if (a[k, k] <= 1E-12 * diag[k] || diag[k] <= 0)
+                {
+                    aliased[k] = true;
+                    continue;
+                }
+                for (int r = k + 1; r < nParams; r++)
+                {
+                    double f = a[r, k] / a[k, k];
+                    for (int c = k; c < nParams; c++)
+                        a[r, c] -= f * a[k, c];
+                    b[r] -= f * b[k];
+                }
+            }
+            for (int k = nParams - 1; k >= 0; k--)
+            {
+                if (aliased[k]) continue;
+                double s = b[k];
+                for (int c = k + 1; c < nParams; c++)
+                    s -= a[k, c] * coeff[c];
+                coeff[k] = s / a[k, k];
+            }
+            return coeff;
+        }
+
         public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
             ppOutputData = null;

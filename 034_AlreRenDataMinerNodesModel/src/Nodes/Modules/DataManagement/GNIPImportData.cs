@@ -136,6 +136,42 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.DataManagement
 
         private string _cmdId = "YOUR-ENCODER-KEY-GUID";
 
+        // The importable fields of a GNIP activity, named by their JSON paths, with the text width
+        // of each (0: numeric, -1: date). The list is not confirmed.
+        private static readonly Tuple<string, int>[] GNIPFields =
+        {
+            Tuple.Create("id", 64),
+            Tuple.Create("postedTime", -1),
+            Tuple.Create("body", 140),
+            Tuple.Create("verb", 16),
+            Tuple.Create("link", 128),
+            Tuple.Create("twitter_lang", 8),
+            Tuple.Create("retweetCount", 0),
+            Tuple.Create("favoritesCount", 0),
+            Tuple.Create("generator.displayName", 64),
+            Tuple.Create("location.displayName", 64),
+            Tuple.Create("actor.id", 64),
+            Tuple.Create("actor.preferredUsername", 32),
+            Tuple.Create("actor.displayName", 64),
+            Tuple.Create("actor.location", 64),
+            Tuple.Create("actor.followersCount", 0),
+            Tuple.Create("actor.friendsCount", 0),
+            Tuple.Create("actor.statusesCount", 0),
+        };
+
+        private static void SetupColumns(Spreadsheet spr, string prefix)
+        {
+            spr.SetSize(1, GNIPFields.Length);
+            for (int k = 1; k <= GNIPFields.Length; k++)
+            {
+                spr[k] = prefix + GNIPFields[k - 1].Item1;
+                if (GNIPFields[k - 1].Item2 > 0)
+                    spr.VariableSetTextType(k, GNIPFields[k - 1].Item2);
+                else if (GNIPFields[k - 1].Item2 < 0)
+                    spr.set_VariableFormatString(k, "[WINDOW DATE FORMAT]");
+            }
+        }
+
         private void PrepareTextDisplay(GNIPImportDataSpecifications specs, Spreadsheet spr)
 		{
             string sSelectedVars = string.Empty;

@@ -1442,6 +1442,8 @@ namespace AlreRen.DataMinerNodes.Model
                         return ThisNodePtr.Name;
                     else
                         return null;
+                case ModelInformationType.GetInputDescriptor:
+                    return this;
                 case ModelInformationType.IsDependentVariableSelectedPreviously:
                     {
                         if (DataMinerHelper == null || ThisNodePtr == null)

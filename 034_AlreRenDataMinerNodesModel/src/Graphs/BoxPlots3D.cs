@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
   [Guid("c9e2a3ce-3d45-11d4-9ff4-00c04fa0d540")]
   [ClassInterface(ClassInterfaceType.None)]
   [ComVisible(true)]
-  public class BoxPlots3D : GraphsModelBase, ViewModel.Nodes.Graphs.IBoxPlots3DModel
+  public class BoxPlots3D : GraphsModelBase, ViewModel.Nodes.Graphs.IBoxPlots3DModel, STATISTICADataMiner.IDMNode
   {
     #region
 

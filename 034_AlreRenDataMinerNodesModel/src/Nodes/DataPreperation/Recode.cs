@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
     [ComVisible(true)]
     [Guid("C9E2A112-3D45-11d4-9FF4-00C04FA0D540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class Recode : DataPreperationModelBase, IModelUnitTesting
+    public class Recode : DataPreperationModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode
     {
         private ViewModel.Nodes.DataPreperation.Recode Parameters
         {

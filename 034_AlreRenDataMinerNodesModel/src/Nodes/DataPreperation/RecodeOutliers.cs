@@ -20,7 +20,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
     [ComVisible(true)]
     [Guid("C9E2A137-3D45-11d4-9FF4-00C04FA0D540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class RecodeOutliers : STATISTICADialogBased, IModelUnitTesting
+    public class RecodeOutliers : STATISTICADialogBased, IModelUnitTesting, STATISTICADataMiner.IDMNode
     {
         private ViewModel.Nodes.DataPreperation.RecodeOutliers Parameters
         {

@@ -19,7 +19,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
     [ComVisible(true)]
     [Guid("C9E2A11D-3D45-11d4-9FF4-00C04FA0D540")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class Sort : STATISTICADialogBased, IModelUnitTesting
+    public class Sort : STATISTICADialogBased, IModelUnitTesting, STATISTICADataMiner.IDMNode
     {
         private ViewModel.Nodes.DataPreperation.Sort Parameters
         {

@@ -26,11 +26,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
         ClassInterface(ClassInterfaceType.None)
     ]
     public class DataRedundancy : DataPreperationModelBase,
-        AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes.IDataRedundancyModel
+        AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes.IDataRedundancyModel, STATISTICADataMiner.IDMNode
     {
         public String CLSID
         {
-            get { return "{c9e2a3cd-3d45-11d4-9ff4-00c04fa0d540}"; }
+            get { return "{c9e2a29f-3d45-11d4-9ff4-00c04fa0d540}"; }
         }
 
         protected new AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes.DataRedundancy Parameters

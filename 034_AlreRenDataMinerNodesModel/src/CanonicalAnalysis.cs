@@ -15,7 +15,7 @@ namespace AlreRen.DataMinerNodes.Model
         private ViewModel.Nodes.Canonical.CanonicalAnalysis Parameters { get { return (ViewModel.Nodes.Canonical.CanonicalAnalysis)_Parameters; } set { _Parameters = value; } }
         public override ViewModel.ViewModelMainBase NewParameters { get { return (new ViewModel.Nodes.Canonical.CanonicalAnalysis()); } }
         public DMNodePlacement Placement { get { return DMNodePlacement.scDMPlacementAnalysis; } }
-        public string CLSID { get { return "{c9e2a20e-3d45-11d4-9ff4-00c04fa0d540}"; } }
+        public string CLSID { get { return "{c9e2a3ac-3d45-11d4-9ff4-00c04fa0d540}"; } }
         #endregion
 
         #region IModel

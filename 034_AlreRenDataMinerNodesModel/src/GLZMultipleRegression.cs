@@ -52,7 +52,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// </summary>
         public string CLSID
         {
-            get { return "{c9e2a207-3d45-11d4-9ff4-00c04fa0d54}"; }
+            get { return "{c9e2a207-3d45-11d4-9ff4-00c04fa0d540}"; }
         }
 
         #endregion

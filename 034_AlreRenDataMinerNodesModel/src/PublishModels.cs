@@ -180,7 +180,7 @@ namespace AlreRen.DataMinerNodes.Model
         {
             // A model is accepted only when it is PMML, is non-null and is a PMMLContainer.
             return ((Type == DMModelType.scDMModelTypePMML) &&
-                (model != null) && (model is PMMLContainer));
+                (model != null) && (model is ViewModel.Nodes.PMMLContainer));
         }
         #endregion
 

@@ -28,7 +28,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules
         }
         public string CLSID
         {
-            get { return "{c9e2a0da-3d45-11d4-9ff4-00c04fa0d540}"; }
+            get { return "{c9e2a524-3d45-11d4-9ff4-00c04fa0d540}"; }
         }
 
         public override AlreRen.DataMinerNodes.ViewModel.ViewModelMainBase NewParameters

@@ -642,19 +642,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         private static string GetElement(string response, string name)
         {
-            if (string.IsNullOrEmpty(response))
-                return null;
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.LoadXml(response);
-                XmlNode node = doc.DocumentElement == null ? null : doc.DocumentElement.SelectSingleNode("//" + name);
-                return node == null ? null : node.InnerText;
-            }
-            catch (XmlException)
-            {
-                return null;
-            }
+            return GetNodes(response, name).Select(n => n.InnerText).FirstOrDefault();
         }
     }
 }

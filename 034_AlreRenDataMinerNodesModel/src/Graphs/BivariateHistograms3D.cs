@@ -868,8 +868,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         }
 
         /// <summary>
-        /// With sampling on, the approximate-number flag chooses between a case count (method 0)
-        /// and a percentage (method 1); only the matching size is sent.
+        /// With sampling on, the approximate-number flag chooses between a case count and a
+        /// percentage, as the other graph nodes name them; only the matching size is sent.
         /// </summary>
         private void RandomSampling(Histogram3D Dialog)
         {
@@ -878,12 +878,12 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             {
                 if (Parameters.Specifications.HistAppxNumCases)
                 {
-                    Dialog.Options.RandomSamplingMethod = (MethodOfSubSampling)0;
+                    Dialog.Options.RandomSamplingMethod = MethodOfSubSampling.ApproximateNumberOfCases;
                     Dialog.Options.RandomSamplingSubsetSize = Parameters.Specifications.HistAppNumCases;
                 }
                 else
                 {
-                    Dialog.Options.RandomSamplingMethod = (MethodOfSubSampling)1;
+                    Dialog.Options.RandomSamplingMethod = MethodOfSubSampling.PercentOfAllCases;
                     Dialog.Options.RandomSamplingSubsetPercent = Parameters.Specifications.HistAppPercentCases;
                 }
             }

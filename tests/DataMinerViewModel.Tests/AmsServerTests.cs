@@ -81,6 +81,29 @@ namespace DataMinerViewModel.Tests
             Assert.Equal("true", status[0]);
         }
 
+        // The Publish Models node's job (034 PublishModelsToAMS) in its order of calls: login, the project made when
+        // missing, each model added (or updated) in a checkout, committed, approved and deployed, logout; read back.
+        [Fact]
+        public void Publishing_a_model_twice_keeps_both_revisions_and_reads_them_back()
+        {
+            string pmml1 = "<PMML version=\"4.2\"><TreeModel modelName=\"Tree_1\"/></PMML>", pmml2 = pmml1.Replace("4.2", "4.3");
+            for (int run = 0; run < 2; run++)
+            {
+                var ams = Client();
+                ams.Login(false);
+                if (!ams.ProjectExists("Scoring"))
+                    Assert.Equal(0, ams.ImportProject("Scoring", "created by publishing", "models").status);
+                var responses = ams.AddorUpdatePMMLToAMS("Scoring", "/Models/Tree_1.pmml", "Tree_1", run == 0 ? pmml1 : pmml2,
+                    true, "commit", true, "approve", run == 0, "scoring-service", "ScoreOp", "deploy");
+                Assert.Contains(responses, r => r is ApproveWorkListItemResponse && r.status == 0);
+                Assert.True(ams.Logout());
+            }
+            Assert.Equal("true", server.History.Single()["deploySuccess"]);
+            var reader = Client();
+            Assert.Equal(pmml1, reader.RetrieveArtifactFromAMS("Scoring", "Models/Tree_1.pmml", 1));
+            Assert.Equal(pmml2, reader.RetrieveArtifactFromAMS("Scoring", "Models/Tree_1.pmml", 2));
+        }
+
         [Fact]
         public void Logout_ends_the_session()
         {

@@ -4,9 +4,10 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 
 # Debian packages: Mono runs the net48 assemblies and tests, Xvfb the WinForms parts; the Jupyter engine's
-# kernels run on Debian's python3 with jupyter_client and ipykernel; gcc builds the native stand-ins (stubs/native).
+# kernels run on Debian's python3 with jupyter_client and ipykernel; gcc builds the native stand-ins (stubs/native);
+# the WinWrap engine's R code runs on R's Rscript.
 need=()
-for p in mono-complete xvfb xauth libgdiplus python3-jupyter-client python3-ipykernel postgresql odbc-postgresql unixodbc gcc libc6-dev; do
+for p in mono-complete xvfb xauth libgdiplus python3-jupyter-client python3-ipykernel postgresql odbc-postgresql unixodbc gcc libc6-dev r-base-core; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then

@@ -4,7 +4,8 @@
 // line), For/Next, For Each, Do/Loop with While/Until, While/Wend, Exit Sub/Function/For/Do; ':' separates
 // statements, ' and Rem start comments, " _" continues a line. Expressions: numbers, strings, True/False,
 // Nothing, + - * / \ Mod ^ &, comparisons, Is, And/Or/Xor/Not, calls and member access on .NET objects
-// (properties, methods, indexers, found by name ignoring case), and a few built-in functions and constants.
+// (properties, methods, indexers, found by name ignoring case), and a few built-in functions and constants;
+// CreateObject makes the class a ProgId names (WshShell.cs stands in for WScript.Shell).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1219,6 +1220,17 @@ namespace wb9ent
             { "Chr", a => ((char)Values.ToInt(a[0])).ToString() },
             { "IsNull", a => a[0] == null },
             { "IsEmpty", a => a[0] == null },
+            { "CreateObject", a => Activator.CreateInstance(ProgIdType(S(a, 0))) },
         };
+
+        // the class registered for the ProgId, else a class of a loaded assembly that carries it
+        static Type ProgIdType(string progId)
+        {
+            Type t = null;
+            try { t = Type.GetTypeFromProgID(progId); } catch (NotImplementedException) { }
+            return t ?? AppDomain.CurrentDomain.GetAssemblies().SelectMany(x => { try { return x.GetTypes(); } catch (ReflectionTypeLoadException) { return new Type[0]; } })
+                .FirstOrDefault(x => x.GetCustomAttributes<ProgIdAttribute>(false).Any(p => string.Equals(p.Value, progId, StringComparison.OrdinalIgnoreCase)))
+                ?? throw new BasicException("ActiveX component can't create object: " + progId);
+        }
     }
 }

@@ -123,11 +123,20 @@ namespace Scripting.Tests
             Assert.Contains("Exception: The SVB macro has a syntax error.", output);
         }
 
+        // R runs on this machine's Rscript through the host's wrapper macros
         [Fact]
         public void RScriptRunsThroughTheSvbWrapperMacro()
         {
-            var output = Run("print(1 + 1)\n", ".r");
-            Assert.Matches("--- R ---" + Environment.NewLine + "source\\(\"[^\"]+\"\\)", output);
+            var output = Run("x <- c(2, 4, 9)\nprint(mean(x) * 2)\n", ".r");
+            Assert.Contains("--- R ---" + Environment.NewLine + "[1] 10", output);
+        }
+
+        [Fact]
+        public void RErrorIsRaisedWithRsMessage()
+        {
+            var output = Run("cat('before\\n')\nstop('no model for ', 'Region')\n", ".r");
+            Assert.Contains("--- R ---" + Environment.NewLine + "before", output);
+            Assert.Matches("--- Error ---" + Environment.NewLine + "Exception: Error in .*: no model for Region", output);
         }
 
         // SparkEngine (003) on the Livy stand-in

@@ -109,13 +109,6 @@ namespace AmsServer
             return p.Artifacts[path] = a;
         }
 
-        /// <summary>The latest content of an artifact, as the server holds it.</summary>
-        public string Content(string project, string path)
-        {
-            lock (this)
-                return Projects.First(p => p.Name == project).Artifacts[path].Contents.Last();
-        }
-
         JObject Copy(Checkout c, string path, string type, Artifact parent, string content, string status)
         {
             var copy = new JObject

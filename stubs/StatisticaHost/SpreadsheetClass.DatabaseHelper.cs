@@ -1,6 +1,6 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that STATISTICA.DatabaseHelper
 // (006) calls to read a spreadsheet block-wise: variable information (GetVData), a block of cells
-// (GetData2), a virtual clone and the logging switch. The stand-in keeps no text labels, so the label
+// (GetData2), a virtual clone and the logging switch. The stand-in counts no text labels, so the label
 // counts and widths read 0 and scLabelsAsText changes nothing.
 using System;
 using STATISTICA;

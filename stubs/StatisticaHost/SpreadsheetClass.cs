@@ -1,11 +1,14 @@
 // Stand-in for the STATISTICA host application: a spreadsheet kept in memory. It holds its cells,
 // the name, long name, type, text length, format and missing-data code of each variable, and case
 // names. Case and variable numbers start at 1; a missing cell holds its variable's missing-data code
-// (text variables: no text). It raises no events.
+// (text variables: no text). A text that is no number is a text label of its variable, with a numeric
+// value of its own (1, 2, ... in the order the labels come in). A number shows through its variable's
+// format where that is a date or time format. It raises no events.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using STATISTICA;
 
 namespace StatisticaHost
@@ -24,6 +27,17 @@ namespace StatisticaHost
             public string Format = "";
             public double MissingData = DefaultMissingData;
             public List<object> Cells = new List<object>();
+            public Dictionary<string, double> Labels = new Dictionary<string, double>();
+
+            // The numeric value of a text: the number it reads as, else its label's value.
+            public double ValueOf(string text)
+            {
+                if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double d))
+                    return d;
+                if (!Labels.TryGetValue(text, out d))
+                    Labels[text] = d = Labels.Count + 1;
+                return d;
+            }
         }
 
         private readonly _Application application;
@@ -67,7 +81,7 @@ namespace StatisticaHost
             Variable v = Var(VarNo);
             var values = new List<object>();
             for (int c = 1; c <= NumberOfCases; c++)
-                values.Add(get_MissingData(c, VarNo) ? null : Type == VariableType.scText ? (object)get_Text(c, VarNo) : get_Value(c, VarNo));
+                values.Add(get_MissingData(c, VarNo) ? null : Type == VariableType.scText || v.Type == VariableType.scText ? (object)get_Text(c, VarNo) : get_Value(c, VarNo));
             v.Type = Type;
             for (int c = 1; c <= NumberOfCases; c++)
                 set_Value(c, VarNo, values[c - 1]);
@@ -107,14 +121,15 @@ namespace StatisticaHost
 
         public void set_CaseName(int CaseNo, string CaseName) => caseNames[Case(CaseNo)] = CaseName;
 
-        // A text cell reads as a number only where its text is one; otherwise as missing data.
+        // A text cell reads as the number its text is, else as its text label's value; an empty one
+        // as missing data.
         public double get_Value(int CaseNo, int VarNo)
         {
             Variable v = Var(VarNo);
             object cell = v.Cells[Case(CaseNo)];
             if (v.Type != VariableType.scText)
                 return (double)cell;
-            return double.TryParse((string)cell, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : v.MissingData;
+            return string.IsNullOrEmpty((string)cell) ? v.MissingData : v.ValueOf((string)cell);
         }
 
         // Null, DBNull or a missing argument clear the cell; text that is no number does too in a
@@ -125,7 +140,11 @@ namespace StatisticaHost
             int c = Case(CaseNo);
             bool empty = CellValue == null || CellValue is DBNull || CellValue is Missing;
             if (v.Type == VariableType.scText)
+            {
                 v.Cells[c] = empty ? null : Convert.ToString(CellValue, CultureInfo.InvariantCulture);
+                if (!string.IsNullOrEmpty((string)v.Cells[c]))
+                    v.ValueOf((string)v.Cells[c]);
+            }
             else if (empty)
                 v.Cells[c] = v.MissingData;
             else if (CellValue is string s)
@@ -138,8 +157,40 @@ namespace StatisticaHost
         {
             if (get_MissingData(CaseNo, VarNo))
                 return "";
-            object cell = Var(VarNo).Cells[Case(CaseNo)];
-            return cell as string ?? ((double)cell).ToString(CultureInfo.InvariantCulture);
+            Variable v = Var(VarNo);
+            object cell = v.Cells[Case(CaseNo)];
+            return cell as string ?? Formatted((double)cell, v.Format);
+        }
+
+        // A date or time format (one with YY or HH in it, such as "YYYY-MM-DD HH:MM:SS AM/PM") shows a
+        // day number as its date and time, to the nearest second: YYYY, YY, MM (the minutes after HH),
+        // DD, HH, SS and AM/PM stand for their parts, anything else for itself. Other formats show the
+        // number as it is.
+        private static string Formatted(double value, string format)
+        {
+            string f = (format ?? "").ToUpperInvariant();
+            if (!f.Contains("YY") && !f.Contains("HH"))
+                return value.ToString(CultureInfo.InvariantCulture);
+            DateTime t = DateTime.FromOADate(value);
+            t = new DateTime((t.Ticks + TimeSpan.TicksPerSecond / 2) / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
+            bool twelveHours = f.Contains("AM/PM");
+            string previous = "";
+            return Regex.Replace(f, "YYYY|YY|MM|DD|HH|SS|AM/PM", m =>
+            {
+                string part;
+                switch (m.Value)
+                {
+                    case "YYYY": part = t.ToString("yyyy", CultureInfo.InvariantCulture); break;
+                    case "YY": part = t.ToString("yy", CultureInfo.InvariantCulture); break;
+                    case "MM": part = t.ToString(previous == "HH" ? "mm" : "MM", CultureInfo.InvariantCulture); break;
+                    case "DD": part = t.ToString("dd", CultureInfo.InvariantCulture); break;
+                    case "HH": part = t.ToString(twelveHours ? "hh" : "HH", CultureInfo.InvariantCulture); break;
+                    case "SS": part = t.ToString("ss", CultureInfo.InvariantCulture); break;
+                    default: part = t.ToString("tt", CultureInfo.InvariantCulture); break;
+                }
+                previous = m.Value;
+                return part;
+            });
         }
 
         // Adds HowMany (default 1) variables after variable After (0: in front). With more than

@@ -53,16 +53,18 @@ namespace Database.Tests
         public void RowWriterWritesASpreadsheetIntoPostgreSqlOverOdbc()
         {
             string table = "rowwriter_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var ss = NewSheet(5, ("Weight", VariableType.scDouble, 8, ""), ("Count", VariableType.scInteger, 4, ""), ("Code", VariableType.scText, 10, ""));
-            object[,] cells = { { 72.5, 1, "007" }, { 80, 2, "042" }, { null, 3, "" }, { 65.25, 4, "100" }, { 90.125, 5, "250" } };
+            var ss = NewSheet(5, ("Weight", VariableType.scDouble, 8, ""), ("Count", VariableType.scInteger, 4, ""), ("Code", VariableType.scText, 10, ""),
+                ("Site", VariableType.scText, 10, ""), ("Day", VariableType.scDouble, 8, "YYYY-MM-DD"));
+            // 45306 is 2024-01-15 as a day number
+            object[,] cells = { { 72.5, 1, "007", "L-101", 45306 }, { 80, 2, "042", "North", 45307 }, { null, 3, "", "", null }, { 65.25, 4, "100", "North", 45352 }, { 90.125, 5, "250", "L-101", 45657 } };
             for (int c = 0; c < 5; c++)
-                for (int v = 0; v < 3; v++)
+                for (int v = 0; v < 5; v++)
                     ss.set_Value(c + 1, v + 1, cells[c, v]);
 
             using (var pg = new NpgsqlConnection(Db.Npgsql))
             {
                 pg.Open();
-                new NpgsqlCommand($"CREATE TABLE {table} (weight double precision, count integer, code varchar(10))", pg).ExecuteNonQuery();
+                new NpgsqlCommand($"CREATE TABLE {table} (weight double precision, count integer, code varchar(10), site varchar(10), day date)", pg).ExecuteNonQuery();
                 try
                 {
                     var writer = new RowWriter { ConnectionString = Db.OdbcViaMsdasql };
@@ -71,12 +73,13 @@ namespace Database.Tests
                     Assert.True(writer.Write(ss, table, false, false, enDbType.scPostgreSQL));
 
                     var rows = new List<string>();
-                    using (var r = new NpgsqlCommand($"SELECT weight, count, code FROM {table} ORDER BY count", pg).ExecuteReader())
+                    using (var r = new NpgsqlCommand($"SELECT weight, count, code, site, to_char(day, 'YYYY-MM-DD') FROM {table} ORDER BY count", pg).ExecuteReader())
                         while (r.Read())
-                            rows.Add($"{(r.IsDBNull(0) ? "NULL" : r.GetDouble(0).ToString(System.Globalization.CultureInfo.InvariantCulture))}|{r.GetInt32(1)}|{(r.IsDBNull(2) ? "NULL" : r.GetString(2))}");
+                            rows.Add($"{(r.IsDBNull(0) ? "NULL" : r.GetDouble(0).ToString(System.Globalization.CultureInfo.InvariantCulture))}|{r.GetInt32(1)}"
+                                + $"|{(r.IsDBNull(2) ? "NULL" : r.GetString(2))}|{(r.IsDBNull(3) ? "NULL" : r.GetString(3))}|{(r.IsDBNull(4) ? "NULL" : r.GetString(4))}");
                     rows.ForEach(_out.WriteLine);
-                    // Missing data lands as NULL; text stays text.
-                    Assert.Equal(new[] { "72.5|1|007", "80|2|042", "NULL|3|NULL", "65.25|4|100", "90.125|5|250" }, rows);
+                    // Missing data lands as NULL; text stays text, whether or not it reads as a number; day numbers land as dates.
+                    Assert.Equal(new[] { "72.5|1|007|L-101|2024-01-15", "80|2|042|North|2024-01-16", "NULL|3|NULL|NULL|NULL", "65.25|4|100|North|2024-03-01", "90.125|5|250|L-101|2024-12-31" }, rows);
                 }
                 finally
                 {

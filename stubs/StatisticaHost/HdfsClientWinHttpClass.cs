@@ -1,14 +1,17 @@
 // Stand-in for the host's HDFS client (StaNShptLib.HdfsClientWinHttp): a WebHDFS request to BaseUrl for
-// HdfsPath with the operation Op as user UserName. GetText answers the reply's text; an HTTP error, or no
-// server, is kept in ConnectionError (the status and the reply's text, or the failure) and thrown as a
-// COMException. Options (Kerberos, ignoring certificate errors) are kept and not applied. The file
-// transfers and changes (Download, Stream, DownloadPreview, VerifyServer, Upload, Delete, Rename,
-// CreateFolder) are not called by any job and throw NotImplementedException.
+// HdfsPath as user UserName. GetText sends GET with the operation Op and answers the reply's text;
+// CreateFolder sends PUT MKDIRS (with the permission when given), Rename PUT RENAME to the destination
+// path NewName, Delete DELETE DELETE (recursive or not), each answering the reply's {"boolean":...}. An
+// HTTP error, or no server, is kept in ConnectionError (the status and the reply's text, or the failure)
+// and thrown as a COMException. Options (Kerberos, ignoring certificate errors) are kept and not applied.
+// The file transfers (Download, Stream, DownloadPreview, VerifyServer, Upload) are not called by any job
+// and throw NotImplementedException.
 using System;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using System.Text.RegularExpressions;
 using StaNShptLib;
 
 namespace StatisticaHost
@@ -30,17 +33,28 @@ namespace StatisticaHost
 
         public IConnectionError ConnectionError => connectionError;
 
-        public string GetText()
+        public string GetText() => Send("GET", Op, "");
+
+        public bool Delete(bool Recursive = false) => IsTrue(Send("DELETE", "DELETE", "&recursive=" + (Recursive ? "true" : "false")));
+
+        public bool Rename(string NewName) => IsTrue(Send("PUT", "RENAME", "&destination=" + Uri.EscapeDataString(NewName)));
+
+        public bool CreateFolder(string OctalPermissions = "") => IsTrue(Send("PUT", "MKDIRS", string.IsNullOrEmpty(OctalPermissions) ? "" : "&permission=" + Uri.EscapeDataString(OctalPermissions)));
+
+        private static bool IsTrue(string reply) => Regex.IsMatch(reply, "\"boolean\"\\s*:\\s*true");
+
+        private string Send(string method, string op, string parameters)
         {
             string path = HdfsPath ?? "";
             string url = (BaseUrl ?? "").TrimEnd('/') + "/webhdfs/v1" + (path.StartsWith("/") ? "" : "/") + Uri.EscapeUriString(path)
-                + "?op=" + Uri.EscapeDataString(Op ?? "")
-                + (string.IsNullOrEmpty(UserName) ? "" : "&user.name=" + Uri.EscapeDataString(UserName));
+                + "?op=" + Uri.EscapeDataString(op ?? "")
+                + (string.IsNullOrEmpty(UserName) ? "" : "&user.name=" + Uri.EscapeDataString(UserName))
+                + parameters;
             connectionError = new ConnectionErrorClass(0, "");
             try
             {
                 using (var client = new WebClient())
-                    return client.DownloadString(url);
+                    return method == "GET" ? client.DownloadString(url) : client.UploadString(url, method, "");
             }
             catch (WebException e)
             {
@@ -59,9 +73,6 @@ namespace StatisticaHost
         public string DownloadPreview(int NumberOfLines = 1000) { throw new NotImplementedException(); }
         public bool VerifyServer(string URL, object UserName) { throw new NotImplementedException(); }
         public void Upload(object FileNameOrStream, bool OverwriteFlag = true, string OctalPermissions = "") { throw new NotImplementedException(); }
-        public bool Delete(bool Recursive = false) { throw new NotImplementedException(); }
-        public bool Rename(string NewName) { throw new NotImplementedException(); }
-        public bool CreateFolder(string OctalPermissions = "") { throw new NotImplementedException(); }
 
         [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
         public class ConnectionErrorClass : IConnectionError

@@ -2,8 +2,13 @@
 // folders under a local directory as the HDFS tree: GET /webhdfs/v1/PATH?op=LISTSTATUS answers
 // {"FileStatuses":{"FileStatus":[...]}} with WebHDFS's FileStatus fields (pathSuffix, type FILE or
 // DIRECTORY, length, owner, group, permission, modificationTime in ms since 1970, ...); the owner is the
-// user.name of the request, else "hdfs". A missing path answers 404 and an operation other than LISTSTATUS
-// 400, each with WebHDFS's {"RemoteException":{"exception","javaClassName","message"}} body.
+// user.name of the request, else "hdfs". It changes the directory as WebHDFS changes the tree, answering
+// {"boolean":true} when done and {"boolean":false} when not: PUT ?op=MKDIRS makes a folder and its parents
+// (false where a file stands); PUT ?op=RENAME&destination=PATH moves a file or folder (false where the source
+// is missing, the destination exists or its folder does not); DELETE ?op=DELETE[&recursive=true] removes a
+// file or folder (false where it is missing; a folder that is not empty only with recursive=true, else
+// 403). A missing path to list answers 404 and another method or operation 400, each with WebHDFS's
+// {"RemoteException":{"exception","javaClassName","message"}} body.
 //   WebHdfs.exe [PORT [DIRECTORY]]   serves until Enter is pressed (port 9870, the current directory)
 using System;
 using System.Collections.Generic;
@@ -88,6 +93,9 @@ namespace WebHdfs
         private void Answer(HttpListenerContext context)
         {
             HttpListenerRequest request = context.Request;
+            // the listener itself has answered 411 to a PUT that gives no length (curl -X PUT without -d '')
+            if (request.HttpMethod == "PUT" && request.Headers["Content-Length"] == null && request.Headers["Transfer-Encoding"] == null)
+                return;
             lock (requests)
                 requests.Add(request.Url.PathAndQuery);
             int status;
@@ -99,15 +107,22 @@ namespace WebHdfs
                 status = 404;
                 body = Error("FileNotFoundException", "java.io.FileNotFoundException", "Not a WebHDFS path: " + path);
             }
-            else if (!string.Equals(op, "LISTSTATUS", StringComparison.OrdinalIgnoreCase))
+            else if (!Operations.Contains(request.HttpMethod + " " + (op ?? "").ToUpperInvariant()))
             {
                 status = 400;
                 body = Error("IllegalArgumentException", "java.lang.IllegalArgumentException", "Invalid value for webhdfs parameter \"op\": " + op);
             }
+            else if (request.HttpMethod != "GET")
+            {
+                string hdfsPath = "/" + path.Substring(Prefix.Length).Trim('/');
+                bool done = Change(op.ToUpperInvariant(), hdfsPath, request.QueryString, out status);
+                body = status == 200 ? (object)new { boolean = done }
+                    : Error("PathIsNotEmptyDirectoryException", "org.apache.hadoop.fs.PathIsNotEmptyDirectoryException", "`" + hdfsPath + " is non empty': Directory is not empty");
+            }
             else
             {
                 string hdfsPath = "/" + path.Substring(Prefix.Length).Trim('/');
-                string local = Path.Combine(Root, hdfsPath.TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
+                string local = Local(hdfsPath);
                 string owner = request.QueryString["user.name"] ?? "hdfs";
                 if (Directory.Exists(local))
                 {
@@ -133,6 +148,50 @@ namespace WebHdfs
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+        }
+
+        private static readonly string[] Operations = { "GET LISTSTATUS", "PUT MKDIRS", "PUT RENAME", "DELETE DELETE" };
+
+        private string Local(string hdfsPath)
+        {
+            return Path.Combine(Root, hdfsPath.Trim('/').Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        // MKDIRS, RENAME or DELETE of hdfsPath: whether it was done; status 403 for a folder that is not
+        // empty to delete without recursive=true.
+        private bool Change(string op, string hdfsPath, System.Collections.Specialized.NameValueCollection query, out int status)
+        {
+            string local = Local(hdfsPath);
+            status = 200;
+            switch (op)
+            {
+                case "MKDIRS":
+                    if (File.Exists(local))
+                        return false;
+                    Directory.CreateDirectory(local);
+                    return true;
+                case "RENAME":
+                    string destination = Local(query["destination"] ?? "");
+                    if (!File.Exists(local) && !Directory.Exists(local) || File.Exists(destination) || Directory.Exists(destination)
+                        || !Directory.Exists(Path.GetDirectoryName(destination)))
+                        return false;
+                    if (Directory.Exists(local))
+                        Directory.Move(local, destination);
+                    else
+                        File.Move(local, destination);
+                    return true;
+                default:
+                    bool recursive = string.Equals(query["recursive"], "true", StringComparison.OrdinalIgnoreCase);
+                    if (File.Exists(local))
+                        File.Delete(local);
+                    else if (!Directory.Exists(local))
+                        return false;
+                    else if (!recursive && Directory.EnumerateFileSystemEntries(local).Any())
+                        status = 403;
+                    else
+                        Directory.Delete(local, true);
+                    return status == 200;
+            }
         }
 
         private static object Listing(IEnumerable<object> statuses)

@@ -54,7 +54,8 @@ namespace DataMinerView.Tests
 
     /// <summary>
     /// The HDFS browser's listing: HdfsBrowser.ReadFileStatuses asks HDFSSupport.ListStatus for the
-    /// server the enterprise names and reads the reply into HdfsFileStatusResponse.
+    /// server the enterprise names and reads the reply into HdfsFileStatusResponse; its New Folder, Rename
+    /// and Delete go through HDFSSupport.CreateFolder, Rename and Delete.
     /// </summary>
     public class HdfsListingTests : IClassFixture<HdfsFixture>
     {
@@ -97,6 +98,41 @@ namespace DataMinerView.Tests
             HDFSServerEntry server = HDFSSupport.GetServerEntries().Single();
             Exception e = Assert.ThrowsAny<Exception>(() => ReadFileStatuses(server, "/user/bob"));
             Assert.Equal("File /user/bob does not exist.", e.Message);
+        }
+
+        /// <summary>
+        /// The browser's New Folder, Rename and Delete of a folder, and Rename and Delete of a file: the
+        /// calls HdfsBrowser makes to HDFSSupport with the paths it builds, carried out on the server's
+        /// directory.
+        /// </summary>
+        [Fact]
+        public void MakesRenamesAndDeletesFoldersAndFiles()
+        {
+            string alice = Path.Combine(hdfs.Server.Root, "user", "alice");
+            Assert.True(HDFSSupport.CreateFolder(HdfsFixture.ServerId, "/user/alice/reports"));
+            Assert.True(Directory.Exists(Path.Combine(alice, "reports")));
+            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/reports", "/user/alice/results"));
+            Assert.False(Directory.Exists(Path.Combine(alice, "reports")));
+            HDFSServerEntry server = HDFSSupport.GetServerEntries().Single();
+            Assert.NotNull(new HdfsTreeTag(null) { ChildProps = ReadFileStatuses(server, "/user/alice").FileStatuses.FileStatus }
+                .FindChild("results", HdfsFileProperties.FileType.DIRECTORY));
+
+            File.WriteAllText(Path.Combine(alice, "results", "old.csv"), "a\n");
+            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/results/old.csv", "/user/alice/results/new.csv"));
+            Assert.Equal("a\n", File.ReadAllText(Path.Combine(alice, "results", "new.csv")));
+            // a folder that is not empty stays, with the server's message
+            Exception e = Assert.ThrowsAny<Exception>(() => HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
+            Assert.Equal("`/user/alice/results is non empty': Directory is not empty", e.Message);
+            Assert.True(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results/new.csv"));
+            Assert.True(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
+            Assert.False(Directory.Exists(Path.Combine(alice, "results")));
+            Assert.False(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
+
+            foreach (string request in hdfs.Server.Requests.Where(r => !r.Contains("LISTSTATUS")))
+                output.WriteLine(request);
+            Assert.Contains("/webhdfs/v1/user/alice/reports?op=MKDIRS&user.name=alice", hdfs.Server.Requests);
+            Assert.Contains("/webhdfs/v1/user/alice/reports?op=RENAME&user.name=alice&destination=%2Fuser%2Falice%2Fresults", hdfs.Server.Requests);
+            Assert.Contains("/webhdfs/v1/user/alice/results?op=DELETE&user.name=alice&recursive=false", hdfs.Server.Requests);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             System.Windows.Window win = AlreRen.STATISTICA.NET.Include.ViewModel.ViewModelBase.FindParent<System.Windows.Window>((System.Windows.DependencyObject)(System.Windows.FrameworkElement)val);
             // A window method is invoked by name through reflection before the base handling, so
             // renaming it breaks this only at run time with MissingMethodException.
-            win.GetType().InvokeMember("Ifqkwxc", System.Reflection.BindingFlags.InvokeMethod, null, win, null);
+            win.GetType().InvokeMember("StorePassword", System.Reflection.BindingFlags.InvokeMethod, null, win, null);
             base.OKButtonClicked(val);
         }
 

@@ -40,5 +40,18 @@ namespace DataMinerView.Tests
             foreach (var setter in bound)
                 Assert.True(typeof(ViewModelMainBase).GetProperty(setter.Path) != null, setter.Property + " is bound to " + setter.Path + ", which the view models lack");
         }
+
+        [Fact]
+        public void EveryNodeWindowCanBeConfirmedOrClosed()
+        {
+            string src = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Generic)), "src");
+            var stuck = Directory.GetFiles(src, "*.xaml", SearchOption.AllDirectories)
+                .Select(f => new { File = f, Root = XDocument.Load(f).Root })
+                .Where(w => w.Root.Name.LocalName == "WindowBaseForNode"
+                    && !w.Root.Descendants().Any(e => e.Name.LocalName == "EditDataMinerNode"
+                        || e.Name == Wpf + "Button" && e.Attributes().Any(a => new[] { "IsDefault", "IsCancel", "Click", "Command" }.Contains(a.Name.LocalName))))
+                .Select(w => w.File.Substring(src.Length)).ToArray();
+            Assert.Empty(stuck);
+        }
     }
 }

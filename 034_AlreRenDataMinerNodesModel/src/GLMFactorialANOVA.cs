@@ -124,7 +124,7 @@ namespace AlreRen.DataMinerNodes.Model
                 } while (true);
             }
         }
-        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        public override void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
         {
             VM.GLMFactorialANOVA parameters = ((SM.ViewModelEventArgs)e).Parameters as VM.GLMFactorialANOVA;
             Window WindowsOwner = FindParent<System.Windows.Window>((FrameworkElement)sender);
@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.Model
             win.ShowDialog();
         }
 
-        public void event_OkButton(object sender, EventArgs e)
+        public override void event_OkButton(object sender, EventArgs e)
         {
             VM.GLMFactorialANOVA parameters = ((SM.ViewModelEventArgs)e).Parameters as VM.GLMFactorialANOVA;
             Window WindowsOwner = FindParent<System.Windows.Window>((FrameworkElement)sender);
@@ -185,36 +185,6 @@ namespace AlreRen.DataMinerNodes.Model
 
         #endregion
         #region Dialog Execution
-        public void event_GetUserDefinedCovariates(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_OptionsButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_WithinEffectOkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         /// <summary>
         /// Execute the DataMining node dialog, returns the settings back for future re-use
         /// </summary>

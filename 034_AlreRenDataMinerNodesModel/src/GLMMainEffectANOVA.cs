@@ -153,46 +153,6 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_GetUserDefinedCovariates(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_OkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_OptionsButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_WithinEffectOkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         /// <summary>
         /// Opens the node's dialog on a copy of the parameters so cancelling leaves the stored
         /// parameters untouched; only an OK result replaces them and reports both the settings and

@@ -62,11 +62,6 @@ namespace AlreRen.DataMinerNodes.Model
       }
     }
 
-    public void event_OptionsButton(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
     public override void event_SelectVariables(object sender, ViewModelEventArgs e)
     {
       ViewModel.Nodes.GLM.GLMMultipleRegression parameters = (ViewModel.Nodes.GLM.GLMMultipleRegression) e.Parameters;
@@ -112,41 +107,6 @@ namespace AlreRen.DataMinerNodes.Model
         parameters.Specifications.DependentVariableIndexResidDisplay = new TextDisplay(allText, allText, allText);
         parameters.Specifications.AssumptionDependentVariableDisplay = new TextDisplay(allText, allText, allText);
       }
-    }
-
-    public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_OkButton(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_WithinEffectOkButton(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
-    }
-
-    public void event_GetUserDefinedCovariates(object sender, EventArgs e)
-    {
-      throw new NotImplementedException();
     }
 
     protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)

@@ -92,7 +92,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Calucluates the Scale Parameters using a user Defined Code
         /// </summary>
-        public void event_SetScaleParams(object sender, EventArgs e)
+        public override void event_SetScaleParams(object sender, EventArgs e)
         {
             try
             {
@@ -197,7 +197,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void event_SetReferenceLevel(object sender, EventArgs e)
+        public override void event_SetReferenceLevel(object sender, EventArgs e)
         {
             AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GLZCustomDesign model = (AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels.GLZCustomDesign)((ViewModelEventArgs)e).Parameters;
             bool outputDataSetChanged = false;
@@ -452,7 +452,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        public override void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
         {
             try
             {
@@ -532,7 +532,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Closes the hosting window as accepted; ShowDialog in Edit then returns true.
         /// </summary>
-        public void event_OkButton(object sender, EventArgs e)
+        public override void event_OkButton(object sender, EventArgs e)
         {
             Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
 
@@ -546,7 +546,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Closes the hosting window as cancelled, so Edit keeps the old parameters.
         /// </summary>
-        public void event_CancelButton(object sender, EventArgs e)
+        public override void event_CancelButton(object sender, EventArgs e)
         {
             Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
 

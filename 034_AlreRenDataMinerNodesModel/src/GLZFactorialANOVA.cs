@@ -297,17 +297,20 @@ namespace AlreRen.DataMinerNodes.Model
 
         public void event_CancelButton(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Window thisWindow = FindParent<Window>((FrameworkElement)sender);
+            if (thisWindow != null)
+            {
+                thisWindow.DialogResult = false;
+                thisWindow.Close();
+            }
         }
 
         public void event_SetReferenceLevel(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
         }
 
         public void event_SetScaleParams(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
         }
 
         /// <summary>

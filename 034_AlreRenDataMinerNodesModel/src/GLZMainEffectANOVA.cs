@@ -52,26 +52,6 @@ namespace AlreRen.DataMinerNodes.Model
             }
         }
 
-        public void event_SetScaleParams(object sender, EventArgs e)
-        {
-        }
-
-        public void event_SetReferenceLevel(object sender, EventArgs e)
-        {
-        }
-
-        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
-        {
-        }
-
-        public void event_OkButton(object sender, EventArgs e)
-        {
-        }
-
-        public void event_CancelButton(object sender, EventArgs e)
-        {
-        }
-
         /// <summary>
         /// Picks one continuous offset variable. A variable already used as a predictor is refused,
         /// so the offset is never part of the predictors.

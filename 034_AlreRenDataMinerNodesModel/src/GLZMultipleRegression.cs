@@ -220,31 +220,6 @@ namespace AlreRen.DataMinerNodes.Model
 
         #region ModelBase implemation
 
-        public void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_CancelButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_OkButton(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SetReferenceLevel(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void event_SetScaleParams(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         /// <inheritdoc cref="ModelBase.Edit" />
         protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
         {

@@ -242,5 +242,25 @@ namespace AlreRen.DataMinerNodes.Model.Support
             }
         }
         #endregion
+
+        public virtual void event_SetScaleParams(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void event_SetReferenceLevel(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void event_OkButton(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void event_CancelButton(object sender, EventArgs e)
+        {
+        }
     }
 }

@@ -7,6 +7,7 @@ using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes.GLM;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -850,6 +851,354 @@ namespace AlreRen.DataMinerNodes.Model.Support
                     }
 
                 }
+            }
+        }
+
+        /// <summary>
+        /// A native dialog from sta_glm.dll that edits the design of the given analysis.
+        /// </summary>
+        [DllImport("sta_glm.dll")]
+        public static extern int CustomDesignDialog(int flag, ref object analysis, ref object outdesign);
+
+        /// <summary>
+        /// Called when Options button is clicked.
+        /// </summary>
+        public void event_OptionsButton(object sender, EventArgs e)
+        {
+            // Find the owner of the button
+            System.Windows.Window ownerWindow = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Create the dialog to show
+            GLMResponseProfilerOptions optionsDialog = new GLMResponseProfilerOptions();
+            // The dialog title gets the name of the first input spreadsheet appended.
+            optionsDialog.Title = optionsDialog.Title + GetInputSpreadsheet(1).Name;
+            optionsDialog.DataContext = ((ViewModelEventArgs)e).Parameters; //bind the dialog with the ViewModel
+            // Set the Owner of the dialog so it will appear in the center of the parent
+            optionsDialog.Owner = ownerWindow;
+            // Show the dialog
+            optionsDialog.ShowDialog();
+        }
+
+        /// <summary>
+        /// Called when User-Defined Covariates button is clicked.
+        /// </summary>
+        public void event_GetUserDefinedCovariates(object sender, EventArgs e)
+        {
+            bool bSheetStructureReloaded = false;
+            InputSpreadsheet inputspread = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bSheetStructureReloaded);
+            // Get the selected Parameter
+            GLMSpecifications specs = (GLMSpecifications)((DataMiningViewModelMainBase)((ViewModelEventArgs)e).Parameters).QuickSpecifications;
+            // The host window handle is the default owner. The WPF window that holds the button
+            // replaces it when that window can be found.
+            IntPtr nptr = new IntPtr(this.HWNDParent);
+            try
+            {
+                nptr = new System.Windows.Interop.WindowInteropHelper(FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender)).Handle;
+            }
+            catch
+            {
+                nptr = new IntPtr(this.HWNDParent);
+            }
+
+            String[] input = VariablesStringToArray(specs.ThirdVariableString);
+
+            // The first time the dialog opens, every covariate gets the value 1, one entry per
+            // covariate name in the selection.
+            if (specs.UserDefinedCovariateValue == null)
+            {
+                specs.UserDefinedCovariateValue = new double[input.Length];
+                for (int nj = 0; nj < input.Length; nj++)
+                {
+                    specs.UserDefinedCovariateValue[nj] = 1;
+                }
+            }
+            Object bstrListInput1 = input;
+            Object resultVariable = specs.UserDefinedCovariateValue;
+            // The edited values are kept only when the dialog reports success and returns an
+            // array. Otherwise the earlier values remain.
+            if (DataMinerHelper.DataMiningAnalysisFactorValues(nptr.ToInt32(), bstrListInput1, ref resultVariable))
+            {
+                if (resultVariable != null && resultVariable.GetType().BaseType == typeof(System.Array))
+                {
+                    specs.UserDefinedCovariateValue = SupportFunctions.ConvertToArray<double>(resultVariable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called when Between Effect button is clicked.
+        /// </summary>
+        public virtual void event_BetweenEffectDisplayDailog(object sender, EventArgs e)
+        {
+            try
+            {
+                GLMSpecifications specs = (GLMSpecifications)((DataMiningViewModelMainBase)((ViewModelEventArgs)e).Parameters).QuickSpecifications;
+                bool bSheetStructureReloaded = false;
+                InputDescriptor inputDescriptor = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bSheetStructureReloaded);
+                // The first Run moves the analysis from the startup dialog to the specifications
+                // dialog. The specifications are read from analysis.Dialog only after that step.
+                Analysis analysis = this.ThisNodePtr.Application.Analysis(AnalysisIdentifier.glm_analysis_ID, inputDescriptor);
+                STAVGLM.GLMStartup specifications = (STAVGLM.GLMStartup)analysis.Dialog;
+                analysis.Run();
+                // The variable string is "dependents | categorical | continuous", in that order.
+                string runString = String.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.ThirdVariableString);
+                STAVGLM.GLMSpecifications glmDialog = (STAVGLM.GLMSpecifications)analysis.Dialog;
+                glmDialog.Variables = runString;
+                if (!specs.SigmaRestricted)
+                {
+                    // Only the overparameterized case is set here. Sigma-restricted stays the
+                    // engine default.
+                    glmDialog.SigmaRestricted = 0; //overparameterized parameterization
+                }
+                // need to modifier one item in the syntax 
+                if (specs.CustomDesign && !string.IsNullOrEmpty(specs.BetweenEffectDisplay))
+                {
+                    // The generated syntax is split at the first "DESIGN" only, so a later
+                    // "DESIGN" text stays in the tail part. The tail is cut back to start at the
+                    // first ';' after it, which drops the old design terms and keeps every
+                    // following statement. For example, "GLM;... DESIGN = \"V3\" + \"V5\"; PARAM
+                    // ..." becomes head "GLM;... " and tail "; PARAM ...". The stored custom
+                    // design is then spliced between them.
+                    string[] syntaxtemp = glmDialog.AnalysisSyntax.Split(new string[] { "DESIGN" }, 2, StringSplitOptions.None);
+                    string syntaxend = syntaxtemp[1];
+                    syntaxend = syntaxend.Substring(syntaxend.IndexOf(';'));
+                    syntaxtemp[1] = syntaxend;
+                    // A between display equal to the "none" resource text is written as an empty
+                    // design, "DESIGN = ;", and not as the display word itself.
+                    if (specs.BetweenEffectDisplay.CompareTo(Support.Resource.RESOURCE_DISPLAY_NONE) == 0)
+                    {
+                        syntaxend = "DESIGN = ";
+                    }
+                    else
+                    {
+                        syntaxend = "DESIGN = " + specs.BetweenEffectDisplay;
+                    }
+                    glmDialog.AnalysisSyntax = syntaxtemp[0] + syntaxend + syntaxtemp[1];
+                }
+
+                Object oAnalysis = analysis;
+                Object oOutputDesign = "";
+                // The analysis object, with its spliced syntax, is handed to the native design
+                // dialog. A return value of 0 means the user accepted a design, and oOutputDesign
+                // then holds its statement text.
+                int returnValue = CustomDesignDialog(0, ref oAnalysis, ref oOutputDesign);
+
+                if (returnValue == 0)
+                {
+                    // display the useful string.
+                    string sFormula = oOutputDesign.ToString().Split(new string[] { "DESIGN = " }, 2, StringSplitOptions.None)[1];
+                    specs.EnablePlannedComps = true;
+                    specs.CustomDesign = true;
+                    specs.BetweenEffectDisplay = sFormula.Substring(0, sFormula.IndexOf(';'));
+                    // The analysis is run again in design-parse mode so that the engine can report
+                    // whether the design is full factorial and which effect types it has.
+                    glmDialog.SetParseDesignRun(1);
+                    analysis.Run();
+                    object vFullFactorialDesignCheck = glmDialog.IsFullFactorialDesign();
+                    // The engine answers 1 for a full factorial design. Any other value is stored
+                    // as false.
+                    specs.FullFactorialDesign = Convert.ToInt32(vFullFactorialDesignCheck) == 1;
+                    // Both effect lists are cleared first. A list stays null when the engine
+                    // returns no effect types, or when no term of that kind exists.
+                    specs.CategoricalEffectsForResult = null;
+                    specs.ContinuousEffectsForResult = null;
+                    Object vEffectTypes = glmDialog.GetCustomDesignEffectTypes();
+                    if (vEffectTypes != null)
+                    {
+                        int[] EffectTypes = SupportFunctions.ConvertToArray<int>(vEffectTypes);
+                        // The effect type array is matched by position to the design terms, split
+                        // on '+'. Term i is categorical when its type is 1 and continuous
+                        // otherwise. The split drops empty pieces, so the term order must match
+                        // the order the engine reports the effects in.
+                        string[] strEffects = specs.BetweenEffectDisplay.Split(new string[] { "+" }, StringSplitOptions.RemoveEmptyEntries);
+                        List<String> catList = new List<String>();
+                        List<String> contList = new List<String>();
+                        for (int i = 0; i < strEffects.Length; i++)
+                        {
+                            if (1 == EffectTypes[i])
+                            {
+                                catList.Add(strEffects[i].Trim());
+                                // An interaction term ('*') or a nested term ('(') among the
+                                // categorical effects turns planned comparisons off for the whole
+                                // design. Only plain main effects leave them on.
+                                if (strEffects[i].Contains('*') || strEffects[i].Contains('('))
+                                {
+                                    specs.EnablePlannedComps = false;
+                                }
+                            }
+                            else
+                            {
+                                contList.Add(strEffects[i].Trim());
+                            }
+                        }
+                        if (catList.Count > 0)
+                        {
+                            IEnumerable<String> itemlist = (IEnumerable<String>)catList;
+
+                            // Double quotes in term names become single quotes before the lists
+                            // are stored as result effect choices.
+                            IEnumerable<String> keys = from item in itemlist
+                                                       select (item.Replace('"', '\''));
+                            specs.CategoricalEffectsForResult = keys.ToArray();
+                        }
+                        if (contList.Count > 0)
+                        {
+                            IEnumerable<String> itemlist = (IEnumerable<String>)contList;
+
+                            IEnumerable<String> keys = from item in itemlist
+                                                       select (item.Replace('"', '\''));
+                            specs.ContinuousEffectsForResult = keys.ToArray();
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure in building or reading the design, including COM errors, is shown as
+                // a message, and the parameters keep whatever was already assigned.
+                ShowErrorMessage(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Called when Ok button is clicked.
+        /// </summary>
+        public virtual void event_OkButton(object sender, EventArgs e)
+        {
+            // Find the owner Window in order to close it
+            System.Windows.Window win = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Set result of the the dialog (this will also close the dialog)
+            if (win != null)
+            {
+                // Setting DialogResult on a modal window closes it. The Close call covers a window
+                // that was not shown modally.
+                win.DialogResult = true;
+                win.Close();
+            }
+        }
+
+        /// <summary>
+        /// Called when Within Effect is clicked.
+        /// </summary>
+        public void event_SpecifyWithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            // Find the owner of the button
+            System.Windows.Window ownerWindow = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Create the dialog to show
+            GLMEffectsWithinDesign effectsWithinDialog = new GLMEffectsWithinDesign();
+            effectsWithinDialog.Title = effectsWithinDialog.Title + GetInputSpreadsheet(1).Name;
+            effectsWithinDialog.DataContext = ((ViewModelEventArgs)e).Parameters; //bind the dialog with the ViewModel
+            // Set the Owner of the dialog so it will appear in the center of the parent
+            effectsWithinDialog.Owner = ownerWindow;
+            // Show the dialog
+            effectsWithinDialog.ShowDialog();
+        }
+        /// <summary>
+        /// Called when Ok button is clicked.
+        /// </summary>
+        public void event_SpecifyWithinEffectOkButton(object sender, EventArgs e)
+        {
+            // Find the owner Window in order to close it
+            System.Windows.Window win = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Set result of the the dialog (this will also close the dialog)
+            if (win != null)
+            {
+                win.DialogResult = true;
+                win.Close();
+            }
+        }
+        /// <summary>
+        /// Called when Within Effect is clicked.
+        /// </summary>
+        public void event_WithinEffectDisplayDailog(object sender, EventArgs e)
+        {
+            // Find the owner of the button
+            System.Windows.Window ownerWindow = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Create the dialog to show
+            GLMWithinEffectDailog withinEffectDialog = new GLMWithinEffectDailog();
+            withinEffectDialog.Title = withinEffectDialog.Title + GetInputSpreadsheet(1).Name;
+            withinEffectDialog.DataContext = ((ViewModelEventArgs)e).Parameters; //bind the dialog with the ViewModel
+            // Set the Owner of the dialog so it will appear in the center of the parent
+            withinEffectDialog.Owner = ownerWindow;
+            // Show the dialog
+            withinEffectDialog.ShowDialog();
+        }
+        /// <summary>
+        /// Called when Within Effect Ok button is clicked.
+        /// </summary>
+        public void event_WithinEffectOkButton(object sender, EventArgs e)
+        {
+            GLMSpecifications specs = (GLMSpecifications)((DataMiningViewModelMainBase)((ViewModelEventArgs)e).Parameters).QuickSpecifications;
+
+            // Find the owner Window in order to close it
+            System.Windows.Window win = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
+            // Set result of the the dialog (this will also close the dialog)
+            if (win != null)
+            {
+                // A first within factor with a single level means no repeated design, so the
+                // within settings are cleared before the level checks below.
+                if (specs.WithinFactorLevelOne == 1)
+                {
+                    specs.ResetWithinEffects();
+                }
+                if (specs.WithinFactorLevelOne > 1 || specs.WithinFactorLevelTwo > 1 || specs.WithinFactorLevelThree > 1
+                        || specs.WithinFactorLevelFour > 1 || specs.WithinFactorLevelFive > 1 || specs.WithinFactorLevelSix > 1)
+                {
+                    // The dependents must split evenly into repeated-measure cells. The number of
+                    // cells is the product of the within-factor levels. Each factor counts only
+                    // while every earlier factor has more than one level, so multiplying stops at
+                    // the first factor with one level or fewer. For example, levels 2, 3, 1, 4
+                    // give 2 × 3 = 6 cells; factor four is ignored because factor three has one
+                    // level.
+                    int FactorsCount = specs.FirstVariablesCount;
+                    int RepeatedCombination = specs.WithinFactorLevelOne;
+                    if (specs.WithinFactorLevelTwo > 1)
+                    {
+                        RepeatedCombination *= specs.WithinFactorLevelTwo;
+                        if (specs.WithinFactorLevelThree > 1)
+                        {
+                            RepeatedCombination *= specs.WithinFactorLevelThree;
+                            if (specs.WithinFactorLevelFour > 1)
+                            {
+                                RepeatedCombination *= specs.WithinFactorLevelFour;
+
+                                if (specs.WithinFactorLevelFive > 1)
+                                {
+                                    RepeatedCombination *= specs.WithinFactorLevelFive;
+
+                                    if (specs.WithinFactorLevelSix > 1)
+                                    {
+                                        RepeatedCombination *= specs.WithinFactorLevelSix;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // With fewer dependents than cells, or a count that is not a multiple of the
+                    // cells, the dialog stays open with an error. For example, 6 cells with 12
+                    // dependents passes (12 % 6 = 0); with 8 dependents it fails.
+                    if (FactorsCount < RepeatedCombination)
+                    {
+                        ShowErrorMessage(ErrorMessages.ERROR_GLM_REPEATED);
+                        return;
+                    }
+                    FactorsCount %= RepeatedCombination;
+                    if (FactorsCount == 0)
+                    {
+                        // A valid repeated design turns random-variable selection off.
+                        specs.IsRandomVaraibleSelectionEnabled = false;
+                    }
+                    else
+                    {
+                        ShowErrorMessage(ErrorMessages.ERROR_GLM_REPEATED);
+                        return;
+                    }
+                }
+                else
+                {
+                    specs.IsRandomVaraibleSelectionEnabled = true;
+                }
+                win.DialogResult = true;
+                win.Close();
             }
         }
 

@@ -22,9 +22,9 @@ namespace STATISTICA
         STS_PERCENTAGE = scRandomSamplingPercentOfCases,
         RSCOUNTEXACTSAMPLE = 2,
         rsWithReplacement = 3,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        rstPercentage = 4,
-        rstNumber = 5,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        rstPercentage = scRandomSamplingPercentOfCases,
+        rstNumber = scRandomSamplingApproximateNumberOfCases,
     }
 
     /// <summary>

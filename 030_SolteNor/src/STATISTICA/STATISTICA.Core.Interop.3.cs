@@ -272,10 +272,10 @@ namespace STATISTICA
         scCodeCensored = 1,
         scCodeLearning = 2,
         scCodeTest = 3,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Censored = 4,
-        Complete = 5,
-        Learning = 6,
-        Test = 7,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Censored = scCodeCensored,
+        Complete = scCodeComplete,
+        Learning = scCodeLearning,
+        Test = scCodeTest,
     }
 }

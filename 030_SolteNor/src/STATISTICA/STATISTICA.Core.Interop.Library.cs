@@ -158,9 +158,9 @@ namespace STATISTICA
         scTextEncodingANSI = 0,
         scTextEncodingUTF8 = 1,
         scTextEncodingUnicode = 2,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        tencANSI = 3,
-        tencUTF8 = 4,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        tencANSI = scTextEncodingANSI,
+        tencUTF8 = scTextEncodingUTF8,
         tencUTF8B = 5,
     }
 

@@ -9,9 +9,9 @@ namespace STATISTICA
     {
         statContinuous,
         statCategorized,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        VT_CONTINOUS = 2,
-        VT_CATEGORICAL = 3,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        VT_CONTINOUS = statContinuous,
+        VT_CATEGORICAL = statCategorized,
     }
 
     /// <summary>

@@ -721,13 +721,13 @@ namespace STATISTICA {
         scEllipesNormal = 1,
         
         scEllipesRange = 2,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Off = 3,
-        Normal = 4,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Off = scEllipseOff,
+        Normal = scEllipesNormal,
         Interquartile = 5,
-        NoEllipse = 6,
-        NormalEllipse = 7,
-        Range = 8,
+        NoEllipse = scEllipseOff,
+        NormalEllipse = scEllipesNormal,
+        Range = scEllipesRange,
     }
 
     public enum ExcelAnalyisVariableType {

@@ -117,19 +117,19 @@ public enum SpreadsheetType2
 	// named by 013 (Stepwise Model Builder); values not confirmed
 	InputSpreadsheet = 4,
 	tpInput = InputSpreadsheet,
-	// names used by sta_net_DMModel; values not confirmed by the type library
+	// names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
 	all = 5,
 	stType2Mismatch2 = 6,
 	stType2Mismatch0 = 7,
 	stType2NoErrorCheck = 8,
-	SSMerge_Abort = 9,
-	SSMerge_Cartesian = 10,
-	SSMerge_Delete = 11,
+	SSMerge_Abort = scMergeAbort,
+	SSMerge_Cartesian = scMergeCartesian,
+	SSMerge_Delete = scMergeDelete,
 	SSMerge_MDRetain = 12,
 	MERGEVARS_UNMATCHED_IGNORE = 13,
-	MERGEVARS_UNMATCHED_ABORT = 14,
-	MERGEVARS_UNMATCHED_CARTESIAN = 15,
-	MERGEVARS_UNMATCHED_TOTALDELETE = 16,
+	MERGEVARS_UNMATCHED_ABORT = scMergeAbort,
+	MERGEVARS_UNMATCHED_CARTESIAN = scMergeCartesian,
+	MERGEVARS_UNMATCHED_TOTALDELETE = scMergeDelete,
 	STC_MR_KEEP = 17,
 	STC_MC_KEEP = 18,
 }
@@ -139,13 +139,13 @@ public enum SpreadsheetType3
 	scMergeNumeric,
 	scMergeText,
 	scMergeAuto,
-	// names used by sta_net_DMModel; values not confirmed by the type library
-	SSMatch_Auto = 3,
-	SSMatch_Numeric = 4,
+	// names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+	SSMatch_Auto = scMergeAuto,
+	SSMatch_Numeric = scMergeNumeric,
 	SSMatch_Mixed = 5,
-	MERGEVARS_MATCHVARS_NONENUMERIC = 6,
-	MERGEVARS_MATCHVARS_AUTOMATIC = 7,
-	MERGEVARS_MATCHVARS_NUMERIC = 8,
+	MERGEVARS_MATCHVARS_NONENUMERIC = scMergeText,
+	MERGEVARS_MATCHVARS_AUTOMATIC = scMergeAuto,
+	MERGEVARS_MATCHVARS_NUMERIC = scMergeNumeric,
 	STC_MD_MATCH_TO_FIRST = 9,
 }
 

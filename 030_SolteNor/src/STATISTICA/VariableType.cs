@@ -31,7 +31,7 @@ namespace STATISTICA
         svReal = scDouble,
         // the name 023 (Weight of Evidence) uses
         textColumn = scText,
-        // names used by sta_net_DMModel: the same types as above; the four without one, values not confirmed
+        // names used by sta_net_DMModel: the same types as above; the two without one, values not confirmed
         vtLong = scInteger,
         vtShort = 5,
         vtSingle = 6,
@@ -49,8 +49,8 @@ namespace STATISTICA
         TypeTextVariable = scText,
         strField = scText,
         kVarTypeText = scText,
-        variableTypeContinuous = 21,
-        Continuous = 22,
+        variableTypeContinuous = scDouble,
+        Continuous = scDouble,
         STA_DataTypeString = scText,
         VarNumeric = scDouble,
     }

@@ -357,8 +357,8 @@ namespace SpreadsheetImporter
         siFree = 1,
         // the delimited mode 002 (stat.exe) imports CSV in
         imDelimited = siFree,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Mode_ImportDelimited = 2,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Mode_ImportDelimited = siFree,
     }
 
     /// <summary>
@@ -554,7 +554,7 @@ namespace SpreadsheetImporter
         // named by the import node view models (048) for the case delimiter match; values not known
         ieCaseSensitive = 2,
         ieCaseInsensitive = 3,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Mode_ExactString = 4,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Mode_ExactString = siFullMatch,
     }
 }

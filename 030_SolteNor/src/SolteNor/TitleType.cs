@@ -16,7 +16,7 @@ namespace SolteNor {
     
     ///scgRightTitle -> 1280
     scgRightTitle = 1280,
-    // names used by sta_net_DMModel; values not confirmed by the type library
-    staTitleMain = 1281,
+    // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+    staTitleMain = scgMainTitle,
   }
 }

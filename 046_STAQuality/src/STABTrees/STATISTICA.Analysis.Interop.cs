@@ -64,9 +64,9 @@ namespace STABTrees
         stree_analysis_regression = scRegressionAnalysis,
         treaClassification = scClassificationAnalysis,
         treaRegression = scRegressionAnalysis,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Classification = 2,
-        Regression = 3,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Classification = scClassificationAnalysis,
+        Regression = scRegressionAnalysis,
     }
     /// <summary>
     /// Duplicates TypeOfTreeAnalysis with the same values, so a cast between the two keeps the

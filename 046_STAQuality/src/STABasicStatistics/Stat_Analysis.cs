@@ -103,9 +103,9 @@ namespace STACanonical {
   public enum CanInputFile {
     scCanRawData = 0,
     scCanCorrelationMatrix = 1,
-    // names used by sta_net_DMModel; values not confirmed by the type library
+    // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
     VarsAsRows = 2,
-    Raw = 3,
+    Raw = scCanRawData,
   };
 
   [Guid("C9E2C03A-3D45-11D4-9FF4-00C04FA0D540")]

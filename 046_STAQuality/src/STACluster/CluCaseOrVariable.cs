@@ -7,12 +7,12 @@ namespace STACluster
     {
         scCluVariables = 0, // Variables (columns)
         scCluCases = 1, // Cases (rows)
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        CLU_CLUSTER_CASES = 2,
-        CLU_CLUSTER_VARIABLES = 3,
-        kCluJoinCases = 4,
-        kCluJoinVariables = 5,
-        cluClusterCases = 6,
-        cluClusterVariables = 7,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        CLU_CLUSTER_CASES = scCluCases,
+        CLU_CLUSTER_VARIABLES = scCluVariables,
+        kCluJoinCases = scCluCases,
+        kCluJoinVariables = scCluVariables,
+        cluClusterCases = scCluCases,
+        cluClusterVariables = scCluVariables,
     };
 }

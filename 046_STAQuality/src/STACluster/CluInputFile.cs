@@ -7,10 +7,10 @@ namespace STACluster
     {
         scCluRawData = 0, // Raw data
         scCluDistanceMatrix = 1, // Distance matrix
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        CLU_USE_RAW_FILE = 2,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        CLU_USE_RAW_FILE = scCluRawData,
         CLU_USE_INPUT_DATA_FILE = 3,
-        kCluRaw = 4,
-        kCluMatrix = 5,
+        kCluRaw = scCluRawData,
+        kCluMatrix = scCluDistanceMatrix,
     };
 }

@@ -17,20 +17,20 @@ namespace STACluster
         scCluUnweightedPairGroupCentroid,   // Unweighted pair-group centroid 
         scCluWeightedPairGroupCentroid,   // Weighted pair-group centroid 
         scCluWard,                                            // Ward's method 
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        CLU_SINGLE_LINKAGE = 7,
-        CLU_COMPLETE_LINKAGE = 8,
-        CLU_UNWEIGHTED_PAIR_GROUP_METHOD_USING_ARITHMETIC_AVERAGES = 9,
-        CLU_WEIGHTED_PAIR_GROUP_METHOD_USING_ARITHMETIC_AVERAGES = 10,
-        CLU_UNWEIGHTED_PAIR_GROUP_METHOD_USING_CENTROIDS = 11,
-        CLU_WEIGHTED_PAIR_GROUP_METHOD_USING_CENTROIDS = 12,
-        CLU_WARDS_METHOD = 13,
-        kCluSingleLinkage = 14,
-        kCluCompleteLinkage = 15,
-        kCluUnweightedLinkage = 16,
-        kCluUnweightedLinkageCentroid = 17,
-        kCluWeightedLinkageCentroid = 18,
-        kCluWeightedLinkage = 19,
-        kCluWardsMethod = 20,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        CLU_SINGLE_LINKAGE = scCluSingle,
+        CLU_COMPLETE_LINKAGE = scCluComplete,
+        CLU_UNWEIGHTED_PAIR_GROUP_METHOD_USING_ARITHMETIC_AVERAGES = scCluUnweightedPairGroupAverage,
+        CLU_WEIGHTED_PAIR_GROUP_METHOD_USING_ARITHMETIC_AVERAGES = scCluWeightedPairGroupAverage,
+        CLU_UNWEIGHTED_PAIR_GROUP_METHOD_USING_CENTROIDS = scCluUnweightedPairGroupCentroid,
+        CLU_WEIGHTED_PAIR_GROUP_METHOD_USING_CENTROIDS = scCluWeightedPairGroupCentroid,
+        CLU_WARDS_METHOD = scCluWard,
+        kCluSingleLinkage = scCluSingle,
+        kCluCompleteLinkage = scCluComplete,
+        kCluUnweightedLinkage = scCluUnweightedPairGroupAverage,
+        kCluUnweightedLinkageCentroid = scCluUnweightedPairGroupCentroid,
+        kCluWeightedLinkageCentroid = scCluWeightedPairGroupCentroid,
+        kCluWeightedLinkage = scCluWeightedPairGroupAverage,
+        kCluWardsMethod = scCluWard,
     }
 }

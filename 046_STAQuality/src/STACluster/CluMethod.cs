@@ -9,10 +9,10 @@ namespace STACluster
         scCluJoining = 0, // Joining (tree clustering) 
         scCluKMeans = 1, // k-Means clustering 
         scCluTwowayJoining = 2, // Two-way Joining 
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        CLU_METHOD_JOIN = 3,
-        kCluJoin = 4,
-        cluKmeans = 5,
-        cluTwowayJoining = 6,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        CLU_METHOD_JOIN = scCluJoining,
+        kCluJoin = scCluJoining,
+        cluKmeans = scCluKMeans,
+        cluTwowayJoining = scCluTwowayJoining,
     };
 }

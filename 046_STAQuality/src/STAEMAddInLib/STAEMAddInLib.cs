@@ -102,8 +102,8 @@ namespace STAEMAddInLib
 		soSyntheticVariableBlock = 32768, // 0x00008000
 		// 042 (ExportToDatabaseViewModel) picks a data sheet stored in the enterprise: a binary document.
 		soDataSheet = semBinaryDocument,
-		// names used by sta_net_DMModel; values not confirmed by the type library
-		sotBinaryDocument = 32769,
+		// names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+		sotBinaryDocument = semBinaryDocument,
 	}
 
 	// names used by sta_net_DMModel; values not confirmed by the type library

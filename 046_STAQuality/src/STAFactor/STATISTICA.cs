@@ -11,9 +11,9 @@ namespace STAFactor {
     public enum FacInputFile {
         scFacRawData = 0,
         scFacCorrelationMatrix = 1,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        incRawFile = 2,
-        incCorrelations = 3,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        incRawFile = scFacRawData,
+        incCorrelations = scFacCorrelationMatrix,
     }
 
     /// <summary>

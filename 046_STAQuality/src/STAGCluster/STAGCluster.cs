@@ -525,10 +525,10 @@ namespace STAGCluster
         /// <summary>
         ///      Member scGCluTreeClustering.</summary>
         scGCluTreeClustering,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        gDoKClusterAnalysis = 3,
-        gDoExpMaxClusterAnalysis = 4,
-        gDoTreeClusterAnalysis = 5,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        gDoKClusterAnalysis = scGCluKMeans,
+        gDoExpMaxClusterAnalysis = scGCluEM,
+        gDoTreeClusterAnalysis = scGCluTreeClustering,
     }
     
     /// <summary>
@@ -562,10 +562,10 @@ namespace STAGCluster
         /// <summary>
         ///      Member scGCluChebychev.</summary>
         scGCluChebychev,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        gcEuclid = 4,
-        gcSEuclid = 5,
-        gcCityBlock = 6,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        gcEuclid = scGCluEuclidean,
+        gcSEuclid = scGCluSquaredEuclidean,
+        gcCityBlock = scGCluCityBlock,
         gcBray = 7,
     }
     
@@ -576,8 +576,8 @@ namespace STAGCluster
         /// <summary>
         ///      Member scAllClusters.</summary>
         scAllClusters,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        gAll = 1,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        gAll = scAllClusters,
     }
     
     /// <summary>

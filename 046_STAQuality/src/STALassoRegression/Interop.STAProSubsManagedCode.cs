@@ -866,9 +866,9 @@ namespace STALassoRegression {
         /// Wrapper for scLassoCoxRegression member of LassoAlgorithm enumeration.
         /// </summary>
         scLassoCoxRegression = 2,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        lassoAlgorithmLinearRegression = 3,
-        lassoAlgorithmLogisticRegression = 4,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        lassoAlgorithmLinearRegression = scLassoLinearRegression,
+        lassoAlgorithmLogisticRegression = scLassoLogisticRegression,
     }
 
     #endregion

@@ -183,11 +183,11 @@ namespace STAMSPC
         scMspcTimewiseMultiwayPLS = 5,
         
         scMspcHierarchicalModel = 6,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        spcsaBMPLS = 7,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        spcsaBMPLS = scMspcBatchwiseMultiwayPLS,
         MSPC = 8,
-        PLS = 9,
-        TMPCA_ANALYSIS = 10,
+        PLS = scMspcPartialLeastSquares,
+        TMPCA_ANALYSIS = scMspcTimewiseMultiwayPCA,
         MSPC_PMP = 11,
     }
     

@@ -416,9 +416,9 @@ namespace STAMachineLearning
         scMLSVM,  // Support Vector Machines
         scMLNB, // Naive Bayes
         scMLKNN, // k-Nearest Neighbours
-        // names used by sta_net_DMModel; values not confirmed by the type library
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
         SNN_Analysis = 3,
-        kNaiveBayes = 4,
+        kNaiveBayes = scMLNB,
         Regression = 5,
     }
 }

@@ -199,14 +199,14 @@ namespace STANonlinear
         scNlnHookeJeevesAndQuasiNewton = 4,
         scNlnRosenBrock = 5,
         scNlnRosenBrockAndQuasiNewton = 6,
-        // names used by sta_net_DMModel; values not confirmed by the type library
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
         IM_UnivariateSimplexNewton = 7,
         IM_Newton = 8,
-        IM_QuasiNewton = 9,
-        IM_Simplex = 10,
-        IM_HookeJeeves = 11,
-        IM_Rosenbrock = 12,
-        IM_HookeJeevesQuasiNewton = 13,
+        IM_QuasiNewton = scNlnQuasiNewton,
+        IM_Simplex = scNlnSimplex,
+        IM_HookeJeeves = scNlnHookeJeeves,
+        IM_Rosenbrock = scNlnRosenBrock,
+        IM_HookeJeevesQuasiNewton = scNlnHookeJeevesAndQuasiNewton,
     }
     
     /// <summary>
@@ -216,9 +216,9 @@ namespace STANonlinear
     {        
         scNlnGaussNewton = 0,
         scNlnLevenbergMarquardt = 1,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        IMLS_GaussNewton = 2,
-        IMLS_LevenbergMarquardt = 3,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        IMLS_GaussNewton = scNlnGaussNewton,
+        IMLS_LevenbergMarquardt = scNlnLevenbergMarquardt,
     }
 
     /// <summary>

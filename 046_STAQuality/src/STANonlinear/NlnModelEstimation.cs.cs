@@ -212,12 +212,12 @@ namespace STANonlinear
         scNlnProbitRegression,
         scNlnExponentialGrowthRegression,
         scNlnPiecewiseLinearRegression,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        NlnMethod_LossFunction = 7,
-        NlnMethod_LeastSquares = 8,
-        NlnMethod_Logistic = 9,
-        NlnMethod_Probit = 10,
-        NlnMethod_Exponential = 11,
-        NlnMethod_Piecewise = 12,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        NlnMethod_LossFunction = scNlnUserSpecifiedRegressionCustom,
+        NlnMethod_LeastSquares = scNlnUserSpecifiedRegressionLeastSquares,
+        NlnMethod_Logistic = scNlnLogisticRegression,
+        NlnMethod_Probit = scNlnProbitRegression,
+        NlnMethod_Exponential = scNlnExponentialGrowthRegression,
+        NlnMethod_Piecewise = scNlnPiecewiseLinearRegression,
     }
 }

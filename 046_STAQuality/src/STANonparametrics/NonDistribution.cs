@@ -20,17 +20,17 @@ namespace STANonparametrics
         scNonPoisson,
         scNonGeometric,
         scNonBernoulli,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        stasNonDisExponential = 7,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        stasNonDisExponential = scNonExponential,
         stasNonDisExtreme = 8,
         stasNonLogGamma = 9,
-        stasNonLogNormal = 10,
-        stasNonNormal = 11,
+        stasNonLogNormal = scNonLogNormal,
+        stasNonNormal = scNonNormal,
         stasNonRayleigh = 12,
         stasNonWeibull = 13,
-        stasNonGeometric = 14,
+        stasNonGeometric = scNonGeometric,
         stasNonNegativeBinomial = 15,
-        stasNonPoisson = 16,
-        stasNonBernoulli = 17,
+        stasNonPoisson = scNonPoisson,
+        stasNonBernoulli = scNonBernoulli,
     }
 }

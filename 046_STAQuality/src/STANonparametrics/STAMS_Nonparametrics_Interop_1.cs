@@ -37,16 +37,16 @@ namespace STANonparametrics
         /// CochranQTest would give it the number 8.
         /// </summary>
         scNonOrdinalDescriptiveStatistics = 9,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        Rankcorrel = 10,
-        nonCochran = 11,
-        nonRankCorrelations = 12,
-        sanonStatistics_Friedman = 13,
-        STANONKRUSKALWALLIS = 14,
-        nonObservedVsExpected = 15,
-        stNonDescriptives = 16,
-        stNonTwoByTwoTable = 17,
-        STANonTwoGroups = 18,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        Rankcorrel = scNonCorrelations,
+        nonCochran = scNonCochranQTest,
+        nonRankCorrelations = scNonCorrelations,
+        sanonStatistics_Friedman = scNonComparingMultipleDependentSamples,
+        STANONKRUSKALWALLIS = scNonComparingMultipleIndependentSamples,
+        nonObservedVsExpected = scNonObservedVsExpectedChisquare,
+        stNonDescriptives = scNonOrdinalDescriptiveStatistics,
+        stNonTwoByTwoTable = scNonTwoByTwoTables,
+        STANonTwoGroups = scNonComparingTwoIndependentSamples,
     }
 
     /// <summary>

@@ -114,9 +114,9 @@ namespace STARandomForest
         treaRegression = scRegressionAnalysis,
         ClassificationForest = scClassificationAnalysis,
         RegressionForest = scRegressionAnalysis,
-        // names used by sta_net_DMModel; values not confirmed by the type library
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
         ClassificationBoosting = 2,
-        Regression = 3,
+        Regression = scRegressionAnalysis,
     }
 
     /// <summary>

@@ -12,10 +12,10 @@ namespace STARapidDeployment
 			scDefaultScoring,
 			scSetPredictionsToMissingData,
 			scInterruptScoring,
-			// names used by sta_net_DMModel; values not confirmed by the type library
-			UNMATCHED_ASSIGN_DEFAULT_CATEGORY = 3,
-			UNMATCHED_ASSIGN_MISSING = 4,
-			UNMATCHED_INTERRUPT_PROCESSING = 5,
+			// names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+			UNMATCHED_ASSIGN_DEFAULT_CATEGORY = scDefaultScoring,
+			UNMATCHED_ASSIGN_MISSING = scSetPredictionsToMissingData,
+			UNMATCHED_INTERRUPT_PROCESSING = scInterruptScoring,
 		}
 		/// <summary>
 		/// This is the interface RPDPredictorClass implements. Its GUID and DispId must match the

@@ -17,12 +17,12 @@ namespace STASANN
         scSANNTimeseriesRegression,
         scSANNTimeseriesClassification,
         scSANNCluster,
-        // names used by sta_net_DMModel; values not confirmed by the type library
-        sanntypeofClassification = 5,
-        Clustering = 6,
-        SANNTypeOfAnalysisRegression = 7,
-        SANNTypeOfAnalysisTimeSeriesClassification = 8,
-        SANNTimeSeriesRegression = 9,
+        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+        sanntypeofClassification = scSANNClassification,
+        Clustering = scSANNCluster,
+        SANNTypeOfAnalysisRegression = scSANNRegression,
+        SANNTypeOfAnalysisTimeSeriesClassification = scSANNTimeseriesClassification,
+        SANNTimeSeriesRegression = scSANNTimeseriesRegression,
     }
 
     /// <summary>

@@ -8,9 +8,9 @@ namespace STASimulationAndRisk {
 		scSRARunSimulation = 1,
 		scSRADesignSimulation = 2,
 		scSRASimulationProfiler = 3,
-		// names used by sta_net_DMModel; values not confirmed by the type library
-		FitDistribution = 4,
-		SRAOptionsDesignSimulation = 5,
+		// names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
+		FitDistribution = scSRAFitDistribution,
+		SRAOptionsDesignSimulation = scSRADesignSimulation,
 		SimulationFromDistribution = 6,
 	}
 }

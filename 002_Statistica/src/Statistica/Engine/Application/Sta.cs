@@ -1230,7 +1230,8 @@ namespace Statistica.Engine.Application
             }
             foreach (STATISTICADataMiner.DataMinerNode node in dm.get_Nodes(STATISTICADataMiner.DMNodeType.dmNodeEnterpriseData))
             {
-                inputNodes.Add(node);
+                if (!inputNodes.Contains(node))
+                    inputNodes.Add(node);
             }
             foreach (STATISTICADataMiner.DataMinerNode node in dm.get_Nodes(STATISTICADataMiner.DMNodeType.dmNodeQuery))
             {

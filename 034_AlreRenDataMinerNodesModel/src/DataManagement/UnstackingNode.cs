@@ -1,5 +1,8 @@
 using Window = System.Windows.Window;
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Windows;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
@@ -217,5 +220,178 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             }
         }
         #endregion Private Methods
+
+        #region Execute methods
+        /// <summary>
+        /// Runs the node on its single input: the unstacked data (see HelpExecute) becomes the
+        /// node's output dataset.
+        /// </summary>
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        {
+            ppOutputData = null;
+            // A null or non-array input produces no output and no error.
+            if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(System.Array)) {
+                return;
+            }
+            if (((Array)inputDescriptorArray).Length != 1) {
+                throw new COMException(ErrorMessages.ERROR_INPUTDESCRIPTOR_ARRAY_NOT_MULTIPLE_INPUTS, ComExceptionCodes.E_FAIL);
+            }
+            InputDescriptor source = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+            HelpExecute(source, out ppOutputData);
+        }
+
+        /// <summary>
+        /// The reverse of stacking: each distinct value (or combination of values) of the column
+        /// variables becomes a new variable, which takes the values of the value variables. A row
+        /// of the output stands for one combination of the row variables' values; without row
+        /// variables the n-th value of each new variable goes to row n. Several value variables
+        /// give a new variable each per code, named "value variable, separator, code", unless they
+        /// are aggregated into one. Several values for one row and new variable are reduced as the
+        /// multiple ID type says. With unselected variables included, the other input variables
+        /// are taken from the first case of each row.
+        /// </summary>
+        private void HelpExecute(InputDescriptor inputData, out InputDescriptor outputData)
+        {
+            UnstackingSpec specs = Parameters.Specifications;
+            InputSpreadsheet source = inputData.DataSource;
+            int[] rowVars = string.IsNullOrEmpty(specs.RowVariables) ? new int[0] : VariablesStringToIntegerArray(specs.RowVariables);
+            int[] colVars = VariablesStringToIntegerArray(specs.ColumnVariables);
+            int[] valueVars = VariablesStringToIntegerArray(specs.ValueVariables);
+            string separator = specs.VariableNameSeparator ?? "_";
+            bool aggregated = specs.AggregateType != AggregateType.scXTabAggSeparateVariables;
+            if (specs.AggregateType == AggregateType.scXTabAggFormula) {
+                throw new COMException(ErrorMessages.ERROR_UNSTACKING_FORMULA, ComExceptionCodes.E_FAIL);
+            }
+            List<int> kept = new List<int>();
+            if (specs.IncludeUnselectedVariables) {
+                for (int v = 1; v <= source.NumberOfVariables; v++) {
+                    if (Array.IndexOf(rowVars, v) < 0 && Array.IndexOf(colVars, v) < 0 && Array.IndexOf(valueVars, v) < 0)
+                        kept.Add(v);
+                }
+            }
+
+            // The cases of each row and each new variable's code, in the order they come.
+            List<string> rowKeys = new List<string>();
+            Dictionary<string, int> firstCase = new Dictionary<string, int>();
+            List<string> codes = new List<string>();
+            Dictionary<string, int> occurrences = new Dictionary<string, int>();
+            Dictionary<string, List<object>> cells = new Dictionary<string, List<object>>();
+            for (int c = 1; c <= source.NumberOfCases; c++) {
+                bool missingKey = false;
+                foreach (int v in rowVars.Concat(colVars))
+                    missingKey |= source.get_MissingData(c, v);
+                if (missingKey && !specs.MDAsValidValue)
+                    continue;
+                string code = string.Join(separator, colVars.Select(v => source.get_Text(c, v)));
+                if (!occurrences.ContainsKey(code)) {
+                    occurrences[code] = 0;
+                    codes.Add(code);
+                }
+                string rowKey = rowVars.Length > 0 ? string.Join("\t", rowVars.Select(v => source.get_Text(c, v))) : (++occurrences[code]).ToString();
+                if (!firstCase.ContainsKey(rowKey)) {
+                    firstCase[rowKey] = c;
+                    rowKeys.Add(rowKey);
+                }
+                for (int i = 0; i < valueVars.Length; i++) {
+                    if (source.get_MissingData(c, valueVars[i]))
+                        continue;
+                    string cell = rowKey + "\n" + code + "\n" + (aggregated ? 0 : i);
+                    if (!cells.ContainsKey(cell))
+                        cells[cell] = new List<object>();
+                    cells[cell].Add(source.get_VariableType(valueVars[i]) == global::STATISTICA.VariableType.scText ? (object)source.get_Text(c, valueVars[i]) : source.get_Value(c, valueVars[i]));
+                }
+            }
+            if (specs.SortOutputVariables) {
+                double a, b;
+                codes.Sort((x, y) => double.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out a) && double.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out b) ? a.CompareTo(b) : string.CompareOrdinal(x, y));
+            }
+
+            // The new variables: per value variable, then per code (or per code, then per value
+            // variable, when the relative order of the value variables is not preserved).
+            List<string[]> newVars = new List<string[]>();
+            int series = aggregated ? 1 : valueVars.Length;
+            for (int outer = 0; outer < (specs.PreserveVariableOrder ? series : codes.Count); outer++) {
+                for (int inner = 0; inner < (specs.PreserveVariableOrder ? codes.Count : series); inner++) {
+                    int i = specs.PreserveVariableOrder ? outer : inner;
+                    string code = codes[specs.PreserveVariableOrder ? inner : outer];
+                    newVars.Add(new string[] { code, i.ToString(), series > 1 ? source[valueVars[i]] + separator + code : code });
+                }
+            }
+            if (newVars.Count > specs.MaxNbOutputVariables) {
+                throw new COMException(ErrorMessages.ERROR_UNSTACKING_MAXVARIABLES, ComExceptionCodes.E_FAIL);
+            }
+
+            List<int> copied = rowVars.Concat(kept).ToList();
+            Spreadsheet output = new Spreadsheet();
+            output.SetSize(rowKeys.Count, copied.Count + newVars.Count);
+            for (int k = 0; k < copied.Count; k++) {
+                output[k + 1] = source[copied[k]];
+                output.set_VariableType(k + 1, source.get_VariableType(copied[k]));
+            }
+            for (int n = 0; n < newVars.Count; n++) {
+                output[copied.Count + n + 1] = newVars[n][2];
+                if (!aggregated && source.get_VariableType(valueVars[int.Parse(newVars[n][1])]) == global::STATISTICA.VariableType.scText)
+                    output.set_VariableType(copied.Count + n + 1, global::STATISTICA.VariableType.scText);
+            }
+            for (int r = 0; r < rowKeys.Count; r++) {
+                int caseNo = firstCase[rowKeys[r]];
+                for (int k = 0; k < copied.Count; k++) {
+                    if (source.get_VariableType(copied[k]) == global::STATISTICA.VariableType.scText)
+                        output.set_Value(r + 1, k + 1, source.get_Text(caseNo, copied[k]));
+                    else
+                        output.set_Value(r + 1, k + 1, source.get_Value(caseNo, copied[k]));
+                }
+                for (int n = 0; n < newVars.Count; n++) {
+                    List<object> values;
+                    if (cells.TryGetValue(rowKeys[r] + "\n" + newVars[n][0] + "\n" + newVars[n][1], out values))
+                        output.set_Value(r + 1, copied.Count + n + 1, Reduce(values, specs.AggregateType, specs.MultipleIDType));
+                }
+            }
+            outputData = inputData.Clone(output, InputDescriptorCloneType.NEW_SPREADSHEET);
+        }
+
+        /// <summary>
+        /// The one value of a new variable in one row. The values of aggregated value variables
+        /// reduce by the aggregate; several values of one value variable, by the multiple ID type
+        /// (scXTabMIDError refuses them). Text values keep the first value, or the last.
+        /// </summary>
+        private static object Reduce(List<object> values, AggregateType aggregate, MultipleIDType multipleID)
+        {
+            MultipleIDType statistic = multipleID;
+            switch (aggregate) {
+                case AggregateType.scXTabAggSeparateVariables:
+                    if (values.Count == 1)
+                        return values[0];
+                    if (multipleID == MultipleIDType.scXTabMIDError)
+                        throw new COMException(ErrorMessages.ERROR_UNSTACKING_MULTIPLEIDS, ComExceptionCodes.E_FAIL);
+                    break;
+                case AggregateType.scXTabAggMin: statistic = MultipleIDType.scXTabMIDMin; break;
+                case AggregateType.scXTabAggMax: statistic = MultipleIDType.scXTabMIDMax; break;
+                case AggregateType.scXTabAggMedian: statistic = MultipleIDType.scXTabMIDMedian; break;
+                case AggregateType.scXTabAggValidN: statistic = MultipleIDType.scXTabMIDValidN; break;
+                case AggregateType.scXTabAggSum: statistic = MultipleIDType.scXTabMIDSum; break;
+                case AggregateType.scXTabAggStdDev: statistic = MultipleIDType.scXTabMIDStdDev; break;
+                case AggregateType.scXTabAggVariance: statistic = MultipleIDType.scXTabMIDVariance; break;
+                default: statistic = MultipleIDType.scXTabMIDMean; break;
+            }
+            if (statistic == MultipleIDType.scXTabMIDLast)
+                return values[values.Count - 1];
+            if (statistic == MultipleIDType.scXTabMIDFirst || values.Any(v => v is string))
+                return values[0];
+            List<double> x = values.Cast<double>().OrderBy(v => v).ToList();
+            double mean = x.Average();
+            double variance = x.Count > 1 ? x.Sum(v => (v - mean) * (v - mean)) / (x.Count - 1) : 0;
+            switch (statistic) {
+                case MultipleIDType.scXTabMIDMin: return x[0];
+                case MultipleIDType.scXTabMIDMax: return x[x.Count - 1];
+                case MultipleIDType.scXTabMIDMedian: return (x[(x.Count - 1) / 2] + x[x.Count / 2]) / 2;
+                case MultipleIDType.scXTabMIDValidN: return (double)x.Count;
+                case MultipleIDType.scXTabMIDSum: return x.Sum();
+                case MultipleIDType.scXTabMIDStdDev: return Math.Sqrt(variance);
+                case MultipleIDType.scXTabMIDVariance: return variance;
+                default: return mean;
+            }
+        }
+        #endregion Execute methods
     } // end of class
 } // end of namespace

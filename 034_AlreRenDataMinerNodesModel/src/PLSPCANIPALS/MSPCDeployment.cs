@@ -959,5 +959,152 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         }
         #endregion
         #endregion
+
+        #region Execute
+        /// <summary>
+        /// Deploys the selected model of those connected to the node on the node's input through
+        /// the host's MSPC deployment analysis, as the PCA and PLS nodes that make this node run
+        /// theirs: the startup dialog set to deployment, the models loaded from their PMML, then
+        /// the options and the results the view model asks for.
+        /// </summary>
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
+        {
+            ppOutputData = null;
+            // Only a non-null array input is accepted; anything else returns with no output.
+            if (inputDescriptorArray == null || inputDescriptorArray.GetType().BaseType != typeof(Array))
+            {
+                return;
+            }
+            InputDescriptor inputDescriptor = null;
+            if (((Array)inputDescriptorArray).Length == 1)
+            {
+                inputDescriptor = ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)) as InputDescriptor;
+            }
+            if (inputDescriptor == null)
+            {
+                throw new COMException(ErrorMessages.ERROR_INPUTDESCRIPTOR_ARRAY_EMPTY, ComExceptionCodes.E_FAIL);
+            }
+
+            ErrorCodes anErrorCode = ErrorCodes.None;
+            IModelForModelComparison[] providerNodes = RapidDeploymentBase.ModelsSupport.ModelsWithProviderNode(DataMiner, pThisNode, 4, out anErrorCode);
+            if ((providerNodes == null) || (providerNodes.Length == 0))
+                throw new Exception(ErrorMessages.ERROR_RAPIDDEPLOYMENT_NOPMMLMODELSATTACHEDTONODE);
+            if (!CheckVars(Parameters))
+                throw new COMException(ErrorMessages.ERROR_MSPCDeployment_VarNotExisted, ComExceptionCodes.E_FAIL);
+            var results = Parameters.Results;
+            if (!ValidateModel(Parameters, results.CurrentNode))
+                throw new COMException(ErrorMessages.ERR_MSPCDeployment_InvalidModel, ComExceptionCodes.E_FAIL);
+            int modelIndex = (Parameters.ModelIndex >= 0 && Parameters.ModelIndex < providerNodes.Length) ? Parameters.ModelIndex : 0;
+
+            var pAnalysis = pThisNode.Application.Analysis(AnalysisIdentifier.MSPC, inputDescriptor);
+            (pAnalysis.Dialog as STAMSPC.MSPCStartup).TypeOfAnalysis = STAMSPC.MSPCTypeOfAnalysis.scMspcDeployment;
+            pAnalysis.Run();
+            var dialog = pAnalysis.Dialog as STAMSPC.MSPCDeployment;
+            if (dialog == null)
+                throw new Exception(ErrorMessages.ERROT_NODATADEFINED);
+
+            // The models go in as one text, their PMML joined with " | " in the order the
+            // connected models come, as the rapid deployment node loads its models.
+            dialog.VariableSelectionViaPMML = 1;
+            dialog.set_LoadModels(string.Join(" | ", providerNodes.Select(model => model.ModelData.PMML)));
+            dialog.set_SelectedModelToDeploy(providerNodes[modelIndex].ModelData.Name);
+
+            // The COM interface treats -1 as true, as for the PCA node.
+            if (results.ResultsForXOnly)
+                dialog.ResultsForXOnly = -1;
+            else if (results.ResultsForYOnly)
+                dialog.ResultsForYOnly = -1;
+            else
+                dialog.ResultsForBothXAndY = -1;
+            if (results.UseOriginalScale)
+                dialog.UseOriginalScale = -1;
+            if (results.ShowMarkersForScorePlot)
+                dialog.ShowMarkersForScorePlot = -1;
+            if (results.TrajectoryLimitsAsRegions)
+                dialog.TrajectoryLimitsAsRegions = -1;
+            if (results.ScoreContribution)
+                dialog.ScoreContribution = -1;
+            else if (results.HotellingContribution)
+                dialog.HotellingContribution = -1;
+            // Each list choice is sent only when the list and the chosen index are there.
+            if (results.Components != null && results.SelectedComponent >= 0 && results.SelectedComponent < results.Components.Length)
+                dialog.set_SelectedComponent(results.Components[results.SelectedComponent]);
+            if (results.ObservationOrBatch != null && results.ObservationOrBatchIndex >= 0 && results.ObservationOrBatchIndex < results.ObservationOrBatch.Length)
+                dialog.set_ObservationOrBatch(results.ObservationOrBatch[results.ObservationOrBatchIndex]);
+            if (results.TimeForContribution != null && results.TimeForContributionIndex >= 0 && results.TimeForContributionIndex < results.TimeForContribution.Length)
+                dialog.set_TimeForContribution(results.TimeForContribution[results.TimeForContributionIndex]);
+            if (!string.IsNullOrEmpty(results.TrajectoryVariable))
+                dialog.set_TrajectoryVariable(results.TrajectoryVariable);
+            if (results.SelectedBatchesForTrajectoryPlotArray != null && results.SelectedBatchesForTrajectoryPlotArray.Length > 0)
+                dialog.set_SelectedBatchesForTrajectoryPlot(SupportFunctions.ArrayToObjectArray(results.SelectedBatchesForTrajectoryPlotArray));
+            if (results.SelectedBatchesForScorePlotArray != null && results.SelectedBatchesForScorePlotArray.Length > 0)
+                dialog.set_SelectedBatchesForScorePlot(SupportFunctions.ArrayToObjectArray(results.SelectedBatchesForScorePlotArray));
+
+            if (results.Summary) pResultsDocs.Add(dialog.Summary);
+            if (results.SummaryOfSelectedModel) pResultsDocs.Add(dialog.SummaryOfSelectedModel);
+            // Each document that is also the downstream output is read once and serves both.
+            if (results.Predictions || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Predictions)
+            {
+                object predictions = dialog.Predictions;
+                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Predictions) ppOutputData = GenerateDownstreamDoc(predictions);
+                if (results.Predictions) pResultsDocs.Add(predictions);
+            }
+            if (results.Residuals || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Residuals)
+            {
+                object residuals = dialog.Residuals;
+                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Residuals) ppOutputData = GenerateDownstreamDoc(residuals);
+                if (results.Residuals) pResultsDocs.Add(residuals);
+            }
+            if (results.Loadings || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Loadings)
+            {
+                object loadings = dialog.Loadings;
+                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Loadings) ppOutputData = GenerateDownstreamDoc(loadings);
+                if (results.Loadings) pResultsDocs.Add(loadings);
+            }
+            if (results.Scores || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Scores)
+            {
+                object scores = dialog.Scores;
+                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Scores) ppOutputData = GenerateDownstreamDoc(scores);
+                if (results.Scores) pResultsDocs.Add(scores);
+            }
+            if (results.TSquareSpreadsheet || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.HotellingTSquared)
+            {
+                object tSquare = dialog.TSquareSpreadsheet;
+                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.HotellingTSquared) ppOutputData = GenerateDownstreamDoc(tSquare);
+                if (results.TSquareSpreadsheet) pResultsDocs.Add(tSquare);
+            }
+            if (results.SaveScores)
+            {
+                if (results.SaveScoresVariables != null)
+                    dialog.ResultsVariables = results.SaveScoresVariables;
+                pResultsDocs.Add(dialog.SaveScores);
+            }
+            if (results.TSquareChart) pResultsDocs.Add(dialog.TSquareChart);
+            if (results.SPEQChart) pResultsDocs.Add(dialog.SPEQChart);
+            if (results.SPEQSpreadsheet) pResultsDocs.Add(dialog.SPEQSpreadsheet);
+            if (results.DToModelChart) pResultsDocs.Add(dialog.DToModelChart);
+            if (results.DToModelSpreadsheet) pResultsDocs.Add(dialog.DToModelSpreadsheet);
+            if (results.LineplotsOfXScores) pResultsDocs.Add(dialog.LineplotsOfXScores);
+            if (results.LineplotsOfXScoresWithBrushing) dialog.LineplotsOfXScoresWithBrushing();
+            if (results.LineplotsOfYScores) pResultsDocs.Add(dialog.LineplotsOfYScores);
+            if (results.LineplotsOfYScoresWithBrushing) dialog.LineplotsOfYScoresWithBrushing();
+            if (results.XScoreSpreadsheet) pResultsDocs.Add(dialog.XScoreSpreadsheet);
+            if (results.YScoreSpreadsheet) pResultsDocs.Add(dialog.YScoreSpreadsheet);
+            if (results.ScoreTrajectoryChart) pResultsDocs.Add(dialog.ScoreTrajectoryChart);
+            if (results.ScoreTrajectoryChartWithBrushing) dialog.ScoreTrajectoryChartWithBrushing();
+            if (results.ScoreTrajectorySpreadsheet) pResultsDocs.Add(dialog.ScoreTrajectorySpreadsheet);
+            if (results.ContributionPlot) pResultsDocs.Add(dialog.ContributionPlot);
+            if (results.ContributionSpreadsheet) pResultsDocs.Add(dialog.ContributionSpreadsheet);
+            if (results.VariableTrajectoryPlot) pResultsDocs.Add(dialog.VariableTrajectoryPlot);
+            if (results.VariableTrajectorySpreadsheet) pResultsDocs.Add(dialog.VariableTrajectorySpreadsheet);
+
+            // A run that gives neither a results document nor downstream data is an error, as for
+            // the PCA node.
+            if (pResultsDocs.Count == 0 && ppOutputData == null)
+                throw new Exception(ErrorMessages.WARNING_PPN_NORESULTS);
+            // Keeps the analysis wrapper reachable until every dialog property has been read.
+            GC.KeepAlive(pAnalysis);
+        }
+        #endregion
     }
 }

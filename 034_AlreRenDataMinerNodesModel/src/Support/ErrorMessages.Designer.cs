@@ -1157,6 +1157,24 @@ namespace AlreRen.DataMinerNodes.Model.Support {
             }
         }
         
+        internal static string ERROR_UNSTACKING_FORMULA {
+            get {
+                return ResourceManager.GetString("ERROR_UNSTACKING_FORMULA", resourceCulture);
+            }
+        }
+        
+        internal static string ERROR_UNSTACKING_MAXVARIABLES {
+            get {
+                return ResourceManager.GetString("ERROR_UNSTACKING_MAXVARIABLES", resourceCulture);
+            }
+        }
+        
+        internal static string ERROR_UNSTACKING_MULTIPLEIDS {
+            get {
+                return ResourceManager.GetString("ERROR_UNSTACKING_MULTIPLEIDS", resourceCulture);
+            }
+        }
+        
         internal static string ERROR_VARIABLE_NOTFOUND {
             get {
                 return ResourceManager.GetString("ERROR_VARIABLE_NOTFOUND", resourceCulture);

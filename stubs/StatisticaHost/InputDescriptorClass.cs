@@ -1,5 +1,6 @@
 // Stand-in for the STATISTICA host application: an input descriptor, which names the data source
-// (a spreadsheet) of a node's input or downstream document. It keeps the data source only.
+// (a spreadsheet) of a node's input or downstream document. It keeps the data source only; a clone is
+// a new descriptor over other data.
 using System;
 using STATISTICA;
 
@@ -16,6 +17,9 @@ namespace StatisticaHost
             get => dataSource;
             set => dataSource = (InputSpreadsheet)ComClasses.Unwrap(value);
         }
+
+        // A clone is a new descriptor over the data given, whatever the clone type.
+        public InputDescriptor Clone(object pSS, InputDescriptorCloneType cloneType) => new InputDescriptorClass { DataSource = (InputSpreadsheet)ComClasses.Unwrap(pSS) };
 
         System.Array _InputDescriptor.get_SourceId() { throw new NotImplementedException(); }
         string _InputDescriptor.get_PredictorCodesString(int IVindex) { throw new NotImplementedException(); }
@@ -51,7 +55,6 @@ namespace StatisticaHost
         System.Array _InputDescriptor.get_SupplementaryDataCodes(int varListIdx, int varIdx) { throw new NotImplementedException(); }
         void _InputDescriptor.set_SupplementaryDataCodes(int varListIdx, int varIdx, object Codes) { throw new NotImplementedException(); }
         string _InputDescriptor.get_SupplementaryDataCodesString(int varListIdx, int varIdx) { throw new NotImplementedException(); }
-        InputDescriptor _InputDescriptor.Clone(object pSS, InputDescriptorCloneType cloneType) { throw new NotImplementedException(); }
         void _InputDescriptor.ApplySelectionConditions() { throw new NotImplementedException(); }
         void _InputDescriptor.RestoreCaseWeight() { throw new NotImplementedException(); }
         void _InputDescriptor.Unmap() { throw new NotImplementedException(); }

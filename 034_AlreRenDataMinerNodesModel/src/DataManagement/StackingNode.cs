@@ -205,7 +205,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         /// and reports) that should be updated if a simulated input trace was used
         /// to drive the current node.</param>
         /// <param name="outputData">The output specification for this node.</param>
-        public override void Execute(IDMNodeHelper DataMiner, DataMinerNode thisNode, object inputDescriptorArray, StaDocCollection reportDocs, out InputDescriptor outputData)
+        public override void ExecuteModelBase(IDMNodeHelper DataMiner, DataMinerNode thisNode, object inputDescriptorArray, StaDocCollection reportDocs, out InputDescriptor outputData)
         {
 			outputData = null;
 			// A null or non-array input produces no output and no error.

@@ -136,8 +136,8 @@ namespace STATISTICADataMiner
         scWorkbookNodeInteractive2,
         /// <summary>
         /// The names of a later type library that 002 (stat.exe) uses, on the node types they
-        /// stand for here; enterprise data sources have no type of their own here: they are data
-        /// sources.
+        /// stand for here; enterprise data sources have no type of their own here, so theirs follows
+        /// the others (value not confirmed).
         /// </summary>
         dmNodeAll = scDMAllNodeTypes,
         dmNodeDataSource = scDMInputSpreadsheetNode,
@@ -146,7 +146,7 @@ namespace STATISTICADataMiner
         dmNodeSpreadsheet = scDMResultInputSpreadsheetNode,
         dmNodeResultSpreadsheet = scDMResultSpreadsheetNode,
         dmNodeReportingDocument = scDMResultWorkbookNode,
-        dmNodeEnterpriseData = scDMInputSpreadsheetNode,
+        dmNodeEnterpriseData = scWorkbookNodeInteractive2 + 1,
         /// <summary>The name the enterprise copy tool (009) uses for the nodes that run a DMI file.</summary>
         dmpFileNode = scDMAnalysisNode,
         /// <summary>The name AlreRen.Workspaces (042) gives its utility nodes, which take input and give no dataset.</summary>

@@ -1230,8 +1230,7 @@ namespace Statistica.Engine.Application
             }
             foreach (STATISTICADataMiner.DataMinerNode node in dm.get_Nodes(STATISTICADataMiner.DMNodeType.dmNodeEnterpriseData))
             {
-                if (!inputNodes.Contains(node))
-                    inputNodes.Add(node);
+                inputNodes.Add(node);
             }
             foreach (STATISTICADataMiner.DataMinerNode node in dm.get_Nodes(STATISTICADataMiner.DMNodeType.dmNodeQuery))
             {

@@ -87,7 +87,7 @@ namespace PIHelper.Tests
             _Spreadsheet missing = helper.EmptyAssetQuerySpreadsheet(1, false);
             missing.set_Value(1, 1, Server);
             var e = Assert.Throws<StatPIHelper.PIHelperException>(() => helper.ValidateEFQuerySpreadsheet(missing));
-            Assert.Equal("ERROR_INVALID_EF_QUERY_SS_MISSING_COLS", e.Message);
+            Assert.Equal("Invalid event frame query spreadsheet. It needs at least 1 row(s) and 7 columns: Server, Database, Search, Start, End, Max, Query. Missing columns: Search, Start, End, Max, Query.", e.Message);
             Assert.Throws<StatPIHelper.PIHelperException>(() => helper.ValidateEFQuerySpreadsheet(helper.EmptyEventFrameQuerySpreadsheet(1)));
         }
 
@@ -111,7 +111,7 @@ namespace PIHelper.Tests
 
             Assert.Equal("ERROR_EMPTY_AF_QUERY_SS", e.Message);
             var warnings = (_Spreadsheet)Assert.Single(sheets);
-            Assert.Equal(new[] { "ERROR_INVALID_SERVER", "ERROR_EMPTY_AF_QUERY_SS" }, Column(warnings, "Description"));
+            Assert.Equal(new[] { "Invalid PI AF server 'NOSUCH'.", "ERROR_EMPTY_AF_QUERY_SS" }, Column(warnings, "Description"));
             Assert.Single(app.AnalysisWarnings);
         }
 
@@ -130,7 +130,7 @@ namespace PIHelper.Tests
             Assert.Equal(new[] { "Reactor", "Reactor", "Heat", "Heat", "Heat", "Heat", "Heat", "" }, Column(data, "Element Name"));
             Assert.Equal("Maximum", Column(data, "Summary Type").Last());
             var warnings = (_Spreadsheet)sheets[1];
-            Assert.StartsWith("ERROR_INVALID_ATTRIBUTE: ", warnings.get_Text(1, 2));
+            Assert.StartsWith("Invalid attribute 'Pressure'.: ", warnings.get_Text(1, 2));
         }
 
         [Fact]
@@ -146,7 +146,8 @@ namespace PIHelper.Tests
                 new[] { Server, "Plant", "Reactor", "Temperature", Time(8), Time(9), "PlotValues", "", "", "", "", "", "1" },
                 new[] { Server, "Plant", "Reactor", "Temperature", Time(8), Time(9), "SummaryValue", "Total" }), null));
             Assert.Equal("ERROR_EMPTY_AF_RESULTSET", e.Message);
-            Assert.Equal(new[] { "WARNING_AF_QUERY: ERROR_INVALID_INTERVALS", "WARNING_AF_QUERY: ERROR_INVALID_SUMMARYTYPE" },
+            Assert.Equal(new[] { "Asset Query: Invalid number of intervals '1'. It must be a whole number from 2 to 100000.",
+                "Asset Query: Invalid summary type 'Total' for basis ''." },
                 app.AnalysisWarnings.Select(w => w.Substring(0, w.IndexOf(':', w.IndexOf(':') + 1))));
         }
 

@@ -35,6 +35,7 @@ namespace ProcessDataExplorer.Tests
             XElement doc = Generate("F-200");
 
             Assert.Equal(52, (int)doc.Element(Ns + "RootBatch"));
+            Assert.Equal("Batch F-200", (string)doc.Element(Ns + "DocTitle"));
             Assert.Equal(new[] { 52, 50, 51 }, doc.Element(Ns + "Batches").Elements(Ns + "Batch").Select(b => (int)b.Element(Ns + "Id")));
             XElement filling = Batch(doc, 52);
             Assert.Equal(0, (int)filling.Element(Ns + "Level"));

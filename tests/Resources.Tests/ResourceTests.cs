@@ -9,7 +9,7 @@ namespace Resources.Tests
         [Fact]
         public void PTResourceLibStringsReadThroughTheirClasses()
         {
-            Assert.Equal("BatchNotFound", PTResourceLib.PTLib.BatchNotFound);
+            Assert.Equal("The batch '{0}' was not found.", PTResourceLib.PTLib.BatchNotFound);
             Assert.NotNull(PTResourceLib.ProcessTreeViewLibResources.ResourceManager.GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, false));
         }
 

@@ -104,7 +104,14 @@ namespace Scripting.Tests
             var started = DateTime.Now;
             var output = Run("import time\nprint('started', flush=True)\ntime.sleep(60)\n", ".py", "Python 3", "--cancel-after", "1");
             Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30));
-            Assert.Contains("--- Error ---" + Environment.NewLine + "Exception: The user canceled the execution of the Python script.", output);
+            Assert.Contains("--- Error ---" + Environment.NewLine + "Exception: The user canceled the execution of the Python script of ", output);
+        }
+
+        [Fact]
+        public void PythonRuntimeErrorNamesTheLineOfTheScript()
+        {
+            var output = Run("x = 1\ny = 2\nprint(undefined_name)\n", ".py", "Python 3");
+            Assert.Contains("  Script3, in <module>", output);
         }
 
         // WinWrapEngine (043) on the WinWrap Basic stand-in

@@ -132,7 +132,7 @@ namespace Syranix.Tests
             // the same revision again is left alone
             (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Line 1/Diameter Chart", "TRANSFER_LATEST_APPROVED=1" }).ToArray());
             Assert.Equal(0, code);
-            Assert.Contains("(Monitor: Line 1\\Diameter Chart): SDMSUpdateSkipped", output);
+            Assert.Matches(@"\(Monitor: Line 1\\Diameter Chart\): Revision \d+ is already in the destination; the update is skipped\.", output);
         }
 
         [Fact]

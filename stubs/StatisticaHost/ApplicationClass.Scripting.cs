@@ -15,11 +15,7 @@ namespace StatisticaHost
 
         static ApplicationClass()
         {
-            ComClasses.Register(new Guid("CF9BDCB5-BCAA-4FF6-9462-09E597AAB099"), () => new DictionaryClass());
-            ComClasses.Register(new Guid("873026A8-3AB3-11D5-A6D4-000000000000"), () => new CollectionClass());
-            ComClasses.Register(new Guid("C9E28011-3D45-11D4-9FF4-00C04FA0D540"), () => new InputDescriptorClass());
-            ComClasses.Register(new Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540"), () => new ReportClass());
-            ComClasses.Register(new Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"), () => new SpreadsheetClass(null, "Spreadsheet1"));
+            ComClasses.RegisterServer();
         }
 
         public string Path => AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);

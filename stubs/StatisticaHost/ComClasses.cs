@@ -1,7 +1,9 @@
-// Stand-in for the host's COM class registrations: `new` of a STATISTICA, DICTIONARYLib or COLLECTIONLib
-// coclass, or CoCreateInstance with its class ID, makes one of this stand-in's objects. Under Mono on Linux
-// the COM library is the native stand-in stubs/native/libole32.so (beside this assembly), which hands each
-// class ID to the factory registered here.
+// Stand-in for the host's COM class registrations: `new` of a STATISTICA, SpreadsheetImporter,
+// DICTIONARYLib or COLLECTIONLib coclass, CoCreateInstance or Type.GetTypeFromCLSID with its class ID makes
+// one of this stand-in's objects, and CoGetClassObject of the library factory gives its class object. Under
+// Mono on Linux the COM library is the native stand-in stubs/native/libole32.so (beside this assembly and
+// stat.exe), which hands each class ID to the factory registered here; when a program asks for a class
+// before this assembly is loaded, it loads this assembly and calls RegisterServer.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -17,6 +19,21 @@ namespace StatisticaHost
 
         private static readonly Dictionary<Guid, Func<object>> classes = new Dictionary<Guid, Func<object>>();
         private static Factory factory;
+
+        /// <summary>Registers the host's classes, as the host's COM server does when it is registered.</summary>
+        public static void RegisterServer()
+        {
+            Register(typeof(STATISTICA.LibraryFactoryClass).GUID, () => new LibraryFactoryClass());
+            Register(typeof(STATISTICA.ApplicationEventHelperClass).GUID, () => new ApplicationEventHelperClass());
+            Register(typeof(STATISTICA.WorkbookClass).GUID, () => new WorkbookClass());
+            Register(typeof(STATISTICA.StaDocCollectionClass).GUID, () => new StaDocCollectionClass());
+            Register(typeof(SpreadsheetImporter.SpreadsheetImporterClass).GUID, () => new SpreadsheetImporterClass());
+            Register(typeof(STATISTICA.InputDescriptorClass).GUID, () => new InputDescriptorClass());
+            Register(typeof(STATISTICA.ReportClass).GUID, () => new ReportClass());
+            Register(typeof(STATISTICA.SpreadsheetClass).GUID, () => new SpreadsheetClass());
+            Register(typeof(DICTIONARYLib.DictionaryClass).GUID, () => new DictionaryClass());
+            Register(typeof(COLLECTIONLib.CollectionClass).GUID, () => new CollectionClass());
+        }
 
         /// <summary>Makes objects of the class ID with create from now on.</summary>
         public static void Register(Guid clsid, Func<object> create)

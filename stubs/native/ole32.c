@@ -1,11 +1,18 @@
 /* Stands in for Windows' COM library (ole32.dll) under Mono on Linux:
- * - CoCreateInstance hands the class ID to the factory that the host stand-in registers
- *   (StubRegisterClassFactory), which answers with one of its own objects; Mono calls it for
- *   `new` of a ComImport class and the engines through it for a class ID.
+ * - CoCreateInstance and CoGetClassObject hand the class ID to the factory that the host stand-in
+ *   registers (StubRegisterClassFactory), which answers with one of its own objects (for
+ *   CoGetClassObject, the class object it registers, such as the library factory); Mono calls
+ *   CoCreateInstance for `new` of a ComImport class and for Type.GetTypeFromCLSID's types.
+ * - Before any factory is registered, the first such call loads the class's server as COM would: the
+ *   host stand-in's assembly StatisticaHost.dll beside this library, whose
+ *   StatisticaHost.ComClasses.RegisterServer() registers its classes (run through the Mono runtime
+ *   that this library is loaded into).
  * - CreateObjrefMoniker and CreateBindCtx give a moniker whose display name is "objref:" and the
  *   object's address; nothing binds to it.
  * Built with the soname ole32.dll, so that once the host stand-in has loaded it every later
  * DllImport("ole32.dll"), Mono's own included, finds it. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -22,12 +29,47 @@ static factory_t factory;
 
 void StubRegisterClassFactory(factory_t f) { factory = f; }
 
+/* Loads StatisticaHost.dll from this library's folder and runs ComClasses.RegisterServer(). */
+static void LoadServer(void)
+{
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
+    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    Dl_info self;
+    char path[4096];
+    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !runtime_invoke
+        || !dladdr((void *)LoadServer, &self) || !self.dli_fname)
+        return;
+    const char *slash = strrchr(self.dli_fname, '/');
+    int dir = slash ? (int)(slash - self.dli_fname + 1) : 0;
+    snprintf(path, sizeof path, "%.*sStatisticaHost.dll", dir, self.dli_fname);
+    void *assembly = assembly_open(domain_get(), path);
+    void *klass = assembly ? class_from_name(assembly_image(assembly), "StatisticaHost", "ComClasses") : NULL;
+    void *method = klass ? method_from_name(klass, "RegisterServer", 0) : NULL;
+    void *exc = NULL;
+    if (method) runtime_invoke(method, NULL, NULL, &exc);
+}
+
 HRESULT CoCreateInstance(const void *clsid, void *outer, uint32_t ctx, const void *iid, void **ppv)
 {
     if (!ppv) return E_POINTER;
     *ppv = NULL;
+    if (!factory) LoadServer();
     if (!factory) return REGDB_E_CLASSNOTREG;
     return factory(clsid, ppv);
+}
+
+/* Mono does not apply PreserveSig = false to a P/Invoke: stat.exe's CoGetClassObject (declared to return
+ * the class object, PreserveSig = false) arrives here without the out argument and takes the return
+ * value as the interface pointer; a class that is not registered gives null. */
+void *CoGetClassObject(const void *clsid, uint32_t ctx, void *server, const void *iid)
+{
+    void *object = NULL;
+    CoCreateInstance(clsid, NULL, ctx, iid, &object);
+    return object;
 }
 
 /* A minimal COM object: answers every interface with itself. */

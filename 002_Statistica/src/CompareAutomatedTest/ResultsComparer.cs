@@ -675,7 +675,7 @@ namespace CompareAutomatedTest
         /// </summary>
         public static STATISTICA.WorkbookItem InsertReport(STATISTICA.Workbook workbook, STATISTICA.WorkbookItem wbItemFolder, string text)
         {
-            STATISTICA.Report rpt = (STATISTICA.Report)Sta.CreateComObject(typeof(STATISTICA.ReportClass));
+            STATISTICA.Report rpt = (STATISTICA.Report)new STATISTICA.ReportClass();
             rpt.SelectionText = text;
             var item = workbook.InsertObject(rpt, wbItemFolder, STATISTICA.WorkbookPlacement.wpInsideFirstElement);
             ComHelper.ComHelper.SafeRelease(ref rpt);

@@ -491,9 +491,9 @@ namespace Statistica.Spotfire
 
         internal static void SafeReleaseComObject<T>(ref T obj)
         {
-            // Only COM objects have a wrapper to release; an object of a host running in process has
-            // none. After this call the caller's reference is set to null, so releasing twice does
-            // nothing.
+            // ReleaseComObject throws for objects that are not COM objects, so only those are
+            // released. After this call the caller's reference is set to null, so releasing twice
+            // does nothing.
             if (obj != null)
             {
                 if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
@@ -920,16 +920,10 @@ namespace Statistica.Spotfire
                 {
                     // The spreadsheet is created straight from its COM class ID, without an
                     // application object. This differs from Import, which creates it through
-                    // app.Spreadsheets.New(). A host running in process (as under Mono, which
-                    // creates no COM class from a CLSID) has its spreadsheet class loaded under
-                    // that CLSID; otherwise COM creates it.
-                    System.Guid spreadsheetClsid = new System.Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540");
-                    string interopName = typeof(STATISTICA.Spreadsheet).Assembly.GetName().Name;
-                    System.Type spreadsheetType = System.AppDomain.CurrentDomain.GetAssemblies()
-                        .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == interopName))
-                        .SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.IsClass && t.GUID == spreadsheetClsid)
-                        ?? System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(spreadsheetClsid);
-                    spr = (STATISTICA.Spreadsheet)System.Activator.CreateInstance(spreadsheetType);
+                    // app.Spreadsheets.New().
+                    spr = (STATISTICA.Spreadsheet)System.Activator.CreateInstance(
+                        System.Type.GetTypeFromCLSID(new System.Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"))
+                    );
 
                     //Read the headers, to make sure these is actually a SBDF file
                     SbdfFileHeader.Read(binaryReader1);

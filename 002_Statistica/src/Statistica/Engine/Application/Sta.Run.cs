@@ -2,10 +2,7 @@
 // (InitStatistica, called by the verbs and by listen mode) and running one run object (the Run
 // that Run(RunOptions) calls for each object, chaining the spreadsheets they put out).
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using Log = Serilog.Log;
 
@@ -14,7 +11,11 @@ namespace Statistica.Engine.Application
     public sealed partial class Sta
     {
         private const uint CLSCTX_INPROC_SERVER = 1;
+        private static readonly Guid IID_IUnknown = new Guid("00000000-0000-0000-C000-000000000046");
         private static STATISTICA.ApplicationEventHelper eventHelper = null;
+
+        [DllImport("ole32.dll", ExactSpelling = true)]
+        private static extern int CoCreateInstance([In, MarshalAs(UnmanagedType.LPStruct)] Guid rclsid, IntPtr pUnkOuter, uint dwClsContext, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.IUnknown)] out object ppv);
 
         /// <summary>
         /// Starts the library in command line mode, offline unless --enterprise is given: the class
@@ -34,7 +35,7 @@ namespace Statistica.Engine.Application
             {
                 flags |= STATISTICA.CreateInstanceFlags.scOfflineMode;
             }
-            STATISTICA.ILibraryFactory factory = (STATISTICA.ILibraryFactory)GetClassObject(typeof(STATISTICA.LibraryFactoryClass).GUID, typeof(STATISTICA.ILibraryFactory).GUID);
+            STATISTICA.ILibraryFactory factory = (STATISTICA.ILibraryFactory)CoGetClassObject(typeof(STATISTICA.LibraryFactoryClass).GUID, CLSCTX_INPROC_SERVER, IntPtr.Zero, typeof(STATISTICA.ILibraryFactory).GUID);
             statapp = (STATISTICA.Library)factory.CreateInstance(flags, Type.Missing);
             ComHelper.ComHelper.SafeRelease(ref factory);
             Log.Information("Statistica Library started");
@@ -60,59 +61,14 @@ namespace Statistica.Engine.Application
         }
 
         /// <summary>
-        /// The class object of a COM class. Where the runtime has no COM (Mono), the host running in
-        /// process answers: its class carrying that CLSID, from the assemblies beside the program.
-        /// </summary>
-        private static object GetClassObject(Guid clsid, Guid iid)
-        {
-            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
-            {
-                Type inProcess = InProcessClass(clsid);
-                if (inProcess == null)
-                {
-                    throw new COMException(string.Format("Class {0} is not registered", clsid.ToString("B")), unchecked((int)0x80040154));
-                }
-                return Activator.CreateInstance(inProcess);
-            }
-            return CoGetClassObject(clsid, CLSCTX_INPROC_SERVER, IntPtr.Zero, iid);
-        }
-
-        /// <summary>
-        /// Creates a COM class (what "new" does for a coclass); without COM, the in-process host's
-        /// class of the same CLSID.
+        /// Creates a COM class by its class ID (CoCreateInstance) and hands back the object that the
+        /// interface pointer stands for.
         /// </summary>
         internal static object CreateComObject(Type coclass)
         {
-            Type inProcess = Environment.OSVersion.Platform != PlatformID.Win32NT ? InProcessClass(coclass.GUID) : null;
-            return Activator.CreateInstance(inProcess ?? coclass);
-        }
-
-        private static Type InProcessClass(Guid clsid)
-        {
-            string interopName = typeof(STATISTICA._Application).Assembly.GetName().Name;
-            IEnumerable<Assembly> assemblies = AppDomain.CurrentDomain.GetAssemblies();
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-            {
-                try
-                {
-                    assemblies = assemblies.Concat(new[] { Assembly.Load(AssemblyName.GetAssemblyName(file)) });
-                }
-                catch (Exception)
-                {
-                }
-            }
-            foreach (Assembly assembly in assemblies.Distinct())
-            {
-                if (assembly.GetReferencedAssemblies().Any(r => r.Name == interopName))
-                {
-                    Type type = assembly.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsImport && t.GUID == clsid);
-                    if (type != null)
-                    {
-                        return type;
-                    }
-                }
-            }
-            return null;
+            object instance;
+            Marshal.ThrowExceptionForHR(CoCreateInstance(coclass.GUID, IntPtr.Zero, CLSCTX_INPROC_SERVER, IID_IUnknown, out instance));
+            return instance;
         }
 
         /// <summary>

@@ -562,7 +562,7 @@ namespace Statistica.Engine.Application
         /// </summary>
         private static STATISTICA.Spreadsheet ImportCSV(string pathName)
         {
-            SpreadsheetImporter.SpreadsheetImporter importer = (SpreadsheetImporter.SpreadsheetImporter)CreateComObject(typeof(SpreadsheetImporter.SpreadsheetImporterClass));
+            SpreadsheetImporter.SpreadsheetImporter importer = new SpreadsheetImporter.SpreadsheetImporterClass();
             importer.StatisticaApp = Library;
             importer.Mode = SpreadsheetImporter.ImportModeEnum.imDelimited;
             importer.VariableDelimiters = ",";
@@ -2218,7 +2218,7 @@ namespace Statistica.Engine.Application
                 differenceWorkbook = null;
                 if (!string.IsNullOrEmpty(DifferenceWorkbookFileName))
                 {
-                    differenceWorkbook = (STATISTICA.Workbook)CreateComObject(typeof(STATISTICA.WorkbookClass));
+                    differenceWorkbook = (STATISTICA.Workbook)new STATISTICA.WorkbookClass();
                     helper.DifferenceWorkbook = differenceWorkbook;
                 }
                 CompareAutomatedTest.ResultsComparer comparer = new CompareAutomatedTest.ResultsComparer(helper, BaselineWorkbook, CurrentWorkbook);
@@ -2247,7 +2247,7 @@ namespace Statistica.Engine.Application
                 helper = new CompareAutomatedTest.CompareHelper(false, false, false, null, null);
                 if (!string.IsNullOrEmpty(DifferenceWorkbookFileName))
                 {
-                    differenceWorkbook = (STATISTICA.Workbook)CreateComObject(typeof(STATISTICA.WorkbookClass));
+                    differenceWorkbook = (STATISTICA.Workbook)new STATISTICA.WorkbookClass();
                     helper.DifferenceWorkbook = differenceWorkbook;
                 }
                 CompareAutomatedTest.SpreadsheetComparer comparer = new CompareAutomatedTest.SpreadsheetComparer(helper, baselineSpreadsheet, currentSpreadsheet);

@@ -31,20 +31,6 @@ namespace PythonEngine
         [DllImport("stl_util.dll", CallingConvention = CallingConvention.StdCall)]
         private static extern bool _IsRunningAsDLL();
 
-        [DllImport("ole32.dll")]
-        private static extern int CoCreateInstance([In] ref Guid clsid, IntPtr outer, uint context, [In] ref Guid iid, [MarshalAs(UnmanagedType.IUnknown)] out object instance);
-
-        /// <summary>
-        /// The host's object of the class ID; Marshal.GetTypeFromCLSID is not supported by every runtime
-        /// (Mono), CoCreateInstance is what it does.
-        /// </summary>
-        private static object CreateInstance(Guid clsid)
-        {
-            Guid IID_IUnknown = new Guid("00000000-0000-0000-C000-000000000046");
-            Marshal.ThrowExceptionForHR(CoCreateInstance(ref clsid, IntPtr.Zero, 0x15 /* CLSCTX_SERVER */, ref IID_IUnknown, out object instance));
-            return instance;
-        }
-
         public static void Initialize(XElement EngineFactoryElement)
         {
             // Each KnownInstallation needs both InstallPath and InstallLabel. If either attribute
@@ -396,9 +382,13 @@ namespace PythonEngine
             // that tag to recognise and drop it.
             if (Globals["DownstreamDocument"] == null)
             {
-                dsInputDescObj = (STATISTICA.InputDescriptor)CreateInstance(new Guid("C9E28011-3D45-11D4-9FF4-00C04FA0D540"));
+                dsInputDescObj = (STATISTICA.InputDescriptor)Activator.CreateInstance(
+                    Type.GetTypeFromCLSID(
+                        new Guid("C9E28011-3D45-11D4-9FF4-00C04FA0D540")));
 
-                ssDownstreamDataObj = (STATISTICA.Spreadsheet)CreateInstance(new Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"));
+                ssDownstreamDataObj = (STATISTICA.Spreadsheet)Activator.CreateInstance(
+                    Type.GetTypeFromCLSID(
+                        new Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540")));
 
                 ssDownstreamDataObj.Window.Dictionary.Set(sDownstreamTempoName, true);
 
@@ -420,7 +410,9 @@ namespace PythonEngine
             //     will have been disabled while the Node is processing.
 
              m_StatisticaDictionaryObj = (COLLECTIONLib.Collection)
-                              CreateInstance(new Guid("873026A8-3AB3-11D5-A6D4-000000000000"));
+                              Activator.CreateInstance(
+                                   Type.GetTypeFromCLSID(
+             new Guid("873026A8-3AB3-11D5-A6D4-000000000000")));
             m_StatisticaDictionaryObjKeys = new List<String>();
 
             foreach (var kvpEntry in (Globals["NodeParameters"] as Dictionary<string, object>))
@@ -624,7 +616,9 @@ namespace PythonEngine
                     {
                         LastRunOutput = sOutput;
                     }
-                    var oStaRepObj = (STATISTICA.Report)CreateInstance(new Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540"));
+                    var oStaRepObj = (STATISTICA.Report)Activator.CreateInstance(
+                                            System.
+                                            Type.GetTypeFromCLSID(new Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540")));
                     oStaRepObj.SelectionText = sOutput;
                     oStaRepObj.Name = "Output";
 
@@ -633,7 +627,9 @@ namespace PythonEngine
 
                 if (sErrors.Length > 0)
                 {
-                    var oStaRepObj = (STATISTICA.Report)CreateInstance(new Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540"));
+                    var oStaRepObj = (STATISTICA.Report)Activator.CreateInstance(
+                                            System.
+                                            Type.GetTypeFromCLSID(new Guid("C9E28007-3D45-11D4-9FF4-00C04FA0D540")));
                     oStaRepObj.SelectionText = sErrors;
                     oStaRepObj.Name = "Errors";
 

@@ -29,22 +29,8 @@ namespace SYRANIX
             public IntPtr lpReserved2, hStdInput, hStdOutput, hStdError;
         }
 
-        /// <summary>
-        /// CreateProcess's arguments, started through Process.Start so that it runs where kernel32
-        /// is not (under Mono the runtime is the process, so the program's own path comes first).
-        /// </summary>
-        public static bool CreateProcess(string lpApplicationName, string lpCommandLine, IntPtr lpProcessAttributes, IntPtr lpThreadAttributes, bool bInheritHandles, uint dwCreationFlags,
-                                         IntPtr lpEnvironment, string lpCurrentDirectory, ref STARTUPINFO lpStartupInfo, out PROCESS_INFORMATION lpProcessInformation)
-        {
-            lpProcessInformation = new PROCESS_INFORMATION();
-            if (Type.GetType("Mono.Runtime") != null)
-                lpCommandLine = "\"" + System.Reflection.Assembly.GetEntryAssembly().Location + "\" " + lpCommandLine;
-            var psi = new System.Diagnostics.ProcessStartInfo(lpApplicationName, lpCommandLine) { UseShellExecute = false, WorkingDirectory = lpCurrentDirectory };
-            var p = System.Diagnostics.Process.Start(psi);
-            if (p == null)
-                return false;
-            lpProcessInformation.dwProcessId = p.Id;
-            return true;
-        }
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        public static extern bool CreateProcess(string lpApplicationName, string lpCommandLine, IntPtr lpProcessAttributes, IntPtr lpThreadAttributes, bool bInheritHandles, uint dwCreationFlags,
+                                                IntPtr lpEnvironment, string lpCurrentDirectory, [In] ref STARTUPINFO lpStartupInfo, out PROCESS_INFORMATION lpProcessInformation);
     }
 }

@@ -587,15 +587,14 @@ namespace STATISTICA.DatabaseHelper
                         oConnection.Close();
                     }
                 }
-                // A spreadsheet that is no COM object (an in-process host) has no wrapper to release.
-                if (sprSource != null && Marshal.IsComObject(sprSource))
+                if (sprSource != null)
                 {
-                    Marshal.ReleaseComObject(sprSource);
+                    ComHelper.Release(sprSource);
                     sprSource = null;
                 }
-                if (spClone != null && Marshal.IsComObject(spClone))
+                if (spClone != null)
                 {
-                    Marshal.ReleaseComObject(spClone);
+                    ComHelper.Release(spClone);
                     spClone = null;
                 }
                 // Forces release of the COM wrappers for the spreadsheet objects before returning

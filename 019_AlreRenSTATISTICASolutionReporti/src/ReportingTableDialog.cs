@@ -1054,7 +1054,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             mc.AddLine("{0}.SelectionCondition.IncludeList = {1}", dialogname, mc.fmtstring(sel.IncludeList ?? ""));
             mc.AddLine("{0}.SelectionCondition.ExcludeExpression = {1}", dialogname, sel.Enabled ? mc.fmtstring(sel.ExcludeExpression ?? "") : mc.fmtstring(""));
             mc.AddLine("{0}.SelectionCondition.ExcludeList = {1}", dialogname, mc.fmtstring(sel.ExcludeList ?? ""));
-            if (Marshal.IsComObject(sel)) Marshal.ReleaseComObject(sel);
+            ComHelper.Release(sel);
             mc.AddLine();
             mc.AddLine("{0}.CaseWeightSource = {1}", dialogname, this.CaseWeightSource);
             // CaseWeight is dereferenced with no null check, so weights must exist on the model.

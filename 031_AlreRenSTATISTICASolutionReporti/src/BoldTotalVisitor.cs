@@ -22,12 +22,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // TotalFormat says.
             Range r2 = Area(c);
 				r2.Font.Bold = true;
-            // A host object that is no COM object (an in-process host) has no wrapper to release.
-            if (System.Runtime.InteropServices.Marshal.IsComObject(r2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r2);
+            ComHelper.Release(r2);
 
             Range r3 = DataArea(c);
 				r3.Font.Bold = true;
-            if (System.Runtime.InteropServices.Marshal.IsComObject(r3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r3);
+            ComHelper.Release(r3);
         }
     }
 }

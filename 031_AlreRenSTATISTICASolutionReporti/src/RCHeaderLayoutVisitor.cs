@@ -39,8 +39,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 					r.Font.Bold = f.Font.Bold;
                 // The range is released at once instead of at garbage collection; every Range
                 // taken in this class is handled the same way.
-                // A host object that is no COM object (an in-process host) has no wrapper to release.
-                if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                ComHelper.Release(r);
             }
 
             int n1 = variablenumber(n.HeaderRectangle);
@@ -72,7 +71,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         r.CellTextString = label;
                         r.CellTextStyle = true;
                     }
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                    ComHelper.Release(r);
                 }
             }
         }
@@ -110,7 +109,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 LayoutNodeBase.Rectangle c = n.HeaderRectangle;
                 Range r = DataArea(c);
                 r.Apply(f);
-                if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                ComHelper.Release(r);
             }
         }
 
@@ -152,7 +151,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 Format f = m_model.GetFormat(settings.DataFormat);
                 r.Apply(f);
             }
-            if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+            ComHelper.Release(r);
         }
 
         public override void visit(DummyLayoutNode n)

@@ -374,8 +374,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
                     Range infobox = result.InfoBox;
                     infobox.Value = m_vm.InfoBoxText;
-                    // A host object that is no COM object (an in-process host) has no wrapper to release.
-                    if (Marshal.IsComObject(infobox)) Marshal.ReleaseComObject(infobox);
+                    ComHelper.Release(infobox);
 
                     // Totals are made bold first, then headers written, then borders drawn in
                     // post-order over the same row and column spaces.
@@ -401,7 +400,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
                     Range full = result.get_CellsRange(1, 1, xmax, ymax);
                     full.AutoFit();
-                    if (Marshal.IsComObject(full)) Marshal.ReleaseComObject(full);
+                    ComHelper.Release(full);
 
                     result.InputSpreadsheet = false;
 
@@ -410,7 +409,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                     Range CaseHeader = result.get_CaseHeaderCell(1);
                     CaseHeader.Value = "X";
                     CaseHeader.Value = "";
-                    if (Marshal.IsComObject(CaseHeader)) Marshal.ReleaseComObject(CaseHeader);
+                    ComHelper.Release(CaseHeader);
 
                     vm.CallPostLayout(result, right);
 

@@ -168,25 +168,24 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // Cancel the breakdown dialog before the final release, so the basic statistics
                 // analysis is not left holding an open dialog when it is closed below.
                 m_Breakdown.Cancel();
-                // A host object that is no COM object (an in-process host) has no wrapper to release.
-                if (Marshal.IsComObject(m_Breakdown)) Marshal.FinalReleaseComObject(m_Breakdown);
+                ComHelper.FinalRelease(m_Breakdown);
                 m_Breakdown = null;
             }
 
             if (m_bsa != null)
             {
                 m_bsa.Close();
-                if (Marshal.IsComObject(m_bsa)) Marshal.FinalReleaseComObject(m_bsa);
+                ComHelper.FinalRelease(m_bsa);
                 m_bsa = null;
             }
             if (releaseAnalysis && m_OuterAnalysis != null)
             {
-                if (Marshal.IsComObject(m_OuterAnalysis)) Marshal.ReleaseComObject(m_OuterAnalysis);
+                ComHelper.Release(m_OuterAnalysis);
                 m_OuterAnalysis = null;
             }
             if (m_iss != null)
             {
-                if (Marshal.IsComObject(m_iss)) Marshal.ReleaseComObject(m_iss);
+                ComHelper.Release(m_iss);
                 m_iss = null;
             }
             if (m_ActiveFormats != null)
@@ -195,13 +194,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 // out by GetFormat or AllFormats are invalid after the last pop.
                 foreach(var format in m_ActiveFormats.Values)
                 {
-                    if (Marshal.IsComObject(format)) Marshal.ReleaseComObject(format);
+                    ComHelper.Release(format);
                 }
                 m_ActiveFormats = null;
             }
             if (m_AppFormatFactory != null)
             {
-                if (Marshal.IsComObject(m_AppFormatFactory)) Marshal.ReleaseComObject(m_AppFormatFactory);
+                ComHelper.Release(m_AppFormatFactory);
                 m_AppFormatFactory = null;
             }
             m_referencestackcounter = 0;
@@ -227,7 +226,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             startup.Statistics = STABasicStatistics.BasicStatisticsConstants.scBasUniqueCombinationBreakdown;
             // Startup dialog is no longer needed once the statistic is chosen; Run replaces
             // m_bsa.Dialog with the breakdown dialog read on the next lines.
-            if (Marshal.IsComObject(startup)) Marshal.ReleaseComObject(startup);
+            ComHelper.Release(startup);
             m_bsa.Run();
             m_Breakdown = m_bsa.Dialog as STABasicStatistics.BasUniqueCombinationBreakdown;
             m_Breakdown.IncludeMD = 1;
@@ -258,8 +257,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             catch { }
 
 
-            if (Marshal.IsComObject(selconRT)) Marshal.FinalReleaseComObject(selconRT);
-            if (Marshal.IsComObject(selconBSA)) Marshal.FinalReleaseComObject(selconBSA);
+            ComHelper.FinalRelease(selconRT);
+            ComHelper.FinalRelease(selconBSA);
 
             m_bsa.CaseWeightSource = this.CaseWeightSource;
             STATISTICA.CaseWeight weightRT = this.CaseWeight;
@@ -290,8 +289,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 }
             }
 
-            if (Marshal.IsComObject(weightBSA)) Marshal.FinalReleaseComObject(weightBSA);
-            if (Marshal.IsComObject(weightRT)) Marshal.FinalReleaseComObject(weightRT);
+            ComHelper.FinalRelease(weightBSA);
+            ComHelper.FinalRelease(weightRT);
 
             // Marks the single outstanding reference that PushReferences and PopReferences count
             // from.
@@ -414,11 +413,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     if (format.Name == layout.ColumnHeaderArea.Name) m_iStyleColHeader = i;
                     if (format.Name == layout.DataArea.Name) m_iStyleDataArea = i;
 
-                    if (Marshal.IsComObject(format)) Marshal.FinalReleaseComObject(format);              // release each format object
+                    ComHelper.FinalRelease(format);              // release each format object
                 }
-                if (Marshal.IsComObject(formats)) Marshal.FinalReleaseComObject(formats);
-                if (Marshal.IsComObject(layout)) Marshal.FinalReleaseComObject(layout);
-                if (Marshal.IsComObject(layouts)) Marshal.FinalReleaseComObject(layouts);
+                ComHelper.FinalRelease(formats);
+                ComHelper.FinalRelease(layout);
+                ComHelper.FinalRelease(layouts);
             }
         }
 
@@ -518,11 +517,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             {
                 STATISTICA.SpreadsheetLayout sl = sls[(object)(i + 1)];
                 m_LayoutNames[i] = sl.Name;
-                if (Marshal.IsComObject(sl)) Marshal.FinalReleaseComObject(sl);
+                ComHelper.FinalRelease(sl);
             }
             string defaultname = sls.DefaultReportingTablesName;
             
-            if (Marshal.IsComObject(sls)) Marshal.FinalReleaseComObject(sls);
+            ComHelper.FinalRelease(sls);
             // Setting the layout through the property fills StyleNames and the area style indices.
             SelectedLayout = defaultname;
         }
@@ -564,7 +563,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 
             }
             m_vm.VariableItemCollections = varitems;
-            if (Marshal.IsComObject(iss)) Marshal.ReleaseComObject(iss);
+            ComHelper.Release(iss);
 
             return m_vm;
         }
@@ -652,7 +651,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         ssheets.Add(ss);
                         // The collection holds the spreadsheet once added, so this wrapper
                         // reference is released here.
-                        if (Marshal.IsComObject(ss)) Marshal.ReleaseComObject(ss);
+                        ComHelper.Release(ss);
                     }
                     if (ssheets.Count == 0)
                     {

@@ -195,8 +195,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 
             // The range is a COM object and is released explicitly so the runtime callable wrapper
             // does not hold the spreadsheet until finalisation.
-            // A host object that is no COM object (an in-process host) has no wrapper to release.
-            if (System.Runtime.InteropServices.Marshal.IsComObject(cell)) System.Runtime.InteropServices.Marshal.ReleaseComObject(cell);
+            ComHelper.Release(cell);
         }
 
         #endregion

@@ -4,8 +4,8 @@ namespace ComHelper
     {
         /// <summary>
         /// Releases a COM reference and clears the caller's variable so it cannot be released or
-        /// used a second time; a null reference is left untouched. An object of a host running in
-        /// process is no COM object and has no wrapper to release.
+        /// used a second time; a null reference is left untouched. ReleaseComObject throws for an
+        /// object that is not a COM object; such an object has no wrapper to release.
         /// </summary>
         public static void SafeRelease<T>(ref T obj)
         {

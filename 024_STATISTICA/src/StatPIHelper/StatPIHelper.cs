@@ -2664,9 +2664,7 @@ namespace StatPIHelper
             StaDocuments staSpreadsheets = statistica.Spreadsheets;
             _Spreadsheet newSS = (_Spreadsheet)staSpreadsheets.New("");
             // Only the collection wrapper is released. The new sheet is returned to the caller.
-            // A collection that is no COM object (an in-process host) has no wrapper to release.
-            if (Marshal.IsComObject(staSpreadsheets))
-                Marshal.ReleaseComObject(staSpreadsheets);
+            ComHelper.Release(staSpreadsheets);
             staSpreadsheets = null;
             return newSS;
         }

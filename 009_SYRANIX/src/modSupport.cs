@@ -60,8 +60,8 @@ namespace SYRANIX
         }
 
         /// <summary>
-        /// The registered COM server of a ProgId; without COM (Mono), the class carrying that ProgId
-        /// in an assembly beside the program.
+        /// The registered COM server of a ProgId; where none can be created by ProgId, the class
+        /// carrying that ProgId in an assembly beside the program.
         /// </summary>
         private static object CreateApplication(string sProgId)
         {

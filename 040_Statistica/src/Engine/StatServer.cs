@@ -539,7 +539,7 @@ namespace Statistica.Engine
             process.StartInfo.FileName = enginePath;
             // Argument order is "listen <full pipe path> <options>"; listen mode and the pipe path
             // come first.
-            // Mono on Unix splits the argument string the way a shell does, so a backslash escapes the
+            // Outside Windows the argument string is split the way a shell does, so a backslash escapes the
             // next character there and the pipe path needs them doubled.
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 pipeName = pipeName.Replace("\\", "\\\\");
@@ -563,7 +563,7 @@ namespace Statistica.Engine
             // can be deleted on Dispose.
             process.StartInfo.EnvironmentVariables["TMP"] = _tmp_path;
             process.StartInfo.EnvironmentVariables["TEMP"] = _tmp_path;
-            // Mono on Unix keeps a named pipe as a socket in TMPDIR (else TMP): keep it where this
+            // Outside Windows a named pipe is a socket in TMPDIR (else TMP): keep it where this
             // process looks for it.
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 process.StartInfo.EnvironmentVariables["TMPDIR"] = Path.GetTempPath();

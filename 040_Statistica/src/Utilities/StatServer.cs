@@ -399,7 +399,7 @@ namespace Statistica.Utilities
             // Configure STAT process
             ret.StartInfo.FileName = enginePath;
             // Here pipeName is the full "\\.\pipe\name" form built by DoInit.
-            // Mono on Unix splits the argument string the way a shell does, so a backslash escapes the
+            // Outside Windows the argument string is split the way a shell does, so a backslash escapes the
             // next character there and the pipe path needs them doubled.
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 pipeName = pipeName.Replace("\\", "\\\\");
@@ -421,7 +421,7 @@ namespace Statistica.Utilities
             // files end up where Dispose deletes them.
             ret.StartInfo.EnvironmentVariables["TMP"] = _tmp_path;
             ret.StartInfo.EnvironmentVariables["TEMP"] = _tmp_path;
-            // Mono on Unix keeps a named pipe as a socket in TMPDIR (else TMP): keep it where this
+            // Outside Windows a named pipe is a socket in TMPDIR (else TMP): keep it where this
             // process looks for it.
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 ret.StartInfo.EnvironmentVariables["TMPDIR"] = Path.GetTempPath();

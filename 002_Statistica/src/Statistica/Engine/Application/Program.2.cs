@@ -329,8 +329,8 @@ namespace Statistica.Engine.Application {
       // Captured before the filter is installed, because the filter runs at crash time when only
       // static state is reliable.
       TempReturnCode = Environment.ExitCode;
-      // Outside Windows there is no crash dialog to suppress (and Mono cannot marshal the filter
-      // delegate, which takes an Exception).
+      // Outside Windows there is no crash dialog to suppress, and the filter delegate, which
+      // takes an Exception, cannot be marshalled there.
       if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
 
       // The filter returns true so the process ends without the crash dialog, with ExitCode

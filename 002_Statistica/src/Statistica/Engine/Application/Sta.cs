@@ -2517,8 +2517,8 @@ namespace Statistica.Engine.Application
             }
             else
             {
-                // Elsewhere (Mono on Linux) a pipe has neither Windows access rules nor message
-                // mode: a byte pipe; requests and replies are lines either way.
+                // Elsewhere a pipe has neither Windows access rules nor message mode: a byte
+                // pipe; requests and replies are lines either way.
                 pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 1024, 1024);
             }
             Log.Debug("Waiting for client to connect to the pipe");

@@ -5,8 +5,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Hosts the native text import dialog inside WPF (written from its callers in sta_net_DMModel,
-    /// which find it as "_ImportDataHost" and pass m_hwnd to the FreeImportDlg* calls of stl_tab.dll).
+    /// Hosts the native text import dialog inside WPF (sta_net_DMModel finds it as "_ImportDataHost" and passes m_hwnd to the FreeImportDlg* calls of stl_tab.dll).
     /// </summary>
     public class ImportDataHost : System.Windows.Interop.HwndHost
     {

@@ -5,8 +5,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Hosts the native fixed-format text import dialog inside WPF (written from its caller in
-    /// sta_net_DMModel, which finds it as "_ImportFixedDataHost" and passes m_hwnd to the
+    /// Hosts the native fixed-format text import dialog inside WPF (sta_net_DMModel finds it as "_ImportFixedDataHost" and passes m_hwnd to the
     /// TextImportDlg* calls of stl_tab.dll).
     /// </summary>
     public class ImportFixedDataHost : System.Windows.Interop.HwndHost

@@ -5,8 +5,7 @@ using System.Windows.Data;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Base of the node dialogs whose XAML design is not in this assembly (written from their
-    /// callers in sta_net_DMModel): lists the view model set as DataContext in a property grid,
+    /// Base of the node dialogs whose XAML design is not in this assembly (sta_net_DMModel): lists the view model set as DataContext in a property grid,
     /// OK closes with DialogResult true, Cancel with false.
     /// </summary>
     public abstract class ViewModelDialog : WindowBaseForNode

@@ -132,8 +132,7 @@ namespace IronPythonEngine
             // execute inout code
             var source = eng.CreateScriptSourceFromString(Code, SourceCodeKind.Statements);
             // Only keys already in Globals are pushed into the scope and later read back;
-            // variables the script creates are not kept. A null value, passed as dynamic, would
-            // pick the ObjectHandle overload and throw, so it goes in as object.
+            // variables the script creates are not kept.
             foreach (var kv in Globals)
             {
                 scope.SetVariable(kv.Key, (object)kv.Value);

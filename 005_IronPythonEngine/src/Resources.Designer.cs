@@ -1,5 +1,4 @@
-// The IronPython and Jupyter engines read their sample script from this resource class, which the
-// decompiled sources lack; written in the form of the designer classes beside the other engines.
+// The IronPython and Jupyter engines read their sample script from this resource class.
 namespace IronPythonEngine {
     
     

@@ -14,8 +14,7 @@ namespace SYRANIX
 	/// <summary>
 	/// The main window of /interactive: connect to a source and a destination database, tick the
 	/// objects of the source System View, and copy them (validation report first, copy report
-	/// after). Written from its callers: the tree helpers of modTreeView take the TreeView that sits
-	/// on this form, and ImageList1 gives the images of its nodes.
+	/// after). The tree helpers of modTreeView take the TreeView that sits on this form, and ImageList1 gives the images of its nodes.
 	/// </summary>
 	[DesignerGenerated()]
 	internal partial class frmMain : System.Windows.Forms.Form

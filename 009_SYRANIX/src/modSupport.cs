@@ -11,7 +11,7 @@ namespace SYRANIX
 {
     /// <summary>
     /// Shared helpers of the copy jobs: connecting, paths, keys, revision comments, ACLs and the
-    /// analysis application. Written from its callers.
+    /// analysis application.
     /// </summary>
     internal static class modSupport
     {

@@ -3,9 +3,8 @@ using STATISTICA;
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder
 {
     /// <summary>
-    /// This assembly reads and writes variable names and plot variables and their values as get_X(i)/set_X(i, v)
-    /// calls, while the interop owners (030) declare them as indexers (VariableName, Variable, value).
-    /// These forward the one form to the other, instead of rewriting about ninety call sites.
+    /// The spreadsheet's and plot's indexed properties (VariableName, Variable, value) as the
+    /// get_X(i)/set_X(i, v) calls this assembly makes.
     /// </summary>
     internal static class SpreadsheetAccessors
     {

@@ -20,7 +20,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 		Row = 2,
 		Column = 4,
 		Statistics = 8,
-		// the names the views (020) and the model (031) use
+		// the names the views and the model use
 		Layer = Layers,
 		Statistic = Statistics
 	}

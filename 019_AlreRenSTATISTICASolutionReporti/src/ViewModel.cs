@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 {
     /// <summary>
-    /// Base of the reporting table's view models (written from its callers): property change
+    /// Base of the reporting table's view models: property change
     /// notification from the maker's ViewModelBase, the XML serialization flag that decides how
     /// formats are written (plain for saving, quoted while recording a macro), and the hooks the
     /// dialog overrides (Close, UnhandledException, XML).

@@ -4,8 +4,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
 {
     /// <summary>
     /// The global settings window: its DataContext is a copy of the dialog's GlobalSettings, which
-    /// the model keeps when the window closes with OK (written from the model's caller; no view of
-    /// it came with this folder).
+    /// the model keeps when the window closes with OK.
     /// </summary>
     public partial class GlobalSettings : WpfControlLibrary.WindowBase
     {

@@ -79,8 +79,7 @@ namespace SWLMonitorService
 
     /// <summary>
     /// Column and criterion of ExtSQLCriteria.AddCriteria/DeleteCriteria, ExtColumns and
-    /// ExtColumnCriteriaList. No copy in the repository declares them; their Guids are free ids
-    /// of this library's range next to ExtColumns, not confirmed values of the type library.
+    /// ExtColumnCriteriaList. Their Guids are not confirmed.
     /// </summary>
     [ComImport]
     [Guid("86C68C8A-F2D2-11D4-9AD8-00B0D0759467")]
@@ -88,7 +87,7 @@ namespace SWLMonitorService
     [CoClass(typeof(ExtColumnClass))]
     public interface ExtColumn
     {
-        // Members called by 041 (query and column that a criterion filters); DispIds are free ids.
+        // Members called by ProductTraceabilityLib (query and column that a criterion filters); DispIds not confirmed.
         [DispId(1610743808)]
         string QueryName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
         [DispId(1610743810)]
@@ -101,7 +100,7 @@ namespace SWLMonitorService
     [CoClass(typeof(ExtCriteriaClass))]
     public interface ExtCriteria
     {
-        // Members called by 041 (one SQL condition: "and"/"or", operator, literal); DispIds are free ids.
+        // Members called by ProductTraceabilityLib (one SQL condition: "and"/"or", operator, literal); DispIds not confirmed.
         [DispId(1610743808)]
         string AndOr { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
         [DispId(1610743810)]
@@ -112,7 +111,7 @@ namespace SWLMonitorService
 
     /// <summary>
     /// Criterion of SVBDataMonitorFiltering and SVBDataMonitorColumnCriteriaList; the Guid is the
-    /// one that TalreRix.SVBDataMonitorCriteria (053) carries.
+    /// one that TalreRix.SVBDataMonitorCriteria carries.
     /// </summary>
     [ComImport]
     [Guid("86C68D6D-F2D2-11D4-9AD8-00B0D0759467")]
@@ -120,14 +119,14 @@ namespace SWLMonitorService
     [CoClass(typeof(SVBDataMonitorCriteriaClass))]
     public interface SVBDataMonitorCriteria
     {
-        // Called by 041 (the value a column must match); the DispId is a free id.
+        // Called by ProductTraceabilityLib (the value a column must match); the DispId is not confirmed.
         [DispId(1610743808)]
         string Value { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
     }
 
     /// <summary>
     /// Entry of _LabelCriteria.AddCriterion; the Guid is the one that TalreRix.LabelCriterion
-    /// (053) carries.
+    /// carries.
     /// </summary>
     [ComImport]
     [Guid("86C68CA3-F2D2-11D4-9AD8-00B0D0759467")]

@@ -4,9 +4,8 @@ namespace SWLMonitorService
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Criteria objects that 041 (ProductTraceabilityLib) creates to filter a profile run: the coclasses of
-    // ExtColumn, ExtCriteria and SVBDataMonitorCriteria, and the date/time criterion. Written from the
-    // callers; Guids and DispIds are free ids of this library's range, not confirmed type library values.
+    // Criteria objects that ProductTraceabilityLib creates to filter a profile run: the coclasses of
+    // ExtColumn, ExtCriteria and SVBDataMonitorCriteria, and the date/time criterion. Guids and DispIds are not confirmed.
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("6AC905A0-F2D2-11D4-9AD8-00B0D0759467"), TypeLibType((short) 2)]
     public class ExtColumnClass : ExtColumn

@@ -41,7 +41,7 @@ namespace SWLMonitorService
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x60020009)]
         void set_Content([In, Optional, DefaultParameterValue(0), MarshalAs(UnmanagedType.Struct)] object Format, [In, MarshalAs(UnmanagedType.Struct)] object Content);
         /// <summary>
-        /// The query the criteria apply to (called by 041); the DispId is a free id.
+        /// The query the criteria apply to (called by ProductTraceabilityLib); the DispId is not confirmed.
         /// </summary>
         [DispId(0x6002000A)]
         string Owner { [return: MarshalAs(UnmanagedType.BStr)][MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002000A)] get; [param: In, MarshalAs(UnmanagedType.BStr)][MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002000A)] set; }

@@ -51,7 +51,7 @@ namespace SWLMonitorService
         void AddProfileRunInfo([MarshalAs(UnmanagedType.Struct), In] object prof_run_info, [MarshalAs(UnmanagedType.Struct), In] object un_used_arg);
         /// <summary>
         /// The run's output (a data-only run gives its spreadsheet) and the error text of a failed
-        /// run; called by 041. DispIds are free ids in the gap before Cancel.
+        /// run; called by ProductTraceabilityLib. DispIds not confirmed (in the gap before Cancel).
         /// </summary>
         [DispId(0x60020001)]
         object Result { [return: MarshalAs(UnmanagedType.IDispatch)][MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)] get; }

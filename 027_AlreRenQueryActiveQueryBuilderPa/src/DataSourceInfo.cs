@@ -5,8 +5,7 @@ namespace AlreRen.Query.ActiveQueryBuilderPanel3
 {
 /// <summary>
 /// One data source of the query data: its name and whether it is a system data source, saved and
-/// restored as a "datasource" XML element (written from QueryData's callers; the original file is
-/// missing).
+/// restored as a "datasource" XML element.
 /// </summary>
 public class DataSourceInfo
 {

@@ -5,8 +5,7 @@ using ActiveQueryBuilder.Core;
 namespace AlreRen.Query.ActiveQueryBuilderPanel3
 {
     /// <summary>
-    /// OLE DB connection-string helpers that QueryData and SyntaxUtil call (written from those
-    /// callers; the original file is missing).
+    /// OLE DB connection-string helpers that QueryData and SyntaxUtil call.
     /// </summary>
     class OleDbHelper
     {

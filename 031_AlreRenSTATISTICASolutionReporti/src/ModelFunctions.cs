@@ -1,8 +1,7 @@
 namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 {
     /// <summary>
-    /// Dispatch ids of the model's functions that scripts may call (written from its caller,
-    /// ReportingTableMainModel.executeCode).
+    /// Dispatch ids of the model's functions that scripts may call (ReportingTableMainModel.executeCode).
     /// </summary>
     public enum ModelFunctions
     {

@@ -5,8 +5,7 @@ using STATISTICA;
 namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
 {
     /// <summary>
-    /// Members of the model that its other pieces call and none of them holds (written from those
-    /// callers): the dialog as executeCode names it, and the codes of the variables that the
+    /// Members of the model that its other pieces call: the dialog as executeCode names it, and the codes of the variables that the
     /// group dialogs' variable selections read.
     /// </summary>
     public partial class ReportingTableMainModel

@@ -14,8 +14,8 @@ namespace GenericCodeNode
     /// <summary>
     /// The node the host creates (its CLSID is the export settings' default): it keeps the
     /// GCNViewModel, opens GCNView to edit it and runs the code tab's script through the script
-    /// engine broker. Written from its callers (GCModelDeployment, GCNViewModelHelper, GCNView,
-    /// ExportNodeDialog's CLSID, the host's IDMNode calls).
+    /// engine broker (GCModelDeployment, GCNViewModelHelper, GCNView, ExportNodeDialog's CLSID, the
+    /// host's IDMNode calls).
     /// </summary>
     [ComVisible(true), Guid("c9e2a4fa-3d45-11d4-9ff4-00c04fa0d540"), ClassInterface(ClassInterfaceType.None)]
     public class GCNModel : IGCNModel, IDMNode

@@ -8,7 +8,7 @@ namespace GenericCodeNode
     /// <summary>
     /// The node's options tab: inputs it needs and takes, whether it hands a dataset downstream,
     /// its help and icon ids, and whether the dialog shows the parameters only.
-    /// Written from its callers (GCNData, GCNView); the layout follows CodePageData.
+    /// Used by GCNData and GCNView; the layout follows CodePageData.
     /// </summary>
     [ComVisible(true), Guid("3B0F8E61-2C7D-4F5A-9B1E-6A4C2D8E0F17"), ClassInterface(ClassInterfaceType.None)]
     public class OptionsPageData : GCNTab, INotifyPropertyChanged, IGCNOptionsPageData

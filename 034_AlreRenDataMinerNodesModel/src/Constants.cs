@@ -12,7 +12,7 @@ namespace AlreRen.DataMinerNodes.Model
         public const double DEVMAX = 9999.0;
         public const double SHRI = 0.000000099999;
 
-        // Used by the nodes but not among the sources; values not confirmed.
+        // Used by the nodes; values not confirmed.
         public const int CURRENTLY_SUPPORTED_INPUT_DATASET_INDEX = 0;
         public const int INPUT_DataSET_ID = 0;
         public const int CONTINUOUS_VARIABLE = 1;

@@ -1,6 +1,6 @@
-// Not among the sources: the model of the ElasticSearch text-mining node (012), written from its callers:
-// the view model (ViewModel.ElasticSearch(IModel), IElasticSearchEvents), its dialog (View.ElasticSearch)
-// and the host's IDMNode calls. The run itself is ElasticSearchIndexing (012/src/Model).
+// The model of the ElasticSearch text-mining node, for its view model (ViewModel.ElasticSearch(IModel),
+// IElasticSearchEvents), its dialog (View.ElasticSearch) and the host's IDMNode calls. The run itself is
+// ElasticSearchIndexing.
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

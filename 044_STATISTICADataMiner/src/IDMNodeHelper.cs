@@ -5,9 +5,8 @@ namespace STATISTICADataMiner
 {
     /// <summary>
     /// The workspace's helper that it hands to every node (IDMNode, IConsumeModel): input data,
-    /// variable and code selection dialogs, model providers. No copy of it is in any folder, so it
-    /// is declared from its callers (012/014/032/034/035/042 nodes) with the members they call.
-    /// Like IDMNode it is IUnknown-only; its Guid is not known here, so it has a new one.
+    /// variable and code selection dialogs, model providers: the members the nodes call. Like
+    /// IDMNode it is IUnknown-only; its Guid is not confirmed.
     /// </summary>
     [ComImport]
     [Guid("D66D3DA1-53F3-442B-8778-8FDB7D7914B7")]
@@ -153,7 +152,7 @@ namespace STATISTICADataMiner
         /// </summary>
         void Ifqkwxc([In] bool protect, [In, MarshalAs(UnmanagedType.BStr)] string value, [In, MarshalAs(UnmanagedType.BStr)] string key, [MarshalAs(UnmanagedType.BStr)] out string result);
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic VarSelDialogFlags { get; set; }
     }
 }

@@ -60,8 +60,7 @@ namespace STATISTICADataMiner {
     [ComImport]
     public interface _DataMiner {
         /// <summary>
-        /// Application, Name and GlobalDictionary are moved in from the copy in
-        /// 003_SparkEngine/src/STATISTICADataMiner/TempDataMiner.cs, with its DispIds.
+        /// Application, Name and GlobalDictionary, with the DispIds SparkEngine's TempDataMiner gives them.
         /// </summary>
         [DispId(1610743808)]
         STATISTICA._Application Application {
@@ -90,8 +89,8 @@ namespace STATISTICADataMiner {
             get;
         }
         /// <summary>
-        /// Parent through SimplifiedUIMask: properties that the callers (002, 014, 034) read and
-        /// no copy holds, so their DispIds are not known here and none is given.
+        /// Parent through SimplifiedUIMask: properties that the callers read; their DispIds are not
+        /// confirmed and none is given.
         /// </summary>
         STATISTICA._Application Parent {
             [MethodImpl(MethodImplOptions.InternalCall)]

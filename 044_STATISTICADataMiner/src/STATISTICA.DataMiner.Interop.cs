@@ -23,7 +23,7 @@ namespace STATISTICADataMiner
         scDMInputVariable = 8,
         [TypeLibVar(TypeLibVarFlags.FHidden)]
         scDMLastDependencyType = 8,
-        // names the enterprise copy tool (009) uses for the same kinds
+        // names the enterprise copy tool uses for the same kinds
         DMDependencyDataConfiguration = scDMDataConfig,
         DMDependencyRule = scDMRuleset,
         DMDependencyModel = scDMModel,
@@ -89,7 +89,7 @@ namespace STATISTICADataMiner
 	scDMPlacementTransform,
 	scDMPlacementAnalysis,
 	scDMPlacementReport,
-        /// <summary>The name AlreRen.Workspaces (042) gives its nodes' placement: between acquisition and report.</summary>
+        /// <summary>The name AlreRen.Workspaces gives its nodes' placement: between acquisition and report.</summary>
         DM_NODE_MIDDLE = scDMPlacementTransform
 
     };
@@ -128,14 +128,14 @@ namespace STATISTICADataMiner
         scDMLastType = 13,
         scDMAllNodeTypes,
         /// <summary>
-        /// Node types that the property grid (036) picks out; no copy here gives their numbers, so
-        /// they follow scDMAllNodeTypes.
+        /// Node types that the property grid picks out; their numbers are not confirmed: they follow
+        /// scDMAllNodeTypes.
         /// </summary>
         scDMScriptingNode,
         scWorkbookNodeAutomation2,
         scWorkbookNodeInteractive2,
         /// <summary>
-        /// The names of a later type library that 002 (stat.exe) uses, on the node types they
+        /// The names of a later type library that stat.exe uses, on the node types they
         /// stand for here; enterprise data sources have no type of their own here.
         /// </summary>
         dmNodeAll = scDMAllNodeTypes,
@@ -146,11 +146,11 @@ namespace STATISTICADataMiner
         dmNodeResultSpreadsheet = scDMResultSpreadsheetNode,
         dmNodeReportingDocument = scDMResultWorkbookNode,
         dmNodeEnterpriseData,
-        /// <summary>The name the enterprise copy tool (009) uses for the nodes that run a DMI file.</summary>
+        /// <summary>The name the enterprise copy tool uses for the nodes that run a DMI file.</summary>
         dmpFileNode = scDMAnalysisNode,
-        /// <summary>The name AlreRen.Workspaces (042) gives its utility nodes, which take input and give no dataset.</summary>
+        /// <summary>The name AlreRen.Workspaces gives its utility nodes, which take input and give no dataset.</summary>
         DM_NODE_UTIL = scDMAnalysisNode,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         DATA_SOURCE = scDMInputSpreadsheetNode,
         dmInputNode = scDMInputSpreadsheetNode,
         ANALYSIS = scDMAnalysisNode,

@@ -270,10 +270,10 @@ namespace WSClientLib
         [return: MarshalAs(UnmanagedType.Interface)]
         _Dictionary LiveScore([In][MarshalAs(UnmanagedType.BStr)] string ScriptName, [In][Optional][MarshalAs(UnmanagedType.Interface)] _Dictionary inParams);
 
-        // The job client of this session; called by 041 (ProductTraceabilityLib). The DispId is a free id.
+        // The job client of this session; called by ProductTraceabilityLib. The DispId is not confirmed.
         [DispId(21)]
         WSJobClient JobClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(21)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(22)]
         WSRepositoryClient RepositoryClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(22)] get; }
 
@@ -462,7 +462,7 @@ namespace WSClientLib
         jobResulted,
         jobScriptError,
         jobJSNone,
-        // the names of another version that 016 (Data Miner Recipe) uses
+        // the names of another version that the Data Miner Recipe uses
         eJSCompleted = jobCompleted,
         eJSCriticalError = jobScriptError,
         eJSSavedAndDeleted = jobDeleted
@@ -575,7 +575,7 @@ namespace WSClientLib
         [DispId(21)]
         public virtual extern WSJobClient JobClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
         public virtual extern event IWSClientEvents_LostConnectionEventHandler LostConnection;
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(22)]
         public virtual extern WSRepositoryClient RepositoryClient { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(22)] get; }
         [DispId(23)]

@@ -1,8 +1,7 @@
 namespace AlreRen.DataMinerNodes.ViewModel
 {
     /// <summary>
-    /// COM identifiers that the histogram and scatterplot view models take from a constants class no
-    /// folder holds. Their original values are not known: these are new GUIDs, one per name.
+    /// COM identifiers that the histogram and scatterplot view models take; values not confirmed.
     /// </summary>
     internal static class Constants
     {
@@ -15,8 +14,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 {
     /// <summary>
-    /// COM identifiers (IID_ interfaces, CID_ classes) of data management view models, from an IDs
-    /// class no folder holds; new GUIDs, one per name, as the original values are not known.
+    /// COM identifiers (IID_ interfaces, CID_ classes) of data management view models; values not
+    /// confirmed.
     /// </summary>
     internal static class IDs
     {

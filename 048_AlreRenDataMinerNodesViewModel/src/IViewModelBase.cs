@@ -2,7 +2,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     /// <summary>
     /// The interface that ViewModelBase names for its serialization and change-notification helpers;
-    /// no file holds it and nothing calls through it.
+    /// nothing calls through it.
     /// </summary>
     public interface IViewModelBase : System.ComponentModel.INotifyPropertyChanged
     {

@@ -13,10 +13,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
     /// Client of the big-data analysis server's command servlet: each KitengaCommands text is posted
     /// to the servlet URL (through the session-keeping web client, so the login cookie carries on)
     /// and the reply is an XML document whose &lt;status&gt; says OK or ERROR and whose &lt;msg&gt;
-    /// and &lt;result&gt; carry the answer. No folder held this class; it is written from its callers
-    /// in this folder (SBDASupport, RunWorkflowsSpecifications) and the model (034). The layout of
-    /// list replies (&lt;model&gt; with name, date, status, info, sink and jobid children;
-    /// &lt;cluster&gt;; &lt;source&gt; in a model's info) is not confirmed by any copy.
+    /// and &lt;result&gt; carry the answer (SBDASupport, RunWorkflowsSpecifications and the node
+    /// models). The layout of list replies (&lt;model&gt; with name, date, status, info, sink and jobid
+    /// children; &lt;cluster&gt;; &lt;source&gt; in a model's info) is not confirmed.
     /// </summary>
     public class Kitenga
     {

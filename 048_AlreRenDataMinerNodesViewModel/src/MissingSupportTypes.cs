@@ -2,7 +2,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 
 namespace AlreRen.DataMinerNodes.ViewModel
 {
-    // Small types the view models use and no file holds; each written from its callers.
+    // Small types the view models use.
 
     /// <summary>
     /// The case label choices of a graph, in the order of CaseLabelTypeIndex (case numbers,

@@ -1,8 +1,8 @@
 using System.Runtime.InteropServices;
 
-// COM interfaces (and one enum) that node view models of this folder implement and that no file
-// holds; written from their implementers, with the members those expose in the pattern of the
-// other node interfaces. Their original IIDs are not known (but one), so COM gives them generated ones.
+// COM interfaces (and one enum) that node view models of this assembly implement, with the members
+// those expose in the pattern of the other node interfaces. Their IIDs (but one) are not confirmed, so
+// COM gives them generated ones.
 
 namespace AlreRen.DataMinerNodes.ViewModel.TWJC
 {

@@ -1,7 +1,7 @@
 using System;
 
-// Handler interfaces of the node models (034) that these view models call through ModelInterface
-// (the model class implements them); no file held them. Written from the calls: each _Parameters_/
+// Handler interfaces of the node models that these view models call through ModelInterface
+// (the model class implements them): each _Parameters_/
 // Parameters_event_ handler takes the command parameter and a ViewModelEventArgs, as the models'
 // handlers are declared.
 

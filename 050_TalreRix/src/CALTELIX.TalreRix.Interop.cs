@@ -60,7 +60,7 @@ namespace TalreRix
 		/// do not renumber members by their order here.
 		/// </summary>
 		swcLabelListType_Static = 2,
-		// names the copy tool (009) uses: a list read from an external database
+		// names the copy tool uses: a list read from an external database
 		spcLabelExternalDBList = 4,
 		SPC_LIST_EXT_DB = 4,
 	}
@@ -78,7 +78,7 @@ namespace TalreRix
 		swcAction,
 		swcComment,
 		swcInclude,
-		// names the copy tool (009) uses
+		// names the copy tool uses
 		ssLabelString = swcSample,
 		ssLabelTransPiece = swcPiece,
 	}

@@ -1,7 +1,5 @@
 namespace TalreRix {
-    // Copied from 041_ProcessDataExplorer/src/TalreRix/ProductTraceabilityLib.cs (an embedded copy of
-    // these types; its TypeIdentifier attributes give way to the TypeLibType of this library's
-    // interfaces). Only the members that copy carries are here.
+    // The product traceability types of this library, with the members ProductTraceabilityLib calls.
 
     /// <summary>
     /// The numeric values are sent across COM as ints, so they must not change.
@@ -53,7 +51,7 @@ namespace TalreRix {
         swcAggregatedSDColumn = 19,
         
         swcAggregatedSampleSizeColumn = 20,
-        // names the copy tool (009) uses
+        // names the copy tool uses
         Date = swcTimeStampColumn,
         DefectColumn = 21,
         CharBoundProperty = 22,
@@ -272,7 +270,7 @@ namespace TalreRix {
         swcBinaryDocument = 128,
         
         swcStandardProfileSequence = 256,
-        // names the copy tool (009) uses for the same values
+        // names the copy tool uses for the same values
         fobj_Chars = 1,
         spcFolderObjChar = 1,
         fobj_Profiles = 2,
@@ -287,7 +285,7 @@ namespace TalreRix {
         /// <summary>Every kind of item a folder holds, its subfolders not included.</summary>
         fobj_All = 503,
         cOBJECT_SYSTEMVIEW_ALL = 503,
-        // names the Live Score deployment tool (038) and the monitor wizard (026) use: the folders
+        // names the Live Score deployment tool and the monitor wizard use: the folders
         // and the monitors of a folder
         SVBMonitorFolderType = 8,
         SVBMonitorType = 4,

@@ -1,7 +1,5 @@
-// SPCLib, the session half of the enterprise client (logon, session, audit log), declared here because
-// no folder holds it and ObjectManager.Reconnect takes its CssSPC: it is compiled into the TalreRix
-// interop assembly. Written from the callers (009, 017, 026, 038); Guids are free ids, not confirmed
-// values of the type library.
+// SPCLib, the session half of the enterprise client (logon, session, audit log), compiled into the
+// TalreRix interop assembly because ObjectManager.Reconnect takes its CssSPC. Guids are not confirmed.
 namespace SPCLib
 {
     using System.Runtime.CompilerServices;
@@ -43,7 +41,7 @@ namespace SPCLib
         void SPCGetData([In] int SampleID, [In] int DataEntrySetupID, out System.Array Data, out double SpcDate);
         [DispId(1610743830), MethodImpl(MethodImplOptions.InternalCall)]
         void SPCSetData([In, Out] ref int SampleID, [In] int DataEntrySetupID, [In, Out] ref System.Array Data, [In, Out] ref double SpcDate);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743850), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string ImpersonateUser([In, MarshalAs(UnmanagedType.BStr)] string UserName);
@@ -86,7 +84,7 @@ namespace SPCLib
         public virtual extern void SPCGetData([In] int SampleID, [In] int DataEntrySetupID, out System.Array Data, out double SpcDate);
         [DispId(1610743830), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SPCSetData([In, Out] ref int SampleID, [In] int DataEntrySetupID, [In, Out] ref System.Array Data, [In, Out] ref double SpcDate);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743850), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ImpersonateUser([In, MarshalAs(UnmanagedType.BStr)] string UserName);

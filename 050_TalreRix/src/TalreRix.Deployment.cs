@@ -1,8 +1,6 @@
-// Enterprise client interop (TalreRix, SPCLib) declarations that the Live Score deployment tool (038),
-// the monitor deployment wizard (026) and the session viewer (017) use and no copy in the repository
-// declares: the document revisions of monitors, the sessions, the SQL transaction, the user groups, the
-// update prompt and the database id of a session. Written from the callers; Guids and DispIds are free
-// ids of this library's range, not confirmed values of the type library.
+// Enterprise client interop (TalreRix, SPCLib) declarations that the Live Score deployment tool, the
+// monitor deployment wizard and the session viewer use: the document revisions of monitors, the sessions, the SQL transaction, the user groups, the
+// update prompt and the database id of a session. Guids and DispIds are not confirmed.
 namespace TalreRix
 {
     using System.Collections;

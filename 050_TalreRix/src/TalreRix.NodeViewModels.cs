@@ -1,6 +1,5 @@
-// Enterprise client interop (TalreRix) declarations that the DataMiner node view models (048: SBDASupport,
-// HDFSSupport, EnterpriseSupport) use and no copy in the repository declares. Written from those callers;
-// Guids and DispIds are free ids of this library's range, not confirmed values of the type library.
+// Enterprise client interop (TalreRix) declarations that the DataMiner node view models (SBDASupport,
+// HDFSSupport, EnterpriseSupport) use. Guids and DispIds are not confirmed.
 // Parts marked partial add members to interfaces declared in the other files of this assembly.
 namespace TalreRix
 {

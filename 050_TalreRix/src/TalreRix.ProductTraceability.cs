@@ -1,6 +1,5 @@
-// Enterprise client interop (TalreRix, SPCLib) members that 041 (ProductTraceabilityLib: process data
-// explorer, batch genealogy XML) calls and no copy declares. Written from the callers; DispIds and enum
-// values are free ids of this build, not confirmed values of the type library. The parts marked partial add
+// Enterprise client interop (TalreRix, SPCLib) members that ProductTraceabilityLib (process data
+// explorer, batch genealogy XML) calls. DispIds and enum values are not confirmed. The parts marked partial add
 // members to interfaces and classes declared in the other files of this assembly.
 namespace TalreRix
 {

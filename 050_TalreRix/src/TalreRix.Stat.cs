@@ -3,8 +3,8 @@ namespace TalreRix
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // The members that 002 (stat.exe) calls and no copy has: monitors by path, and the monitor type
-    // that tells an SVB monitor. DispIds are not known from these files.
+    // The members that stat.exe calls: monitors by path, and the monitor type
+    // that tells an SVB monitor. DispIds are not confirmed.
     public partial interface Monitors
     {
         [DispId(0), MethodImpl(MethodImplOptions.InternalCall)]
@@ -19,7 +19,7 @@ namespace TalreRix
     {
         mtAnalysis = 0,
         mtSVB = 1,
-        // names the copy tool (009) uses for the same kinds, and the web (R script) monitor
+        // names the copy tool uses for the same kinds, and the web (R script) monitor
         mtProfile = 0,
         eMonSPCData = 0,
         mtAnalysisConfiguration = 0,
@@ -27,7 +27,7 @@ namespace TalreRix
         eMonSoftware = 1,
         SPC_MON_SVB = 1,
         eMonWebDataHTML = 2,
-        // names the Live Score deployment tool (038) and the monitor wizard (026) use for the SVB monitor
+        // names the Live Score deployment tool and the monitor wizard use for the SVB monitor
         SVBMonitor = 1,
         cmtURA = 1,
     }

@@ -5,9 +5,8 @@ namespace TalreRix
 
     /// <summary>
     /// Default interfaces of SendMailInfoClass, QueryEditorClass and ReportOptionInfoClass with
-    /// the members those classes carry (same DispIds), and their coclass interfaces. No copy in the
-    /// repository declares them; the Guids of the three default interfaces are free ids of this
-    /// library's range, not confirmed values of the type library.
+    /// the members those classes carry (same DispIds), and their coclass interfaces. The Guids of
+    /// the three default interfaces are not confirmed.
     /// </summary>
     [ComImport]
     [Guid("86C68E19-F2D2-11D4-9AD8-00B0D0759467")]

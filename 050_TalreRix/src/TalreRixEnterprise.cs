@@ -1,6 +1,5 @@
-// Enterprise client interop (TalreRix) declarations that the copy tool (009) and its stand-in use and no
-// copy in the repository declares. Written from the callers; Guids are free ids of this library's
-// range, not confirmed values of the type library. Parts marked partial add members to interfaces
+// Enterprise client interop (TalreRix) declarations that the copy tool (SYRANIX) uses. Guids are not
+// confirmed. Parts marked partial add members to interfaces
 // declared in the other files of this assembly.
 namespace TalreRix
 {

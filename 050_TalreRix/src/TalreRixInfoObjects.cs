@@ -4,9 +4,8 @@ namespace TalreRix
     using System.Runtime.InteropServices;
 
     // The create, update, remove and clone records that the Add/Save/Remove/Clone...Ex methods of
-    // this library take. No copy in the repository declares them: each carries the members that
-    // its callers set, and those that callers create with new have their coclass. Their Guids are
-    // free ids of this library's range, not confirmed values of the type library.
+    // this library take: each carries the members that its callers set, and those that callers
+    // create with new have their coclass. Their Guids are not confirmed.
 
     [ComImport]
     [Guid("86C68E01-F2D2-11D4-9AD8-00B0D0759467")]

@@ -3,9 +3,8 @@ namespace TalreRix
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Interfaces and enums that members of this library name and no copy in the repository
-    // declares. Each carries the members that its callers use; their Guids are free ids of this
-    // library's range, not confirmed values of the type library.
+    // Interfaces and enums that members of this library name. Each carries the members that its
+    // callers use; their Guids are not confirmed.
 
     [ComImport]
     [Guid("86C68E1C-F2D2-11D4-9AD8-00B0D0759467")]

@@ -155,22 +155,22 @@ namespace TalreRix
         swcRules = 6,
         swcReportingTable = 7,
         swcProcessDataExplorer = 8,
-        // the names of a later type library that 002 (stat.exe) uses; PMML models are deployed by
+        // the names of a later type library that stat.exe uses; PMML models are deployed by
         // Rapid Deployment
         svbWorkspace = swcDataMinerWorkspace,
         svbRules = swcRules,
         svbPMML = swcRapidDeployment,
-        // names the copy tool (009) uses: a DataMiner workspace, rules, the visual monitor setup
+        // names the copy tool uses: a DataMiner workspace, rules, the visual monitor setup
         svbmModel = swcDataMinerWorkspace,
         eSVBRulesResults = swcDataMinerWorkspace,
         svbmAnalysisConfiguration = swcRules,
         eSVBModelResults = swcRules,
         SPC_SMON_VISUAL_SETUP = swcADEMonitor,
-        // names the Live Score deployment tool (038) uses: the plain SVB monitor and the model monitors
+        // names the Live Score deployment tool uses: the plain SVB monitor and the model monitors
         StandardMonitor = swcSVBMonitorSubType_None,
         FormulaMonitor = swcRapidDeployment,
         VariableImportanceMonitor = swcADEMonitor,
-        // names the monitor wizard (026) uses for the monitors it deploys: custom code, recipe, data
+        // names the monitor wizard uses for the monitors it deploys: custom code, recipe, data
         // mining (PMML) and MSPC models
         smstUnknown = swcSVBMonitorSubType_None,
         smsbDMRMQC = swcDataMinerRecipe,

@@ -3,7 +3,7 @@ namespace TalreRix
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The finalization cleanup of the two event providers (the piece the decompiler left out):
+    /// The finalization cleanup of the two event providers:
     /// unadvises every sink still connected and releases the connection point. Dispose runs it
     /// too.
     /// </summary>

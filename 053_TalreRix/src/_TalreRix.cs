@@ -62,7 +62,7 @@ namespace TalreRix
         swcAggregatedVariable = 3,
         swcAttribute = 1,
         swcVariable = 0,
-        // names the copy tool (009) uses
+        // names the copy tool uses
         spcVariableChart = 0,
         spcAttributeChart = 1,
         SPC_CT_DEF = 1,
@@ -182,7 +182,7 @@ namespace TalreRix
     {
         swcCodeType_Embedded = 0,
         swcCodeType_Linked = 1,
-        // names the copy tool (009) uses
+        // names the copy tool uses
         ctLinkedDocument = 1,
         cstLink = 1,
         eswlCodeTypeBinaryDocument = 1,

@@ -1,6 +1,6 @@
-// Written from its callers: the outcome of a comparison, a set of flags that the comparers OR
+// The outcome of a comparison, a set of flags that the comparers OR
 // together; the value becomes stat.exe's exit code, so 0 (Ok) means no differences. Where exit codes
-// keep only their low 8 bits (Linux), the graph flags and abortedComparison are lost from it.
+// keep only their low 8 bits, the graph flags and abortedComparison are lost from it.
 using System;
 
 namespace CompareAutomatedTest

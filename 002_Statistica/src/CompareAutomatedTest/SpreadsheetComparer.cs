@@ -1,4 +1,4 @@
-// Written from its callers (ResultsComparer, Sta.CompareSpreadsheets): compares two spreadsheets,
+// Compares two spreadsheets (for ResultsComparer and Sta.CompareSpreadsheets):
 // their size, variable and case names, and cells; numbers within CompareHelper.DoubleTolerance
 // units in the last place count as equal.
 using System;

@@ -1,5 +1,5 @@
-// Written from its callers (ResultsComparer): compares the text of two reports or two macros line
-// by line and lists the lines that differ.
+// Compares the text of two reports or two macros line by line (for ResultsComparer) and lists
+// the lines that differ.
 using System;
 using System.IO;
 using STATISTICA;

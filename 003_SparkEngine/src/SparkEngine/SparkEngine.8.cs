@@ -130,7 +130,7 @@ namespace SparkEngine
                     {
                         // Nested objects and arrays cannot be stored as cell values, so they are
                         // written as a formatted "[OBJECT]" marker instead. A plain value goes as its own
-                        // value: not every runtime's COM marshaler turns a JValue into a VARIANT (Mono's does not).
+                        // value, not as the JValue that holds it.
                         oSpreadsheet.SetData(nItem + 1, int.Parse(kvp.Key),
                             kvp.Value.Type == JTokenType.Object || kvp.Value.Type == JTokenType.Array ? sHtmlValueEx : ((JValue)kvp.Value).Value);
                     }

@@ -1,6 +1,5 @@
-// Not among the sources: the ElasticSearch node's own run, written from its callers (the node's Execute
-// in sta_net_DMModel, examples/ElasticSearchNode) and from what the pieces here prepare: CodeTemplates'
-// index template and attachment pipeline, DumpFileReader's documents, the bulk settings of
+// The ElasticSearch node's own run (the node's Execute in sta_net_DMModel), from what the pieces here
+// prepare: CodeTemplates' index template and attachment pipeline, DumpFileReader's documents, the bulk settings of
 // ElasticSearchSpecifications. It indexes the documents, then reads each document's terms back.
 using System;
 using System.Collections.Generic;

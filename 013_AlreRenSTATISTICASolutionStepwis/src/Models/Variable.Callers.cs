@@ -1,5 +1,4 @@
-// Members of the variable entities that the marginal runs (CMarginalAnalysisModel.2/.3) read and no
-// piece defines; written from those callers.
+// Members of the variable entities that the marginal runs (CMarginalAnalysisModel.2/.3) read.
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {
     public partial class CVariable

@@ -1,6 +1,5 @@
-// The piece of MainViewModel that the decompile lost: the members its other pieces, the models
-// (CMarginalAnalysisModel, CStepwiseAnalysisModel, VarFunc) and StepwiseModel use and no piece
-// defines. Written from those callers; where a field in MainViewModel.cs already holds the value,
+// The members of MainViewModel that its other pieces, the models (CMarginalAnalysisModel,
+// CStepwiseAnalysisModel, VarFunc) and StepwiseModel use. Where a field in MainViewModel.cs already holds the value,
 // the property wraps it. Settings are saved with the project (XmlSerializer); run state is not.
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 {

@@ -1,5 +1,5 @@
 // Types that the marginal runs of CMarginalAnalysisModel (DoCoxMarginalAnalysis) read from the view
-// model and no folder holds; written from those callers.
+// model.
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 {
     using System;

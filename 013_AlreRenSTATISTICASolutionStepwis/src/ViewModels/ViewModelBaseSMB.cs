@@ -6,7 +6,7 @@ using AlreRen.STATISTICA.NET.Include.ViewModel;
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 {
     /// <summary>
-    /// Base of the Stepwise Model Builder's view model (no folder holds it; written from its callers):
+    /// Base of the Stepwise Model Builder's view model:
     /// change notification from the framework's ViewModelBase, the host window that dialogs are
     /// owned by (MainViewModel reads it as base.ContainerHWnD), and the dispatcher of the thread
     /// that created the view model, through which worker threads reach the dialog.

@@ -4,7 +4,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 {
     /// <summary>
     /// Event arguments with which the view model hands itself to the models' handlers
-    /// (AddVariablesToAnalysis, StepwiseResults, ReEstimateModel …). Written from its callers.
+    /// (AddVariablesToAnalysis, StepwiseResults, ReEstimateModel …).
     /// </summary>
     public class ViewModelEventArgs : EventArgs
     {

@@ -1,5 +1,5 @@
-// Written from its callers (MainViewModel.MarginalDrillDown and ModelDrillDown): the modal window
-// with the statistics of one marginal or model variable. Its DataContext is the MainViewModel; the
+// The modal window with the statistics of one marginal or model variable (MainViewModel's
+// MarginalDrillDown and ModelDrillDown). Its DataContext is the MainViewModel; the
 // title is set by the caller and CategoricalVisibility / ModelVisibility pick the sections shown.
 using AlreRen.WpfControlLibrary;
 

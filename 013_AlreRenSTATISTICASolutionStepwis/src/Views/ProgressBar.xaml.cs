@@ -1,5 +1,5 @@
-// Written from its callers (the marginal, stepwise and k-fold runs of MainViewModel and
-// CMarginalAnalysisModel): the modal progress window shown while a worker thread fits models. Its
+// The modal progress window shown while a worker thread fits models (the marginal, stepwise and
+// k-fold runs of MainViewModel and CMarginalAnalysisModel). Its
 // DataContext is the MainViewModel (lableProgress, MaximumlableProgress, CancelCommand); the
 // worker closes it through its Dispatcher.
 using System.Windows;

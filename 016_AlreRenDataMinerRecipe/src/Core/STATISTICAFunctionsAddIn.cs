@@ -78,7 +78,7 @@ namespace AlreRen.DataMinerRecipe.Core
         #endregion
 
         #region sta_dmr
-        // The object arguments are VARIANTs, as .NET passes them by default; the MarshalAs says so for Mono.
+        // The object arguments are VARIANTs.
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         public static extern bool TableVariantToArray([MarshalAs(UnmanagedType.Struct)] ref object spreadsheet, [MarshalAs(UnmanagedType.Struct)] Object vars, int[] pVars, int[] pNVars);
 

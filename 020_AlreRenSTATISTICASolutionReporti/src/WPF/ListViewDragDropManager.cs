@@ -7,8 +7,8 @@ using System.Windows.Input;
 namespace AlreRen.STATISTICA.Solution.ReportingTable.View.WPF.CustomListViewDragDrop.ServiceProviders.UI
 {
     /// <summary>
-    /// Lets the user reorder the items of a ListView by dragging them (written from its callers,
-    /// the code settings window): an item dragged past the system's drag distance is carried as
+    /// Lets the user reorder the items of a ListView by dragging them (the code settings window):
+    /// an item dragged past the system's drag distance is carried as
     /// data of type ItemType and dropped in place of the item under the pointer. The ListView's
     /// ItemsSource must be an ObservableCollection of ItemType; items dropped from another list are
     /// left to that list's handlers.

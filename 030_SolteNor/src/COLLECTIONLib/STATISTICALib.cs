@@ -59,7 +59,7 @@ namespace COLLECTIONLib
         public virtual extern XItem get_Item([In, MarshalAs(UnmanagedType.Struct)] object Key);
         [DispId(3)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; }
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] object Key);
     }
@@ -90,7 +90,7 @@ namespace COLLECTIONLib
         void RemoveAll();
         [DispId(3)]
         int Count { [DispId(3)] get; }
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(5)]
         bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] object Key);
     }

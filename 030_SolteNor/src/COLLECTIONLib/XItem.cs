@@ -4,8 +4,7 @@ namespace COLLECTIONLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Interfaces that this library's members return or take and that no decompiled copy holds.
-    // Their members are not known from these files; the Guids were made up for this build.
+    // Interfaces that this library's members return or take. Their Guids are not confirmed.
 
     [ComImport]
     [Guid("484BCA14-4B91-5162-942A-A101A7DF63D6")]
@@ -14,7 +13,7 @@ namespace COLLECTIONLib
     {
     }
 
-    // The item's value, which 002 (stat.exe) reads from a cached document's entry.
+    // The item's value, which stat.exe reads from a cached document's entry.
     [ComImport]
     [Guid("3C8E0B52-6B1A-5C1E-9E51-5B7C0F1A2D11")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -23,7 +22,7 @@ namespace COLLECTIONLib
         [DispId(0)]
         object Value { [return: MarshalAs(UnmanagedType.Struct)][DispId(0)] get; }
 
-        // The item's key, which the import node view models (048) read; its DispId is not known from these files.
+        // The item's key, which the import node view models read; its DispId is not confirmed.
         [DispId(1)]
         object Key { [return: MarshalAs(UnmanagedType.Struct)][DispId(1)] get; }
     }

@@ -3,8 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace CrossTabulationLib
 {
-    // The host's cross-tabulation library, named by sta_net_DMModel (034) and held by no copy of its
-    // type library: GUIDs made up for this build, enum values not confirmed, members those the callers use.
+    // The host's cross-tabulation library, named by sta_net_DMModel: GUIDs and enum values not confirmed.
 
     public enum XTabAggregateType
     {

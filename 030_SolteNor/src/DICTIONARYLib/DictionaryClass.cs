@@ -66,12 +66,12 @@ namespace DICTIONARYLib
         public virtual extern object get_KeysFromSuffix([In, MarshalAs(UnmanagedType.Struct)] ref object KeySuffix);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020015)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string WriteYaml();
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(0x60020020)]
         public virtual extern object Keys { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x60020021)]
         public virtual extern bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747140)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747140)] get; }
     }

@@ -29,7 +29,7 @@ namespace DICTIONARYLib {
         
         /// <summary>
         /// Returns Default when Key is absent; unlike get_Item, the caller chooses the fallback
-        /// value. Default is optional (013 calls Get with the key alone).
+        /// value. Default is optional (the Stepwise Model Builder calls Get with the key alone).
         /// </summary>
         [DispId(1610743810)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -102,13 +102,13 @@ namespace DICTIONARYLib {
         [DispId(1610743829)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string WriteYaml();
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         /// <summary>All keys, as an array.</summary>
         [DispId(0x60020020)]
         object Keys { [return: MarshalAs(UnmanagedType.Struct)][DispId(0x60020020)] get; }
         [DispId(0x60020021)]
         bool get_Exists([In, MarshalAs(UnmanagedType.Struct)] ref object Key);
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747140)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747140)] get; }
     }

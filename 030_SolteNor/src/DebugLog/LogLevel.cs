@@ -36,7 +36,7 @@ namespace DebugLog {
         
         [TypeLibVarAttribute(TypeLibVarFlags.FHidden)]
         scSpecialLevelStartBitFlag = 8,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         Error = scLogLevelCritical,
         Exception = scLogLevelCritical,
         Info = scLogLevelInformational,

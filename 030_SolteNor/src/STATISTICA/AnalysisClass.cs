@@ -51,7 +51,7 @@ namespace STATISTICA
         [DispId(1610743840)]
         public virtual extern AnalysisOption AnalysisOption { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        // The members 013 (Stepwise Model Builder) calls; see _Analysis.
+        // The members the Stepwise Model Builder calls; see _Analysis.
         [DispId(1610743850)]
         public virtual extern object DataFile { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 
@@ -67,7 +67,7 @@ namespace STATISTICA
         [DispId(1610743854)]
         public virtual extern int ExecuteNoRecording();
 
-        // The members 023 (Weight of Evidence) calls; see _Analysis.
+        // The members the Weight of Evidence solution calls; see _Analysis.
         [DispId(1610743860)]
         public virtual extern OutputOption OutputOption { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
@@ -77,7 +77,7 @@ namespace STATISTICA
         [DispId(1610743862)]
         public virtual extern CaseWeightSource CaseWeightSource { get; [param: In] set; }
 
-        // The members the Reporting Table (031) calls; see _Analysis.
+        // The members the Reporting Table calls; see _Analysis.
         [DispId(1610743870)]
         public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
 

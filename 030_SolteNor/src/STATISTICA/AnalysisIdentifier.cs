@@ -308,7 +308,7 @@ namespace STATISTICA {
         scLassoRegression = 6785,
         
         scInDBInteractiveTrees = 16233,
-        // the names of other versions that 016 (Data Miner Recipe) uses: the model builders by the ids that
+        // the names of other versions that the Data Miner Recipe uses: the model builders by the ids that
         // its model building step names (CART 4971, random forest 6690, boosted trees 4911, multiple
         // regression 1701, SVM 3731, neural networks 6782), the analyses and graphs it runs in DataMiner
         // workspaces, and the keys of its step options
@@ -357,16 +357,16 @@ namespace STATISTICA {
         BoxPlots2DAnalysis = sc2dBoxPlots,
         ProbPlots2DAnalysis = sc2dProbabilityPlots,
         STA_NormalProbaPlot = sc2dProbabilityPlots,
-        // Called by 016 (Data Miner Recipe); their values are not known from any copy.
+        // Called by the Data Miner Recipe; their values are not confirmed.
         NONEXISTENT_ANALYSIS = 0,
         STA_Custom = 16300,
         STA_BatchDeploymentWith1file = 16301,
         aidECP = 16302,
         saiCAPSCorePlus = 16303,
         STA_GRSDC = 16304,
-        // The names that 013 (Stepwise Model Builder) uses, given the id of the module each one names; not
-        // confirmed from any copy. DM*: the module ids under which the host opens the builder for each model
-        // type (the sc*StepwiseModelBuilding ids above, also in 041's STAEMAddInLib copy).
+        // The names that the Stepwise Model Builder uses, given the id of the module each one names; not
+        // confirmed. DM*: the module ids under which the host opens the builder for each model
+        // type (the sc*StepwiseModelBuilding ids above).
         DMStepwiseModelBuilder = scStepwiseModelBuilding,
         DMCoxRegression = scCOXStepwiseModelBuilding,
         DMLinearRegression = scGLMStepwiseModelBuilding,
@@ -378,10 +378,10 @@ namespace STATISTICA {
         IDA_GENERALLOGISTIC = scGLZ,
         STA_GLZ = scGLZ,
         GLM = scGLM,
-        // The names that 026 (monitor deployment wizard) gives the analyses whose models it deploys. Where a
+        // The names that the monitor deployment wizard gives the analyses whose models it deploys. Where a
         // module above is the same analysis it is its value (MSPC, the automated neural networks, boosted
-        // trees, MARSplines, the recipe, trees, discriminant analysis); the others are not known from any
-        // copy and take free values.
+        // trees, MARSplines, the recipe, trees, discriminant analysis); the others take values that are
+        // not confirmed.
         analysisMSPC = scMSPC,
         ID_STATISTICA_MultivariateSPCDeployment = scMSPC,
         ID_STATISTICA_MultivariateAdaptiveNeuralNetworks = scSANN,
@@ -431,10 +431,10 @@ namespace STATISTICA {
         STA_ANA_2D_Histograms = sc2dHistograms,
         Statistics2DHistograms = sc2dHistograms,
         BoxPlots = sc2dBoxPlots,
-        // the name 023 (Weight of Evidence) uses for the tree analysis that computes the WoE groups
+        // the name the Weight of Evidence solution uses for the tree analysis that computes the WoE groups
         TreesAnalysis = scWoEInteractiveTrees,
-        // The names that 034 (DataMiner node models) uses, given the id of the module each one names; not
-        // confirmed from any copy.
+        // The names that the DataMiner node models use, given the id of the module each one names; not
+        // confirmed.
         AA_LassoRegression = scLassoRegression,
         ANALYSISID_BARCOLUMNPLOT = scBarColumn,
         AdvancedModels_ParallelCoordinatePlot = scPCPlots,

@@ -4,8 +4,8 @@ namespace STATISTICA
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Source interface of the application's events (the IID its event provider asks for). No
-    /// decompiled copy holds it, so each event takes the document it concerns first and then the
+    /// Source interface of the application's events (the IID its event provider asks for). Each
+    /// event takes the document it concerns first and then the
     /// parameters of that document's own event (SpreadsheetEvents, WorkbookEvents, ReportEvents,
     /// AnalysisEvents, GraphEvents); DispIds follow the order of the event provider.
     /// </summary>

@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [Guid("C9E2A08C-3D45-11D4-9FF4-00C04FA0D540")]
     [ComImport]
     public interface ApplicationOutput

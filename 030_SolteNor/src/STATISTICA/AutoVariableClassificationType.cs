@@ -2,8 +2,8 @@ namespace STATISTICA {
     
     
     /// <summary>
-    /// How the host classifies variables as continuous or categorical. The names 034 (DataHealthCheck) uses;
-    /// values not confirmed from any copy.
+    /// How the host classifies variables as continuous or categorical. The names DataHealthCheck uses;
+    /// values not confirmed.
     /// </summary>
     public enum AutoVariableClassificationType : int {
         

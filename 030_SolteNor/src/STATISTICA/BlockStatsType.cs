@@ -2,8 +2,8 @@ namespace STATISTICA {
     
     
     /// <summary>
-    /// Statistic picked from a variable's statistics block. Values as the callers in 034 list them
-    /// (ModelBase, Nodes/Funcs); names no copy declares are not added.
+    /// Statistic picked from a variable's statistics block. Values as the callers in sta_net_DMModel list them
+    /// (ModelBase, Nodes/Funcs).
     /// </summary>
     public enum BlockStatsType : int {
         

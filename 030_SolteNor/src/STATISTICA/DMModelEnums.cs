@@ -1,6 +1,6 @@
 namespace STATISTICA
 {
-    // Enums named by sta_net_DMModel (034) that no copy of the type library holds; members are the
+    // Enums named by sta_net_DMModel; members are the
     // names its callers use, values not confirmed by the type library.
     public enum MethodOfSubSampling
     {

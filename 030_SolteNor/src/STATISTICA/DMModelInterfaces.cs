@@ -2,7 +2,7 @@ namespace STATISTICA
 {
     using System.Runtime.InteropServices;
 
-    // Host interfaces and enums named by sta_net_DMModel (034) that no copy of the type library holds.
+    // Host interfaces and enums named by sta_net_DMModel.
     // Their GUIDs and DispIds are not known, so they are plain dispatch interfaces; members are those the
     // callers use, values not confirmed by the type library.
 
@@ -10,7 +10,7 @@ namespace STATISTICA
     public interface BoxPlot3D
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic DependentVariable { get; set; }
         dynamic Intervals { get; set; }
         dynamic GraphType { get; set; }
@@ -32,7 +32,7 @@ namespace STATISTICA
     public interface RangePlot3D
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic RangeValueMode { get; set; }
@@ -46,7 +46,7 @@ namespace STATISTICA
     public interface ScatterWithBox
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic BoxGraphType { get; set; }
         dynamic ScatterPlotFitType { get; set; }
@@ -78,7 +78,7 @@ namespace STATISTICA
     public interface PieChart
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Intervals { get; set; }
         dynamic CategoryOne { get; set; }
         dynamic CategoryTwo { get; set; }
@@ -100,7 +100,7 @@ namespace STATISTICA
     public interface QuantileQuantilePlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic CategoryTwo { get; set; }
         dynamic GraphStyle { get; set; }
         dynamic DocumentStyle { get; set; }
@@ -132,7 +132,7 @@ namespace STATISTICA
     public interface ParallelCoordinatePlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic Normalize { get; set; }
         dynamic DisplayTargetValues { get; set; }
@@ -160,7 +160,7 @@ namespace STATISTICA
     public interface MissingDataRangePlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic CategoryOne { get; set; }
@@ -178,7 +178,7 @@ namespace STATISTICA
     public interface XYZPlot3D
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic FitType { get; set; }
         dynamic ShowRawDataPoints { get; set; }
@@ -225,7 +225,7 @@ namespace STATISTICA
     public interface TernaryPlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic CategoryOne { get; set; }
         dynamic GraphType { get; set; }
@@ -247,7 +247,7 @@ namespace STATISTICA
     public interface VariabilityPlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic DependentVariable { get; set; }
         dynamic GroupingVariables { get; set; }
         dynamic Type { get; set; }
@@ -279,7 +279,7 @@ namespace STATISTICA
     public interface ScatterWithHistogram
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic IntervalsX { get; set; }
         dynamic IntervalsY { get; set; }
         dynamic ScatterPlotFitType { get; set; }
@@ -310,7 +310,7 @@ namespace STATISTICA
     public interface RangePlot2D
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic FitType { get; set; }
@@ -327,7 +327,7 @@ namespace STATISTICA
     public interface PlotAxisOptions
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic set_AxisType(object p1 = null, object p2 = null);
     }
 
@@ -335,7 +335,7 @@ namespace STATISTICA
     public interface NamedProperty
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Name { get; set; }
         dynamic Value { get; set; }
     }
@@ -344,7 +344,7 @@ namespace STATISTICA
     public interface MatrixPlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic FitType { get; set; }
@@ -374,7 +374,7 @@ namespace STATISTICA
     public interface BarColumnPlot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic set_RefLine(object p1 = null, object p2 = null);
@@ -389,7 +389,7 @@ namespace STATISTICA
     public interface Bagplot
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Variables { get; set; }
         dynamic GraphType { get; set; }
         dynamic Ellipse { get; set; }
@@ -414,7 +414,7 @@ namespace STATISTICA
     public interface InputSpreadsheetEx
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic AnalyzeSelectionConditions(object p1 = null, object p2 = null, object p3 = null, object p4 = null);
     }
 
@@ -422,7 +422,7 @@ namespace STATISTICA
     public interface _IQuerySpreadsheet
     {
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Execute(object p1 = null, object p2 = null);
         bool Edit(object input, string query, string layoutData, bool useActiveQueryBuilder, int hwndParent, out string newQuery, out string newLayoutData);
     }

@@ -5,7 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
     /// <summary>
     /// Values are positional from zero, so the order must match the host's type library and new
     /// members may only go at the end.
@@ -14,12 +13,12 @@ namespace STATISTICA
     {
         scSTA, scSTG, scSTR, scSTW, scSMX, scSTA5, scXLS, scXLSX, scDBF, scPOR, scWK1, scWK3, scWQ1, scTXT, scHTML, scRTF,
         scXML, scBMP, scJPG, scPNG, scWMF, scGIF, scXMLVerbose, scXMLOld, scEMF, scTIFF, scXMLVerbose2, scSVG, scSTACompressed, scSTACompressedBase64, scYAML,
-        // the names 002 (stat.exe) uses
+        // the names stat.exe uses
         png = scPNG, svg = scSVG,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         ftGraphBMP = scBMP,
         ftColumnsInCol = 31,
-        // the names 023 (Weight of Evidence) uses: a spreadsheet's serialized content, its plain text and a PNG
+        // the names the Weight of Evidence solution uses: a spreadsheet's serialized content, its plain text and a PNG
         wjournal = scSTACompressedBase64, SERIAL_STRING = scSTACompressedBase64, Psp = scSTACompressedBase64,
         fsPlainText = scTXT, CSVText = scTXT, ffIMAGE_PNG = scPNG,
         // names used by sta_net_DMModel; values not confirmed by the type library

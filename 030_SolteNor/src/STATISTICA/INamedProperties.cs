@@ -56,7 +56,7 @@ namespace STATISTICA
         [DispId(1610743816)]
         void CopyTo([In, MarshalAs(UnmanagedType.Interface)] NamedProperties p);
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic get_Count();
     }
 }

@@ -26,7 +26,7 @@ namespace STATISTICA
         [DispId(1610743842)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _Spreadsheet Run([In] bool InPlace, [In] bool RemoveFlaggedVariables);
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747100)]
         InputSpreadsheet Spreadsheet { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] set; }
 
@@ -48,7 +48,7 @@ namespace STATISTICA
         [DispId(1610747106)]
         bool WhiteSpaceAsMD { [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747106)] set; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic useSelectionConditions { get; set; }
         dynamic set_SelectionConditionIncludeExpression(object p1 = null);
         dynamic set_SelectionConditionIncludeList(object p1 = null);

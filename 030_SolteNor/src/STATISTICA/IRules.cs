@@ -48,8 +48,8 @@ namespace STATISTICA
         [DispId(1610743854)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDependencyReport([In] bool IncludeNestedDependencies);
-        // Called by 009 (SYRANIX): the rules text and the enterprise paths it references. DispIds are
-        // not known from these files.
+        // Called by SYRANIX: the rules text and the enterprise paths it references. DispIds are
+        // not confirmed.
         [DispId(1610743860)]
         string Rules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743860)] set; }
         [DispId(1610743861)]
@@ -58,11 +58,11 @@ namespace STATISTICA
         object ReferencedModels { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743862)] get; }
         [DispId(1610743863)]
         object ReferencedRules { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743863)] get; }
-        // Called by 023 (Weight of Evidence): the data the rules node reads; its DispId is not known from these files.
+        // Called by the Weight of Evidence solution: the data the rules node reads; its DispId is not confirmed.
         [DispId(1610743864)]
         object DataSource { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743864)] set; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic RulesXML { get; set; }
         dynamic TraceXML { get; set; }
         dynamic TraceWorkbook { get; set; }
@@ -82,7 +82,7 @@ namespace STATISTICA
         dynamic OutputErrorVariable { get; set; }
         dynamic MaxErrorCount { get; set; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic get_OutputVariables();
     }
 }

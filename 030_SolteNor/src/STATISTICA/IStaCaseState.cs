@@ -25,7 +25,7 @@ namespace STATISTICA
         [DispId(1610743824)]
         void Disconnect();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Off { get; set; }
     }
 }

@@ -214,7 +214,7 @@ namespace STATISTICA
         scVDataNumberOfTextLabels,
         scVDataVariableMissingData,
         scVDataTextLabelMaxLength,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         visCategories,
     }
 

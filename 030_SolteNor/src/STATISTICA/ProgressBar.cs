@@ -5,7 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
     [ComImport]
     [Guid("C9E2A059-3D45-11D4-9FF4-00C04FA0D540")]
     public interface ProgressBar : _ProgressBar

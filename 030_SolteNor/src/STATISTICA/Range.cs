@@ -6,7 +6,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
     /// <summary>
     /// Value is the default member with DISPID 0, so an indexer-style read or write on a cell range
     /// goes through Value.
@@ -51,8 +50,7 @@ namespace STATISTICA
         [DispId(1610743895)]
         void AutoFit();
 
-        // Font and RawData are called by 039_Statistica (SBDF) and stand in no copy; their DispIds
-        // are not known from any copy and were taken from the unused ones after Text.
+        // Font and RawData are called by Statistica.Spotfire (SBDF); their DispIds are not confirmed.
         [DispId(1610743811)]
         StaFont Font
         {
@@ -79,7 +77,7 @@ namespace STATISTICA
             [param: MarshalAs(UnmanagedType.Struct)]
             set;
         }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747040)]
         void ApplyFormat([In, MarshalAs(UnmanagedType.BStr)] string Format);
@@ -98,7 +96,7 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_CellValue([In] int CaseNo, [In] int VarNo);
 
-        // Called by the Reporting Table (031); their DispIds are not known from these files.
+        // Called by the Reporting Table; their DispIds are not confirmed.
         /// <summary>Applies the parts a format includes to every cell of the range.</summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747044)]
@@ -118,16 +116,16 @@ namespace STATISTICA
         [DispId(1610747051)]
         string NumberFormat { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747051)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610747051)] set; }
 
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610747100)]
         double ColumnWidth { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747100)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747100)] set; }
 
-        // Called by 023 (Weight of Evidence); its DispId is not known from these files.
+        // Called by the Weight of Evidence solution; its DispId is not confirmed.
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610747102)]
         void Select();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic HorizontalAlignment { get; set; }
         dynamic AddToMarked();
         dynamic RemoveFromMarked();

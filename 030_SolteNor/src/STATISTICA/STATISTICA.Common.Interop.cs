@@ -17,7 +17,7 @@ namespace STATISTICA
     {
         scRandomSamplingPercentOfCases = 0,
         scRandomSamplingApproximateNumberOfCases = 1,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         Percent = scRandomSamplingPercentOfCases,
         STS_PERCENTAGE = scRandomSamplingPercentOfCases,
         RSCOUNTEXACTSAMPLE = 2,

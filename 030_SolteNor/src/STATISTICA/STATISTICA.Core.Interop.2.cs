@@ -222,7 +222,7 @@ namespace STATISTICA
         scLeftPercent,
         scLeftPercentRightNumber,
         scLeftNumberRightPercent,
-        // named by the graph node view models (048)
+        // named by the graph node view models
         YAXIS_FREQUENCY,
         YAXIS_PERCENT,
         YAXIS_PROBABILITY,
@@ -231,7 +231,7 @@ namespace STATISTICA
         Percentages,
         Fraction_Probability,
         Show_fitted_frequency_counts,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         THYO_Density,
         // names used by sta_net_DMModel; values not confirmed by the type library
         SAME_RANGE_FOR_ALL_OUTPUT_PAGES = 13,

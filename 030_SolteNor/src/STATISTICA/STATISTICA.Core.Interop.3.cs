@@ -174,10 +174,10 @@ namespace STATISTICA
             [param: In, MarshalAs(UnmanagedType.Interface)]
             set;
         }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747090)]
         public virtual extern bool IsDeployment { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747090)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747090)] set; }
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610747091)]
         public virtual extern string ContinuousDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] set; }
         [DispId(1610747092)]

@@ -178,7 +178,7 @@ public enum PlotMarkerType {
 public enum PlotOrientation {
     scAxisStandard = 0,
     scAxisReverse = 1,
-    // named by the graph node view models (048)
+    // named by the graph node view models
     PlotVertical = 2,
     PlotHorizontal = 3,
     // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
@@ -415,7 +415,7 @@ public enum PositionOfTitle {
     scTitleTop = 1,
     scTitleLeft = 2,
     scTitleRight = 3,
-    // named by the graph node view models (048)
+    // named by the graph node view models
     PositionInternalLeft = 4,
     PositionExternal = 5,
     PositionInternalCenter = 6,
@@ -1063,7 +1063,7 @@ public class ProcessMDClass : IProcessMD, ProcessMD {
     [DispId(1610743842)]
     public extern virtual _Spreadsheet Run([In] bool InPlace,
         [In] bool RemoveFlaggedVariables);
-    // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+    // Called by the Data Miner Recipe; its DispId is not confirmed.
     [DispId(1610747100)]
     public virtual extern InputSpreadsheet Spreadsheet { [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] set; }
     [DispId(1610747101)]

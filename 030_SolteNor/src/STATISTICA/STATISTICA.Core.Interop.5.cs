@@ -573,7 +573,7 @@ namespace STATISTICA
         scSortOptionAscending,
 
         scSortOptionDescending,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         SortColumn = scSortOptionAscending
     }
     

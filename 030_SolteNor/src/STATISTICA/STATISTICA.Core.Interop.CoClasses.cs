@@ -97,7 +97,7 @@ namespace STATISTICA
     {
     }
 
-    // The spreadsheet coclass, which 003 (SparkEngine) creates with `new Spreadsheet()`; only its class ID.
+    // The spreadsheet coclass, which SparkEngine creates with `new Spreadsheet()`; only its class ID.
     [ComImport, Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class SpreadsheetClass
     {

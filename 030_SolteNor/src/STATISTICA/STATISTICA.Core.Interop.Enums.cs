@@ -4,12 +4,12 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Enumerations that this library's interfaces use and that no decompiled copy holds. Only the
-    // members named in these files are known; each gets the next value from zero.
+    // Enumerations that this library's interfaces use. Their values are not confirmed: each member
+    // gets the next value from zero.
 
     public enum AnalysisOutputResponse
     {
-        // the one value 002 (stat.exe) uses: the host routes the output as usual
+        // the one value stat.exe uses: the host routes the output as usual
         scOutputResponseDefault = 0,
     }
 
@@ -28,7 +28,7 @@ namespace STATISTICA
     public enum CaseNamesTransfer
     {
         scTransferFromCase,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         xfrStringsForFirstInfoStringForCase,
     }
 
@@ -59,12 +59,12 @@ namespace STATISTICA
     public enum MeasurementType
     {
         scMeasureTypeUnspecified,
-        // Called by 016 (Data Miner Recipe); their values are not known from any copy.
+        // Called by the Data Miner Recipe; their values are not confirmed.
         mtContinuous = 1,
         mtCategorical = 2,
-        // named by the node view models (048)
+        // named by the node view models
         Any = 3,
-        // Called by the Reporting Table (031); their values are not known from any copy.
+        // Called by the Reporting Table; their values are not confirmed.
         mtNominal = 4,
         mtOrdinal = 5,
         mtScalar = 6,
@@ -155,13 +155,13 @@ namespace STATISTICA
 
     public enum SpreadsheetDisplayType
     {
-        // Called by 039_Statistica (CompareSBDF); its value is not known from any copy.
+        // Called by CompareSBDF; its value is not confirmed.
         scDisplayVariableLongNames,
-        // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+        // Called by the Data Miner Recipe; its value is not confirmed.
         Autofit,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         SDT_ValuesAndEffects,
-        // Called by the Reporting Table (031); their values are not known from any copy.
+        // Called by the Reporting Table; their values are not confirmed.
         AutoExpandCases,
         InfoBox,
         AutoLabels,
@@ -183,7 +183,7 @@ namespace STATISTICA
 
     public enum SpreadsheetLockType
     {
-        // Called by 016 (Data Miner Recipe); their values are not known from any copy.
+        // Called by the Data Miner Recipe; their values are not confirmed.
         sprLCKReadOnly = 1,
         slDataCasesWithLongNames = 2
     }
@@ -194,7 +194,7 @@ namespace STATISTICA
 
     public enum TypeFitDistConfBandsLevel
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         CBL999 = 0,
         CBL90 = 1,
         CBL95 = 2,
@@ -229,7 +229,7 @@ namespace STATISTICA
 
     public enum TypeOf3DRawDataPlot
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         kTypeOf3DRawDataPlot_XYXYMatrix = 0,
         kTypeOf3DRawDataPlot_SpaceRotation = 1,
         kTypeOf3DRawDataPlot_Whirler = 2,
@@ -258,7 +258,7 @@ namespace STATISTICA
 
     public enum TypeOfDistribution
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         Normal = 0,
         Beta = 1,
         Exponential = 2,
@@ -328,7 +328,7 @@ namespace STATISTICA
 
     public enum TypeOfFit
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         toSplineCubic = 0,
         toLinear = 1,
         toExponential = 2,
@@ -423,7 +423,7 @@ namespace STATISTICA
         Fit4PointPolynomial = 91,
         FitExponential = 92,
         NegativeExponentialWeightedLeastSquares = 93,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         RegressionStraightLine = toLinear,
         sctpPljlsMltQdrtcCbc = toLinear,
         tfStreamLine = toLinear,
@@ -528,9 +528,9 @@ namespace STATISTICA
 
     public enum TypeOfHistogram
     {
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         THT_GeneralHistogram,
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         OneVar,
         TwoVars,
         Matrix,
@@ -543,7 +543,7 @@ namespace STATISTICA
 
     public enum TypeOfHistogramFit
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         FIT_NONE = 0,
         FIT_NORMAL = 1,
         FIT_GAMMA = 2,
@@ -576,7 +576,7 @@ namespace STATISTICA
         LogNormal = 29,
         Weibull = 30,
         GaussKernel = 31,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         THF_Normal = FIT_NORMAL,
         hgrmNone = FIT_NONE,
         hgrmN2MaximumLikelihoodWeib = FIT_WEIBULL,
@@ -620,9 +620,9 @@ namespace STATISTICA
 
     public enum TypeOfHistogramShowing
     {
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         THS_Separately,
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         FrequencyCounts,
         PercentCounts,
         FractionOrProbability,
@@ -639,7 +639,7 @@ namespace STATISTICA
 
     public enum TypeOfIcon
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         se_avL = 0,
         se_avM = 1,
         se_avS = 2,
@@ -677,7 +677,7 @@ namespace STATISTICA
 
     public enum TypeOfLinePlot
     {
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         ltLines2D,
         ltProfilesOfMeans2D,
         ltProfilesOfVariables2D,
@@ -688,7 +688,7 @@ namespace STATISTICA
 
     public enum TypeOfScatterPlot
     {
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         Regular,
         Multiple,
         Double_Y,
@@ -716,7 +716,7 @@ namespace STATISTICA
 
     public enum TypeOfSequentialStackedPlot
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         TYPESTACK_EVENT = 0,
         TYPESTACK_MATRIX = 1,
         TYPESTACK_LINE = 2,
@@ -736,7 +736,7 @@ namespace STATISTICA
 
     public enum TypeOfSubset
     {
-        // named by the graph node view models (048)
+        // named by the graph node view models
         TOS_String = 0,
         TOS_Expression = 1,
         TOS_CasString = 2,
@@ -880,7 +880,7 @@ namespace STATISTICA
 
     public enum TypeProbabilityPlot
     {
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         NormalProbabilityPlot,
         HalfNormalProbabilityPlot,
         DetrendedNormalProbabilityPlot,
@@ -896,7 +896,7 @@ namespace STATISTICA
 
     public enum WorkbookLockUILevel
     {
-        // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+        // Called by the Data Miner Recipe; its value is not confirmed.
         wbLockUIUp
     }
 }

@@ -1,8 +1,7 @@
 namespace STATISTICA
 {
-    // Graph enumerations that the graph node view models (048) use and that no decompiled copy holds.
-    // Only the member names those files use are known; each gets the next value from zero. The
-    // view models store the value, map it to a list index and write it to their XML.
+    // Graph enumerations that the graph node view models use. Their values are not confirmed: each
+    // member gets the next value from zero. The view models store the value, map it to a list index and write it to their XML.
 
     public enum TypeBoundaryDef
     {
@@ -909,7 +908,7 @@ namespace STATISTICA
         Box_By_Whisker = 18,
         Bar_And_Whisker = 19,
         Whisker_And_Box = 20,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         boxPlotClassic = 21,
         // names used by sta_net_DMModel; values not confirmed by the type library
         boxPlot1 = 22,
@@ -1489,13 +1488,12 @@ namespace STATISTICA
 
 namespace STATISTICA
 {
-    // Case weight source of an analysis, as the node view models (048) name it; values not known
-    // from any copy.
+    // Case weight source of an analysis, as the node view models name it; values not confirmed.
     public enum CaseWeightSource
     {
         CWS_Analysis = 0,
         CWS_SpreadSheet = 1,
-        // named by 023 (Weight of Evidence): no case weights; value not known from any copy
+        // named by the Weight of Evidence solution: no case weights; value not confirmed
         CaseWeightSourceDisable = 2,
         // names used by sta_net_DMModel; values not confirmed by the type library
         FromWeight = 3,

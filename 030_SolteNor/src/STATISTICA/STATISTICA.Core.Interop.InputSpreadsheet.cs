@@ -630,7 +630,7 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool TryGetDateValue([In] int CaseNo, [In] int VarNo, [MarshalAs(UnmanagedType.Struct)] out object DateValue);
 
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610743900)]
         string FileName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743900)] get; }
 
@@ -659,7 +659,7 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object VariablesDelete([In][MarshalAs(UnmanagedType.Struct)] object From, [In][MarshalAs(UnmanagedType.Struct)] object To);
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic SubsetEx2(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null, object p8 = null);
         dynamic VariableNames { get; set; }
     }

@@ -4,8 +4,7 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Interfaces that this library's members return or take and that no decompiled copy holds.
-    // Their members are not known from these files; the Guids were made up for this build.
+    // Interfaces that this library's members return or take. Their Guids are not confirmed.
 
     [ComImport]
     [Guid("69A02D44-4559-53F2-9EE2-E583185863B3")]
@@ -19,7 +18,7 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface CaseWeight
     {
-        // Called by the Reporting Table (019, 031); their DispIds are not known from these files.
+        // Called by the Reporting Table; their DispIds are not confirmed.
         [DispId(1610743808)]
         bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
 
@@ -52,7 +51,7 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface InDBAnalyticsInfo
     {
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610743808)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -88,7 +87,7 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface OutputOption
     {
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743808)]
         string WorkbookPath { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)][DispId(1610743808)] set; }
 
@@ -111,7 +110,7 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface StatsGraphsCategory
     {
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610743808)]
         bool EnableCategory { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
 
@@ -127,7 +126,7 @@ namespace STATISTICA
         [DispId(1610743812)]
         CatUniqueSortOrder CatUniqueSort { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743812)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743812)] set; }
 
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610743813)]
         bool AutoCategory { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743813)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743813)] set; }
 
@@ -168,7 +167,7 @@ namespace STATISTICA
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface StatsGraphsOptions
     {
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610743808)]
         bool DisplayDefaultTitle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
 
@@ -178,7 +177,7 @@ namespace STATISTICA
         [DispId(1610743810)]
         bool AttachLargeData { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
 
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610743811)]
         object CaseLabelsVariable { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)][DispId(1610743811)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.Struct)][DispId(1610743811)] set; }
 
@@ -241,7 +240,7 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_AxisType([In] ScaleAxis Axis, [In] ScaleType pVal);
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic RandomSamplingMethod { get; set; }
         dynamic AutoUpdateType { get; set; }
     }

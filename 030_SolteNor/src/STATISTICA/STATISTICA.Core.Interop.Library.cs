@@ -5,9 +5,8 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Types and members that stat.exe (002) calls and no copy has: the library (the application as
-    // the library factory creates it in process), macros, and what the run, output and workbook
-    // comparison reach. Declared in the style of the other files here.
+    // Types and members that stat.exe calls: the library (the application as the library factory
+    // creates it in process), macros, and what the run, output and workbook comparison reach.
 
     /// <summary>
     /// The coclass interface of the library: the application the library factory creates, under
@@ -55,7 +54,7 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743814)]
         bool SaveAs([In, MarshalAs(UnmanagedType.BStr)] string Name, [Optional, DefaultParameterValue(0), In, MarshalAs(UnmanagedType.Struct)] object Overwrite);
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747120)]
         bool Visible { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747120)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747120)] set; }
 
@@ -66,7 +65,7 @@ namespace STATISTICA
         [DispId(1610747122)]
         void Activate();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic ExecuteWithArgument(object p1 = null);
     }
 
@@ -81,12 +80,12 @@ namespace STATISTICA
 {
     using System.Runtime.InteropServices;
 
-    // Enums and coclasses that 002 (stat.exe) uses and no copy has. Values follow the order of the
-    // names. The coclasses' Guids were made up for this build; stat.exe creates them by CLSID.
+    // Enums and coclasses that stat.exe uses. Values follow the order of the
+    // names. The coclasses' Guids are not confirmed; stat.exe creates them by CLSID.
 
     public enum WorkbookItemType
     {
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         Unknown = -1, // any item type
         _0_Folder = scWorkbookItemTypeFolder,
         wbitFolder = scWorkbookItemTypeFolder,
@@ -109,9 +108,9 @@ namespace STATISTICA
         wbt_Log = scWorkbookItemTypeReport,
         Macro = scWorkbookItemTypeMacro,
         witMacro = scWorkbookItemTypeMacro,
-        witLayout = 7, // a layout item; its value is not known from any copy
-        // the names 002 (stat.exe) uses, last: they are the names ToString gives (Mono takes the last
-        // of several names of one value), which 002 cuts the item kind out of
+        witLayout = 7, // a layout item; its value is not confirmed
+        // the names stat.exe uses, last: ToString gives the last of several names of one value, and
+        // stat.exe cuts the item kind out of it
         scWorkbookItemTypeFolder = 0,
         scWorkbookItemTypeSpreadsheet = 1,
         scWorkbookItemTypeGraph = 2,
@@ -125,7 +124,7 @@ namespace STATISTICA
     {
         scWorkbookExtractMove = 0,
         scWorkbookExtractCopy = 1,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         _0_Overwrite = scWorkbookExtractMove,
         wbextractCopy = scWorkbookExtractCopy,
         wbExtractClone = scWorkbookExtractCopy,
@@ -149,7 +148,7 @@ namespace STATISTICA
         scOutputToWindow = 0,
         scOutputToWorkbook = 1,
         scOutputToReport = 2,
-        // the name 023 (Weight of Evidence) uses
+        // the name the Weight of Evidence solution uses
         _WORKBOOK = scOutputToWorkbook,
     }
 

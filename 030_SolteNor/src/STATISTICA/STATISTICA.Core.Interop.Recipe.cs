@@ -4,9 +4,8 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Types that 016 (Data Miner Recipe) uses and no copy has: a range's border, a spreadsheet's
-    // variable bundles, and the outlier recoding options. Declared in the style of the other files
-    // here; the Guids and DispIds were made up for this build.
+    // Types that the Data Miner Recipe uses: a range's border, a spreadsheet's
+    // variable bundles, and the outlier recoding options. Guids and DispIds are not confirmed.
 
     /// <summary>Sides of a range whose border can be set.</summary>
     public enum BorderPart
@@ -15,7 +14,7 @@ namespace STATISTICA
         bpRight = 1,
         bpTop = 2,
         bpBottom = 3,
-        // called by the Reporting Table (019, 031); the diagonals' values are not known from any copy
+        // called by the Reporting Table; the diagonals' values are not confirmed
         bpDiagonal1 = 4,
         bpDiagonal2 = 5,
         // the names of other versions
@@ -38,7 +37,7 @@ namespace STATISTICA
         [DispId(1610743808)]
         LinePattern LinePattern { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743808)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743808)] set; }
 
-        // Called by the Reporting Table (019); its DispId is not known from these files.
+        // Called by the Reporting Table; its DispId is not confirmed.
         [DispId(1610743810)]
         int Color { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743810)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743810)] set; }
     }

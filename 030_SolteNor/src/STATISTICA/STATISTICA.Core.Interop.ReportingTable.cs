@@ -5,9 +5,8 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Types that the Reporting Table (019, 031) uses and no copy has: the named cell formats of the
-    // application and of its spreadsheet layouts. Declared in the style of the other files here;
-    // the Guids and DispIds were made up for this build.
+    // Types that the Reporting Table uses: the named cell formats of the
+    // application and of its spreadsheet layouts. Guids and DispIds are not confirmed.
 
     /// <summary>Parts of a format that override a cell's own (Format.OverrideParts).</summary>
     [Flags]
@@ -180,7 +179,7 @@ namespace STATISTICA
 {
     /// <summary>
     /// Options of the host's code selection dialog (the Reporting Table's multiple-dichotomy code
-    /// selection, 031); their values are not known from any copy.
+    /// selection); their values are not confirmed.
     /// </summary>
     public enum CodeSelectionOptions
     {

@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// Types of the host that 013 (Stepwise Model Builder) uses and no decompiled copy holds. Their Guids,
-// DispIds and enum values are free ids of this build, not confirmed values of the type library.
+// Types of the host that the Stepwise Model Builder uses. Their Guids, DispIds and enum values are
+// not confirmed.
 namespace STATISTICA
 {
     /// <summary>
-    /// Analysis ids of the general designs run on the current spreadsheet; 013 casts them to
+    /// Analysis ids of the general designs run on the current spreadsheet; the Stepwise Model Builder casts them to
     /// AnalysisIdentifier. Each is given the id of the module that runs that design.
     /// </summary>
     public enum STAIDENT
@@ -17,7 +17,7 @@ namespace STATISTICA
     }
 
     /// <summary>
-    /// What Analysis.Run returns; 013 compares it with 1 elsewhere, the value that means the run
+    /// What Analysis.Run returns; the Stepwise Model Builder compares it with 1 elsewhere, the value that means the run
     /// finished and its results are ready.
     /// </summary>
     public enum CloseStatus
@@ -301,7 +301,7 @@ namespace STATISTICA
         [DispId(1610809346)]
         TypeOfFit FitType { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)] [param: In] set; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic DisplayRSquare { get; set; }
         dynamic DisplayCorrelationAndP { get; set; }
         dynamic DisplayRegressionEquation { get; set; }
@@ -340,7 +340,7 @@ namespace STATISTICA
         [DispId(1610809347)]
         TypeOfBoxPlot GraphType { [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)] [param: In] set; }
 
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610809348)]
         BoxPlotMode BoxMode { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809348)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610809348)] set; }
 
@@ -417,7 +417,7 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_WhiskerCoefficient([In] MidPoint Index, [In] double pVal);
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic MultipleBoxLayout { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 namespace STATISTICA
 {
-    // The types 023 (Weight of Evidence) uses that no copy holds; their values are not known from any copy.
+    // The types the Weight of Evidence solution uses; their values are not confirmed.
 
     /// <summary>
     /// The variable kinds the host's variable selector takes for each list (WoEModel.SelectVariables).

@@ -287,7 +287,7 @@ namespace STATISTICA {
 
         public virtual extern event DocumentHostEvents_OnCloseEventHandler OnClose;
         public virtual extern event DocumentHostEvents_BeforeCloseEventHandler BeforeClose;
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747080)]
         public virtual extern string Pathname { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747080)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -324,7 +324,7 @@ namespace STATISTICA {
         
         scSpreadsheet = 1,
         
-        // the name 002 (stat.exe) uses
+        // the name stat.exe uses
         scDocTypeSpreadsheet = scSpreadsheet,
         
         scGraph = 2,

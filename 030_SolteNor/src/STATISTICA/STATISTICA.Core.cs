@@ -29,7 +29,7 @@ namespace STATISTICA
 		scLine2DPointStyleAuto,
 		scLine2DPointStyleOn,
 		scLine2DPointStyleOff,
-		// named by the graph node view models (048); values not known from any copy
+		// named by the graph node view models; values not confirmed
 		lpMarks,
 		lpLine,
 		lpMarksLine,
@@ -295,10 +295,10 @@ namespace STATISTICA
 		scDottedLine,
 		scDashDotLine,
 		scDashDotDotLine,
-	    // the names of other versions that 016 (Data Miner Recipe) uses
+	    // the names of other versions that the Data Miner Recipe uses
 	    lpContinuous = scSolidThinLine,
 	    lpDash = scDashDotLine,
-	    // the name the Reporting Table (031) uses
+	    // the name the Reporting Table uses
 	    None = scNoLine,
 	    // names used by sta_net_DMModel; values not confirmed by the type library
 	    LinePatternSingle = 8,
@@ -588,7 +588,7 @@ namespace STATISTICA
 		scRecodeMDToMode,
 		scFlagMD,
 		scRecodeMDToValueAndFlag,
-	    // Called by 016 (Data Miner Recipe); its value is not known from any copy.
+	    // Called by the Data Miner Recipe; its value is not confirmed.
 	    mdSetUserMissingCodes = 7,
 	    // names used by sta_net_DMModel; values not confirmed by the type library
 	    MDR_SETPROPORTIONS = 8,

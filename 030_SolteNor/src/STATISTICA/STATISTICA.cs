@@ -76,7 +76,7 @@ public enum SpreadsheetSortType
 {
 	scSortByNumeric,
 	scSortByText,
-    // the names of other versions that 016 (Data Miner Recipe) uses
+    // the names of other versions that the Data Miner Recipe uses
     AscendingFromTopToBottom = scSortByNumeric
 }
 
@@ -114,7 +114,7 @@ public enum SpreadsheetType2
 	scMergeDelete,
 	scMergeCartesian,
 	scMergeAbort,
-	// named by 013 (Stepwise Model Builder); values not confirmed
+	// named by the Stepwise Model Builder; values not confirmed
 	InputSpreadsheet = 4,
 	tpInput = InputSpreadsheet,
 	// names used by sta_net_DMModel; values not confirmed by the type library
@@ -223,15 +223,15 @@ public class StaDocCollectionClass : _StaDocCollection, StaDocCollection, IEnume
 	[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 	public virtual extern IEnumerator GetEnumerator();
 
-	// Called by 023 (Weight of Evidence); see _StaDocCollection.
+	// Called by the Weight of Evidence solution; see _StaDocCollection.
 	[DispId(0x60020008)]
 	public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(0x60020008)] get; }
 
-	// Called by the Reporting Table (031); see _StaDocCollection.
+	// Called by the Reporting Table; see _StaDocCollection.
 	[DispId(0x60020009)]
 	public virtual extern StaDocuments Spreadsheets { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009)] get; }
 
-	// Called by 034 (DataMiner node models); see _StaDocCollection.
+	// Called by the DataMiner node models; see _StaDocCollection.
 	[DispId(0)]
 	public virtual extern object this[[In] int Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(0)] get; }
 }

@@ -1,9 +1,9 @@
 namespace STATISTICA
 {
     /// <summary>
-    /// Host enums that the spreadsheet library's events (011_StaSpreadsheetLib,
+    /// Host enums that the spreadsheet library's events (StaSpreadsheetLib,
     /// SpreadsheetEvents_BeforeAddToWorkbook / _BeforeStructureChange / _StructureChanged) take
-    /// as arguments. Only the types are used; no copy here lists their values.
+    /// as arguments. Only the types are used; their values are not confirmed.
     /// </summary>
     public enum WorkbookInsertOption
     {

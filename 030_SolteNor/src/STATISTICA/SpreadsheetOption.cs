@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [Guid("C9E2A023-3D45-11D4-9FF4-00C04FA0D540")]
     [ComImport]
     public interface SpreadsheetOption
@@ -23,16 +21,16 @@ namespace STATISTICA
         set;
       }
 
-      // Called by 006 (STATISTICA.DatabaseHelper); its DispId is not known here.
+      // Called by STATISTICA.DatabaseHelper; its DispId is not confirmed.
       bool UseExcelJulianDate
       {
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
       }
-      // Called by 002 (stat.exe); its DispId is not known from these files.
+      // Called by stat.exe; its DispId is not confirmed.
       [DispId(1610743850)]
       TextEncoding DefaultTextEncoding { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743850)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743850)] set; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747033)]
         bool LoggingEnabled { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747033)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747033)] set; }
 

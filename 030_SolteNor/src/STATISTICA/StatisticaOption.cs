@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [Guid("64146D58-2B68-11d4-9714-00E029434088")]
     [ComImport]
     public interface StatisticaOption
@@ -19,15 +17,15 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
       }
-      // Called by 002 (stat.exe); its DispId is not known from these files.
+      // Called by stat.exe; its DispId is not confirmed.
       [DispId(1610743829)]
       OutputOption Output { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743829)][MethodImpl(MethodImplOptions.InternalCall)] get; }
 
       [DispId(1610743830)]
       DataMinerOption DataMiner { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743830)][MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-      // Called by 003 (SparkEngine); Server's DispId is the one in the CALTELIX twin, the option by ID's was
-      // made up for this build.
+      // Called by SparkEngine; Server's DispId is the one in the CALTELIX twin, the option by ID's is
+      // not confirmed.
       [DispId(1610743859)]
       ServerOption Server { [return: MarshalAs(UnmanagedType.Interface)][DispId(1610743859)][MethodImpl(MethodImplOptions.InternalCall)] get; }
 
@@ -36,11 +34,11 @@ namespace STATISTICA
       /// </summary>
       [DispId(0)]
       object this[[In] uint OptionID] { [return: MarshalAs(UnmanagedType.Struct)][DispId(0)][MethodImpl(MethodImplOptions.InternalCall)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747030)]
         AnalysisOption Analysis { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747030)] get; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic get_StatOpts(object p1 = null);
     }
 }

@@ -5,7 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 021_Statistica; 021_Statistica held the fullest one.
 
     /// <summary>
     /// The numeric values must match the application's own enumeration, because they pass through
@@ -21,15 +20,15 @@ namespace STATISTICA
         scInteger = 2,
 
         scByte = 3,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         Real = scDouble,
         vt_Numeric = scDouble,
         StringData = scText,
         Integer = scInteger,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         VTNUMERIC = scDouble,
         svReal = scDouble,
-        // the name 023 (Weight of Evidence) uses
+        // the name the Weight of Evidence solution uses
         textColumn = scText,
         // names used by sta_net_DMModel: the same types as above; the four without one, values not confirmed
         vtLong = scInteger,

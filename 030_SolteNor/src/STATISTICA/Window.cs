@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [Guid("C9E2A01B-3D45-11D4-9FF4-00C04FA0D540")]
     [ComImport]
     public interface Window
@@ -22,7 +20,7 @@ namespace STATISTICA
         [return: MarshalAs(UnmanagedType.IDispatch)]
         get;
       }
-      // Called by 002 (stat.exe); its DispId is not known from these files.
+      // Called by stat.exe; its DispId is not confirmed.
       [DispId(1610743860)]
       DocumentType Type { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743860)] get; }
 
@@ -34,10 +32,10 @@ namespace STATISTICA
       [DispId(1610743862)]
       [return: MarshalAs(UnmanagedType.IDispatch)]
       object Clone();
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747110)]
         int Handle { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747110)] get; }
-        // Called by 014 (WorkspacePub) to centre its dialogs on the window; their DispIds are not known from these files.
+        // Called by WorkspacePub to centre its dialogs on the window; their DispIds are not confirmed.
         [DispId(1610747111)]
         int Left { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747111)] get; }
         [DispId(1610747112)]

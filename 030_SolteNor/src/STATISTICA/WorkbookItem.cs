@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [Guid("C9E2A016-3D45-11D4-9FF4-00C04FA0D540")]
     [ComImport]
     public interface WorkbookItem
@@ -36,7 +34,7 @@ namespace STATISTICA
       [DispId(1610743816)]
       [MethodImpl(MethodImplOptions.InternalCall)]
       void Select([In] bool SelectItem = true, [In] STATISTICA.WorkbookSelectionMode Mode = STATISTICA.WorkbookSelectionMode.scWorkbookSelectSingle);
-      // Called by 002 (stat.exe); its DispId is not known from these files.
+      // Called by stat.exe; its DispId is not confirmed.
       [DispId(1610743820)]
       WorkbookItemType Type { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743820)] get; }
 
@@ -57,7 +55,7 @@ namespace STATISTICA
       [MethodImpl(MethodImplOptions.InternalCall)]
       [return: MarshalAs(UnmanagedType.IDispatch)]
       object Extract([In] WorkbookExtractOptions Options);
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747070)]
         WorkbookItem Parent { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747070)] get; }
 

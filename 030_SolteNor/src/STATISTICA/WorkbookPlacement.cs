@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     /// <summary>
     /// Values are implicit and run 0 to 4 in declaration order. Inserting or reordering members
     /// shifts the numbers the server receives.
@@ -18,13 +16,13 @@ namespace STATISTICA
       scWorkbookPreviousSibling,
       scWorkbookNextSibling,
       scWorkbookDefaultPlacement, // 0x00000004
-      // the names of other versions that 002 (stat.exe) uses
+      // the names of other versions that stat.exe uses
       scWorkbookPlacementAsFirstChild = scWorkbookFirstChild,
       scWorkbookPlacementAsLastChild = scWorkbookLastChild,
       wpInsideFirstElement = scWorkbookFirstChild,
       wpInsideLastElement = scWorkbookLastChild,
       wpAfter = scWorkbookNextSibling,
-        // the names of other versions that 016 (Data Miner Recipe) uses
+        // the names of other versions that the Data Miner Recipe uses
         atFirst = scWorkbookFirstChild,
         wbInsertInside = scWorkbookLastChild,
         wbInsertAbove = scWorkbookPreviousSibling,

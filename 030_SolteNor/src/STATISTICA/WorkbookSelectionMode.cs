@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     /// <summary>
     /// Implicit values 0 to 2. scWorkbookSelectSingle is 0, which is why it can serve as the
     /// compile-time default in WorkbookItem.Select.

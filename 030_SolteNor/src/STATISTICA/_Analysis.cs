@@ -5,14 +5,13 @@ namespace STATISTICA
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Default interface of AnalysisClass; no decompiled copy holds it, so it carries the
-    /// members that the coclass declares. The Guid was made up for this build.
+    /// Default interface of AnalysisClass: the members that the coclass declares. The Guid is not
+    /// confirmed.
     /// </summary>
     [ComImport]
     [Guid("313F87C2-25FE-51B4-8286-7B25BB29596E")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    // Dual, as its type library says (the default); said outright, Mono hands back the host's own
-    // object for an _Analysis a native library returns (the Reporting Table's AnalysisFromGUID, 031).
+    // Dual, as its type library says (the default).
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface _Analysis
     {
@@ -31,7 +30,7 @@ namespace STATISTICA
         [DispId(1610743844)]
         void ClearSavedOutputs();
 
-        // Called by 041 (ProductTraceabilityLib); DispIds are free ids, not known from these files.
+        // Called by ProductTraceabilityLib; DispIds not confirmed.
         [DispId(1610743808)]
         Application Application { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743808)] get; }
 
@@ -44,7 +43,7 @@ namespace STATISTICA
         [DispId(1610743840)]
         AnalysisOption AnalysisOption { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743840)] get; }
 
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610743850)]
         object DataFile { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743850)] get; }
 
@@ -66,7 +65,7 @@ namespace STATISTICA
         [DispId(1610743854)]
         int ExecuteNoRecording();
 
-        // Called by 023 (Weight of Evidence); DispIds are free ids, not known from these files.
+        // Called by the Weight of Evidence solution; DispIds not confirmed.
         [DispId(1610743860)]
         OutputOption OutputOption { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743860)] get; }
 
@@ -76,7 +75,7 @@ namespace STATISTICA
         [DispId(1610743862)]
         CaseWeightSource CaseWeightSource { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743862)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743862)] set; }
 
-        // Called by the Reporting Table (031); DispIds are free ids, not known from these files.
+        // Called by the Reporting Table; DispIds not confirmed.
         [DispId(1610743870)]
         string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743870)] get; }
 

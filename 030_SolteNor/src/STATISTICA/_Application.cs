@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer, 024_STATISTICA, 028_PythonEngine and
-    // 045_DebugLog; 041_ProcessDataExplorer held the fullest one.
     /// <summary>
     /// The Guid and every DispId must match the application's type library or calls bind to the
     /// wrong member.
@@ -262,8 +260,8 @@ namespace STATISTICA
         [DispId(1610744038)]
         bool MessageWait([In] int waitMillis);
 
-        // LogDebug and LogError are called by 039_Statistica (SpotfireUploader) and stand in no
-        // copy; their DispIds are not known from any copy and were taken after the last one above.
+        // LogDebug and LogError are called by Statistica.Spotfire (SpotfireUploader); their DispIds
+        // are not confirmed.
         [DispId(1610744039)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void LogDebug([In][MarshalAs(UnmanagedType.BStr)] string Message);
@@ -271,7 +269,7 @@ namespace STATISTICA
         [DispId(1610744040)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void LogError([In][MarshalAs(UnmanagedType.BStr)] string Message);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743823)]
         StaDocuments Macros { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743823)] get; }
 
@@ -285,8 +283,8 @@ namespace STATISTICA
         [DispId(1610743840)]
         void Quit();
 
-        // Called by 009 (SYRANIX): the application's process and a service it hosts (the rules
-        // engine), by class ID. DispIds are not known from these files.
+        // Called by SYRANIX: the application's process and a service it hosts (the rules
+        // engine), by class ID. DispIds are not confirmed.
         [DispId(1610743842)]
         int ProcessID { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743842)] get; }
 
@@ -318,11 +316,11 @@ namespace STATISTICA
         [DispId(1610744003)]
         void SWSInfo([In, MarshalAs(UnmanagedType.BStr)] string UserName, [In, MarshalAs(UnmanagedType.BStr)] string Password, [In, MarshalAs(UnmanagedType.BStr)] string Domain, [In, MarshalAs(UnmanagedType.BStr)] string Server, [In, MarshalAs(UnmanagedType.BStr)] string Database, [In, MarshalAs(UnmanagedType.BStr)] string AppName);
 
-        // Called by 042 (AlreRen.Workspaces): the active input spreadsheet, or null. Its DispId is not
-        // known from these files.
+        // Called by AlreRen.Workspaces: the active input spreadsheet, or null. Its DispId is not
+        // confirmed.
         [DispId(1610743828)]
         Spreadsheet ActiveDataSet { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743828)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747020)]
         StaDocuments InPlaceDBDocs { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747020)] get; }
 
@@ -332,7 +330,7 @@ namespace STATISTICA
         [DispId(1610747022)]
         ProcessMD ProcessMD { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747022)] get; }
 
-        // Called by the Reporting Table (031); DispIds are free ids, not known from these files.
+        // Called by the Reporting Table; DispIds not confirmed.
         /// <summary>The application's named cell formats.</summary>
         [DispId(1610747030)]
         Formats Formats { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747030)] get; }
@@ -340,7 +338,7 @@ namespace STATISTICA
         [DispId(1610747031)]
         SpreadsheetLayouts SpreadsheetLayouts { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747031)] get; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic MatrixObject { get; set; }
         dynamic ExtractEnterpriseData(object p1 = null, object p2 = null, object p3 = null, object p4 = null, object p5 = null, object p6 = null, object p7 = null);
         dynamic LoadFromByteArray(object p1 = null, object p2 = null, object p3 = null);

@@ -44,7 +44,7 @@ namespace STATISTICA
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(0x60020014)]
 		void Synchronize();
-	    // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+	    // Called by the Data Miner Recipe; its DispId is not confirmed.
 	    [DispId(1610747080)]
 	    string Pathname { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747080)] get; }
 

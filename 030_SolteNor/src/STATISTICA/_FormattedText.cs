@@ -46,7 +46,7 @@ namespace STATISTICA
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		bool IsFormattedText([In][MarshalAs(UnmanagedType.BStr)] string Text);
 
-	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    // Used by sta_net_DMModel; DispIds and types not confirmed.
 	    dynamic CharacterCount { get; set; }
 	    dynamic Text { get; set; }
 	    dynamic SelText { get; set; }

@@ -39,7 +39,7 @@ namespace STATISTICA
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void AddFinalizationSQL([In][MarshalAs(UnmanagedType.BStr)] string SQL);
 
-	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    // Used by sta_net_DMModel; DispIds and types not confirmed.
 	    dynamic DatabaseType { get; set; }
 	}
 }

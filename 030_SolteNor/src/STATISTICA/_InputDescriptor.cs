@@ -5,8 +5,8 @@ namespace STATISTICA
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Default interface of InputDescriptorClass; no decompiled copy holds it, so it carries the
-    /// members that the coclass declares. The Guid was made up for this build.
+    /// Default interface of InputDescriptorClass: the members that the coclass declares. The Guid is
+    /// not confirmed.
     /// </summary>
     [ComImport]
     [Guid("795744E1-E7F6-5B25-A49D-E0EA1B10249E")]
@@ -185,10 +185,10 @@ namespace STATISTICA
             [param: In, MarshalAs(UnmanagedType.Interface)]
             set;
         }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747090)]
         bool IsDeployment { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747090)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747090)] set; }
-        // Called by 034 (DataMiner node models); DispIds are free ids, not known from these files.
+        // Called by the DataMiner node models; DispIds not confirmed.
         [DispId(1610747091)]
         string ContinuousDependentVariablesString { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][param: MarshalAs(UnmanagedType.BStr)][DispId(1610747091)] set; }
         [DispId(1610747092)]

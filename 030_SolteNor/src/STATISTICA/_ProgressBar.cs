@@ -5,7 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 024_STATISTICA; 024_STATISTICA held the fullest one.
     /// <summary>
     /// ProgressBar inherits every member from this interface, so members go here and each keeps its
     /// DISPID.

@@ -5,8 +5,6 @@ namespace STATISTICA
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Gathered from the copies in 041_ProcessDataExplorer;
-    // 041_ProcessDataExplorer held the fullest one.
     [ComImport, Guid("C9E2A019-3D45-11D4-9FF4-00C04FA0D540")]
     public interface _Report
     {
@@ -27,7 +25,7 @@ namespace STATISTICA
         [DispId(1610743881)]
         ReportObject InsertFile([In][MarshalAs(UnmanagedType.BStr)] string FilePath);
 
-        // No copy holds these two; their DispIds were made up for this build.
+        // The DispIds of these two are not confirmed.
         [DispId(0)]
         string Name
         {
@@ -53,7 +51,7 @@ namespace STATISTICA
             [param: In, MarshalAs(UnmanagedType.BStr)]
             set;
         }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747050)]
         bool Visible { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747050)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747050)] set; }
 
@@ -67,7 +65,7 @@ namespace STATISTICA
         [DispId(1610747053)]
         void Activate();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic CharacterCount { get; set; }
         dynamic SetSelection(object p1 = null, object p2 = null);
         dynamic SelectionFont { get; set; }

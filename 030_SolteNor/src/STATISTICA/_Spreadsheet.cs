@@ -2725,18 +2725,18 @@ namespace STATISTICA
         [DispId(1610744082)]
         string LoggingReason { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610744082)] get; [param: In()] [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610744082)] set; }
 
-        // Called by 006 (STATISTICA.DatabaseHelper); their DispIds are not known here.
+        // Called by STATISTICA.DatabaseHelper; their DispIds are not confirmed.
         bool LoggingEnabled { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In()] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
 
         Areas Cases { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610744600)]
         string FullName { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610744600)] get; }
 
         /// <summary>The workbook item holding the spreadsheet; throws when it is in no workbook.</summary>
         [DispId(1610744601)]
         WorkbookItem WorkbookItem { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610744601)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747002)]
         bool IsDatabase { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747002)] get; }
 
@@ -2761,18 +2761,18 @@ namespace STATISTICA
         [DispId(1610747009)]
         VarBundles VarBundle { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747009)] get; }
 
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610747100)]
         CaseWeight CaseWeight { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747100)] get; }
 
         [DispId(1610747101)]
         bool Selected { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610747101)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610747101)] set; }
 
-        // Called by 023 (Weight of Evidence): the selected range; its DispId is not known from these files.
+        // Called by the Weight of Evidence solution: the selected range; its DispId is not confirmed.
         [DispId(1610747102)]
         Range Selection { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747102)] get; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic VariableNames { get; set; }
         dynamic Path { get; set; }
         dynamic LabelVariable { get; set; }

@@ -29,14 +29,14 @@ namespace STATISTICA
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
-        // Called by 023 (Weight of Evidence); its DispId is not known from these files.
+        // Called by the Weight of Evidence solution; its DispId is not confirmed.
         [DispId(0x60020008)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)][DispId(0x60020008)] get; }
-        // Called by the Reporting Table (031); its DispId is not known from these files.
+        // Called by the Reporting Table; its DispId is not confirmed.
         /// <summary>The collection's spreadsheets (a StaFileDocuments).</summary>
         [DispId(0x60020009)]
         StaDocuments Spreadsheets { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009)] get; }
-        // Called by 034 (DataMiner node models), indexed from 1; its DispId is not known from these files.
+        // Called by the DataMiner node models, indexed from 1; its DispId is not confirmed.
         [DispId(0)]
         object this[[In] int Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(0)] get; }
     }

@@ -134,7 +134,7 @@ namespace STATISTICA
 
         [DispId(1610743828)]
         WorkbookItem Root { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [DispId(1610743828)] get; }
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(0)]
         string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(0)] get; }
 
@@ -143,7 +143,7 @@ namespace STATISTICA
 
         [DispId(1610743901)]
         string Path { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)][DispId(1610743901)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747060)]
         Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747060)] get; }
 

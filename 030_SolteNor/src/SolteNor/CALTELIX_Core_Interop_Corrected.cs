@@ -343,7 +343,7 @@ namespace SpreadsheetImporter
         siAddBlockCountVar = 2,
         siSkipBlankBlock = 4,
         siIncludeAtLeastOneBlock = 8,
-        // named by the import node view models (048); value not known from any copy
+        // named by the import node view models; value not confirmed
         mdxImportBadNum = 16,
     }
 
@@ -355,7 +355,7 @@ namespace SpreadsheetImporter
     {
         siFixed = 0,
         siFree = 1,
-        // the delimited mode 002 (stat.exe) imports CSV in
+        // the delimited mode stat.exe imports CSV in
         imDelimited = siFree,
         // names used by sta_net_DMModel; values not confirmed by the type library
         Mode_ImportDelimited = 2,
@@ -491,7 +491,7 @@ namespace SpreadsheetImporter
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object Import3(
             [MarshalAs(UnmanagedType.Struct)] [In] object inputFileOrStream);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743900)]
         public virtual extern object StatisticaApp { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] set; }
         [DispId(1610743901)]
@@ -506,8 +506,7 @@ namespace SpreadsheetImporter
         public virtual extern bool AutoDetectFirstRecordIsVariableNames { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743905)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743905)] set; }
         [DispId(1610743906)]
         public virtual extern bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
-        // Set by the import node view models (048, ImportDataSpec/ImportFixedDataSpec); DispIds are free ids,
-        // not known from these files.
+        // Set by the import node view models (ImportDataSpec/ImportFixedDataSpec); DispIds not confirmed.
         [DispId(1610743910)]
         public virtual extern StringMatchTypeEnum VariableDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743910)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743910)] set; }
         [DispId(1610743911)]
@@ -551,7 +550,7 @@ namespace SpreadsheetImporter
     {
         siAnyMatch = 0,
         siFullMatch = 1,
-        // named by the import node view models (048) for the case delimiter match; values not known
+        // named by the import node view models for the case delimiter match; values not confirmed
         ieCaseSensitive = 2,
         ieCaseInsensitive = 3,
         // names used by sta_net_DMModel; values not confirmed by the type library

@@ -50,7 +50,7 @@ namespace SolteNor
         scgFitCustomFunction = 34,
         scgFit2DOrthogonal = 35,
         scgFitHistGaussKernel = 36,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         ftLoess = scgFit2DLowess,
     }
 }

@@ -101,7 +101,7 @@ namespace SolteNor
             set;
         }
 
-        // Called by 013 (Stepwise Model Builder); its DispId is a free id, not known from these files.
+        // Called by the Stepwise Model Builder; its DispId is not confirmed.
         [DispId(1610743830)]
         ForegroundColor ForegroundColor { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743830)] get; }
     }

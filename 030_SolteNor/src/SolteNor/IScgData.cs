@@ -26,7 +26,7 @@ namespace SolteNor
         scgPlotLegendOff = 1,
         scgPlotLegendOn = 2,
         scgPlotLegendLong = 3,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         psplLegendYesNameOnly = 4,
     }
 

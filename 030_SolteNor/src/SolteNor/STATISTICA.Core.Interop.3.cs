@@ -158,9 +158,9 @@ namespace SolteNor
         scgExportExDestAuto,
         scgExportExDestInline,
         scgExportExDestNone,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         edsFile = 3,
-        // the name 023 (Weight of Evidence) uses for the same export to a file
+        // the name the Weight of Evidence solution uses for the same export to a file
         edDISK = edsFile,
     }
 
@@ -173,9 +173,9 @@ namespace SolteNor
         scgExportExDetailNone,
         scgExportExDetailBrushing = 50,
         scgExportExDetailFull = 100,
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         edlDisplaySize = 1,
-        // named by 023 (Weight of Evidence)
+        // named by the Weight of Evidence solution
         edHIGH = scgExportExDetailFull,
     }
 

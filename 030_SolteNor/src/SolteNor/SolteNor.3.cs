@@ -567,13 +567,13 @@ public virtual extern event GraphEvents_OnCalculateFit3DEventHandler OnCalculate
 public virtual extern event GraphEvents_OnLegendSelectEventHandler OnLegendSelect;
 public virtual extern event GraphEvents_OnGroupingSelectEventHandler OnGroupingSelect;
 public virtual extern event GraphEvents_OnReferenceLineMovedEventHandler OnReferenceLineMoved;
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743900)]
         public virtual extern GraphObject GraphObject { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743900)] get; }
-            // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+            // Called by the Data Miner Recipe; its DispId is not confirmed.
             [DispId(1610747130)]
             public virtual extern STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
-        // Called by 023 (Weight of Evidence); see _Graph.
+        // Called by the Weight of Evidence solution; see _Graph.
         [DispId(1610743901)]
         public virtual extern Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
 

@@ -61,7 +61,7 @@ namespace SolteNor {
         scgIconGraph = 7,
 
         scgGraphTable = 8,
-        // the name 002 (stat.exe) uses for a 2D graph
+        // the name stat.exe uses for a 2D graph
         gctNative = scg2DGraph,
     }
 

@@ -54,7 +54,7 @@ namespace SolteNor
         /// Update picture on drawing.
         /// </summary>
         scgOnDrawing = 2,
-        // named by the graph node view models (048); values not known from any copy
+        // named by the graph node view models; values not confirmed
         Automatic,
         Manual,
         NoUpdate,

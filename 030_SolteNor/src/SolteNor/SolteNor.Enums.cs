@@ -4,8 +4,8 @@ namespace SolteNor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Enumerations that this library's interfaces use and that no decompiled copy holds. Only the
-    // members named in these files are known; each gets the next value from zero.
+    // Enumerations that this library's interfaces use. Their values are not confirmed: each member
+    // gets the next value from zero.
 
     public enum AxisPositions
     {
@@ -49,7 +49,7 @@ namespace SolteNor
 
     public enum Plot2DType
     {
-        // named by 013 (Stepwise Model Builder); values not confirmed
+        // named by the Stepwise Model Builder; values not confirmed
         psp2Line,
     }
 

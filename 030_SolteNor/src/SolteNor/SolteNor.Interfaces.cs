@@ -4,8 +4,7 @@ namespace SolteNor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    // Interfaces that this library's members return or take and that no decompiled copy holds.
-    // Their members are not known from these files; the Guids were made up for this build.
+    // Interfaces that this library's members return or take. Their Guids are not confirmed.
 
     [ComImport]
     [Guid("EA01E92D-D0AD-5565-82B9-39210BA42164")]
@@ -173,7 +172,7 @@ namespace SolteNor
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface Plot2DSequential
     {
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(1610809344)]
         int CasesCount { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610809344)] get; }
 

@@ -294,17 +294,17 @@ namespace SolteNor
         [DispId(1610743899)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string StripFormatting([In][MarshalAs(UnmanagedType.BStr)] string Text);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743900)]
         GraphObject GraphObject { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743900)] get; }
-        // Called by 016 (Data Miner Recipe); its DispId is not known from these files.
+        // Called by the Data Miner Recipe; its DispId is not confirmed.
         [DispId(1610747130)]
         STATISTICA.Window Window { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610747130)] get; }
-        // Called by 023 (Weight of Evidence): the graph's titles (as GraphObject.Titles); its DispId is not known from these files.
+        // Called by the Weight of Evidence solution: the graph's titles (as GraphObject.Titles); its DispId is not confirmed.
         [DispId(1610743901)]
         Titles Titles { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)][DispId(1610743901)] get; }
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic Name { get; set; }
         dynamic Content { get; set; }
     }

@@ -83,7 +83,7 @@ namespace SpreadsheetImporter
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610743865)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object Import3([In, MarshalAs(UnmanagedType.Struct)] object inputFileOrStream);
-        // Called by 002 (stat.exe); its DispId is not known from these files.
+        // Called by stat.exe; its DispId is not confirmed.
         [DispId(1610743900)]
         object StatisticaApp { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.IDispatch)][DispId(1610743900)] set; }
 
@@ -105,8 +105,7 @@ namespace SpreadsheetImporter
         [DispId(1610743906)]
         bool UTF8 { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743906)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743906)] set; }
 
-        // Set by the import node view models (048, ImportDataSpec/ImportFixedDataSpec); DispIds are free ids,
-        // not known from these files.
+        // Set by the import node view models (ImportDataSpec/ImportFixedDataSpec); DispIds not confirmed.
         [DispId(1610743910)]
         StringMatchTypeEnum VariableDelimiterType { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1610743910)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In][DispId(1610743910)] set; }
         [DispId(1610743911)]

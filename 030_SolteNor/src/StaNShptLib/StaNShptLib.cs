@@ -101,7 +101,7 @@ namespace StaNShptLib
         bool Rename([In, MarshalAs(UnmanagedType.BStr)] string NewName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(21)]
         bool CreateFolder([In, MarshalAs(UnmanagedType.BStr)] string OctalPermissions = "");
-        // the request settings the node view models (048, HDFSSupport) set before each call; DispIds not known from any copy
+        // the request settings the node view models (HDFSSupport) set before each call; DispIds not confirmed
         [DispId(1)]
         string BaseUrl { [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(2)]
@@ -230,7 +230,7 @@ namespace StaNShptLib
         public virtual extern bool Rename([In, MarshalAs(UnmanagedType.BStr)] string NewName);
         [DispId(21), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern bool CreateFolder([In, MarshalAs(UnmanagedType.BStr)] string OctalPermissions = "");
-        // the request settings the node view models (048, HDFSSupport) set before each call; DispIds not known from any copy
+        // the request settings the node view models (HDFSSupport) set before each call; DispIds not confirmed
         [DispId(1)]
         public virtual extern string BaseUrl { [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(2)]
@@ -274,7 +274,7 @@ namespace StaNShptLib
         public virtual extern bool Rename([In, MarshalAs(UnmanagedType.BStr)] string NewName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(21)]
         public virtual extern bool CreateFolder([In, MarshalAs(UnmanagedType.BStr)] string OctalPermissions = "");
-        // the request settings the node view models (048, HDFSSupport) set before each call; DispIds not known from any copy
+        // the request settings the node view models (HDFSSupport) set before each call; DispIds not confirmed
         [DispId(1)]
         public virtual extern string BaseUrl { [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(2)]

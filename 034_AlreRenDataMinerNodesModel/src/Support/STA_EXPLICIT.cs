@@ -2,8 +2,7 @@ namespace AlreRen.DataMinerNodes.Model
 {
     /// <summary>
     /// The yes/no values the SANN nodes pass to the SANN dialogs' int options (SANNRegressionClassificationModelBase),
-    /// one enum per option as the callers name them. Written from those callers; 1 = yes, 0 = no is not confirmed
-    /// from any copy.
+    /// one enum per option as the callers name them; 1 = yes, 0 = no is not confirmed.
     /// </summary>
     internal static class STA_EXPLICIT
     {

@@ -5,7 +5,6 @@ namespace SVBNodes
 {
     /// <summary>
     /// What the parameter dialog (SVBNodeView) asks of its node: the by-group settings.
-    /// Written from its callers in SVBNodeView.
     /// </summary>
     [ComVisible(true)]
     [Guid("5D1F3A7C-8E2B-4C69-A0D4-7B3E9F1C2A58")]

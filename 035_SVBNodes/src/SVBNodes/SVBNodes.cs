@@ -10,7 +10,7 @@ namespace SVBNodes
     /// <summary>
     /// The .NET side of an SVB-scripted data miner node: shows the node's parameters, given as the
     /// node script's parameter dictionary, in SVBNodeView, and writes the edited values back.
-    /// Written from its callers (SVBNodeView, ValueType.RulesInfo).
+    /// Used by SVBNodeView and ValueType.RulesInfo.
     /// </summary>
     [ComVisible(true)]
     [Guid("8A4C2E6F-1B3D-4F5A-9C7E-2D6B8F0A1C34")]

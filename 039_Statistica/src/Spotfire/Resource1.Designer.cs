@@ -1,4 +1,4 @@
-// Written for Statistica.Spotfire (039), whose sources call Resource1 but hold neither it nor its
+// Written for Statistica.Spotfire, whose sources call Resource1 but hold neither it nor its
 // .resx: one property per string that SBDF and SpotfireUploader read. The texts are this project's own.
 namespace Statistica.Spotfire {
     using System;

@@ -357,7 +357,7 @@ namespace Statistica.Spotfire
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 m_Token = JsonConvert.DeserializeObject<OAuthToken>(response.Content);
-                // RestSharp's basic authenticator would replace the bearer header of every later request.
+                // Later requests carry the bearer token, not the client's basic authentication.
                 m_RestClient.Authenticator = null;
                 WriteDebug($"Token received, length of {m_Token.AccessToken.Length} characters");
             }

@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// Analysis-module types that 013 (Stepwise Model Builder) uses and no decompiled copy holds. Their Guids,
-// DispIds and enum values are free ids of this build, not confirmed values of the type libraries.
+// Analysis-module types that the Stepwise Model Builder uses. Their Guids, DispIds and enum values are
+// not confirmed.
 namespace LogisticRegression
 {
     /// <summary>

@@ -55,7 +55,7 @@ namespace STABTrees
     {
         scClassificationAnalysis,
         scRegressionAnalysis,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         CHAID = scClassificationAnalysis,
         CART = scRegressionAnalysis,
         kBoostedClassification = scClassificationAnalysis,
@@ -76,7 +76,7 @@ namespace STABTrees
     {
         scClassificationAnalysis,
         scRegressionAnalysis,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         CHAID = scClassificationAnalysis,
         CART = scRegressionAnalysis,
         kBoostedClassification = scClassificationAnalysis,

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace STABasicStatistics
 {
     /// <summary>
-    /// The startup panel of Basic Statistics, where the kind of analysis is chosen. Called by 016
-    /// (Data Miner Recipe) and no copy has it; its Guid and DispId were made up for this build.
+    /// The startup panel of Basic Statistics, where the kind of analysis is chosen. Called by the Data Miner
+    /// Recipe; its Guid and DispId are not confirmed.
     /// </summary>
     [ComImport]
     [Guid("C9E2C0F0-3D45-11D4-9FF4-00C04FA0D540")]

@@ -22,7 +22,7 @@ namespace STABasicStatistics {
     scBasProbabilityCalculator = 13, // 'Probability calculator'
     scBasOtherSignificanceTests = 14, // 'Distribution fitting'
     scBasUniqueCombinationBreakdown = 16, //'Cross breakdown'
-      // named by 013 (Stepwise Model Builder); not confirmed from any copy
+      // named by the Stepwise Model Builder; not confirmed
       basBasicStatistics = scBasDescriptives,
       descriptiveStat = scBasDescriptives,
       frequencyTables = scBasFrequencies,

@@ -12,7 +12,7 @@ namespace STACluster
         scCluPower = 4, // Power: SUM(ABS(x-y)**p)**1/r
         scCluPercentDisagreement = 5, // Percent disagreement
         scCluPearson = 6, // 1-Pearson r
-        // named by 048's cluster settings in ViewModel_FactorialANOVA; values not known from any copy
+        // named by sta_net_DMViewModel's cluster settings in ViewModel_FactorialANOVA; values not confirmed
         Mahalanobis = 7,
         Minkowski = 8,
         PatternDifference = 9,

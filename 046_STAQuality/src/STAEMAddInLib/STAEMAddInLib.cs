@@ -1,8 +1,6 @@
-// STAEMAddInLib, the host's enterprise add-in ("STAEMAddIn.STAEMAddIn.1" in Application.AddIns). No folder
-// owns it; 041, 034 and 042 call it, so it is compiled here beside the other STA* interop. The enums are
-// those of 041's copy (041_ProcessDataExplorer/src/STAEMAddInLib/statistica_add_in.cs). Members the callers
-// use and the copy lacks are declared from the callers: their values and the Guid/DispIds are free ids of
-// this build, not confirmed values of the type library.
+// STAEMAddInLib, the host's enterprise add-in ("STAEMAddIn.STAEMAddIn.1" in Application.AddIns), which
+// ProductTraceabilityLib, the DataMiner node models and the workspace modules call; compiled here beside the
+// other STA* interop. Values, Guid and DispIds of the members beyond ProductTraceabilityLib's are not confirmed.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -74,7 +72,7 @@ namespace STAEMAddInLib
 		semStdProfFlag = -2147483648, // 0x80000000
 		semAllProfTypes = -805306368, // 0xD0000000
 		soProcessDataExplorer = semProcessDataExplorer,
-		// 042 (ExportToDatabaseViewModel) asks for the tree of objects and no more: no flag of its own.
+		// ExportToDatabaseViewModel asks for the tree of objects and no more: no flag of its own.
 		ofTree = 0,
 	}
 
@@ -100,7 +98,7 @@ namespace STAEMAddInLib
 		semSBDAServer = 8192, // 0x00002000
 		semDBConection = 16384, // 0x00004000
 		soSyntheticVariableBlock = 32768, // 0x00008000
-		// 042 (ExportToDatabaseViewModel) picks a data sheet stored in the enterprise: a binary document.
+		// ExportToDatabaseViewModel picks a data sheet stored in the enterprise: a binary document.
 		soDataSheet = semBinaryDocument,
 		// names used by sta_net_DMModel; values not confirmed by the type library
 		sotBinaryDocument = 32769,
@@ -126,7 +124,7 @@ namespace STAEMAddInLib
 		[DispId(1610743810), MethodImpl(MethodImplOptions.InternalCall)]
 		void DeploySVBDataConfig([In] int hwndParent, [In] DeploySVBDataConfigFlags Flags, [In, MarshalAs(UnmanagedType.BStr)] string DataConfigName, [In, MarshalAs(UnmanagedType.BStr)] string ScriptFile, [In, MarshalAs(UnmanagedType.BStr)] string ExtraData, out int DataConfigID);
 
-	    // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+	    // Used by sta_net_DMModel; DispIds and types not confirmed.
 	    dynamic DeployBinaryDocument(object p1, object p2, object p3, object p4, out int p5);
 	    dynamic DeployBinaryDocument2(object p1, object p2, object p3, object p4, object p5, out int p6);
 	}

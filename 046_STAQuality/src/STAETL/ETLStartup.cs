@@ -1071,7 +1071,7 @@ namespace STAETL
       [In] [MarshalAs(UnmanagedType.Struct)] object variable,
       [In] AggregationStatisticsType stat);
 
-      // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+      // Used by sta_net_DMModel; DispIds and types not confirmed.
       dynamic SelectionConditionUserDefined { get; set; }
   }
 }

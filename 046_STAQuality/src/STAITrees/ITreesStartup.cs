@@ -5,8 +5,8 @@ namespace STAITrees
 
     /// <summary>
     /// The startup dialog of the interactive trees analysis (the analysis' Dialog before its first Run),
-    /// with the members 023 (Weight of Evidence) and 034 set. No copy holds it: the Guid follows the one of
-    /// ITreesSpecification and the DispIds are free ids, not known from these files.
+    /// with the members the Weight of Evidence solution and sta_net_DMModel set. The Guid (after the one of
+    /// ITreesSpecification) and the DispIds are not confirmed.
     /// </summary>
     [Guid("C9E2C300-3D45-11D4-9FF4-00C04FA0D540"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface ITreesStartup : StaAnalysisDialog

@@ -107,7 +107,7 @@ namespace STARandomForest
     {
         scClassificationAnalysis,
         scRegressionAnalysis,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         TTA_Classification = scClassificationAnalysis,
         TTA_Regression = scRegressionAnalysis,
         treaClassification = scClassificationAnalysis,
@@ -127,7 +127,7 @@ namespace STARandomForest
     {
         scClassificationAnalysis,
         scRegressionAnalysis,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         TTA_Classification = scClassificationAnalysis,
         TTA_Regression = scRegressionAnalysis,
         treaClassification = scClassificationAnalysis,

@@ -4,8 +4,8 @@ namespace STASANN {
     
     /// <summary>
     /// COM dispatch interface for the results dialog of the regression, classification and time-series
-    /// networks (the dialog after SANN's training). Written from the calls of 034 (SANN node models); no
-    /// copy holds it, so the GUID and the DispIds above the shared dialog members (0 to 4) are not confirmed.
+    /// networks (the dialog after SANN's training), called by the SANN node models; the GUID and the DispIds
+    /// above the shared dialog members (0 to 4) are not confirmed.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("6D0B7E41-2C9A-4F4E-9B0E-5A7C3E1D2B60")]

@@ -181,7 +181,7 @@ namespace STASANN
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030035)]
         void SaveNetworksPMML4_2([MarshalAs(UnmanagedType.BStr), In] string filename = "");
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic TopologicalHeight { get; set; }
         dynamic TopologicalWidth { get; set; }
         dynamic GaussRandomizeTheWeights { get; set; }

@@ -128,7 +128,7 @@ namespace STASANN {
         [return: MarshalAs(UnmanagedType.Struct)]
         object ActivationFunctions();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic UseMultilayerPerceptron { get; set; }
         dynamic UseRadialBasisFunction { get; set; }
         dynamic UseCrossEntropyErrorFunction { get; set; }
@@ -255,7 +255,7 @@ namespace STASANN {
         [return: MarshalAs(UnmanagedType.Struct)]
         object ActivationFunctions();
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic UseMultilayerPerceptron { get; set; }
         dynamic UseRadialBasisFunction { get; set; }
         dynamic UseCrossEntropyErrorFunction { get; set; }

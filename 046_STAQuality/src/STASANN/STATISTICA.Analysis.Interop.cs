@@ -63,7 +63,7 @@ namespace STASANN
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003004A)]
         void SaveNetworksPMML4_2([In, MarshalAs(UnmanagedType.BStr)] string filename = "");
 
-        // Used by sta_net_DMModel; no copy holds these, so no DispIds and loose types.
+        // Used by sta_net_DMModel; DispIds and types not confirmed.
         dynamic UseRBFNetwork { get; set; }
         dynamic MinimumNumberOfHiddenUnitsRBF { get; set; }
         dynamic MaximumNumberOfHiddenUnitsRBF { get; set; }

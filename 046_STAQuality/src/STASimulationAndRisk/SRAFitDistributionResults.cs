@@ -4,8 +4,8 @@ namespace STASimulationAndRisk {
     
     /// <summary>
     /// COM dispatch interface for the results dialog of distribution fitting (after SRAFitDistribution).
-    /// Written from the calls of 034 (FitDistribution node); no copy holds it, so the GUID and the DispIds
-    /// above the shared dialog members (0 to 4) are not confirmed.
+    /// Called by the FitDistribution node; the GUID and the DispIds above the shared dialog members (0 to 4)
+    /// are not confirmed.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("3B8E2F6A-71C4-4D0B-8A53-0E6C9D1F4A27")]

@@ -11,7 +11,7 @@ namespace STASurvival
         scSurComparingMultipleSamples = 3,
         scSurRegressionModels = 4,
         scSurTimeDependentCovariates = 6,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         saNonparametric = scSurComparingMultipleSamples,
     }
 }

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace STAVGDA
 {
-    // Analysis dialogs named by sta_net_DMModel (034) that no copy of the type library holds. Their GUIDs and
+    // Analysis dialogs named by sta_net_DMModel. Their GUIDs and
     // DispIds are not known, so they are plain dispatch interfaces; members are those the callers use.
 
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -976,7 +976,7 @@ namespace STAVGLM
         [DispId(0x60030125)]
         object RawData { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030125)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 
-        // Called by 013 (Stepwise Model Builder); DispIds are free ids, not known from these files.
+        // Called by the Stepwise Model Builder; DispIds not confirmed.
         [DispId(0x60030200)]
         int RobustOptions_Method { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030200)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x60030200)] [param: In] set; }
 

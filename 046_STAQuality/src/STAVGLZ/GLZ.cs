@@ -608,7 +608,7 @@ namespace STAVGLZ {
         scGlzDistributionNegativeBinomial = 8,
         
         scGlzDistributionBeta = 9,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         Binomial = scGlzDistributionBinomial,
         GLZDIST_BINOMIAL10ONEWAY = scGlzDistributionBinomial,
         glzBinomial = scGlzDistributionBinomial,
@@ -670,7 +670,7 @@ namespace STAVGLZ {
         scGlzLinkLoglog = 2,
         
         scGlzLinkCloglog = 3,
-        // named by 013 (Stepwise Model Builder); not confirmed from any copy
+        // named by the Stepwise Model Builder; not confirmed
         Logit = scGlzLinkLogit,
         MULTINOM_LOGIT = scGlzLinkLogit,
         glzLogit = scGlzLinkLogit,

@@ -4,7 +4,7 @@ namespace Common
 {
     /// <summary>
     /// Names the categories (lists) an enum member belongs to; the enums of the node view models mark
-    /// their members with it (written from those uses: no folder holds it).
+    /// their members with it.
     /// </summary>
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
     public class CategoriesAttribute : Attribute

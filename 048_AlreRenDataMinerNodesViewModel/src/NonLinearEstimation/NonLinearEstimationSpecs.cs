@@ -12,7 +12,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
     using AlreRen.DataMinerNodes.ViewModel.Support;
 
     using Resource = AlreRen.DataMinerNodes.ViewModel.Support.Resource;
-    // the nonlinear module's own enums (046, STANonlinear) under the names this file uses
+    // the nonlinear module's own enums (STANonlinear) under the names this file uses
     using NonlinearMethods = global::STANonlinear.NlnMethod;
     using InputFileTypes = global::STANonlinear.NlnInputFileContains;
     // two least-squares methods first, as SelectedEstimationMethod below counts them

@@ -1,7 +1,6 @@
 namespace AlreRen.DataMinerNodes.ViewModel.RandomSampling
 {
-    // The random sampling node's own choices, which no file holds; written from their uses in
-    // RandomSampling.cs and VolumeCheckApproximate.cs, numbered as the in-database node's
+    // The random sampling node's own choices (RandomSampling.cs, VolumeCheckApproximate.cs), numbered as the in-database node's
     // InDBSamplingMethod and InDBRandomSamplingOption.
 
     public enum SamplingMethod

@@ -1,5 +1,5 @@
-// Written from its callers (ProcessHelper): the Windows API that the desktop heap, desktop,
-// pipe, job object and process code calls.
+// The Windows API that the desktop heap, desktop, pipe, job object and process code
+// (ProcessHelper) calls.
 using System;
 using System.Runtime.InteropServices;
 

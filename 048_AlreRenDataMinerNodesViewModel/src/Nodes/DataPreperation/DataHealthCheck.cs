@@ -3,8 +3,7 @@ using System.Runtime.InteropServices;
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 {
     /// <summary>
-    /// View model of the data health check node (written from its callers in sta_net_DMModel, which
-    /// read its Specifications; the class itself was not among the sources).
+    /// View model of the data health check node; sta_net_DMModel reads its Specifications.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]

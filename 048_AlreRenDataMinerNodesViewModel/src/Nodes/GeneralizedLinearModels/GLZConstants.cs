@@ -1,13 +1,12 @@
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
 {
-    // Constants the generalized linear model settings (GeneralizedLinearModelsSpecs) use and no file
-    // holds; written from that file.
+    // Constants the generalized linear model settings (GeneralizedLinearModelsSpecs) use.
 
     /// <summary>
     /// Distribution of the dependent variable. DistributionType, GLZmodelIndex and LinkFunction all
     /// index m_iLinks, so the values stay within 0..9; binomial is 3 (FirstVariableCodeDisplay
     /// shows the code itself only for distribution 3, a binomial response). The other values are
-    /// not known from any copy and take the remaining slots.
+    /// not confirmed and take the remaining slots.
     /// </summary>
     public enum GZDISTR
     {

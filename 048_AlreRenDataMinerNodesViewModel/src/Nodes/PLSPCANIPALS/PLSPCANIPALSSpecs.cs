@@ -8,10 +8,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
 {
     /// <summary>
     /// The settings the PLS, PCA, TMPLS, TMPCA and BMPLS nodes share (the base class their
-    /// specifications derive from; no file held it). Written from its users: the five COM
-    /// interfaces (Interfaces.cs, PLSPCA.cs), the results (BatchCodeArray, TimeCodeArray,
-    /// GetControlVariables) and the model (034: GetBatchCodeArray/GetTimeCodeArray, NotifySpecs,
-    /// NotifyCodeSelection). Each setter raises PropertyChanged for its property.
+    /// specifications derive from), as the five COM interfaces (Interfaces.cs, PLSPCA.cs), the
+    /// results (BatchCodeArray, TimeCodeArray, GetControlVariables) and the model
+    /// (GetBatchCodeArray/GetTimeCodeArray, NotifySpecs, NotifyCodeSelection) use them. Each setter raises PropertyChanged for its property.
     /// </summary>
     [ComVisible(false)]
     public abstract class PLSPCANIPALSSpecs : Specifications

@@ -1,11 +1,10 @@
 namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
 {
-    // Enumerations of the SANN node view models that no file of this folder holds, written from their
-    // callers here and in the model (034) and the view's converters (004).
+    // Enumerations of the SANN node view models, also used by the node models and the view's converters.
 
     /// <summary>
-    /// Activation functions, in the order of the names the SANN module reports (034's
-    /// SetActivationFunctionNamesFromSANNModule); scNone is the unset value the view's converter gives.
+    /// Activation functions, in the order of the names the SANN module reports (the node
+    /// models' SetActivationFunctionNamesFromSANNModule); scNone is the unset value the view's converter gives.
     /// </summary>
     public enum SANNActivationFunctionType
     {

@@ -1,5 +1,5 @@
-// Written from its callers (RunOptions' YAML parameters, Sta.GetInputDescriptors): an input
-// descriptor as a YAML parameter gives it, under "InputDescriptors":
+// An input descriptor of the YAML parameters (RunOptions, Sta.GetInputDescriptors), as a
+// parameter gives it, under "InputDescriptors":
 //   InputDescriptors:
 //     - DataSource: 1c2f...        (the document id of an input spreadsheet)
 //     - DataSource: data/in.csv    (or a file or enterprise path)

@@ -1,5 +1,5 @@
-// Written from its callers (Program.Main, the unhandled exception handler and listen mode): a
-// minidump of this process, named after a prefix, written by dbghelp.
+// A minidump of this process (Program.Main, the unhandled exception handler and listen mode),
+// named after a prefix, written by dbghelp.
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,4 +1,4 @@
-// Written from its callers (the workspace export): the _OUTPUT_ID that a workspace puts in the
+// The _OUTPUT_ID that a workspace puts in the
 // dictionary of each document it outputs. Its text is the generating node id first, then the
 // other numbers and the texts, joined by '_': "12_0_0_3_5028", with a tag and a title
 // "12_0_0_-1_5028__Means" (title last, so it may hold '_').

@@ -1,4 +1,4 @@
-// The other part of the partial class Sta, written from its callers: starting the library
+// The other part of the partial class Sta: starting the library
 // (InitStatistica, called by the verbs and by listen mode) and running one run object (the Run
 // that Run(RunOptions) calls for each object, chaining the spreadsheets they put out).
 using System;

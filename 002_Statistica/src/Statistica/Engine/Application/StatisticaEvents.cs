@@ -1,4 +1,4 @@
-// Written from its callers: the event source that marks runs and the library's shutdown for
+// The event source that marks runs and the library's shutdown for
 // event tracing (ETW); without a listener its events go nowhere.
 using System.Diagnostics.Tracing;
 

@@ -1,8 +1,7 @@
 namespace AlreRen.STATISTICA.Solution.Resources {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
-    ///   Column titles of result spreadsheets. Written from the key its caller (013, CMarginalAnalysisModel)
-    ///   reads; no original of it is in the source.
+    ///   Column titles of result spreadsheets (CMarginalAnalysisModel).
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

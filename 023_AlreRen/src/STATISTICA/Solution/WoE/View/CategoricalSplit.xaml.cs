@@ -1,6 +1,5 @@
-// Written from its caller (Model.CategoricalSplit): the categorical custom-split dialog, DataContext
-// ViewModel.CategoricalSplit; its buttons raise the view model's commands. The .xaml is a skeleton like the
-// other views'.
+// The categorical custom-split dialog (Model.CategoricalSplit), DataContext ViewModel.CategoricalSplit;
+// its buttons raise the view model's commands.
 namespace AlreRen.STATISTICA.Solution.WoE.View
 {
   using System.Windows;

@@ -1,5 +1,5 @@
-// Written from its callers (WoEModel.CreateWoEAnalysisAndDialogs, ExecuteWoEAnalysis): the modal progress
-// window of a WoE run, bound to ViewModel.Progressbar; its .xaml is a skeleton like the other views'.
+// The modal progress window of a WoE run (WoEModel.CreateWoEAnalysisAndDialogs, ExecuteWoEAnalysis),
+// bound to ViewModel.Progressbar.
 namespace AlreRen.STATISTICA.Solution.WoE.View
 {
   using System;

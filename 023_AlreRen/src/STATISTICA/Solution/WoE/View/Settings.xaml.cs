@@ -1,5 +1,5 @@
-// Written from its caller (WoEModel.Settings): the WoE settings dialog, DataContext the WoEViewModel; its
-// buttons raise the specifications' SettingsDialog* commands. The .xaml is a skeleton like the other views'.
+// The WoE settings dialog (WoEModel.Settings), DataContext the WoEViewModel; its buttons raise the
+// specifications' SettingsDialog* commands.
 namespace AlreRen.STATISTICA.Solution.WoE.View
 {
   using System.Windows;

@@ -1,5 +1,4 @@
-// Written from its caller (WoEModel.ZoomGraphDialog): the zoomed graph window, DataContext the
-// WoEViewSpecifications. The .xaml is a skeleton like the other views'.
+// The zoomed graph window (WoEModel.ZoomGraphDialog), DataContext the WoEViewSpecifications.
 namespace AlreRen.STATISTICA.Solution.WoE.View
 {
   using System.Windows;

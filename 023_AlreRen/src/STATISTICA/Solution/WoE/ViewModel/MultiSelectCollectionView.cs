@@ -1,5 +1,5 @@
-// Written from its callers (Specifications.SubsetPredictorsCollection, the custom split's interval list in
-// woemodel.6.cs and WoEModel.5.cs): no folder holds it. A collection view whose selected items are kept in
+// A collection view (Specifications.SubsetPredictorsCollection, the custom split's interval list in
+// woemodel.6.cs and WoEModel.5.cs) whose selected items are kept in
 // SelectedItems and shared by every Selector registered through MultiSelect.IsEnabled.
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
-// Written from its callers: no folder holds this base class of WoEViewSpecifications. Its members are the
-// ones the WoE model (WoEModel*.cs, Interactions, CategoricalSplit), WoEViewSpecifications, Filter and
-// 034's WoEAnalysisBase use. The project state lives in WoEInfo (the part written to the project XML);
+// The base class of WoEViewSpecifications. Its members are the ones the WoE model (WoEModel*.cs,
+// Interactions, CategoricalSplit), WoEViewSpecifications, Filter and the DataMiner nodes' WoEAnalysisBase use. The project state lives in WoEInfo (the part written to the project XML);
 // this class adds the predictor selection, the predictor lists, the group-type choice, the interaction
 // bookkeeping and the working copies of the settings dialog.
 using System;
@@ -63,7 +62,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             get { return !IsWoEDeployment; }
         }
 
-        /// <summary>Set by the deployment node (034) when it runs the analysis without a dialog.</summary>
+        /// <summary>Set by the deployment node when it runs the analysis without a dialog.</summary>
         [XmlIgnore]
         public bool IsWoEDeploymentNodeExecute { get; set; }
 

@@ -1,5 +1,5 @@
-// Written from its callers (Specifications, for WoEModel's group updates and importance tables): how the
-// WoE groupings are named in the predictor list, numbered for the tree analysis and read back.
+// How the WoE groupings are named in the predictor list, numbered for the tree analysis and read back
+// (Specifications, for WoEModel's group updates and importance tables).
 using System;
 using Messages = AlreRen.STATISTICA.Solution.Resources.WoE.Messages;
 

@@ -1,7 +1,6 @@
 namespace AlreRen.STATISTICA.Solution.Resources.View {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
-    ///   Written from the keys its callers read; no original of it is in the source.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,8 +1,7 @@
 namespace AlreRen.STATISTICA.Solution.Resources {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
-    ///   The validation messages of the data management node view models (048); written from the
-    ///   keys its callers read; no original of it is in the source.
+    ///   The validation messages of the data management node view models.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -114,7 +114,6 @@ namespace StatisticaHost
     /// The library factory's class object, which stat.exe gets by its CLSID: it creates the
     /// application in the mode asked for.
     /// </summary>
-    [System.Runtime.InteropServices.Guid("96AF7229-8BBA-4DD7-953D-F120FE9A4A43")]
     public class LibraryFactoryClass : ILibraryFactory
     {
         public _Application CreateInstance(CreateInstanceFlags flags, object args = null)

@@ -6,7 +6,6 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    [System.Runtime.InteropServices.Guid("3a41cef7-d0cc-4e39-9e65-662f90467fa9")]
     public class ApplicationEventHelperClass : ApplicationEventHelper
     {
         public _Application Application { get; private set; }

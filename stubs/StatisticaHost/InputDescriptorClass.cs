@@ -5,8 +5,6 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    // The class ID by which stat.exe (002) creates it.
-    [System.Runtime.InteropServices.Guid("C9E28011-3D45-11D4-9FF4-00C04FA0D540")]
     public partial class InputDescriptorClass : InputDescriptor
     {
         private InputSpreadsheet dataSource;

@@ -5,7 +5,7 @@
 // each VariableTypeLength bytes wide: text as ASCII padded with zero bytes, double as 8 bytes, integer
 // as 4 bytes, byte as 1 byte (little-endian); a missing number holds its missing-data code. No case
 // names in it. A variable reads as a date and/or a time when its format string says DATE / TIME.
-// The class carries the spreadsheet's CLSID, which CompareSBDF creates a spreadsheet by.
+// CompareSBDF creates a spreadsheet by its CLSID (see ComClasses): the constructor without arguments.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,6 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    [Guid("C9E28001-3D45-11D4-9FF4-00C04FA0D540")]
     public partial class SpreadsheetClass
     {
         private object infoBox = "";

@@ -15,7 +15,6 @@ using SpreadsheetImporter;
 
 namespace StatisticaHost
 {
-    [System.Runtime.InteropServices.Guid("6D09BBD4-B01C-4252-BB7F-0DF99B6EDFCC")]
     public partial class SpreadsheetImporterClass : SpreadsheetImporter.SpreadsheetImporter
     {
         public object StatisticaApp { get; set; }

@@ -7,8 +7,6 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    // The class ID by which stat.exe (002) creates it.
-    [System.Runtime.InteropServices.Guid("C9E2A066-3D45-11D4-9FF4-00C04FA0D540")]
     public partial class StaDocCollectionClass : StaDocCollection, IEnumerable
     {
         private readonly List<object> documents = new List<object>();

@@ -12,7 +12,6 @@ using STATISTICA;
 
 namespace StatisticaHost
 {
-    [System.Runtime.InteropServices.Guid("C9E28016-3D45-11D4-9FF4-00C04FA0D540")]
     public partial class WorkbookClass : STATISTICA.Workbook
     {
         private readonly _Application application;

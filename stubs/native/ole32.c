@@ -9,8 +9,9 @@
  *   that this library is loaded into).
  * - CreateObjrefMoniker and CreateBindCtx give a moniker whose display name is "objref:" and the
  *   object's address; nothing binds to it.
- * Built with the soname ole32.dll, so that once the host stand-in has loaded it every later
- * DllImport("ole32.dll"), Mono's own included, finds it. */
+ * Built with the soname ole32.dll, so that once it is loaded (by the host stand-in's or the program's
+ * DllImport("ole32.dll") from beside them) every later DllImport("ole32.dll"), Mono's own included,
+ * finds it. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <stdint.h>

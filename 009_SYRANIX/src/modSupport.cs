@@ -11,7 +11,7 @@ namespace SYRANIX
 {
     /// <summary>
     /// Shared helpers of the copy jobs: connecting, paths, keys, revision comments, ACLs and the
-    /// analysis application. Written from its callers.
+    /// analysis application.
     /// </summary>
     internal static class modSupport
     {
@@ -60,8 +60,8 @@ namespace SYRANIX
         }
 
         /// <summary>
-        /// The registered COM server of a ProgId; without COM (Mono), the class carrying that ProgId
-        /// in an assembly beside the program.
+        /// The registered COM server of a ProgId; where none can be created by ProgId, the class
+        /// carrying that ProgId in an assembly beside the program.
         /// </summary>
         private static object CreateApplication(string sProgId)
         {

@@ -1,9 +1,8 @@
 namespace STATISTICA
 {
-    // Enums named by sta_net_DMModel (034) that no copy of the type library holds; members are the
-    // names its callers use, values not confirmed by the type library. In MethodOfSubSampling the
-    // names for a number and for a percentage of cases are SAMPLE_NUMBER_OF_CASES and
-    // SAMPLE_PERCENTAGE_OF_CASES.
+    // Enums named by sta_net_DMModel; members are the names its callers use, values not confirmed
+    // by the type library. In MethodOfSubSampling the names for a number and for a percentage of
+    // cases are SAMPLE_NUMBER_OF_CASES and SAMPLE_PERCENTAGE_OF_CASES.
     public enum MethodOfSubSampling
     {
         ALL_CASES = 0,

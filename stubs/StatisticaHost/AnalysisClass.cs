@@ -1,9 +1,10 @@
 // Stand-in for the STATISTICA host application: an analysis on an input spreadsheet, as the Reporting
-// Table (031) drives it. It keeps the options set on it (case selection, case weights) and computes
-// nothing itself: its dialog does. A reporting table analysis (scReportingTable) has the WPF
+// Table (031) and stat.exe (002) drive it. It keeps the options set on it (case selection, case weights)
+// and computes nothing itself: its dialog does. A reporting table analysis (scReportingTable) has the WPF
 // host dialog (WPFHostClass); a basic statistics analysis (scBasicStatistics) has the startup panel
 // (BasStartupClass), and Run with the unique combination breakdown chosen there makes the breakdown
-// (BreakdownClass) its dialog. Each analysis is registered under its document id with the host's registry
+// (BreakdownClass) its dialog; a rapid deployment analysis (scRapidDeploy) has its startup panel
+// (RAPStartupClass). Each analysis is registered under its document id with the host's registry
 // of open analyses (stubs/native stl_asup), where AnalysisFromGUID finds it again.
 using System;
 using System.Runtime.InteropServices;
@@ -25,6 +26,8 @@ namespace StatisticaHost
                 Dialog = new WPFHostClass();
             else if (id == AnalysisIdentifier.scBasicStatistics)
                 Dialog = new BasStartupClass();
+            else if (id == AnalysisIdentifier.scRapidDeploy)
+                Dialog = new RAPStartupClass(DataFile);
             try
             {
                 StubRegisterAnalysis(DocumentId, Marshal.GetIUnknownForObject(this));

@@ -60,6 +60,15 @@ namespace Stat.Tests
         }
 
         [Fact]
+        public void RunScoresPmmlOnTheInputThroughRapidDeployment()
+        {
+            var (code, output) = Stat("run -i data.csv -o scored.csv model.pmml");
+            Assert.True(code == 0, output);
+            // the host stand-in computes no predictions: what rapid deployment saves is the input as it came
+            Assert.Contains("\"Lee, Jr.\",1.75,70", File.ReadAllText(Path.Combine(dir, "scored.csv")));
+        }
+
+        [Fact]
         public void ValidateComparesWithTheBaselineBesideTheMacro()
         {
             // the first validation has no baseline: its results become the baseline

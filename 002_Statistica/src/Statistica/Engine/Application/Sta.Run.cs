@@ -133,14 +133,14 @@ namespace Statistica.Engine.Application
                         {
                             throw new Exception(Resources.InputDataMustBeSpecifiedForRules);
                         }
-                        ssOut = RunAnalysis(runPath, opt, ssIn);
+                        ssOut = RunRapidDeployment(runPath, opt, ssIn);
                         break;
                     case RunOptions.ObjectType.PMML:
                         if (ssIn == null)
                         {
                             throw new Exception(Resources.InputDataMustBeSpecifiedForPMML);
                         }
-                        ssOut = RunAnalysis(runPath, opt, ssIn);
+                        ssOut = RunRapidDeployment(runPath, opt, ssIn);
                         break;
                     default:
                         ssOut = RunAnalysis(runPath, opt, ssIn);
@@ -306,8 +306,31 @@ namespace Statistica.Engine.Application
         }
 
         /// <summary>
-        /// Rules, PMML and the enterprise's analysis and data configurations are run by the host's
-        /// deployment modules, which this command line does not reach.
+        /// Rules and PMML are scored by the host's rapid deployment on the input: the file's models
+        /// (or rules) are loaded into its startup panel, and the input with the predictions it saves
+        /// is the output.
+        /// </summary>
+        private static STATISTICA.Spreadsheet RunRapidDeployment(string runPath, RunOptions opt, STATISTICA.Spreadsheet ssIn)
+        {
+            STATISTICA.Analysis analysis = statapp.Analysis(STATISTICA.AnalysisIdentifier.STA_RAP_STARTUP, ssIn);
+            STARapidDeployment.RAPStartup rapStartup = (STARapidDeployment.RAPStartup)analysis.Dialog;
+            rapStartup.VariableSelectionViaPMML = 1;
+            if (opt.RunObjectSpec.type == RunOptions.ObjectType.Rules)
+            {
+                rapStartup.IsRulesBuilderScoring = 1;
+            }
+            rapStartup.set_LoadModels(File.ReadAllText(runPath));
+            StatisticaEvents.Log.RunBegin(opt.RunObjectSpec.type.ToString(), runPath);
+            STATISTICA.Spreadsheet ssOut = (STATISTICA.Spreadsheet)rapStartup.SavePrediction;
+            StatisticaEvents.Log.RunEnd();
+            ComHelper.ComHelper.SafeRelease(ref rapStartup);
+            ComHelper.ComHelper.SafeRelease(ref analysis);
+            return ssOut;
+        }
+
+        /// <summary>
+        /// The enterprise's analysis and data configurations are run by the host's deployment
+        /// modules, which this command line does not reach.
         /// </summary>
         private static STATISTICA.Spreadsheet RunAnalysis(string runPath, RunOptions opt, STATISTICA.Spreadsheet ssIn)
         {

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -79,7 +80,6 @@ namespace Syranix.Tests
         [InlineData("/Line 1/Diameter", "char", "Characteristic", "Diameter")]
         [InlineData("/Reports/Shift Report", "report", "OutputMonitor", "Shift Report")]
         [InlineData("/Reports/Line Overview", "dashboard", "Taskset", "Nightly")]
-        [InlineData("/Reports/Procedure.txt", "document", "BinaryDocument", "Procedure.txt")]
         public void Copy_BringsTheObjectAndWhatItDependsOn(string path, string type, string kind, string name)
         {
             string dir = NewDirectory();
@@ -87,6 +87,15 @@ namespace Syranix.Tests
             Assert.True(code == 0, output);
             Assert.Contains("The Enterprise object(s) were copied successfully.", output);
             Assert.NotNull(Document(dir, kind, name));
+        }
+
+        [Fact]
+        public void Copy_OfADocument_BringsItsBytes()
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Reports/Procedure.txt", "OBJECT_TYPE=document" }).ToArray());
+            Assert.True(code == 0, output);
+            Assert.Equal("Measure three shafts per lot.", Encoding.ASCII.GetString(Convert.FromBase64String(Value(Document(dir, "BinaryDocument", "Procedure.txt"), "Data"))));
         }
 
         [Fact]

@@ -10,8 +10,6 @@ using AlreRen.DataMinerNodes.Model;
 using AlreRen.DataMinerNodes.Support;
 using Nest;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ElasticSearchNode.Tests")]
-
 namespace ElasticSearchNodeExample
 {
     public static class Program

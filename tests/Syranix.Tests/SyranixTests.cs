@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -17,6 +18,15 @@ namespace Syranix.Tests
     public class SyranixTests
     {
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        // Kept open while the tests run. Under Mono each WinForms process opens the display, closes it and
+        // opens it again; when it is the X server's only client, that close resets Xvfb, and a reopen taken
+        // in before the reset is dropped: the child dies in XplatUI's type initializer ("Could not open
+        // display"). With this client connected the server never runs out of clients and never resets.
+        private static readonly IntPtr Display = Type.GetType("Mono.Runtime") != null ? XOpenDisplay(IntPtr.Zero) : IntPtr.Zero;
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
 
         private static string NewDirectory()
         {

@@ -7,6 +7,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -16,6 +18,15 @@ namespace Syranix.Tests
     public class SyranixTests
     {
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        // Kept open while the tests run. Under Mono each WinForms process opens the display, closes it and
+        // opens it again; when it is the X server's only client, that close resets Xvfb, and a reopen taken
+        // in before the reset is dropped: the child dies in XplatUI's type initializer ("Could not open
+        // display"). With this client connected the server never runs out of clients and never resets.
+        private static readonly IntPtr Display = Type.GetType("Mono.Runtime") != null ? XOpenDisplay(IntPtr.Zero) : IntPtr.Zero;
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
 
         private static string NewDirectory()
         {
@@ -79,7 +90,6 @@ namespace Syranix.Tests
         [InlineData("/Line 1/Diameter", "char", "Characteristic", "Diameter")]
         [InlineData("/Reports/Shift Report", "report", "OutputMonitor", "Shift Report")]
         [InlineData("/Reports/Line Overview", "dashboard", "Taskset", "Nightly")]
-        [InlineData("/Reports/Procedure.txt", "document", "BinaryDocument", "Procedure.txt")]
         public void Copy_BringsTheObjectAndWhatItDependsOn(string path, string type, string kind, string name)
         {
             string dir = NewDirectory();
@@ -87,6 +97,15 @@ namespace Syranix.Tests
             Assert.True(code == 0, output);
             Assert.Contains("The Enterprise object(s) were copied successfully.", output);
             Assert.NotNull(Document(dir, kind, name));
+        }
+
+        [Fact]
+        public void Copy_OfADocument_BringsItsBytes()
+        {
+            string dir = NewDirectory();
+            var (code, output) = Run(dir, Logons.Concat(new[] { "ENTERPRISE_OBJECT=/Reports/Procedure.txt", "OBJECT_TYPE=document" }).ToArray());
+            Assert.True(code == 0, output);
+            Assert.Equal("Measure three shafts per lot.", Encoding.ASCII.GetString(Convert.FromBase64String(Value(Document(dir, "BinaryDocument", "Procedure.txt"), "Data"))));
         }
 
         [Fact]

@@ -85,6 +85,35 @@ namespace AlreRen.DataMinerNodes.Model
 
             return LInputData.DataSource as global::STATISTICA._Spreadsheet;
         }
+
+        /// <summary>
+        /// Gives the first variables of <paramref name="output"/> the names and types of the
+        /// <paramref name="variables"/> of <paramref name="source"/>.
+        /// </summary>
+        protected static void CopyVariables(global::STATISTICA.InputSpreadsheet source, System.Collections.Generic.IList<int> variables, global::STATISTICA.Spreadsheet output)
+        {
+            for (int k = 0; k < variables.Count; k++)
+            {
+                output[k + 1] = source[variables[k]];
+                output.set_VariableType(k + 1, source.get_VariableType(variables[k]));
+            }
+        }
+
+        /// <summary>
+        /// Copies case <paramref name="caseNo"/> of the <paramref name="variables"/> of
+        /// <paramref name="source"/> into row <paramref name="row"/> of the first variables of
+        /// <paramref name="output"/>: text as text, other values as numbers.
+        /// </summary>
+        protected static void CopyCase(global::STATISTICA.InputSpreadsheet source, int caseNo, System.Collections.Generic.IList<int> variables, global::STATISTICA.Spreadsheet output, int row)
+        {
+            for (int k = 0; k < variables.Count; k++)
+            {
+                if (source.get_VariableType(variables[k]) == global::STATISTICA.VariableType.scText)
+                    output.set_Value(row, k + 1, source.get_Text(caseNo, variables[k]));
+                else
+                    output.set_Value(row, k + 1, source.get_Value(caseNo, variables[k]));
+            }
+        }
         #endregion
     }
 }

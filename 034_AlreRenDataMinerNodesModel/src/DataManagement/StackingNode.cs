@@ -289,11 +289,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             output.SetSize(rows.Count, kept.Count + 2);
             int codeVar = kept.Count + 1;
             int destinationVar = kept.Count + 2;
-            for (int k = 0; k < kept.Count; k++)
-            {
-                output[k + 1] = source[kept[k]];
-                output.set_VariableType(k + 1, source.get_VariableType(kept[k]));
-            }
+            CopyVariables(source, kept, output);
             output[codeVar] = specs.CodeVariableName;
             output[destinationVar] = specs.DestinationVariableName;
             if (specs.CreateTextVariable)
@@ -303,13 +299,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             {
                 int caseNo = rows[r][0];
                 int series = rows[r][1];
-                for (int k = 0; k < kept.Count; k++)
-                {
-                    if (source.get_VariableType(kept[k]) == global::STATISTICA.VariableType.scText)
-                        output.set_Value(r + 1, k + 1, source.get_Text(caseNo, kept[k]));
-                    else
-                        output.set_Value(r + 1, k + 1, source.get_Value(caseNo, kept[k]));
-                }
+                CopyCase(source, caseNo, kept, output, r + 1);
                 if (specs.CreateTextVariable)
                     output.set_Value(r + 1, codeVar, source[stacked[series]]);
                 else

@@ -324,10 +324,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             List<int> copied = rowVars.Concat(kept).ToList();
             Spreadsheet output = new Spreadsheet();
             output.SetSize(rowKeys.Count, copied.Count + newVars.Count);
-            for (int k = 0; k < copied.Count; k++) {
-                output[k + 1] = source[copied[k]];
-                output.set_VariableType(k + 1, source.get_VariableType(copied[k]));
-            }
+            CopyVariables(source, copied, output);
             for (int n = 0; n < newVars.Count; n++) {
                 output[copied.Count + n + 1] = newVars[n][2];
                 if (!aggregated && source.get_VariableType(valueVars[int.Parse(newVars[n][1])]) == global::STATISTICA.VariableType.scText)
@@ -335,12 +332,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             }
             for (int r = 0; r < rowKeys.Count; r++) {
                 int caseNo = firstCase[rowKeys[r]];
-                for (int k = 0; k < copied.Count; k++) {
-                    if (source.get_VariableType(copied[k]) == global::STATISTICA.VariableType.scText)
-                        output.set_Value(r + 1, k + 1, source.get_Text(caseNo, copied[k]));
-                    else
-                        output.set_Value(r + 1, k + 1, source.get_Value(caseNo, copied[k]));
-                }
+                CopyCase(source, caseNo, copied, output, r + 1);
                 for (int n = 0; n < newVars.Count; n++) {
                     List<object> values;
                     if (cells.TryGetValue(rowKeys[r] + "\n" + newVars[n][0] + "\n" + newVars[n][1], out values))

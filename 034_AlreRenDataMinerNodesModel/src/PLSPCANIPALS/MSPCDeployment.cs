@@ -1043,36 +1043,21 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             if (results.Summary) pResultsDocs.Add(dialog.Summary);
             if (results.SummaryOfSelectedModel) pResultsDocs.Add(dialog.SummaryOfSelectedModel);
             // Each document that is also the downstream output is read once and serves both.
-            if (results.Predictions || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Predictions)
+            InputDescriptor downstream = null;
+            Action<bool, MSPCDeploymentOutDocTypes, Func<object>> addDocument = (wanted, type, read) =>
             {
-                object predictions = dialog.Predictions;
-                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Predictions) ppOutputData = GenerateDownstreamDoc(predictions);
-                if (results.Predictions) pResultsDocs.Add(predictions);
-            }
-            if (results.Residuals || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Residuals)
-            {
-                object residuals = dialog.Residuals;
-                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Residuals) ppOutputData = GenerateDownstreamDoc(residuals);
-                if (results.Residuals) pResultsDocs.Add(residuals);
-            }
-            if (results.Loadings || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Loadings)
-            {
-                object loadings = dialog.Loadings;
-                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Loadings) ppOutputData = GenerateDownstreamDoc(loadings);
-                if (results.Loadings) pResultsDocs.Add(loadings);
-            }
-            if (results.Scores || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Scores)
-            {
-                object scores = dialog.Scores;
-                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.Scores) ppOutputData = GenerateDownstreamDoc(scores);
-                if (results.Scores) pResultsDocs.Add(scores);
-            }
-            if (results.TSquareSpreadsheet || Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.HotellingTSquared)
-            {
-                object tSquare = dialog.TSquareSpreadsheet;
-                if (Parameters.OutputDocumentType == MSPCDeploymentOutDocTypes.HotellingTSquared) ppOutputData = GenerateDownstreamDoc(tSquare);
-                if (results.TSquareSpreadsheet) pResultsDocs.Add(tSquare);
-            }
+                if (!wanted && Parameters.OutputDocumentType != type)
+                    return;
+                object document = read();
+                if (Parameters.OutputDocumentType == type) downstream = GenerateDownstreamDoc(document);
+                if (wanted) pResultsDocs.Add(document);
+            };
+            addDocument(results.Predictions, MSPCDeploymentOutDocTypes.Predictions, () => dialog.Predictions);
+            addDocument(results.Residuals, MSPCDeploymentOutDocTypes.Residuals, () => dialog.Residuals);
+            addDocument(results.Loadings, MSPCDeploymentOutDocTypes.Loadings, () => dialog.Loadings);
+            addDocument(results.Scores, MSPCDeploymentOutDocTypes.Scores, () => dialog.Scores);
+            addDocument(results.TSquareSpreadsheet, MSPCDeploymentOutDocTypes.HotellingTSquared, () => dialog.TSquareSpreadsheet);
+            ppOutputData = downstream;
             if (results.SaveScores)
             {
                 if (results.SaveScoresVariables != null)

@@ -222,10 +222,7 @@ namespace AmsServer
             {
                 Project p = Projects.FirstOrDefault(x => x.EntityId == parts[1]);
                 if (p == null)
-                {
-                    status = 404;
-                    return Error("PROJECT_NOT_FOUND", "No project has the id " + parts[1]);
-                }
+                    return NotFound(out status, "project", parts[1]);
                 return Ok(p.Artifacts.Values.Select(a => new { entityId = a.EntityId, path = a.Path, type = a.Type, locked = false, project = p.Name }).ToArray());
             }
             object lifecycle = Lifecycle(method, parts, body, caller, out status, out bool handled);

@@ -12,7 +12,7 @@ namespace DataMinerView.Tests
     /// The node editor's default look (004 Themes/Generic.xaml, which WPF cannot load here): the
     /// template holds every part EditDataMinerNode.OnApplyTemplate looks up, and each setter binds
     /// the editor to a member the node view models (ViewModelMainBase) have, so OK, Case, Weight,
-    /// By Group and the options menu reach the node's commands.
+    /// By Group (each with the editor as its parameter) and the options menu reach the node's commands.
     /// </summary>
     public class NodeEditorTemplateTests
     {
@@ -39,6 +39,10 @@ namespace DataMinerView.Tests
             Assert.Equal(7, bound.Count(s => s.Property.EndsWith("Command")));
             foreach (var setter in bound)
                 Assert.True(typeof(ViewModelMainBase).GetProperty(setter.Path) != null, setter.Property + " is bound to " + setter.Path + ", which the view models lack");
+            // the handlers find the node's window from the sender they are given: the editor itself
+            foreach (string button in new[] { "OK", "Case", "Weight", "ByGroup" })
+                Assert.Equal("{Binding RelativeSource={RelativeSource Self}}", style.Elements(Wpf + "Setter")
+                    .Where(s => (string)s.Attribute("Property") == button + "ButtonClickCommandParameter").Select(s => (string)s.Attribute("Value")).SingleOrDefault());
         }
 
         [Fact]

@@ -46,7 +46,7 @@ namespace StatisticaHost
         private string Send(string method, string op, string parameters)
         {
             string path = HdfsPath ?? "";
-            string url = (BaseUrl ?? "").TrimEnd('/') + "/webhdfs/v1" + (path.StartsWith("/") ? "" : "/") + Uri.EscapeUriString(path)
+            string url = (BaseUrl ?? "").TrimEnd('/') + "/webhdfs/v1" + (path.StartsWith("/") ? "" : "/") + string.Join("/", Array.ConvertAll(path.Split('/'), Uri.EscapeDataString))
                 + "?op=" + Uri.EscapeDataString(op ?? "")
                 + (string.IsNullOrEmpty(UserName) ? "" : "&user.name=" + Uri.EscapeDataString(UserName))
                 + parameters;

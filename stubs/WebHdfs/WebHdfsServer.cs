@@ -34,7 +34,7 @@ namespace WebHdfs
 
         public string Url => "http://127.0.0.1:" + Port + "/";
 
-        /// <summary>The path and query of each request, in order.</summary>
+        /// <summary>The path and query of each request as sent, in order.</summary>
         public string[] Requests
         {
             get { lock (requests) return requests.ToArray(); }
@@ -97,10 +97,10 @@ namespace WebHdfs
             if (request.HttpMethod == "PUT" && request.Headers["Content-Length"] == null && request.Headers["Transfer-Encoding"] == null)
                 return;
             lock (requests)
-                requests.Add(request.Url.PathAndQuery);
+                requests.Add(request.RawUrl);
             int status;
             object body;
-            string path = Uri.UnescapeDataString(request.Url.AbsolutePath);
+            string path = Uri.UnescapeDataString(request.RawUrl.Split('?')[0]);
             string op = request.QueryString["op"];
             if (!path.StartsWith(Prefix, StringComparison.Ordinal))
             {

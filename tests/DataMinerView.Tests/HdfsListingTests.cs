@@ -109,29 +109,29 @@ namespace DataMinerView.Tests
         public void MakesRenamesAndDeletesFoldersAndFiles()
         {
             string alice = Path.Combine(hdfs.Server.Root, "user", "alice");
-            Assert.True(HDFSSupport.CreateFolder(HdfsFixture.ServerId, "/user/alice/reports"));
-            Assert.True(Directory.Exists(Path.Combine(alice, "reports")));
-            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/reports", "/user/alice/results"));
-            Assert.False(Directory.Exists(Path.Combine(alice, "reports")));
+            Assert.True(HDFSSupport.CreateFolder(HdfsFixture.ServerId, "/user/alice/issue #3?"));
+            Assert.True(Directory.Exists(Path.Combine(alice, "issue #3?")));
+            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/issue #3?", "/user/alice/results"));
+            Assert.False(Directory.Exists(Path.Combine(alice, "issue #3?")));
             HDFSServerEntry server = HDFSSupport.GetServerEntries().Single();
             Assert.NotNull(new HdfsTreeTag(null) { ChildProps = ReadFileStatuses(server, "/user/alice").FileStatuses.FileStatus }
                 .FindChild("results", HdfsFileProperties.FileType.DIRECTORY));
 
             File.WriteAllText(Path.Combine(alice, "results", "old.csv"), "a\n");
-            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/results/old.csv", "/user/alice/results/new.csv"));
-            Assert.Equal("a\n", File.ReadAllText(Path.Combine(alice, "results", "new.csv")));
+            Assert.True(HDFSSupport.Rename(HdfsFixture.ServerId, "/user/alice/results/old.csv", "/user/alice/results/f#1?.csv"));
+            Assert.Equal("a\n", File.ReadAllText(Path.Combine(alice, "results", "f#1?.csv")));
             // a folder that is not empty stays, with the server's message
             Exception e = Assert.ThrowsAny<Exception>(() => HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
             Assert.Equal("`/user/alice/results is non empty': Directory is not empty", e.Message);
-            Assert.True(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results/new.csv"));
+            Assert.True(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results/f#1?.csv"));
             Assert.True(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
             Assert.False(Directory.Exists(Path.Combine(alice, "results")));
             Assert.False(HDFSSupport.Delete(HdfsFixture.ServerId, "/user/alice/results"));
 
             foreach (string request in hdfs.Server.Requests.Where(r => !r.Contains("LISTSTATUS")))
                 output.WriteLine(request);
-            Assert.Contains("/webhdfs/v1/user/alice/reports?op=MKDIRS&user.name=alice", hdfs.Server.Requests);
-            Assert.Contains("/webhdfs/v1/user/alice/reports?op=RENAME&user.name=alice&destination=%2Fuser%2Falice%2Fresults", hdfs.Server.Requests);
+            Assert.Contains("/webhdfs/v1/user/alice/issue%20%233%3F?op=MKDIRS&user.name=alice", hdfs.Server.Requests);
+            Assert.Contains("/webhdfs/v1/user/alice/issue%20%233%3F?op=RENAME&user.name=alice&destination=%2Fuser%2Falice%2Fresults", hdfs.Server.Requests);
             Assert.Contains("/webhdfs/v1/user/alice/results?op=DELETE&user.name=alice&recursive=false", hdfs.Server.Requests);
         }
     }

@@ -126,38 +126,7 @@ namespace AlreRen.DataMinerNodes.Model
     /// </summary>
     public virtual void SelectCountVariableCommandMethod(object sender, EventArgs e)
     {
-      FeatureSelectionSpec parameters = ((AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection.FeatureSelection)((ViewModelEventArgs)e).Parameters).Specifications;
-
-      bool newDataSource = false;
-      InputSpreadsheet inputSpreadsheet = null;
-
-      if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
-      {
-        return;
-      }
-
-      try { inputSpreadsheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out newDataSource); }
-      catch (Exception) { inputSpreadsheet = null; }
-
-      if (inputSpreadsheet == null)
-      {
-        ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
-        return;
-      }
-
-      object fifthVariableString = parameters.FifthVariableString;
-
-      System.IntPtr hWndModal = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-
-      // The stored count variable changes only when the dialog is confirmed and returns a value. A
-      // null result keeps the previous setting.
-      if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndModal, FLAGFOR_VARIABLE_DIALOG,
-        null, Resource.ID_PREDICTORSCREENING_COUNTVARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_COUNT,
-        2, 0, 1, ref fifthVariableString)
-        && fifthVariableString != null)
-      {
-        parameters.FifthVariableString = fifthVariableString as string;
-      } 
+      SelectCountVariable(sender, ((AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection.FeatureSelection)((ViewModelEventArgs)e).Parameters).Specifications);
     } 
 
     protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)

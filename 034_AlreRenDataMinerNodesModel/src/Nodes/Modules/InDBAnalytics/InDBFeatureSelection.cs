@@ -102,35 +102,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
         public virtual void SelectCountVariableCommandMethod(object sender, EventArgs e)
         {
-            ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelectionSpecifications currentSpecifications = ((ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelection)((ViewModel.ViewModelEventArgs)e).Parameters).Specifications;
-            bool bErrorControl = false;
-            if (DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) <= 0)
-            {
-                return;
-            }
-            InputSpreadsheet currentInputStructure;
-            try
-            {
-                currentInputStructure = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out bErrorControl);
-            }
-            catch (Exception)
-            {
-                currentInputStructure = null;
-            }
-            if (currentInputStructure == null)
-            {
-                ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
-                return;
-            }
-            object fifthVariableString = currentSpecifications.FifthVariableString;
-            var windowHandle = new WindowInteropHelper(FindParent<Window>((FrameworkElement)sender)).Handle;
-            if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)windowHandle, FLAGFOR_VARIABLE_DIALOG,
-                null, Resource.ID_PREDICTORSCREENING_COUNTVARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_COUNT,
-                2, 0, 1, ref fifthVariableString)
-                && fifthVariableString != null)
-            {
-                currentSpecifications.FifthVariableString = fifthVariableString as string;
-            }
+            SelectCountVariable(sender, ((ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelection)((ViewModel.ViewModelEventArgs)e).Parameters).Specifications);
         }
 
         public virtual void SelectVariablesCommandMethod(object sender, EventArgs e)

@@ -276,11 +276,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             List<string> codes = new List<string>();
             Dictionary<string, int> occurrences = new Dictionary<string, int>();
             Dictionary<string, List<object>> cells = new Dictionary<string, List<object>>();
+            bool[] textValues = valueVars.Select(v => source.get_VariableType(v) == global::STATISTICA.VariableType.scText).ToArray();
             for (int c = 1; c <= source.NumberOfCases; c++) {
-                bool missingKey = false;
-                foreach (int v in rowVars.Concat(colVars))
-                    missingKey |= source.get_MissingData(c, v);
-                if (missingKey && !specs.MDAsValidValue)
+                if (!specs.MDAsValidValue && rowVars.Concat(colVars).Any(v => source.get_MissingData(c, v)))
                     continue;
                 string code = string.Join(separator, colVars.Select(v => source.get_Text(c, v)));
                 if (!occurrences.ContainsKey(code)) {
@@ -298,7 +296,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     string cell = rowKey + "\n" + code + "\n" + (aggregated ? 0 : i);
                     if (!cells.ContainsKey(cell))
                         cells[cell] = new List<object>();
-                    cells[cell].Add(source.get_VariableType(valueVars[i]) == global::STATISTICA.VariableType.scText ? (object)source.get_Text(c, valueVars[i]) : source.get_Value(c, valueVars[i]));
+                    cells[cell].Add(textValues[i] ? (object)source.get_Text(c, valueVars[i]) : source.get_Value(c, valueVars[i]));
                 }
             }
             if (specs.SortOutputVariables) {
@@ -308,13 +306,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
             // The new variables: per value variable, then per code (or per code, then per value
             // variable, when the relative order of the value variables is not preserved).
-            List<string[]> newVars = new List<string[]>();
+            List<Tuple<string, int, string>> newVars = new List<Tuple<string, int, string>>();
             int series = aggregated ? 1 : valueVars.Length;
             for (int outer = 0; outer < (specs.PreserveVariableOrder ? series : codes.Count); outer++) {
                 for (int inner = 0; inner < (specs.PreserveVariableOrder ? codes.Count : series); inner++) {
                     int i = specs.PreserveVariableOrder ? outer : inner;
                     string code = codes[specs.PreserveVariableOrder ? inner : outer];
-                    newVars.Add(new string[] { code, i.ToString(), series > 1 ? source[valueVars[i]] + separator + code : code });
+                    newVars.Add(Tuple.Create(code, i, series > 1 ? source[valueVars[i]] + separator + code : code));
                 }
             }
             if (newVars.Count > specs.MaxNbOutputVariables) {
@@ -326,8 +324,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             output.SetSize(rowKeys.Count, copied.Count + newVars.Count);
             CopyVariables(source, copied, output);
             for (int n = 0; n < newVars.Count; n++) {
-                output[copied.Count + n + 1] = newVars[n][2];
-                if (!aggregated && source.get_VariableType(valueVars[int.Parse(newVars[n][1])]) == global::STATISTICA.VariableType.scText)
+                output[copied.Count + n + 1] = newVars[n].Item3;
+                if (!aggregated && textValues[newVars[n].Item2])
                     output.set_VariableType(copied.Count + n + 1, global::STATISTICA.VariableType.scText);
             }
             for (int r = 0; r < rowKeys.Count; r++) {
@@ -335,7 +333,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 CopyCase(source, caseNo, copied, output, r + 1);
                 for (int n = 0; n < newVars.Count; n++) {
                     List<object> values;
-                    if (cells.TryGetValue(rowKeys[r] + "\n" + newVars[n][0] + "\n" + newVars[n][1], out values))
+                    if (cells.TryGetValue(rowKeys[r] + "\n" + newVars[n].Item1 + "\n" + newVars[n].Item2, out values))
                         output.set_Value(r + 1, copied.Count + n + 1, Reduce(values, specs.AggregateType, specs.MultipleIDType));
                 }
             }

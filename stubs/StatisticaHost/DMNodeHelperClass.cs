@@ -32,9 +32,9 @@ namespace StatisticaHost
                     continue;
                 }
                 int dash = token.IndexOf('-', 1);
-                if (dash > 0 && Number(token.Substring(0, dash), pSpreadsheet) > 0 && Number(token.Substring(dash + 1), pSpreadsheet) > 0)
+                int from = dash > 0 ? Number(token.Substring(0, dash), pSpreadsheet) : 0, to = dash > 0 ? Number(token.Substring(dash + 1), pSpreadsheet) : 0;
+                if (from > 0 && to > 0)
                 {
-                    int from = Number(token.Substring(0, dash), pSpreadsheet), to = Number(token.Substring(dash + 1), pSpreadsheet);
                     numbers.AddRange(Enumerable.Range(from, to - from + 1));
                     continue;
                 }

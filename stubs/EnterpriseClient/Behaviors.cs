@@ -1,10 +1,14 @@
 // Stand-in for the enterprise client's object tree: what its objects do beyond keeping values. The
 // ObjectManager's collections (Monitors, Profiles, Labels ...) are views of the documents of their
 // kinds; a folder lists and finds the documents in it; a document has a path, revisions, an
-// approved revision and an access list; saving writes the database file.
+// approved revision and an access list; saving writes the database file. Changed for stat.exe's enterprise
+// mode (002): a binary document is also found as "Name.Type" (as it is created: Name without extension, and
+// Type), gives its data as text (DataAsText) and is opened by an application as the file it holds
+// (OpenAsNewObject).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -61,6 +65,13 @@ namespace EnterpriseClient
                     return true;
                 case "Samples.Next":
                 case "SampleComments.Next":
+                    return true;
+                case "BinaryDocument.get_DataAsText":
+                    using (var reader = new StreamReader(new MemoryStream(N.Get("Data") as byte[] ?? new byte[0])))
+                        result = reader.ReadToEnd();
+                    return true;
+                case "BinaryDocument.OpenAsNewObject":
+                    result = OpenAsNewObject(args[0]);
                     return true;
                 case "ProductTraceabilityHelper.get_AssociatedUnitOperation":
                     return true;    // no unit operations in the stand-in
@@ -210,6 +221,23 @@ namespace EnterpriseClient
             return false;
         }
 
+        /// <summary>A binary document opened by the application as the file it holds (Name.Type), from a temporary copy.</summary>
+        private object OpenAsNewObject(object application)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(dir, N.Str("Type") == "" ? N.Str("Name") : N.Str("Name") + "." + N.Str("Type"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllBytes(file, N.Get("Data") as byte[] ?? new byte[0]);
+                return application.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, application, new object[] { file, false, false });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         // ---- the ObjectManager's collections ---------------------------------------------------
 
         private bool CollectionCall(string[] kinds, MethodInfo m, string name, object[] args, out object result)
@@ -290,13 +318,20 @@ namespace EnterpriseClient
                 int cut = s.TrimEnd('/').LastIndexOf('/');
                 Node folder = S.Db.FindFolder(s.Substring(0, cut));
                 string leaf = s.Substring(cut + 1);
-                found = folder == null ? null : docs.FirstOrDefault(d => S.Db.FolderOf(d) == folder && string.Equals(d.Str("Name"), leaf, StringComparison.OrdinalIgnoreCase));
+                found = folder == null ? null : docs.FirstOrDefault(d => S.Db.FolderOf(d) == folder && Named(d, leaf));
             }
             else
-                found = docs.FirstOrDefault(d => string.Equals(d.Str("Name"), s, StringComparison.OrdinalIgnoreCase));
+                found = docs.FirstOrDefault(d => Named(d, s));
             if (found == null)
                 throw new COMException("The object " + index + " does not exist.", unchecked((int)0x80020006));
             return found;
+        }
+
+        /// <summary>A document of that name; a binary document also as its name and type ("Name.Type").</summary>
+        private static bool Named(Node d, string name)
+        {
+            return string.Equals(d.Str("Name"), name, StringComparison.OrdinalIgnoreCase)
+                || d.Type == "BinaryDocument" && d.Str("Type") != "" && string.Equals(d.Str("Name") + "." + d.Str("Type"), name, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>A new document from a CreateInfo record: its kind, name, folder and the rest of its fields.</summary>

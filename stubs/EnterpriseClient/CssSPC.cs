@@ -1,7 +1,9 @@
 // Stand-in for SPCLib's CssSPC (ProgId SPCLib.CssSPC), the session half of the enterprise client:
 // logon to the database a connection string names, with a user and password of that database (or,
 // with integrated logon, the account running the program when the database holds it as integrated),
-// and the audit log. Sample data is not kept.
+// and the audit log. Sample data is not kept. Changed for stat.exe's enterprise mode (002): ImpersonateUser
+// acts as another user of the database and gives a token naming that user, and RevertToSelf with that token
+// acts as the logged-on user again (they returned "" and did nothing).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -18,6 +20,8 @@ namespace EnterpriseClient
         private int session;
         private int userId;
         private int lastSample;
+        private int self;
+        private string impersonation = "";
 
         public CssSPCStandIn() : base(typeof(SPCLib.CssSPC)) { }
 
@@ -58,7 +62,14 @@ namespace EnterpriseClient
                     args[3] = 0.0;
                     return null;
                 case "ImpersonateUser":
-                    return "";
+                    return Impersonate((string)args[0]);
+                case "RevertToSelf":
+                    if (impersonation == "" || (string)args[0] != impersonation)
+                        throw new COMException("Cannot revert: " + args[0] + " is not the token of the current impersonation.");
+                    db.Log("revert " + db.Find(userId)?.Str("Name") + " to " + db.Find(self)?.Str("Name"));
+                    userId = self;
+                    impersonation = "";
+                    return null;
                 case "Equals":
                     return ReferenceEquals(GetTransparentProxy(), args[0]);
                 case "GetHashCode":
@@ -67,6 +78,22 @@ namespace EnterpriseClient
                     return "CssSPC";
             }
             return m.ReturnType == typeof(void) || !m.ReturnType.IsValueType ? null : Activator.CreateInstance(m.ReturnType);
+        }
+
+        /// <summary>Acts as another user of the database (the logged-on user is kept to revert to).</summary>
+        private string Impersonate(string user)
+        {
+            if (db == null)
+                throw new COMException("The session is not logged on.");
+            Node account = db.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), user, StringComparison.OrdinalIgnoreCase));
+            if (account == null)
+                throw new COMException("Cannot impersonate " + user + ": not a user of " + Database.DataSource(connectString) + ".");
+            if (impersonation == "")
+                self = userId;
+            db.Log("impersonate " + account.Str("Name") + " by " + db.Find(self)?.Str("Name"));
+            userId = account.Id;
+            impersonation = "impersonation of " + account.Str("Name") + " in session " + session;
+            return impersonation;
         }
 
         private void Logon(string connection, string user, string password, SPCLib.InteractiveLogonFlags flags)

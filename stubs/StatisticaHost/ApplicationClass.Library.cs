@@ -101,13 +101,6 @@ namespace StatisticaHost
                 report.set_Value(i + 1, 1, AnalysisWarnings[i]);
             return report;
         }
-
-        public object SaveToByteArray(object Document) => throw new NotSupportedException("No enterprise here");
-
-        public void SWSInfo(string UserName, string Password, string Domain, string Server, string Database, string AppName)
-        {
-            throw new NotSupportedException("The stand-in has no enterprise to log on to");
-        }
     }
 
     /// <summary>

@@ -3,7 +3,10 @@
 // one of this stand-in's objects, and CoGetClassObject of the library factory gives its class object. Under
 // Mono on Linux the COM library is the native stand-in stubs/native/libole32.so (beside this assembly and
 // stat.exe), which hands each class ID to the factory registered here; when a program asks for a class
-// before this assembly is loaded, it loads this assembly and calls RegisterServer.
+// before this assembly is loaded, it loads this assembly and calls RegisterServer. Changed for stat.exe's
+// enterprise mode: the enterprise's monitor service (SWLMonitorService's MonitorServiceCreator and
+// MonitorRunOption, MonitorServiceClass.cs) is served too, by its class IDs, so that this assembly loads
+// without the monitor service's type library beside it.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -33,6 +36,8 @@ namespace StatisticaHost
             Register(typeof(STATISTICA.SpreadsheetClass).GUID, () => new SpreadsheetClass());
             Register(typeof(DICTIONARYLib.DictionaryClass).GUID, () => new DictionaryClass());
             Register(typeof(COLLECTIONLib.CollectionClass).GUID, () => new CollectionClass());
+            Register(new Guid("6AC90581-F2D2-11D4-9AD8-00B0D0759467"), () => new MonitorServiceCreatorClass());
+            Register(new Guid("6AC90582-F2D2-11D4-9AD8-00B0D0759467"), () => new MonitorRunOptionClass());
         }
 
         /// <summary>Makes objects of the class ID with create from now on.</summary>

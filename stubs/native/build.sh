@@ -10,3 +10,4 @@ gcc -shared -fPIC -O2 -o bin/libuser32.so user32.c
 gcc -shared -fPIC -O2 -o bin/libsta_dmr.so sta_dmr.c
 gcc -shared -fPIC -O2 -o bin/libstl_asup.so stl_asup.c
 gcc -shared -fPIC -O2 -o bin/libsta_emd.so sta_emd.c
+gcc -shared -fPIC -O2 -o bin/libTableHelpers.so TableHelpers.c

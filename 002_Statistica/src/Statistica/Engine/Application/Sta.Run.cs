@@ -165,6 +165,18 @@ namespace Statistica.Engine.Application
             {
                 return GetCachedObject(path);
             }
+            // A workspace deployed as a monitor opens as a new workspace of the monitor's workspace; a
+            // binary document, as the document it holds.
+            if (IsMonitor(path))
+            {
+                STATISTICADataMiner.DataMiner dm = (STATISTICADataMiner.DataMiner)statapp.DataMinerDocs.New(Type.Missing);
+                dm.ImportXML(((TalreRix.Monitor)OM.Monitors.get_Item2(path)).ExtraData, true);
+                return dm;
+            }
+            if (IsBinaryDocument(path))
+            {
+                return GetBinaryDocument(path).OpenAsNewObject(statapp, true);
+            }
             return statapp.Open(path, false, false);
         }
 
@@ -319,7 +331,7 @@ namespace Statistica.Engine.Application
             {
                 rapStartup.IsRulesBuilderScoring = 1;
             }
-            rapStartup.set_LoadModels(File.ReadAllText(runPath));
+            rapStartup.set_LoadModels(opt.RunObjectSpec.source == RunOptions.ObjectSource.Enterprise ? ((TalreRix.Monitor)OM.Monitors.get_Item2(runPath)).ExtraData : File.ReadAllText(runPath));
             StatisticaEvents.Log.RunBegin(opt.RunObjectSpec.type.ToString(), runPath);
             STATISTICA.Spreadsheet ssOut = (STATISTICA.Spreadsheet)rapStartup.SavePrediction;
             StatisticaEvents.Log.RunEnd();
@@ -329,12 +341,66 @@ namespace Statistica.Engine.Application
         }
 
         /// <summary>
-        /// The enterprise's analysis and data configurations are run by the host's deployment
-        /// modules, which this command line does not reach.
+        /// The enterprise's analysis configurations (monitors) and data configurations (profiles) are
+        /// run by its monitor service on the library's session, with the contents of the criteria
+        /// files. The result spreadsheet is the output; a result workbook goes to the results.
         /// </summary>
         private static STATISTICA.Spreadsheet RunAnalysis(string runPath, RunOptions opt, STATISTICA.Spreadsheet ssIn)
         {
-            throw new NotSupportedException(string.Format("Run objects of type {0} are not run here: {1}", opt.RunObjectSpec.type, runPath));
+            SWLMonitorService.MonitorServiceCreator creator = new SWLMonitorService.MonitorServiceCreator();
+            SWLMonitorService.MonitorService monitorService = creator.get_CurrentServiceEx(statapp);
+            if (monitorService == null)
+            {
+                monitorService = creator.CreateBySession(statapp[2037, ""], int.Parse(statapp[2038, ""]), statapp, false);
+            }
+            SWLMonitorService.MonitorRunOption runOptions = new SWLMonitorService.MonitorRunOption();
+            runOptions.Add("TargetSpreadsheetFileName", "NoFile");
+            runOptions.Add("DisableAutoTransfer", true);
+            runOptions.Add("StopOnSVBRunError", true);
+            runOptions.Add("CheckMonitorRunEntryExist", false);
+            if (!string.IsNullOrEmpty(opt.SQLCriteria))
+            {
+                runOptions.Add("SQLCriteria", File.ReadAllText(FixupFilePath(opt.SQLCriteria)));
+            }
+            if (!string.IsNullOrEmpty(opt.LabelCriteria))
+            {
+                runOptions.Add("monitor.criteria", File.ReadAllText(FixupFilePath(opt.LabelCriteria)));
+            }
+            if (!string.IsNullOrEmpty(opt.DateCriteria))
+            {
+                runOptions.Add("monitor.datetime", File.ReadAllText(FixupFilePath(opt.DateCriteria)));
+            }
+            StatisticaEvents.Log.RunBegin(opt.RunObjectSpec.type.ToString(), runPath);
+            SWLMonitorService.MonitorRunStatus status;
+            if (opt.RunObjectSpec.type == RunOptions.ObjectType.DataConfiguration)
+            {
+                runOptions.Add("DataOnly", true);
+                object profile = OM.Profiles.get_Item2(runPath);
+                status = monitorService.RunProfile((int)profile.GetType().InvokeMember("ID", System.Reflection.BindingFlags.GetProperty, null, profile, null), runOptions);
+            }
+            else
+            {
+                status = monitorService.RunMonitor(((TalreRix.Monitor)OM.Monitors.get_Item2(runPath)).ID, runOptions);
+            }
+            SWLMonitorService.WaitResult result;
+            do
+            {
+                result = status.WaitForComplete(300);
+            }
+            while (result == SWLMonitorService.WaitResult.swcTimedOut);
+            StatisticaEvents.Log.RunEnd();
+            if (result != SWLMonitorService.WaitResult.swcCompleted)
+            {
+                throw new Exception(status.ErrorMessage);
+            }
+            object output = status.Result;
+            status.Delete(false);
+            if (output is STATISTICA.Workbook)
+            {
+                statapp.RouteOutput(output, "", false, "", false, Type.Missing, Type.Missing);
+                ComHelper.ComHelper.SafeRelease(ref output);
+            }
+            return output as STATISTICA.Spreadsheet;
         }
 
         /// <summary>

@@ -166,7 +166,7 @@ namespace Statistica.Engine.Application
             if (om != null)
             {
                 om.Refresh();
-                Marshal.ReleaseComObject(om);
+                ComHelper.ComHelper.SafeRelease(ref om);
             }
             om = null;
             CleanupLogHandler();
@@ -496,9 +496,9 @@ namespace Statistica.Engine.Application
             bool found = monitor != null;
             if (monitor != null)
             {
-                Marshal.ReleaseComObject(monitor);
+                ComHelper.ComHelper.SafeRelease(ref monitor);
             }
-            Marshal.ReleaseComObject(monitors);
+            ComHelper.ComHelper.SafeRelease(ref monitors);
             return found;
         }
 
@@ -520,9 +520,9 @@ namespace Statistica.Engine.Application
             bool found = profile != null;
             if (profile != null)
             {
-                Marshal.ReleaseComObject(profile);
+                ComHelper.ComHelper.SafeRelease(ref profile);
             }
-            Marshal.ReleaseComObject(profiles);
+            ComHelper.ComHelper.SafeRelease(ref profiles);
             return found;
         }
 
@@ -720,9 +720,9 @@ namespace Statistica.Engine.Application
             bool found = document != null;
             if (document != null)
             {
-                Marshal.ReleaseComObject(document);
+                ComHelper.ComHelper.SafeRelease(ref document);
             }
-            Marshal.ReleaseComObject(documents);
+            ComHelper.ComHelper.SafeRelease(ref documents);
             return found;
         }
 
@@ -733,7 +733,7 @@ namespace Statistica.Engine.Application
         {
             TalreRix.BinaryDocuments documents = OM.BinaryDocuments;
             TalreRix.BinaryDocument document = documents[path];
-            Marshal.ReleaseComObject(documents);
+            ComHelper.ComHelper.SafeRelease(ref documents);
             return document;
         }
 
@@ -750,7 +750,7 @@ namespace Statistica.Engine.Application
             // lookup.
             if (IsEnterprisePath(runObjPath, false) && !IsEnterprise())
             {
-                throw new Exception(string.Format(Resources.InvalidEnterpriseObject, runObjPath));
+                throw new Exception(string.Format(Resources.InvalidEnterpriseObject, runObjPath, spec.type, Resources.NotEnterprise));
             }
             if (IsEnterprisePath(runObjPath, true))
             {
@@ -812,7 +812,7 @@ namespace Statistica.Engine.Application
             {
                 if (spec.source == RunOptions.ObjectSource.Enterprise)
                 {
-                    throw new Exception(string.Format(Resources.EnterpriseObjectNotFound, runObjPath));
+                    throw new Exception(string.Format(Resources.EnterpriseObjectNotFound, runObjPath, spec.type));
                 }
                 throw new Exception(string.Format(Resources.InvalidObject, runObjPath));
             }
@@ -1968,8 +1968,8 @@ namespace Statistica.Engine.Application
                 updateInfo.AuditLogReason = "Updated by StaCLI";
                 updateInfo.OverWrite = true;
                 document.SaveEx(updateInfo);
-                Marshal.ReleaseComObject(updateInfo);
-                Marshal.ReleaseComObject(document);
+                ComHelper.ComHelper.SafeRelease(ref updateInfo);
+                ComHelper.ComHelper.SafeRelease(ref document);
                 return;
             }
             TalreRix.BinaryDocumentCreateInfo createInfo = new TalreRix.BinaryDocumentCreateInfoClass();
@@ -2006,9 +2006,9 @@ namespace Statistica.Engine.Application
             createInfo.Type = extension;
             TalreRix.BinaryDocuments documents = OM.BinaryDocuments;
             TalreRix.BinaryDocument added = documents.AddEx(createInfo);
-            Marshal.ReleaseComObject(createInfo);
-            Marshal.ReleaseComObject(added);
-            Marshal.ReleaseComObject(documents);
+            ComHelper.ComHelper.SafeRelease(ref createInfo);
+            ComHelper.ComHelper.SafeRelease(ref added);
+            ComHelper.ComHelper.SafeRelease(ref documents);
         }
 
         private static void SaveBinaryDoc(string localPathName, string entPathName)
@@ -2881,7 +2881,7 @@ namespace Statistica.Engine.Application
                             // a different spelling or relative form is cached twice.
                             if (!collection.get_Exists(cachePath))
                             {
-                                object cachedObject = statapp.Open(cachePath, false, false);
+                                object cachedObject = OpenDocument(cachePath);
                                 collection.Add(cachedObject, cachePath);
                                 Log.Information("[{0}] was added to the cache", cachePath);
                             }

@@ -3,8 +3,8 @@
 // kinds; a folder lists and finds the documents in it; a document has a path, revisions, an
 // approved revision and an access list; saving writes the database file. Changed for stat.exe's enterprise
 // mode (002): a binary document is also found as "Name.Type" (as it is created: Name without extension, and
-// Type), gives its data as text (DataAsText) and is opened by an application as the file it holds
-// (OpenAsNewObject).
+// Type, and one of another Type may have the same Name), gives its data as text (DataAsText) and is opened
+// by an application as the file it holds (OpenAsNewObject).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -356,7 +356,8 @@ namespace EnterpriseClient
                 folder = fields.TryGetValue("Folder", out object f) && f is string path && path != "" ? S.Db.FindFolder(path) : S.Db.Root;
                 if (folder == null)
                     throw new COMException("The folder " + fields["Folder"] + " does not exist.");
-                if (S.Db.Children(folder).Any(d => d.Type == kind && string.Equals(d.Str("Name"), nameValue, StringComparison.OrdinalIgnoreCase)))
+                if (S.Db.Children(folder).Any(d => d.Type == kind && string.Equals(d.Str("Name"), nameValue, StringComparison.OrdinalIgnoreCase)
+                                                   && (kind != "BinaryDocument" || string.Equals(d.Str("Type"), fields.TryGetValue("Type", out object t) ? t as string ?? "" : "", StringComparison.OrdinalIgnoreCase))))
                     throw new COMException("The folder " + S.Db.FolderPath(folder) + " already holds " + nameValue + ".");
             }
             Node doc = S.Db.NewObject(kind);

@@ -5,19 +5,45 @@ using System.Windows.Data;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Base of the node dialogs whose XAML design is not in this assembly (sta_net_DMModel): lists the view model set as DataContext in a property grid,
-    /// OK closes with DialogResult true, Cancel with false.
+    /// Base of the node dialogs whose XAML design is not in this assembly (sta_net_DMModel). A node's own
+    /// dialog holds the node editor bound to the view model set as DataContext, as the node windows with a
+    /// design do: its template shows the node's Specifications and its OK runs the view model's OK command.
+    /// A dialog of part of a node's settings lists the Specifications of its DataContext (or the DataContext
+    /// itself) in a property grid; OK runs the command the dialog names, or closes with DialogResult true when
+    /// it names none; Cancel closes with false.
     /// </summary>
     public abstract class ViewModelDialog : WindowBaseForNode
     {
+        /// <summary>
+        /// A node's own dialog: the node editor with its buttons.
+        /// </summary>
         protected ViewModelDialog()
+        {
+            Width = 600;
+            Height = 500;
+            WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            Content = CreateBody();
+        }
+
+        /// <summary>
+        /// A dialog of part of a node's settings: a property grid above OK and Cancel.
+        /// </summary>
+        /// <param name="okCommandPath">path, from the DataContext, of the command that OK runs with the
+        /// button as its parameter (the command's handler closes the window); null when OK only closes</param>
+        protected ViewModelDialog(string okCommandPath)
         {
             Width = 600;
             Height = 500;
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
 
             Button ok = new Button { Content = "OK", IsDefault = true, MinWidth = 75, Margin = new Thickness(4) };
-            ok.Click += (s, e) => { DialogResult = true; };
+            if (okCommandPath != null)
+            {
+                ok.SetBinding(Button.CommandProperty, new Binding(okCommandPath));
+                ok.CommandParameter = ok;
+            }
+            else
+                ok.Click += (s, e) => { DialogResult = true; };
             Button cancel = new Button { Content = "Cancel", IsCancel = true, MinWidth = 75, Margin = new Thickness(4) };
 
             StackPanel buttons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
@@ -25,20 +51,26 @@ namespace AlreRen.DataMinerNodes.View
             buttons.Children.Add(cancel);
             DockPanel.SetDock(buttons, Dock.Bottom);
 
+            PriorityBinding selected = new PriorityBinding();
+            selected.Bindings.Add(new Binding("Specifications"));
+            selected.Bindings.Add(new Binding());
+            Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid grid = new Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid();
+            grid.SetBinding(Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid.SelectedObjectProperty, selected);
+
             DockPanel panel = new DockPanel();
             panel.Children.Add(buttons);
-            panel.Children.Add(CreateBody());
+            panel.Children.Add(grid);
             Content = panel;
         }
 
         /// <summary>
-        /// The part above the buttons: a property grid showing the DataContext.
+        /// The content of a node's own dialog: the node editor, which (with no property sheet given) shows
+        /// the node's Specifications in a property grid above its OK, Cancel, Cases, Weight, By Group and
+        /// Options buttons.
         /// </summary>
         protected virtual UIElement CreateBody()
         {
-            Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid grid = new Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid();
-            grid.SetBinding(Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid.SelectedObjectProperty, new Binding());
-            return grid;
+            return new EditDataMinerNode();
         }
 
         /// <summary>

@@ -3,8 +3,8 @@ using System.Windows;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Dialog of the ImportData editor (its XAML design is not in this assembly): shows the native
-    /// import dialog, which its caller finds as "_ImportDataHost".
+    /// Dialog of the ImportData editor (its XAML design is not in this assembly): the node editor showing
+    /// the native import dialog, which its caller finds as "_ImportDataHost".
     /// </summary>
     public class ImportData : ViewModelDialog
     {
@@ -12,7 +12,9 @@ namespace AlreRen.DataMinerNodes.View
         {
             ImportDataHost host = new ImportDataHost();
             RegisterBodyName("_ImportDataHost", host);
-            return host;
+            EditDataMinerNode editor = new EditDataMinerNode();
+            editor.PropertySheetControl.Add(host);
+            return editor;
         }
     }
 }

@@ -3,8 +3,8 @@ using System.Windows;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Dialog of the ImportFixedData editor (its XAML design is not in this assembly): shows the native
-    /// import dialog, which its caller finds as "_ImportFixedDataHost".
+    /// Dialog of the ImportFixedData editor (its XAML design is not in this assembly): the node editor showing
+    /// the native import dialog, which its caller finds as "_ImportFixedDataHost".
     /// </summary>
     public class ImportFixedData : ViewModelDialog
     {
@@ -12,7 +12,9 @@ namespace AlreRen.DataMinerNodes.View
         {
             ImportFixedDataHost host = new ImportFixedDataHost();
             RegisterBodyName("_ImportFixedDataHost", host);
-            return host;
+            EditDataMinerNode editor = new EditDataMinerNode();
+            editor.PropertySheetControl.Add(host);
+            return editor;
         }
     }
 }

@@ -18,6 +18,28 @@ namespace AlreRen.DataMinerNodes.View
     /// </summary>
 	public abstract class WindowBaseForNode : WpfControlLibrary.WindowBase
 	{
+        static WindowBaseForNode()
+        {
+            EventManager.RegisterClassHandler(typeof(WindowBaseForNode), Xceed.Wpf.Toolkit.PropertyGrid.PropertyGrid.PreparePropertyItemEvent,
+                new Xceed.Wpf.Toolkit.PropertyGrid.PropertyItemEventHandler(PropertyGrid_PreparePropertyItem));
+        }
+
+        /// <summary>
+        /// A property grid in a node's window shows each command of the object it lists (e.g. the
+        /// "select variables" command of a node's specifications) as a button that runs it. As in the
+        /// node pages, the button is the command's parameter, so the handler finds its window from it.
+        /// </summary>
+        private static void PropertyGrid_PreparePropertyItem(object sender, Xceed.Wpf.Toolkit.PropertyGrid.PropertyItemEventArgs e)
+        {
+            Xceed.Wpf.Toolkit.PropertyGrid.PropertyItem item = e.PropertyItem as Xceed.Wpf.Toolkit.PropertyGrid.PropertyItem;
+            if (item != null && typeof(System.Windows.Input.ICommand).IsAssignableFrom(item.PropertyType))
+            {
+                Button button = new Button { Content = item.DisplayName, Command = item.Value as System.Windows.Input.ICommand };
+                button.CommandParameter = button;
+                item.Editor = button;
+            }
+        }
+
         /// <summary>
         /// OVERIDES Base class method.
         /// Helps to implement context sensitive F1 key to get the appropriate help 

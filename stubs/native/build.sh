@@ -10,3 +10,5 @@ gcc -shared -fPIC -O2 -o bin/libuser32.so user32.c
 gcc -shared -fPIC -O2 -o bin/libsta_dmr.so sta_dmr.c
 gcc -shared -fPIC -O2 -o bin/libstl_asup.so stl_asup.c
 gcc -shared -fPIC -O2 -o bin/libsta_emd.so sta_emd.c
+gcc -shared -fPIC -O2 -o bin/libstl_tbas.so stl_tbas.c
+gcc -shared -fPIC -O2 -o bin/libstl_tab.so stl_tab.c

@@ -2,8 +2,16 @@
  * - GetInitKeywordVariant / PutInitKeywordVariant: the host's stored options. The stand-in stores
  *   none, so reading fails (the recipe keeps its defaults) and writing is refused.
  * - TableVariantToArray: turns a variable list given as text ("1 3-5") into variable numbers, as the
- *   host's variable lists read. The stand-in reads numbers and ranges only, not variable names. */
+ *   host's variable lists read. The stand-in reads numbers and ranges only, not variable names.
+ * - SelectDataSourceDlg: the host's Open Data File dialog. The host stand-in's assembly StatisticaHost.dll
+ *   beside this library shows it (StatisticaHost.DataSourceDialog.Select, run through the Mono runtime
+ *   that this library is loaded into, as stubs/native/ole32.c loads it) and puts the opened spreadsheet
+ *   into the VARIANT; false on Cancel. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <stdint.h>
+#include <stdio.h>
+#include <string.h>
 
 typedef struct {            /* VARIANT as Mono passes it (VT_BSTR: UTF-16 text) */
     uint16_t vt, r1, r2, r3;
@@ -46,4 +54,31 @@ int TableVariantToArray(VARIANT *spreadsheet, VARIANT vars, int *list, int *coun
     }
     count[0] = n;
     return 1;
+}
+
+int SelectDataSourceDlg(VARIANT *spreadsheet, int bringToFront)
+{
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
+    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    void *(*object_unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+    Dl_info self;
+    char path[4096];
+    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !runtime_invoke
+        || !object_unbox || !dladdr((void *)SelectDataSourceDlg, &self) || !self.dli_fname)
+        return 0;
+    const char *slash = strrchr(self.dli_fname, '/');
+    int dir = slash ? (int)(slash - self.dli_fname + 1) : 0;
+    snprintf(path, sizeof path, "%.*sStatisticaHost.dll", dir, self.dli_fname);
+    void *assembly = assembly_open(domain_get(), path);
+    void *klass = assembly ? class_from_name(assembly_image(assembly), "StatisticaHost", "DataSourceDialog") : NULL;
+    void *method = klass ? method_from_name(klass, "Select", 2) : NULL;
+    if (!method) return 0;
+    uint8_t front = bringToFront != 0;
+    void *args[2] = { &spreadsheet, &front }, *exc = NULL;
+    void *result = runtime_invoke(method, NULL, args, &exc);
+    return !exc && result && *(uint8_t *)object_unbox(result);
 }

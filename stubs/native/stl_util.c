@@ -1,6 +1,8 @@
 /* Stands in for the host's stl_util.dll: the stand-in host runs as a program, never as a DLL.
    GetApplicationForDotNet hands out (AddRef'ed, as a VT_UNKNOWN VARIANT) the application object that the
-   stand-in host registered with StubSetApplicationForDotNet; before that it leaves the VARIANT as it is. */
+   stand-in host registered with StubSetApplicationForDotNet; before that it leaves the VARIANT as it is.
+   SetExternalCancelProc keeps the callback by which a long run asks whether to stop (null clears it);
+   the stand-in host runs nothing long that would ask it. */
 #include <stdint.h>
 
 int _IsRunningAsDLL(void) { return 0; }
@@ -25,3 +27,8 @@ void GetApplicationForDotNet(VARIANT* app)
     app->vt = VT_UNKNOWN;
     app->punkVal = application;
 }
+
+typedef int (*cancel_proc_t)(void);
+static cancel_proc_t cancelProc = 0;
+
+void SetExternalCancelProc(cancel_proc_t proc) { cancelProc = proc; }

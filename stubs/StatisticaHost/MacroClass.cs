@@ -1,14 +1,19 @@
 // Stand-in for the STATISTICA host application: macros and the Macros collection. A macro keeps its
 // name, file and code; Execute runs its Sub Main on the host's Basic interpreter (stubs/WinWrapBasic,
-// a plain subset of SVB) with Application known to it.
+// a plain subset of SVB) with Application known to it, and GetScriptArgument answering the script
+// argument that the host's script library keeps (stl_scpt's SetScriptArgument, stubs/native/stl_scpt.c).
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using STATISTICA;
 
 namespace StatisticaHost
 {
     public partial class MacroClass : STATISTICA.Macro
     {
+        [DllImport("stl_scpt")]
+        private static extern IntPtr StubScriptArgument();
+
         private readonly ApplicationClass application;
 
         public MacroClass(string name, string fullName, string code, ApplicationClass application = null)
@@ -36,6 +41,7 @@ namespace StatisticaHost
             if (application == null)
                 return;
             var basic = application.CreateSVBNoUIObject;
+            basic.AddExtension("GetScriptArgument", Marshal.GetObjectForNativeVariant(StubScriptArgument()));
             basic.Code = Code;
             basic.LoadModule("");
             var main = basic.CreateHandler("Sub Main()");

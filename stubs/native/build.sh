@@ -12,3 +12,4 @@ gcc -shared -fPIC -O2 -o bin/libstl_asup.so stl_asup.c
 gcc -shared -fPIC -O2 -o bin/libsta_emd.so sta_emd.c
 gcc -shared -fPIC -O2 -o bin/libstl_tbas.so stl_tbas.c
 gcc -shared -fPIC -O2 -o bin/libstl_tab.so stl_tab.c
+gcc -shared -fPIC -O2 -o bin/libstl_scpt.so stl_scpt.c

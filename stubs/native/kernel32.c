@@ -15,7 +15,15 @@ unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid)
  * as Windows splits it (CommandLineToArgvW's rules) and the program started from the given directory,
  * without waiting. Under Mono the program's own module is the runtime: started again, it gets this
  * process's arguments up to the program's assembly (the first one ending in .exe) before the command
- * line's, as `mono Program.exe` passes a program its arguments. */
+ * line's, as `mono Program.exe` passes a program its arguments.
+ * stat.exe (002) re-spawns itself (--desktop-heap) with its output through pipes (STARTF_USESTDHANDLES):
+ * the pipes are the runtime's own (System.IO.MonoIO, so that a FileStream reads the handle; a duplicate
+ * is the same handle, counted), and such a process is started by the runtime's own process start
+ * (Process.CreateProcess_internal), so that Process.GetProcessById finds it and gives its wait and exit
+ * code. There are no suspended starts (ResumeThread answers as for one) and no job objects
+ * (CreateJobObject fails, so the caller runs the child outside a job). */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -24,6 +32,163 @@ unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid)
 #include <limits.h>
 
 typedef struct { void *hProcess, *hThread; int32_t dwProcessId, dwThreadId; } PROCESS_INFORMATION;
+typedef struct {
+    uint32_t cb; void *reserved, *desktop, *title;
+    uint32_t x, y, xSize, ySize, xChars, yChars, fill, flags;
+    uint16_t show, cbReserved2; void *reserved2, *input, *output, *error;
+} STARTUPINFOW;
+#define STARTF_USESTDHANDLES 0x100
+
+/* Calls the static method ns.klass.name (n arguments) of the loaded assembly `assembly` (NULL: mscorlib)
+ * with args, or the instance method on obj; the boxed result, NULL when it is missing or throws. */
+static void *Invoke(const char *assembly, const char *ns, const char *klass, const char *name, int n, void *obj, void **args)
+{
+    void *(*get_corlib)(void) = dlsym(RTLD_DEFAULT, "mono_get_corlib");
+    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    if (!get_corlib || !image_loaded || !class_from_name || !method_from_name || !runtime_invoke) return NULL;
+    void *image = assembly ? image_loaded(assembly) : get_corlib();
+    void *c = image ? class_from_name(image, ns, klass) : NULL;
+    void *method = c ? method_from_name(c, name, n) : NULL;
+    void *exc = NULL, *result = method ? runtime_invoke(method, obj, args, &exc) : NULL;
+    return exc ? NULL : result;
+}
+
+/* A call that answers a bool (boxed) */
+static int Succeeded(void *result)
+{
+    void *(*unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+    return result && unbox && *(uint8_t *)unbox(result);
+}
+
+/* The pipe ends handed out, with how many handles each has: the runtime's DuplicateHandle takes no pipe,
+ * so a duplicate is the same handle once more, and the end closes with its last handle. */
+typedef struct Pipe { void *handle; int handles; struct Pipe *next; } Pipe;
+static Pipe *pipes;
+
+static void AddPipe(void *handle)
+{
+    Pipe *p = malloc(sizeof *p);
+    p->handle = handle;
+    p->handles = 1;
+    p->next = pipes;
+    pipes = p;
+}
+
+int CreatePipe(void **read, void **write, void *attributes, uint32_t size)
+{
+    int32_t error = 0;
+    void *args[] = { read, write, &error };
+    if (!Succeeded(Invoke(NULL, "System.IO", "MonoIO", "CreatePipe", 3, NULL, args))) return 0;
+    AddPipe(*read);
+    AddPipe(*write);
+    return 1;
+}
+
+int DuplicateHandle(void *sourceProcess, void *source, void *targetProcess, void **target, uint32_t access, int inherit, uint32_t options)
+{
+    for (Pipe *p = pipes; p; p = p->next)
+        if (p->handle == source) {
+            p->handles++;
+            *target = source;
+            return 1;
+        }
+    return 0;
+}
+
+void *GetCurrentProcess(void) { return (void *)(intptr_t)-1; }
+
+/* The runtime's console handles are its file descriptors. */
+void *GetStdHandle(int32_t which) { return (void *)(intptr_t)(which == -10 ? 0 : which == -11 ? 1 : 2); }
+
+void *CreateJobObjectW(void *attributes, const uint16_t *name) { return NULL; }
+
+/* The processes started with their output through pipes: the runtime's process handle and the id. */
+typedef struct Started { void *process; int32_t pid; struct Started *next; } Started;
+static Started *started;
+
+uint32_t GetProcessId(void *process)
+{
+    for (Started *p = started; p; p = p->next)
+        if (p->process == process) return (uint32_t)p->pid;
+    return 0;
+}
+
+/* The process runs from its start: it was suspended once. */
+uint32_t ResumeThread(void *thread) { return 1; }
+
+int CloseHandle(void *handle)
+{
+    for (Started **p = &started; *p; p = &(*p)->next)
+        if ((*p)->process == handle || (void *)*p == handle) {
+            if ((void *)*p == handle) return 1;             /* the thread */
+            Started *gone = *p;
+            *p = gone->next;
+            void *args[] = { &handle };
+            int ok = Succeeded(Invoke("System", "Microsoft.Win32", "NativeMethods", "CloseProcess", 1, NULL, args));
+            free(gone);
+            return ok;
+        }
+    for (Pipe **p = &pipes; *p; p = &(*p)->next)
+        if ((*p)->handle == handle) {
+            if (--(*p)->handles > 0) return 1;
+            Pipe *gone = *p;
+            *p = gone->next;
+            free(gone);
+            int32_t error = 0;
+            void *args[] = { &handle, &error };
+            return Succeeded(Invoke(NULL, "System.IO", "MonoIO", "Close", 2, NULL, args));
+        }
+    return 0;
+}
+
+/* Starts argv with the given standard handles by the runtime's own process start. */
+static int StartWithHandles(char **argv, int argc, const char *dir, STARTUPINFOW *si, PROCESS_INFORMATION *information)
+{
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*string_new)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_string_new");
+    void *(*object_new)(void *, void *) = dlsym(RTLD_DEFAULT, "mono_object_new");
+    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *system = image_loaded ? image_loaded("System") : NULL;
+    void *klass = system && class_from_name ? class_from_name(system, "System.Diagnostics", "ProcessStartInfo") : NULL;
+    if (!klass || !domain_get || !string_new || !object_new) return 0;
+    /* the arguments in single quotes, as the runtime splits them (a shell's rules) */
+    size_t length = 1;
+    for (int i = 1; i < argc; i++) length += strlen(argv[i]) * 4 + 3;
+    char *arguments = malloc(length), *p = arguments;
+    for (int i = 1; i < argc; i++) {
+        if (i > 1) *p++ = ' ';
+        *p++ = '\'';
+        for (const char *a = argv[i]; *a; a++)
+            if (*a == '\'') { memcpy(p, "'\\''", 4); p += 4; } else *p++ = *a;
+        *p++ = '\'';
+    }
+    *p = 0;
+    void *domain = domain_get(), *info = object_new(domain, klass);
+    void *init[] = { string_new(domain, argv[0]), string_new(domain, arguments) };
+    free(arguments);
+    Invoke("System", "System.Diagnostics", "ProcessStartInfo", ".ctor", 2, info, init);
+    if (dir && *dir) {
+        void *directory[] = { string_new(domain, dir) };
+        Invoke("System", "System.Diagnostics", "ProcessStartInfo", "set_WorkingDirectory", 1, info, directory);
+    }
+    struct { void *process; int32_t pid; void *env, *user, *domain, *password; uint8_t profile; } process = { 0 };
+    void *args[] = { info, &si->input, &si->output, &si->error, &process };
+    if (!Succeeded(Invoke("System", "System.Diagnostics", "Process", "CreateProcess_internal", 5, NULL, args))) return 0;
+    Started *s = malloc(sizeof *s);
+    s->process = process.process;
+    s->pid = process.pid;
+    s->next = started;
+    started = s;
+    information->hProcess = process.process;
+    information->hThread = s;
+    information->dwProcessId = process.pid;
+    information->dwThreadId = process.pid;
+    return 1;
+}
 
 static char *Utf8(const uint16_t *w)
 {
@@ -78,8 +243,14 @@ int CreateProcessW(const uint16_t *application, const uint16_t *commandLine, voi
     char self[PATH_MAX], target[PATH_MAX], own[65536];
     char **argv = calloc(strlen(line ? line : "") + 1024, sizeof(char *));
     int argc = 0;
+    STARTUPINFOW *si = startupInfo;
+    int handles = si && (si->flags & STARTF_USESTDHANDLES);
+    char **given = handles && !app ? calloc(strlen(line ? line : "") + 2, sizeof(char *)) : NULL;
+    int first = 0;
     ssize_t n = readlink("/proc/self/exe", self, sizeof self - 1);
     self[n > 0 ? n : 0] = 0;
+    /* without an application name the program is the command line's first argument */
+    if (given && SplitCommandLine(line, given, 0) > 0) { app = given[0]; first = 1; }
     if (app && realpath(app, target) && strcmp(target, self) == 0) {
         FILE *f = fopen("/proc/self/cmdline", "r");
         size_t len = f ? fread(own, 1, sizeof own - 1, f) : 0;
@@ -90,10 +261,16 @@ int CreateProcessW(const uint16_t *application, const uint16_t *commandLine, voi
             size_t l = strlen(a);
             if (argc > 1 && l > 4 && strcasecmp(a + l - 4, ".exe") == 0) break;
         }
+        if (handles && argc > 0) argv[0] = self;
     }
-    argc = SplitCommandLine(line, argv, argc);
+    if (given) {
+        if (argc == 0 && app) argv[argc++] = app;
+        while (first && given[first]) argv[argc++] = given[first++];
+    } else
+        argc = SplitCommandLine(line, argv, argc);
     if (argc == 0) argv[argc++] = app;
     argv[argc] = NULL;
+    if (handles) return argv[0] && StartWithHandles(argv, argc, dir, si, information);
     pid_t pid = fork();
     if (pid == 0) {
         if (dir && *dir && chdir(dir) != 0) _exit(127);

@@ -1,10 +1,12 @@
 /* Stands in for the Windows calls of user32.dll that the programs here make:
  * - stat.exe (002) asks for its desktop and window station (names and desktop heap, which it logs)
  *   and may make a desktop of its own: there is one desktop, "Default", in the window station
- *   "WinSta0", with the default heap of 5120 KB; no further desktops can be made.
+ *   "WinSta0", with the default heap of 5120 KB. A further desktop can be made, with its name and
+ *   heap, for a program that stat.exe starts on it (--desktop-heap); no thread moves onto one.
  * - the Data Miner Recipe (016) sets the title of, shows, enables and sends messages to the host's
  *   windows, found by handle: there are no such windows, so every call fails. */
 #include <stdint.h>
+#include <stdlib.h>
 #include <string.h>
 
 /* stat.exe (002) */
@@ -15,16 +17,28 @@ static char desktop, station;                 /* their handles are these address
 void *GetThreadDesktop(unsigned int thread) { return &desktop; }
 void *GetProcessWindowStation(void) { return &station; }
 
+/* a desktop that was made: its name (as the caller gave it, UTF-16 cut to bytes) and heap */
+typedef struct Desktop { char name[256]; int32_t heap; struct Desktop *next; } Desktop;
+static Desktop *made;
+
+static Desktop *Made(void *obj)
+{
+    for (Desktop *d = made; d; d = d->next)
+        if ((void *)d == obj) return d;
+    return 0;
+}
+
 int GetUserObjectInformationW(void *obj, int index, void *info, unsigned int length, unsigned int *needed)
 {
-    if (index == UOI_HEAPSIZE && obj == &desktop) {
+    Desktop *own = Made(obj);
+    if (index == UOI_HEAPSIZE && (obj == &desktop || own)) {
         *needed = 4;
         if (length < 4 || info == 0) return 0;
-        *(int32_t *)info = 5120;
+        *(int32_t *)info = own ? own->heap : 5120;
         return 1;
     }
-    if (index == UOI_NAME && (obj == &desktop || obj == &station)) {
-        const char *name = obj == &desktop ? "Default" : "WinSta0";
+    if (index == UOI_NAME && (obj == &desktop || obj == &station || own)) {
+        const char *name = own ? own->name : obj == &desktop ? "Default" : "WinSta0";
         *needed = (unsigned int)strlen(name) + 1;
         if (info == 0 || length < *needed) return 0;
         memcpy(info, name, *needed);
@@ -34,9 +48,29 @@ int GetUserObjectInformationW(void *obj, int index, void *info, unsigned int len
     return 0;
 }
 
-void *CreateDesktopExW(const void *name, const void *device, void *devmode, unsigned int flags, unsigned int access, void *sa, unsigned int heap, void *reserved) { return 0; }
+void *CreateDesktopExW(const uint16_t *name, const void *device, void *devmode, unsigned int flags, unsigned int access, void *sa, unsigned int heap, void *reserved)
+{
+    Desktop *d = calloc(1, sizeof *d);
+    for (int i = 0; name && name[i] && i < 255; i++) d->name[i] = (char)name[i];
+    d->heap = (int32_t)heap;
+    d->next = made;
+    made = d;
+    return d;
+}
+
 int SetThreadDesktop(void *desktop) { return 0; }
-int CloseDesktop(void *desktop) { return 0; }
+
+int CloseDesktop(void *obj)
+{
+    for (Desktop **d = &made; *d; d = &(*d)->next)
+        if ((void *)*d == obj) {
+            Desktop *gone = *d;
+            *d = gone->next;
+            free(gone);
+            return 1;
+        }
+    return 0;
+}
 
 /* Data Miner Recipe (016) */
 int SetWindowTextW(void *hwnd, const void *text) { return 0; }

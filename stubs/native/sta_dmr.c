@@ -6,11 +6,17 @@
  * - SelectDataSourceDlg: the host's Open Data File dialog. The host stand-in's assembly StatisticaHost.dll
  *   beside this library shows it (StatisticaHost.DataSourceDialog.Select, run through the Mono runtime
  *   that this library is loaded into, as stubs/native/ole32.c loads it) and puts the opened spreadsheet
- *   into the VARIANT; false on Cancel. */
+ *   into the VARIANT; false on Cancel.
+ * - PARSE_TEXT_TO_SPECFORMAT: the host's formula parser, which turns a transformation formula between
+ *   the US and the international form; the stand-in accepts the text as given (true, text unchanged).
+ * - GetResourceStringFromDll: a text of the host's resource libraries by id. The recipe's own resources
+ *   hold none of the ids it asks for (stl_ctrl's 4319, the header format), so the answer is the empty
+ *   string (false). */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 
 typedef struct {            /* VARIANT as Mono passes it (VT_BSTR: UTF-16 text) */
@@ -81,4 +87,16 @@ int SelectDataSourceDlg(VARIANT *spreadsheet, int bringToFront)
     void *args[2] = { &spreadsheet, &front }, *exc = NULL;
     void *result = runtime_invoke(method, NULL, args, &exc);
     return !exc && result && *(uint8_t *)object_unbox(result);
+}
+
+int PARSE_TEXT_TO_SPECFORMAT(VARIANT *text, int flag) { return 1; }
+
+/* A BSTR's byte length stands before its text (the runtime frees it from there). */
+int GetResourceStringFromDll(VARIANT *dll, int id, VARIANT *text)
+{
+    uint32_t *empty = calloc(1, 4 + 2);
+    if (text->vt == VT_BSTR && text->value) free((char *)text->value - 4);
+    text->vt = VT_BSTR;
+    text->value = empty + 1;
+    return 0;
 }

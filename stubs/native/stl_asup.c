@@ -1,6 +1,8 @@
 /* Stands in for the host's stl_asup.dll: the host's registry of open analyses by document id.
    AnalysisFromGUID hands out (AddRef'ed) the COM object that the stand-in host registered under the
-   id with StubRegisterAnalysis; an unknown id gives E_FAIL and leaves *analysis as it is. */
+   id with StubRegisterAnalysis; an unknown id gives E_FAIL and leaves *analysis as it is.
+   ReportSaveTypeGlobal: the type a report is saved as (the Data Miner Recipe's PMML code report); the
+   stand-in host saves its reports in one form only, so it takes any and leaves the report as it is. */
 #include <stdint.h>
 #include <stdlib.h>
 
@@ -45,3 +47,5 @@ uint32_t AnalysisFromGUID(const uint16_t* guid, IUnknown** analysis)
         }
     return 0x80004005u; /* E_FAIL */
 }
+
+int ReportSaveTypeGlobal(int flag, void *report) { return 1; }

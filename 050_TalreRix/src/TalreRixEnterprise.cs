@@ -274,7 +274,7 @@ namespace TalreRix
         [DispId(1610743836)]
         string FullPath { [DispId(1610743836), MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610743838), MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, MarshalAs(UnmanagedType.Struct)] object a0);
+        void Refresh([In, MarshalAs(UnmanagedType.Struct), Optional] object a0);
     }
 
     [ComImport]
@@ -717,7 +717,7 @@ namespace TalreRix
         [DispId(1610744038)]
         Tasks Tasks { [DispId(1610744038), MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610744040), MethodImpl(MethodImplOptions.InternalCall)]
-        void Refresh([In, MarshalAs(UnmanagedType.Struct)] object a0);
+        void Refresh([In, MarshalAs(UnmanagedType.Struct), Optional] object a0);
         [DispId(1610744042)]
         object DependentDashboards { [DispId(1610744042), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -3,7 +3,8 @@
 // parameters 2037-2039), opens an analysis window holding the wizard's Start control, gives it the
 // analysis (Analysis) and the model's PMML (InitializePMML), and shows it. With a walk after the file it
 // also plays the user: it goes through the pages, answers the dialogs, and prints the monitor that landed
-// in the database.
+// in the database. The analysis window closes on the wizard's WM_COMMAND/IDCANCEL (Finish), which the
+// user32 stand-in hands to it (StatisticaHost.WindowMessages).
 //   MonitorDeployment.Example.exe DATABASE.entdb.xml USER PASSWORD ANALYSIS FILE [WALK]
 //   ANALYSIS: mining (a classification tree), mspc (an MSPC deployment), custom (0: FILE is a custom
 //   deployment) or an analysis id.
@@ -50,7 +51,8 @@ namespace MonitorDeployment.Example
             var analysis = new StatisticaHost.AnalysisClass(application, (AnalysisIdentifier)id, null);
 
             // the analysis window with the wizard in it
-            var window = new Form { Text = "Deploy as monitor", ClientSize = new System.Drawing.Size(520, 420), StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(20, 20) };
+            StatisticaHost.WindowMessages.Deliver();
+            var window = new AnalysisWindow { Text = "Deploy as monitor", ClientSize = new System.Drawing.Size(520, 420), StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(20, 20) };
             var wizard = new Monitor.Start { Dock = DockStyle.Fill, STATISTICAApplication = application };
             window.Controls.Add(wizard);
             window.CreateControl();
@@ -100,6 +102,18 @@ namespace MonitorDeployment.Example
             Console.WriteLine("  SVB code: " + Convert.ToString(monitor.SVBText).Split('\n').FirstOrDefault(l => l.Contains("qualifier =")) ?.Trim());
             string extra = monitor.ExtraData ?? "";
             Console.WriteLine("  ExtraData (" + extra.Length + " characters): " + string.Join(" ", extra.Split('\n').Select(l => l.Trim()).Where(l => l.Contains("<PMML") || l.Contains("PhaseName") || l.Contains("modelName")).Take(6)));
+        }
+    }
+
+    /// <summary>The host's analysis window: the command IDCANCEL (WM_COMMAND) closes it.</summary>
+    internal sealed class AnalysisWindow : Form
+    {
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x111 && (m.WParam.ToInt32() & 0xFFFF) == 2)
+                Close();
+            else
+                base.WndProc(ref m);
         }
     }
 
@@ -194,8 +208,13 @@ namespace MonitorDeployment.Example
             Step("attachMonitor1", () =>
             {
                 Find<Button>("buttonFinish").PerformClick();
-                Done = true;
-                window.Close();
+                // the wizard closes the analysis window
+                Done = window.IsDisposed;
+                if (!Done)
+                {
+                    Failure = "Finish left the analysis window open";
+                    window.Close();
+                }
             });
         }
 

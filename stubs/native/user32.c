@@ -3,8 +3,12 @@
  *   and may make a desktop of its own: there is one desktop, "Default", in the window station
  *   "WinSta0", with the default heap of 5120 KB. A further desktop can be made, with its name and
  *   heap, for a program that stat.exe starts on it (--desktop-heap); no thread moves onto one.
- * - the Data Miner Recipe (016) sets the title of, shows, enables and sends messages to the host's
- *   windows, found by handle: there are no such windows, so every call fails. */
+ * - the Data Miner Recipe (016) sets the title of, shows and enables the host's windows, found by
+ *   handle: there are no such windows, so every call fails.
+ * - SendMessage and PostMessage (the recipe's, and the monitor wizard's (026) WM_COMMAND that closes the
+ *   host's analysis window) go to the window of that handle in this process through the callback that
+ *   the host stand-in registers (StubRegisterWindowProc, StatisticaHost/WindowMessages.cs), as the
+ *   window's own message handling would take them; without one they reach no window (0). */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -75,10 +79,17 @@ int CloseDesktop(void *obj)
 /* Data Miner Recipe (016) */
 int SetWindowTextW(void *hwnd, const void *text) { return 0; }
 int SetWindowText(void *hwnd, const void *text) { return 0; }
-int PostMessage(int hwnd, int msg, int wparam, int lparam) { return 0; }
-int PostMessageW(int hwnd, int msg, int wparam, int lparam) { return 0; }
-int SendMessage(int hwnd, int msg, int wparam, int lparam) { return 0; }
-int SendMessageW(int hwnd, int msg, int wparam, int lparam) { return 0; }
+
+/* posted: 0 for SendMessage (its result comes back), 1 for PostMessage (queued; true when it was) */
+typedef int (*window_proc_t)(int hwnd, int msg, int wparam, int lparam, int posted);
+static window_proc_t windowProc;
+
+void StubRegisterWindowProc(window_proc_t proc) { windowProc = proc; }
+
+int PostMessage(int hwnd, int msg, int wparam, int lparam) { return windowProc ? windowProc(hwnd, msg, wparam, lparam, 1) : 0; }
+int PostMessageW(int hwnd, int msg, int wparam, int lparam) { return PostMessage(hwnd, msg, wparam, lparam); }
+int SendMessage(int hwnd, int msg, int wparam, int lparam) { return windowProc ? windowProc(hwnd, msg, wparam, lparam, 0) : 0; }
+int SendMessageW(int hwnd, int msg, int wparam, int lparam) { return SendMessage(hwnd, msg, wparam, lparam); }
 int ShowWindow(void *hwnd, int cmd) { return 0; }
 int EnableWindow(void *hwnd, int enable) { return 0; }
 /* ... and its progress dialog keeps itself above the host's window: there is none to find. */

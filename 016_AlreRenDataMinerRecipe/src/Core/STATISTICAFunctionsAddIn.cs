@@ -32,11 +32,11 @@ namespace AlreRen.DataMinerRecipe.Core
 
         #region stl_tab
         [DllImport("stl_tab.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern int TransformationFunction(ref object v, ref object transformstring, int flag);
+        public static extern int TransformationFunction([MarshalAs(UnmanagedType.Struct)] ref object v, [MarshalAs(UnmanagedType.Struct)] ref object transformstring, int flag);
 
         #region tbas
         [DllImport("stl_tbas.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern int InternalSelectVariables1(ref object v, string Title, int MinSel1, int MaxSel1, int[] VarList1, int[] nvars1, string Text1);
+        public static extern int InternalSelectVariables1([MarshalAs(UnmanagedType.Struct)] ref object v, string Title, int MinSel1, int MaxSel1, int[] VarList1, int[] nvars1, string Text1);
 
         [DllImport("stl_tab.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         public static extern int CaseSelectionFunction(ref object v, ref object includeExpression, ref object includeCase, ref object excludeExpression, ref object excludeCase, ref bool Selextall, int flag);
@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerRecipe.Core
         public static extern int InternalSelectVariables4DMR(ref object v, string Title, int MinSel1, int MaxSel1, int[] VarList1, int[] nvars1, string Text1, int MinSel2, int MaxSel2, int[] VarList2, int[] nvars2, string Text2, int MinSel3, int MaxSel3, int[] VarList3, int[] nvars3, string Text3, int MinSel4, int MaxSel4, int[] VarList4, int[] nvars4, string Text4, int[] pMeasureflag, int flag, bool listOverlap);
 
         [DllImport("stl_tbas.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        public static extern int InternalSelectVariables5DMR(ref object v, string Title, int MinSel1, int MaxSel1, int[] VarList1, int[] nvars1, string Text1, int MinSel2, int MaxSel2, int[] VarList2, int[] nvars2, string Text2, int MinSel3, int MaxSel3, int[] VarList3, int[] nvars3, string Text3, int MinSel4, int MaxSel4, int[] VarList4, int[] nvars4, string Text4, int MinSel5, int MaxSel5, int[] VarList5, int[] nvars5, string Text5, int[] pMeasureflag, int flag, bool listOverlap);
+        public static extern int InternalSelectVariables5DMR([MarshalAs(UnmanagedType.Struct)] ref object v, string Title, int MinSel1, int MaxSel1, int[] VarList1, int[] nvars1, string Text1, int MinSel2, int MaxSel2, int[] VarList2, int[] nvars2, string Text2, int MinSel3, int MaxSel3, int[] VarList3, int[] nvars3, string Text3, int MinSel4, int MaxSel4, int[] VarList4, int[] nvars4, string Text4, int MinSel5, int MaxSel5, int[] VarList5, int[] nvars5, string Text5, int[] pMeasureflag, int flag, bool listOverlap);
 
         [DllImport("stl_tab.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         public static extern int StratifiedSampling(ref object v);
@@ -83,7 +83,7 @@ namespace AlreRen.DataMinerRecipe.Core
         public static extern bool TableVariantToArray([MarshalAs(UnmanagedType.Struct)] ref object spreadsheet, [MarshalAs(UnmanagedType.Struct)] Object vars, int[] pVars, int[] pNVars);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        internal static extern bool SelectDataSourceDlg(ref object oSpreadsheet, bool bBringToFront);
+        internal static extern bool SelectDataSourceDlg([MarshalAs(UnmanagedType.Struct)] ref object oSpreadsheet, bool bBringToFront);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         internal static extern bool IsDocumentHostExcelSpreadsheet(ref object oSpreadsheet, ref object oPathName);
@@ -95,9 +95,9 @@ namespace AlreRen.DataMinerRecipe.Core
         internal static extern bool PutInitKeywordVariant([MarshalAs(UnmanagedType.Struct)] ref object iFlag, [MarshalAs(UnmanagedType.Struct)] ref object nodename, [MarshalAs(UnmanagedType.Struct)] ref object Key, [MarshalAs(UnmanagedType.Struct)] ref object lpDefault, [MarshalAs(UnmanagedType.Struct)] ref object lpValue);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        internal static extern bool PARSE_TEXT_TO_SPECFORMAT(ref object strText, int iFlag);
+        internal static extern bool PARSE_TEXT_TO_SPECFORMAT([MarshalAs(UnmanagedType.Struct)] ref object strText, int iFlag);
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        internal static extern bool GetResourceStringFromDll(ref Object strDLL, int iID, ref object strOutResource);
+        internal static extern bool GetResourceStringFromDll([MarshalAs(UnmanagedType.Struct)] ref Object strDLL, int iID, [MarshalAs(UnmanagedType.Struct)] ref object strOutResource);
 
         [DllImport("sta_dmr.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
         internal static extern bool GetProfileEntryIntDMR(int ID, ref object value, bool bGetDefault);
@@ -106,7 +106,7 @@ namespace AlreRen.DataMinerRecipe.Core
         internal static extern bool SetProfileEntryIntDMR(int ID, int value);
 
         [DllImport("stl_asup.dll", CallingConvention = CallingConvention.StdCall)]//BYVAL
-        public static extern int ReportSaveTypeGlobal(int flag, ref object pRerport);
+        public static extern int ReportSaveTypeGlobal(int flag, [MarshalAs(UnmanagedType.Struct)] ref object pRerport);
         #endregion
 
         #endregion

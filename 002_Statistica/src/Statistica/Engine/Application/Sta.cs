@@ -73,7 +73,7 @@ namespace Statistica.Engine.Application
         private static extern object CoGetClassObject([In, MarshalAs(UnmanagedType.LPStruct)] Guid rclsid, uint dwClsContext, IntPtr pServerInfo, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid);
 
         [DllImport("stl_scpt.dll", EntryPoint = "SetScriptArgument")]
-        public static extern void SetScriptArgument(object arg);
+        public static extern void SetScriptArgument([MarshalAs(UnmanagedType.Struct)] object arg);
 
         [DllImport("stl_asup.dll", EntryPoint = "LockSpreadsheetInWorkbook")]
         private static extern int LockSpreadsheetInWorkbook(bool bLock, object oSpreadsheet);

@@ -854,7 +854,7 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            return DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet;
+            return DeduceObjectSpec(new RunOptions(), opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet;
         }
 
         private static bool IsValidateWorkbook(RunOptions opt)
@@ -863,7 +863,7 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            return DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Workbook;
+            return DeduceObjectSpec(new RunOptions(), opt.ValidateSource).type == RunOptions.ObjectType.Workbook;
         }
 
         /// <summary>
@@ -1043,7 +1043,7 @@ namespace Statistica.Engine.Application
             if (ssOut != null)
             {
                 // Validation runs before ssOut is released, because the comparison reads it.
-                if (!string.IsNullOrEmpty(opt.ValidateSource) && DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet)
+                if (IsValidateSpreadsheet(opt))
                 {
                     ProcessValidation(opt, ssOut);
                 }

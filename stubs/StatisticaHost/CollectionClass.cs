@@ -1,4 +1,6 @@
 // Stand-in for the host's collection (COLLECTIONLib): items in the order added, each with an optional key.
+// Changed: get_Item gives the item (value and key) of a key or position, set_Item stores one (stat.exe's
+// listen cache).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,8 +31,16 @@ namespace StatisticaHost
                 yield return i.Value;
         }
 
-        void IXCollection.set_Item(object Key, object ppItem) { throw new NotImplementedException(); }
-        XItem IXCollection.get_Item(object Key) { throw new NotImplementedException(); }
+        void IXCollection.set_Item(object Key, object ppItem)
+        {
+            int i = Position(Key);
+            if (i < 0)
+                Add(ppItem, Key);
+            else
+                items[i] = new KeyValuePair<string, object>(items[i].Key, ppItem);
+        }
+
+        XItem IXCollection.get_Item(object Key) => new XItemClass(items[Position(Key)]);
 
         private int Position(object IndexOrKey)
         {
@@ -38,5 +48,19 @@ namespace StatisticaHost
                 return items.FindIndex(i => i.Key == key);
             return Convert.ToInt32(IndexOrKey) - 1;
         }
+    }
+
+    /// <summary>An item of the collection: its value and key.</summary>
+    public class XItemClass : XItem
+    {
+        public XItemClass(KeyValuePair<string, object> item)
+        {
+            Value = item.Value;
+            Key = item.Key;
+        }
+
+        public object Value { get; }
+
+        public object Key { get; }
     }
 }

@@ -1,8 +1,11 @@
 // Stand-in for the host's settings dictionary (DICTIONARYLib): values by key, in the order they were
 // first set, numbers and truth values as their text. Exists is reached late-bound.
+// Changed: Load and Write read and write one plain XML form, <Variables> with a <Variable Name="key">
+// element holding each value as text, and AddFrom adds another dictionary's entries (stat.exe's -p).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using DICTIONARYLib;
 
 namespace StatisticaHost
@@ -78,9 +81,27 @@ namespace StatisticaHost
         }
 
         void _Dictionary.set_Key(ref object Key, ref object A_2) { throw new NotImplementedException(); }
-        void _Dictionary.Load(string bstrDictionaryInformation) { throw new NotImplementedException(); }
-        string _Dictionary.Write() { throw new NotImplementedException(); }
-        void _Dictionary.AddFrom(DICTIONARYLib.Dictionary d, object KeyPrefix) { throw new NotImplementedException(); }
+
+        void _Dictionary.Load(string bstrDictionaryInformation)
+        {
+            items.Clear();
+            foreach (XElement e in XElement.Parse(bstrDictionaryInformation).Elements("Variable"))
+                Set((string)e.Attribute("Name"), e.Value);
+        }
+
+        string _Dictionary.Write() => new XElement("Variables", items.Select(i => new XElement("Variable", new XAttribute("Name", i.Key),
+            Convert.ToString(i.Value, System.Globalization.CultureInfo.InvariantCulture)))).ToString(SaveOptions.DisableFormatting);
+
+        // Each entry of d, its key after KeyPrefix when one is given.
+        void _Dictionary.AddFrom(DICTIONARYLib.Dictionary d, object KeyPrefix)
+        {
+            foreach (object key in (Array)d.Keys)
+            {
+                object k = key;
+                Set((KeyPrefix as string) + key, d.get_Item(ref k));
+            }
+        }
+
         object _Dictionary.get_ItemsFromSuffix(ref object KeySuffix) { throw new NotImplementedException(); }
         object _Dictionary.get_KeysFromSuffix(ref object KeySuffix) { throw new NotImplementedException(); }
         string _Dictionary.WriteYaml() { throw new NotImplementedException(); }

@@ -1,5 +1,7 @@
 // Stand-in for the STATISTICA host application: a document's window. Nobody sees it; it keeps the
-// window's dictionary, which callers use late-bound.
+// window's dictionary, which callers use late-bound, and the document it shows.
+// Changed: a spreadsheet's window knows its spreadsheet, and Clone copies it (stat.exe's spreadsheet
+// run object and input folder).
 using STATISTICA;
 
 namespace StatisticaHost
@@ -8,16 +10,21 @@ namespace StatisticaHost
     {
         public dynamic Dictionary { get; } = new DictionaryClass();
 
-        // Called by stat.exe (002): the document's kind and id. A copy of the document would need the
-        // document, which this window does not know.
+        // Called by stat.exe (002): the document's kind and id.
         public DocumentType Type { get; set; } = DocumentType.scSpreadsheet;
 
         public string DocumentId { get; } = System.Guid.NewGuid().ToString("B");
 
-        public object Clone() => throw new System.NotImplementedException();
+        /// <summary>The document the window shows.</summary>
+        public object Document { get; set; }
 
-        DocumentType Window.Type { get { throw new System.NotImplementedException(); } }
-        string Window.DocumentId { get { throw new System.NotImplementedException(); } }
-        object Window.Clone() { throw new System.NotImplementedException(); }
+        // A new spreadsheet with the variables, cases and names of the window's spreadsheet, apart from it.
+        public object Clone()
+        {
+            var spreadsheet = (SpreadsheetClass)Document;
+            var copy = new SpreadsheetClass(spreadsheet.Application, spreadsheet.Name);
+            copy.ImportData(FileFormat.scSTACompressedBase64, spreadsheet.get_ContentData(FileFormat.scSTACompressedBase64));
+            return copy;
+        }
     }
 }

@@ -43,5 +43,16 @@ namespace Stat.Tests
             Assert.True(code == 32, output); // spreadsheetDifferences
             Assert.Contains("Baseline: made", File.ReadAllText(Path.Combine(dir, "diff.stw")));
         }
+
+        [Fact]
+        public void RunPassesASpreadsheetOnAndADictionaryParameterToTheScript()
+        {
+            Assert.Equal(0, Stat("run -i data.csv -o data.sta passthrough.py").code);
+            File.WriteAllText(Path.Combine(dir, "vars.py"), "print('A =', NodeParameters['A'])\nDownstreamDocument = InputContainer[0]\n");
+            var (code, output) = Stat("run data.sta vars.py -r v.stw -o copy.csv -p '<Variables><Variable Name=\"A\">1</Variable></Variables>'");
+            Assert.True(code == 0, output);
+            Assert.Contains("A = 1", File.ReadAllText(Path.Combine(dir, "v.stw")));
+            Assert.Contains("\"Lee, Jr.\",1.75,70", File.ReadAllText(Path.Combine(dir, "copy.csv")));
+        }
     }
 }

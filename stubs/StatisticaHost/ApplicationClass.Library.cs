@@ -1,8 +1,9 @@
 // Stand-in for the STATISTICA host application as the library that stat.exe (002) starts through the
 // library factory (LibraryFactoryClass): its workbooks, macros, options, the document cache and
 // dictionary, routing output into the results workbook, opening documents by file type, and the
-// analysis warnings as a spreadsheet. No graphs, no workspaces, no enterprise: SWSInfo (the enterprise
-// logon) and the enterprise's byte arrays refuse.
+// analysis warnings as a spreadsheet. No graphs, no enterprise: SWSInfo (the enterprise logon) and the
+// enterprise's byte arrays refuse.
+// Changed: Open opens a workspace (.sdm) and a DMI file (.dmi) through DataMinerDocs.
 using System;
 using System.IO;
 using STATISTICA;
@@ -34,7 +35,7 @@ namespace StatisticaHost
 
         public void Quit() => Quitted = true;
 
-        /// <summary>Opens a document by its file type: .sta, .stw, .svb (and the other macro types).</summary>
+        /// <summary>Opens a document by its file type: .sta, .stw, .svb (and the other macro types), .sdm, .dmi.</summary>
         public object Open(string FileName, bool Visible = false, bool ReadOnly = false)
         {
             switch (System.IO.Path.GetExtension(FileName).ToLowerInvariant())
@@ -46,6 +47,10 @@ namespace StatisticaHost
                 case ".svx":
                 case ".svo":
                     return Macros.Open(FileName, Visible);
+                case ".sdm":
+                    return DataMinerDocs.Open(FileName, Visible);
+                case ".dmi":
+                    return ((DataMinerDocsClass)DataMinerDocs).OpenDMI(FileName);
                 case ".sta":
                     var spreadsheet = (SpreadsheetClass)Spreadsheets.New(System.IO.Path.GetFileNameWithoutExtension(FileName));
                     spreadsheet.ImportData(FileFormat.scSTACompressedBase64, File.ReadAllText(FileName));

@@ -3,6 +3,9 @@
 // spreadsheet and variable selections) and analysis nodes (with the DMI file they run and their
 // parameters), and which node feeds which. Its file is XML. Running a workspace runs the analyses
 // that the stand-in knows (DataMinerAnalyses); the others get no results.
+// Changed: the file (and ExportXML) also lists the rule sets and models the nodes name; a DMI file
+// opens as a workspace of its analysis node fed by a data source node marked as the input node
+// (stat.exe's DMI run object); a node's DMI file is read through the node interface too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,13 +36,28 @@ namespace StatisticaHost
         // The stand-in has no text-value mapping to switch on.
         public void EnableTVMInDataSources() { }
 
-        // Runs the analysis nodes the stand-in knows (see DataMinerAnalyses).
+        // Runs the analysis nodes the stand-in knows (see DataMinerAnalyses). Each spreadsheet an analysis
+        // puts out (alone or in a workbook) carries its _OUTPUT_ID: the node, its place among the node's
+        // outputs and its title.
         public void Execute()
         {
             Executed = true;
             foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>().ToList())
                 if (node.NodeType == DMNodeType.scDMAnalysisNode)
+                {
+                    int before = Nodes.Count, sequence = 0;
                     DataMinerAnalyses.Run(this, node);
+                    foreach (DataMinerNodeClass result in Nodes.Skip(before).ToList())
+                        foreach (object document in result.Document is WorkbookClass workbook ? Items(workbook.Root.Child) : new[] { result.Document })
+                            if (document is SpreadsheetClass spreadsheet)
+                                ((DictionaryClass)(object)((WindowClass)spreadsheet.Window).Dictionary).Set("_OUTPUT_ID", string.Format("{0}_0_0_{1}_5028__{2}", node.Id, ++sequence, spreadsheet.Name));
+                }
+        }
+
+        private static IEnumerable<object> Items(WorkbookItem item)
+        {
+            for (; item != null; item = item.Next)
+                yield return item.Object;
         }
 
         public void Save() => SaveAs(FullName);
@@ -47,10 +65,37 @@ namespace StatisticaHost
         public bool SaveAs(string Name, object Overwrite = null)
         {
             FullName = Path.GetFullPath(Name);
+            ToXml().Save(FullName);
+            return true;
+        }
+
+        private static readonly XNamespace References = "http://www.alreren.com/schema/dataminer";
+
+        // The nodes, and the rule sets and models their parameters name (as GetDependencies2 finds them).
+        private XElement ToXml()
+        {
+            GetDependencies2(out object objects, out object types);
+            string[] paths = (string[])objects;
+            DMDependencyObjectType[] kinds = (DMDependencyObjectType[])types;
+            IEnumerable<string> Of(DMDependencyObjectType kind) => paths.Where((p, i) => kinds[i] == kind);
             var xml = new XElement("DataMiner", new XAttribute("Name", this.Name ?? ""),
                 Nodes.Cast<DataMinerNodeClass>().Select(n => n.ToXml()));
-            xml.Save(FullName);
-            return true;
+            if (Of(DMDependencyObjectType.scDMRuleset).Any())
+                xml.Add(new XElement(References + "ReferencedRules", Of(DMDependencyObjectType.scDMRuleset).Select(p => new XElement(References + "Rules", p))));
+            if (Of(DMDependencyObjectType.scDMModel).Any())
+                xml.Add(new XElement(References + "ReferencedModels", Of(DMDependencyObjectType.scDMModel).Select(p => new XElement(References + "Model", p))));
+            return xml;
+        }
+
+        // Adds the nodes of the XML and their connections.
+        private void ReadXml(XElement xml)
+        {
+            var byId = new Dictionary<int, DataMinerNodeClass>();
+            foreach (XElement e in xml.Elements("Node"))
+                byId[(int)e.Attribute("Id")] = DataMinerNodeClass.FromXml(this, application, e);
+            foreach (XElement e in xml.Elements("Node"))
+                foreach (XElement child in e.Elements("Child"))
+                    byId[(int)child.Attribute("Id")].Upstream.Add(byId[(int)e.Attribute("Id")]);
         }
 
         public void Close(object SaveChanges = null, object FileName = null)
@@ -63,12 +108,7 @@ namespace StatisticaHost
         {
             XElement xml = XElement.Load(fileName);
             var dm = new DataMinerClass(application, (string)xml.Attribute("Name")) { FullName = Path.GetFullPath(fileName) };
-            var byId = new Dictionary<int, DataMinerNodeClass>();
-            foreach (XElement e in xml.Elements("Node"))
-                byId[(int)e.Attribute("Id")] = DataMinerNodeClass.FromXml(dm, application, e);
-            foreach (XElement e in xml.Elements("Node"))
-                foreach (XElement child in e.Elements("Child"))
-                    byId[(int)child.Attribute("Id")].Upstream.Add(byId[(int)e.Attribute("Id")]);
+            dm.ReadXml(xml);
             return dm;
         }
     }
@@ -201,6 +241,19 @@ namespace StatisticaHost
         {
             var dm = DataMinerClass.Load(Application, FileName);
             documents.Add(dm);
+            return dm;
+        }
+
+        /// <summary>A workspace of one analysis node that runs the DMI file, fed by a data source node marked as the input node.</summary>
+        public DataMinerClass OpenDMI(string FileName)
+        {
+            var dm = (DataMinerClass)New(Path.GetFileNameWithoutExtension(FileName));
+            var analysis = (DataMinerNodeClass)dm.CreateNode(DMNodeType.scDMAnalysisNode, FileName);
+            analysis.Name = dm.Name;
+            var input = (DataMinerNodeClass)dm.CreateNode(DMNodeType.scDMInputSpreadsheetNode, null);
+            input.Name = "Input";
+            input.AddChild(analysis);
+            dm.InputNode = input;
             return dm;
         }
     }

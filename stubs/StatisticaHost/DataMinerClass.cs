@@ -1,8 +1,14 @@
 // Stand-in for the STATISTICA host application: a data miner workspace. It keeps its application, name,
 // global dictionary (the workspace's settings, read late-bound) and nodes.
+// Changed: its window (no system handle), the node marked as the input node, removing a node, a node by
+// id, the workspace as XML (ImportXML and ExportXML in the form SaveAs writes), its dependencies (the
+// enterprise paths its nodes name), and parameters set by node from YAML (SetWorkspaceState) or from
+// simplified UI XML.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using STATISTICA;
 using STATISTICADataMiner;
 
@@ -29,24 +35,116 @@ namespace StatisticaHost
         public List<DataMinerNode> Nodes { get; } = new List<DataMinerNode>();
 
         // The nodes of a type; a node made without a type (scDMNodeTypeNone) is in every list.
-        public DataMinerNodes get_Nodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => new DataMinerNodesClass(Nodes.Where(n =>
+        public DataMinerNodes get_Nodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => OfType(Nodes, Type);
+
+        internal static DataMinerNodes OfType(IEnumerable<DataMinerNode> nodes, DMNodeType Type) => new DataMinerNodesClass(nodes.Where(n =>
             Type == DMNodeType.scDMAllNodeTypes || !(n is DataMinerNodeClass node) || node.NodeType == DMNodeType.scDMNodeTypeNone || node.NodeType == Type).ToList());
 
+        private WindowClass window;
+
+        public Window Window => window ?? (window = new WindowClass { Type = DocumentType.scDataMiner, Document = this });
+
+        /// <summary>The node marked as the input node, or null.</summary>
+        public DataMinerNode InputNode { get; set; }
+
+        public void RemoveNode(DataMinerNode Node)
+        {
+            Nodes.Remove(Node);
+            foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>())
+                node.Upstream.Remove(Node);
+        }
+
+        public DataMinerNode GetNodeFromId(int Id) => Nodes.First(n => n.Id == Id);
+
+        // The form SaveAs writes; the options choose nothing here.
+        public string ExportXML(int options) => ToXml().ToString();
+
+        public void ImportXML(object xml, bool bReplace)
+        {
+            if (bReplace)
+                Nodes.Clear();
+            ReadXml(XElement.Parse((string)xml));
+        }
+
+        /// <summary>
+        /// The enterprise objects the nodes name: a data source node named by an enterprise path is a
+        /// data configuration, each ImportRules("path") in a node's parameters a rule set, each
+        /// EvalModel("path") a model.
+        /// </summary>
+        public void GetDependencies2(out object objects, out object types)
+        {
+            var found = new List<KeyValuePair<string, DMDependencyObjectType>>();
+            foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>())
+            {
+                if (node.NodeType == DMNodeType.scDMInputSpreadsheetNode && (node.Name ?? "").StartsWith("/"))
+                    found.Add(new KeyValuePair<string, DMDependencyObjectType>(node.Name, DMDependencyObjectType.scDMDataConfig));
+                foreach (object key in (object[])((DICTIONARYLib._Dictionary)node.ParameterDictionary).Keys)
+                {
+                    string text = Convert.ToString(node.ParameterDictionary.Get(key, null));
+                    found.AddRange(Paths(text, "ImportRules").Select(p => new KeyValuePair<string, DMDependencyObjectType>(p, DMDependencyObjectType.scDMRuleset)));
+                    found.AddRange(Paths(text, "EvalModel").Select(p => new KeyValuePair<string, DMDependencyObjectType>(p, DMDependencyObjectType.scDMModel)));
+                }
+            }
+            found = found.Distinct().ToList();
+            objects = found.Select(f => f.Key).ToArray();
+            types = found.Select(f => f.Value).ToArray();
+        }
+
+        /// <summary>The quoted first argument of each call of the function in the text.</summary>
+        internal static IEnumerable<string> Paths(string text, string function) =>
+            Regex.Matches(text ?? "", function + "\\s*\\(\\s*\"([^\"]*)\"", RegexOptions.IgnoreCase).Cast<Match>().Select(m => m.Groups[1].Value);
+
+        // The node a parameter key names by its name or its GUID (with or without braces).
+        private DataMinerNodeClass NodeNamed(string name) => Nodes.OfType<DataMinerNodeClass>().FirstOrDefault(n =>
+            string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(n.GUID.Trim('{', '}'), name.Trim('{', '}'), StringComparison.OrdinalIgnoreCase));
+
+        private bool SetParameter(string node, string key, object value)
+        {
+            DataMinerNodeClass target = NodeNamed(node);
+            target?.ParameterDictionary.Set(key, value);
+            return target != null;
+        }
+
+        /// <summary>
+        /// Nodes: Parameters: a value for each "NODE/KEY", NODE a node's name or GUID and KEY a key of its
+        /// parameters. False when the text has no such section or names a node the workspace lacks.
+        /// </summary>
+        public bool SetWorkspaceState(string bstrYAML)
+        {
+            var top = new YamlDotNet.Serialization.DeserializerBuilder().Build().Deserialize<Dictionary<object, object>>(bstrYAML);
+            if (top == null || !top.TryGetValue("Nodes", out object nodes) || !(nodes is Dictionary<object, object> n) || !(n.TryGetValue("Parameters", out object parameters) && parameters is Dictionary<object, object> values))
+                return false;
+            bool all = true;
+            foreach (KeyValuePair<object, object> p in values)
+            {
+                string[] parts = p.Key.ToString().Trim('/').Split(new[] { '/' }, 2);
+                all &= parts.Length == 2 && SetParameter(parts[0], parts[1], p.Value);
+            }
+            return all;
+        }
+
+        /// <summary>
+        /// An AmorphicObject whose properties are named after nodes, each holding an AmorphicObject of
+        /// the node's parameters: each value is set on the node it names.
+        /// </summary>
+        public bool UpdateWorkspaceWithSimplifiedUIXML(string bstrXML)
+        {
+            bool all = true;
+            foreach (XElement node in XDocument.Parse(bstrXML).Root.Elements("PropertyCollection").Elements("Property"))
+                foreach (XElement p in node.Elements("Value").Elements("AmorphicObject").Elements("PropertyCollection").Elements("Property"))
+                    all &= SetParameter((string)node.Attribute("Name"), (string)p.Attribute("Name"), (string)p.Element("Value"));
+            return all;
+        }
+
         bool _DataMiner.Saved { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        Window _DataMiner.Window { get { throw new NotImplementedException(); } }
-        DataMinerNode _DataMiner.InputNode { get { throw new NotImplementedException(); } }
         string _DataMiner.SimplifiedUIMask { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         void _DataMiner.Activate() { throw new NotImplementedException(); }
-        void _DataMiner.RemoveNode(DataMinerNode Node) { throw new NotImplementedException(); }
         void _DataMiner.RemoveNodes(DataMinerNodes Nodes) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.get_LeafNodes(DMNodeType Type) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.FindNodes(object FindInfo) { throw new NotImplementedException(); }
-        DataMinerNode _DataMiner.GetNodeFromId(int Id) { throw new NotImplementedException(); }
         DataMinerNodes _DataMiner.get_SelectedNodes() { throw new NotImplementedException(); }
         void _DataMiner.set_SelectedNodes(object Nodes) { throw new NotImplementedException(); }
         void _DataMiner.DisableTVMInDataSources() { throw new NotImplementedException(); }
-        string _DataMiner.ExportXML(int options) { throw new NotImplementedException(); }
-        void _DataMiner.ImportXML(object xml, bool bReplace) { throw new NotImplementedException(); }
         void _DataMiner.Undo() { throw new NotImplementedException(); }
         void _DataMiner.Redo() { throw new NotImplementedException(); }
         void _DataMiner.AutoArrange() { throw new NotImplementedException(); }
@@ -55,13 +153,10 @@ namespace StatisticaHost
         DataMinerNode _DataMiner.FindSingleNode(object FindInfo) { throw new NotImplementedException(); }
         DataMinerNode _DataMiner.CreateNode2(DMNodeType Type, object CreationData, DataMinerNode Parent, bool bAssociationConnection) { throw new NotImplementedException(); }
         void _DataMiner.GetDependencies(out object dataConfigs, out object rules, out object models, out object documents) { throw new NotImplementedException(); }
-        void _DataMiner.GetDependencies2(out object objects, out object types) { throw new NotImplementedException(); }
         bool _DataMiner.SaveCopyAs(string PathName, object Overwrite) { throw new NotImplementedException(); }
         string _DataMiner.GetSimplifiedUIXML() { throw new NotImplementedException(); }
-        bool _DataMiner.UpdateWorkspaceWithSimplifiedUIXML(string bstrXML) { throw new NotImplementedException(); }
         void _DataMiner.GetDependencies3(bool IncludeNestedDependencies, out object objects, out object types) { throw new NotImplementedException(); }
         string _DataMiner.GetDependencyReport(bool IncludeNestedDependencies) { throw new NotImplementedException(); }
-        bool _DataMiner.SetWorkspaceState(string bstrYAML) { throw new NotImplementedException(); }
         event DataMinerEvents_OpenEventHandler DataMinerEvents_Event.Open { add { } remove { } }
         event DataMinerEvents_ActivateEventHandler DataMinerEvents_Event.Activate { add { } remove { } }
         event DataMinerEvents_DeactivateEventHandler DataMinerEvents_Event.Deactivate { add { } remove { } }

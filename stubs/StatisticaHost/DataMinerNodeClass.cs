@@ -1,9 +1,12 @@
 // Stand-in for the STATISTICA host application: a node of a data miner workspace. It keeps its workspace, id,
 // name and GUID, its parameters object (what the node's dialog edits, read late-bound), its document, its
 // upstream nodes and the documents routed to it.
+// Changed: its children (the indexer) and parents by type, no associated children, whether it is an
+// input node, and its DMI file through the node interface.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using STATISTICA;
 using STATISTICADataMiner;
 
@@ -42,14 +45,21 @@ namespace StatisticaHost
         /// <summary>Every document routed to the node's output.</summary>
         public List<object> Output { get; } = new List<object>();
 
-        public DataMinerNodes this[DMNodeType Type = DMNodeType.scDMAllNodeTypes] => new DataMinerNodesClass(Upstream);
+        // The nodes this node feeds.
+        public DataMinerNodes this[DMNodeType Type = DMNodeType.scDMAllNodeTypes] => DataMinerClass.OfType(parent.Nodes.Where(n => ((DataMinerNodeClass)n).Upstream.Contains(this)), Type);
+
+        public DataMinerNodes get_ParentNodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => DataMinerClass.OfType(Upstream, Type);
+
+        // The stand-in has no association connections.
+        public DataMinerNodes AssociatedChildNodes => new DataMinerNodesClass(new List<DataMinerNode>());
+
+        public bool IsInputNodeType => NodeType == DMNodeType.scDMInputSpreadsheetNode || NodeType == DMNodeType.scDMExcelInputNode || NodeType == DMNodeType.scDMInPlaceDBNode;
 
         public bool get_ConnectionEnabled(DataMinerNode pChild) => true;
 
         void DataMinerNode.set_ConnectionEnabled(DataMinerNode pChild, bool a1) { throw new NotImplementedException(); }
         bool DataMinerNode.get_ConnectionIsAssociation(DataMinerNode pChild) { throw new NotImplementedException(); }
         void DataMinerNode.set_ConnectionIsAssociation(DataMinerNode pChild, bool a1) { throw new NotImplementedException(); }
-        DataMinerNodes DataMinerNode.get_ParentNodes(DMNodeType Type) { throw new NotImplementedException(); }
 
         public DataMinerNodes RouteOutput(object output)
         {
@@ -70,16 +80,13 @@ namespace StatisticaHost
         double DataMinerNode.yRelPos { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int DataMinerNode.xAbsPos { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int DataMinerNode.yAbsPos { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        string DataMinerNode.DMIFile { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         object DataMinerNode.IDMNode { get { throw new NotImplementedException(); } }
         string DataMinerNode.LongDescription { get { throw new NotImplementedException(); } }
         string DataMinerNode.ShortDescription { get { throw new NotImplementedException(); } }
-        DataMinerNodes DataMinerNode.AssociatedChildNodes { get { throw new NotImplementedException(); } }
         DataMinerNodes DataMinerNode.AssociatedParentNodes { get { throw new NotImplementedException(); } }
         bool DataMinerNode.SupportsByGroup { get { throw new NotImplementedException(); } }
         bool DataMinerNode.ByGroupEnabled { get { throw new NotImplementedException(); } }
         string DataMinerNode.OriginalDocumentPathname { get { throw new NotImplementedException(); } }
-        bool DataMinerNode.IsInputNodeType { get { throw new NotImplementedException(); } }
         void DataMinerNode.Execute() { throw new NotImplementedException(); }
         void DataMinerNode.RemoveChild(DataMinerNode pChild) { throw new NotImplementedException(); }
         bool DataMinerNode.IsParentOf(DataMinerNode Node, bool bRecurse) { throw new NotImplementedException(); }

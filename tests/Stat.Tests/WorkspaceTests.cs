@@ -54,5 +54,16 @@ namespace Stat.Tests
             Assert.Contains("A = 1", File.ReadAllText(Path.Combine(dir, "v.stw")));
             Assert.Contains("\"Lee, Jr.\",1.75,70", File.ReadAllText(Path.Combine(dir, "copy.csv")));
         }
+
+        [Fact]
+        public void RunWorkspaceOnTheInputWritesItsOutputsToAFolder()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "out"));
+            var (code, output) = Stat("run -i data.csv -o out workspace.sdm --output-format web");
+            Assert.True(code == 0, output);
+            // Valid N and mean of Height in data.csv
+            Assert.Contains("\n3,1.72333333333333,", File.ReadAllText(Path.Combine(dir, "out", "Descriptive Statistics", "Descriptive Statistics.csv")));
+            Assert.Contains("Testing.csv:", File.ReadAllText(Path.Combine(dir, "out", "index.yaml")));
+        }
     }
 }

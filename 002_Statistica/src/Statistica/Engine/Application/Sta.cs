@@ -1505,7 +1505,7 @@ namespace Statistica.Engine.Application
                     if (document != null)
                     {
                         statapp.RouteOutput(document, "", false, "", false, Type.Missing, Type.Missing);
-                        Marshal.ReleaseComObject(document);
+                        ComHelper.ComHelper.SafeRelease(ref document);
                     }
                 }
             }
@@ -1906,7 +1906,7 @@ namespace Statistica.Engine.Application
         /// </summary>
         private static string ConstructUniquePathName(string rootPath, string subFolder, string fileName, string ext)
         {
-            string folder = rootPath + "\\" + subFolder;
+            string folder = Path.Combine(rootPath, subFolder);
             string pathName = folder + "\\" + fileName + ext;
             if (pathName.Length + 4 > MAX_PATH)
             {

@@ -5,7 +5,7 @@
 // that the stand-in knows (DataMinerAnalyses); the others get no results.
 // Changed: the file (and ExportXML) also lists the rule sets and models the nodes name; a DMI file
 // opens as a workspace of its analysis node fed by a data source node marked as the input node
-// (stat.exe's DMI run object); a node's DMI file is read through the node interface too.
+// (stat.exe's DMI run object); each spreadsheet an analysis puts out carries its _OUTPUT_ID.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -7,6 +7,6 @@ namespace StatisticaHost
     {
         private WindowClass window;
 
-        public Window Window => window ?? (window = new WindowClass());
+        public Window Window => window ?? (window = new WindowClass { Document = this });
     }
 }

@@ -13,8 +13,6 @@ namespace StatisticaHost
 
         public string LoggingReason { get; set; } = "";
 
-        Areas _Spreadsheet.Cases { get { throw new NotImplementedException(); } }
-
         // One entry per variable from InitialVar on (all remaining when NumberOfVars is -1), in an
         // array indexed from 1 like the host's SAFEARRAY.
         public object GetVData(GetVDataType TypeOfData, int InitialVar = 1, int NumberOfVars = -1)

@@ -73,7 +73,7 @@ namespace Statistica.Engine.Application
         private static extern object CoGetClassObject([In, MarshalAs(UnmanagedType.LPStruct)] Guid rclsid, uint dwClsContext, IntPtr pServerInfo, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid);
 
         [DllImport("stl_scpt.dll", EntryPoint = "SetScriptArgument")]
-        public static extern void SetScriptArgument(object arg);
+        public static extern void SetScriptArgument([MarshalAs(UnmanagedType.Struct)] object arg);
 
         [DllImport("stl_asup.dll", EntryPoint = "LockSpreadsheetInWorkbook")]
         private static extern int LockSpreadsheetInWorkbook(bool bLock, object oSpreadsheet);
@@ -854,7 +854,7 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            return DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet;
+            return DeduceObjectSpec(new RunOptions(), opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet;
         }
 
         private static bool IsValidateWorkbook(RunOptions opt)
@@ -863,7 +863,7 @@ namespace Statistica.Engine.Application
             {
                 return false;
             }
-            return DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Workbook;
+            return DeduceObjectSpec(new RunOptions(), opt.ValidateSource).type == RunOptions.ObjectType.Workbook;
         }
 
         /// <summary>
@@ -1043,7 +1043,7 @@ namespace Statistica.Engine.Application
             if (ssOut != null)
             {
                 // Validation runs before ssOut is released, because the comparison reads it.
-                if (!string.IsNullOrEmpty(opt.ValidateSource) && DeduceObjectSpec(opt, opt.ValidateSource).type == RunOptions.ObjectType.Spreadsheet)
+                if (IsValidateSpreadsheet(opt))
                 {
                     ProcessValidation(opt, ssOut);
                 }
@@ -1505,7 +1505,7 @@ namespace Statistica.Engine.Application
                     if (document != null)
                     {
                         statapp.RouteOutput(document, "", false, "", false, Type.Missing, Type.Missing);
-                        Marshal.ReleaseComObject(document);
+                        ComHelper.ComHelper.SafeRelease(ref document);
                     }
                 }
             }
@@ -1906,7 +1906,7 @@ namespace Statistica.Engine.Application
         /// </summary>
         private static string ConstructUniquePathName(string rootPath, string subFolder, string fileName, string ext)
         {
-            string folder = rootPath + "\\" + subFolder;
+            string folder = Path.Combine(rootPath, subFolder);
             string pathName = folder + "\\" + fileName + ext;
             if (pathName.Length + 4 > MAX_PATH)
             {

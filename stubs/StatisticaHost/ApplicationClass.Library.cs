@@ -1,8 +1,8 @@
 // Stand-in for the STATISTICA host application as the library that stat.exe (002) starts through the
 // library factory (LibraryFactoryClass): its workbooks, macros, options, the document cache and
 // dictionary, routing output into the results workbook, opening documents by file type, and the
-// analysis warnings as a spreadsheet. No graphs, no enterprise: SWSInfo (the enterprise logon) and the
-// enterprise's byte arrays refuse.
+// analysis warnings as a spreadsheet. No graphs. The enterprise logon (SWSInfo) and the enterprise's
+// byte arrays are in ApplicationClass.Enterprise.cs.
 // Changed: Open opens a workspace (.sdm) and a DMI file (.dmi) through DataMinerDocs.
 using System;
 using System.IO;

@@ -8,6 +8,10 @@
 //                          cleaning step run on the sample data
 //   project <dir>          a project saved as XML: Interfaces.Project reads it from the file, from
 //                          its XML text and from its bytes
+//   outliers <dir>         the data definition step removes outliers: X2 of case 5 is far off (recoded to
+//                          the boundary), Group is missing in cases 2, 3 and 4 (no response as a category)
+//   sampling <dir>         the data cleaning step splits the cases by the variable Sample (A: training,
+//                          B: testing)
 // The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
 using System;
 using System.IO;
@@ -58,6 +62,12 @@ namespace DataMinerRecipeExample
                     break;
                 case "project":
                     code = Project(view, data, Path.Combine(args[1], "sample.dmr")) ? 0 : 1;
+                    break;
+                case "outliers":
+                    code = Outliers(app, view, data) ? 0 : 1;
+                    break;
+                case "sampling":
+                    code = SamplingByVariable(app, view, data) ? 0 : 1;
                     break;
                 default:
                     Console.Error.WriteLine("unknown job: " + args[0]);
@@ -188,6 +198,64 @@ namespace DataMinerRecipeExample
             view.RunAndValidate();
             var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
             Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
+            return dcModel.IsValidated;
+        }
+
+        /// <summary>Changes the sample data file: sets each cell given as (case, variable, value).</summary>
+        static void ChangeData(ApplicationClass app, string data, params object[][] cells)
+        {
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(data);
+            foreach (object[] cell in cells) spr.set_Value((int)cell[0], (int)cell[1], cell[2]);
+            spr.SaveAs(data, true);
+            spr.Close(false, null);
+        }
+
+        static bool Outliers(ApplicationClass app, ApplicationView view, string data)
+        {
+            ChangeData(app, data, new object[] { 5, 2, 1000.0 }, new object[] { 2, 3, null }, new object[] { 3, 3, null }, new object[] { 4, 3, null });
+            DefineData(view, data);
+            var ddView = DataDefinitionView(view);
+            var outlier = new AlreRen.DataMinerRecipe.Model.Outlier();
+            outlier.ListOfVariables = new System.Collections.ArrayList { "X2", "Group" };
+            outlier.ContinuousRecodeType = OutlierRecodeType.MEASURED_TO_BOUNDARY;
+            outlier.TreatNoResponseForCategoricalVariablesAsCategory = true;
+            outlier.NoResponseCategory = "NR";
+            ddView.Outliers = outlier;
+            ddView.RemoveOutlier = true;
+            view.RunAndValidate();
+            AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
+            Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
+            var validated = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(dd.DataFile.SavedFileAfterDataDefinitionValidation);
+            for (int c = 1; c <= 6; c++)
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "case {0}: X2 {1}, Group {2}", c, validated.get_Text(c, 2), validated.get_Text(c, 3)));
+            return dd.IsValidated;
+        }
+
+        static bool SamplingByVariable(ApplicationClass app, ApplicationView view, string data)
+        {
+            // The sixth variable, Sample: A for cases 1 to 20, B for the 10 others.
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(data);
+            spr.AddVariables("Sample", 5, 1, VariableType.scText, null, null, null, null);
+            for (int c = 1; c <= 30; c++) spr.set_Value(c, 6, c <= 20 ? "A" : "B");
+            spr.SaveAs(data, true);
+            spr.Close(false, null);
+            var dd = DataDefinitionView(view);
+            dd.DataFile = data;
+            dd.Variables = "4|5|1 2|3|6";
+            view.RunAndValidate();
+            Console.WriteLine("data definition validated: " + view.ProjectProperties.DataDefinitionModel.IsValidated);
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.SpreadsheetVariable;
+            sampling.ClassificationCode = new[] { "A", "B" };
+            sampling.IsClassificationCodeText = true;
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
+            var file = view.ProjectProperties.DataDefinitionModel.DataFile;
+            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + file.NumberOfCasesInTrainingData + ", testing cases: " + file.NumberOfCasesInTestingData);
             return dcModel.IsValidated;
         }
 

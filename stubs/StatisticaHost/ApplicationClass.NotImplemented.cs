@@ -103,7 +103,6 @@ namespace StatisticaHost
         event ApplicationEvents_MacroErrorAlertEventHandler ApplicationEvents_Event.MacroErrorAlert { add { } remove { } }
         event ApplicationEvents_MacroCodeChangedEventHandler ApplicationEvents_Event.MacroCodeChanged { add { } remove { } }
         Analysis _Application.ActiveAnalysis { get { throw new NotImplementedException(); } }
-        int _Application.Handle { get { throw new NotImplementedException(); } }
         AddIns _Application.AddIns { get { throw new NotImplementedException(); } }
         void _Application.CheckOutLicense(string featureName) { throw new NotImplementedException(); }
         object _Application.get_ActiveSpreadsheetEx(bool bIncludeWorkbooks) { throw new NotImplementedException(); }

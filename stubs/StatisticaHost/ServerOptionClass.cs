@@ -1,5 +1,6 @@
 // Stand-in for the STATISTICA host application: its server options; only the Livy server's URL, which the
-// Spark engine reads, is kept.
+// Spark engine reads, is kept. Changed: Enabled answers false (the stand-in is integrated with no server),
+// as the Data Miner Recipe's (016) "Build model on server" asks.
 using System;
 using STATISTICA;
 
@@ -9,9 +10,11 @@ namespace StatisticaHost
     {
         public string LivyServerURL { get; set; } = "";
 
+        // No server is there to build models on.
+        public bool Enabled { get => false; set { } }
+
         _Application ServerOption.Application { get { throw new NotImplementedException(); } }
         _Application ServerOption.Parent { get { throw new NotImplementedException(); } }
-        bool ServerOption.Enabled { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool ServerOption.IntegratedLogin { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         bool ServerOption.LoginOnStartup { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         string ServerOption.Host { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }

@@ -1,8 +1,9 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that StatAFLib (024, the PI/AF
 // helper) calls: the variable count as an Areas, emptiness, clearing the entire range, a subset by variable and case lists, the
 // Cartesian merge of two spreadsheets' cases, and the content as text (scSTACompressedBase64) and back.
-// Selection expressions are not read (NotSupportedException); lists are "*" or numbers and ranges such
-// as "1,3-5". The stand-in's compressed content is its own: the variables and cells as XML, gzip'ed,
+// Lists are "*" or numbers and ranges such as "1,3-5". Changed: a selection expression is read in
+// the one form the Data Miner Recipe (016) writes, a variable by number equal to a text or a number
+// (v7="A", v7=1); others are not (NotSupportedException). The stand-in's compressed content is its own: the variables and cells as XML, gzip'ed,
 // in Base64.
 using System;
 using System.Collections;
@@ -11,6 +12,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using STATISTICA;
 
@@ -33,17 +35,33 @@ namespace StatisticaHost
 
         public _Spreadsheet get_Subset(object Variables, string selectionIncludeExpression = "", string selectionIncludeList = "", string selectionExcludeExpression = "", string selectionExcludeList = "")
         {
-            if (!string.IsNullOrEmpty(selectionIncludeExpression) || !string.IsNullOrEmpty(selectionExcludeExpression))
-                throw new NotSupportedException("The stand-in reads no selection expressions");
             List<int> vars = Numbers(Variables, NumberOfVariables);
             List<int> cases = Numbers(string.IsNullOrEmpty(selectionIncludeList) ? "*" : selectionIncludeList, NumberOfCases);
             if (!string.IsNullOrEmpty(selectionExcludeList))
                 cases = cases.Except(Numbers(selectionExcludeList, NumberOfCases)).ToList();
+            if (!string.IsNullOrEmpty(selectionIncludeExpression))
+                cases = cases.Where(Condition(selectionIncludeExpression)).ToList();
+            if (!string.IsNullOrEmpty(selectionExcludeExpression))
+                cases = cases.Where(c => !Condition(selectionExcludeExpression)(c)).ToList();
             var subset = Empty(Name);
             foreach (int v in vars)
                 subset.variables.Add(CopyOf(Var(v), cases.Select(c => Var(v).Cells[c - 1])));
             subset.caseNames.AddRange(cases.Select(c => caseNames[c - 1]));
             return subset;
+        }
+
+        // vN="text" compares the case's text, vN=number its value; missing data match nothing.
+        private Func<int, bool> Condition(string expression)
+        {
+            Match m = Regex.Match(expression, @"^\s*v(\d+)\s*=\s*(?:""([^""]*)""|([-+0-9.eE]+))\s*$", RegexOptions.IgnoreCase);
+            if (!m.Success)
+                throw new NotSupportedException("The stand-in reads no selection expression such as " + expression);
+            int v = int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
+            Var(v);
+            if (m.Groups[2].Success)
+                return c => !get_MissingData(c, v) && get_Text(c, v) == m.Groups[2].Value;
+            double number = double.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture);
+            return c => !get_MissingData(c, v) && get_Value(c, v) == number;
         }
 
         // Every case of this spreadsheet joined with every case of Input: this one's variables first.

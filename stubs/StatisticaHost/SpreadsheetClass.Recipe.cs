@@ -1,7 +1,11 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that the Data Miner Recipe
 // (016) calls: display settings that are only kept, the spreadsheet's state (never a database, never
-// protected or locked, no selection conditions) and its variable bundles.
+// protected or locked, no selection conditions) and its variable bundles. Changed: Activate (nothing
+// to show) and RecodeOutliers (the outliers of the listed variables recoded in place, from the values).
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using STATISTICA;
 
 namespace StatisticaHost
@@ -78,6 +82,62 @@ namespace StatisticaHost
 
         // A lock keeps the spreadsheet as it is; the stand-in only remembers the flags.
         public void Lock(string Password, SpreadsheetLockType LockFlags) => lockFlags = LockFlags;
+
+        // Nobody sees the stand-in's spreadsheets: there is no window to bring to the front.
+        public void Activate() { }
+
+        // Recodes the outliers of each input variable, with that variable's entry of the arrays, in
+        // this spreadsheet (the stand-in makes no new one) and counts them per variable:
+        // - oltStdDev: a value farther than Parameters[i] standard deviations from the mean (both from
+        //   the valid values) is an outlier; oltCatIQR: a category holding less than the fraction
+        //   Parameters[i] of the valid cases is one;
+        // - MEASURED_TO_BLANK makes it missing, MEASURED_TO_BOUNDARY sets the nearer bound (mean plus
+        //   or minus Parameters[i] standard deviations), MEASURED_TO_NUMBER sets Values[i].
+        // Iterations passes (at least one); no marks, weights or selection conditions.
+        public _Spreadsheet RecodeOutliers(object InputVariables, object OutputVariables, object VariableTypes, object TestTypes, object Parameters, object RecodeTypes, object Values, object MarkTypes, int Iterations, bool UseCaseWeights, bool UseSpreadsheetSelCond, string selectionIncludeExpression, string selectionIncludeList, string selectionExcludeExpression, string selectionExcludeList, bool CopyFormatting, bool CreateSpreadsheet, out object Counts)
+        {
+            List<int> inputs = Numbers(InputVariables, NumberOfVariables);
+            object[] tests = ((Array)TestTypes).Cast<object>().ToArray(), parameters = ((Array)Parameters).Cast<object>().ToArray();
+            object[] recodes = ((Array)RecodeTypes).Cast<object>().ToArray(), values = ((Array)Values).Cast<object>().ToArray();
+            var counts = new int[inputs.Count];
+            for (int pass = 0; pass < Math.Max(1, Iterations); pass++)
+                for (int i = 0; i < inputs.Count; i++)
+                    counts[i] += RecodeOutliers(inputs[i], (OutlierTestType)Convert.ToInt32(tests[i]), Convert.ToDouble(parameters[i], CultureInfo.InvariantCulture),
+                        (OutlierRecodeType)Convert.ToInt32(recodes[i]), values[i]);
+            Counts = counts;
+            return this;
+        }
+
+        private int RecodeOutliers(int v, OutlierTestType test, double parameter, OutlierRecodeType recode, object value)
+        {
+            int[] valid = Enumerable.Range(1, NumberOfCases).Where(c => !get_MissingData(c, v)).ToArray();
+            if (valid.Length == 0) return 0;
+            Func<int, bool> outlier;
+            double mean = valid.Average(c => get_Value(c, v));
+            double sd = Math.Sqrt(valid.Sum(c => Math.Pow(get_Value(c, v) - mean, 2)) / Math.Max(1, valid.Length - 1));
+            if (test == OutlierTestType.oltStdDev)
+                outlier = c => Math.Abs(get_Value(c, v) - mean) > parameter * sd;
+            else if (test == OutlierTestType.oltCatIQR)
+            {
+                Dictionary<string, int> frequency = valid.GroupBy(c => get_Text(c, v)).ToDictionary(g => g.Key, g => g.Count());
+                outlier = c => frequency[get_Text(c, v)] < parameter * valid.Length;
+            }
+            else
+                throw new NotSupportedException("The stand-in has no outlier test " + test);
+            int[] found = valid.Where(outlier).ToArray();
+            foreach (int c in found)
+            {
+                if (recode == OutlierRecodeType.MEASURED_TO_BLANK)
+                    set_Value(c, v, null);
+                else if (recode == OutlierRecodeType.MEASURED_TO_BOUNDARY)
+                    set_Value(c, v, get_Value(c, v) > mean ? mean + parameter * sd : mean - parameter * sd);
+                else if (recode == OutlierRecodeType.MEASURED_TO_NUMBER)
+                    set_Value(c, v, value);
+                else
+                    throw new NotSupportedException("The stand-in has no outlier recode " + recode);
+            }
+            return found.Length;
+        }
     }
 
     /// <summary>A spreadsheet's named variable lists, indexed from 1.</summary>

@@ -76,5 +76,25 @@ namespace DataMinerRecipe.Tests
             // 25 percent of the 28 cases for testing
             Assert.Contains("data cleaning validated: True, training cases: 21, testing cases: 7", output);
         }
+
+        [Fact]
+        public void OutlierRemoval_RecodesTheFarValueToTheBoundary_AndNoResponseToItsCode()
+        {
+            var (code, output) = Run("outliers");
+            Assert.True(code == 0, output);
+            // X2 of case 5 (1000) lies beyond mean + 3 std.dev. of X2 and is set to that bound
+            Assert.Contains("case 5: X2 611.375098738175, Group G2", output);
+            Assert.Contains("case 6: X2 19, Group G0", output);
+            Assert.Contains("case 3: X2 7.5, Group NR", output);
+        }
+
+        [Fact]
+        public void ValidationSampling_ByASpreadsheetVariable_SplitsByItsCodes()
+        {
+            var (code, output) = Run("sampling");
+            Assert.True(code == 0, output);
+            // Sample is A in cases 1 to 20 and B in the 10 others
+            Assert.Contains("data cleaning validated: True, training cases: 20, testing cases: 10", output);
+        }
     }
 }

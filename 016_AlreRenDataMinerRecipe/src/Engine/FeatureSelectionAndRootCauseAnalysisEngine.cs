@@ -81,8 +81,8 @@ namespace AlreRen.DataMinerRecipe.Engine
             if (FeatureSelectionModel.AnalysisIdentifier == null)
             {
                 // Any list left from an earlier run is emptied before the previous step's list
-                // replaces it.
-                if (FeatureSelectionModel.SelectedPredictors != null)
+                // replaces it; the previous step's own list, taken over by an earlier run, stays.
+                if (FeatureSelectionModel.SelectedPredictors != null && FeatureSelectionModel.SelectedPredictors != selectedpredictors_prevnode)
                     FeatureSelectionModel.SelectedPredictors.Clear();
                 FeatureSelectionModel.SelectedPredictors = selectedpredictors_prevnode;
             }

@@ -69,6 +69,9 @@ namespace DataMinerRecipeExample
                 case "sampling":
                     code = SamplingByVariable(app, view, data) ? 0 : 1;
                     break;
+                case "recipe":
+                    code = Recipe(app, view, args[1], args.Length > 2 && args[2] == "categorical") ? 0 : 1;
+                    break;
                 default:
                     Console.Error.WriteLine("unknown job: " + args[0]);
                     code = 2;
@@ -91,8 +94,9 @@ namespace DataMinerRecipeExample
         }
 
         /// <summary>
-        /// The host answers the recipe's message boxes as a user would press their default button,
-        /// and prints them. Mono's message box keeps its text in the field msgbox_text.
+        /// The host answers the recipe's message boxes, and its dialogs that have a default button, as a
+        /// user would press that button, and prints them. Mono's message box keeps its text in the field
+        /// msgbox_text.
         /// </summary>
         static void AnswerMessageBoxes(Form host)
         {
@@ -101,11 +105,18 @@ namespace DataMinerRecipeExample
             {
                 foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name != "MessageBoxForm") continue;
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
-                    Console.WriteLine("message box: " + text);
-                    if (f.AcceptButton != null) f.AcceptButton.PerformClick();
-                    else f.Close();
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
+                        Console.WriteLine("message box: " + text);
+                        if (f.AcceptButton != null) f.AcceptButton.PerformClick();
+                        else f.Close();
+                    }
+                    else if (f != host && f.Modal && f.AcceptButton != null)
+                    {
+                        Console.WriteLine("dialog: " + f.GetType().Name);
+                        f.AcceptButton.PerformClick();
+                    }
                 }
             };
             timer.Start();
@@ -259,6 +270,75 @@ namespace DataMinerRecipeExample
             return dcModel.IsValidated;
         }
 
+        /// <summary>
+        /// 60 cases: Y = 2 X2 + 3 X3 + noise (or, categorical, Class: "high" where that is above 60,
+        /// else "low"), X1 a copy of X3, Noise unrelated; cases drawn with a fixed seed.
+        /// </summary>
+        static string RecipeData(ApplicationClass app, string file, int cases, int seed)
+        {
+            var random = new Random(seed);
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.New("recipe");
+            spr.SetSize(cases, 6);
+            string[] names = { "X1", "X2", "X3", "Noise", "Y", "Class" };
+            for (int v = 1; v <= 6; v++) spr[v] = names[v - 1];
+            spr.set_VariableType(6, VariableType.scText);
+            for (int c = 1; c <= cases; c++)
+            {
+                double x2 = Math.Round(random.NextDouble() * 10, 3), x3 = Math.Round(random.NextDouble() * 10, 3);
+                double y = Math.Round(2 * x2 + 3 * x3 + (random.NextDouble() - 0.5), 3);
+                spr.set_Value(c, 1, x3);
+                spr.set_Value(c, 2, x2);
+                spr.set_Value(c, 3, x3);
+                spr.set_Value(c, 4, Math.Round(random.NextDouble() * 10, 3));
+                spr.set_Value(c, 5, y);
+                spr.set_Value(c, 6, y > 60 ? "high" : "low");
+            }
+            spr.SaveAs(file, true);
+            spr.Close(false, null);
+            return Path.GetFullPath(file);
+        }
+
+        static void Tree(System.Windows.Forms.TreeNodeCollection nodes, string indent)
+        {
+            foreach (System.Windows.Forms.TreeNode n in nodes)
+            {
+                Console.WriteLine(indent + n.Text + " " + (n.Tag as NodeTag)?.EngineClassType?.Name);
+                Tree(n.Nodes, indent + "  ");
+            }
+        }
+
+        static bool Recipe(ApplicationClass app, ApplicationView view, string dir, bool categorical)
+        {
+            string data = RecipeData(app, Path.Combine(dir, "recipe.sta"), 60, 7);
+            var ddView = DataDefinitionView(view);
+            ddView.DataFile = data;
+            ddView.Variables = categorical ? "|6|1 2 3 4||" : "5||1 2 3 4||";
+            view.RunAndValidate();
+            AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
+            Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.PercentageOfCases;
+            sampling.PercentageCase = 25;
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            Console.WriteLine("data cleaning validated: " + ((StepModelBase)view.ProjectProperties.get_StepModel(cleaning)).IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
+            Tree(view.TabPageSteps.StepsTree.Nodes, "");
+
+            // Data redundancy: Pearson correlations, the redundant variables deleted without asking.
+            NodeTag redundancy = Step(view, 2);
+            view.SelectNode(redundancy);
+            var dr = (AlreRen.DataMinerRecipe.Interfaces.DataRedundancyView)view.StepViewInterface(redundancy);
+            dr.CorrelationCoefficient = true;
+            dr.ApplyRedundancy(true);
+            view.RunAndValidate();
+            var drModel = (StepModelBase)view.ProjectProperties.get_StepModel(redundancy);
+            Console.WriteLine("data redundancy validated: " + drModel.IsValidated + ", predictors: " + string.Join(" ", drModel.SelectedPredictors.Cast<string>()));
+            return true;
+        }
+
         static bool Project(ApplicationView view, string data, string file)
         {
             DefineData(view, data);
@@ -288,3 +368,4 @@ namespace DataMinerRecipeExample
         }
     }
 }
+

@@ -10,7 +10,7 @@
 // - SplitInputDataIntoTrainingAndTestingData.dmi: two spreadsheet nodes, first the testing cases
 //   (PercentValue percent of the cases, rounded, drawn at random with a fixed seed so that runs
 //   repeat), then the training cases (the rest); both keep the case order.
-// Other analyses give no results.
+// The analyses of the later steps are in DataMinerAnalyses.Steps.cs; other analyses give no results.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +19,7 @@ using STATISTICADataMiner;
 
 namespace StatisticaHost
 {
-    public static class DataMinerAnalyses
+    public static partial class DataMinerAnalyses
     {
         public static readonly string[] DescriptiveStatisticsColumns =
         {
@@ -53,6 +53,8 @@ namespace StatisticaHost
                 Result(workspace, analysis, DMNodeType.scDMResultSpreadsheetNode, "Testing", Cases(workspace.Application, data, "Testing", c => chosen.Contains(c)));
                 Result(workspace, analysis, DMNodeType.scDMResultSpreadsheetNode, "Training", Cases(workspace.Application, data, "Training", c => !chosen.Contains(c)));
             }
+            else
+                RunStep(workspace, analysis, dmi, input, data);
         }
 
         private static void Result(DataMinerClass workspace, DataMinerNodeClass analysis, DMNodeType type, string name, object document)

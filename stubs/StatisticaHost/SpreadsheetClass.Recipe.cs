@@ -1,7 +1,8 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that the Data Miner Recipe
 // (016) calls: display settings that are only kept, the spreadsheet's state (never a database, never
 // protected or locked, no selection conditions) and its variable bundles. Changed: Activate (nothing
-// to show) and RecodeOutliers (the outliers of the listed variables recoded in place, from the values).
+// to show), RecodeOutliers (the outliers of the listed variables recoded in place, from the values), and
+// the cells of a case's or a block's range (get_CellValue).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -66,7 +67,8 @@ namespace StatisticaHost
             Labels = null;
         }
 
-        // A block of cells: reading gives the first cell's value, writing sets every cell of it.
+        // A block of cells: reading gives the first cell's value, writing sets every cell of it;
+        // get_CellValue reads one of its cells.
         public Range get_CellsRange(int FirstRow, int FirstColumn, int LastRow, int LastColumn)
         {
             return new RangeClass(() => get_Value(FirstRow, FirstColumn), value =>
@@ -74,7 +76,16 @@ namespace StatisticaHost
                 for (int c = FirstRow; c <= LastRow; c++)
                     for (int v = FirstColumn; v <= LastColumn; v++)
                         set_Value(c, v, value);
-            });
+            }) { Cell = (c, v) => get_Value(FirstRow + c - 1, FirstColumn + v - 1) };
+        }
+
+        // A case's range (get_Case) whose get_CellValue(1, VarNo) reads the case's cells, as the
+        // recipe reads a correlation matrix row by row.
+        Range _Spreadsheet.get_Case(int VarNo)
+        {
+            var range = (RangeClass)get_Case(VarNo);
+            range.Cell = (c, v) => get_Value(VarNo + c - 1, v);
+            return range;
         }
 
         // A variable's column: reading gives its first cell's value, writing sets every case of it.

@@ -1,7 +1,7 @@
 // Stand-in for the STATISTICA host application: the members that the Data Miner Recipe (016) adds to
 // the host's options, documents, ranges, windows, dictionaries and workbooks. Options keep what is set;
 // documents are never shown (Visible only remembers, Activate does nothing); a range has no borders to
-// draw, only their settings.
+// draw, only their settings. Changed: a range may read its cells (get_CellValue).
 using System;
 using STATISTICA;
 
@@ -80,8 +80,13 @@ namespace StatisticaHost
             return border;
         }
 
-        // A range of the stand-in is one cell: its value, whatever the position asked for.
-        public object get_CellValue(int CaseNo, int VarNo) => Value;
+        // The cells of a block, by case and variable counted from 1 within it, where the range
+        // reads them (a case's or a block's range of the Data Miner Recipe).
+        internal Func<int, int, object> Cell { get; set; }
+
+        // A cell of the range; a range that reads no cells is one cell: its value, whatever the
+        // position asked for.
+        public object get_CellValue(int CaseNo, int VarNo) => Cell != null ? Cell(CaseNo, VarNo) : Value;
     }
 
     public partial class BorderClass : Border

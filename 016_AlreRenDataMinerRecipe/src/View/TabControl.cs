@@ -29,15 +29,12 @@ namespace AlreRen.DataMinerRecipe.View
         }
 
         /// <summary>
-        /// Removing pages while enumerating TabPages changes the collection during the loop.
+        /// Removes every page; the pages themselves are kept.
         /// </summary>
         public virtual void RemoveAllTabPages()
         {
             if (TabPages != null)
-            {
-                foreach (System.Windows.Forms.TabPage tabpage in TabPages)
-                    TabPages.Remove(tabpage);
-            }
+                TabPages.Clear();
         }
 
  

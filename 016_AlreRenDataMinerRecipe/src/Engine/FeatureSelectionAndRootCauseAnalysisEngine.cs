@@ -80,11 +80,11 @@ namespace AlreRen.DataMinerRecipe.Engine
             // over the previous step's predictor list unchanged and opens no data file.
             if (FeatureSelectionModel.AnalysisIdentifier == null)
             {
-                // Any list left from an earlier run is emptied before the previous step's list
-                // replaces it; the previous step's own list, taken over by an earlier run, stays.
-                if (FeatureSelectionModel.SelectedPredictors != null && FeatureSelectionModel.SelectedPredictors != selectedpredictors_prevnode)
+                // Any list left from an earlier run is emptied before a copy of the previous
+                // step's list replaces it.
+                if (FeatureSelectionModel.SelectedPredictors != null)
                     FeatureSelectionModel.SelectedPredictors.Clear();
-                FeatureSelectionModel.SelectedPredictors = selectedpredictors_prevnode;
+                FeatureSelectionModel.SelectedPredictors = selectedpredictors_prevnode == null ? null : new ArrayList(selectedpredictors_prevnode);
             }
             else{
 

@@ -82,8 +82,6 @@ namespace StatisticaHost
         void _Spreadsheet.Cut() { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Range(object Cells) { throw new NotImplementedException(); }
         Range _Spreadsheet.get_Cells(int Row, int Column) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_VariableHeader(object FromVar, object ToVar) { throw new NotImplementedException(); }
-        Range _Spreadsheet.get_CaseHeader(int FromCase, int ToCase) { throw new NotImplementedException(); }
         double _Spreadsheet.get_VariableWidth(int VarNo) { throw new NotImplementedException(); }
         void _Spreadsheet.set_VariableWidth(int VarNo, double Width) { throw new NotImplementedException(); }
         void _Spreadsheet.RemoveAllLabels(int VarNo) { throw new NotImplementedException(); }

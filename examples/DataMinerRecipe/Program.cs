@@ -336,7 +336,18 @@ namespace DataMinerRecipeExample
             view.RunAndValidate();
             var drModel = (StepModelBase)view.ProjectProperties.get_StepModel(redundancy);
             Console.WriteLine("data redundancy validated: " + drModel.IsValidated + ", predictors: " + string.Join(" ", drModel.SelectedPredictors.Cast<string>()));
-            return true;
+            if (!drModel.IsValidated) return false;
+
+            // Feature selection (the first step under the target): the predictors ranked by their relation to it.
+            NodeTag target = (NodeTag)view.TabPageSteps.StepsTree.Nodes[3].Nodes[0].Tag;
+            NodeTag selection = target.FirstChild;
+            view.SelectNode(selection);
+            var fs = (AlreRen.DataMinerRecipe.Interfaces.FeatureSelectionView)view.StepViewInterface(selection);
+            fs.FeatureSelection = true;
+            view.RunAndValidate();
+            var fsModel = (StepModelBase)view.ProjectProperties.get_StepModel(selection);
+            Console.WriteLine("feature selection validated: " + fsModel.IsValidated + ", predictors: " + string.Join(" ", (fsModel.SelectedPredictors ?? new System.Collections.ArrayList()).Cast<string>()));
+            return fsModel.IsValidated;
         }
 
         static bool Project(ApplicationView view, string data, string file)

@@ -5,6 +5,11 @@
 //   ranks, ties sharing their mean rank): a workbook node whose spreadsheet has one case and one
 //   column per selected variable (both named after it), the correlation of each pair from the cases
 //   where both are valid.
+// - FeatureSelectionAnalysis.dmi: a workbook node whose spreadsheet names the predictors (case names),
+//   best first, with the statistic they are ranked by: for a continuous target the absolute
+//   correlation (a categorical predictor: the correlation ratio eta), for a categorical target the
+//   between-class F (a categorical predictor: the chi-square of its cross table with the target);
+//   only the parameter NumberOfVariablesInPredictorSubset of them (all when it is not set).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +28,93 @@ namespace StatisticaHost
                 workbook.InsertObject(CorrelationMatrix(workspace.Application, data, input.SelectedVariables(), dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
                 Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Correlations", workbook);
             }
+            else if (dmi.Equals("FeatureSelectionAnalysis.dmi", StringComparison.OrdinalIgnoreCase))
+            {
+                var workbook = new WorkbookClass(workspace.Application);
+                workbook.InsertObject(FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")), null);
+                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Feature Selection", workbook);
+            }
+        }
+
+        /// <summary>A parameter of the analysis node, null when it is not set.</summary>
+        private static object Parameter(DataMinerNodeClass analysis, string name)
+        {
+            object key = name;
+            var parameters = (DICTIONARYLib._Dictionary)analysis.ParameterDictionary;
+            return parameters.get_Exists(ref key) ? parameters.get_Item(ref key) : null;
+        }
+
+        private static int[] Numbers(Array list) => list.Cast<object>().Select(Convert.ToInt32).ToArray();
+
+        /// <summary>The texts of a variable by case (null where missing).</summary>
+        private static string[] Texts(SpreadsheetClass data, int v) =>
+            Enumerable.Range(1, data.NumberOfCases).Select(c => data.get_MissingData(c, v) ? null : data.get_Text(c, v)).ToArray();
+
+        /// <summary>
+        /// The between-group and total sums of squares of y over the groups g, from the cases where
+        /// both are valid, with the number of groups and cases.
+        /// </summary>
+        private static (double Between, double Total, int Groups, int N) Groups(double?[] y, string[] g)
+        {
+            int[] valid = Enumerable.Range(0, y.Length).Where(i => y[i].HasValue && g[i] != null).ToArray();
+            if (valid.Length == 0) return (0, 0, 0, 0);
+            double mean = valid.Average(i => y[i].Value);
+            double between = valid.GroupBy(i => g[i]).Sum(grp => grp.Count() * Math.Pow(grp.Average(i => y[i].Value) - mean, 2));
+            return (between, valid.Sum(i => Math.Pow(y[i].Value - mean, 2)), valid.Select(i => g[i]).Distinct().Count(), valid.Length);
+        }
+
+        private static double BetweenF(double?[] y, string[] g)
+        {
+            var (between, total, k, n) = Groups(y, g);
+            double within = total - between;
+            return k < 2 || n <= k ? 0 : within <= 0 ? double.MaxValue : between / (k - 1) / (within / (n - k));
+        }
+
+        private static double ChiSquare(string[] a, string[] b)
+        {
+            int[] valid = Enumerable.Range(0, a.Length).Where(i => a[i] != null && b[i] != null).ToArray();
+            double chi = 0;
+            foreach (var ra in valid.GroupBy(i => a[i]))
+                foreach (var rb in valid.GroupBy(i => b[i]))
+                {
+                    double expected = (double)ra.Count() * rb.Count() / valid.Length;
+                    chi += Math.Pow(ra.Intersect(rb).Count() - expected, 2) / expected;
+                }
+            return chi;
+        }
+
+        public static SpreadsheetClass FeatureSelection(_Application application, SpreadsheetClass data, InputDescriptorClass input, object subset)
+        {
+            int[] continuousTarget = Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = Numbers(input.get_CategoricalDependentVariables());
+            int[] continuous = Numbers(input.get_ContinuousPredictors()), categorical = Numbers(input.get_CategoricalPredictors());
+            var ranked = new List<KeyValuePair<int, double>>();
+            if (continuousTarget.Length > 0)
+            {
+                double?[] y = Column(data, continuousTarget[0]);
+                ranked.AddRange(continuous.Select(v => new KeyValuePair<int, double>(v, Math.Abs(Correlation(Column(data, v), y) ?? 0))));
+                ranked.AddRange(categorical.Select(v =>
+                {
+                    var (between, total, _, _) = Groups(y, Texts(data, v));
+                    return new KeyValuePair<int, double>(v, total > 0 ? Math.Sqrt(between / total) : 0);
+                }));
+            }
+            else
+            {
+                string[] y = Texts(data, categoricalTarget[0]);
+                ranked.AddRange(continuous.Select(v => new KeyValuePair<int, double>(v, BetweenF(Column(data, v), y))));
+                ranked.AddRange(categorical.Select(v => new KeyValuePair<int, double>(v, ChiSquare(Texts(data, v), y))));
+            }
+            int count = subset == null ? ranked.Count : Math.Min(ranked.Count, Convert.ToInt32(subset, System.Globalization.CultureInfo.InvariantCulture));
+            KeyValuePair<int, double>[] best = ranked.OrderByDescending(p => p.Value).Take(count).ToArray();
+            var result = new SpreadsheetClass(application, "Best predictors");
+            result.SetSize(Math.Max(best.Length, 1), 1);
+            result[1] = continuousTarget.Length > 0 ? "Correlation (absolute)" : "F or chi-square";
+            for (int i = 0; i < best.Length; i++)
+            {
+                result.set_CaseName(i + 1, data[best[i].Key]);
+                result.set_Value(i + 1, 1, best[i].Value);
+            }
+            return result;
         }
 
         /// <summary>The values of a variable by case (null where missing).</summary>

@@ -347,7 +347,23 @@ namespace DataMinerRecipeExample
             view.RunAndValidate();
             var fsModel = (StepModelBase)view.ProjectProperties.get_StepModel(selection);
             Console.WriteLine("feature selection validated: " + fsModel.IsValidated + ", predictors: " + string.Join(" ", (fsModel.SelectedPredictors ?? new System.Collections.ArrayList()).Cast<string>()));
-            return fsModel.IsValidated;
+            if (!fsModel.IsValidated) return false;
+
+            // Model building: every method the step offers, built on the training cases.
+            NodeTag building = selection.NextSibling;
+            view.SelectNode(building);
+            var mb = (AlreRen.DataMinerRecipe.Interfaces.ModelBuildingView)view.StepViewInterface(building);
+            mb.CheckCART = mb.CheckRandomForest = mb.CheckBoostingTree = mb.CheckNeuralNetworks = mb.CheckSVM = true;
+            mb.BuildModel();
+            view.RunAndValidate();
+            var mbModel = (AlreRen.DataMinerRecipe.Model.ModelBuilding)view.ProjectProperties.get_StepModel(building);
+            Console.WriteLine("model building validated: " + mbModel.IsValidated);
+            foreach (System.Collections.DictionaryEntry e in mbModel.Models)
+            {
+                var m = (SingleModel)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "model {0}: {1}, training error {2:0.###}, testing error {3:0.###}", ((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).key, m.ModelName, m.PercentageTrainingError, m.PercentageValidationError));
+            }
+            return mbModel.IsValidated;
         }
 
         static bool Project(ApplicationView view, string data, string file)

@@ -4,7 +4,8 @@
 // - DMRCorrelationMatrix.dmi (Pearson) and NonparametricCorrelationMatrix.dmi (Spearman: Pearson on
 //   ranks, ties sharing their mean rank): a workbook node whose spreadsheet has one case and one
 //   column per selected variable (both named after it), the correlation of each pair from the cases
-//   where both are valid.
+//   where both are valid; with continuous dependents, one case per dependent and one column per
+//   continuous predictor.
 // - FeatureSelectionAnalysis.dmi: a workbook node whose spreadsheet names the predictors (case names),
 //   best first, with the statistic they are ranked by: for a continuous target the absolute
 //   correlation (a categorical predictor: the correlation ratio eta), for a categorical target the
@@ -25,7 +26,9 @@ namespace StatisticaHost
             if (dmi.Equals("DMRCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase) || dmi.Equals("NonparametricCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase))
             {
                 var workbook = new WorkbookClass(workspace.Application);
-                workbook.InsertObject(CorrelationMatrix(workspace.Application, data, input.SelectedVariables(), dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
+                int[] dependents = Numbers(input.get_ContinuousDependentVariables());
+                int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? Numbers(input.get_ContinuousPredictors()) : rows;
+                workbook.InsertObject(CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
                 Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Correlations", workbook);
             }
             else if (dmi.Equals("FeatureSelectionAnalysis.dmi", StringComparison.OrdinalIgnoreCase))
@@ -34,6 +37,8 @@ namespace StatisticaHost
                 workbook.InsertObject(FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")), null);
                 Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Feature Selection", workbook);
             }
+            else
+                RunModel(workspace, analysis, dmi, input, data);
         }
 
         /// <summary>A parameter of the analysis node, null when it is not set.</summary>
@@ -147,18 +152,18 @@ namespace StatisticaHost
             return sxx == 0 || syy == 0 ? (double?)null : sxy / Math.Sqrt(sxx * syy);
         }
 
-        public static SpreadsheetClass CorrelationMatrix(_Application application, SpreadsheetClass data, IEnumerable<int> variables, bool ranks)
+        public static SpreadsheetClass CorrelationMatrix(_Application application, SpreadsheetClass data, IEnumerable<int> rows, IEnumerable<int> columns, bool ranks)
         {
-            int[] vars = variables.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray();
-            double?[][] columns = vars.Select(v => ranks ? Ranks(Column(data, v)) : Column(data, v)).ToArray();
+            int[] r = rows.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray(), c = columns.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray();
+            Func<int, double?[]> values = v => ranks ? Ranks(Column(data, v)) : Column(data, v);
             var result = new SpreadsheetClass(application, "Correlations");
-            result.SetSize(Math.Max(vars.Length, 1), Math.Max(vars.Length, 1));
-            for (int i = 0; i < vars.Length; i++)
+            result.SetSize(Math.Max(r.Length, 1), Math.Max(c.Length, 1));
+            for (int j = 0; j < c.Length; j++) result[j + 1] = data[c[j]];
+            for (int i = 0; i < r.Length; i++)
             {
-                result[i + 1] = data[vars[i]];
-                result.set_CaseName(i + 1, data[vars[i]]);
-                for (int j = 0; j < vars.Length; j++)
-                    result.set_Value(i + 1, j + 1, Correlation(columns[i], columns[j]));
+                result.set_CaseName(i + 1, data[r[i]]);
+                for (int j = 0; j < c.Length; j++)
+                    result.set_Value(i + 1, j + 1, Correlation(values(r[i]), values(c[j])));
             }
             return result;
         }

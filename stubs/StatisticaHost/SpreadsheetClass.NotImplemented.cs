@@ -94,7 +94,6 @@ namespace StatisticaHost
         void _Spreadsheet.SortData(object Key1, object Order1, object By1, object Key2, object Order2, object By2, object Key3, object Order3, object By3, object Key4, object Order4, object By4, object Key5, object Order5, object By5, object Key6, object Order6, object By6, object Key7, object Order7, object By7) { throw new NotImplementedException(); }
         void _Spreadsheet.Recalculate(object Variable, object FirstCase, object LastCase) { throw new NotImplementedException(); }
         void _Spreadsheet.MergeCases(object Input, object AdjustLabels) { throw new NotImplementedException(); }
-        void _Spreadsheet.MergeVariables(object Input, object Mode, object UnmatchedCases, object Key1, object Key2, object CompareText, object Order, object VerifyVariables) { throw new NotImplementedException(); }
         void _Spreadsheet.MergeTextValues(object Input, object Mode) { throw new NotImplementedException(); }
         void _Spreadsheet.Recode(int Variable, SpreadsheetRecodeOtherType OtherValueMode, object OtherValue, object SelectionModeArray, object SelectionStringArray, object DestValueArray) { throw new NotImplementedException(); }
         void _Spreadsheet.MoveCases(int From, int To, int After) { throw new NotImplementedException(); }

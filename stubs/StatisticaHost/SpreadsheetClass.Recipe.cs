@@ -1,7 +1,7 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that the Data Miner Recipe
 // (016) calls: display settings that are only kept, the spreadsheet's state (never a database, never
 // protected or locked, no selection conditions) and its variable bundles. Changed: Activate (nothing
-// to show), RecodeOutliers (the outliers of the listed variables recoded in place, from the values), and
+// to show), MergeVariables (by case number), RecodeOutliers (the outliers of the listed variables recoded in place, from the values), and
 // the cells of a case's or a block's range (get_CellValue).
 using System;
 using System.Collections.Generic;
@@ -93,6 +93,22 @@ namespace StatisticaHost
 
         // A lock keeps the spreadsheet as it is; the stand-in only remembers the flags.
         public void Lock(string Password, SpreadsheetLockType LockFlags) => lockFlags = LockFlags;
+
+        // Appends the variables of Input, case by case (by case number): cases that only one of the
+        // two has get missing data in the other's variables. No keys are matched.
+        public void MergeVariables(object Input, object Mode = null, object UnmatchedCases = null, object Key1 = null, object Key2 = null, object CompareText = null, object Order = null, object VerifyVariables = null)
+        {
+            var input = (SpreadsheetClass)ComClasses.Unwrap(Input);
+            if (input.NumberOfCases > NumberOfCases)
+                AddCases(NumberOfCases, input.NumberOfCases - NumberOfCases);
+            foreach (Variable v in input.variables)
+            {
+                Variable copy = CopyOf(v, v.Cells);
+                object missing = v.Type == VariableType.scText ? null : (object)v.MissingData;
+                while (copy.Cells.Count < NumberOfCases) copy.Cells.Add(missing);
+                variables.Add(copy);
+            }
+        }
 
         // Nobody sees the stand-in's spreadsheets: there is no window to bring to the front.
         public void Activate() { }

@@ -125,6 +125,10 @@ namespace StatisticaHost
     {
         WorkbookItem WorkbookItem.Parent => Parent;
 
-        public void Delete() => Parent?.Children.Remove(this);
+        public void Delete()
+        {
+            Parent?.Children.Remove(this);
+            Parent = null;
+        }
     }
 }

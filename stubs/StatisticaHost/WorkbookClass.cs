@@ -1,7 +1,9 @@
 // Stand-in for the STATISTICA host application: workbooks, their items (a tree of folders and
 // documents), and the Workbooks collection. The stand-in's .stw file is XML: a <Workbook> of <Item>s,
 // each with its Type (the WorkbookItemType's number) and Name; a report's item holds its text, a macro's its code, a spreadsheet's the
-// spreadsheet's content (see SpreadsheetClass.get_ContentData). Graphs are not kept.
+// spreadsheet's content (see SpreadsheetClass.get_ContentData). Graphs are not kept. Changed: a report's
+// item also keeps its window's dictionary (<Entry Key="…">), and extracting with scWorkbookExtractMove
+// takes the item out of the workbook; an item placed before or after none goes first or last.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -73,6 +75,9 @@ namespace StatisticaHost
         private WorkbookItem Insert(WorkbookItemClass item, WorkbookItem ItemReference, WorkbookPlacement Placement)
         {
             var reference = (WorkbookItemClass)(ItemReference ?? root);
+            // Before or after no item (an empty workbook's first child): first or last in the root.
+            if (reference == root && Placement == WorkbookPlacement.scWorkbookPreviousSibling)
+                Placement = WorkbookPlacement.scWorkbookFirstChild;
             switch (Placement)
             {
                 case WorkbookPlacement.scWorkbookFirstChild:
@@ -81,7 +86,7 @@ namespace StatisticaHost
                 case WorkbookPlacement.scWorkbookPreviousSibling:
                     reference.Parent.Add(item, reference.Parent.Children.IndexOf(reference));
                     break;
-                case WorkbookPlacement.scWorkbookNextSibling:
+                case WorkbookPlacement.scWorkbookNextSibling when reference != root:
                     reference.Parent.Add(item, reference.Parent.Children.IndexOf(reference) + 1);
                     break;
                 default:
@@ -191,7 +196,13 @@ namespace StatisticaHost
             }
         }
 
-        public object Extract(WorkbookExtractOptions Options) => document;
+        // The item's document; scWorkbookExtractMove also takes the item out of its workbook.
+        public object Extract(WorkbookExtractOptions Options)
+        {
+            if (Options == WorkbookExtractOptions.scWorkbookExtractMove)
+                Delete();
+            return document;
+        }
 
         public void Activate()
         {
@@ -210,7 +221,13 @@ namespace StatisticaHost
         internal XElement ToXml()
         {
             var e = new XElement("Item", new XAttribute("Type", (int)Type), new XAttribute("Name", Name ?? ""));
-            if (document is _Report report) e.Add(new XElement("Text", report.SelectionText ?? ""));
+            if (document is _Report report)
+            {
+                e.Add(new XElement("Text", report.SelectionText ?? ""));
+                var dictionary = (DictionaryClass)(object)((WindowClass)report.Window).Dictionary;
+                for (int i = 1; i <= dictionary.Count; i++)
+                    e.Add(new XElement("Entry", new XAttribute("Key", dictionary.get_KeyAt(i)), Convert.ToString(dictionary.get_ItemAt(i), System.Globalization.CultureInfo.InvariantCulture)));
+            }
             else if (document is _Macro macro) e.Add(new XElement("Code", macro.Code ?? ""));
             else if (document is SpreadsheetClass spreadsheet) e.Add(new XElement("Content", spreadsheet.get_ContentData(FileFormat.scSTACompressedBase64)));
             e.Add(Children.Select(c => c.ToXml()));
@@ -223,7 +240,12 @@ namespace StatisticaHost
             string name = (string)e.Attribute("Name");
             object document = null;
             if (type == WorkbookItemType.scWorkbookItemTypeReport)
-                document = new ReportClass { Name = name, SelectionText = (string)e.Element("Text") };
+            {
+                var report = new ReportClass { Name = name, SelectionText = (string)e.Element("Text") };
+                foreach (XElement entry in e.Elements("Entry"))
+                    ((DictionaryClass)(object)((WindowClass)report.Window).Dictionary).Set((string)entry.Attribute("Key"), entry.Value);
+                document = report;
+            }
             else if (type == WorkbookItemType.scWorkbookItemTypeMacro)
                 document = new MacroClass(name, "", (string)e.Element("Code"));
             else if (type == WorkbookItemType.scWorkbookItemTypeSpreadsheet)

@@ -1272,8 +1272,8 @@ namespace AlreRen.DataMinerRecipe.Core
             {
                 Spreadsheet sp1 = null;
                 Spreadsheet sp2 = null;
-                // The first item of each workbook is extracted twice to get two separate
-                // spreadsheets: one becomes the prediction sheet and the other the summary.
+                // The first spreadsheet of each workbook is taken out twice: the prediction sheet,
+                // then the summary that follows it.
                 STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref original, ref sp1, WorkbookExtractOptions.WorkbookExtractItems, 1);
                 STASTISTICAWorkbookFunctions.ExtractSpreadsheet(ref original, ref sp2, WorkbookExtractOptions.WorkbookExtractItems, 1);
 
@@ -1295,8 +1295,8 @@ namespace AlreRen.DataMinerRecipe.Core
 
                 if (original != null && sp1 != null)
                 {
-                    // Each merged sheet is inserted before the root's first child. The summary is
-                    // inserted last, so it ends up above the prediction sheet.
+                    // Each merged sheet is placed at the root's first child: the prediction sheet
+                    // first, then the summary next to it.
                     WorkbookItem item = original.InsertObject(sp1, original.Root.Child, WorkbookPlacement.Before);
 
                     item.Name = AlreRen.DataMinerRecipe.View.Message.ID_STATISTICA_WorkbookItemName_PredictionSpreadsheet;

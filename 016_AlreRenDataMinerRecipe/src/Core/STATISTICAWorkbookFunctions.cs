@@ -380,7 +380,7 @@ namespace AlreRen.DataMinerRecipe.Core
             STATISTICA.WorkbookItem foundfolder = null;
             if (!CheckIfItemExists(wkb.Root, ref foundfolder, foldername, STATISTICA.WorkbookItemType.wbitFolder))
             {
-                // New folders go first under the root. An existing folder with that name, of any
+                // New folders go last under the root. An existing folder with that name, of any
                 // type, stops a duplicate.
                 foundfolder = wkb.InsertFolder(wkb.Root, STATISTICA.WorkbookPlacement.atFirst);
                 if (foundfolder != null) { foundfolder.Name = foldername; }

@@ -131,10 +131,11 @@ namespace STATISTICA
         EXTRACT_AS_NEW_WORKBOOK = scWorkbookExtractCopy,
         wbxoAutomaticImport = scWorkbookExtractCopy,
         SmartExtraction = scWorkbookExtractCopy,
-        WorkbookExtractItems = scWorkbookExtractCopy,
+        // the recipe takes the first spreadsheet out and reads the next one as the first
+        WorkbookExtractItems = scWorkbookExtractMove,
         AllReportItems = scWorkbookExtractCopy,
         doDeepSearch = scWorkbookExtractCopy,
-        startFromCurrentSelection = scWorkbookExtractCopy,
+        startFromCurrentSelection = scWorkbookExtractMove,
         HasNonBreakingError = scWorkbookExtractCopy,
         woAllOptions = scWorkbookExtractCopy,
         woAllSpreadsheets = scWorkbookExtractCopy,

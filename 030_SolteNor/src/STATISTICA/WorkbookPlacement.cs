@@ -23,11 +23,13 @@ namespace STATISTICA
       wpInsideLastElement = scWorkbookLastChild,
       wpAfter = scWorkbookNextSibling,
         // the names of other versions that the Data Miner Recipe uses
-        atFirst = scWorkbookFirstChild,
+        // the recipe copies a workbook item by item with it, in order
+        atFirst = scWorkbookLastChild,
         wbInsertInside = scWorkbookLastChild,
         wbInsertAbove = scWorkbookPreviousSibling,
         wbInsertBelow = scWorkbookNextSibling,
-        Before = scWorkbookPreviousSibling,
+        // the recipe puts the merged summary with it after the prediction sheet it then reads first
+        Before = scWorkbookNextSibling,
         wpBeforeTarget = scWorkbookPreviousSibling,
         wpSameLevelBefore = scWorkbookPreviousSibling,
         wpSameLevelAfter = scWorkbookNextSibling,

@@ -363,7 +363,41 @@ namespace DataMinerRecipeExample
                 var m = (SingleModel)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
                 Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "model {0}: {1}, training error {2:0.###}, testing error {3:0.###}", ((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).key, m.ModelName, m.PercentageTrainingError, m.PercentageValidationError));
             }
-            return mbModel.IsValidated;
+            if (!mbModel.IsValidated) return false;
+
+            // Evaluation: the models compared on the testing cases.
+            NodeTag evaluation = building.NextSibling;
+            view.SelectNode(evaluation);
+            ((AlreRen.DataMinerRecipe.Interfaces.EvaluationView)view.StepViewInterface(evaluation)).EvaluateModels();
+            view.RunAndValidate();
+            var evModel = (AlreRen.DataMinerRecipe.Model.Evaluation)view.ProjectProperties.get_StepModel(evaluation);
+            Console.WriteLine("evaluation validated: " + evModel.IsValidated + ", models for deployment: " + string.Join(" ", (evModel.SelectedModelIDForDeployment ?? new System.Collections.ArrayList()).Cast<object>()));
+            foreach (System.Collections.DictionaryEntry e in mbModel.Models)
+            {
+                var m = (SingleModel)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "evaluated model {0}: testing error {1:0.###}, testing correlation {2:0.###}", ((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).key, m.PercentageValidationError, m.ValidationCorrelationCoeff));
+            }
+            if (!evModel.IsValidated) return false;
+
+            // Deployment: the models chosen in the evaluation score a new data file (5 cases, no target).
+            string scoring = RecipeData(app, Path.Combine(dir, "new.sta"), 5, 11);
+            NodeTag deployment = evaluation.NextSibling;
+            view.SelectNode(deployment);
+            ((AlreRen.DataMinerRecipe.Interfaces.DeploymentView)view.StepViewInterface(deployment)).DeployFile = scoring;
+            view.RunAndValidate();
+            var dpModel = (StepModelBase)view.ProjectProperties.get_StepModel(deployment);
+            Console.WriteLine("deployment validated: " + dpModel.IsValidated);
+            var newData = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(scoring);
+            StatisticaHost.SpreadsheetClass predictions = null;
+            // The predictions are in the recipe's results workbook, which the host keeps open.
+            foreach (StatisticaHost.WorkbookClass results in app.Workbooks)
+                for (STATISTICA.WorkbookItem item = results.Root.Child; item != null; item = results.get_NextItem(item))
+                    if (item.Object is StatisticaHost.SpreadsheetClass sheet && sheet.Name == "Predictions" && sheet.NumberOfCases == newData.NumberOfCases)
+                        predictions = sheet;
+            for (int c = 1; predictions != null && c <= predictions.NumberOfCases; c++)
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "deployed case {0}: X2 {1}, X3 {2}, prediction {3}",
+                    c, newData.get_Text(c, 2), newData.get_Text(c, 3), predictions.get_Text(c, 2)));
+            return dpModel.IsValidated && predictions != null;
         }
 
         static bool Project(ApplicationView view, string data, string file)

@@ -341,9 +341,9 @@ namespace AlreRen.DataMinerRecipe.Engine
                 // names.
                 FileName = ProjectProperties.PathToWorkingDirectory + "\\" + id.ToString() + "-" + singleModel.ModelName + ".xml";
                 CommonFunctions.WriteStringToFile(FileName, retVal, encoding);
-                // What is appended is the PMML text held in retVal, joined with '|'.
-                // DeletePMMLFiles splits this same field on '|'.
-                m_PMMLFiles += ((cnt > 0) ? "|" : "") + retVal;
+                // The file names are joined with '|'. DeletePMMLFiles splits this same field on
+                // '|'.
+                m_PMMLFiles += ((cnt > 0) ? "|" : "") + FileName;
                 m_LegendNames += id.ToString() + "-" + singleModel.ModelName + STATISTICAFunctionsAddIn.Seperator;
                 cnt++;
             }

@@ -12,6 +12,10 @@
 //                          the boundary), Group is missing in cases 2, 3 and 4 (no response as a category)
 //   sampling <dir>         the data cleaning step splits the cases by the variable Sample (A: training,
 //                          B: testing)
+//   recipe <dir> [categorical]  every step on 60 cases of recipe.sta: data definition, data cleaning
+//                          (25 percent for testing), data redundancy (Pearson), feature selection,
+//                          model building with every method, evaluation, and deployment on new.sta;
+//                          the target is Y (continuous) or, with "categorical", Class
 // The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
 using System;
 using System.IO;
@@ -271,7 +275,7 @@ namespace DataMinerRecipeExample
         }
 
         /// <summary>
-        /// 60 cases: Y = 2 X2 + 3 X3 + noise (or, categorical, Class: "high" where that is above 60,
+        /// 60 cases: Y = 2 X2 + 3 X3 + noise (or, categorical, Class: "high" where that is above 30,
         /// else "low"), X1 a copy of X3, Noise unrelated; cases drawn with a fixed seed.
         /// </summary>
         static string RecipeData(ApplicationClass app, string file, int cases, int seed)
@@ -291,20 +295,11 @@ namespace DataMinerRecipeExample
                 spr.set_Value(c, 3, x3);
                 spr.set_Value(c, 4, Math.Round(random.NextDouble() * 10, 3));
                 spr.set_Value(c, 5, y);
-                spr.set_Value(c, 6, y > 60 ? "high" : "low");
+                spr.set_Value(c, 6, y > 30 ? "high" : "low");
             }
             spr.SaveAs(file, true);
             spr.Close(false, null);
             return Path.GetFullPath(file);
-        }
-
-        static void Tree(System.Windows.Forms.TreeNodeCollection nodes, string indent)
-        {
-            foreach (System.Windows.Forms.TreeNode n in nodes)
-            {
-                Console.WriteLine(indent + n.Text + " " + (n.Tag as NodeTag)?.EngineClassType?.Name);
-                Tree(n.Nodes, indent + "  ");
-            }
         }
 
         static bool Recipe(ApplicationClass app, ApplicationView view, string dir, bool categorical)
@@ -325,7 +320,6 @@ namespace DataMinerRecipeExample
             dc.Sampling = sampling;
             view.RunAndValidate();
             Console.WriteLine("data cleaning validated: " + ((StepModelBase)view.ProjectProperties.get_StepModel(cleaning)).IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
-            Tree(view.TabPageSteps.StepsTree.Nodes, "");
 
             // Data redundancy: Pearson correlations, the redundant variables deleted without asking.
             NodeTag redundancy = Step(view, 2);

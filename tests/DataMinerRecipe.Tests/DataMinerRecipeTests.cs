@@ -96,5 +96,25 @@ namespace DataMinerRecipe.Tests
             // Sample is A in cases 1 to 20 and B in the 10 others
             Assert.Contains("data cleaning validated: True, training cases: 20, testing cases: 10", output);
         }
+
+        [Fact]
+        public void Recipe_RunsEveryStep_FromRedundancyToDeployment()
+        {
+            var (code, output) = Run("recipe");
+            Assert.True(code == 0, output);
+            // X1 copies X3; Y = 2 X2 + 3 X3 + noise
+            Assert.Contains("data redundancy validated: True, predictors: X2 X3 Noise", output);
+            Assert.Contains("feature selection validated: True, predictors: X3 X2 Noise", output);
+            Assert.Contains("model building validated: True", output);
+            string[] lines = output.Split('\n').Select(l => l.Trim()).ToArray();
+            Assert.Equal(5, lines.Count(l => l.StartsWith("evaluated model ") && l.Contains("testing error 0.")));
+            var deployed = lines.Where(l => l.StartsWith("deployed case ")).Select(l => l.Split(' ')).ToArray();
+            Assert.Equal(5, deployed.Length);
+            foreach (string[] d in deployed)
+            {
+                double x2 = double.Parse(d[4].TrimEnd(','), System.Globalization.CultureInfo.InvariantCulture), x3 = double.Parse(d[6].TrimEnd(','), System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange(double.Parse(d[8], System.Globalization.CultureInfo.InvariantCulture), 2 * x2 + 3 * x3 - 0.5, 2 * x2 + 3 * x3 + 0.5);
+            }
+        }
     }
 }

@@ -60,7 +60,8 @@ namespace StatisticaHost
                     workbook.InsertObject(summary, null);
                     string file = Convert.ToString(Parameter(analysis, "SaveCodeForDeploymentPMMLFileName"));
                     int cut = file.LastIndexOfAny(new[] { '\\', '/' });
-                    File.WriteAllText(Path.Combine(file.Substring(0, Math.Max(cut, 0)), file.Substring(cut + 1) + "-1.xml"), pmml);
+                    if (cut > 0)
+                        File.WriteAllText(Path.Combine(file.Substring(0, cut), file.Substring(cut + 1) + "-1.xml"), pmml);
                 }
                 var report = new ReportClass { Name = "PMML", SelectionText = pmml };
                 var dictionary = (DictionaryClass)(object)((WindowClass)report.Window).Dictionary;

@@ -10,7 +10,8 @@
 // - SplitInputDataIntoTrainingAndTestingData.dmi: two spreadsheet nodes, first the testing cases
 //   (PercentValue percent of the cases, rounded, drawn at random with a fixed seed so that runs
 //   repeat), then the training cases (the rest); both keep the case order.
-// The analyses of the later steps are in DataMinerAnalyses.Steps.cs; other analyses give no results.
+// The analyses of the later steps are in DataMinerAnalyses.Steps.cs (correlations, feature selection)
+// and DataMinerAnalyses.Models.cs (models, evaluation, deployment); other analyses give no results.
 using System;
 using System.Collections.Generic;
 using System.Linq;

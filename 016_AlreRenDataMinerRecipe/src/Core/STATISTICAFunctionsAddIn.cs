@@ -1295,8 +1295,8 @@ namespace AlreRen.DataMinerRecipe.Core
 
                 if (original != null && sp1 != null)
                 {
-                    // Each merged sheet is placed at the root's first child: the prediction sheet
-                    // first, then the summary next to it.
+                    // Each merged sheet goes next to the root's first item: the prediction sheet,
+                    // then the summary after it, so the prediction sheet is read first again.
                     WorkbookItem item = original.InsertObject(sp1, original.Root.Child, WorkbookPlacement.Before);
 
                     item.Name = AlreRen.DataMinerRecipe.View.Message.ID_STATISTICA_WorkbookItemName_PredictionSpreadsheet;

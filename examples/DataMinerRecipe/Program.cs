@@ -8,6 +8,14 @@
 //                          cleaning step run on the sample data
 //   project <dir>          a project saved as XML: Interfaces.Project reads it from the file, from
 //                          its XML text and from its bytes
+//   outliers <dir>         the data definition step removes outliers: X2 of case 5 is far off (recoded to
+//                          the boundary), Group is missing in cases 2, 3 and 4 (no response as a category)
+//   sampling <dir>         the data cleaning step splits the cases by the variable Sample (A: training,
+//                          B: testing)
+//   recipe <dir> [categorical]  every step on 60 cases of recipe.sta: data definition, data cleaning
+//                          (25 percent for testing), data redundancy (Pearson), feature selection,
+//                          model building with every method, evaluation, and deployment on new.sta;
+//                          the target is Y (continuous) or, with "categorical", Class
 // The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
 using System;
 using System.IO;
@@ -59,6 +67,15 @@ namespace DataMinerRecipeExample
                 case "project":
                     code = Project(view, data, Path.Combine(args[1], "sample.dmr")) ? 0 : 1;
                     break;
+                case "outliers":
+                    code = Outliers(app, view, data) ? 0 : 1;
+                    break;
+                case "sampling":
+                    code = SamplingByVariable(app, view, data) ? 0 : 1;
+                    break;
+                case "recipe":
+                    code = Recipe(app, view, args[1], args.Length > 2 && args[2] == "categorical") ? 0 : 1;
+                    break;
                 default:
                     Console.Error.WriteLine("unknown job: " + args[0]);
                     code = 2;
@@ -81,8 +98,9 @@ namespace DataMinerRecipeExample
         }
 
         /// <summary>
-        /// The host answers the recipe's message boxes as a user would press their default button,
-        /// and prints them. Mono's message box keeps its text in the field msgbox_text.
+        /// The host answers the recipe's message boxes, and its dialogs that have a default button, as a
+        /// user would press that button, and prints them. Mono's message box keeps its text in the field
+        /// msgbox_text.
         /// </summary>
         static void AnswerMessageBoxes(Form host)
         {
@@ -91,11 +109,18 @@ namespace DataMinerRecipeExample
             {
                 foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name != "MessageBoxForm") continue;
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
-                    Console.WriteLine("message box: " + text);
-                    if (f.AcceptButton != null) f.AcceptButton.PerformClick();
-                    else f.Close();
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text;
+                        Console.WriteLine("message box: " + text);
+                        if (f.AcceptButton != null) f.AcceptButton.PerformClick();
+                        else f.Close();
+                    }
+                    else if (f != host && f.Modal && f.AcceptButton != null)
+                    {
+                        Console.WriteLine("dialog: " + f.GetType().Name);
+                        f.AcceptButton.PerformClick();
+                    }
                 }
             };
             timer.Start();
@@ -191,6 +216,184 @@ namespace DataMinerRecipeExample
             return dcModel.IsValidated;
         }
 
+        /// <summary>Changes the sample data file: sets each cell given as (case, variable, value).</summary>
+        static void ChangeData(ApplicationClass app, string data, params object[][] cells)
+        {
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(data);
+            foreach (object[] cell in cells) spr.set_Value((int)cell[0], (int)cell[1], cell[2]);
+            spr.SaveAs(data, true);
+            spr.Close(false, null);
+        }
+
+        static bool Outliers(ApplicationClass app, ApplicationView view, string data)
+        {
+            ChangeData(app, data, new object[] { 5, 2, 1000.0 }, new object[] { 2, 3, null }, new object[] { 3, 3, null }, new object[] { 4, 3, null });
+            DefineData(view, data);
+            var ddView = DataDefinitionView(view);
+            var outlier = new AlreRen.DataMinerRecipe.Model.Outlier();
+            outlier.ListOfVariables = new System.Collections.ArrayList { "X2", "Group" };
+            outlier.ContinuousRecodeType = OutlierRecodeType.MEASURED_TO_BOUNDARY;
+            outlier.TreatNoResponseForCategoricalVariablesAsCategory = true;
+            outlier.NoResponseCategory = "NR";
+            ddView.Outliers = outlier;
+            ddView.RemoveOutlier = true;
+            view.RunAndValidate();
+            AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
+            Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
+            var validated = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(dd.DataFile.SavedFileAfterDataDefinitionValidation);
+            for (int c = 1; c <= 6; c++)
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "case {0}: X2 {1}, Group {2}", c, validated.get_Text(c, 2), validated.get_Text(c, 3)));
+            return dd.IsValidated;
+        }
+
+        static bool SamplingByVariable(ApplicationClass app, ApplicationView view, string data)
+        {
+            // The sixth variable, Sample: A for cases 1 to 20, B for the 10 others.
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(data);
+            spr.AddVariables("Sample", 5, 1, VariableType.scText, null, null, null, null);
+            for (int c = 1; c <= 30; c++) spr.set_Value(c, 6, c <= 20 ? "A" : "B");
+            spr.SaveAs(data, true);
+            spr.Close(false, null);
+            var dd = DataDefinitionView(view);
+            dd.DataFile = data;
+            dd.Variables = "4|5|1 2|3|6";
+            view.RunAndValidate();
+            Console.WriteLine("data definition validated: " + view.ProjectProperties.DataDefinitionModel.IsValidated);
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.SpreadsheetVariable;
+            sampling.ClassificationCode = new[] { "A", "B" };
+            sampling.IsClassificationCodeText = true;
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
+            var file = view.ProjectProperties.DataDefinitionModel.DataFile;
+            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + file.NumberOfCasesInTrainingData + ", testing cases: " + file.NumberOfCasesInTestingData);
+            return dcModel.IsValidated;
+        }
+
+        /// <summary>
+        /// 60 cases: Y = 2 X2 + 3 X3 + noise (or, categorical, Class: "high" where that is above 30,
+        /// else "low"), X1 a copy of X3, Noise unrelated; cases drawn with a fixed seed.
+        /// </summary>
+        static string RecipeData(ApplicationClass app, string file, int cases, int seed)
+        {
+            var random = new Random(seed);
+            var spr = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.New("recipe");
+            spr.SetSize(cases, 6);
+            string[] names = { "X1", "X2", "X3", "Noise", "Y", "Class" };
+            for (int v = 1; v <= 6; v++) spr[v] = names[v - 1];
+            spr.set_VariableType(6, VariableType.scText);
+            for (int c = 1; c <= cases; c++)
+            {
+                double x2 = Math.Round(random.NextDouble() * 10, 3), x3 = Math.Round(random.NextDouble() * 10, 3);
+                double y = Math.Round(2 * x2 + 3 * x3 + (random.NextDouble() - 0.5), 3);
+                spr.set_Value(c, 1, x3);
+                spr.set_Value(c, 2, x2);
+                spr.set_Value(c, 3, x3);
+                spr.set_Value(c, 4, Math.Round(random.NextDouble() * 10, 3));
+                spr.set_Value(c, 5, y);
+                spr.set_Value(c, 6, y > 30 ? "high" : "low");
+            }
+            spr.SaveAs(file, true);
+            spr.Close(false, null);
+            return Path.GetFullPath(file);
+        }
+
+        static bool Recipe(ApplicationClass app, ApplicationView view, string dir, bool categorical)
+        {
+            string data = RecipeData(app, Path.Combine(dir, "recipe.sta"), 60, 7);
+            var ddView = DataDefinitionView(view);
+            ddView.DataFile = data;
+            ddView.Variables = categorical ? "|6|1 2 3 4||" : "5||1 2 3 4||";
+            view.RunAndValidate();
+            AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
+            Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.PercentageOfCases;
+            sampling.PercentageCase = 25;
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            Console.WriteLine("data cleaning validated: " + ((StepModelBase)view.ProjectProperties.get_StepModel(cleaning)).IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
+
+            // Data redundancy: Pearson correlations, the redundant variables deleted without asking.
+            NodeTag redundancy = Step(view, 2);
+            view.SelectNode(redundancy);
+            var dr = (AlreRen.DataMinerRecipe.Interfaces.DataRedundancyView)view.StepViewInterface(redundancy);
+            dr.CorrelationCoefficient = true;
+            dr.ApplyRedundancy(true);
+            view.RunAndValidate();
+            var drModel = (StepModelBase)view.ProjectProperties.get_StepModel(redundancy);
+            Console.WriteLine("data redundancy validated: " + drModel.IsValidated + ", predictors: " + string.Join(" ", drModel.SelectedPredictors.Cast<string>()));
+            if (!drModel.IsValidated) return false;
+
+            // Feature selection (the first step under the target): the predictors ranked by their relation to it.
+            NodeTag target = (NodeTag)view.TabPageSteps.StepsTree.Nodes[3].Nodes[0].Tag;
+            NodeTag selection = target.FirstChild;
+            view.SelectNode(selection);
+            var fs = (AlreRen.DataMinerRecipe.Interfaces.FeatureSelectionView)view.StepViewInterface(selection);
+            fs.FeatureSelection = true;
+            view.RunAndValidate();
+            var fsModel = (StepModelBase)view.ProjectProperties.get_StepModel(selection);
+            Console.WriteLine("feature selection validated: " + fsModel.IsValidated + ", predictors: " + string.Join(" ", (fsModel.SelectedPredictors ?? new System.Collections.ArrayList()).Cast<string>()));
+            if (!fsModel.IsValidated) return false;
+
+            // Model building: every method the step offers, built on the training cases.
+            NodeTag building = selection.NextSibling;
+            view.SelectNode(building);
+            var mb = (AlreRen.DataMinerRecipe.Interfaces.ModelBuildingView)view.StepViewInterface(building);
+            mb.CheckCART = mb.CheckRandomForest = mb.CheckBoostingTree = mb.CheckNeuralNetworks = mb.CheckSVM = true;
+            mb.BuildModel();
+            view.RunAndValidate();
+            var mbModel = (AlreRen.DataMinerRecipe.Model.ModelBuilding)view.ProjectProperties.get_StepModel(building);
+            Console.WriteLine("model building validated: " + mbModel.IsValidated);
+            foreach (System.Collections.DictionaryEntry e in mbModel.Models)
+            {
+                var m = (SingleModel)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "model {0}: {1}, training error {2:0.###}, testing error {3:0.###}", ((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).key, m.ModelName, m.PercentageTrainingError, m.PercentageValidationError));
+            }
+            if (!mbModel.IsValidated) return false;
+
+            // Evaluation: the models compared on the testing cases.
+            NodeTag evaluation = building.NextSibling;
+            view.SelectNode(evaluation);
+            ((AlreRen.DataMinerRecipe.Interfaces.EvaluationView)view.StepViewInterface(evaluation)).EvaluateModels();
+            view.RunAndValidate();
+            var evModel = (AlreRen.DataMinerRecipe.Model.Evaluation)view.ProjectProperties.get_StepModel(evaluation);
+            Console.WriteLine("evaluation validated: " + evModel.IsValidated + ", models for deployment: " + string.Join(" ", (evModel.SelectedModelIDForDeployment ?? new System.Collections.ArrayList()).Cast<object>()));
+            foreach (System.Collections.DictionaryEntry e in mbModel.Models)
+            {
+                var m = (SingleModel)((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).Value;
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "evaluated model {0}: testing error {1:0.###}, testing correlation {2:0.###}", ((AlreRen.DataMinerRecipe.Core.ObjectWithKey)e.Value).key, m.PercentageValidationError, m.ValidationCorrelationCoeff));
+            }
+            if (!evModel.IsValidated) return false;
+
+            // Deployment: the models chosen in the evaluation score a new data file (5 cases, no target).
+            string scoring = RecipeData(app, Path.Combine(dir, "new.sta"), 5, 11);
+            NodeTag deployment = evaluation.NextSibling;
+            view.SelectNode(deployment);
+            ((AlreRen.DataMinerRecipe.Interfaces.DeploymentView)view.StepViewInterface(deployment)).DeployFile = scoring;
+            view.RunAndValidate();
+            var dpModel = (StepModelBase)view.ProjectProperties.get_StepModel(deployment);
+            Console.WriteLine("deployment validated: " + dpModel.IsValidated);
+            var newData = (StatisticaHost.SpreadsheetClass)app.Spreadsheets.Open(scoring);
+            StatisticaHost.SpreadsheetClass predictions = null;
+            // The predictions are in the recipe's results workbook, which the host keeps open.
+            foreach (StatisticaHost.WorkbookClass results in app.Workbooks)
+                for (STATISTICA.WorkbookItem item = results.Root.Child; item != null; item = results.get_NextItem(item))
+                    if (item.Object is StatisticaHost.SpreadsheetClass sheet && sheet.Name == "Predictions" && sheet.NumberOfCases == newData.NumberOfCases)
+                        predictions = sheet;
+            for (int c = 1; predictions != null && c <= predictions.NumberOfCases; c++)
+                Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "deployed case {0}: X2 {1}, X3 {2}, prediction {3}",
+                    c, newData.get_Text(c, 2), newData.get_Text(c, 3), predictions.get_Text(c, 2)));
+            return dpModel.IsValidated && predictions != null;
+        }
+
         static bool Project(ApplicationView view, string data, string file)
         {
             DefineData(view, data);
@@ -220,3 +423,4 @@ namespace DataMinerRecipeExample
         }
     }
 }
+

@@ -76,5 +76,45 @@ namespace DataMinerRecipe.Tests
             // 25 percent of the 28 cases for testing
             Assert.Contains("data cleaning validated: True, training cases: 21, testing cases: 7", output);
         }
+
+        [Fact]
+        public void OutlierRemoval_RecodesTheFarValueToTheBoundary_AndNoResponseToItsCode()
+        {
+            var (code, output) = Run("outliers");
+            Assert.True(code == 0, output);
+            // X2 of case 5 (1000) lies beyond mean + 3 std.dev. of X2 and is set to that bound
+            Assert.Contains("case 5: X2 611.375098738175, Group G2", output);
+            Assert.Contains("case 6: X2 19, Group G0", output);
+            Assert.Contains("case 3: X2 7.5, Group NR", output);
+        }
+
+        [Fact]
+        public void ValidationSampling_ByASpreadsheetVariable_SplitsByItsCodes()
+        {
+            var (code, output) = Run("sampling");
+            Assert.True(code == 0, output);
+            // Sample is A in cases 1 to 20 and B in the 10 others
+            Assert.Contains("data cleaning validated: True, training cases: 20, testing cases: 10", output);
+        }
+
+        [Fact]
+        public void Recipe_RunsEveryStep_FromRedundancyToDeployment()
+        {
+            var (code, output) = Run("recipe");
+            Assert.True(code == 0, output);
+            // X1 copies X3; Y = 2 X2 + 3 X3 + noise
+            Assert.Contains("data redundancy validated: True, predictors: X2 X3 Noise", output);
+            Assert.Contains("feature selection validated: True, predictors: X3 X2 Noise", output);
+            Assert.Contains("model building validated: True", output);
+            string[] lines = output.Split('\n').Select(l => l.Trim()).ToArray();
+            Assert.Equal(5, lines.Count(l => l.StartsWith("evaluated model ") && l.Contains("testing error 0.")));
+            var deployed = lines.Where(l => l.StartsWith("deployed case ")).Select(l => l.Split(' ')).ToArray();
+            Assert.Equal(5, deployed.Length);
+            foreach (string[] d in deployed)
+            {
+                double x2 = double.Parse(d[4].TrimEnd(','), System.Globalization.CultureInfo.InvariantCulture), x3 = double.Parse(d[6].TrimEnd(','), System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange(double.Parse(d[8], System.Globalization.CultureInfo.InvariantCulture), 2 * x2 + 3 * x3 - 0.5, 2 * x2 + 3 * x3 + 0.5);
+            }
+        }
     }
 }

@@ -1,33 +1,12 @@
 // stat.exe's calls into the host's and the system's libraries (stubs/native): the macro's script argument
 // (stl_scpt) and the re-spawn with a larger desktop heap (kernel32's pipes and process start).
-using System;
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
 namespace Stat.Tests
 {
-    public class StatHostLibraryTests : IDisposable
+    public partial class StatTests
     {
-        static readonly string Exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "002_Statistica", "bin", "Debug", "stat.exe"));
-        readonly string dir = Path.Combine(Path.GetTempPath(), "stat-lib-tests-" + Guid.NewGuid().ToString("N"));
-
-        public StatHostLibraryTests() => Directory.CreateDirectory(dir);
-
-        public void Dispose() => Directory.Delete(dir, true);
-
-        (int code, string output) Stat(string args)
-        {
-            var psi = new ProcessStartInfo("mono", "\"" + Exe + "\" " + args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process p = Process.Start(psi))
-            {
-                var err = p.StandardError.ReadToEndAsync();
-                string output = p.StandardOutput.ReadToEnd() + err.Result;
-                Assert.True(p.WaitForExit(120000), "stat.exe did not finish: " + output);
-                return (p.ExitCode, output);
-            }
-        }
-
         [Fact]
         public void MacroReadsThePlainParametersAsItsScriptArgument()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Stat.Tests
 {
-    public class StatTests : IDisposable
+    public partial class StatTests : IDisposable
     {
         static readonly string Repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
         static readonly string Exe = Path.Combine(Repo, "002_Statistica", "bin", "Debug", "stat.exe");
@@ -27,6 +27,7 @@ namespace Stat.Tests
         Process Start(string args)
         {
             var psi = new ProcessStartInfo("mono", "\"" + Exe + "\" " + args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true };
+            psi.EnvironmentVariables["ENTERPRISE_STANDIN_DIR"] = dir; // the enterprise stand-in's databases (EnterpriseTests.cs)
             return Process.Start(psi);
         }
 

@@ -1,38 +1,12 @@
 // stat.exe's runs of workspaces, spreadsheets and dictionary parameters, and validation of a script run,
 // each run as the README runs it (mono stat.exe run ...) against the host stand-in.
-using System;
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
 namespace Stat.Tests
 {
-    public class WorkspaceTests : IDisposable
+    public partial class StatTests
     {
-        static readonly string Repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-        readonly string dir = Path.Combine(Path.GetTempPath(), "stat-ws-tests-" + Guid.NewGuid().ToString("N"));
-
-        public WorkspaceTests()
-        {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(Repo, "002_Statistica", "samples")))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-        }
-
-        public void Dispose() => Directory.Delete(dir, true);
-
-        (int code, string output) Stat(string args)
-        {
-            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Repo, "002_Statistica", "bin", "Debug", "stat.exe") + "\" " + args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process p = Process.Start(psi))
-            {
-                var err = p.StandardError.ReadToEndAsync();
-                string output = p.StandardOutput.ReadToEnd() + err.Result;
-                Assert.True(p.WaitForExit(120000), "stat.exe did not finish: " + output);
-                return (p.ExitCode, output);
-            }
-        }
-
         [Fact]
         public void ValidateComparesAScriptRunWithItsBaseline()
         {

@@ -13,9 +13,12 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
 
+// The window tests run a message loop in this process: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Syranix.Tests
 {
-    public class SyranixTests
+    public partial class SyranixTests
     {
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
@@ -72,6 +75,70 @@ namespace Syranix.Tests
         private static string Value(XElement doc, string name)
         {
             return doc.Elements("P").First(p => (string)p.Attribute("Name") == name).Value;
+        }
+
+        private static object Get(Form form, string name)
+        {
+            return form.GetType().GetProperty(name).GetValue(form, null);
+        }
+
+        /// <summary>
+        /// Runs SYRANIX's main window in this process, in dir (the data sources plant_a and plant_b in its
+        /// odbc.ini), and drives it every 300 ms: answers each logon dialog, hands any other window that
+        /// opens to other, logs on to the source and then the destination, and hands each later tick to
+        /// step with the source tree and a click on a main window button, until step returns true.
+        /// </summary>
+        private static void Window(string dir, Action<Form> other, Func<int, TreeView, Action<string>, bool> step)
+        {
+            File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[plant_a]\nDriver = PostgreSQL Unicode\n\n[plant_b]\nDriver = PostgreSQL Unicode\n");
+            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Assembly syranix = Assembly.LoadFrom(Path.Combine(Bin, "SYRANIX.exe"));
+                var form = (Form)Activator.CreateInstance(syranix.GetType("SYRANIX.frmMain"), true);
+                Action<string> click = name => form.BeginInvoke(new Action(() => ((Button)Get(form, name)).PerformClick()));
+                var tree = (TreeView)Get(form, "tvSource");
+                string[] logons = { "plant_a", "plant_b" };
+                int logon = 0, tick = 0;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (sender, e) =>
+                {
+                    tick++;
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (open.GetType().Name == "frmConnect")
+                        {
+                            ((ComboBox)Get(open, "cmbDSN")).SelectedItem = logons[logon++];
+                            ((TextBox)Get(open, "txtSEWSSUser")).Text = "Admin";
+                            ((TextBox)Get(open, "txtSEWSSPassword")).Text = "abcdef";
+                            ((Button)Get(open, "cmdOK")).PerformClick();
+                            return;
+                        }
+                        if (open != form)
+                        {
+                            other(open);
+                            return;
+                        }
+                    }
+                    if (tick == 1)
+                        click("cmdSource");
+                    else if (tick == 3)
+                        click("cmdDest");
+                    else if (step(tick, tree, click))
+                    {
+                        timer.Stop();
+                        form.Close();
+                    }
+                };
+                form.Shown += (sender, e) => timer.Start();
+                Application.Run(form);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
         }
 
         [Fact]
@@ -203,78 +270,38 @@ namespace Syranix.Tests
         public void Window_LogsOnToBothSides_AndCopiesTheTickedMonitorWithItsDependencies()
         {
             string dir = NewDirectory();
-            File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[plant_a]\nDriver = PostgreSQL Unicode\n\n[plant_b]\nDriver = PostgreSQL Unicode\n");
-            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
             var steps = new System.Collections.Generic.List<string>();
-            try
+            Window(dir, open =>
             {
-                Assembly syranix = Assembly.LoadFrom(Path.Combine(Bin, "SYRANIX.exe"));
-                var form = (Form)Activator.CreateInstance(syranix.GetType("SYRANIX.frmMain"), true);
-                Func<Form, string, object> get = (f, name) => f.GetType().GetProperty(name).GetValue(f, null);
-                Action<string> click = name => form.BeginInvoke(new Action(() => ((Button)get(form, name)).PerformClick()));
-                var tree = (TreeView)get(form, "tvSource");
-                string[] logons = { "plant_a", "plant_b" };
-                int logon = 0, tick = 0;
-                var timer = new Timer { Interval = 300 };
-                timer.Tick += (sender, e) =>
+                if (open.GetType().Name == "frmReport")
                 {
-                    tick++;
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        switch (open.GetType().Name)
-                        {
-                            case "frmConnect":
-                                ((ComboBox)get(open, "cmbDSN")).SelectedItem = logons[logon++];
-                                ((TextBox)get(open, "txtSEWSSUser")).Text = "Admin";
-                                ((TextBox)get(open, "txtSEWSSPassword")).Text = "abcdef";
-                                ((Button)get(open, "cmdOK")).PerformClick();
-                                return;
-                            case "frmReport":
-                                var export = (Button)get(open, "cmdDoExport");
-                                steps.Add(open.Text + ": " + ((ListView)get(open, "ListView1")).Items.Count + " rows");
-                                if (export.Visible && export.Enabled)
-                                    export.PerformClick();
-                                else
-                                    ((Button)get(open, "cmdClose")).PerformClick();
-                                return;
-                        }
-                        if (open != form)
-                        {
-                            open.Close();   // the message after the dependencies are ticked
-                            return;
-                        }
-                    }
-                    if (tick == 1)
-                        click("cmdSource");
-                    else if (tick == 3)
-                        click("cmdDest");
-                    else if (tick == 5)
-                    {
-                        TreeNode line1 = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Line 1");
-                        line1.Expand();
-                        line1.Nodes.Cast<TreeNode>().Single(n => n.Text == "Diameter Chart").Checked = true;
-                        click("cmdSelectDependencies");
-                    }
-                    else if (tick == 8)
-                    {
-                        steps.Add("ticked: " + string.Join(", ", tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text)));
-                        click("cmdCopy");
-                    }
-                    else if (steps.Any(st => st.StartsWith("Copy Report")) || tick > 100)
-                    {
-                        timer.Stop();
-                        form.Close();
-                    }
-                };
-                form.Shown += (sender, e) => timer.Start();
-                Application.Run(form);
-            }
-            finally
+                    var export = (Button)Get(open, "cmdDoExport");
+                    steps.Add(open.Text + ": " + ((ListView)Get(open, "ListView1")).Items.Count + " rows");
+                    if (export.Visible && export.Enabled)
+                        export.PerformClick();
+                    else
+                        ((Button)Get(open, "cmdClose")).PerformClick();
+                }
+                else
+                    open.Close();   // the message after the dependencies are ticked
+            }, (tick, tree, click) =>
             {
-                Environment.CurrentDirectory = cwd;
-            }
+                if (tick == 5)
+                {
+                    TreeNode line1 = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Line 1");
+                    line1.Expand();
+                    line1.Nodes.Cast<TreeNode>().Single(n => n.Text == "Diameter Chart").Checked = true;
+                    click("cmdSelectDependencies");
+                }
+                else if (tick == 8)
+                {
+                    steps.Add("ticked: " + string.Join(", ", tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text)));
+                    click("cmdCopy");
+                }
+                else
+                    return steps.Any(st => st.StartsWith("Copy Report")) || tick > 100;
+                return false;
+            });
             Assert.Contains("ticked: Diameter, Diameter Chart, Line 1 Entry, Lot", steps);
             Assert.Contains(steps, st => st.StartsWith("Copy Report"));
             foreach (var (kind, name) in new[] { ("Monitor", "Diameter Chart"), ("StandardProfile", "Line 1 Entry"), ("Label", "Lot"), ("Characteristic", "Diameter") })

@@ -74,6 +74,18 @@ namespace AlreRen.DataMinerNodes.View
         }
 
         /// <summary>
+        /// The node editor with <paramref name="sheet"/> (a native dialog's host) as its property page, named
+        /// <paramref name="name"/> so that the dialog's caller finds it.
+        /// </summary>
+        protected UIElement NodeEditorShowing(string name, FrameworkElement sheet)
+        {
+            RegisterBodyName(name, sheet);
+            EditDataMinerNode editor = new EditDataMinerNode();
+            editor.PropertySheetControl.Add(sheet);
+            return editor;
+        }
+
+        /// <summary>
         /// Gives <paramref name="element"/> a name that FindName on this window finds.
         /// </summary>
         protected void RegisterBodyName(string name, object element)

@@ -3,16 +3,14 @@ using System.Windows;
 namespace AlreRen.DataMinerNodes.View
 {
     /// <summary>
-    /// Dialog of the HdfsImportData editor (its XAML design is not in this assembly): shows the native
-    /// import dialog, which its caller finds as "_ImportDataHost".
+    /// Dialog of the HdfsImportData editor (its XAML design is not in this assembly): the node editor
+    /// showing the native import dialog, which its caller finds as "_ImportDataHost".
     /// </summary>
     public class HdfsImportData : ViewModelDialog
     {
         protected override UIElement CreateBody()
         {
-            ImportDataHost host = new ImportDataHost();
-            RegisterBodyName("_ImportDataHost", host);
-            return host;
+            return NodeEditorShowing("_ImportDataHost", new ImportDataHost());
         }
     }
 }

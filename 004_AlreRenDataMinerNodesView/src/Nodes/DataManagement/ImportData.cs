@@ -10,11 +10,7 @@ namespace AlreRen.DataMinerNodes.View
     {
         protected override UIElement CreateBody()
         {
-            ImportDataHost host = new ImportDataHost();
-            RegisterBodyName("_ImportDataHost", host);
-            EditDataMinerNode editor = new EditDataMinerNode();
-            editor.PropertySheetControl.Add(host);
-            return editor;
+            return NodeEditorShowing("_ImportDataHost", new ImportDataHost());
         }
     }
 }

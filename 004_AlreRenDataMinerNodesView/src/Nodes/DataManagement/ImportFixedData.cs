@@ -10,11 +10,7 @@ namespace AlreRen.DataMinerNodes.View
     {
         protected override UIElement CreateBody()
         {
-            ImportFixedDataHost host = new ImportFixedDataHost();
-            RegisterBodyName("_ImportFixedDataHost", host);
-            EditDataMinerNode editor = new EditDataMinerNode();
-            editor.PropertySheetControl.Add(host);
-            return editor;
+            return NodeEditorShowing("_ImportFixedDataHost", new ImportFixedDataHost());
         }
     }
 }

@@ -3,6 +3,7 @@
 // process through the callback registered here, as its own message handling takes them (Mono's WinForms
 // driver, XplatUI); a handle of no window here gets 0.
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -17,6 +18,8 @@ namespace StatisticaHost
 
         private static readonly Type XplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
         private static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+        private static readonly MethodInfo PostMessage = MessageMethod("PostMessage");
+        private static readonly MethodInfo SendMessage = MessageMethod("SendMessage");
         private static WindowProc proc;
 
         /// <summary>Lets the windows of this process take the messages sent and posted to their handles.</summary>
@@ -31,9 +34,14 @@ namespace StatisticaHost
             if (Control.FromHandle(new IntPtr(hwnd)) == null)
                 return 0;
             object[] args = { new IntPtr(hwnd), Enum.ToObject(Msg, msg), new IntPtr(wparam), new IntPtr(lparam) };
-            Type[] types = { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) };
-            object result = XplatUI.GetMethod(posted != 0 ? "PostMessage" : "SendMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, types, null).Invoke(null, args);
+            object result = (posted != 0 ? PostMessage : SendMessage).Invoke(null, args);
             return result is bool b ? (b ? 1 : 0) : ((IntPtr)result).ToInt32();
+        }
+
+        private static MethodInfo MessageMethod(string name)
+        {
+            Type[] types = { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) };
+            return XplatUI.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, types, null);
         }
     }
 }

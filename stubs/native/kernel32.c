@@ -7,6 +7,7 @@ int GenerateConsoleCtrlEvent(unsigned int event, unsigned int group) { return 0;
 int SetConsoleCtrlHandler(void *handler, int add) { return 0; }
 
 /* The thread id that stat.exe (002) asks for when it starts (for its desktop query). */
+#include "mono_call.h"     /* first, as it sets _GNU_SOURCE */
 #include <unistd.h>
 #include <sys/syscall.h>
 unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid); }
@@ -22,13 +23,8 @@ unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid)
  * (Process.CreateProcess_internal), so that Process.GetProcessById finds it and gives its wait and exit
  * code. There are no suspended starts (ResumeThread answers as for one) and no job objects
  * (CreateJobObject fails, so the caller runs the child outside a job). */
-#define _GNU_SOURCE
-#include <dlfcn.h>
-#include <stdint.h>
 #include <stdlib.h>
-#include <string.h>
 #include <strings.h>
-#include <stdio.h>
 #include <limits.h>
 
 typedef struct { void *hProcess, *hThread; int32_t dwProcessId, dwThreadId; } PROCESS_INFORMATION;
@@ -38,30 +34,6 @@ typedef struct {
     uint16_t show, cbReserved2; void *reserved2, *input, *output, *error;
 } STARTUPINFOW;
 #define STARTF_USESTDHANDLES 0x100
-
-/* Calls the static method ns.klass.name (n arguments) of the loaded assembly `assembly` (NULL: mscorlib)
- * with args, or the instance method on obj; the boxed result, NULL when it is missing or throws. */
-static void *Invoke(const char *assembly, const char *ns, const char *klass, const char *name, int n, void *obj, void **args)
-{
-    void *(*get_corlib)(void) = dlsym(RTLD_DEFAULT, "mono_get_corlib");
-    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
-    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
-    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
-    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    if (!get_corlib || !image_loaded || !class_from_name || !method_from_name || !runtime_invoke) return NULL;
-    void *image = assembly ? image_loaded(assembly) : get_corlib();
-    void *c = image ? class_from_name(image, ns, klass) : NULL;
-    void *method = c ? method_from_name(c, name, n) : NULL;
-    void *exc = NULL, *result = method ? runtime_invoke(method, obj, args, &exc) : NULL;
-    return exc ? NULL : result;
-}
-
-/* A call that answers a bool (boxed) */
-static int Succeeded(void *result)
-{
-    void *(*unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
-    return result && unbox && *(uint8_t *)unbox(result);
-}
 
 /* The pipe ends handed out, with how many handles each has: the runtime's DuplicateHandle takes no pipe,
  * so a duplicate is the same handle once more, and the end closes with its last handle. */
@@ -81,7 +53,7 @@ int CreatePipe(void **read, void **write, void *attributes, uint32_t size)
 {
     int32_t error = 0;
     void *args[] = { read, write, &error };
-    if (!Succeeded(Invoke(NULL, "System.IO", "MonoIO", "CreatePipe", 3, NULL, args))) return 0;
+    if (!Succeeded(Call(LoadedClass(NULL, "System.IO", "MonoIO"), "CreatePipe", 3, NULL, args))) return 0;
     AddPipe(*read);
     AddPipe(*write);
     return 1;
@@ -127,7 +99,7 @@ int CloseHandle(void *handle)
             Started *gone = *p;
             *p = gone->next;
             void *args[] = { &handle };
-            int ok = Succeeded(Invoke("System", "Microsoft.Win32", "NativeMethods", "CloseProcess", 1, NULL, args));
+            int ok = Succeeded(Call(LoadedClass("System", "Microsoft.Win32", "NativeMethods"), "CloseProcess", 1, NULL, args));
             free(gone);
             return ok;
         }
@@ -139,7 +111,7 @@ int CloseHandle(void *handle)
             free(gone);
             int32_t error = 0;
             void *args[] = { &handle, &error };
-            return Succeeded(Invoke(NULL, "System.IO", "MonoIO", "Close", 2, NULL, args));
+            return Succeeded(Call(LoadedClass(NULL, "System.IO", "MonoIO"), "Close", 2, NULL, args));
         }
     return 0;
 }
@@ -150,10 +122,7 @@ static int StartWithHandles(char **argv, int argc, const char *dir, STARTUPINFOW
     void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
     void *(*string_new)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_string_new");
     void *(*object_new)(void *, void *) = dlsym(RTLD_DEFAULT, "mono_object_new");
-    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
-    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
-    void *system = image_loaded ? image_loaded("System") : NULL;
-    void *klass = system && class_from_name ? class_from_name(system, "System.Diagnostics", "ProcessStartInfo") : NULL;
+    void *klass = LoadedClass("System", "System.Diagnostics", "ProcessStartInfo");
     if (!klass || !domain_get || !string_new || !object_new) return 0;
     /* the arguments in single quotes, as the runtime splits them (a shell's rules) */
     size_t length = 1;
@@ -170,14 +139,14 @@ static int StartWithHandles(char **argv, int argc, const char *dir, STARTUPINFOW
     void *domain = domain_get(), *info = object_new(domain, klass);
     void *init[] = { string_new(domain, argv[0]), string_new(domain, arguments) };
     free(arguments);
-    Invoke("System", "System.Diagnostics", "ProcessStartInfo", ".ctor", 2, info, init);
+    Call(klass, ".ctor", 2, info, init);
     if (dir && *dir) {
         void *directory[] = { string_new(domain, dir) };
-        Invoke("System", "System.Diagnostics", "ProcessStartInfo", "set_WorkingDirectory", 1, info, directory);
+        Call(klass, "set_WorkingDirectory", 1, info, directory);
     }
     struct { void *process; int32_t pid; void *env, *user, *domain, *password; uint8_t profile; } process = { 0 };
     void *args[] = { info, &si->input, &si->output, &si->error, &process };
-    if (!Succeeded(Invoke("System", "System.Diagnostics", "Process", "CreateProcess_internal", 5, NULL, args))) return 0;
+    if (!Succeeded(Call(LoadedClass("System", "System.Diagnostics", "Process"), "CreateProcess_internal", 5, NULL, args))) return 0;
     Started *s = malloc(sizeof *s);
     s->process = process.process;
     s->pid = process.pid;

@@ -12,12 +12,8 @@
  * Built with the soname ole32.dll, so that once it is loaded (by the host stand-in's or the program's
  * DllImport("ole32.dll") from beside them) every later DllImport("ole32.dll"), Mono's own included,
  * finds it. */
-#define _GNU_SOURCE
-#include <dlfcn.h>
-#include <stdint.h>
-#include <stdio.h>
+#include "mono_call.h"
 #include <stdlib.h>
-#include <string.h>
 
 typedef int32_t HRESULT;
 #define S_OK 0
@@ -33,25 +29,7 @@ void StubRegisterClassFactory(factory_t f) { factory = f; }
 /* Loads StatisticaHost.dll from this library's folder and runs ComClasses.RegisterServer(). */
 static void LoadServer(void)
 {
-    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
-    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
-    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
-    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
-    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
-    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    Dl_info self;
-    char path[4096];
-    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !runtime_invoke
-        || !dladdr((void *)LoadServer, &self) || !self.dli_fname)
-        return;
-    const char *slash = strrchr(self.dli_fname, '/');
-    int dir = slash ? (int)(slash - self.dli_fname + 1) : 0;
-    snprintf(path, sizeof path, "%.*sStatisticaHost.dll", dir, self.dli_fname);
-    void *assembly = assembly_open(domain_get(), path);
-    void *klass = assembly ? class_from_name(assembly_image(assembly), "StatisticaHost", "ComClasses") : NULL;
-    void *method = klass ? method_from_name(klass, "RegisterServer", 0) : NULL;
-    void *exc = NULL;
-    if (method) runtime_invoke(method, NULL, NULL, &exc);
+    Call(ClassBeside("StatisticaHost.dll", "StatisticaHost", "ComClasses"), "RegisterServer", 0, NULL, NULL);
 }
 
 HRESULT CoCreateInstance(const void *clsid, void *outer, uint32_t ctx, const void *iid, void **ppv)

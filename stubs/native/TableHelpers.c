@@ -2,10 +2,8 @@
    temporary file with the extension asked for ("csv" or ".csv"), in $TMPDIR or else /tmp, left there empty
    when bCreate is set; returned as a BSTR as Mono lays it out off Windows (the byte length before the
    UTF-16 characters, allocated with malloc, which Mono frees). */
-#include <stdint.h>
+#include "com.h"
 #include <stdio.h>
-#include <stdlib.h>
-#include <string.h>
 #include <unistd.h>
 
 uint16_t *StaGetTmpName(const uint16_t *extension, int bCreate)
@@ -22,11 +20,8 @@ uint16_t *StaGetTmpName(const uint16_t *extension, int bCreate)
     close(fd);
     if (!bCreate) unlink(path);
     n = strlen(path);
-    uint32_t *bstr = malloc(sizeof(uint32_t) + 2 * n + 2);
-    if (!bstr) return NULL;
-    bstr[0] = (uint32_t)(2 * n);
-    uint16_t *chars = (uint16_t *)(bstr + 1);
+    uint16_t *chars = BstrAlloc(NULL, (uint32_t)(2 * n));
+    if (!chars) return NULL;
     for (i = 0; i < n; i++) chars[i] = (unsigned char)path[i];
-    chars[n] = 0;
     return chars;
 }

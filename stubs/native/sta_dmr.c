@@ -13,15 +13,7 @@
  *   hold none of the ids it asks for (stl_ctrl's 4319, the header format), so the answer is the empty
  *   string (false). */
 #include "mono_call.h"
-#include <stdlib.h>
-
-typedef struct {            /* VARIANT as Mono passes it (VT_BSTR: UTF-16 text) */
-    uint16_t vt, r1, r2, r3;
-    void *value;
-    void *extra;
-} VARIANT;
-
-#define VT_BSTR 8
+#include "com.h"
 
 int GetInitKeywordVariant(VARIANT *flag, VARIANT *node, VARIANT *key, VARIANT *def, VARIANT *value) { return 0; }
 
@@ -67,12 +59,10 @@ int SelectDataSourceDlg(VARIANT *spreadsheet, int bringToFront)
 
 int PARSE_TEXT_TO_SPECFORMAT(VARIANT *text, int flag) { return 1; }
 
-/* A BSTR's byte length stands before its text (the runtime frees it from there). */
 int GetResourceStringFromDll(VARIANT *dll, int id, VARIANT *text)
 {
-    uint32_t *empty = calloc(1, 4 + 2);
-    if (text->vt == VT_BSTR && text->value) free((char *)text->value - 4);
+    if (text->vt == VT_BSTR) BstrFree(text->value);
     text->vt = VT_BSTR;
-    text->value = empty + 1;
+    text->value = BstrAlloc(NULL, 0);
     return 0;
 }

@@ -3,10 +3,8 @@
    id with StubRegisterAnalysis; an unknown id gives E_FAIL and leaves *analysis as it is.
    ReportSaveTypeGlobal: the type a report is saved as (the Data Miner Recipe's PMML code report); the
    stand-in host saves its reports in one form only, so it takes any and leaves the report as it is. */
-#include <stdint.h>
-#include <stdlib.h>
+#include "com.h"
 
-typedef struct { uint32_t (**vtbl)(void*); } IUnknown;
 typedef struct Entry { uint16_t* guid; IUnknown* analysis; struct Entry* next; } Entry;
 static Entry* entries = 0;
 

@@ -3,13 +3,10 @@
    stand-in host registered with StubSetApplicationForDotNet; before that it leaves the VARIANT as it is.
    SetExternalCancelProc keeps the callback by which a long run asks whether to stop (null clears it);
    the stand-in host runs nothing long that would ask it. */
-#include <stdint.h>
+#include "com.h"
 
 int _IsRunningAsDLL(void) { return 0; }
 
-typedef struct { uint32_t (**vtbl)(void*); } IUnknown;
-typedef struct { uint16_t vt; uint16_t reserved[3]; IUnknown* punkVal; } VARIANT;
-#define VT_UNKNOWN 13
 static IUnknown* application = 0;
 
 /* vtbl[1] is IUnknown::AddRef, vtbl[2] Release */
@@ -25,7 +22,7 @@ void GetApplicationForDotNet(VARIANT* app)
     if (!app || !application) return;
     application->vtbl[1](application);
     app->vt = VT_UNKNOWN;
-    app->punkVal = application;
+    app->value = application;
 }
 
 typedef int (*cancel_proc_t)(void);

@@ -214,12 +214,12 @@ int CreateProcessW(const uint16_t *application, const uint16_t *commandLine, voi
     int argc = 0;
     STARTUPINFOW *si = startupInfo;
     int handles = si && (si->flags & STARTF_USESTDHANDLES);
-    char **given = handles && !app ? calloc(strlen(line ? line : "") + 2, sizeof(char *)) : NULL;
-    int first = 0;
+    char **given = calloc(strlen(line ? line : "") + 2, sizeof(char *));
+    int count = SplitCommandLine(line, given, 0), first = 0;
     ssize_t n = readlink("/proc/self/exe", self, sizeof self - 1);
     self[n > 0 ? n : 0] = 0;
     /* without an application name the program is the command line's first argument */
-    if (given && SplitCommandLine(line, given, 0) > 0) { app = given[0]; first = 1; }
+    if (handles && !app && count > 0) { app = given[0]; first = 1; }
     if (app && realpath(app, target) && strcmp(target, self) == 0) {
         FILE *f = fopen("/proc/self/cmdline", "r");
         size_t len = f ? fread(own, 1, sizeof own - 1, f) : 0;
@@ -232,11 +232,8 @@ int CreateProcessW(const uint16_t *application, const uint16_t *commandLine, voi
         }
         if (handles && argc > 0) argv[0] = self;
     }
-    if (given) {
-        if (argc == 0 && app) argv[argc++] = app;
-        while (first && given[first]) argv[argc++] = given[first++];
-    } else
-        argc = SplitCommandLine(line, argv, argc);
+    /* the command line's arguments (after this process's own, less the program when it was taken from them) */
+    for (int i = argc > 0 ? first : 0; i < count; i++) argv[argc++] = given[i];
     if (argc == 0) argv[argc++] = app;
     argv[argc] = NULL;
     if (handles) return argv[0] && StartWithHandles(argv, argc, dir, si, information);

@@ -23,10 +23,11 @@ namespace StatisticaHost
         /// <summary>A service on the session of the application, which becomes its current service.</summary>
         public MonitorService CreateBySession(string ConnectString, int SessionID, object App = null, object CreateNewAppInstance = null)
         {
-            var service = new MonitorServiceClass(ConnectString, ComClasses.Unwrap(App) as ApplicationClass ?? new ApplicationClass());
+            object app = ComClasses.Unwrap(App);
+            var service = new MonitorServiceClass(ConnectString, app as ApplicationClass ?? new ApplicationClass());
             if (App != null)
                 lock (current)
-                    current[ComClasses.Unwrap(App)] = service;
+                    current[app] = service;
             return service;
         }
 
@@ -55,7 +56,7 @@ namespace StatisticaHost
         public MonitorRunStatus RunMonitor(object Monitor, object RunOption = null)
         {
             Database db = Database.Open(connectString);
-            Node monitor = db.OfKind("Monitor", "OutputMonitor").FirstOrDefault(m => m.Id == Convert.ToInt32(Monitor, CultureInfo.InvariantCulture));
+            Node monitor = db.OfKind(EnterpriseObject.Collections["Monitors"]).FirstOrDefault(m => m.Id == Convert.ToInt32(Monitor, CultureInfo.InvariantCulture));
             if (monitor == null)
                 return new MonitorRunStatusClass(null, "No monitor with ID " + Monitor + " in " + Database.DataSource(connectString));
             Node profile = db.Resolve(monitor.Get("Profile"));
@@ -67,7 +68,7 @@ namespace StatisticaHost
         public MonitorRunStatus RunProfile(object Profile, object RunOption = null)
         {
             Database db = Database.Open(connectString);
-            Node profile = db.OfKind("StandardProfile", "ExternalProfile", "SVBProfile").FirstOrDefault(p => p.Id == Convert.ToInt32(Profile, CultureInfo.InvariantCulture));
+            Node profile = db.OfKind(EnterpriseObject.Collections["Profiles"]).FirstOrDefault(p => p.Id == Convert.ToInt32(Profile, CultureInfo.InvariantCulture));
             if (profile == null)
                 return new MonitorRunStatusClass(null, "No profile with ID " + Profile + " in " + Database.DataSource(connectString));
             return new MonitorRunStatusClass(Data(db, profile, profile.Str("Name")), null);

@@ -92,6 +92,7 @@ namespace StatisticaHost
             }
             List<string> names = columns.Select(c => c.Str("TargetName") != "" ? c.Str("TargetName") : c.Str("Name")).ToList();
             List<Node> samples = db.OfKind("Sample").Where(s => s.Get("Profile") is Ref r && r.Id == profile.Id).ToList();
+            List<Dictionary<string, object>> values = samples.Select(s => Values(db, s)).ToList();
             var spreadsheet = new SpreadsheetClass(application, name);
             spreadsheet.SetSize(samples.Count, names.Count);
             for (int v = 1; v <= names.Count; v++)
@@ -99,12 +100,22 @@ namespace StatisticaHost
                 spreadsheet[v] = names[v - 1];
                 spreadsheet.set_VariableType(v, VariableType.scText);
                 for (int c = 1; c <= samples.Count; c++)
-                {
-                    Node item = Parts((samples[c - 1].Get("Data") as Node)?.Get("SampleLabelData")).FirstOrDefault(i => string.Equals(db.Resolve(i.Get("Label"))?.Str("Name"), names[v - 1], StringComparison.OrdinalIgnoreCase));
-                    spreadsheet.set_Value(c, v, item?.Get("Value"));
-                }
+                    spreadsheet.set_Value(c, v, values[c - 1].TryGetValue(names[v - 1], out object value) ? value : null);
             }
             return spreadsheet;
+        }
+
+        /// <summary>The sample's value of each label, by the label's name: the first item of that name.</summary>
+        private static Dictionary<string, object> Values(Database db, Node sample)
+        {
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (Node item in Parts((sample.Get("Data") as Node)?.Get("SampleLabelData")))
+            {
+                string label = db.Resolve(item.Get("Label"))?.Str("Name");
+                if (label != null && !values.ContainsKey(label))
+                    values[label] = item.Get("Value");
+            }
+            return values;
         }
 
         private static IEnumerable<Node> Parts(object list) => (list as Node)?.Items.OfType<Node>() ?? Enumerable.Empty<Node>();

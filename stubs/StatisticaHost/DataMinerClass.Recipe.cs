@@ -48,16 +48,10 @@ namespace StatisticaHost
                     int before = Nodes.Count, sequence = 0;
                     DataMinerAnalyses.Run(this, node);
                     foreach (DataMinerNodeClass result in Nodes.Skip(before).ToList())
-                        foreach (object document in result.Document is WorkbookClass workbook ? Items(workbook.Root.Child) : new[] { result.Document })
+                        foreach (object document in result.Document is WorkbookClass workbook ? ((WorkbookItemClass)workbook.Root).Children.Select(i => i.Object) : new[] { result.Document })
                             if (document is SpreadsheetClass spreadsheet)
                                 ((DictionaryClass)(object)((WindowClass)spreadsheet.Window).Dictionary).Set("_OUTPUT_ID", string.Format("{0}_0_0_{1}_5028__{2}", node.Id, ++sequence, spreadsheet.Name));
                 }
-        }
-
-        private static IEnumerable<object> Items(WorkbookItem item)
-        {
-            for (; item != null; item = item.Next)
-                yield return item.Object;
         }
 
         public void Save() => SaveAs(FullName);

@@ -147,7 +147,7 @@ namespace StatisticaHost
                 object k = key;
                 e.Add(new XElement("Parameter", new XAttribute("Key", key), Convert.ToString(((DICTIONARYLib._Dictionary)parameters).get_Item(ref k), System.Globalization.CultureInfo.InvariantCulture)));
             }
-            foreach (DataMinerNodeClass child in ((DataMinerClass)Parent).Nodes.Cast<DataMinerNodeClass>().Where(n => n.Upstream.Contains(this)))
+            foreach (DataMinerNodeClass child in Children)
                 e.Add(new XElement("Child", new XAttribute("Id", child.Id)));
             return e;
         }

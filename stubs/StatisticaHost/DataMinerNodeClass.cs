@@ -45,8 +45,10 @@ namespace StatisticaHost
         /// <summary>Every document routed to the node's output.</summary>
         public List<object> Output { get; } = new List<object>();
 
-        // The nodes this node feeds.
-        public DataMinerNodes this[DMNodeType Type = DMNodeType.scDMAllNodeTypes] => DataMinerClass.OfType(parent.Nodes.Where(n => ((DataMinerNodeClass)n).Upstream.Contains(this)), Type);
+        /// <summary>The nodes this node feeds.</summary>
+        internal IEnumerable<DataMinerNodeClass> Children => parent.Nodes.Cast<DataMinerNodeClass>().Where(n => n.Upstream.Contains(this));
+
+        public DataMinerNodes this[DMNodeType Type = DMNodeType.scDMAllNodeTypes] => DataMinerClass.OfType(Children, Type);
 
         public DataMinerNodes get_ParentNodes(DMNodeType Type = DMNodeType.scDMAllNodeTypes) => DataMinerClass.OfType(Upstream, Type);
 

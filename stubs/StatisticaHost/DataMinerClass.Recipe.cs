@@ -68,16 +68,15 @@ namespace StatisticaHost
         // The nodes, and the rule sets and models their parameters name (as GetDependencies2 finds them).
         private XElement ToXml()
         {
-            GetDependencies2(out object objects, out object types);
-            string[] paths = (string[])objects;
-            DMDependencyObjectType[] kinds = (DMDependencyObjectType[])types;
-            IEnumerable<string> Of(DMDependencyObjectType kind) => paths.Where((p, i) => kinds[i] == kind);
+            List<KeyValuePair<string, DMDependencyObjectType>> dependencies = Dependencies();
+            List<string> Of(DMDependencyObjectType kind) => dependencies.Where(d => d.Value == kind).Select(d => d.Key).ToList();
+            List<string> rules = Of(DMDependencyObjectType.scDMRuleset), models = Of(DMDependencyObjectType.scDMModel);
             var xml = new XElement("DataMiner", new XAttribute("Name", this.Name ?? ""),
                 Nodes.Cast<DataMinerNodeClass>().Select(n => n.ToXml()));
-            if (Of(DMDependencyObjectType.scDMRuleset).Any())
-                xml.Add(new XElement(References + "ReferencedRules", Of(DMDependencyObjectType.scDMRuleset).Select(p => new XElement(References + "Rules", p))));
-            if (Of(DMDependencyObjectType.scDMModel).Any())
-                xml.Add(new XElement(References + "ReferencedModels", Of(DMDependencyObjectType.scDMModel).Select(p => new XElement(References + "Model", p))));
+            if (rules.Any())
+                xml.Add(new XElement(References + "ReferencedRules", rules.Select(p => new XElement(References + "Rules", p))));
+            if (models.Any())
+                xml.Add(new XElement(References + "ReferencedModels", models.Select(p => new XElement(References + "Model", p))));
             return xml;
         }
 

@@ -73,25 +73,31 @@ namespace StatisticaHost
         /// </summary>
         public void GetDependencies2(out object objects, out object types)
         {
+            List<KeyValuePair<string, DMDependencyObjectType>> found = Dependencies();
+            objects = found.Select(f => f.Key).ToArray();
+            types = found.Select(f => f.Value).ToArray();
+        }
+
+        /// <summary>Each path the nodes name, once, with its kind (see GetDependencies2).</summary>
+        private List<KeyValuePair<string, DMDependencyObjectType>> Dependencies()
+        {
             var found = new List<KeyValuePair<string, DMDependencyObjectType>>();
             foreach (DataMinerNodeClass node in Nodes.OfType<DataMinerNodeClass>())
             {
                 if (node.NodeType == DMNodeType.scDMInputSpreadsheetNode && (node.Name ?? "").StartsWith("/"))
                     found.Add(new KeyValuePair<string, DMDependencyObjectType>(node.Name, DMDependencyObjectType.scDMDataConfig));
-                foreach (object key in (object[])((DICTIONARYLib._Dictionary)node.ParameterDictionary).Keys)
+                foreach (object key in (object[])node.ParameterDictionary.Keys)
                 {
                     string text = Convert.ToString(node.ParameterDictionary.Get(key, null));
                     found.AddRange(Paths(text, "ImportRules").Select(p => new KeyValuePair<string, DMDependencyObjectType>(p, DMDependencyObjectType.scDMRuleset)));
                     found.AddRange(Paths(text, "EvalModel").Select(p => new KeyValuePair<string, DMDependencyObjectType>(p, DMDependencyObjectType.scDMModel)));
                 }
             }
-            found = found.Distinct().ToList();
-            objects = found.Select(f => f.Key).ToArray();
-            types = found.Select(f => f.Value).ToArray();
+            return found.Distinct().ToList();
         }
 
         /// <summary>The quoted first argument of each call of the function in the text.</summary>
-        internal static IEnumerable<string> Paths(string text, string function) =>
+        private static IEnumerable<string> Paths(string text, string function) =>
             Regex.Matches(text ?? "", function + "\\s*\\(\\s*\"([^\"]*)\"", RegexOptions.IgnoreCase).Cast<Match>().Select(m => m.Groups[1].Value);
 
         // The node a parameter key names by its name or its GUID (with or without braces).

@@ -85,7 +85,7 @@ namespace EnterpriseClient
         {
             if (db == null)
                 throw new COMException("The session is not logged on.");
-            Node account = db.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), user, StringComparison.OrdinalIgnoreCase));
+            Node account = User(db, user);
             if (account == null)
                 throw new COMException("Cannot impersonate " + user + ": not a user of " + Database.DataSource(connectString) + ".");
             if (impersonation == "")
@@ -94,6 +94,12 @@ namespace EnterpriseClient
             userId = account.Id;
             impersonation = "impersonation of " + account.Str("Name") + " in session " + session;
             return impersonation;
+        }
+
+        /// <summary>The user of that name in the database, or null.</summary>
+        private static Node User(Database d, string name)
+        {
+            return d.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), name, StringComparison.OrdinalIgnoreCase));
         }
 
         private void Logon(string connection, string user, string password, SPCLib.InteractiveLogonFlags flags)
@@ -108,7 +114,7 @@ namespace EnterpriseClient
             }
             else
             {
-                account = d.OfKind("User").FirstOrDefault(u => string.Equals(u.Str("Name"), user, StringComparison.OrdinalIgnoreCase));
+                account = User(d, user);
                 if (account == null || account.Str("Password") != (password ?? ""))
                     throw new COMException("Logon failed: unknown user name or bad password.");
             }

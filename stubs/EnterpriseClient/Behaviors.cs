@@ -225,7 +225,7 @@ namespace EnterpriseClient
         private object OpenAsNewObject(object application)
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            string file = Path.Combine(dir, N.Str("Type") == "" ? N.Str("Name") : N.Str("Name") + "." + N.Str("Type"));
+            string file = Path.Combine(dir, FileName(N));
             Directory.CreateDirectory(dir);
             try
             {
@@ -331,7 +331,13 @@ namespace EnterpriseClient
         private static bool Named(Node d, string name)
         {
             return string.Equals(d.Str("Name"), name, StringComparison.OrdinalIgnoreCase)
-                || d.Type == "BinaryDocument" && d.Str("Type") != "" && string.Equals(d.Str("Name") + "." + d.Str("Type"), name, StringComparison.OrdinalIgnoreCase);
+                || d.Type == "BinaryDocument" && string.Equals(FileName(d), name, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The file a binary document holds: its name and type ("Name.Type"), or its name when it has no type.</summary>
+        private static string FileName(Node d)
+        {
+            return d.Str("Type") == "" ? d.Str("Name") : d.Str("Name") + "." + d.Str("Type");
         }
 
         /// <summary>A new document from a CreateInfo record: its kind, name, folder and the rest of its fields.</summary>

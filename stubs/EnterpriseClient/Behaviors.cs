@@ -362,8 +362,9 @@ namespace EnterpriseClient
                 folder = fields.TryGetValue("Folder", out object f) && f is string path && path != "" ? S.Db.FindFolder(path) : S.Db.Root;
                 if (folder == null)
                     throw new COMException("The folder " + fields["Folder"] + " does not exist.");
+                string typeValue = fields.TryGetValue("Type", out object t) ? t as string ?? "" : "";
                 if (S.Db.Children(folder).Any(d => d.Type == kind && string.Equals(d.Str("Name"), nameValue, StringComparison.OrdinalIgnoreCase)
-                                                   && (kind != "BinaryDocument" || string.Equals(d.Str("Type"), fields.TryGetValue("Type", out object t) ? t as string ?? "" : "", StringComparison.OrdinalIgnoreCase))))
+                                                   && (kind != "BinaryDocument" || string.Equals(d.Str("Type"), typeValue, StringComparison.OrdinalIgnoreCase))))
                     throw new COMException("The folder " + S.Db.FolderPath(folder) + " already holds " + nameValue + ".");
             }
             Node doc = S.Db.NewObject(kind);

@@ -170,7 +170,7 @@ namespace Statistica.Engine.Application
             if (IsMonitor(path))
             {
                 STATISTICADataMiner.DataMiner dm = (STATISTICADataMiner.DataMiner)statapp.DataMinerDocs.New(Type.Missing);
-                dm.ImportXML(((TalreRix.Monitor)OM.Monitors.get_Item2(path)).ExtraData, true);
+                dm.ImportXML(GetMonitor(path).ExtraData, true);
                 return dm;
             }
             if (IsBinaryDocument(path))
@@ -331,7 +331,7 @@ namespace Statistica.Engine.Application
             {
                 rapStartup.IsRulesBuilderScoring = 1;
             }
-            rapStartup.set_LoadModels(opt.RunObjectSpec.source == RunOptions.ObjectSource.Enterprise ? ((TalreRix.Monitor)OM.Monitors.get_Item2(runPath)).ExtraData : File.ReadAllText(runPath));
+            rapStartup.set_LoadModels(opt.RunObjectSpec.source == RunOptions.ObjectSource.Enterprise ? GetMonitor(runPath).ExtraData : File.ReadAllText(runPath));
             StatisticaEvents.Log.RunBegin(opt.RunObjectSpec.type.ToString(), runPath);
             STATISTICA.Spreadsheet ssOut = (STATISTICA.Spreadsheet)rapStartup.SavePrediction;
             StatisticaEvents.Log.RunEnd();
@@ -380,7 +380,7 @@ namespace Statistica.Engine.Application
             }
             else
             {
-                status = monitorService.RunMonitor(((TalreRix.Monitor)OM.Monitors.get_Item2(runPath)).ID, runOptions);
+                status = monitorService.RunMonitor(GetMonitor(runPath).ID, runOptions);
             }
             SWLMonitorService.WaitResult result;
             do

@@ -738,6 +738,17 @@ namespace Statistica.Engine.Application
         }
 
         /// <summary>
+        /// The caller owns the returned monitor and must release it.
+        /// </summary>
+        public static TalreRix.Monitor GetMonitor(string path)
+        {
+            TalreRix.Monitors monitors = OM.Monitors;
+            TalreRix.Monitor monitor = (TalreRix.Monitor)monitors.get_Item2(path);
+            ComHelper.ComHelper.SafeRelease(ref monitors);
+            return monitor;
+        }
+
+        /// <summary>
         /// Decides where a run object comes from and what kind it is. It throws for unknown types.
         /// As a side effect it can fill opt.Engine for scripts, so later calls on the same opt
         /// return ScriptEngine immediately.

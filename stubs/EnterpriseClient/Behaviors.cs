@@ -225,7 +225,7 @@ namespace EnterpriseClient
         private object OpenAsNewObject(object application)
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            string file = Path.Combine(dir, N.Str("Type") == "" ? N.Str("Name") : N.Str("Name") + "." + N.Str("Type"));
+            string file = Path.Combine(dir, FileName(N));
             Directory.CreateDirectory(dir);
             try
             {
@@ -331,7 +331,13 @@ namespace EnterpriseClient
         private static bool Named(Node d, string name)
         {
             return string.Equals(d.Str("Name"), name, StringComparison.OrdinalIgnoreCase)
-                || d.Type == "BinaryDocument" && d.Str("Type") != "" && string.Equals(d.Str("Name") + "." + d.Str("Type"), name, StringComparison.OrdinalIgnoreCase);
+                || d.Type == "BinaryDocument" && string.Equals(FileName(d), name, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The file a binary document holds: its name and type ("Name.Type"), or its name when it has no type.</summary>
+        private static string FileName(Node d)
+        {
+            return d.Str("Type") == "" ? d.Str("Name") : d.Str("Name") + "." + d.Str("Type");
         }
 
         /// <summary>A new document from a CreateInfo record: its kind, name, folder and the rest of its fields.</summary>
@@ -356,8 +362,9 @@ namespace EnterpriseClient
                 folder = fields.TryGetValue("Folder", out object f) && f is string path && path != "" ? S.Db.FindFolder(path) : S.Db.Root;
                 if (folder == null)
                     throw new COMException("The folder " + fields["Folder"] + " does not exist.");
+                string typeValue = fields.TryGetValue("Type", out object t) ? t as string ?? "" : "";
                 if (S.Db.Children(folder).Any(d => d.Type == kind && string.Equals(d.Str("Name"), nameValue, StringComparison.OrdinalIgnoreCase)
-                                                   && (kind != "BinaryDocument" || string.Equals(d.Str("Type"), fields.TryGetValue("Type", out object t) ? t as string ?? "" : "", StringComparison.OrdinalIgnoreCase))))
+                                                   && (kind != "BinaryDocument" || string.Equals(d.Str("Type"), typeValue, StringComparison.OrdinalIgnoreCase))))
                     throw new COMException("The folder " + S.Db.FolderPath(folder) + " already holds " + nameValue + ".");
             }
             Node doc = S.Db.NewObject(kind);

@@ -48,16 +48,10 @@ namespace StatisticaHost
                     int before = Nodes.Count, sequence = 0;
                     DataMinerAnalyses.Run(this, node);
                     foreach (DataMinerNodeClass result in Nodes.Skip(before).ToList())
-                        foreach (object document in result.Document is WorkbookClass workbook ? Items(workbook.Root.Child) : new[] { result.Document })
+                        foreach (object document in result.Document is WorkbookClass workbook ? ((WorkbookItemClass)workbook.Root).Children.Select(i => i.Object) : new[] { result.Document })
                             if (document is SpreadsheetClass spreadsheet)
                                 ((DictionaryClass)(object)((WindowClass)spreadsheet.Window).Dictionary).Set("_OUTPUT_ID", string.Format("{0}_0_0_{1}_5028__{2}", node.Id, ++sequence, spreadsheet.Name));
                 }
-        }
-
-        private static IEnumerable<object> Items(WorkbookItem item)
-        {
-            for (; item != null; item = item.Next)
-                yield return item.Object;
         }
 
         public void Save() => SaveAs(FullName);
@@ -74,16 +68,15 @@ namespace StatisticaHost
         // The nodes, and the rule sets and models their parameters name (as GetDependencies2 finds them).
         private XElement ToXml()
         {
-            GetDependencies2(out object objects, out object types);
-            string[] paths = (string[])objects;
-            DMDependencyObjectType[] kinds = (DMDependencyObjectType[])types;
-            IEnumerable<string> Of(DMDependencyObjectType kind) => paths.Where((p, i) => kinds[i] == kind);
+            List<KeyValuePair<string, DMDependencyObjectType>> dependencies = Dependencies();
+            List<string> Of(DMDependencyObjectType kind) => dependencies.Where(d => d.Value == kind).Select(d => d.Key).ToList();
+            List<string> rules = Of(DMDependencyObjectType.scDMRuleset), models = Of(DMDependencyObjectType.scDMModel);
             var xml = new XElement("DataMiner", new XAttribute("Name", this.Name ?? ""),
                 Nodes.Cast<DataMinerNodeClass>().Select(n => n.ToXml()));
-            if (Of(DMDependencyObjectType.scDMRuleset).Any())
-                xml.Add(new XElement(References + "ReferencedRules", Of(DMDependencyObjectType.scDMRuleset).Select(p => new XElement(References + "Rules", p))));
-            if (Of(DMDependencyObjectType.scDMModel).Any())
-                xml.Add(new XElement(References + "ReferencedModels", Of(DMDependencyObjectType.scDMModel).Select(p => new XElement(References + "Model", p))));
+            if (rules.Any())
+                xml.Add(new XElement(References + "ReferencedRules", rules.Select(p => new XElement(References + "Rules", p))));
+            if (models.Any())
+                xml.Add(new XElement(References + "ReferencedModels", models.Select(p => new XElement(References + "Model", p))));
             return xml;
         }
 
@@ -153,7 +146,7 @@ namespace StatisticaHost
                 object k = key;
                 e.Add(new XElement("Parameter", new XAttribute("Key", key), Convert.ToString(((DICTIONARYLib._Dictionary)parameters).get_Item(ref k), System.Globalization.CultureInfo.InvariantCulture)));
             }
-            foreach (DataMinerNodeClass child in ((DataMinerClass)Parent).Nodes.Cast<DataMinerNodeClass>().Where(n => n.Upstream.Contains(this)))
+            foreach (DataMinerNodeClass child in Children)
                 e.Add(new XElement("Child", new XAttribute("Id", child.Id)));
             return e;
         }

@@ -23,10 +23,11 @@ namespace StatisticaHost
         /// <summary>A service on the session of the application, which becomes its current service.</summary>
         public MonitorService CreateBySession(string ConnectString, int SessionID, object App = null, object CreateNewAppInstance = null)
         {
-            var service = new MonitorServiceClass(ConnectString, ComClasses.Unwrap(App) as ApplicationClass ?? new ApplicationClass());
+            object app = ComClasses.Unwrap(App);
+            var service = new MonitorServiceClass(ConnectString, app as ApplicationClass ?? new ApplicationClass());
             if (App != null)
                 lock (current)
-                    current[ComClasses.Unwrap(App)] = service;
+                    current[app] = service;
             return service;
         }
 
@@ -55,7 +56,7 @@ namespace StatisticaHost
         public MonitorRunStatus RunMonitor(object Monitor, object RunOption = null)
         {
             Database db = Database.Open(connectString);
-            Node monitor = db.OfKind("Monitor", "OutputMonitor").FirstOrDefault(m => m.Id == Convert.ToInt32(Monitor, CultureInfo.InvariantCulture));
+            Node monitor = db.OfKind(EnterpriseObject.Collections["Monitors"]).FirstOrDefault(m => m.Id == Convert.ToInt32(Monitor, CultureInfo.InvariantCulture));
             if (monitor == null)
                 return new MonitorRunStatusClass(null, "No monitor with ID " + Monitor + " in " + Database.DataSource(connectString));
             Node profile = db.Resolve(monitor.Get("Profile"));
@@ -67,7 +68,7 @@ namespace StatisticaHost
         public MonitorRunStatus RunProfile(object Profile, object RunOption = null)
         {
             Database db = Database.Open(connectString);
-            Node profile = db.OfKind("StandardProfile", "ExternalProfile", "SVBProfile").FirstOrDefault(p => p.Id == Convert.ToInt32(Profile, CultureInfo.InvariantCulture));
+            Node profile = db.OfKind(EnterpriseObject.Collections["Profiles"]).FirstOrDefault(p => p.Id == Convert.ToInt32(Profile, CultureInfo.InvariantCulture));
             if (profile == null)
                 return new MonitorRunStatusClass(null, "No profile with ID " + Profile + " in " + Database.DataSource(connectString));
             return new MonitorRunStatusClass(Data(db, profile, profile.Str("Name")), null);
@@ -91,6 +92,7 @@ namespace StatisticaHost
             }
             List<string> names = columns.Select(c => c.Str("TargetName") != "" ? c.Str("TargetName") : c.Str("Name")).ToList();
             List<Node> samples = db.OfKind("Sample").Where(s => s.Get("Profile") is Ref r && r.Id == profile.Id).ToList();
+            List<Dictionary<string, object>> values = samples.Select(s => Values(db, s)).ToList();
             var spreadsheet = new SpreadsheetClass(application, name);
             spreadsheet.SetSize(samples.Count, names.Count);
             for (int v = 1; v <= names.Count; v++)
@@ -98,12 +100,22 @@ namespace StatisticaHost
                 spreadsheet[v] = names[v - 1];
                 spreadsheet.set_VariableType(v, VariableType.scText);
                 for (int c = 1; c <= samples.Count; c++)
-                {
-                    Node item = Parts((samples[c - 1].Get("Data") as Node)?.Get("SampleLabelData")).FirstOrDefault(i => string.Equals(db.Resolve(i.Get("Label"))?.Str("Name"), names[v - 1], StringComparison.OrdinalIgnoreCase));
-                    spreadsheet.set_Value(c, v, item?.Get("Value"));
-                }
+                    spreadsheet.set_Value(c, v, values[c - 1].TryGetValue(names[v - 1], out object value) ? value : null);
             }
             return spreadsheet;
+        }
+
+        /// <summary>The sample's value of each label, by the label's name: the first item of that name.</summary>
+        private static Dictionary<string, object> Values(Database db, Node sample)
+        {
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (Node item in Parts((sample.Get("Data") as Node)?.Get("SampleLabelData")))
+            {
+                string label = db.Resolve(item.Get("Label"))?.Str("Name");
+                if (label != null && !values.ContainsKey(label))
+                    values[label] = item.Get("Value");
+            }
+            return values;
         }
 
         private static IEnumerable<Node> Parts(object list) => (list as Node)?.Items.OfType<Node>() ?? Enumerable.Empty<Node>();

@@ -738,7 +738,7 @@ namespace Statistica.Engine.Application
         }
 
         /// <summary>
-        /// The caller owns the returned monitor and must release it.
+        /// The monitor at the enterprise path.
         /// </summary>
         public static TalreRix.Monitor GetMonitor(string path)
         {

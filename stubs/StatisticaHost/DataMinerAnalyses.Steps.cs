@@ -155,7 +155,7 @@ namespace StatisticaHost
         public static SpreadsheetClass CorrelationMatrix(_Application application, SpreadsheetClass data, IEnumerable<int> rows, IEnumerable<int> columns, bool ranks)
         {
             int[] r = rows.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray(), c = columns.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray();
-            Func<int, double?[]> values = v => ranks ? Ranks(Column(data, v)) : Column(data, v);
+            Dictionary<int, double?[]> values = r.Concat(c).Distinct().ToDictionary(v => v, v => ranks ? Ranks(Column(data, v)) : Column(data, v));
             var result = new SpreadsheetClass(application, "Correlations");
             result.SetSize(Math.Max(r.Length, 1), Math.Max(c.Length, 1));
             for (int j = 0; j < c.Length; j++) result[j + 1] = data[c[j]];
@@ -163,7 +163,7 @@ namespace StatisticaHost
             {
                 result.set_CaseName(i + 1, data[r[i]]);
                 for (int j = 0; j < c.Length; j++)
-                    result.set_Value(i + 1, j + 1, Correlation(values(r[i]), values(c[j])));
+                    result.set_Value(i + 1, j + 1, Correlation(values[r[i]], values[c[j]]));
             }
             return result;
         }

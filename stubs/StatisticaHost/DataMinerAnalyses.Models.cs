@@ -177,21 +177,29 @@ namespace StatisticaHost
         public static string Target(XElement pmml) =>
             (string)Model(pmml).Element(Pmml + "MiningSchema").Elements(Pmml + "MiningField").First(f => (string)f.Attribute("usageType") == "predicted").Attribute("name");
 
-        /// <summary>The PMML's prediction for a case: a number, a class (text), or null where an input is missing.</summary>
-        public static object Predict(XElement pmml, SpreadsheetClass data, int c)
+        /// <summary>The PMML's prediction for a case of the data: a number, a class (text), or null where an input is missing.</summary>
+        public static Func<int, object> Predictor(XElement pmml, SpreadsheetClass data)
         {
             XElement model = Model(pmml);
             if (model.Name.LocalName == "TreeModel")
-                return (string)model.Element(Pmml + "Node").Attribute("score");
-            XElement table = model.Element(Pmml + "RegressionTable");
-            double y = double.Parse((string)table.Attribute("intercept"), CultureInfo.InvariantCulture);
-            foreach (XElement p in table.Elements(Pmml + "NumericPredictor"))
             {
-                int v = data.VariableNumber((string)p.Attribute("name"));
-                if (v == 0 || data.get_MissingData(c, v)) return null;
-                y += double.Parse((string)p.Attribute("coefficient"), CultureInfo.InvariantCulture) * data.get_Value(c, v);
+                string score = (string)model.Element(Pmml + "Node").Attribute("score");
+                return c => score;
             }
-            return y;
+            XElement table = model.Element(Pmml + "RegressionTable");
+            double intercept = double.Parse((string)table.Attribute("intercept"), CultureInfo.InvariantCulture);
+            var terms = table.Elements(Pmml + "NumericPredictor")
+                .Select(p => (Variable: data.VariableNumber((string)p.Attribute("name")), Coefficient: double.Parse((string)p.Attribute("coefficient"), CultureInfo.InvariantCulture))).ToArray();
+            return c =>
+            {
+                double y = intercept;
+                foreach (var (v, coefficient) in terms)
+                {
+                    if (v == 0 || data.get_MissingData(c, v)) return null;
+                    y += coefficient * data.get_Value(c, v);
+                }
+                return y;
+            };
         }
 
         /// <summary>The predictions of each model for the cases, and each model's error where the target is in the data.</summary>
@@ -220,9 +228,10 @@ namespace StatisticaHost
                 errors[m + 1] = "Error " + (m + 1);
                 double sum = 0;
                 int counted = 0;
+                Func<int, object> predict = Predictor(models[m], data);
                 for (int c = 1; c <= n; c++)
                 {
-                    object p = Predict(models[m], data, c);
+                    object p = predict(c);
                     predictions.set_Value(c, 2 + 2 * m, p);
                     if (p == null || predictions.get_MissingData(c, 1)) continue;
                     double e = categorical ? (predictions.get_Text(c, 1) == (string)p ? 0 : 1) : predictions.get_Value(c, 1) - (double)p;

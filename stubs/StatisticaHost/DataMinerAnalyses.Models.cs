@@ -105,8 +105,8 @@ namespace StatisticaHost
         /// <summary>The model of the input cases, as PMML.</summary>
         public static XElement BuildModel(SpreadsheetClass data, InputDescriptorClass input)
         {
-            int[] continuousTarget = Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = Numbers(input.get_CategoricalDependentVariables());
-            int[] predictors = Numbers(input.get_ContinuousPredictors());
+            int[] continuousTarget = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = InputDescriptorClass.Numbers(input.get_CategoricalDependentVariables());
+            int[] predictors = InputDescriptorClass.Numbers(input.get_ContinuousPredictors());
             int target = continuousTarget.Length > 0 ? continuousTarget[0] : categoricalTarget[0];
             var fields = new List<XElement> { new XElement(Pmml + "MiningField", new XAttribute("name", data[target]), new XAttribute("usageType", "predicted")) };
             var dictionary = new XElement(Pmml + "DataDictionary");

@@ -26,8 +26,8 @@ namespace StatisticaHost
             if (dmi.Equals("DMRCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase) || dmi.Equals("NonparametricCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase))
             {
                 var workbook = new WorkbookClass(workspace.Application);
-                int[] dependents = Numbers(input.get_ContinuousDependentVariables());
-                int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? Numbers(input.get_ContinuousPredictors()) : rows;
+                int[] dependents = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables());
+                int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? InputDescriptorClass.Numbers(input.get_ContinuousPredictors()) : rows;
                 workbook.InsertObject(CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
                 Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Correlations", workbook);
             }
@@ -48,8 +48,6 @@ namespace StatisticaHost
             var parameters = (DICTIONARYLib._Dictionary)analysis.ParameterDictionary;
             return parameters.get_Exists(ref key) ? parameters.get_Item(ref key) : null;
         }
-
-        private static int[] Numbers(Array list) => list.Cast<object>().Select(Convert.ToInt32).ToArray();
 
         /// <summary>The texts of a variable by case (null where missing).</summary>
         private static string[] Texts(SpreadsheetClass data, int v) =>
@@ -90,8 +88,8 @@ namespace StatisticaHost
 
         public static SpreadsheetClass FeatureSelection(_Application application, SpreadsheetClass data, InputDescriptorClass input, object subset)
         {
-            int[] continuousTarget = Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = Numbers(input.get_CategoricalDependentVariables());
-            int[] continuous = Numbers(input.get_ContinuousPredictors()), categorical = Numbers(input.get_CategoricalPredictors());
+            int[] continuousTarget = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = InputDescriptorClass.Numbers(input.get_CategoricalDependentVariables());
+            int[] continuous = InputDescriptorClass.Numbers(input.get_ContinuousPredictors()), categorical = InputDescriptorClass.Numbers(input.get_CategoricalPredictors());
             var ranked = new List<KeyValuePair<int, double>>();
             if (continuousTarget.Length > 0)
             {

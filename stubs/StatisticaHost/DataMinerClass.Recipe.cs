@@ -190,7 +190,7 @@ namespace StatisticaHost
 
         private object[] Selections => new[] { continuousDependent, categoricalDependent, continuousPredictors, categoricalPredictors };
 
-        private static int[] Numbers(object array) => array is Array a ? a.Cast<object>().Select(Convert.ToInt32).ToArray() : new int[0];
+        internal static int[] Numbers(object array) => array is Array a ? a.Cast<object>().Select(Convert.ToInt32).ToArray() : new int[0];
 
         /// <summary>The variables of the four lists, each once, in list order.</summary>
         public int[] SelectedVariables() => Selections.SelectMany(Numbers).Distinct().ToArray();

@@ -90,7 +90,7 @@ namespace StatisticaHost
         /// <summary>The files that a parameter of the node lists, separated by |, where they all exist.</summary>
         private static string[] PmmlFiles(DataMinerNodeClass analysis)
         {
-            var parameters = (DictionaryClass)analysis.ParameterDictionary;
+            var parameters = analysis.ParameterDictionary;
             for (int i = 1; i <= parameters.Count; i++)
             {
                 string[] files = Convert.ToString(parameters.get_ItemAt(i), CultureInfo.InvariantCulture).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);

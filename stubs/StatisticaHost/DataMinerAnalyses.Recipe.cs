@@ -46,8 +46,7 @@ namespace StatisticaHost
             }
             else if (dmi.Equals("SplitInputDataIntoTrainingAndTestingData.dmi", StringComparison.OrdinalIgnoreCase))
             {
-                object key = "PercentValue";
-                double percent = Convert.ToDouble(((DICTIONARYLib._Dictionary)analysis.ParameterDictionary).get_Item(ref key) ?? 0, System.Globalization.CultureInfo.InvariantCulture);
+                double percent = Convert.ToDouble(Parameter(analysis, "PercentValue") ?? 0, System.Globalization.CultureInfo.InvariantCulture);
                 int n = data.NumberOfCases, testing = (int)Math.Round(n * percent / 100);
                 var random = new Random(SplitSeed);
                 var chosen = new HashSet<int>(Enumerable.Range(1, n).OrderBy(_ => random.Next()).Take(testing));

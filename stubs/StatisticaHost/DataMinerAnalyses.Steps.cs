@@ -42,12 +42,7 @@ namespace StatisticaHost
         }
 
         /// <summary>A parameter of the analysis node, null when it is not set.</summary>
-        private static object Parameter(DataMinerNodeClass analysis, string name)
-        {
-            object key = name;
-            var parameters = (DICTIONARYLib._Dictionary)analysis.ParameterDictionary;
-            return parameters.get_Exists(ref key) ? parameters.get_Item(ref key) : null;
-        }
+        private static object Parameter(DataMinerNodeClass analysis, string name) => analysis.ParameterDictionary.Get(name, null);
 
         /// <summary>The texts of a variable by case (null where missing).</summary>
         private static string[] Texts(SpreadsheetClass data, int v) =>

@@ -104,8 +104,7 @@ namespace StatisticaHost
             foreach (Variable v in input.variables)
             {
                 Variable copy = CopyOf(v, v.Cells);
-                object missing = v.Type == VariableType.scText ? null : (object)v.MissingData;
-                while (copy.Cells.Count < NumberOfCases) copy.Cells.Add(missing);
+                while (copy.Cells.Count < NumberOfCases) copy.Cells.Add(EmptyCell(v));
                 variables.Add(copy);
             }
         }

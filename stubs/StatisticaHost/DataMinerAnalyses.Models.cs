@@ -64,7 +64,7 @@ namespace StatisticaHost
                         File.WriteAllText(Path.Combine(file.Substring(0, cut), file.Substring(cut + 1) + "-1.xml"), pmml);
                 }
                 var report = new ReportClass { Name = "PMML", SelectionText = pmml };
-                var dictionary = (DictionaryClass)(object)((WindowClass)report.Window).Dictionary;
+                var dictionary = ((WindowClass)report.Window).TypedDictionary;
                 dictionary.Set("VALUE_DEPLOYMENT", "PMML");
                 dictionary.Set("ModelId", "1");
                 workbook.InsertObject(report, null);

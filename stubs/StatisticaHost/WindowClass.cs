@@ -8,7 +8,12 @@ namespace StatisticaHost
 {
     public partial class WindowClass : Window
     {
-        public dynamic Dictionary { get; } = new DictionaryClass();
+        private readonly DictionaryClass dictionary = new DictionaryClass();
+
+        public dynamic Dictionary => dictionary;
+
+        /// <summary>The window's dictionary, typed, for the stand-in's own code.</summary>
+        internal DictionaryClass TypedDictionary => dictionary;
 
         // Called by stat.exe (002): the document's kind and id.
         public DocumentType Type { get; set; } = DocumentType.scSpreadsheet;

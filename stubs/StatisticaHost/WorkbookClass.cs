@@ -224,7 +224,7 @@ namespace StatisticaHost
             if (document is _Report report)
             {
                 e.Add(new XElement("Text", report.SelectionText ?? ""));
-                var dictionary = (DictionaryClass)(object)((WindowClass)report.Window).Dictionary;
+                var dictionary = ((WindowClass)report.Window).TypedDictionary;
                 for (int i = 1; i <= dictionary.Count; i++)
                     e.Add(new XElement("Entry", new XAttribute("Key", dictionary.get_KeyAt(i)), Convert.ToString(dictionary.get_ItemAt(i), System.Globalization.CultureInfo.InvariantCulture)));
             }
@@ -242,8 +242,9 @@ namespace StatisticaHost
             if (type == WorkbookItemType.scWorkbookItemTypeReport)
             {
                 var report = new ReportClass { Name = name, SelectionText = (string)e.Element("Text") };
+                var dictionary = ((WindowClass)report.Window).TypedDictionary;
                 foreach (XElement entry in e.Elements("Entry"))
-                    ((DictionaryClass)(object)((WindowClass)report.Window).Dictionary).Set((string)entry.Attribute("Key"), entry.Value);
+                    dictionary.Set((string)entry.Attribute("Key"), entry.Value);
                 document = report;
             }
             else if (type == WorkbookItemType.scWorkbookItemTypeMacro)

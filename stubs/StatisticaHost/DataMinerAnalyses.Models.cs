@@ -42,12 +42,12 @@ namespace StatisticaHost
             "DMRRapidDeployment.dmi", "DMRRapidDeploymentMultipleModels.dmi", "DMRComputeOverlayedLiftChartsFromAllModels.dmi"
         };
 
-        /// <summary>Runs a model, deployment or validity workspace; false when the DMI is none of them.</summary>
-        private static bool RunModel(DataMinerClass workspace, DataMinerNodeClass analysis, string dmi, InputDescriptorClass input, SpreadsheetClass data)
+        /// <summary>Runs a model, deployment or validity workspace; nothing when the DMI is none of them.</summary>
+        private static void RunModel(DataMinerClass workspace, DataMinerNodeClass analysis, string dmi, InputDescriptorClass input, SpreadsheetClass data)
         {
-            var workbook = new WorkbookClass(workspace.Application);
             if (ModelWorkspaces.Contains(dmi, StringComparer.OrdinalIgnoreCase))
             {
+                var documents = new List<object>();
                 string pmml = BuildModel(data, input).ToString();
                 if (dmi.IndexOf("SANN", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
@@ -57,7 +57,7 @@ namespace StatisticaHost
                     summary[2] = "Net. name";
                     summary.set_Value(1, 1, 1.0);
                     summary.set_Value(1, 2, "Linear");
-                    workbook.InsertObject(summary, null);
+                    documents.Add(summary);
                     string file = Convert.ToString(Parameter(analysis, "SaveCodeForDeploymentPMMLFileName"));
                     int cut = file.LastIndexOfAny(new[] { '\\', '/' });
                     if (cut > 0)
@@ -67,24 +67,20 @@ namespace StatisticaHost
                 var dictionary = ((WindowClass)report.Window).TypedDictionary;
                 dictionary.Set("VALUE_DEPLOYMENT", "PMML");
                 dictionary.Set("ModelId", "1");
-                workbook.InsertObject(report, null);
+                documents.Add(report);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), documents.ToArray());
             }
             else if (DeploymentWorkspaces.Contains(dmi, StringComparer.OrdinalIgnoreCase))
             {
                 var (predictions, errors) = Deploy(workspace.Application, data, PmmlFiles(analysis).Select(XElement.Load).ToArray());
-                workbook.InsertObject(predictions, null);
-                workbook.InsertObject(errors, null);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), predictions, errors);
             }
             else if (dmi.Equals("DMRRapidDeploymentCheckPMMLValidity.dmi", StringComparison.OrdinalIgnoreCase))
             {
                 var report = new ReportClass { Name = "PMML validity" };
                 report.SelectionText = string.Join("\n", PmmlFiles(analysis).Select(f => Path.GetFileName(f) + ": " + Model(XElement.Load(f)).Name.LocalName));
-                workbook.InsertObject(report, null);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), report);
             }
-            else
-                return false;
-            Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, Path.GetFileNameWithoutExtension(dmi), workbook);
-            return true;
         }
 
         /// <summary>The files that a parameter of the node lists, separated by |, where they all exist.</summary>

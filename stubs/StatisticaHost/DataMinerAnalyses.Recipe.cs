@@ -40,9 +40,7 @@ namespace StatisticaHost
             var data = (SpreadsheetClass)input.DataSource;
             if (dmi.Equals("DMRDescriptiveStatistics.dmi", StringComparison.OrdinalIgnoreCase))
             {
-                var workbook = new WorkbookClass(workspace.Application);
-                workbook.InsertObject(DescriptiveStatistics(workspace.Application, data, input.SelectedVariables()), null);
-                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Descriptive Statistics", workbook);
+                WorkbookResult(workspace, analysis, "Descriptive Statistics", DescriptiveStatistics(workspace.Application, data, input.SelectedVariables()));
             }
             else if (dmi.Equals("SplitInputDataIntoTrainingAndTestingData.dmi", StringComparison.OrdinalIgnoreCase))
             {
@@ -61,6 +59,15 @@ namespace StatisticaHost
         {
             var result = new DataMinerNodeClass(workspace, workspace.Nodes.Count + 1, name) { NodeType = type, Document = document };
             result.Upstream.Add(analysis);
+        }
+
+        /// <summary>A workbook result node holding the documents, in order.</summary>
+        private static void WorkbookResult(DataMinerClass workspace, DataMinerNodeClass analysis, string name, params object[] documents)
+        {
+            var workbook = new WorkbookClass(workspace.Application);
+            foreach (object document in documents)
+                workbook.InsertObject(document, null);
+            Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, name, workbook);
         }
 
         /// <summary>A copy of the data with only the cases that keep says.</summary>

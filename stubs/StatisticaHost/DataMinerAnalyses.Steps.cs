@@ -25,18 +25,12 @@ namespace StatisticaHost
         {
             if (dmi.Equals("DMRCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase) || dmi.Equals("NonparametricCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase))
             {
-                var workbook = new WorkbookClass(workspace.Application);
                 int[] dependents = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables());
                 int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? InputDescriptorClass.Numbers(input.get_ContinuousPredictors()) : rows;
-                workbook.InsertObject(CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
-                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Correlations", workbook);
+                WorkbookResult(workspace, analysis, "Correlations", CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)));
             }
             else if (dmi.Equals("FeatureSelectionAnalysis.dmi", StringComparison.OrdinalIgnoreCase))
-            {
-                var workbook = new WorkbookClass(workspace.Application);
-                workbook.InsertObject(FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")), null);
-                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Feature Selection", workbook);
-            }
+                WorkbookResult(workspace, analysis, "Feature Selection", FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")));
             else
                 RunModel(workspace, analysis, dmi, input, data);
         }

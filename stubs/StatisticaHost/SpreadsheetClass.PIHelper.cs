@@ -41,8 +41,12 @@ namespace StatisticaHost
                 cases = cases.Except(Numbers(selectionExcludeList, NumberOfCases)).ToList();
             if (!string.IsNullOrEmpty(selectionIncludeExpression))
                 cases = cases.Where(Condition(selectionIncludeExpression)).ToList();
-            if (!string.IsNullOrEmpty(selectionExcludeExpression))
-                cases = cases.Where(c => !Condition(selectionExcludeExpression)(c)).ToList();
+            // The exclude expression is read once, and only when cases are left to test against it.
+            if (!string.IsNullOrEmpty(selectionExcludeExpression) && cases.Count > 0)
+            {
+                Func<int, bool> exclude = Condition(selectionExcludeExpression);
+                cases = cases.Where(c => !exclude(c)).ToList();
+            }
             var subset = Empty(Name);
             foreach (int v in vars)
                 subset.variables.Add(CopyOf(Var(v), cases.Select(c => Var(v).Cells[c - 1])));

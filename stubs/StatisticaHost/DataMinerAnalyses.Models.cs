@@ -124,13 +124,14 @@ namespace StatisticaHost
             else
             {
                 string[] classes = Texts(data, target).Where(t => t != null).ToArray();
-                string mode = classes.GroupBy(t => t).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault() ?? "";
+                IGrouping<string, string>[] counts = classes.GroupBy(t => t).ToArray();
+                string mode = counts.OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault() ?? "";
                 dictionary.Add(new XElement(Pmml + "DataField", new XAttribute("name", data[target]), new XAttribute("optype", "categorical"), new XAttribute("dataType", "string"),
-                    classes.Distinct().Select(c => new XElement(Pmml + "Value", new XAttribute("value", c)))));
+                    counts.Select(g => new XElement(Pmml + "Value", new XAttribute("value", g.Key)))));
                 model = new XElement(Pmml + "TreeModel", new XAttribute("functionName", "classification"),
                     new XElement(Pmml + "MiningSchema", fields),
                     new XElement(Pmml + "Node", new XAttribute("score", mode), new XElement(Pmml + "True"),
-                        classes.GroupBy(t => t).Select(g => new XElement(Pmml + "ScoreDistribution", new XAttribute("value", g.Key), new XAttribute("recordCount", g.Count())))));
+                        counts.Select(g => new XElement(Pmml + "ScoreDistribution", new XAttribute("value", g.Key), new XAttribute("recordCount", g.Count())))));
             }
             dictionary.Add(new XAttribute("numberOfFields", dictionary.Elements().Count()));
             return new XElement(Pmml + "PMML", new XAttribute("version", "4.1"), new XElement(Pmml + "Header", new XAttribute("description", "Linear model of " + data[target])), dictionary, model);

@@ -51,8 +51,9 @@ namespace StatisticaHost
             int[] valid = Enumerable.Range(0, y.Length).Where(i => y[i].HasValue && g[i] != null).ToArray();
             if (valid.Length == 0) return (0, 0, 0, 0);
             double mean = valid.Average(i => y[i].Value);
-            double between = valid.GroupBy(i => g[i]).Sum(grp => grp.Count() * Math.Pow(grp.Average(i => y[i].Value) - mean, 2));
-            return (between, valid.Sum(i => Math.Pow(y[i].Value - mean, 2)), valid.Select(i => g[i]).Distinct().Count(), valid.Length);
+            IGrouping<string, int>[] groups = valid.GroupBy(i => g[i]).ToArray();
+            double between = groups.Sum(grp => grp.Count() * Math.Pow(grp.Average(i => y[i].Value) - mean, 2));
+            return (between, valid.Sum(i => Math.Pow(y[i].Value - mean, 2)), groups.Length, valid.Length);
         }
 
         private static double BetweenF(double?[] y, string[] g)
@@ -65,9 +66,10 @@ namespace StatisticaHost
         private static double ChiSquare(string[] a, string[] b)
         {
             int[] valid = Enumerable.Range(0, a.Length).Where(i => a[i] != null && b[i] != null).ToArray();
+            IGrouping<string, int>[] rows = valid.GroupBy(i => a[i]).ToArray(), columns = valid.GroupBy(i => b[i]).ToArray();
             double chi = 0;
-            foreach (var ra in valid.GroupBy(i => a[i]))
-                foreach (var rb in valid.GroupBy(i => b[i]))
+            foreach (var ra in rows)
+                foreach (var rb in columns)
                 {
                     double expected = (double)ra.Count() * rb.Count() / valid.Length;
                     chi += Math.Pow(ra.Intersect(rb).Count() - expected, 2) / expected;

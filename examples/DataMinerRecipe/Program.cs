@@ -165,12 +165,28 @@ namespace DataMinerRecipeExample
         }
 
         /// <summary>The data definition step takes the data file and the variables, as a COM client sets them.</summary>
-        static void DefineData(ApplicationView view, string data)
+        static void DefineData(ApplicationView view, string data, string variables = "4|5|1 2|3|")
         {
             var dd = DataDefinitionView(view);
             dd.DataFile = data;
             // continuous targets | categorical targets | continuous predictors | categorical predictors | validation sample
-            dd.Variables = "4|5|1 2|3|";
+            dd.Variables = variables;
+        }
+
+        /// <summary>Runs the data cleaning step with the sampling that sample sets; prints and returns whether it validates.</summary>
+        static bool DataCleaning(ApplicationView view, Action<Sampling> sample)
+        {
+            NodeTag cleaning = Step(view, 1);
+            view.SelectNode(cleaning);
+            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
+            var sampling = new Sampling();
+            sample(sampling);
+            dc.Sampling = sampling;
+            view.RunAndValidate();
+            var dcModel = (StepModelBase)view.ProjectProperties.get_StepModel(cleaning);
+            var file = view.ProjectProperties.DataDefinitionModel.DataFile;
+            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + file.NumberOfCasesInTrainingData + ", testing cases: " + file.NumberOfCasesInTestingData);
+            return dcModel.IsValidated;
         }
 
         static bool Steps(ApplicationView view, string data)
@@ -203,17 +219,13 @@ namespace DataMinerRecipeExample
             }
 
             // The data cleaning step: 25 percent of the cases for validation.
-            NodeTag cleaning = Step(view, 1);
-            view.SelectNode(cleaning);
-            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
-            var sampling = new Sampling();
+            return DataCleaning(view, QuarterForTesting);
+        }
+
+        static void QuarterForTesting(Sampling sampling)
+        {
             sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.PercentageOfCases;
             sampling.PercentageCase = 25;
-            dc.Sampling = sampling;
-            view.RunAndValidate();
-            var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
-            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
-            return dcModel.IsValidated;
         }
 
         /// <summary>Changes the sample data file: sets each cell given as (case, variable, value).</summary>
@@ -254,24 +266,15 @@ namespace DataMinerRecipeExample
             for (int c = 1; c <= 30; c++) spr.set_Value(c, 6, c <= 20 ? "A" : "B");
             spr.SaveAs(data, true);
             spr.Close(false, null);
-            var dd = DataDefinitionView(view);
-            dd.DataFile = data;
-            dd.Variables = "4|5|1 2|3|6";
+            DefineData(view, data, "4|5|1 2|3|6");
             view.RunAndValidate();
             Console.WriteLine("data definition validated: " + view.ProjectProperties.DataDefinitionModel.IsValidated);
-            NodeTag cleaning = Step(view, 1);
-            view.SelectNode(cleaning);
-            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
-            var sampling = new Sampling();
-            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.SpreadsheetVariable;
-            sampling.ClassificationCode = new[] { "A", "B" };
-            sampling.IsClassificationCodeText = true;
-            dc.Sampling = sampling;
-            view.RunAndValidate();
-            var dcModel = (AlreRen.DataMinerRecipe.Model.DataCleaning)view.ProjectProperties.get_StepModel(cleaning);
-            var file = view.ProjectProperties.DataDefinitionModel.DataFile;
-            Console.WriteLine("data cleaning validated: " + dcModel.IsValidated + ", training cases: " + file.NumberOfCasesInTrainingData + ", testing cases: " + file.NumberOfCasesInTestingData);
-            return dcModel.IsValidated;
+            return DataCleaning(view, sampling =>
+            {
+                sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.SpreadsheetVariable;
+                sampling.ClassificationCode = new[] { "A", "B" };
+                sampling.IsClassificationCodeText = true;
+            });
         }
 
         /// <summary>
@@ -305,21 +308,11 @@ namespace DataMinerRecipeExample
         static bool Recipe(ApplicationClass app, ApplicationView view, string dir, bool categorical)
         {
             string data = RecipeData(app, Path.Combine(dir, "recipe.sta"), 60, 7);
-            var ddView = DataDefinitionView(view);
-            ddView.DataFile = data;
-            ddView.Variables = categorical ? "|6|1 2 3 4||" : "5||1 2 3 4||";
+            DefineData(view, data, categorical ? "|6|1 2 3 4||" : "5||1 2 3 4||");
             view.RunAndValidate();
             AlreRen.DataMinerRecipe.Model.DataDefinition dd = view.ProjectProperties.DataDefinitionModel;
             Console.WriteLine("data definition validated: " + dd.IsValidated + ", cases: " + dd.DataFile.NumberOfCasesInTrainingData);
-            NodeTag cleaning = Step(view, 1);
-            view.SelectNode(cleaning);
-            var dc = (AlreRen.DataMinerRecipe.Interfaces.DataForAnalysisView)view.StepViewInterface(cleaning);
-            var sampling = new Sampling();
-            sampling.SamplingMethod = AlreRen.DataMinerRecipe.Core.Enums.ValidationSamplingMethod.PercentageOfCases;
-            sampling.PercentageCase = 25;
-            dc.Sampling = sampling;
-            view.RunAndValidate();
-            Console.WriteLine("data cleaning validated: " + ((StepModelBase)view.ProjectProperties.get_StepModel(cleaning)).IsValidated + ", training cases: " + dd.DataFile.NumberOfCasesInTrainingData + ", testing cases: " + dd.DataFile.NumberOfCasesInTestingData);
+            DataCleaning(view, QuarterForTesting);
 
             // Data redundancy: Pearson correlations, the redundant variables deleted without asking.
             NodeTag redundancy = Step(view, 2);

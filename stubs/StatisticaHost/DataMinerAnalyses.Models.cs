@@ -42,12 +42,12 @@ namespace StatisticaHost
             "DMRRapidDeployment.dmi", "DMRRapidDeploymentMultipleModels.dmi", "DMRComputeOverlayedLiftChartsFromAllModels.dmi"
         };
 
-        /// <summary>Runs a model, deployment or validity workspace; false when the DMI is none of them.</summary>
-        private static bool RunModel(DataMinerClass workspace, DataMinerNodeClass analysis, string dmi, InputDescriptorClass input, SpreadsheetClass data)
+        /// <summary>Runs a model, deployment or validity workspace; nothing when the DMI is none of them.</summary>
+        private static void RunModel(DataMinerClass workspace, DataMinerNodeClass analysis, string dmi, InputDescriptorClass input, SpreadsheetClass data)
         {
-            var workbook = new WorkbookClass(workspace.Application);
             if (ModelWorkspaces.Contains(dmi, StringComparer.OrdinalIgnoreCase))
             {
+                var documents = new List<object>();
                 string pmml = BuildModel(data, input).ToString();
                 if (dmi.IndexOf("SANN", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
@@ -57,40 +57,36 @@ namespace StatisticaHost
                     summary[2] = "Net. name";
                     summary.set_Value(1, 1, 1.0);
                     summary.set_Value(1, 2, "Linear");
-                    workbook.InsertObject(summary, null);
+                    documents.Add(summary);
                     string file = Convert.ToString(Parameter(analysis, "SaveCodeForDeploymentPMMLFileName"));
                     int cut = file.LastIndexOfAny(new[] { '\\', '/' });
                     if (cut > 0)
                         File.WriteAllText(Path.Combine(file.Substring(0, cut), file.Substring(cut + 1) + "-1.xml"), pmml);
                 }
                 var report = new ReportClass { Name = "PMML", SelectionText = pmml };
-                var dictionary = (DictionaryClass)(object)((WindowClass)report.Window).Dictionary;
+                var dictionary = ((WindowClass)report.Window).TypedDictionary;
                 dictionary.Set("VALUE_DEPLOYMENT", "PMML");
                 dictionary.Set("ModelId", "1");
-                workbook.InsertObject(report, null);
+                documents.Add(report);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), documents.ToArray());
             }
             else if (DeploymentWorkspaces.Contains(dmi, StringComparer.OrdinalIgnoreCase))
             {
                 var (predictions, errors) = Deploy(workspace.Application, data, PmmlFiles(analysis).Select(XElement.Load).ToArray());
-                workbook.InsertObject(predictions, null);
-                workbook.InsertObject(errors, null);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), predictions, errors);
             }
             else if (dmi.Equals("DMRRapidDeploymentCheckPMMLValidity.dmi", StringComparison.OrdinalIgnoreCase))
             {
                 var report = new ReportClass { Name = "PMML validity" };
                 report.SelectionText = string.Join("\n", PmmlFiles(analysis).Select(f => Path.GetFileName(f) + ": " + Model(XElement.Load(f)).Name.LocalName));
-                workbook.InsertObject(report, null);
+                WorkbookResult(workspace, analysis, Path.GetFileNameWithoutExtension(dmi), report);
             }
-            else
-                return false;
-            Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, Path.GetFileNameWithoutExtension(dmi), workbook);
-            return true;
         }
 
         /// <summary>The files that a parameter of the node lists, separated by |, where they all exist.</summary>
         private static string[] PmmlFiles(DataMinerNodeClass analysis)
         {
-            var parameters = (DictionaryClass)analysis.ParameterDictionary;
+            var parameters = analysis.ParameterDictionary;
             for (int i = 1; i <= parameters.Count; i++)
             {
                 string[] files = Convert.ToString(parameters.get_ItemAt(i), CultureInfo.InvariantCulture).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -105,8 +101,8 @@ namespace StatisticaHost
         /// <summary>The model of the input cases, as PMML.</summary>
         public static XElement BuildModel(SpreadsheetClass data, InputDescriptorClass input)
         {
-            int[] continuousTarget = Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = Numbers(input.get_CategoricalDependentVariables());
-            int[] predictors = Numbers(input.get_ContinuousPredictors());
+            int[] continuousTarget = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = InputDescriptorClass.Numbers(input.get_CategoricalDependentVariables());
+            int[] predictors = InputDescriptorClass.Numbers(input.get_ContinuousPredictors());
             int target = continuousTarget.Length > 0 ? continuousTarget[0] : categoricalTarget[0];
             var fields = new List<XElement> { new XElement(Pmml + "MiningField", new XAttribute("name", data[target]), new XAttribute("usageType", "predicted")) };
             var dictionary = new XElement(Pmml + "DataDictionary");
@@ -128,13 +124,14 @@ namespace StatisticaHost
             else
             {
                 string[] classes = Texts(data, target).Where(t => t != null).ToArray();
-                string mode = classes.GroupBy(t => t).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault() ?? "";
+                IGrouping<string, string>[] counts = classes.GroupBy(t => t).ToArray();
+                string mode = counts.OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault() ?? "";
                 dictionary.Add(new XElement(Pmml + "DataField", new XAttribute("name", data[target]), new XAttribute("optype", "categorical"), new XAttribute("dataType", "string"),
-                    classes.Distinct().Select(c => new XElement(Pmml + "Value", new XAttribute("value", c)))));
+                    counts.Select(g => new XElement(Pmml + "Value", new XAttribute("value", g.Key)))));
                 model = new XElement(Pmml + "TreeModel", new XAttribute("functionName", "classification"),
                     new XElement(Pmml + "MiningSchema", fields),
                     new XElement(Pmml + "Node", new XAttribute("score", mode), new XElement(Pmml + "True"),
-                        classes.GroupBy(t => t).Select(g => new XElement(Pmml + "ScoreDistribution", new XAttribute("value", g.Key), new XAttribute("recordCount", g.Count())))));
+                        counts.Select(g => new XElement(Pmml + "ScoreDistribution", new XAttribute("value", g.Key), new XAttribute("recordCount", g.Count())))));
             }
             dictionary.Add(new XAttribute("numberOfFields", dictionary.Elements().Count()));
             return new XElement(Pmml + "PMML", new XAttribute("version", "4.1"), new XElement(Pmml + "Header", new XAttribute("description", "Linear model of " + data[target])), dictionary, model);
@@ -177,21 +174,29 @@ namespace StatisticaHost
         public static string Target(XElement pmml) =>
             (string)Model(pmml).Element(Pmml + "MiningSchema").Elements(Pmml + "MiningField").First(f => (string)f.Attribute("usageType") == "predicted").Attribute("name");
 
-        /// <summary>The PMML's prediction for a case: a number, a class (text), or null where an input is missing.</summary>
-        public static object Predict(XElement pmml, SpreadsheetClass data, int c)
+        /// <summary>The PMML's prediction for a case of the data: a number, a class (text), or null where an input is missing.</summary>
+        public static Func<int, object> Predictor(XElement pmml, SpreadsheetClass data)
         {
             XElement model = Model(pmml);
             if (model.Name.LocalName == "TreeModel")
-                return (string)model.Element(Pmml + "Node").Attribute("score");
-            XElement table = model.Element(Pmml + "RegressionTable");
-            double y = double.Parse((string)table.Attribute("intercept"), CultureInfo.InvariantCulture);
-            foreach (XElement p in table.Elements(Pmml + "NumericPredictor"))
             {
-                int v = data.VariableNumber((string)p.Attribute("name"));
-                if (v == 0 || data.get_MissingData(c, v)) return null;
-                y += double.Parse((string)p.Attribute("coefficient"), CultureInfo.InvariantCulture) * data.get_Value(c, v);
+                string score = (string)model.Element(Pmml + "Node").Attribute("score");
+                return c => score;
             }
-            return y;
+            XElement table = model.Element(Pmml + "RegressionTable");
+            double intercept = double.Parse((string)table.Attribute("intercept"), CultureInfo.InvariantCulture);
+            var terms = table.Elements(Pmml + "NumericPredictor")
+                .Select(p => (Variable: data.VariableNumber((string)p.Attribute("name")), Coefficient: double.Parse((string)p.Attribute("coefficient"), CultureInfo.InvariantCulture))).ToArray();
+            return c =>
+            {
+                double y = intercept;
+                foreach (var (v, coefficient) in terms)
+                {
+                    if (v == 0 || data.get_MissingData(c, v)) return null;
+                    y += coefficient * data.get_Value(c, v);
+                }
+                return y;
+            };
         }
 
         /// <summary>The predictions of each model for the cases, and each model's error where the target is in the data.</summary>
@@ -220,9 +225,10 @@ namespace StatisticaHost
                 errors[m + 1] = "Error " + (m + 1);
                 double sum = 0;
                 int counted = 0;
+                Func<int, object> predict = Predictor(models[m], data);
                 for (int c = 1; c <= n; c++)
                 {
-                    object p = Predict(models[m], data, c);
+                    object p = predict(c);
                     predictions.set_Value(c, 2 + 2 * m, p);
                     if (p == null || predictions.get_MissingData(c, 1)) continue;
                     double e = categorical ? (predictions.get_Text(c, 1) == (string)p ? 0 : 1) : predictions.get_Value(c, 1) - (double)p;

@@ -25,31 +25,18 @@ namespace StatisticaHost
         {
             if (dmi.Equals("DMRCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase) || dmi.Equals("NonparametricCorrelationMatrix.dmi", StringComparison.OrdinalIgnoreCase))
             {
-                var workbook = new WorkbookClass(workspace.Application);
-                int[] dependents = Numbers(input.get_ContinuousDependentVariables());
-                int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? Numbers(input.get_ContinuousPredictors()) : rows;
-                workbook.InsertObject(CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)), null);
-                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Correlations", workbook);
+                int[] dependents = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables());
+                int[] rows = dependents.Length > 0 ? dependents : input.SelectedVariables(), columns = dependents.Length > 0 ? InputDescriptorClass.Numbers(input.get_ContinuousPredictors()) : rows;
+                WorkbookResult(workspace, analysis, "Correlations", CorrelationMatrix(workspace.Application, data, rows, columns, dmi.StartsWith("Nonparametric", StringComparison.OrdinalIgnoreCase)));
             }
             else if (dmi.Equals("FeatureSelectionAnalysis.dmi", StringComparison.OrdinalIgnoreCase))
-            {
-                var workbook = new WorkbookClass(workspace.Application);
-                workbook.InsertObject(FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")), null);
-                Result(workspace, analysis, DMNodeType.scDMResultWorkbookNode, "Feature Selection", workbook);
-            }
+                WorkbookResult(workspace, analysis, "Feature Selection", FeatureSelection(workspace.Application, data, input, Parameter(analysis, "NumberOfVariablesInPredictorSubset")));
             else
                 RunModel(workspace, analysis, dmi, input, data);
         }
 
         /// <summary>A parameter of the analysis node, null when it is not set.</summary>
-        private static object Parameter(DataMinerNodeClass analysis, string name)
-        {
-            object key = name;
-            var parameters = (DICTIONARYLib._Dictionary)analysis.ParameterDictionary;
-            return parameters.get_Exists(ref key) ? parameters.get_Item(ref key) : null;
-        }
-
-        private static int[] Numbers(Array list) => list.Cast<object>().Select(Convert.ToInt32).ToArray();
+        private static object Parameter(DataMinerNodeClass analysis, string name) => analysis.ParameterDictionary.Get(name, null);
 
         /// <summary>The texts of a variable by case (null where missing).</summary>
         private static string[] Texts(SpreadsheetClass data, int v) =>
@@ -64,8 +51,9 @@ namespace StatisticaHost
             int[] valid = Enumerable.Range(0, y.Length).Where(i => y[i].HasValue && g[i] != null).ToArray();
             if (valid.Length == 0) return (0, 0, 0, 0);
             double mean = valid.Average(i => y[i].Value);
-            double between = valid.GroupBy(i => g[i]).Sum(grp => grp.Count() * Math.Pow(grp.Average(i => y[i].Value) - mean, 2));
-            return (between, valid.Sum(i => Math.Pow(y[i].Value - mean, 2)), valid.Select(i => g[i]).Distinct().Count(), valid.Length);
+            IGrouping<string, int>[] groups = valid.GroupBy(i => g[i]).ToArray();
+            double between = groups.Sum(grp => grp.Count() * Math.Pow(grp.Average(i => y[i].Value) - mean, 2));
+            return (between, valid.Sum(i => Math.Pow(y[i].Value - mean, 2)), groups.Length, valid.Length);
         }
 
         private static double BetweenF(double?[] y, string[] g)
@@ -78,9 +66,10 @@ namespace StatisticaHost
         private static double ChiSquare(string[] a, string[] b)
         {
             int[] valid = Enumerable.Range(0, a.Length).Where(i => a[i] != null && b[i] != null).ToArray();
+            IGrouping<string, int>[] rows = valid.GroupBy(i => a[i]).ToArray(), columns = valid.GroupBy(i => b[i]).ToArray();
             double chi = 0;
-            foreach (var ra in valid.GroupBy(i => a[i]))
-                foreach (var rb in valid.GroupBy(i => b[i]))
+            foreach (var ra in rows)
+                foreach (var rb in columns)
                 {
                     double expected = (double)ra.Count() * rb.Count() / valid.Length;
                     chi += Math.Pow(ra.Intersect(rb).Count() - expected, 2) / expected;
@@ -90,8 +79,8 @@ namespace StatisticaHost
 
         public static SpreadsheetClass FeatureSelection(_Application application, SpreadsheetClass data, InputDescriptorClass input, object subset)
         {
-            int[] continuousTarget = Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = Numbers(input.get_CategoricalDependentVariables());
-            int[] continuous = Numbers(input.get_ContinuousPredictors()), categorical = Numbers(input.get_CategoricalPredictors());
+            int[] continuousTarget = InputDescriptorClass.Numbers(input.get_ContinuousDependentVariables()), categoricalTarget = InputDescriptorClass.Numbers(input.get_CategoricalDependentVariables());
+            int[] continuous = InputDescriptorClass.Numbers(input.get_ContinuousPredictors()), categorical = InputDescriptorClass.Numbers(input.get_CategoricalPredictors());
             var ranked = new List<KeyValuePair<int, double>>();
             if (continuousTarget.Length > 0)
             {
@@ -155,7 +144,7 @@ namespace StatisticaHost
         public static SpreadsheetClass CorrelationMatrix(_Application application, SpreadsheetClass data, IEnumerable<int> rows, IEnumerable<int> columns, bool ranks)
         {
             int[] r = rows.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray(), c = columns.Where(v => data.get_VariableType(v) != VariableType.scText).ToArray();
-            Func<int, double?[]> values = v => ranks ? Ranks(Column(data, v)) : Column(data, v);
+            Dictionary<int, double?[]> values = r.Concat(c).Distinct().ToDictionary(v => v, v => ranks ? Ranks(Column(data, v)) : Column(data, v));
             var result = new SpreadsheetClass(application, "Correlations");
             result.SetSize(Math.Max(r.Length, 1), Math.Max(c.Length, 1));
             for (int j = 0; j < c.Length; j++) result[j + 1] = data[c[j]];
@@ -163,7 +152,7 @@ namespace StatisticaHost
             {
                 result.set_CaseName(i + 1, data[r[i]]);
                 for (int j = 0; j < c.Length; j++)
-                    result.set_Value(i + 1, j + 1, Correlation(values(r[i]), values(c[j])));
+                    result.set_Value(i + 1, j + 1, Correlation(values[r[i]], values[c[j]]));
             }
             return result;
         }

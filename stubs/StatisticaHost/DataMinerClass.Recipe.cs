@@ -50,7 +50,7 @@ namespace StatisticaHost
                     foreach (DataMinerNodeClass result in Nodes.Skip(before).ToList())
                         foreach (object document in result.Document is WorkbookClass workbook ? ((WorkbookItemClass)workbook.Root).Children.Select(i => i.Object) : new[] { result.Document })
                             if (document is SpreadsheetClass spreadsheet)
-                                ((DictionaryClass)(object)((WindowClass)spreadsheet.Window).Dictionary).Set("_OUTPUT_ID", string.Format("{0}_0_0_{1}_5028__{2}", node.Id, ++sequence, spreadsheet.Name));
+                                ((WindowClass)spreadsheet.Window).TypedDictionary.Set("_OUTPUT_ID", string.Format("{0}_0_0_{1}_5028__{2}", node.Id, ++sequence, spreadsheet.Name));
                 }
         }
 

@@ -28,6 +28,7 @@ namespace Stat.Tests
         {
             var psi = new ProcessStartInfo("mono", "\"" + Exe + "\" " + args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true };
             psi.EnvironmentVariables["ENTERPRISE_STANDIN_DIR"] = dir; // the enterprise stand-in's databases (EnterpriseTests.cs)
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all"; // stat.exe builds its output paths with backslashes
             return Process.Start(psi);
         }
 

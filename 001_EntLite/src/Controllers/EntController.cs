@@ -42,6 +42,8 @@ namespace EntLite.Controllers
     {
       var target = DbContext.Analyses.Include("Folders").
         SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return NotFound();
       return Ok(Api.Path(target));
     }
 
@@ -67,6 +69,8 @@ namespace EntLite.Controllers
     {
       var target = DbContext.Analyses.Include("Option").
         SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       string file = Api.Options(target);
       return TextResponse(file, "text/xml");
     }
@@ -77,6 +81,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage PMML([FromODataUri] int key)
     {
       var target = DbContext.Analyses.SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       string file = Api.PMML(target);
       return TextResponse(file, "text/xml");
     }
@@ -87,6 +93,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage Java([FromODataUri] int key)
     {
       var target = DbContext.Analyses.SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       string file = Api.Java(target);
       return TextResponse(file, "text/plain");
     }
@@ -97,6 +105,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage Csharp([FromODataUri] int key)
     {
       Analysis target = DbContext.Analyses.SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       string file = Api.Csharp(target);
       return TextResponse(file, "text/plain");
     }
@@ -107,6 +117,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage WSDL([FromODataUri] int key)
     {
       var target = DbContext.Analyses.SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       return TextResponse(Api.WSDL(target), "text/plain");
     }
 
@@ -116,6 +128,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage Inputs([FromODataUri] int key)
     {
       Analysis target = DbContext.Analyses.Include("Content").SingleOrDefault(t => t.ID == key);
+      if (target == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       string file = Api.Inputs(target);
       return TextResponse(file, "text/xml");
     }
@@ -144,6 +158,8 @@ namespace EntLite.Controllers
     public HttpResponseMessage GetFileData([FromODataUri] int key)
     {
       var file = DbContext.Files.Include("Data").SingleOrDefault(t => t.ID == key);
+      if (file == null)
+        return new HttpResponseMessage(HttpStatusCode.NotFound);
       var result = new HttpResponseMessage(HttpStatusCode.OK);
       result.Content = new StreamContent(new MemoryStream(file.Data.Data));
       result.Content.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
@@ -209,27 +225,31 @@ namespace EntLite.Controllers
       Folder f = Api.FindFolder(path);
       if (f == null)
         throw new Exception("No such folder: " + path);
-      int? maxno = DbContext.Database.
-          SqlQuery<int?>("SELECT MAXNO FROM CSDOCRN").
-          SingleOrDefault();
-      int n = maxno ?? 0;
-      n++;
-      file.ID = n;
-      file.FLG1 = 0;
-      file.FLG2 = 0;
-      file.Folders.Add(f);
-      file.Users.Add(
-        DbContext.Users.
-          Where(u => u.Name == User.Identity.Name).Single());
-      file.Data = new FileData { 
-        FileID = file.ID,
-        Data = data.ReadAsByteArrayAsync().Result
-      };
-      if (file.Data.Data.Length == 0)
-        throw new Exception("Empty binary data in the data payload");
-      DbContext.Files.Add(file);
-      DbContext.Database.ExecuteSqlCommand("UPDATE CSDOCRN SET MAXNO = {0}", n); 
-      DbContext.SaveChanges();
+      using (var tx = DbContext.Database.BeginTransaction())
+      {
+        DbContext.Database.ExecuteSqlCommand("UPDATE CSDOCRN SET MAXNO = COALESCE(MAXNO, 0) + 1");
+        int? maxno = DbContext.Database.
+            SqlQuery<int?>("SELECT MAXNO FROM CSDOCRN").
+            SingleOrDefault();
+        int n = maxno ?? 1;
+        file.ID = n;
+        file.FLG1 = 0;
+        file.FLG2 = 0;
+        file.Folders.Add(f);
+        file.Users.Add(
+          DbContext.Users.
+            Where(u => u.Name == User.Identity.Name).Single());
+        file.Data = new FileData { 
+          FileID = file.ID,
+          Data = data.ReadAsByteArrayAsync().Result
+        };
+        if (file.Data.Data.Length == 0)
+          throw new Exception("Empty binary data in the data payload");
+        DbContext.Files.Add(file);
+        DbContext.Database.ExecuteSqlCommand("UPDATE CSDOCRN SET MAXNO = {0}", n); 
+        DbContext.SaveChanges();
+        tx.Commit();
+      }
       return Ok(file);
     }
 

@@ -15,8 +15,7 @@ namespace EntLite.Models
     {
         /// <summary>
         /// Each part adds one level of child lookup by name under the previous result, so parts
-        /// must be non-empty; an empty sequence still runs one level with a null name and then
-        /// recurses without end.
+        /// must be non-empty; an empty sequence runs one level with a null name and then returns.
         /// </summary>
         public static IQueryable<Folder> Traverse(this IQueryable<Folder> source, System.Data.Entity.Infrastructure.DbQuery<Folder> entities, IEnumerable<string> parts)
         {
@@ -26,7 +25,7 @@ namespace EntLite.Models
                         Where(c => c.ParentID == p.FolderID && c.Name == parts.FirstOrDefault()), (p, c) => c).Include(i => i.Files);
 
             // If there are no more parts left, just return with the folder added to the result
-            if (parts.Count() == 1)
+            if (parts.Count() <= 1)
                 return result;
 
             // Otherwise, recurse passing the nested result

@@ -29,25 +29,25 @@ namespace PMMLTranslator
                 switch (tag)
                 {
                     case 1: // Normal CART
-                        tagNode = root.SelectSingleNode("TreeModel");
+                        tagNode = root["TreeModel", root.NamespaceURI];
                         break;
                     case 2: // CHAID
-                        tagNode = root.SelectSingleNode("CHAIDModel");
+                        tagNode = root["CHAIDModel", root.NamespaceURI];
                         break;
                     case 3: // ECHAID
-                        tagNode = root.SelectSingleNode("ExhaustiveCHAIDModel");
+                        tagNode = root["ExhaustiveCHAIDModel", root.NamespaceURI];
                         break;
                     case 4: // Boosting Tree
-                        tagNode = root.SelectSingleNode("BoostTreeModel");
+                        tagNode = root["BoostTreeModel", root.NamespaceURI];
                         break;
                     case 5: // Random Forest
-                        tagNode = root.SelectSingleNode("RandomForestModel");
+                        tagNode = root["RandomForestModel", root.NamespaceURI];
                         break;
                     case 6: // GLM
-                        tagNode = root.SelectSingleNode("GeneralRegressionModel");
+                        tagNode = root["GeneralRegressionModel", root.NamespaceURI];
                         break;
                     case 7: // GLZ
-                        tagNode = root.SelectSingleNode("GeneralizedLinearModel");
+                        tagNode = root["GeneralizedLinearModel", root.NamespaceURI];
                         break;
 
                 }

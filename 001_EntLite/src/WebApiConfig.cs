@@ -27,7 +27,7 @@ namespace EntLite
             var cors = new EnableCorsAttribute(origins: "*",
                                             headers: "*",
                                              methods: "*");
-            cors.SupportsCredentials = true;
+            cors.SupportsCredentials = false;
             config.EnableCors(cors);
 
             //logging
@@ -49,11 +49,11 @@ namespace EntLite
             RegisterEnt(config, GlobalConfiguration.DefaultServer);
         }
 
-        public static async void RegisterEnt(HttpConfiguration config, HttpServer server)
+        public static void RegisterEnt(HttpConfiguration config, HttpServer server)
         {
             try
             {
-                await config.MapRestierRoute<EntApi>("EntApi", "api", new RestierBatchHandler(server));
+                config.MapRestierRoute<EntApi>("EntApi", "api", new RestierBatchHandler(server)).GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {

@@ -105,12 +105,12 @@ namespace CompareAutomatedTest
                     BaselineBitmap = BitmapFromSVG(BaselineSVG);
                 }
 
-                // Only the baseline and current sizes are checked here; a render bitmap of another
-                // size can still be indexed pixel by pixel in CompareImages.
+                // The baseline, current and any render sizes are checked here before the pixel
+                // comparison in CompareImages.
                 if (Difference)
                 {
                     CurrentBitmap = BitmapFromSVG(CurrentSVG);
-                    if (!CompareSize(BaselineBitmap, CurrentBitmap, null))
+                    if (!CompareSize(BaselineBitmap, CurrentBitmap, RenderBitmap))
                         return true;
 
                     CompareImages(BaselineBitmap, CurrentBitmap, RenderBitmap);

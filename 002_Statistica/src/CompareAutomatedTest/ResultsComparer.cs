@@ -227,9 +227,10 @@ namespace CompareAutomatedTest
                 if (itemBaseline.Name.CompareTo(itemCurrent.Name) != 0)
                 {
                     SetResults(CompareResults.differentNames);
-                    // The first 18 characters of the enum name are dropped so only the item kind
-                    // remains in the message; this throws if the type name is shorter.
-                    ProcessError(itemBaseline.Type.ToString().Substring(18) + " Names Don't Match:");
+                    // The "scWorkbookItemType" prefix (18 characters) of the enum name is dropped so only
+                    // the item kind remains in the message; a name without it is shown whole.
+                    string kind = itemBaseline.Type.ToString();
+                    ProcessError((kind.StartsWith("scWorkbookItemType") ? kind.Substring(18) : kind) + " Names Don't Match:");
                     ProcessError("\tBaseline:" + itemBaseline.Name);
                     ProcessError("\tCurrent :" + itemCurrent.Name);
                 }

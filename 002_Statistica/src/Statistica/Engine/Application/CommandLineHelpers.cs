@@ -29,6 +29,8 @@ namespace Statistica.Engine.Application
 
 			string valueArgs = null;
 			string commandLine;
+			PropertyInfo clearedProperty = null;
+			object clearedValue = null;
 
 			// Matches exact types only, so subclasses such as ListenModeRunOptions skip the
 			// positional-value splicing.
@@ -52,12 +54,22 @@ namespace Statistica.Engine.Application
 
 				valueArgs = valueArgs.Remove(verbPos, verbPrefix.Length) + " ";
 
-				// This clears the value on the caller's object, and it stays null after the method
-				// returns.
+				// This clears the value on the caller's object until the full line is formatted,
+				// then it is put back.
+				clearedProperty = property;
+				clearedValue = property.GetValue(opts);
 				property.SetValue(opts, null);
 			}
 
-			commandLine = Parser.Default.FormatCommandLine<CommonOptions>(opts);
+			try
+			{
+				commandLine = Parser.Default.FormatCommandLine<CommonOptions>(opts);
+			}
+			finally
+			{
+				if (clearedProperty != null)
+					clearedProperty.SetValue(opts, clearedValue);
+			}
 
 			if (valueArgs != null)
 			{

@@ -78,12 +78,19 @@ namespace Statistica.ProcessHelper
 					Thread stdOutThread = CreateOuputRedirectionThread( hChildOutputReadStdRedirect, StdOutWriter, "StdOutRedirector" );
 					Thread stdErrThread = CreateOuputRedirectionThread( hChildOutputReadStdErrRedirect, StdErrWriter, "StdErrRedirector" );
 
-					Process process = CreateProcess( hJob, hChildOutputWriteStdRedirect, hChildOutputWriteStdErrRedirect, desktop.Name );
-					// Our copies of the write ends must close once the child holds its own;
-					// otherwise ReadLine never reaches end of stream and the Joins below never
-					// return.
-					hChildOutputWriteStdRedirect.Close();
-					hChildOutputWriteStdErrRedirect.Close();
+					Process process;
+					try
+					{
+						process = CreateProcess( hJob, hChildOutputWriteStdRedirect, hChildOutputWriteStdErrRedirect, desktop.Name );
+					}
+					finally
+					{
+						// Our copies of the write ends must close once the child holds its own,
+						// or when creating it fails; otherwise ReadLine never reaches end of
+						// stream and the reader threads never end.
+						hChildOutputWriteStdRedirect.Close();
+						hChildOutputWriteStdErrRedirect.Close();
+					}
 
 					process.WaitForExit();
 

@@ -29,7 +29,7 @@ namespace SparkEngine
 
                 // these will be set each time a node is opened so it should be safe to assume if the guids
                 // are missing when the node closes -- then delete the server sessions res directory
-                if (dictionary.Exists(SPARK_NODE_GUIDS) || string.IsNullOrWhiteSpace(dictionary[SPARK_NODE_GUIDS]))
+                if (dictionary.Exists(SPARK_NODE_GUIDS) && string.IsNullOrWhiteSpace(dictionary[SPARK_NODE_GUIDS]))
                 {
                     dictionary.Remove(SPARK_NODE_GUIDS);
                 }

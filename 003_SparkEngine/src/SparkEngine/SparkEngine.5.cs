@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -144,7 +145,7 @@ namespace SparkEngine
                     {
                         // Other value types are tried as numbers first, so a value whose text
                         // parses as a double is written without quotes.
-                        if (double.TryParse(p.Value.ToString(), out double dblValue))
+                        if (double.TryParse(Convert.ToString(p.Value, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out double dblValue))
                         {
                             defVal = defNumeric;
                             oVal = dblValue;
@@ -165,7 +166,7 @@ namespace SparkEngine
 
                     // defVal carries over from the previous iteration and is never reset, so every
                     // branch that reaches here must set it first.
-                    string sDecl = string.Format(defVal, p.Key, oVal);
+                    string sDecl = string.Format(CultureInfo.InvariantCulture, defVal, p.Key, oVal);
                     sbWriter.Append(sDecl);
                 }
             }

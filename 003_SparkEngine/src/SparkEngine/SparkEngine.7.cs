@@ -126,7 +126,7 @@ namespace SparkEngine
                     }
                     else if (s.get_VariableType(j) == STATISTICA.VariableType.scText || s.get_NumberOfTextLabels(j)>0)
                     {
-                        val = "\"" + EscapeScalaString(val) + "\"";
+                        val = "\"" + EscapeScalaString(val).Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t") + "\"";
                     }
                     sb.Append("\"" + j + "\":" + val + ",");
                 }

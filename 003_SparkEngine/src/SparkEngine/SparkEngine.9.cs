@@ -121,7 +121,7 @@ namespace SparkEngine
                 {
                     // Unlike the upstream list, this map takes every connected node whether or not
                     // its connection is enabled.
-                    parentDataMap.Add("(\"" + node.Name + "\",  -> Node" + node.Id + ".@staOut)");
+                    parentDataMap.Add("(\"" + node.Name + "\" -> Node" + node.Id + ".@staOut)");
                 }
                 sCode = sCode.Replace("@ParentDataMap", string.Join(", ", parentDataMap));
                 sCode = sCode.Replace("@separator", OUTPUT_SEPARATOR);

@@ -198,7 +198,7 @@ namespace AlreRen.DataMinerNodes.View.HDFS
             }
             foreach (TreeViewItem item in treeItems)
             {
-                if (string.Compare(item.Header.ToString(), astrItems[idx]) == 0)
+                if (item != null && string.Compare(item.Header.ToString(), astrItems[idx]) == 0)
                 {
                     item.IsSelected = true;
                     item.IsExpanded = true;

@@ -101,7 +101,7 @@ namespace AlreRen.DataMinerNodes.View.Nodes.DataPreparation.InDBDataPreparation
             for (int i = 0; i < SortedVars.Items.Count; ++i)
             {
                 ListViewItem item = GetListViewItem(i);
-                if (IsMouseOverTarget(item, getPosition))
+                if (item != null && IsMouseOverTarget(item, getPosition))
                 {
                     index = i;
                     break;

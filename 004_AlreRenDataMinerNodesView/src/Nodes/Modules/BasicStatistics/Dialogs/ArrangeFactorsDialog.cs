@@ -70,8 +70,8 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
 
 
         /// <summary>
-        /// Fills the first list with every name. The selection is set while adding the first item;
-        /// a requested index past that single item leaves the list without a selection.
+        /// Fills the first list with every name. The selection is set once the last item is added;
+        /// a requested index past the last item leaves the list without a selection.
         /// </summary>
         public void LoadFirstListVars(int m_selectedItem)
         {
@@ -81,7 +81,7 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
                     {
                         ListBox1.Items.Add(m_VNames[i]);
 
-                        if (i==0)
+                        if (i == m_VNames.Length - 1)
                         {
                             if (m_selectedItem >= 0)
                                 ListBox1.SelectedIndex = m_selectedItem;

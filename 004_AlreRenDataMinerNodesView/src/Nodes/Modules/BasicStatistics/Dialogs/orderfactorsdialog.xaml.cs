@@ -175,7 +175,8 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
 
         private void SortSel_Button_Click(object sender, RoutedEventArgs e)
         {
-            this.ListBox2.Items.SortDescriptions.Add(new SortDescription("Content", ListSortDirection.Descending));
+            this.ListBox2.Items.SortDescriptions.Clear();
+            this.ListBox2.Items.SortDescriptions.Add(new SortDescription("", ListSortDirection.Descending));
         }
 
         private void OK_Button_Click(object sender, RoutedEventArgs e)

@@ -87,6 +87,9 @@ namespace AlreRen.DataMinerNodes.View
                     if (tvi != null)
                     {
                         TreeViewHelper.SelectItem(sheet._TreeView, tvi);
+                        // SelectItem finds nothing before the tree is laid out (no containers yet),
+                        // so the node, which is its own container, is also selected directly.
+                        tvi.IsSelected = true;
                     }
                 }
             }
@@ -291,6 +294,10 @@ namespace AlreRen.DataMinerNodes.View
                     }
                 }
 
+            }
+            else if (!string.IsNullOrEmpty(SelectedItem))
+            {
+                OnSelectedItemValueChanged(this, new DependencyPropertyChangedEventArgs(SelectedItemProperty, null, SelectedItem));
             }
 
             this.LayoutUpdated += PropertySheet_LayoutUpdated;

@@ -74,10 +74,10 @@ namespace AlreRen.DataMinerNodes.View
         public static object ItemFromContainer(this TreeView treeView, TreeViewItem container)
         {
             // ItemFromContainer returns the data item. The cast only works when the items are
-            // themselves TreeViewItems, as in PropertySheet; other item types throw here.
+            // themselves TreeViewItems, as in PropertySheet; other results fall through to the nested search.
             TreeViewItem containerThatMightContainItem =
-                (TreeViewItem)treeView.ItemContainerGenerator.
-                ItemFromContainer(container);
+                treeView.ItemContainerGenerator.
+                ItemFromContainer(container) as TreeViewItem;
 
             if (containerThatMightContainItem != null)
                 return containerThatMightContainItem;
@@ -105,8 +105,8 @@ namespace AlreRen.DataMinerNodes.View
                     return null;
 
                 TreeViewItem containerThatMightContainItem =
-                    (TreeViewItem)parentContainer.ItemContainerGenerator.
-                    ItemFromContainer(container);
+                    parentContainer.ItemContainerGenerator.
+                    ItemFromContainer(container) as TreeViewItem;
 
                 if (containerThatMightContainItem != null)
                     return containerThatMightContainItem;

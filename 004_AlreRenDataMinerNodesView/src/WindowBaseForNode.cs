@@ -342,17 +342,15 @@ namespace AlreRen.DataMinerNodes.View
 
         private void WalkThroughPropertyPage(DependencyObject propertypage, ref string outText)
         {
-            // An element with no children is never reported, and a reportable element is written
-            // once per child.
-            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(propertypage); i++)
+            // A reportable element is written once; other elements are walked through their
+            // children.
+            string ret = DependencyObjectOutput(propertypage);
+            if (ret != null && ret.Length > 0)
+                outText += ret + "\r\n";
+            else
             {
-                string ret = DependencyObjectOutput(propertypage);
-                if (ret != null && ret.Length > 0)
-                    outText += ret + "\r\n";
-                else
-                {
+                for (int i = 0; i < VisualTreeHelper.GetChildrenCount(propertypage); i++)
                     WalkThroughPropertyPage(VisualTreeHelper.GetChild(propertypage, i), ref outText);
-                }
             }
         }
 
@@ -362,7 +360,6 @@ namespace AlreRen.DataMinerNodes.View
         /// </summary>
         private void WalkThroughAllValues(DependencyObject obj, ref PropertySheet ps,ref ArrayList listofPropertyPages, ref string outText)
         {
-            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
             {
                 string ret = DependencyObjectOutput(obj);
                 if (ret != null && ret.Length > 0)
@@ -377,7 +374,7 @@ namespace AlreRen.DataMinerNodes.View
                         if (ps != null)
                         {
                             listofPropertyPages.Add(obj);
-                            continue;
+                            return;
                         }                      
                     }
                     if(obj.GetType()==typeof(PropertySheet))
@@ -385,7 +382,8 @@ namespace AlreRen.DataMinerNodes.View
                         ps = obj as PropertySheet;
                     }
 
-                    WalkThroughAllValues(VisualTreeHelper.GetChild(obj, i), ref ps, ref listofPropertyPages, ref outText);
+                    for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
+                        WalkThroughAllValues(VisualTreeHelper.GetChild(obj, i), ref ps, ref listofPropertyPages, ref outText);
                 }
             }
         }

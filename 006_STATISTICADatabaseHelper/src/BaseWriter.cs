@@ -112,7 +112,7 @@ namespace STATISTICA.DatabaseHelper
         public static bool IsSTATime(string strVaribleFormat)
         {
             strVaribleFormat = strVaribleFormat.ToUpper();
-            return (strVaribleFormat.Contains("HH") || strVaribleFormat.Contains("H:M") || strVaribleFormat.ToUpper() == "[WINDOW TIME FORMAT" || strVaribleFormat == "[WINDOW DATE FORMAT]" || strVaribleFormat == "[WINDOW DATETIME FORMAT]");
+            return (strVaribleFormat.Contains("HH") || strVaribleFormat.Contains("H:M") || strVaribleFormat.ToUpper() == "[WINDOW TIME FORMAT]" || strVaribleFormat == "[WINDOW DATE FORMAT]" || strVaribleFormat == "[WINDOW DATETIME FORMAT]");
         }
     }
 }

@@ -98,6 +98,8 @@ namespace STATISTICA.DatabaseHelper
 		{
 			string strTempFile;
 			string strConnect;
+			OleDbConnection objSpreadsheet = null;
+			OleDbDataReader objData = null;
 			strTempFile = "";
 			try
 			{
@@ -133,8 +135,6 @@ namespace STATISTICA.DatabaseHelper
 				{
 					throw new Exception(m_oResources.GetString("ID_DatabaseHelper_SpreadsheetCopyFailure"));
 				}
-				OleDbConnection objSpreadsheet;
-				OleDbDataReader objData;
 				try
 				{
 					bool bUseExcelJulian = sprSource.Application.Option.Spreadsheet.UseExcelJulianDate;
@@ -175,6 +175,14 @@ namespace STATISTICA.DatabaseHelper
 			}
 			finally
 			{
+				if (objData != null)
+				{
+					objData.Close();
+				}
+				if (objSpreadsheet != null)
+				{
+					objSpreadsheet.Dispose();
+				}
 				if (File.Exists(strTempFile))
 				{
 					File.Delete(strTempFile);
@@ -528,9 +536,9 @@ namespace STATISTICA.DatabaseHelper
 				// Cuts the trailing ",trim(:" (seven characters) left by the loop; for two
 				// variables "(trim(:V1),trim(:V2),trim(:" becomes "(trim(:V1),trim(:V2))".
 				strLayout = strLayout.Substring(0, strLayout.Length - 7) + ")";
-				strExecute += strDML + "\n" + ".dml label " + strTableName + "_insert; \n" + "insert into " + strTableName + strInsert + "\n" + "values " + strLayout + "; \n\n" + ".import infile " + strData + "\n" + "format vartext '09'XC \n" + "layout " + strTableName + "_layout \n" + "apply " + strTableName + "_insert; \n\n" + ".end mload; \n" + ".logoff; ";
+				strExecute += strDML + "\n" + ".dml label " + strTableName + "_insert; \n" + "insert into " + strTableName + strInsert + "\n" + "values " + strLayout + "; \n\n" + ".import infile \"" + strData + "\"\n" + "format vartext '09'XC \n" + "layout " + strTableName + "_layout \n" + "apply " + strTableName + "_insert; \n\n" + ".end mload; \n" + ".logoff; ";
 				File.WriteAllText(strScript, strExecute);
-				strInsert = "/c mload < " + strScript + " > " + strLog;
+				strInsert = "/c mload < \"" + strScript + "\" > \"" + strLog + "\"";
 				try
 				{
 					var pInfo = new ProcessStartInfo

@@ -137,7 +137,7 @@ namespace STATISTICA.DatabaseHelper
         /// <summary>
         /// Rewrites the cached names in place, so calling it twice applies formatting twice.
         /// Duplicates are compared case-insensitively, and later copies get 2, 3, and so on, for
-        /// example A, a, A become A, a2, A3. Suffixes are appended after the closing delimiter.
+        /// example A, a, A become A, a2, A3. Suffixes go before the closing delimiter, if there is one.
         /// </summary>
         public string[] GetUniqueVarNames(bool bEnsureUniqueNames)
         {
@@ -156,7 +156,7 @@ namespace STATISTICA.DatabaseHelper
                     {
                         if (m_spInfo.strVarNames[i].ToUpper() == m_spInfo.strVarNames[j].ToUpper())
                         {
-                            m_spInfo.strVarNames[j] += iSuffix.ToString();
+                            m_spInfo.strVarNames[j] = m_spInfo.strVarNames[j].Insert(m_spInfo.strVarNames[j].Length - (m_RDelimiter ?? "").Length, iSuffix.ToString());
                             iSuffix += 1;
                         }
                     }
@@ -444,7 +444,7 @@ namespace STATISTICA.DatabaseHelper
                 bTextColumns = new bool[iEndVar - iStartVar + 1];
 
                 // figure out if we got a date column.
-                for (int i = iStartVar - 1; i < iEndVar; i++)
+                for (int i = 0; i < iEndVar - iStartVar + 1; i++)
                 {
                     if (bLabelsAsText && (iTextLabelCounts[i] > 0))
                     {

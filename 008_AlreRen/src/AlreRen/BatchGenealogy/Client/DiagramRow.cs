@@ -41,6 +41,7 @@ namespace AlreRen.BatchGenealogy.Client
 			}
 
 			_Groups.Clear();
+			this.ColumnDefinitions.Clear();
 		}
 
 		/// <summary>

@@ -73,7 +73,8 @@ namespace AlreRen.BatchGenealogy.Client
 			l.FontSize = FontHeight;
 			l.Margin = _CellMargin;
 			l.FontFamily = _FontFamily;
-			l.Content = s;
+			// Doubling underscores keeps the Label from treating them as access-key markers.
+			l.Content = s == null ? null : s.Replace("_", "__");
 			l.SetValue(Grid.RowProperty, row);
 			l.SetValue(Grid.ColumnProperty, col);
 			this.Children.Add(l);

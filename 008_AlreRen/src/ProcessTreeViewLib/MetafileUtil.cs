@@ -30,6 +30,8 @@ namespace ProcessTreeViewLib
 				systemDrawingBitmap = MakeSystemDrawingBitmap(wpfBitmap);
 				metafileStream = MakeMetafileStream(systemDrawingBitmap);
 				dataObj.SetData(DataFormats.EnhancedMetafile, metafileStream);
+				// The data object now holds the stream, so it must stay open.
+				metafileStream = null;
 			}
 			catch
 			{}

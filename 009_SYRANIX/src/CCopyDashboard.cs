@@ -93,7 +93,7 @@ namespace SYRANIX
                             if (m_SourceItems.Contains(currentRowItem.Object))
                             {
                                 Found = true;
-                                break;
+                                continue;
                             }
                             if (!Found)
                             {

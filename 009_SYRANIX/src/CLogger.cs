@@ -129,7 +129,7 @@ public CLogger(ImageList oImageList = null)
 
     public string get_LogItemObject(int index)
     {
-      return Conversions.ToString(m_LogItems[index]);
+      return ((CLogItem) m_LogItems[index]).Item;
     }
 
     public string get_LogItemType(int Index)

@@ -1166,6 +1166,8 @@ namespace SYRANIX
             {
                 if (fProgress != null)
                     fProgress.Close();
+                if (fMain == null)
+                    throw new Exception(My.Resources.Resources.str205 + "\r\n\r\n" + ex.Message);
                 fMain.Cursor = Cursors.Default;
                 Interaction.MsgBox(My.Resources.Resources.str205 + "\r\n\r\n" + ex.Message, MsgBoxStyle.OkOnly);
                 Information.Err().Clear();
@@ -1915,7 +1917,7 @@ namespace SYRANIX
                 StdProfileSequencesToDelete.Add(oItem, modSupport.GetObjectKey(oItem));
             else if (sType == "ExternalProfile")
                 ExtProfilesToDelete.Add(oItem, modSupport.GetObjectKey(oItem));
-            else if (sType == "Monitor")
+            else if (sType == "Monitor" && !MonitorsToDelete.Contains(modSupport.GetObjectKey(oItem)))
                 MonitorsToDelete.Add(oItem, modSupport.GetObjectKey(oItem));
             else if (sType == "OutputMonitor")
                 OutputMonitorsToDelete.Add(oItem, modSupport.GetObjectKey(oItem));

@@ -601,6 +601,7 @@ internal class frmReport : Form
 						// This must be false, or the per-cell bold font and red colour set below
 						// would be ignored.
 						listViewItem.UseItemStyleForSubItems = false;
+						listViewItem.Tag = i;
 						// The Description cell goes at index 1 and the Severity cell at index 2.
 						// Each write updates the cell if it exists and inserts it if not, so the
 						// index is always valid.
@@ -805,11 +806,11 @@ internal class frmReport : Form
 
 	private void ListView1_Click(object sender, EventArgs e)
 	{
-		// The logger is 1-based, so a list index of n maps to logger entry n+1. The click acts on
+		// Each row's Tag holds its 1-based logger entry index. The click acts on
 		// the hovered row tracked by RefreshItem, not on the selection.
-		if (m_pItem != null && Operators.CompareString(m_Logger.get_ExtendedInfo(checked(m_pItem.Index + 1)), "", TextCompare: true) != 0)
+		if (m_pItem != null && Operators.CompareString(m_Logger.get_ExtendedInfo((int)m_pItem.Tag), "", TextCompare: true) != 0)
 		{
-			Interaction.MsgBox(m_Logger.get_ExtendedInfo(checked(m_pItem.Index + 1)), MsgBoxStyle.Information, null);
+			Interaction.MsgBox(m_Logger.get_ExtendedInfo((int)m_pItem.Tag), MsgBoxStyle.Information, null);
 		}
 	}
 
@@ -825,7 +826,7 @@ internal class frmReport : Form
 		{
 			ListView1.Cursor = Cursors.Default;
 		}
-		else if (Operators.CompareString(m_Logger.get_ExtendedInfo(checked(itemAt.Index + 1)), "", TextCompare: true) != 0)
+		else if (Operators.CompareString(m_Logger.get_ExtendedInfo((int)itemAt.Tag), "", TextCompare: true) != 0)
 		{
 			ListView1.Cursor = Cursors.Hand;
 		}

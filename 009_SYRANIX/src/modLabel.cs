@@ -58,6 +58,7 @@ namespace SYRANIX
 							if (! sourceItems.Contains(extConn))
 							{
 								oLogger.AddToLog(SYRANIX.My.Resources.Resources.str183 + " " + extConn.Name, CLogger.eLOG_LEVEL.LOG_LEVEL_ERROR);
+								return false;
 							}
 						}
 				}

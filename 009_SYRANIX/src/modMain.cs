@@ -399,14 +399,15 @@ namespace SYRANIX
                     Console.WriteLine(log.GetLogText());
                 }
 
-                // Environment.Exit still runs the finally block below, so the analysis application
-                // is shut down on every exit path from here.
+                // The exit code is set and Main returns, so the finally block below runs and the
+                // analysis application is shut down on every exit path from here.
                 if (copied)
-                    Environment.Exit(0);
+                    Environment.ExitCode = 0;
                 else
                 {
-                    Environment.Exit(-1);
+                    Environment.ExitCode = -1;
                 }
+                return;
             }
             catch (Exception ex)
             {
@@ -443,7 +444,7 @@ namespace SYRANIX
 
                 // Every exception reaching this point exits with -1, including connection, lookup
                 // and validation errors.
-                Environment.Exit(-1);
+                Environment.ExitCode = -1;
                 ProjectData.ClearProjectError();
             }
             finally

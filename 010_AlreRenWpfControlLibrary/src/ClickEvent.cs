@@ -129,8 +129,8 @@ namespace AlreRen.WpfControlLibrary
       }
     }
     /// <summary>
-    /// This also fires on the first press of every double click and on shift+click, so an element
-    /// with single, double and shift commands runs the single command before the others.
+    /// This also fires on the first press of every double click, so an element with single and
+    /// double commands runs the single command first; shift+click is left to a shift-click command.
     /// </summary>
     private static void SingleClickHandlePreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs mouseEventArgs)
     {
@@ -142,6 +142,10 @@ namespace AlreRen.WpfControlLibrary
           if (uiElement != null)
           {
             ICommand cmd = GetSingleClickCommand(uiElement);
+            if ((Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift)) && GetShiftClickCommand(uiElement) != null)
+            {
+              return;
+            }
             object parameter = GetCommandParameter(uiElement);
             if (cmd != null && cmd.CanExecute(parameter))
             {

@@ -56,6 +56,8 @@ namespace AlreRen.WpfControlLibrary
                 generator.Emit(OpCodes.Ldloc, arrayBuilder);
                 generator.Emit(OpCodes.Ldc_I4, i);
                 generator.Emit(OpCodes.Ldarg, i);
+                if (paramInfo[i - 1].ParameterType.IsValueType)
+                    generator.Emit(OpCodes.Box, paramInfo[i - 1].ParameterType);
                 generator.Emit(OpCodes.Stelem_Ref);
             }
 

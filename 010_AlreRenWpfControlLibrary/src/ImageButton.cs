@@ -62,8 +62,8 @@ namespace AlreRen.WpfControlLibrary
                 _Image.Source = ImageSource;
             }
 
-            // Clicking the inner _Button runs this control's Command, so Command must be set
-            // before the first click.
+            // Clicking the inner _Button runs this control's Command when one is set and it can
+            // execute.
             Button button = GetTemplateChild("_Button") as Button;
             button.Click += new RoutedEventHandler(Button_Click);
             // The inner button takes the image's explicit Height, which is NaN when no height has
@@ -79,7 +79,8 @@ namespace AlreRen.WpfControlLibrary
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            if (sender is DependencyObject && sender is UIElement)
+            if (sender is DependencyObject && sender is UIElement &&
+                Command != null && Command.CanExecute(CommandParameter))
                 Command.Execute(CommandParameter);
         }
 

@@ -12,10 +12,9 @@ namespace AlreRen.WpfControlLibrary
     public class ListBoxWithCommand : ListBox, ICommandSource
     {
         /// <summary>
-        /// Static, so all instances share it and it holds only the handler from the most recent
-        /// AddCommand call.
+        /// Per instance, so it keeps this list's handler alive while the command holds it weakly.
         /// </summary>
-        private static EventHandler canExecuteChangedHandler;
+        private EventHandler canExecuteChangedHandler;
 
         public ICommand Command
         {

@@ -435,11 +435,11 @@ namespace AlreRen.DataMinerNodes.Support
                                              );
                         break;
                     default:
-                        // With no synonym list, the built-in language analyzer is used as is. A
-                        // synonym list needs a custom chain, because a synonym filter cannot be
-                        // added to the built-in analyzer, so SetAnalyzerTemplate builds that chain
-                        // instead.
-                        if (descriptor.SynonymList == null)
+                        // With no synonym list, the built-in language analyzer is used as is, except
+                        // for lithuanian, which GetLanguage cannot map. A synonym list needs a custom
+                        // chain, because a synonym filter cannot be added to the built-in analyzer,
+                        // so SetAnalyzerTemplate builds that chain instead.
+                        if (descriptor.SynonymList == null && descriptor.AnalyzerName != "lithuanian")
                             retVal.Settings(s => s
                                                 .NumberOfShards(1)
                                                 .NumberOfReplicas(0)

@@ -159,11 +159,11 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             catch (System.Exception ex)
                             {
                                 MessageBox.Show(ex.Message + " " + lVars[j].m_sLabel);
-                                // After an exception, the added candidate is removed only when
-                                // iPred > 0. With iPred == 0 the candidate stays in sCont and is
-                                // not removed later. Processing continues, because bFault is not
+                                // After an exception, the added candidate is removed here only
+                                // when iPred == 0. With iPred > 0 it is removed at the top of the
+                                // next iteration. Processing continues, because bFault is not
                                 // set here.
-                                if (iPred > 0)
+                                if (iPred == 0)
                                 {
                                     sCont.RemoveAt(sCont.Count - 1);
                                 }
@@ -186,7 +186,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 }
                 if (lMarVars != null && lMarVars.Count > 0 && !bFault)
                 {
-                    for (int j = 0; j < lMarVars.Count; j++)
+                    for (int j = 0; j < lMarVars.Count && !bFault; j++)
                     {
                         sExp = "Fail";
                         if (!Parameters.StopProcess)
@@ -267,7 +267,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             catch (System.Exception ex)
                             {
                                 MessageBox.Show(ex.Message + " " + lMarVars[j].m_sLabel);
-                                if (iPred > 0)
+                                if (iPred == 0)
                                 {
                                     sCont.RemoveAt(sCont.Count - 1);
                                 }
@@ -391,8 +391,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         });
                 }
 
-                // PBdailog.Close is called from the worker thread.
-                PBdailog.Close();
+                // PBdailog.Close is called on the window's own thread.
+                PBdailog.Dispatcher.Invoke(
+                    DispatcherPriority.Normal,
+                    (ThreadStart)delegate
+                    {
+                        PBdailog.Close();
+                    });
                 Parameters.Dispatcher.Invoke(
                      DispatcherPriority.Normal,
                      (ThreadStart)delegate

@@ -137,7 +137,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message + " " + maCont[i]);
-                    sCont.RemoveAt(sCont.Count - 1);//removeAt
+                    if (bFault)
+                        sCont.RemoveAt(sCont.Count - 1);//removeAt
                     bFault = false;
                 }
                 if (bFault)
@@ -249,7 +250,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message + " " + maCat[i]);
-                    sCat.RemoveAt(sCat.Count - 1);//removeAt
+                    if (bFault)
+                        sCat.RemoveAt(sCat.Count - 1);//removeAt
                     bFault = false;
                 }
                 if (bFault)

@@ -148,25 +148,27 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models {
                             try {
                                 object oKey = "SomersD";
                                 object oOption = null;
-                                ssKfold.set_Value(iFold, k, aDict.Get(ref oKey, ref oOption));
-                                ssKfold.set_Value(iFold, ++k, dlgResult.GetHoldOutSomersD());
+                                ssKfold.set_Value(iFold, k++, aDict.Get(ref oKey, ref oOption));
+                                ssKfold.set_Value(iFold, k, dlgResult.GetHoldOutSomersD());
                             } catch {
                             }
 
+                            k++;
                             try {
                                 object oKey = "ObservedRate";
                                 object oOption = null;
                                 object dResult = aDict.Get(ref oKey, ref oOption);
-                                ssKfold.set_Value(iFold, ++k, dResult);
+                                ssKfold.set_Value(iFold, k, dResult);
                                 dObsrv = Convert.ToDouble(dResult);
                             } catch {
                             }
 
+                            k++;
                             try {
                                 object oKey = "PredictedRate";
                                 object oOption = null;
                                 object dResult = aDict.Get(ref oKey, ref oOption);
-                                ssKfold.set_Value(iFold, ++k, dResult);
+                                ssKfold.set_Value(iFold, k, dResult);
                                 // The difference is observed minus predicted: 0.12 - 0.10 gives
                                 // 0.02. If the predicted rate is missing, the difference equals
                                 // the observed rate.

@@ -207,12 +207,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             object dfResult = null;
                             // Failures of the dictionary lookup are swallowed, so a missing entry
                             // does not stop the replica.
+                            int StdErrPosition = OffsetNamesResult++;
                             try
                             {
                                 dfResult = "SSEST";
                                 object strResult = null;
                                 dfResult = Dict.Get(ref dfResult, ref strResult);
-                                ssKfold.set_Value(j, OffsetNamesResult++, dfResult);
+                                ssKfold.set_Value(j, StdErrPosition, dfResult);
                             }
                             catch { }
                             // F statistic
@@ -403,6 +404,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             // If the error cannot be read, the missing-data value is written
                             // instead.
                             double AverageSquareError = Funcs.GetDefaultMD();
+                            double AverageSquareErrorTest = Funcs.GetDefaultMD();
                             try
                             {
                                 object ObjectResult = oResult.AverageSquaredErrorTrainData();
@@ -412,15 +414,15 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                     // final model is at NumberOfTreesForModel - 1.
                                     AverageSquareError = Convert.ToDouble(((System.Collections.IEnumerable)ObjectResult).Cast<object>().ToArray()[oResult.NumberOfTreesForModel - 1]);
                                 }
-                                ssKfold.set_Value(j, OffsetNamesResult++, AverageSquareError);
                                 ObjectResult = oResult.AverageSquaredErrorTestData();
                                 if (ObjectResult != null)
                                 {
-                                    AverageSquareError = Convert.ToDouble(((System.Collections.IEnumerable)ObjectResult).Cast<object>().ToArray()[oResult.NumberOfTreesForModel - 1]);
+                                    AverageSquareErrorTest = Convert.ToDouble(((System.Collections.IEnumerable)ObjectResult).Cast<object>().ToArray()[oResult.NumberOfTreesForModel - 1]);
                                 }
-                                ssKfold.set_Value(j, OffsetNamesResult++, AverageSquareError);
                             }
                             catch { }
+                            ssKfold.set_Value(j, OffsetNamesResult++, AverageSquareError);
+                            ssKfold.set_Value(j, OffsetNamesResult++, AverageSquareErrorTest);
                         }
                         // Only the first risk-estimate sheet is used. Its first row gives the
                         // estimate and its standard error.

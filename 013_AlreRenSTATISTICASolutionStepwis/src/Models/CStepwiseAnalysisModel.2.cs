@@ -360,7 +360,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         {
                             ModelSummarySpreadsheet.AddCases(ModelSummarySpreadsheet.NumberOfCases, i.NumberOfCases - ModelSummarySpreadsheet.NumberOfCases);
                         }
-                        else
+                        else if (ModelSummarySpreadsheet.NumberOfCases > i.NumberOfCases)
                         {
                             ModelSummarySpreadsheet.DeleteCases(i.NumberOfCases + 1, ModelSummarySpreadsheet.NumberOfCases);
                         }
@@ -373,8 +373,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         ModelSummarySpreadsheet.AddCases(ModelSummarySpreadsheet.NumberOfCases, i.NumberOfCases);
                     }
                     ModelSummarySpreadsheet.set_CaseHeight(ModelSummarySpreadsheet.NumberOfCases, 0.02);
-                    // Rows 2 through N-1 of the effects summary are copied into column 2 onward,
-                    // starting at iLast.
+                    // Rows 2 through N of the effects summary (GetData takes a start and a count)
+                    // are copied into column 2 onward, starting at iLast.
                     ModelSummarySpreadsheet.SetData(iLast, 2, i.GetData(2, i.NumberOfCases - 1, 1, i.NumberOfVariables, true));
                     // Columns 5 to 7 take Somers' D, the KS statistic and the KS p-value, in the
                     // order in which dStat was filled.

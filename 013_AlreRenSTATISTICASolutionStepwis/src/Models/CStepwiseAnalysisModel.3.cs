@@ -53,9 +53,18 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             {
                 // Graphs and residuals are built only when the variable number changes, so a
                 // multi-level variable is computed once for all of its rows.
+                if ((!Parameters.IsDrillDownAvailable) && (iVar != o.m_iVarNo))
+                {
+                    if (!string.IsNullOrEmpty(o.m_sEffect))
+                    {
+                        iLev += 1;
+                    }
+                    iVar = o.m_iVarNo;
+                }
                 if ((Parameters.IsDrillDownAvailable) && (iVar != o.m_iVarNo))
                 {
                     //initialize values
+                    dResiduals = null;
                     sGrResPlot = null;
                     sGrResMPlot = null;
                     sGrHist = null;
@@ -434,9 +443,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         {
                             ModelSummarySpreadsheet.AddCases(ModelSummarySpreadsheet.NumberOfCases, dSS.NumberOfCases - ModelSummarySpreadsheet.NumberOfCases + 1);
                         }
-                        else
+                        else if (ModelSummarySpreadsheet.NumberOfCases > dSS.NumberOfCases + 1)
                         {
-                            ModelSummarySpreadsheet.DeleteCases(dSS.NumberOfCases + 1, ModelSummarySpreadsheet.NumberOfCases);
+                            ModelSummarySpreadsheet.DeleteCases(dSS.NumberOfCases + 2, ModelSummarySpreadsheet.NumberOfCases);
                         }
                     }
                     else

@@ -127,6 +127,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             // analysis lists them the same way.
                             while (k <= currentResult.NumberOfCases)
                             {
+                                int kStart = k;
                                 foreach (string continuousPredictor in sCont)
                                 {
                                     if (k > currentResult.NumberOfCases)
@@ -203,6 +204,10 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                     }
                                     nl++;
                                     j++;
+                                }
+                                if (k == kStart)
+                                {
+                                    break;
                                 }
                             }
                         }
@@ -321,9 +326,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         {
                             ModelSummarySpreadsheet.AddCases(ModelSummarySpreadsheet.NumberOfCases, 1);
                         }
-                        else
+                        else if (ModelSummarySpreadsheet.NumberOfCases > k + 1)
                         {
-                            ModelSummarySpreadsheet.DeleteCases(k + 1, ModelSummarySpreadsheet.NumberOfCases - k);
+                            ModelSummarySpreadsheet.DeleteCases(k + 2, ModelSummarySpreadsheet.NumberOfCases);
                         }
                     }
                     else

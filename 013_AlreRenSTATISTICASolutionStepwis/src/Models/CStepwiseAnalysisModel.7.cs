@@ -236,7 +236,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             ModelSummarySpreadsheet.AddCases(ModelSummarySpreadsheet.NumberOfCases,
                                                              VarCnt - ModelSummarySpreadsheet.NumberOfCases + 1);
                         }
-                        else
+                        else if(ModelSummarySpreadsheet.NumberOfCases > VarCnt + 1)
                         {
                             ModelSummarySpreadsheet.DeleteCases(VarCnt + 2, ModelSummarySpreadsheet.NumberOfCases);
                         }

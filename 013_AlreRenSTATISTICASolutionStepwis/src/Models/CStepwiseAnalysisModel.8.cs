@@ -567,14 +567,15 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                     sumResp = nrow * dbMSE / resp;
                                     ssJack.set_Value(iRow, iCol++, SSE + (2 * (df + 2) * sumResp) - (2 * sumResp * sumResp));
                                     ssJack.set_Value(iRow, iCol++, SSE + (df * Math.Log(nrow)));
-                                    // A missing SSEST entry is ignored, and then the AIC and SBC
-                                    // values move one column left.
+                                    // A missing SSEST entry leaves its cell empty; the AIC and SBC
+                                    // values keep their columns.
+                                    int iSeeCol = iCol++;
                                     try
                                     {
                                         object indOpt9 = "SSEST";
                                         object indOpt = null;
                                         var ssd4 = dic.Get(ref indOpt9, ref indOpt);
-                                        ssJack.set_Value(iRow, iCol++, ssd4);
+                                        ssJack.set_Value(iRow, iSeeCol, ssd4);
                                     }
                                     catch
                                     {
@@ -593,7 +594,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             }
             catch
             {
-                return;
+                throw;
             }
             finally
             {

@@ -97,6 +97,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
         private void GetBootstrapCI(MainViewModel Parameters, ref Spreadsheet ssKfold)
         {
+            SuspendLogging susp = null;
+            SuspendLogging susp1 = null;
             try
             {
                 Analysis kfoldAnalysis = Funcs.CreateAnalysisNoRecording(Parameters.App, AnalysisIdentifier.IDST_DESCRIPTIVESTATS, ssKfold);
@@ -136,7 +138,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 StaDocuments docs = dlgBas.Summary as StaDocuments;
 
                 Spreadsheet ss = new Spreadsheet();
-                SuspendLogging susp = new SuspendLogging(ss, "Creating result spreadsheet");
+                susp = new SuspendLogging(ss, "Creating result spreadsheet");
                 ss.Header.Value = String.Format("{0} {1} {2}", SMBResource.ID_BOOTSTRAP, (Parameters.LinearBootstrapPercentileCI) ? SMBResource.ID_PERCENTILE : SMBResource.ID_BIASCORRECTED, SMBResource.ID_CONFINTERVAL);
                 ss.InfoBox.Value = String.Format("{0} {1}", SMBResource.ID_BOOTSTRAP, SMBResource.ID_STATISTIC);
                 ss.set_VariableName(1, SMBResource.ID_ESTIMATE);
@@ -198,7 +200,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 // Only the first summary spreadsheet is processed.
                 foreach (Spreadsheet temp in docs)
                 {
-                    SuspendLogging susp1 = new SuspendLogging(temp, "Creating result spreadsheet");
+                    susp1 = new SuspendLogging(temp, "Creating result spreadsheet");
                     for (int V = 1; V <= temp.NumberOfCases; V++)
                     {
                         // Column 2 of the summary is the mean and column 1 is the valid N. The
@@ -367,6 +369,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         temp.DeleteVariables(10, 11);
                     }
                     susp1.ResumeLogging();
+                    susp1 = null;
                     break; ;
                 }
                 ss.AutoFitVariables(true, true, true);
@@ -384,12 +387,22 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     Parameters.App.RouteOutput2(ss, Parameters.StepwiseModelName, false, SMBResource.ID_MODELRESULTS, false, false, Type.Missing, Type.Missing).Visible = true;
                 }
                 susp.ResumeLogging();
+                susp = null;
 
                 GC.KeepAlive(kfoldAnalysis);
                 CleanupAnalysisObject(ref kfoldAnalysis);
             }
-            catch
+            catch (Exception ex)
             {
+                if (susp1 != null)
+                {
+                    susp1.ResumeLogging();
+                }
+                if (susp != null)
+                {
+                    susp.ResumeLogging();
+                }
+                System.Windows.MessageBox.Show(ex.Message);
             }
         }
         #endregion

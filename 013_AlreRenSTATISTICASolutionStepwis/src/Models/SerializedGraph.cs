@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Diagnostics;
 using System.Xml.Serialization;
+using System.Runtime.InteropServices;
 
 using AlreRen.STATISTICA.NET.Include.Support; //Helper
 
@@ -14,6 +15,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
     /// </summary>
     public class SerializedGraph
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
 
 
@@ -55,7 +58,17 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 			gbmp.Flush();   
             // Return the image as array of bytes
             if (bmp != null)
-                return GetImageBytes(System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+            {
+                IntPtr hBitmap = bmp.GetHbitmap();
+                try
+                {
+                    return GetImageBytes(System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
+            }
             else
                 return null;
        }

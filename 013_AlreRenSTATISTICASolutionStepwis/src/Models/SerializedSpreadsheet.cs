@@ -61,7 +61,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
       get {
         // Returns null when the text is empty; compression failures are traced and also yield
         // null.
-        byte[] source = new UTF8Encoding().GetBytes(SpreadsheetString);
+        string text = SpreadsheetString;
+        byte[] source = text == null ? null : new UTF8Encoding().GetBytes(text);
         if (source != null)
         {
           if (source.Length != 0)

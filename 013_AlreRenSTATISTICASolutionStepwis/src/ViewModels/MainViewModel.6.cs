@@ -84,7 +84,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
             NewViewModel.EnableMarginal = true;
             NewViewModel.ModelSummarySet = false;
             NewViewModel.m_sFileName = m_sFileName;
-            NewViewModel.ValidationCondition = GetValidationCondition(true);
+            NewViewModel.ValidationCondition = NewViewModel.GetValidationCondition(true);
 
             // Parameters stay editable only while at most one variable is in each of the stepwise
             // and marginal lists.
@@ -162,8 +162,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
                 try
                 {
 
-                    FileStream fs = new FileStream(m_sFileName, FileMode.Open, FileAccess.Read);
                     MainViewModel NewViewModel = null;
+                    using (FileStream fs = new FileStream(m_sFileName, FileMode.Open, FileAccess.Read))
+                    {
                     // Inside a data-mining workspace, the new view model is kept on the node so
                     // the node can drive it, and it inherits the result-delivery handler.
                     if (m_WorkspaceNode != null)
@@ -182,6 +183,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
                         {
                             return;
                         }
+                    }
                     }
                     Views.MainView v = (Views.MainView)sender;
                     if (m_WorkspaceNode == null)

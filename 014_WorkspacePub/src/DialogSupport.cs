@@ -704,8 +704,8 @@ namespace WorkspacePub
                 if (iVarListCount > 1 && string.IsNullOrEmpty(sRowFilter) == false)
                 {
                     iSrcPosns = (from s in sRowFilter.Split('|') select int.Parse(s)).ToArray();
-                    string[] sVarParts = sVariableToUse.Split('|');
-                    sVariableToUse = string.Join("|", from x in iSrcPosns select sVarParts[x - 1]);
+                    string[] sVarParts = (sVariableToUse ?? string.Empty).Split('|');
+                    sVariableToUse = string.Join("|", from x in iSrcPosns select (x <= sVarParts.Length ? sVarParts[x - 1] : ""));
                     iSelPosns = new int[iVarListCount];
                     for (int i = 1; i <= iVarListCount; i++) iSelPosns[iSrcPosns[i - 1] - 1] = i;
                 }

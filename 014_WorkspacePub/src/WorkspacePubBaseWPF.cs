@@ -287,6 +287,8 @@ namespace WorkspacePub
             if (madeAO)
             {
                 ReleaseAmorphicObject(m_WriteBackObj);
+                m_WriteBackObj = null;
+                ReleaseAmorphicObject(maoParams);
             }
             return success;
         }

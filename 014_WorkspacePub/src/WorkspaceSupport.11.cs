@@ -206,8 +206,8 @@ namespace WorkspacePub
                 RangeAttribute atrbRange = dpdObj.GetAttribute<RangeAttribute>(out bEditorFound);
                 if (bEditorFound)
                 {
-                    minValue = atrbRange.Minimum as double?;
-                    maxValue = atrbRange.Maximum as double?;
+                    minValue = atrbRange.Minimum is int ? (int)atrbRange.Minimum : atrbRange.Minimum as double?;
+                    maxValue = atrbRange.Maximum is int ? (int)atrbRange.Maximum : atrbRange.Maximum as double?;
                     // The double sentinels are handled the same way: double.MinValue and
                     // double.MaxValue become null.
                     if (minValue == double.MinValue)

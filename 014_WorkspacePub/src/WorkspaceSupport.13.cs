@@ -242,10 +242,10 @@ namespace WorkspacePub
                             }
                             else
                             {
-                                // The == operator on object compares references, so for other
-                                // types two boxed values are equal only when they are the same
-                                // instance.
-                                bIsSame = (aoOrigObj.FieldValues[sFieldName] == aoModifiedObj.FieldValues[sFieldName]);
+                                // object.Equals compares boxed values by their own Equals, so for
+                                // other types two equal values match even when they are different
+                                // instances.
+                                bIsSame = object.Equals(aoOrigObj.FieldValues[sFieldName], aoModifiedObj.FieldValues[sFieldName]);
                             }
 
                             if(!bIsSame)

@@ -255,7 +255,7 @@ namespace WorkspacePub
                             bNodeNotYetProcessed = false;
                             break;
                     }
-                    if (bNodeNotYetProcessed)
+                    if (bNodeNotYetProcessed || amorphicObj != null)
                     {
                         List<Attribute> typeAttribs = new List<Attribute>();
                         typeAttribs.Add(new PropertyOrderAttribute(nNodeOrdering++));

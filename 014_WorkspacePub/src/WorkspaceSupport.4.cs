@@ -56,7 +56,7 @@ namespace WorkspacePub
             // A tab is only opened when a group priority matches a TabNames key. Without this
             // default, groups with no _NEWTAB key would never open a tab and nothing would be
             // added.
-            if (TabNames.Count == 0 && GroupNames.Count > 0) // add default tab name to start of groups if necessary...
+            if (GroupNames.Count > 0 && !TabNames.ContainsKey(GroupNames.First().Key)) // add default tab name to start of groups if necessary...
                 TabNames.Add(GroupNames.First().Key, Resources.Default_SVB_TabName);
 
             string groupName = "", varName = "";

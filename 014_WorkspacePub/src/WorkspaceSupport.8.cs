@@ -372,9 +372,8 @@ namespace WorkspacePub
                     lAttrSub.Add(eaMask1);
                   }
 
-                  // The sub-object is attached only when the local destination already holds
-                  // fields.
-                  if (localAmObjDst.FieldValues.Count > 0)
+                  // The sub-object is attached only when it holds fields.
+                  if (amObjSubDst.FieldValues.Count > 0)
                   {
                     // Attach the AmorphicObject we created...  NOTE THAT WE WILL PUT IN AN EXPANDABLE
                     // ATTRIBUTE TO SIMPLY THE PROCESS OF A PROPERTY WITH AN OBJECT VALUE
@@ -749,7 +748,7 @@ namespace WorkspacePub
       //*****
       //* Deal with the aggregated fields if we had a backlog of such...
       //*****
-      if (aggFieldMap.Count > 0)
+      if (iCurrentDepth == 0 && aggFieldMap.Count > 0)
       {
         // Enumerate the remaining aggregated field handles...
         // The relevant fields are stuffed into a CustomMetaDataAttribute, so that a single

@@ -255,10 +255,10 @@ namespace WorkspacePub
                                             }
                                         }
                                     }
-                                    // This stack is passed without cloning, so the stored
-                                    // write-back info for a plain field is emptied by the write;
-                                    // an aggregated field gets a fresh stack instead.
-                                    WriteParameterToWPFNode(nodeObj, newValue, lstWbInfo, sKeyNow);
+                                    // A clone is passed, so the stored write-back info for a
+                                    // plain field stays intact for later writes; an aggregated
+                                    // field gets a fresh stack instead.
+                                    WriteParameterToWPFNode(nodeObj, newValue, lstWbInfo.Clone(), sKeyNow);
                                 }
                             }
                         }

@@ -239,8 +239,8 @@ namespace AlreRen
                 }
                 
                 DataGridViewColumn column = null;
-                // Only double, string and bool columns are mapped. Any other DataType leaves
-                // column null here.
+                // Double, string and bool columns are mapped explicitly. Any other DataType falls
+                // back to a text box column.
                 if (dataColumn.DataType == typeof(double) ||
                     dataColumn.DataType == typeof(string))
                 {
@@ -250,6 +250,11 @@ namespace AlreRen
                 else if (dataColumn.DataType == typeof(bool))
                 {
                     column = new DataGridViewCheckBoxColumn();
+                }
+
+                else
+                {
+                    column = new DataGridViewTextBoxColumn();
                 }
 
                 // have to assign column name for header
@@ -272,7 +277,10 @@ namespace AlreRen
         protected void SetupRowHeaders()
         {
             // add row size
-            m_Grid.Rows.Add(m_nDataRows);
+            if (m_nDataRows > 0)
+            {
+                m_Grid.Rows.Add(m_nDataRows);
+            }
 
             if (UseRowHeader == false)
             {

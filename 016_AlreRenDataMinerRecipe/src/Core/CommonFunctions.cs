@@ -448,9 +448,17 @@ namespace AlreRen.DataMinerRecipe.Core
             {
                 FileInfo fileinfo = new FileInfo(filenamewithpath);
                 fileinfo.MoveTo(pathtoworkingdirectory + "\\" + filename);
-                // If the second move fails, the file stays under the temporary name and the method
-                // reports it as in use.
-                fileinfo.MoveTo(filenamewithpath);
+                // If the second move fails, it is tried once more before the method reports the
+                // file as in use.
+                try
+                {
+                    fileinfo.MoveTo(filenamewithpath);
+                }
+                catch
+                {
+                    fileinfo.MoveTo(filenamewithpath);
+                    throw;
+                }
             }
             catch
             {
@@ -652,6 +660,11 @@ namespace AlreRen.DataMinerRecipe.Core
             if (x == null && y == null)
             {
                 return true;
+            }
+            else if (x == null)
+            {
+                // if x is null and y is not null but is empty then return true
+                return y.Length == 0;
             }
             else if (y == null)
             {

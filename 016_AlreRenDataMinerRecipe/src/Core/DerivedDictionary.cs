@@ -67,9 +67,9 @@ namespace AlreRen.DataMinerRecipe.Core
         {
             foreach (Object var in Dictionary.Values)
             {
-                // Values are compared by reference, so an equal but separate object, or a
-                // separately boxed value, is not found.
-                if (var == value)
+                // Values are compared with Equals, so an equal but separate object, or a
+                // separately boxed value, is found.
+                if (Object.Equals(var, value))
                     return true;
             }
 

@@ -220,6 +220,9 @@ namespace AlreRen.DataMinerRecipe.Core
                 }
                 catch {
 
+                    // A failed dialog call ends the loop with False instead of retrying.
+                    retvalue = STATISTICAFunctionsAddIn.False;
+                    bVariablesSelected = true;
                     //Re-enabling the window after variable selection dialog failed
                     Win32.EnableWindow(new IntPtr(pp.Application.Handle), true);
 
@@ -274,6 +277,8 @@ namespace AlreRen.DataMinerRecipe.Core
                 catch {
                     //Re-enabling the window after variable selection dialog failed
                     Win32.EnableWindow(new IntPtr(pp.Application.Handle), true);
+                    // A failed call is treated as a finished selection so the loop ends.
+                    result = STATISTICAFunctionsAddIn.False;
                 }
 
                 if (result == 0) {
@@ -1103,9 +1108,10 @@ namespace AlreRen.DataMinerRecipe.Core
 
                     int i = 1;
 
-                    // A match is closed but i still advances. If closing removes the document from
-                    // the collection, the next one shifts into slot i and is skipped on this pass.
+                    // A match is closed and i is held back when closing removes the document from
+                    // the collection, so the next one that shifts into slot i is checked as well.
                     while (i <= docs.Count) {
+                        int count = docs.Count;
                         try {
                             doc = (Spreadsheet)(docs[i]);
 
@@ -1125,6 +1131,8 @@ namespace AlreRen.DataMinerRecipe.Core
                                 }
                                 CommonFunctions.ReleaseComObject(ref doc);
                                 doc = null;
+                                if (docs.Count < count)
+                                    i--;
                             }
                         }
                         catch {
@@ -1163,6 +1171,7 @@ namespace AlreRen.DataMinerRecipe.Core
                     // Same scan as for spreadsheets, applied to open workbooks.
                     while (i <= docs.Count)
                     {
+                        int count = docs.Count;
                         try
                         {
                             doc = (Workbook)(docs[i]);
@@ -1178,6 +1187,8 @@ namespace AlreRen.DataMinerRecipe.Core
                                 }
                                 CommonFunctions.ReleaseComObject(ref doc);
                                 doc = null;
+                                if (docs.Count < count)
+                                    i--;
                             }
                         }
                         catch

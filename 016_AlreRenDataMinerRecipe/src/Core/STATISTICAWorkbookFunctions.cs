@@ -114,11 +114,12 @@ namespace AlreRen.DataMinerRecipe.Core
             // folder's next sibling.
             if (item.Type == STATISTICA.WorkbookItemType.wbitFolder)
             {
+                STATISTICA.WorkbookItem folder = item;
                 item = item.Child;
                 ExtractItemWithDictionaryId(ref item, ref outitem, option, itemtype, dictionaryid, value);
-                // The item is read after release here, so this usually throws, and the catch then
-                // ends the walk at this level.
-                try { CommonFunctions.ReleaseComObject(ref item); item = item.Next; }
+                if (outitem != null) { return; }
+                // Once the children are done, the walk goes on from the folder's next sibling.
+                try { CommonFunctions.ReleaseComObject(ref item); item = folder.Next; }
                 catch { item = null; }
             }
             if (item != null)
@@ -188,9 +189,10 @@ namespace AlreRen.DataMinerRecipe.Core
             if (item  == null)             { return; }
             if (item.Type == STATISTICA.WorkbookItemType.wbitFolder)
             {
+                STATISTICA.WorkbookItem folder = item;
                 item = item.Child;
                 ExtractItems(ref item, ref items, firstspreadsheetonly, option, itemtype);
-                try { CommonFunctions.ReleaseComObject(ref item); item = item.Next; }
+                try { CommonFunctions.ReleaseComObject(ref item); item = folder.Next; }
                 catch { item = null; }
             }
             if (item != null)
@@ -468,13 +470,10 @@ namespace AlreRen.DataMinerRecipe.Core
                         itemtobecopied = tempsib;
                     }
 
-                    //if temp child is not null change the starting folder to current folder
+                    //if temp child is not null copy the children into the new folder
                     if (tempchild != null)
                     {
-                        CommonFunctions.ReleaseComObject(ref desfolder);
-						if (temp != null) { desfolder = temp;}
-						placement = STATISTICA.WorkbookPlacement.atFirst;
-                        itemtobecopied = tempchild;
+						if (temp != null) { STASTISTICAWorkbookFunctions.Copy(ref destination, ref temp, ref tempchild, STATISTICA.WorkbookPlacement.atFirst); }
                     }
                     // Every failure is swallowed, so a copy can end partway through without any
                     // sign.

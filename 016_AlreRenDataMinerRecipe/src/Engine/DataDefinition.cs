@@ -80,7 +80,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 }
             }
 
-            if (bDataOpened) {
+            if (bDataOpened && oWhichType!=null) {
                 ((STATISTICA._Spreadsheet)oWhichType).Close(false, null);
                 CommonFunctions.ReleaseComObject(ref oWhichType);
             }
@@ -141,6 +141,10 @@ namespace AlreRen.DataMinerRecipe.Engine {
             if (OpenFileDialog(sDataFileName, false)) {
                 ReleaseWorkbook();
                 STATISTICA.Spreadsheet spr = OpenData(ProjectProperties.DataFileNameWithOriginalAccess, false, DataDefObj.DataFile.InputDataTypeForProject, DataDefObj.DataFile.DataInWorkbook);
+                if (spr==null) {
+                    ReleaseWorkbook();
+                    return false;
+                }
 
                 CreateDataSpreadsheet(ref spr);
 

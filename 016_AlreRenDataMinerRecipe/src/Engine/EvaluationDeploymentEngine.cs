@@ -187,7 +187,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 				if (workbookItem != null)
 				{
 					if (workbookOutput == null)
-						ProjectProperties.Project.ResultWorkbook.AddItemToWorkBook(ref workbookItem, WorkbookItemType.witGraph, item, ref parentNode, item + "-" + System.DateTime.Now.ToString(), true);
+						ProjectProperties.Project.ResultWorkbook.AddItemToWorkBook(ref workbookItem, WorkbookItemType.witSpreadsheet, item, ref parentNode, item + "-" + System.DateTime.Now.ToString(), true);
 					else
 					{
 						STATISTICA.WorkbookItem nextNode = workbookOutput.InsertObject(workbookItem, workbookOutput.Root.Child, WorkbookPlacement.wpBeforeTarget);

@@ -183,7 +183,8 @@ namespace AlreRen.DataMinerRecipe.Engine
                         File.Delete(dataminerworkspacename);
                 }
 
-                if (!IsProgressBarCanceled && !err)
+                // Without a base workbook (every model failed) there is nothing to merge or save.
+                if (!IsProgressBarCanceled && !err && doc1 != null)
                 {
                     ///merge logo images
                     if (listoflogofiles != null && listoflogofiles.Count > 0)
@@ -282,7 +283,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                 AddPMMLFilesToDictionary(listOfModels);
  
                 string datafilename = DataFileName;
-                if (iType != 0)
+                if (iType == 1 || iType == 3)
                 {
                     if (ProjectProperties.IsValidationSampleExists)
                         datafilename = ProjectProperties.DataFileName;

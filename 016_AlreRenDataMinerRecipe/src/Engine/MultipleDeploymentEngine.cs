@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerRecipe.Engine
 
                             modelpmml = selectedmodel.GlobalDictionary;
 
-                            string pmmlFile = "";
+                            string pmmlFile = null;
 
                             string pmml = null;
                             // Entries shorter than 10 characters don't count as model text. The
@@ -85,8 +85,8 @@ namespace AlreRen.DataMinerRecipe.Engine
                             // a file fails for every selected target.
                             if (!bCreateFile)
                                 throw new System.Exception("Multiple deployment PMMLForSelectedModel error");
-                            // pmmlFile starts as "" and is never set to null, so this check never
-                            // fires. A target with no usable entry still gets an empty file.
+                            // pmmlFile stays null when no entry is long enough, so a target with
+                            // no usable entry is rejected here.
                             if (pmmlFile == null)
                                 throw new System.Exception(AlreRen.DataMinerRecipe.View.ApplicationResource.ID_STATISTICA_Deployment_Error_NoPMMLForSelectedModel);
                             // The file name is model ID, model name and the target name with

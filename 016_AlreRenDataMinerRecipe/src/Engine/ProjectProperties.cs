@@ -945,9 +945,9 @@ namespace AlreRen.DataMinerRecipe.Engine
 		/// <param name="datafilename">Name of the data file as specified for Data source. This may be the edit box string.</param>
 		public void SetDataFileAccess(ProjectProperties pp, ref Model.DataDefinition dd, string datafilename)
 		{
-			// Initialization happens only while loading and when the named file is missing; every
-			// other call shows the "not a spreadsheet" message.
-			if (pp != null && pp.IsProjectLoading && !File.Exists(datafilename))
+			// Initialization happens while loading or when the named file exists; every other
+			// call shows the "not a spreadsheet" message.
+			if (pp != null && (pp.IsProjectLoading || File.Exists(datafilename)))
 			{
 				dd.DataFile.InitializeDataFile(ref pp);
 			}
@@ -989,18 +989,17 @@ namespace AlreRen.DataMinerRecipe.Engine
 				}
 				else
 				{
-					// Because current is passed by ref, a sibling search that finds nothing moves
-					// current to the last visited node, so the later child check starts from that
-					// node and not from the original one.
+					// Sibling and child searches use their own variables, so the child check
+					// starts from the original node.
 					if (current != null && current.NextSibling != null)
 					{
-						current = current.NextSibling;
-						FindNode(ref current, ref nodetosearch, ref referencetothenode);
+						NodeTag sibling = current.NextSibling;
+						FindNode(ref sibling, ref nodetosearch, ref referencetothenode);
 					}
 					if (current != null && current.FirstChild != null)
 					{
-						current = current.FirstChild;
-						FindNode(ref current, ref nodetosearch, ref referencetothenode);
+						NodeTag child = current.FirstChild;
+						FindNode(ref child, ref nodetosearch, ref referencetothenode);
 					}
 				}
 			}

@@ -340,7 +340,7 @@ namespace AlreRen.DataMinerRecipe.Engine
                                 Range ran = spr.get_CellsRange(j, 1, j, s);
                                 Format(ref ran, t.Format);
                             }
-                            if (t.Format.GetType() == typeof(HeaderRow))
+                            if (typeof(HeaderRow).Equals(t.Format))
                                 spr.set_CaseName(j, t.HeaderTitle);
                             else
                                 spr.set_CaseName(j, " ");

@@ -28,8 +28,8 @@ namespace AlreRen.DataMinerRecipe.Interfaces
     public void CreateProjectFromByteArray(Object bytearrayProject)
     {
        // this is for entry point from client application
-       Encoding fromEncoding = Encoding.Default;
-       // The incoming bytes are read as UTF-16 and re-encoded to the system default code page, and
+       Encoding fromEncoding = Encoding.Unicode;
+       // The incoming bytes are read as UTF-16 and kept as UTF-16, and
        // the same encoding then turns them into text.
        byte[] convertedBytes = Encoding.Convert(Encoding.Unicode, fromEncoding, (byte[])bytearrayProject);
 

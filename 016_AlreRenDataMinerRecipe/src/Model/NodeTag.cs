@@ -104,9 +104,10 @@ namespace AlreRen.DataMinerRecipe.Model
 		/// </summary>
 		public override int GetHashCode()
 		{
-			// Hash code stays per instance, so nodes that are equal by key can still hash
-			// differently in hashed collections.
-			return base.GetHashCode();
+			// Hash code follows the key used by Equals, so nodes that are equal by key hash
+			// alike in hashed collections.
+			object key = base.KeyValue;
+			return key == null ? 0 : key.GetHashCode();
 		}
 		/// <summary>
 		/// Get or set parent nodetag.

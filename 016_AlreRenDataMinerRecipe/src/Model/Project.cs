@@ -566,7 +566,7 @@ namespace AlreRen.DataMinerRecipe.Model
 
             //get the pmml file path for sTargetVariableName from evaluation step if exists.    
             string cpath = "";
-            // Any exception ends the export, and the paths gathered so far are still returned.
+            // Any exception ends the export, and null is returned instead of a partial path list.
             try
             {
                 NodeTag nodetag = new NodeTag();
@@ -672,7 +672,7 @@ namespace AlreRen.DataMinerRecipe.Model
                
                 }
             }
-            catch { }
+            catch { return null; }
             return cpath;
         }//end function
         

@@ -43,15 +43,13 @@ namespace AlreRen.DataMinerRecipe.Model
         public void Copy(Sampling samp)
         {
            
-            // Codes are copied only when the source has some and this object has none yet. The
+            // Codes are copied only when the source has some, replacing any codes this object holds. The
             // target holds exactly two codes, and CopyTo throws if the source holds more.
             if (samp.ClassificationCode != null)
             {
-                if (m_ClassificationCode == null)
-                {
-                    m_ClassificationCode = new string[2];
-                    samp.ClassificationCode.CopyTo(m_ClassificationCode, 0);
-                }
+                string[] codes = new string[2];
+                samp.ClassificationCode.CopyTo(codes, 0);
+                m_ClassificationCode = codes;
             }
             // The remaining settings are always taken from the source.
             m_ClassificationCodeTextValue = samp.m_ClassificationCodeTextValue;

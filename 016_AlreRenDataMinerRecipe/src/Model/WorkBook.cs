@@ -197,7 +197,10 @@ namespace AlreRen.DataMinerRecipe.Model
       bool existinworkbook = false;
       // childofitem stays null, so the search below matches folders by name through itemid. The
       // search also descends into deeper subfolders, not only direct children.
-      if( CheckIfItemExists( item, ref addedfolderreference, ref childofitem, WorkbookItemType.witFolder, foldername ) )
+      WorkbookItem firstchild = null;
+      try { firstchild = item.Child; }
+      catch { firstchild = null; }
+      if( CheckIfItemExists( firstchild, ref addedfolderreference, ref childofitem, WorkbookItemType.witFolder, foldername ) )
         existinworkbook = true;
 
       if (!existinworkbook)
@@ -439,7 +442,10 @@ namespace AlreRen.DataMinerRecipe.Model
     {
       WorkbookItem existingitem = null;
 
-      if( CheckIfItemExists( foldertoadditemto, ref existingitem, ref node, itype, itemid ) && deleteitem )
+      WorkbookItem firstchild = null;
+      try { firstchild = foldertoadditemto.Child; }
+      catch { firstchild = null; }
+      if( CheckIfItemExists( firstchild, ref existingitem, ref node, itype, itemid ) && deleteitem )
       {
         existingitem.Delete();
         CommonFunctions.ReleaseComObject( ref existingitem );
@@ -500,6 +506,7 @@ namespace AlreRen.DataMinerRecipe.Model
       WorkbookItem currentItem = null;
       WorkbookItemType otheritemtype = WorkbookItemType.witGraph;
       string objname = null;
+      int depth = 0;
 
       while( nextItem != null )
       {
@@ -510,8 +517,7 @@ namespace AlreRen.DataMinerRecipe.Model
 
           // The sibling is read before Extract, because a move-type extract option could detach
           // nextItem.
-          try { currentItem = nextItem.Next; }
-          catch { currentItem = null; }
+          currentItem = NextItemInWalk( nextItem, ref depth );
           otheritemtype = nextItem.Type;
           objname = nextItem.Name;
           if( appendToItemName != null )
@@ -526,20 +532,42 @@ namespace AlreRen.DataMinerRecipe.Model
 
         else if( nextItem.Type == WorkbookItemType.witFolder )
         {
+          WorkbookItem folderItem = nextItem;
           try { nextItem = nextItem.Child; }
           catch { nextItem = null; }
-
+          if( nextItem != null )
+            depth++;
+          else
+            nextItem = NextItemInWalk( folderItem, ref depth );
         }
 
         else if( nextItem.Type == WorkbookItemType.witLayout )
         {
-          try { nextItem = nextItem.Next; }
-          catch { nextItem = null; }
+          nextItem = NextItemInWalk( nextItem, ref depth );
         }
       }
 
       CommonFunctions.ReleaseComObject( ref nextItem );
       CommonFunctions.ReleaseComObject( ref currentItem );
+    }
+
+    private static WorkbookItem NextItemInWalk( WorkbookItem item, ref int depth )
+    {
+      WorkbookItem next = null;
+      while( item != null && next == null )
+      {
+        try { next = item.Next; }
+        catch { next = null; }
+        if( next == null )
+        {
+          if( depth == 0 )
+            return null;
+          depth--;
+          try { item = item.Parent; }
+          catch { item = null; }
+        }
+      }
+      return next;
     }
 
     public object ExtractItemFromWorkBook( ref NodeTag node, WorkbookItemType searchitemtype, string itemid )

@@ -91,10 +91,15 @@ namespace AlreRen.DataMinerRecipe.View
                 {
                     // Accepting the change clears the validated selection and redraws the tab;
                     // UpdateTabPage reloads every checkbox from the model, which still holds the
-                    // old value at this point, so the caller's write afterwards is what keeps the
-                    // new state.
+                    // old value at this point, so the accepted state is put back on the box
+                    // without raising events before it is returned.
+                    var accepted = cb.Checked;
                     DataDefn.ClearLabelSelection(false);
                     UpdateTabPage(null);
+                    var prior = m_SuppressCheckedEvents;
+                    m_SuppressCheckedEvents = true;
+                    cb.Checked = accepted;
+                    m_SuppressCheckedEvents = prior;
                 }
             }
             // Read back after the possible reset, so the value reflects the user's final decision

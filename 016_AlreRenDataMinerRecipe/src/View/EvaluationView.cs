@@ -249,7 +249,10 @@ namespace AlreRen.DataMinerRecipe.View
         public override void RunAndValidate(ref String messageID)
         {
             if (ProjectProperties.RunToCompletion)
+            {
                 buttonEvaluationViewEvaluateModels_Click(null, null);
+                this.AddModelToListView();
+            }
             Evaluation.PrepareReportFromListView(listViewEvaluationViewModelsResults);
             base.RunAndValidate(ref messageID);
             Evaluation.ClearReportList();

@@ -366,7 +366,7 @@ namespace AlreRen.DataMinerRecipe.View
                 // Index 10 is the last element in the continuous-target list but is followed by a
                 // deployment key in the categorical list, so what it names depends on the target
                 // kind.
-                if (key.ToString() == Keys[10]) return resources.GetObject("labelPriorProbabilities.Text").ToString();
+                if (key.ToString() == "PriorProbabilities") return resources.GetObject("labelPriorProbabilities.Text").ToString();
             }
             catch
             {

@@ -150,6 +150,7 @@ namespace AlreRen.DataMinerRecipe.View
                 }
                 // A null identifier means "none". Any identifier other than standard feature
                 // selection is treated as the tree-based method.
+                m_SuppressEvent = true;
                 if (FSModel.AnalysisIdentifier == null)
                     radioButtonNone.Checked = true;
                 else
@@ -163,6 +164,7 @@ namespace AlreRen.DataMinerRecipe.View
                         buttonCART.Enabled = true;
                         radioButtonFeatureSelectionCART.Checked = true;
                     }
+                m_SuppressEvent = false;
             }
             base.UpdateTabPage(e);
             // Records the restored choice so the radio events raised above are not taken as user
@@ -255,14 +257,14 @@ namespace AlreRen.DataMinerRecipe.View
         #endregion
 
         /// <summary>
-        /// Options are read back after the dialog closes, whatever button closed it, and then the
+        /// Options are read back after the dialog closes, unless it was cancelled, and then the
         /// dialog is disposed.
         /// </summary>
         private void buttonFeatureSelection_Click(object sender, EventArgs e)
         {
             FeatureSelectionFeatureSelection f = new FeatureSelectionFeatureSelection(this.ProjectProperties, this.Node, new Type[] { typeof(FeatureSelectionAndRootCauseAnalysisView) });
-            f.ShowDialog();
-            StepModel.AdvanceSettings = f.PrepareOptionsString();
+            if (f.ShowDialog() != DialogResult.Cancel)
+                StepModel.AdvanceSettings = f.PrepareOptionsString();
             f.Dispose();
         }
         /// <summary>
@@ -310,8 +312,8 @@ namespace AlreRen.DataMinerRecipe.View
         {
             
             CART f = new CART(this.ProjectProperties, this.Node, new Type[] { typeof(FSCARTwithDeploymentViewAdvancedTab1) });
-            f.ShowDialog();
-            StepModel.AdvanceSettings = f.PrepareOptionsString();
+            if (f.ShowDialog() != DialogResult.Cancel)
+                StepModel.AdvanceSettings = f.PrepareOptionsString();
             f.Dispose();
         }
 

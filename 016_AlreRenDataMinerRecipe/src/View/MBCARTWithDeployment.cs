@@ -135,7 +135,7 @@ namespace AlreRen.DataMinerRecipe.View
                 if (key.ToString() == this.Keys[8]) return null;
                 if (key.ToString() == this.Keys[9]) return null;
                 if (key.ToString() == this.Keys[10]) return null;
-                if (key.ToString() == this.Keys[11]) return resources.GetObject("labelPriors.Text").ToString();
+                if (this.Keys.Length > 12 && key.ToString() == this.Keys[11]) return resources.GetObject("labelPriors.Text").ToString();
                 if (key.ToString() == this.Keys[12]) return resources.GetObject("labelGoodnessOfFitMeasure.Text").ToString();
             }
             catch

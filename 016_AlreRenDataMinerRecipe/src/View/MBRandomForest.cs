@@ -47,8 +47,8 @@ namespace AlreRen.DataMinerRecipe.View
 		}
         /// <summary>
         /// Maps a key to its label text by position in Keys. For a continuous target there is no
-        /// Keys[12] besides the deployment id, so that entry would map the deployment key to the
-        /// prior probabilities label.
+        /// Keys[12] besides the deployment id, so that entry is matched only when the target is not
+        /// continuous.
         /// </summary>
         internal override String DictionaryKeyString(object key)
         {
@@ -83,7 +83,7 @@ namespace AlreRen.DataMinerRecipe.View
                     return resources.GetObject("labelNumberOfAdditiveTrees.Text").ToString();
                 // If the resource lookup fails, the empty catch below turns the failure into a
                 // null result.
-                if (key.ToString() == Keys[12])
+                if (!IsTargetVariableContinuous && key.ToString() == Keys[12])
                     return resources.GetObject("labelPriorProbabilities.Text").ToString();
             }
             catch { }

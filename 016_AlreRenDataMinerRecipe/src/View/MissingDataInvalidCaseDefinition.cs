@@ -149,9 +149,9 @@ namespace AlreRen.DataMinerRecipe.View
         {
             CancelGridEdit();
 
-            for (int i = 1; i < grid1.Rows.Count; i++)
+            for (int i = 0; i < grid1.Rows.Count; i++)
             {
-                grid1[i, 1].Value = 1;
+                grid1[1, i].Value = 1;
             }
         }
 
@@ -161,9 +161,9 @@ namespace AlreRen.DataMinerRecipe.View
         {
             CancelGridEdit();
 
-            for (int i = 1; i < grid1.Rows.Count; i++)
+            for (int i = 0; i < grid1.Rows.Count; i++)
             {
-                grid1[i, 1].Value = 0;
+                grid1[1, i].Value = 0;
             }
         }
 
@@ -199,13 +199,13 @@ namespace AlreRen.DataMinerRecipe.View
         }
 
         /// <summary>
-        /// Retry marks a failed check and OK a passed one. On success the table already holds the
-        /// edited limits.
+        /// A failed check keeps the dialog open (None) so the limits can be corrected; OK marks a
+        /// passed one. On success the table already holds the edited limits.
         /// </summary>
         private void OK_Click(object sender, System.EventArgs e)
         {
             if (CheckForOutOfRangeValues())
-                DialogResult = DialogResult.Retry;
+                DialogResult = DialogResult.None;
             else
                 DialogResult = DialogResult.OK;
         }
@@ -331,7 +331,7 @@ namespace AlreRen.DataMinerRecipe.View
                 txtOnClipboardAll = txtOnClipboardAll.Replace("\r\n", "\n"); // we get \r\n for selection possibly a windows bug
                 char[] charRowSeparator = new char[] { '\r', '\n' };
                 char[] charColumnSeparator = new char[] { '\t' };
-                string[] allRows = txtOnClipboardAll.Split(charRowSeparator);
+                string[] allRows = txtOnClipboardAll.TrimEnd(charRowSeparator).Split(charRowSeparator);
                 string[] values = null;
                 if (allRows == null)
                     return false;
@@ -380,7 +380,7 @@ namespace AlreRen.DataMinerRecipe.View
                    grid1.CurrentCell != null && !grid1.CurrentCell.IsInEditMode)
             {
                 for (int i = 0; i < grid1.SelectedCells.Count; i++)
-                    grid1.SelectedCells[i].Value = "";
+                    grid1.SelectedCells[i].Value = null;
 
                 return true;
             }

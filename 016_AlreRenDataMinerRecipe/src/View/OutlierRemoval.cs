@@ -455,6 +455,7 @@ namespace AlreRen.DataMinerRecipe.View
                                             STATISTICA.OutlierRecodeType.MEASURED_TO_NUMBER : 
                                             STATISTICA.OutlierRecodeType.MEASURED_TO_BLANK;
 
+            m_Outlier.Parameter = (double)numericUpDownParameter.Value;
             m_Outlier.TreatNoResponseForCategoricalVariablesAsCategory = checkBoxTreatNoResponseAsCategorical.Checked;
             // The two texts are already kept in sync by the TextChanged handlers; they are
             // assigned again here for completeness.

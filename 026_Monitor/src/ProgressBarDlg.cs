@@ -60,7 +60,8 @@ namespace Monitor
         void ProgressBarDlg_Load(object sender, EventArgs e)
         {
             timer1.Start();
-            Win32.CenterWindow(Handle, m_wndCenterOn.Handle);
+            if (m_wndCenterOn != null)
+                Win32.CenterWindow(Handle, m_wndCenterOn.Handle);
         }
 
         public bool IsCancelling()
@@ -160,7 +161,7 @@ namespace Monitor
                     break;
                 }
             }
-            if (hWndNextWindow != m_wndApp.Handle)
+            if (m_wndApp != null && hWndNextWindow != m_wndApp.Handle)
             {
                 // Places m_wndApp directly after this dialog in z-order. SWP_ASYNCWINDOWPOS posts
                 // the request rather than waiting on the thread that owns the app window.
@@ -177,7 +178,7 @@ namespace Monitor
             // looks a bit odd).  
             //
             IntPtr hWndNextActive = Win32.GetForegroundWindow();
-            if (hWndNextActive == m_wndApp.Handle)
+            if (m_wndApp != null && hWndNextActive == m_wndApp.Handle)
             {
                 Win32.SetForegroundWindow(this.Handle);
             }

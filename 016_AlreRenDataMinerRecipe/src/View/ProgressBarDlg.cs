@@ -77,7 +77,7 @@ namespace AlreRen.DataMinerRecipe.View
         {
             // The top-level application window is disabled while this dialog shows and re-enabled
             // when it closes.
-            m_wndApp = Win32.GetTopParent(wndCenterOn.Handle);
+            m_wndApp = (wndCenterOn != null ? Win32.GetTopParent(wndCenterOn.Handle) : null);
             m_wndCenterOn = wndCenterOn;
             m_destroyDialogEvent = stopEvent;
             m_cancelEvent = cancelEvent;
@@ -100,7 +100,8 @@ namespace AlreRen.DataMinerRecipe.View
         private void ProgressBarDlg_Load(object sender, EventArgs e)
         {
             timer1.Start();
-            Win32.CenterWindow(Handle, m_wndCenterOn.Handle);		
+            if (m_wndCenterOn != null)
+                Win32.CenterWindow(Handle, m_wndCenterOn.Handle);		
         }
 
         /// <summary>
@@ -190,7 +191,7 @@ namespace AlreRen.DataMinerRecipe.View
             // Keeps the application window directly beneath the dialog so the dialog is never
             // covered by it. The async flag posts the request instead of waiting on the thread
             // that owns that window.
-            if (hWndPrev != m_wndApp.Handle)
+            if (m_wndApp != null && hWndPrev != m_wndApp.Handle)
             {
                 Win32.SetWindowPos(m_wndApp.Handle, Handle, 0, 0, 0, 0, 
 							    Win32.SWP_ASYNCWINDOWPOS | 
@@ -201,7 +202,7 @@ namespace AlreRen.DataMinerRecipe.View
             // If the application holds the foreground, it is handed to the dialog. If nothing is
             // active at all, the dialog activates itself.
             IntPtr hWndFore = Win32.GetForegroundWindow();
-            if (hWndFore == m_wndApp.Handle)
+            if (m_wndApp != null && hWndFore == m_wndApp.Handle)
             {
                 Win32.SetForegroundWindow(Handle);
             } 
@@ -257,6 +258,9 @@ namespace AlreRen.DataMinerRecipe.View
             // Set before Start so that DestroyDialog can always Join the thread.
             progress.m_thread = thread;
             thread.Start();
+
+            // Returns only once the dialog and its window exist on the new thread.
+            progress.m_dialogReadyEvent.WaitOne();
 
             return progress;
         }
@@ -422,8 +426,11 @@ namespace AlreRen.DataMinerRecipe.View
 
             public void ThreadProc()
             {
-                m_ProgressDlg = new ProgressBarDlg(m_wndCenterOn, m_destroyDialogEvent, m_cancelEvent, m_bAllowCancel);
-                m_ProgressDlg.ShowThreadedDialog();
+                ProgressBarDlg dlg = new ProgressBarDlg(m_wndCenterOn, m_destroyDialogEvent, m_cancelEvent, m_bAllowCancel);
+                IntPtr hWnd = dlg.Handle; // creates the window on this thread
+                m_ProgressDlg = dlg;
+                m_dialogReadyEvent.Set();
+                dlg.ShowThreadedDialog();
             }
 
             public void DestroyDialog()
@@ -482,6 +489,7 @@ namespace AlreRen.DataMinerRecipe.View
 
             private System.Threading.ManualResetEvent m_destroyDialogEvent = null;
             private System.Threading.ManualResetEvent m_cancelEvent = null;
+            internal System.Threading.ManualResetEvent m_dialogReadyEvent = new System.Threading.ManualResetEvent(false);
             public System.Threading.Thread m_thread = null;
             private ProgressBarDlg m_ProgressDlg = null;
             private IWin32Window m_wndCenterOn = null;

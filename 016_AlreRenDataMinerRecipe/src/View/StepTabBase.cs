@@ -246,12 +246,12 @@ namespace AlreRen.DataMinerRecipe.View
         }
 
         /// <summary>
-        /// Only direct children are filled, unlike Dictionary, which also reads controls inside a
-        /// GroupBox.
+        /// Fills direct child controls and controls one GroupBox level down, like Dictionary reads
+        /// them.
         /// </summary>
         public virtual void InitializeTabControlFromDictionary(ref KeyValueCustomCollection dictionary)
         {
-            foreach (Control c in this.Controls)
+            foreach (Control c in ControlsWithGroupBoxChildren())
             { 
                 if (c.Tag != null && c.Visible)
                 {
@@ -271,6 +271,22 @@ namespace AlreRen.DataMinerRecipe.View
 
                 }
             }
+        }
+
+        private List<Control> ControlsWithGroupBoxChildren()
+        {
+            List<Control> list = new List<Control>();
+            foreach (Control c in this.Controls)
+            {
+                if (typeof(GroupBox) == c.GetType())
+                {
+                    foreach (Control gc in ((GroupBox)c).Controls)
+                        list.Add(gc);
+                }
+                else
+                    list.Add(c);
+            }
+            return list;
         }
 
         /// <summary>

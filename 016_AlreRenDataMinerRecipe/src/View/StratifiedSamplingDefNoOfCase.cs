@@ -122,8 +122,8 @@ namespace AlreRen.DataMinerRecipe.View
 				// Leaves a trailing space, e.g. "100 200 ". FillTable trims it before splitting.
 				m_NOfCasesInEachStrata = m_NOfCasesInEachStrata + row[1].ToString() + " ";
 			}
-			// The total must exceed 3, e.g. 1+1+1 is rejected and 2+2 accepted.
-			if(total <= 3)
+			// The total must exceed 1, e.g. 1 is rejected and 1+1 accepted.
+			if(total <= 1)
 			{
 				DialogResult = DialogResult.Retry;
 				Resource.MessageBoxOK(ApplicationResource.ID_STATISTICA_Sampling_TotalNumberShouldBeGreaterThan1,ProjectProperties);				

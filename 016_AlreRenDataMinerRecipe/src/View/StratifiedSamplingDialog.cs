@@ -360,7 +360,7 @@ namespace AlreRen.DataMinerRecipe.View
                         // Groups, per-strata counts and codes are cleared together with the
                         // variable list, because buttonXPSpecNumOfCases_Click builds the groups
                         // from StrataVariables.
-                        if (sameValues)
+                        if (sameValues || (strSamplVar.Count != strvar.Count))
                         {
                             if (m_Sampling.StratifiedSamplingSettings.StratificationGroups != null)
                                 m_Sampling.StratifiedSamplingSettings.StratificationGroups.Clear();
@@ -581,13 +581,18 @@ namespace AlreRen.DataMinerRecipe.View
 
         private void buttonXPSpecNumOfCases_Click(object sender, EventArgs e)
         {
-            // These exceptions are thrown before the try below, so they reach the caller instead
-            // of the message box.
+            // These checks run before the try below; each shows its message and returns.
             if (ProjectProperties.DataFileAccess.OriginalDataFile == null)
-                throw new Exception(Message.ID_STATISTICA_DMR_FileNotFound);
+            {
+                Resource.MessageBoxOK(Message.ID_STATISTICA_DMR_FileNotFound, ProjectProperties);
+                return;
+            }
 
             if ((m_Sampling.StratifiedSamplingSettings.StrataVariables == null) || !(m_Sampling.StratifiedSamplingSettings.StrataVariables.Count > 0))
-                throw new Exception(Message.ID_STATISTICA_DataPreparation_StrataVariableNotDefined);
+            {
+                Resource.MessageBoxOK(Message.ID_STATISTICA_DataPreparation_StrataVariableNotDefined, ProjectProperties);
+                return;
+            }
 
             STATISTICA.Spreadsheet sp = DataDefinitionEngine.
                                                  OpenData(ProjectProperties.DataFileAccess.OriginalDataFile, false,

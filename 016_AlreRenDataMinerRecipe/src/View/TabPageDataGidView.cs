@@ -102,7 +102,8 @@ namespace AlreRen.DataMinerRecipe.View
         private void AddRows()
         {
             // All rows are added in one call, so grid row i stands for table row i.
-            dataGridView1.Rows.Add(m_DataTable.Rows.Count);
+            if (m_DataTable.Rows.Count > 0)
+                dataGridView1.Rows.Add(m_DataTable.Rows.Count);
             for (int i = 0; i < m_DataTable.Rows.Count; i++)
             {
                 DataGridViewRow dtgr = dataGridView1.Rows[i];
@@ -116,15 +117,17 @@ namespace AlreRen.DataMinerRecipe.View
                 // Name, A, B, the value of B (j = 2) lands in grid cell 1.
                 for (;j < m_DataTable.Columns.Count; j++)
                 {
-                    // String values are copied as they are. Other values are read as double and
+                    // String and date values are copied as they are. Other values are read as double and
                     // formatted, and DBNull leaves the cell empty.
                     if (m_DataTable.Columns[j].DataType == typeof(string))
                         dtgr.Cells[TreatFirstColumnOfTableAsHeaderColumn ? j - 1 : j].Value = m_DataTable.Rows[i][j];
                     else
                     {
-                        if(m_DataTable.Rows[i][j] != DBNull.Value)
+                        if(m_DataTable.Rows[i][j] is DateTime)
+                            dtgr.Cells[TreatFirstColumnOfTableAsHeaderColumn ? j - 1 : j].Value = m_DataTable.Rows[i][j];
+                        else if(m_DataTable.Rows[i][j] != DBNull.Value)
                         {
-                            string s = AlreRen.DataMinerRecipe.Core.Format.ToString((double)m_DataTable.Rows[i][j]);
+                            string s = AlreRen.DataMinerRecipe.Core.Format.ToString(Convert.ToDouble(m_DataTable.Rows[i][j]));
                             dtgr.Cells[TreatFirstColumnOfTableAsHeaderColumn ? j - 1 : j].Value = s;
                         }
                     }

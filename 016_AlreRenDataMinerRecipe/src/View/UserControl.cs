@@ -228,8 +228,8 @@ namespace AlreRen.DataMinerRecipe.View
             }
             else
             {
-                // Retry tells the caller that the settings were not accepted.
-                DialogResult = DialogResult.Retry;
+                // None keeps the dialog open so the settings can be corrected.
+                DialogResult = DialogResult.None;
             }            
         }
     }

@@ -527,8 +527,8 @@ namespace AlreRen.DataMinerRecipe.View
 						comboBoxTrainingSampleCode.SelectedIndex = 1;
 
 						m_ValidationSamplingLocal.ClassificationCode = new string[2];
-						m_ValidationSamplingLocal.ClassificationCode[0] = comboBoxTrainingSampleCode.SelectedText;
-						m_ValidationSamplingLocal.ClassificationCode[1] = comboBoxModelBuildingHoldOutCode.SelectedText;
+						m_ValidationSamplingLocal.ClassificationCode[0] = (string)comboBoxTrainingSampleCode.SelectedItem;
+						m_ValidationSamplingLocal.ClassificationCode[1] = (string)comboBoxModelBuildingHoldOutCode.SelectedItem;
 					}
 				}
 				else

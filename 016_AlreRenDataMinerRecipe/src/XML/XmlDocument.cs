@@ -27,11 +27,17 @@ namespace AlreRen.DataMinerRecipe.XML
             // Create streamwriter object to write file.
             TextWriter writer = new StreamWriter(strFilename);
             
-            // Serialize object to disk.
-            serializer.Serialize(writer, obj);
+            try
+            {
+                // Serialize object to disk.
+                serializer.Serialize(writer, obj);
+            }
+            finally
+            {
                 
-            // close file.
-            writer.Close();
+                // close file.
+                writer.Close();
+            }
 
             return true;
         }
@@ -64,6 +70,7 @@ namespace AlreRen.DataMinerRecipe.XML
             catch (Exception ex)
             {
                 obj = null;
+                reader.Close();
                 // Any deserialization error reaches the caller; nothing is returned in that case.
                 throw ex;
             }
@@ -85,8 +92,15 @@ namespace AlreRen.DataMinerRecipe.XML
             XmlSerializer serializer = new XmlSerializer(ObjectType, types);
             TextReader reader = new StreamReader(strFilename);
             
-            object obj = serializer.Deserialize(reader);
-            reader.Close();
+            object obj;
+            try
+            {
+                obj = serializer.Deserialize(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
             return obj;
         }
     }

@@ -178,6 +178,9 @@ namespace SessionViewer
             if (!allowed)
             {
                 MessageBox.Show("You must be an Enterprise System or User Administrator to run this application.");
+                logonOption.UserName = null;
+                logonOption.Password = null;
+                logonOption.SessionId = 0;
                 // Retries without integrated logon so the user can enter other credentials; this
                 // repeats until an administrator logs on or logon fails.
                 return this.Logon(false);
@@ -207,13 +210,13 @@ namespace SessionViewer
                 refreshIntervalSecs = newInterval;
                 if(refreshIntervalSecs == 0)
                 {
-                    // A 0 interval fully stops the timer; a refresh in progress will restart it
-                    // with period 0 below.
+                    // A 0 interval fully stops the timer, and a refresh in progress leaves it
+                    // stopped.
                     loadGridViewTimer?.Change(Timeout.Infinite, Timeout.Infinite);
                 }
                 else // Changing interval and turning on
                 {
-                    loadGridViewTimer?.Change(refreshIntervalSecs*1000, refreshIntervalSecs*1000);
+                    loadGridViewTimer?.Change(IntervalMs(refreshIntervalSecs), IntervalMs(refreshIntervalSecs));
                 }
             }
         }
@@ -224,6 +227,11 @@ namespace SessionViewer
         private void RefreshTimerCallback(Object state)
         {
             Refresh();
+        }
+
+        private static long IntervalMs(int secs)
+        {
+            return Math.Min(secs * 1000L, uint.MaxValue - 1L);
         }
 
         private void Refresh()
@@ -258,7 +266,10 @@ namespace SessionViewer
                 {
                     // Restarted from now, so the next refresh comes a full interval after this one
                     // finishes.
-                    loadGridViewTimer.Change(refreshIntervalSecs * 1000, refreshIntervalSecs * 1000);
+                    if (refreshIntervalSecs != 0)
+                    {
+                        loadGridViewTimer.Change(IntervalMs(refreshIntervalSecs), IntervalMs(refreshIntervalSecs));
+                    }
                 }
             }
             finally

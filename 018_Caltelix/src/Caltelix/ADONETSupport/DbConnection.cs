@@ -53,6 +53,7 @@ namespace Caltelix.ADONETSupport
                 // its fate.
                 _cnt.Close();
                 _cnt = null;
+                _trans = null;
             }
         }
 

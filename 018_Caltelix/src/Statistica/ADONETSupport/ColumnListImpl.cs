@@ -239,18 +239,20 @@ namespace Statistica.ADONETSupport
       if (_dt == null)
       {
         res = new string[] { string.IsNullOrEmpty(catalog) ? null : catalog,
+                                 null,
                                  table };
 
         _dt = doRetrieveColumns(cnt, res, false);
         if (_dt == null)
         {
-          res = new string[] { string.IsNullOrEmpty(schema) ? null : schema,
+          res = new string[] { null,
+                                 string.IsNullOrEmpty(schema) ? null : schema,
                                  table };
 
           _dt = doRetrieveColumns(cnt, res, false);
           if (_dt == null)
           {
-            res = new string[] { table };
+            res = new string[] { null, null, table };
             // The last attempt rethrows, so when every restriction set fails the caller sees the
             // error and is not left with a null table.
             _dt = doRetrieveColumns(cnt, res, true);

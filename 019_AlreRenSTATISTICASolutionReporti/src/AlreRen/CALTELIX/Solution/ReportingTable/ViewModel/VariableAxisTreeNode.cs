@@ -191,10 +191,11 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 
                 foreach (var v in bindingKeys)
                 {
-                    var hs = new HashSet<VariableAxisTreeNode>();
+                    HashSet<VariableAxisTreeNode> hs;
+                    // A variable already bound by a child subtree keeps its set and gains this node.
+                    if (!r.TryGetValue(v, out hs))
+                        r[v] = hs = new HashSet<VariableAxisTreeNode>();
                     hs.Add(this);
-                    // Dictionary.Add throws if a child subtree already bound the same variable.
-                    r.Add(v, hs);
                 }
 
                 return r;

@@ -170,6 +170,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                     return; //we cannot drag #Cases unless it's in the statistics axis, returns a message telling the user so and returns
                 }
             }
+            VariableDesc = (ax as VariableAxisTreeNode).Variable;
             bool bMoveTable = false; //bool that if true, shifts the entire variable along, in the case that it is moved and snapped into position
             ObservableCollection<ITreeViewNode> myChildNode = new ObservableCollection<ITreeViewNode>(); //a placeholder object with the associated statistics, if any, for the current node on the respective axis
             // Recreates the backing list only; the ChildNodes setter is bypassed, so no property
@@ -313,13 +314,13 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                             if (bMoveTable) //if the node is already in the tree and is being shifted along the statistics axis for organizational purposes
                             {
                                 // The node is added first, but if it had children ChildNodes is
-                                // then replaced by the flattened list, which holds the dropped
-                                // node followed by clones of all its former descendants as
-                                // siblings.
+                                // then replaced by the flattened list, which holds the existing
+                                // children ending with the dropped node, followed by clones of
+                                // all its former descendants as siblings.
                                 this.ChildNodes.Add(ax);
                                 if (myChildNode.Count > 0)
                                 {
-                                    ObservableCollection<ITreeViewNode> NewChildNode = new ObservableCollection<ITreeViewNode>() { ax };
+                                    ObservableCollection<ITreeViewNode> NewChildNode = new ObservableCollection<ITreeViewNode>(this.ChildNodes);
                                     // The Statistics axis holds no nesting, so the moved subtree
                                     // is flattened to one level under this node.
                                     this.CloneAndFlattenTreeStructure(this, myChildNode, ref NewChildNode); //clone the tree and flatten it out so it is along the statistics axis
@@ -331,7 +332,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                         {
                             if (bMoveTable)
                             {
-                                (ax as AxisTreeNode).m_ChildNodes = CloneTreeStructure(this, myChildNode); //simply clone the tree and new child node to the tree if not in the statistics node
+                                (ax as AxisTreeNode).m_ChildNodes = CloneTreeStructure(ax, myChildNode); //simply clone the tree and new child node to the tree if not in the statistics node
                                 ChildNodes.Add(ax);
                             }
                         }

@@ -723,6 +723,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             get { return _ModelInterface.SelectionConditionSource; }
             set
             {
+                if (_ModelInterface == null) return;
                 _ModelInterface.SelectionConditionSource = value;
                 // Changing the selection source may change the weight state held by the model, so
                 // the cached weight flag is resynchronised here.
@@ -744,6 +745,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             get { return _ModelInterface.CaseWeightSource; }
             set
             {
+                if (_ModelInterface == null) return;
                 _ModelInterface.CaseWeightSource = value;
                 // Changing the weight source resyncs the cached case-selection flag from the
                 // model, crosswise to SelectionConditionSource.
@@ -809,6 +811,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                 // Setting WeightedMoments reloads both cached selection flags from the model. This
                 // overwrites any local change that was not pushed to the model. It also requires a
                 // wired model.
+                if (this._ModelInterface == null) return;
                 if (this._ModelInterface.SelectionCondition != null)
                 {
                     m_bIsCaseSelection = this._ModelInterface.SelectionCondition.Enabled;

@@ -92,7 +92,6 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.View
             if (m_TreeViewItem != null)
             {
                 m_TreeViewItem.AddHandler(TextBlock.KeyDownEvent, new RoutedEventHandler(m_TreeViewItem_KeyDown), true);
-                AddText(this.TextBlockText);
                 m_TreeViewItem.Text = this.TextBlockText;
                 m_TreeViewItem.AddHandler(TextBlock.MouseLeftButtonDownEvent, new MouseButtonEventHandler(m_TreeViewItem_PreviewDrag), true);
             }

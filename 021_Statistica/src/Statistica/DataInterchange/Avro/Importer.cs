@@ -285,11 +285,11 @@ namespace Statistica.DataInterchange.Avro
             {
                 return VarTypeFromLogicalSchema((schema as LogicalSchema), out format);
             }
-            // Enum fields map to integer, but imported enum values become symbol text. This
-            // pairing only applies when no "statistica.vartype" overrides it.
+            // Enum fields map to text, matching the symbol text that imported enum values become.
+            // This pairing only applies when no "statistica.vartype" overrides it.
             if (schema is EnumSchema)
             {
-                return VariableType.scInteger;
+                return VariableType.scText;
             }
             if(schema is UnionSchema)
             {

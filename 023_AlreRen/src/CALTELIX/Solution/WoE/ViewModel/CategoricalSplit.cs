@@ -393,8 +393,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             if (m_SelectedCells == null)
                 m_SelectedCells = new List<GridCell>();
            
-            // A shift selection takes every cell of the clicked cell's group. It does not check
-            // whether a cell is already in the list, so a cell can be added twice.
+            // A shift selection takes every cell of the clicked cell's group. A cell already in
+            // the list is not added again.
             if (currentflags.IsCellShiftSelected)
             {
                 foreach (CategoricalSplitGridCell csGC in this.Collection)
@@ -404,7 +404,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                         if (cell.GroupNumber == csGC.GroupNumber)
                         {
                             csGC.SetSelected(currentflags);
-                            m_SelectedCells.Add(csGC);
+                            if (!m_SelectedCells.Contains(csGC))
+                                m_SelectedCells.Add(csGC);
                         }
                     }
                 }

@@ -458,7 +458,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 						if (strTemp != "") strTemp += "\n";
 						// One host-script if-block per category assigns the category's WoE to the
 						// output variable named from the prefix and the processed variable name.
-						strTemp += String.Format("if(EvalExpr('\"{0}\" = \"{1}\"'))\n\t\"{2}_{4}\" = {3}\nEndIf",
+						strTemp += String.Format(CultureInfo.InvariantCulture, "if(EvalExpr('\"{0}\" = \"{1}\"'))\n\t\"{2}_{4}\" = {3}\nEndIf",
 							varname, gc.OriginalGroupName, prefix, gc.WoE,Interactions.ReplaceSpecialCharacters(varname, false));
 
 					}

@@ -74,7 +74,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     // untouched. In every other case the term is rebuilt, either from data or from
                     // its saved spreadsheet.
                     if (m_ViewModel.Specifications.Status != WoEMode.EditStage2 && m_ViewModel.Specifications.Status != WoEMode.DeployStage2 ||
-                        (predictorvariable1.ResultsStatus != WoEPredictorResultsStatus.FromProject || predictorvariable2.ResultsStatus != WoEPredictorResultsStatus.FromProject))
+                        (predictorvariable1 == null || predictorvariable1.ResultsStatus != WoEPredictorResultsStatus.FromProject || predictorvariable2 == null || predictorvariable2.ResultsStatus != WoEPredictorResultsStatus.FromProject))
                     {
                         // If either predictor was recomputed from data, the saved crosstab no
                         // longer matches, so the crosstab is regenerated with optimal grouping.

@@ -73,9 +73,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             {
                 return MessageBox.Show(m_Owner, message, Resources.WoE.Messages.ID_WOE_MESSAGEBOX_TITLE, messageButton, messageImage);
             }
-            // Falls back to the owner-less path, which always uses the Exclamation image and OK
-            // button, ignoring the image and buttons passed here.
-            return Model.ShowErrorMessage(message, MessageBoxImage.Exclamation);
+            // Falls back to the owner-less path, which always uses the Exclamation image,
+            // ignoring the image passed here but keeping the requested buttons.
+            return Model.ShowErrorMessage(message, messageButton, MessageBoxImage.Exclamation);
         }
 
         internal static void ShowErrorMessage(System.Windows.Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None)

@@ -113,12 +113,17 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         // but add nothing.
                         bool m_okToExecute = !m_onlyCustomList || (m_onlyCustomList && m == 1);
 
-                        // The loop stops at the first skipped predictor rather than skipping it,
-                        // so rows after a skipped predictor are never read; the skipped flags are
+                        // Rows of skipped predictors are passed over and later rows are still
+                        // read; the skipped flags are
                         // indexed by row, which assumes spreadsheet rows follow the
                         // non-interaction order of Preds_List.
-                        for (int m_rowNum = 0; (m_rowNum < m_numRowsAllocated) && m_okToExecute && !m_skippedPredictorList[m_rowNum]; m_rowNum++)
+                        for (int m_rowNum = 0; (m_rowNum < m_numRowsAllocated) && m_okToExecute; m_rowNum++)
                         {
+                            if (m_skippedPredictorList[m_rowNum])
+                            {
+                                continue;
+                            }
+
                             PredictorVarInfo m_resultsInfo = new PredictorVarInfo();
 
                             // Columns are matched by position: 0 id, 1 name, 2 importance, 3
@@ -615,13 +620,23 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                           || parameters.Specifications.Status == WoEMode.DeployStage1
                           || parameters.Specifications.Status == WoEMode.Undefined)
                     {
-                        _Report myreports = (WoEAnalysisApplication as _Application).Reports.New() as _Report;
+                        SerializedString rules = ((dlgSelectPredictors.m_SubsetRules) ? CreateSubsetRules(sender, e) : CreateSubsetRulesFromViewModelObject(parameters.Specifications, true));
 
-                        myreports.Name = Resources.WoE.Messages.ID_WOE_RULES;
+                        // No rules (an interaction failed) only shows the warning, as LoadRulesNode does.
+                        if (rules == null)
+                        {
+                            ShowErrorMessage(Resources.WoE.Messages.ID_WOE_NORULES_ERROR, MessageBoxImage.Warning, MessageBoxButton.OK);
+                        }
+                        else
+                        {
+                            _Report myreports = (WoEAnalysisApplication as _Application).Reports.New() as _Report;
 
-                        myreports.SelectionText = ((dlgSelectPredictors.m_SubsetRules) ? CreateSubsetRules(sender, e).StringValue : CreateSubsetRulesFromViewModelObject(parameters.Specifications, true).StringValue);
+                            myreports.Name = Resources.WoE.Messages.ID_WOE_RULES;
 
-                        WoEAnalysisApplication.RouteOutput2(myreports, Resources.WoE.Messages.ID_WoE_ANALYSISTITLE).Visible = true;
+                            myreports.SelectionText = rules.StringValue;
+
+                            WoEAnalysisApplication.RouteOutput2(myreports, Resources.WoE.Messages.ID_WoE_ANALYSISTITLE).Visible = true;
+                        }
                     }
                     else
                     {
@@ -653,7 +668,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// </summary>
         public void LoadRulesNode(SerializedString rules, EventArgs e)
         {
-            if (rules.StringValue == "")
+            if (rules == null || rules.StringValue == "")
             {
                 Model.ShowErrorMessage(Resources.WoE.Messages.ID_WOE_NORULES_ERROR, MessageBoxImage.Warning, MessageBoxButton.OK);
 

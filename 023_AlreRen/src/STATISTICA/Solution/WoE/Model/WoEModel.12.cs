@@ -352,10 +352,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             WoEViewSpecifications m_WoESpecifications = (WoEViewSpecifications)((ViewModelEventArgs)e).Parameters;
             if (m_WoESpecifications != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
             {
-                // Replacing the settings object restores the defaults; the dialog values are then
-                // reloaded from it.
+                // The dialog values are reloaded from a default settings object; the live settings
+                // are then put back so Cancel still discards the reset.
+                var m_CurrentSettings = m_WoESpecifications.WoESettings;
                 m_WoESpecifications.WoESettings = new ViewModel.Settings();
                 m_WoESpecifications.InitSettingsDialog();
+                m_WoESpecifications.WoESettings = m_CurrentSettings;
             }
         }
 

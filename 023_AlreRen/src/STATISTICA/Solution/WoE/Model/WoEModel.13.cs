@@ -361,8 +361,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         {
             SerializedString rules = this.CreateRules(sender, e);
             // An empty string means no predictor produced rules, so deployment is refused.
-            // CreateRules can also return null, which is not checked here.
-            if (rules.StringValue == "")
+            // A null result from CreateRules is refused the same way.
+            if (rules == null || rules.StringValue == "")
             {
                 WoEModel.ShowErrorMessage(Messages.ID_WOE_NORULES_NODEPLOYMENT_ERROR, MessageBoxImage.Exclamation, MessageBoxButton.OK);
                 return;

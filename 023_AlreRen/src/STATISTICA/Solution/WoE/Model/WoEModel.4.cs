@@ -329,6 +329,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         // Otherwise they are later rebuilt from those structures.
                         if (Parameters.WoEInfo.m_WoEStructsToReconcile == null)
                             oldInteractions = ResetInteractionsAndFlagsBeforeRecompute(Parameters, false);
+                        else
+                            Parameters.IsRecalcGroupsComplete = false;
                     }
                     else
                     {

@@ -216,7 +216,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                 // Comments saved for a categorical custom split are moved into WoEInfo once. The
                 // predictor's copy is then cleared so they are not applied a second time.
-                if (ViewModelParams.Preds_List[ViewModelParams.Preds_SelectedIndex].VarType == PredictorVarInfo.WoEVariableTypes.Categorical &&
+                if (ViewModelParams.Preds_SelectedIndex > -1 &&
+                    ViewModelParams.Preds_List[ViewModelParams.Preds_SelectedIndex].VarType == PredictorVarInfo.WoEVariableTypes.Categorical &&
                     ViewModelParams.Preds_List[ViewModelParams.Preds_SelectedIndex].CustomCategoricalSplitComments != null)
                 {
                     ViewModelParams.WoEInfo.CustomSplitComments = ViewModelParams.Preds_List[ViewModelParams.Preds_SelectedIndex].CustomCategoricalSplitComments;

@@ -717,8 +717,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             if (m_SelectedCells == null)
                 m_SelectedCells = new List<GridCell>();
-            // Shift-selection adds every data cell of the clicked cell's group. It does not check
-            // the list, so cells already selected can be added again.
+            // Shift-selection adds every data cell of the clicked cell's group. Cells already in
+            // the list are not added again.
             if (currentflags.IsCellShiftSelected)
             {
                 foreach (ObservableCollection<GridCell> colrow in ItemCollection)
@@ -726,7 +726,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                         if (tcell.TypeOfCell == GridCell.CellType.Cell && !double.IsNaN(tcell.GroupNumber) && cell.GroupNumber == tcell.GroupNumber)
                         {
                             tcell.SetSelected(currentflags);
-                            m_SelectedCells.Add(tcell);
+                            if (!m_SelectedCells.Contains(tcell))
+                                m_SelectedCells.Add(tcell);
                         }
             }
             else if (!m_SelectedCells.Contains(cell))

@@ -1887,7 +1887,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
                 if (GroupType == GroupType.Monotone)
                 {
-                    return Rules_Monotone;
+                    return BoundedRules_Monotone;
                 }
 
                 if (GroupType == GroupType.Custom)
@@ -2062,6 +2062,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         #endregion
 
         #region Creat Bitmap from text
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Renders a single message string as an image and returns it as bytes, for use where a
         /// graph would normally appear. The image is sized to fit the text.
@@ -2123,7 +2126,16 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
                 // The GDI bitmap is converted to a WPF BitmapSource so the shared helper can
                 // produce the byte array.
-                byte[] image_data = StSys.STATISTICA.NET.Include.Support.Funcs.GetImageBytes(Imaging.CreateBitmapSourceFromHBitmap(i1.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+                IntPtr hBitmap = i1.GetHbitmap();
+                byte[] image_data;
+                try
+                {
+                    image_data = StSys.STATISTICA.NET.Include.Support.Funcs.GetImageBytes(Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
                 return image_data;
             }
 

@@ -142,12 +142,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 		/// <summary>
 		/// Replaces any entry of the same name in the dictionary chosen by gType. The removal runs
-		/// only when the ungrouped dictionary holds the name, so a grouped name not also held there
-		/// throws ArgumentException on Add.
+		/// whatever the ungrouped dictionary holds.
 		/// </summary>
 		public void AddVariableInfo(PredictorVarInfo pvi, GroupType gType = GroupType.None)
 		{
-			if (ContainsResults(pvi.Name) == true)
+			// Remove any existing entry of the same name from the chosen dictionary.
 			{
 				
 				switch (gType)
@@ -426,8 +425,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 		public override void LoadXML(string xml)
 		{
-			// The deserialized object is discarded; this instance is left unchanged.
-			Serialization.DeserializeObject<WoEViewModel>(xml);
+			// The deserialized specifications replace those of this instance.
+			WoEViewModel loaded = Serialization.DeserializeObject<WoEViewModel>(xml);
+			if (loaded != null)
+				Specifications = loaded.Specifications;
 		}
 
 		public override void SaveXMLToFilePath(XMLSerializationIdentifiers flag, String filename)
@@ -446,7 +447,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 		public override void LoadDefaultForModule(string xml)
 		{
-			Serialization.DeserializeObject<WoEViewModel>(xml);
+			WoEViewModel loaded = Serialization.DeserializeObject<WoEViewModel>(xml);
+			if (loaded != null)
+				Specifications = loaded.Specifications;
 		}
 
 		public override string SaveDefaultForModule(XMLSerializationIdentifiers flag)

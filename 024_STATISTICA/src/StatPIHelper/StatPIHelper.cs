@@ -451,6 +451,7 @@ namespace StatPIHelper
                     _Spreadsheet firstExtraColRow = extraColData.get_Subset("*", "", "1", "", "");
                     datasetSS = datasetSS.MergeVariablesCartesian(firstExtraColRow);
                     datasetSS.EntireRange.Clear();
+                    CopyDataListToSpreadsheet(allAfQueries, ref datasetSS);
                 }
             }
 
@@ -2347,8 +2348,8 @@ namespace StatPIHelper
             { "ActiveBetween", AFSearchMode.Overlapped },
             { "StartingBetweenandInProgress", AFSearchMode.InProgress },
             { "Startingafter", AFSearchMode.StartInclusive },
-            { "Startingbefore", AFSearchMode.EndInclusive },
-            { "Endingafter", AFSearchMode.StartInclusive },
+            { "Startingbefore", AFSearchMode.StartInclusive },
+            { "Endingafter", AFSearchMode.EndInclusive },
             { "Endingbefore", AFSearchMode.EndInclusive },
         };
 

@@ -546,6 +546,7 @@ namespace Monitor
             this.textBoxCreateMonitorMonitorName.BackgroundImage = null;
             this.textBoxCreateMonitorMonitorName.Font = null;
             this.textBoxCreateMonitorMonitorName.Name = "textBoxCreateMonitorMonitorName";
+            this.textBoxCreateMonitorMonitorName.TextChanged += new System.EventHandler(this.textBoxCreateMonitorMonitorName_TextChanged);
             // 
             // labelCreateMonitorMonitorname
             // 

@@ -34,9 +34,9 @@ namespace Monitor
 
         private void Init(IWin32Window wndCenterOn, ManualResetEvent stopEvent, ManualResetEvent cancelEvent)
         {
-            // wndCenterOn must be non-null here. Its top-level parent is the window this dialog
+            // wndCenterOn may be null (parameterless constructor). Its top-level parent is the window this dialog
             // disables, re-enables and keeps in z-order.
-            m_wndApp = Win32.GetTopParent(wndCenterOn.Handle);
+            m_wndApp = (wndCenterOn != null ? Win32.GetTopParent(wndCenterOn.Handle) : null);
             m_wndCenterOn = wndCenterOn;
             m_destroyDialogEvent = stopEvent;
             m_cancelEvent = cancelEvent;

@@ -611,7 +611,7 @@ namespace Monitor
 		internal void Maximize()
 		{
 			// Show the analysis window
-			Win32.ShowWindow(new IntPtr(m_AnalysisWindowHandle), 5);
+			Win32.ShowWindow(new IntPtr(m_AnalysisWindowHandle), 9);
 		}
 
 		internal void Close()

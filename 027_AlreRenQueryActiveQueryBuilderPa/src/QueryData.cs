@@ -256,6 +256,7 @@ namespace AlreRen.Query.ActiveQueryBuilderPanel3
             v._identCaseSensOpt = this._identCaseSensOpt;
             v._previewDataMaxRow = this._previewDataMaxRow;
             v._autoPreviewData = this._autoPreviewData;
+            v._canAddSystemDS = this._canAddSystemDS;
             // Throws if the source list has been nullified.
             v._dataSourceInfoList = new List<DataSourceInfo>(this._dataSourceInfoList);
             v._providerDialectInfoList = new List<ProviderDialectInfo>(this._providerDialectInfoList);
@@ -518,6 +519,10 @@ namespace AlreRen.Query.ActiveQueryBuilderPanel3
 
             node = xmlDoc.CreateElement("auto_preview_data");
             node.AppendChild(xmlDoc.CreateTextNode(_autoPreviewData ? "1" : "0"));
+            dataNode.AppendChild(node);
+
+            node = xmlDoc.CreateElement("can_add_system_data_source");
+            node.AppendChild(xmlDoc.CreateTextNode(_canAddSystemDS ? "1" : "0"));
             dataNode.AppendChild(node);
 
             // The lists become null only through the nullify methods. A null list is left out of

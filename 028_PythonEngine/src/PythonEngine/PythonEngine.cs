@@ -270,6 +270,8 @@ namespace PythonEngine
                                 ProcObj.StartInfo.RedirectStandardError = true;
                                 ProcObj.StartInfo.CreateNoWindow = true;
                                 ProcObj.Start();
+                                var tReqOut = ProcObj.StandardOutput.ReadToEndAsync();
+                                var tReqErr = ProcObj.StandardError.ReadToEndAsync();
 
                                 if (iTimeout != null)
                                 {
@@ -294,11 +296,10 @@ namespace PythonEngine
                                     }
                                     else
                                     {
-                                        // This is read only after the process exits, so a
+                                        // Both pipes are drained while the process runs, so a
                                         // requirement script that writes a lot to stderr or stdout
-                                        // can fill the pipe and never exit unless a Timeout is
-                                        // set.
-                                        sError = ProcObj.StandardError.ReadToEnd();
+                                        // cannot block on a full pipe.
+                                        sError = tReqErr.Result;
                                     }
 
 
@@ -535,6 +536,7 @@ namespace PythonEngine
 
                     // A cancelled run reports exit code 0 so the exit-code error branch is
                     // skipped; the cancel message alone becomes the thrown exception.
+                    ProcObj.WaitForExit();
                     iExitCode = (bUserCancelled) ? 0 : ProcObj.ExitCode;
 
                     // The async stdout and stderr handlers append under this same lock, so

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace PythonEngine
 {
@@ -34,11 +35,13 @@ namespace PythonEngine
             p.StartInfo.RedirectStandardError = true;
             p.StartInfo.CreateNoWindow = true;
             p.Start();
-            // Output is read to the end before waiting, so a full pipe cannot block the child
+            // Output is read in the background while we wait, so a full pipe cannot block the child
             // while we wait on it.
-            string output = p.StandardOutput.ReadToEnd();
+            Stopwatch sw = Stopwatch.StartNew();
+            Task<string> outputTask = p.StandardOutput.ReadToEndAsync();
             // A hang past 30000 ms or a nonzero exit leaves the instance unset.
-            if (p.WaitForExit(30000) && p.ExitCode == 0) { // seems like a working executable
+            if (p.WaitForExit(30000) && outputTask.Wait((int)Math.Max(0, 30000 - sw.ElapsedMilliseconds)) && p.ExitCode == 0) { // seems like a working executable
+              string output = outputTask.Result;
               this.InterpreterPath = sEXE;
               this.Version = output.Trim();
               this.Name = "Python - " + this.Version;

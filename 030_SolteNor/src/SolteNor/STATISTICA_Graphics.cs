@@ -126,10 +126,10 @@ namespace SolteNor
         double WhiskerCoefficientProbability { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040028)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60040028)] [param: In] set; }
 
         [DispId(0x6004002a)]
-        double WhiskerCoefficientPercentiles { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002a)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002a)] [param: In] set; }
+        double BoxCoefficientPercentiles { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002a)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002a)] [param: In] set; }
 
         [DispId(0x6004002c)]
-        double BoxCoefficientPercentiles { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002c)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002c)] [param: In] set; }
+        double WhiskerCoefficientPercentiles { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002c)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002c)] [param: In] set; }
 
         [DispId(0x6004002e)]
         MultiplePlotType MultipleBoxLayout { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002e)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6004002e)] [param: In] set; }

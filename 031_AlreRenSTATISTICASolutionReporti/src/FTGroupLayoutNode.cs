@@ -52,7 +52,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
 
     /// <summary>
     /// Outside placement gives a one-row label spanning the columns of the level children. Inside
-    /// placement gives a single cell at the dummy's breadth position. Any other placement gives an
+    /// placement gives a single cell at the dummy's (or, without one, this node's) breadth position. Any other placement gives an
     /// empty span, with r2 one less than r1.
     /// </summary>
     public override Rectangle LabelRectangle {
@@ -61,16 +61,18 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
         if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.Spanned) {
           hr.r2 = hr.r1;
           var ln = m_childnodes.Where(n => n is LevelLayoutNode);
-          // Min and Max throw if there are no level children, so outside placement needs at least
-          // one level.
-          hr.c1 = ln.Min(n => n.HeaderRectangle.c1);
-          hr.c2 = ln.Max(n => n.HeaderRectangle.c2);
+          // Without level children the columns of the header rectangle are kept.
+          if (ln.Any()) {
+            hr.c1 = ln.Min(n => n.HeaderRectangle.c1);
+            hr.c2 = ln.Max(n => n.HeaderRectangle.c2);
+          }
         }
         else if (m_aps.HeaderPlacement == ViewModel.HeaderPlacementCode.Stacked) {
-          // This dereferences m_dummy, which is set only when chips existed or a dummy was passed
-          // in.
-          hr = new Rectangle(FirstHeaderDepthUnit,m_dummy.FirstHeaderBreadthUnit,
-                              FirstHeaderDepthUnit,m_dummy.FirstHeaderBreadthUnit);
+          // m_dummy is set only when chips existed or a dummy was passed in; otherwise this node's
+          // own breadth position is used.
+          var b = (m_dummy != null) ? m_dummy.FirstHeaderBreadthUnit : FirstHeaderBreadthUnit;
+          hr = new Rectangle(FirstHeaderDepthUnit,b,
+                              FirstHeaderDepthUnit,b);
         }
         else {
           hr.r2 = hr.r1 - 1; // conceptual it takes no space at all

@@ -234,10 +234,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             }
             else if (parameters.FirstGroupVariables != null && parameters.FirstGroupVariables.Any())
             {
-                // When editing, the selected entry and its neighbour form the pair. The entry just
-                // before it is tried first, then the one after.
+                // When editing, the selected entry and its neighbour form the pair. An entry
+                // flagged 0 pairs with the one after it, otherwise with the one before.
                 var RighttCrossTableGroup = parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex] as CrossTableGroup;
-                var crossTableGroup = (parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex - 1] as CrossTableGroup ?? parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex + 1] as CrossTableGroup);
+                var crossTableGroup = RighttCrossTableGroup == null ? null : (RighttCrossTableGroup.FlagFrequencyVariableType == 0 ? parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex + 1] : parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex - 1]) as CrossTableGroup;
                 // If either side of the pair is not a CrossTableGroup, nothing changes and the
                 // window stays open.
                 if (RighttCrossTableGroup == null || crossTableGroup == null)
@@ -466,6 +466,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 element.RestoreWindowState = option.AutoMinimize;
                 option.AutoMinimize = false;
                 MultiTableWindow.ShowDialog();
+                option = container.ContainerAnalysis.AnalysisOption;
                 // Restored again after ShowDialog returns, whether the editor was confirmed or
                 // cancelled.
                 option.AutoMinimize = element.RestoreWindowState;
@@ -487,6 +488,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 element.RestoreWindowState = option.AutoMinimize;
                 option.AutoMinimize = false;
                 FrquencyTableWindow.ShowDialog();
+                option = container.ContainerAnalysis.AnalysisOption;
                 option.AutoMinimize = element.RestoreWindowState;
                 Marshal.FinalReleaseComObject(option);
             }

@@ -54,14 +54,15 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                 //if we're deleting just a single variable, not a cross_table_group, we just need to make sure its not in the axes
                 //but if we're deleting a cross table group, we need to check members of the group.
                 if (thisV is ViewModel.CrossTableGroup &&
-                    parameters.VariableItemCollections[vIndex].name == thisV.name)
+                    parameters.VariableItemCollections[vIndex] == thisV)
                 {
                     //If the thing IS a cross table group, we need to get the actual variables in the group
                     ViewModel.VariableDescriptor crossVariableDescriptor = null;
 
                     // A cross table group takes two adjacent entries in the list. Its partner is
-                    // the next entry if that is also a group, otherwise the previous one.
-                    if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup)
+                    // found from its position within the run of adjacent group entries.
+                    if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup
+                        && CrossTablePartnerIndex(parameters.VariableItemCollections, vIndex) == vIndex + 1)
                     {
                         crossVariableDescriptor = arrayListV[vIndex + 1] as ViewModel.VariableDescriptor;
                         if (crossVariableDescriptor == null)
@@ -114,7 +115,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         // The partner is found by the same adjacency rule as above and removed
                         // before the selected entry. Its index in arrayListV still matches the
                         // live list at this point.
-                        if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup)
+                        if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup
+                            && CrossTablePartnerIndex(parameters.VariableItemCollections, vIndex) == vIndex + 1)
                         {
                             allvars.Remove(arrayListV[vIndex + 1] as ViewModel.VariableDescriptor);
                         }
@@ -165,6 +167,16 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // Assigned back even when nothing changed, so the property setter always runs after a
             // delete attempt.
             parameters.VariableItemCollections = allvars;
+        }
+
+        private static int CrossTablePartnerIndex(IList<ViewModel.VariableDescriptor> list, int index)
+        {
+            int run = 0;
+            while (index - run - 1 >= 0 && list[index - run - 1] is ViewModel.CrossTableGroup)
+            {
+                run++;
+            }
+            return run % 2 == 0 ? index + 1 : index - 1;
         }
 
         #endregion

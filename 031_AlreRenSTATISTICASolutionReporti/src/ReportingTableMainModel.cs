@@ -142,7 +142,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
         {
             if (m_referencestackcounter == 1)
             {
-                ReleaseBreakdown();
+                ReleaseBreakdown(false);
             }
             else
             {
@@ -583,6 +583,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             window.DataContext = rtm;
             window.ShowDialog();
+            opt = ReportingTableAnalysisContainer.ContainerAnalysis.AnalysisOption;
             opt.AutoMinimize = opterestore;
             Marshal.FinalReleaseComObject(opt);
         
@@ -601,6 +602,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             window.DataContext = ctm;
             window.ShowDialog();
+            opt = ReportingTableAnalysisContainer.ContainerAnalysis.AnalysisOption;
             opt.AutoMinimize = opterestore;
             Marshal.FinalReleaseComObject(opt);
         }
@@ -780,7 +782,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                                 double[] widths = new double[cnt];
                                 for (int c = 0; c < cnt; c++)
                                 {
-                                    ushort s = gtf.CharacterToGlyphMap[name[c]];
+                                    ushort s;
+                                    gtf.CharacterToGlyphMap.TryGetValue(name[c], out s);
                                     glyphs[c] = s;
                                     double w = gtf.AdvanceWidths[s] * longest;
                                     widths[c] = w;

@@ -184,7 +184,7 @@ namespace GenericCodeNode
         {
             get
             {
-                return m_AssociatedFileExt[this.ScriptLanguage];
+                return m_AssociatedFileExt.ContainsKey(this.ScriptLanguage) ? m_AssociatedFileExt[this.ScriptLanguage] : null;
             }
         }
 
@@ -202,7 +202,7 @@ namespace GenericCodeNode
             if (!string.IsNullOrEmpty(sExt))
             {
                 sExt = sExt.ToUpper();
-                if (m_AssociatedFileExt[ScriptLanguage] != sExt)
+                if (!m_AssociatedFileExt.ContainsKey(ScriptLanguage) || m_AssociatedFileExt[ScriptLanguage] != sExt)
                 {
                     if (m_PreferredFileExt.ContainsKey(sExt))
                     {

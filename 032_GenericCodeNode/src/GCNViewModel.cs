@@ -288,7 +288,7 @@ namespace GenericCodeNode
         }
 
         /// <summary>
-        /// Only the first parameters tab is processed. A null helper is replaced by the model's
+        /// Every parameters tab is processed. A null helper is replaced by the model's
         /// helper. Values are replaced in place, so calling this twice would decrypt already plain
         /// text.
         /// </summary>
@@ -313,7 +313,9 @@ namespace GenericCodeNode
 
             string sSaltKey = GCNViewModelHelper.GetSaltKey(cpdObj);
 
-            PropertyGridHelper.AmorphicObject ao = paramsPage.Parameters;
+            foreach (var page in viewModel.NodeData.Tabs.OfType<ParametersPageData>())
+            {
+            PropertyGridHelper.AmorphicObject ao = page.Parameters;
             foreach (System.Collections.Generic.KeyValuePair<string, PropertyGridHelper.DynamicPropertyDescriptor> pair in ao.FieldProperties)
             {
                 bool hasAtt = false;
@@ -347,6 +349,7 @@ namespace GenericCodeNode
 
                     ao[pair.Key] = decryptedOutputStr;
                 }
+            }
             }
         }
 

@@ -61,8 +61,9 @@ namespace Statistica.Scripting
 		{
 			Assembly A = null;
 			LoadEngineAssemblyNames();
-			if (s_engineAssemblyNames.ContainsKey(args.Name))
-				A = Assembly.LoadFrom(s_engineAssemblyNames[args.Name]);
+			string simpleName = new AssemblyName(args.Name).Name;
+			if (s_engineAssemblyNames.ContainsKey(simpleName))
+				A = Assembly.LoadFrom(s_engineAssemblyNames[simpleName]);
 			return A;
 		}
 

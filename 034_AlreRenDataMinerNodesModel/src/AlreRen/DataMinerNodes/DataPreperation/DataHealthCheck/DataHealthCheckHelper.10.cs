@@ -202,6 +202,14 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 throw new Exception(ex.Message);
             }
+            finally
+            {
+                if (oAnalysis != null && oAnalysis.Dialog != null && oAnalysis.Dialog is Histogram2D)
+                {
+                    oAnalysis.Close();
+                    oAnalysis = null;
+                }
+            }
         }
 
         /// <summary>

@@ -534,7 +534,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         }
                     }
 
-                    if (m_bSparseVarRemovalFlag || m_bOutliersInData)
+                    if (m_bSparseCaseRemovalFlag || m_bOutliersInData)
                     {
                         //Multiple histograms for categorical
                         for (int iCntVar = 1; iCntVar <= m_iNoCat; iCntVar++)

@@ -42,6 +42,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
         public bool RunDataHealthCheck(InputDescriptor pInputData, StaDocCollection pResultsDocs, DataMinerNode pThisNode)
         {
+            bool bShowWarningsUserOption = false;
+            bool bUserOptionsSaved = false;
             try
             {
                 // The user's analysis options are saved here and restored on every exit path, both
@@ -50,7 +52,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 m_app = pThisNode.Application;
                 m_AutoVarUserOption = m_app.Option.Analysis.AutoVariableClassification;
                 m_iAutoVarNoCasesUserOption = m_app.Option.Analysis.AutoVariableClassificationMaxCases;
-                bool bShowWarningsUserOption = m_app.Option.Analysis.ShowWarnings;
+                bShowWarningsUserOption = m_app.Option.Analysis.ShowWarnings;
+                bUserOptionsSaved = true;
                 m_app.Option.Analysis.ShowWarnings = false;
                 int iMISSING = 0;
                 double dMISSING = 0.0;
@@ -246,6 +249,12 @@ END:
             {
                 // The progress bar is removed on every path, including when an exception is
                 // thrown.
+                if (bUserOptionsSaved && m_app != null)
+                {
+                    m_app.Option.Analysis.AutoVariableClassification = m_AutoVarUserOption;
+                    m_app.Option.Analysis.AutoVariableClassificationMaxCases = m_iAutoVarNoCasesUserOption;
+                    m_app.Option.Analysis.ShowWarnings = bShowWarningsUserOption;
+                }
                 m_MainProgressBar.Remove();
             }
         }
@@ -269,7 +278,7 @@ END:
                         }
 
                         //check if type float32 but value stored is decimal
-                        if (m_ssInput.get_VariableType(m_lVariableSummary[i].m_iVarNo) == global::STATISTICA.VariableType.vtSingle)
+                        if (m_ssInput.get_VariableType(m_lVariableSummary[i].m_iVarNo) == global::STATISTICA.VariableType.vtSingle || m_ssInput.get_VariableType(m_lVariableSummary[i].m_iVarNo) == global::STATISTICA.VariableType.scDouble)
                         {
                             m_lVariableSummary[i].m_DataType = DataHealthCheckVariableSummary.TypeOfData.ContainsIntegerValuesOnly;
 

@@ -24,7 +24,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
 
                 oFreqAnalysis = m_app.Analysis(global::STATISTICA.AnalysisIdentifier.oaBasicStatistics, m_ssInput);
-                ((BasStartup)oFreqAnalysis.Dialog).Statistics = BasicStatisticsConstants.bsBasicStatistics;
+                ((BasStartup)oFreqAnalysis.Dialog).Statistics = BasicStatisticsConstants.scBasFrequencyTables;
                 oFreqAnalysis.Run();
                 BasFrequencyTables oFreqTables = (BasFrequencyTables)oFreqAnalysis.Dialog;
 

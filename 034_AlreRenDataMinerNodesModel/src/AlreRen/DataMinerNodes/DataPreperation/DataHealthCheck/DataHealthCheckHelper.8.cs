@@ -417,6 +417,21 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                     // A new analysis is opened for every categorical variable. Each pass must
                     // leave it closed again, which the GoBack/Close sequence below handles.
+                    if (myAnalysis != null && myAnalysis.Dialog != null)
+                    {
+                        if (myAnalysis.Dialog is BasBreakdownResults)
+                        {
+                            myAnalysis.GoBack();
+                        }
+                        if (myAnalysis.Dialog is BasBreakdownSpecifications)
+                        {
+                            myAnalysis.GoBack();
+                        }
+                        if (myAnalysis.Dialog is BasStartup)
+                        {
+                            myAnalysis.Close();
+                        }
+                    }
                     myAnalysis = m_app.Analysis((AnalysisIdentifier)AnalysisType.Analysis_Breakdown, m_ssInput);
                     BasStartup basStartUpObj = myAnalysis.Dialog as BasStartup;
                     basStartUpObj.Statistics = BasicStatisticsConstants.Analysis_Summary;
@@ -536,7 +551,10 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
 
                                     }
                                 }
-                                m_ssANOVA.set_DisplayAttribute(SpreadsheetDisplayType.SpreadsheetDisplayType_MarkedData, bIsCat);
+                                if (bIsCat)
+                                {
+                                    m_ssANOVA.set_DisplayAttribute(SpreadsheetDisplayType.SpreadsheetDisplayType_MarkedData, true);
+                                }
 
                                 anovaSpread = null;
                                 myDocuments = null;

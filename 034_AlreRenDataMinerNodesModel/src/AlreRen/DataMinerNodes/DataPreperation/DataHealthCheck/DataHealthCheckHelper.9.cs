@@ -135,9 +135,9 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 this.m_ssRedundantVariableSummary.set_Value(_iVariableIndex + 1, 1, _sVarName);
                 int _iVarNoCat = this.m_lVariableSummary[_iVariableIndex].m_iNoRedundancies;
                 // A categorical variable without redundancies shows NA instead of 0 when its error
-                // list contains code 2. Note that the key is checked with the trimmed name but
-                // read with the untrimmed one.
-                if (_iVarNoCat == 0 && m_dicCatVarsErrors.ContainsKey(_sVarName.Trim()) && m_dicCatVarsErrors[_sVarName].Contains(2))
+                // list contains code 2. The key is the name as stored, untrimmed, as
+                // CatchCatVarError records it.
+                if (_iVarNoCat == 0 && m_dicCatVarsErrors.ContainsKey(_sVarName) && m_dicCatVarsErrors[_sVarName].Contains(2))
                 {
                     this.m_ssRedundantVariableSummary.set_Value(_iVariableIndex + 1, 2, Resource.ID_DHC_NA);
                 }
@@ -330,7 +330,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         this.m_DataHealthReport.SelectionText += _sVarName;
                         this.m_DataHealthReport.SelectionText += " : ";
                         int _iReduncancies = this.m_lVariableSummary[_i + this.m_iNoCont].m_iNoRedundancies;
-                        if (_iReduncancies == 0 && m_dicCatVarsErrors.ContainsKey(_sVarName.Trim()) && m_dicCatVarsErrors[_sVarName].Contains(2))
+                        if (_iReduncancies == 0 && m_dicCatVarsErrors.ContainsKey(_sVarName) && m_dicCatVarsErrors[_sVarName].Contains(2))
                         {
                             this.m_DataHealthReport.SelectionText += Resource.ID_DHC_NA;
                         }

@@ -267,7 +267,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 for (int iVar = 0; iVar < m_iNoCont; iVar++)
                 {
                     GetUniqueValues(m_iContVarArray[iVar], out double[] dValues, out string[] slabels);
-                    m_lVariableSummary[iVar].m_iDistinctValues = dValues.Length;
+                    m_lVariableSummary[iVar].m_iDistinctValues = dValues != null ? dValues.Length : 0;
 
                     if (dValues != null && dValues.Length > 0)
                     {
@@ -305,6 +305,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 {
                     // All levels of categorical variable
                     GetUniqueValues(m_iCatVarArray[iVar], out double[] dValues, out string[] slabels);
+                    if (dValues == null)
+                        dValues = new double[0];
 
                     // The distinct count and values are stored for every categorical variable,
                     // whether or not it is marked.

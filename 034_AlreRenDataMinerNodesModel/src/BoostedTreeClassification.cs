@@ -158,6 +158,11 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 inputDescriptor = (InputDescriptor)(inputDescriptorArray as Array).GetValue((inputDescriptorArray as Array).GetLowerBound(0));
             }
+            if (inputDescriptor == null)
+            {
+                throw new System.Runtime.InteropServices.COMException(ErrorMessages.UnableToGetSpreadsheetStructure,
+                    ComExceptionCodes.E_FAIL);
+            }
 
             // Create the analysis object in Statistica mode. Do not show any message to the user.
             global::STATISTICA.Analysis anal = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(AnalysisIdentifier.AnalysisIdBTreesModule, inputDescriptor);
@@ -167,9 +172,8 @@ namespace AlreRen.DataMinerNodes.Model
             // Create the variable lists
             string defaultVars = null;
             bool useExistingVarList = inputDescriptor != null && Parameters.Specifications.UsePreviousVariableSelection;
-            // inputDescriptor is dereferenced here without a null check, even though
-            // useExistingVarList tests it for null. If the input array did not hold exactly one
-            // element, inputDescriptor is still null at this point.
+            // inputDescriptor is known to be non-null here, because a missing input has already
+            // failed above.
             if (inputDescriptor.CategoricalDependentVariablesString != null && inputDescriptor.CategoricalDependentVariablesString.Length > 0)
             {
                 // The engine takes the variable lists as one string with four groups separated by

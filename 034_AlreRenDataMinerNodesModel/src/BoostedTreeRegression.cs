@@ -118,7 +118,7 @@ namespace AlreRen.DataMinerNodes.Model
             analysis.Run();
 
             string variableString = null;
-            if ( ( inputDescriptor.ContinuousDependentVariablesString != null ) && ( inputDescriptor.ContinuousDependentVariablesString.Length > 0 ) )
+            if ( ( inputDescriptor != null ) && ( inputDescriptor.ContinuousDependentVariablesString != null ) && ( inputDescriptor.ContinuousDependentVariablesString.Length > 0 ) )
             {
                 // Descriptor variables are used only when the user asked to reuse the previous
                 // selection and a descriptor exists. Otherwise the four variable lists saved in
@@ -162,7 +162,7 @@ namespace AlreRen.DataMinerNodes.Model
                     );
             }
 
-            if ( (inputDescriptor.ContinuousDependentVariablesString.Length > 0) || (Parameters.Specifications.FirstVariableString != null) )
+            if ( ( (inputDescriptor != null) && (inputDescriptor.ContinuousDependentVariablesString != null) && (inputDescriptor.ContinuousDependentVariablesString.Length > 0) ) || (Parameters.Specifications.FirstVariableString != null) )
             {
                 BTreesSpecification boostedTreeRegressionSpecification = (BTreesSpecification)analysis.Dialog;
 
@@ -190,7 +190,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // truncates toward zero, so 3 percent of 20 cases (0.6) would become 0.
                     Int32 minimumNToStop = (Int32)
                     (
-                        inputDescriptor.DataSource.NumberOfCases *
+                        ( inputDescriptor != null ? inputDescriptor.DataSource.NumberOfCases : 0 ) *
                         Parameters.Specifications.MinimumNToStop / 100d
                     );
                     // A small data set or a tiny percentage can truncate to 0. The count is raised

@@ -1869,7 +1869,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     else //default p-value of 0.05 is used... if the code makes it here... it means the code entered an invalid number that is out of range of 0.00 to 1.00 !
                     {
-                        var_output.PLevelForHighlighting = 0.05; //0.05;
+                        var_output.AlphaForCriticalRanges = 0.05; //0.05;
                     }
                 }
 

@@ -331,7 +331,7 @@ namespace AlreRen.DataMinerNodes.Model
                 pResultsDocs.Add(template.Summary);
             }
             // Eigenvalues are fetched either when the table is requested or when they are the
-            // downstream output. The table is added to the results only when Summary is also on.
+            // downstream output. The table is added to the results only when it is requested.
             if (Parameters.Results.Eigenvalues || Parameters.OutputDocumentType == ViewModel.Nodes.Canonical.CanonicalAnalysisOutputDocumentTypes.scEigenValues)
             {
                 object eigenvalues = template.Eigenvalues;
@@ -339,7 +339,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(eigenvalues);
                 }
-                if (Parameters.Results.Summary)
+                if (Parameters.Results.Eigenvalues)
                 {
                     pResultsDocs.Add(eigenvalues);
                 }
@@ -399,7 +399,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     ppOutputData = ModelBase.GenerateDownstreamDoc(canonicalScores);
                 }
-                if (Parameters.Results.Summary)
+                if (Parameters.Results.SaveCanonicalScores)
                 {
                     pResultsDocs.Add(canonicalScores);
                 }

@@ -246,11 +246,12 @@ namespace AlreRen.DataMinerNodes.Model
         //Gets default analysis values for specified parameters when variables changes
         private void GetAnalysisDefaultValues(CoxProportionalHazardSpecifications specs)
         {
+            Analysis analysis = null;
             try
             {
 				bool bTemp = false;
 				InputDescriptor inputData = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bTemp);
-				Analysis analysis = (Analysis)ThisNodePtr.Application.Analysis(AnalysisIdentifier.idSurvivalTechniquesCox, inputData);
+				analysis = (Analysis)ThisNodePtr.Application.Analysis(AnalysisIdentifier.idSurvivalTechniquesCox, inputData);
                 STACoxPH.CoxPHStartup result = (STACoxPH.CoxPHStartup)analysis.Dialog;
                 if (specs.InputTypeSurvivalTime)
                 {
@@ -282,6 +283,13 @@ namespace AlreRen.DataMinerNodes.Model
             }
             catch
             { }
+            finally
+            {
+                if (analysis != null)
+                {
+                    try { analysis.Close(); } catch { }
+                }
+            }
         }
 
         #region Analysis Startup Dialog Events Handlers
@@ -1367,10 +1375,13 @@ namespace AlreRen.DataMinerNodes.Model
 				inputData.DataSource = pSpr;
 
 				// This guard repeats the check that StartupDialogComplete makes. The difference is
-				// that the exception escapes this handler instead of being turned into a null
-				// wrapper.
+				// that the handler reports the problem and returns instead of building a wrapper.
 				if (inputData == null || inputData.DataSource == null || inputData.DataSource.NumberOfCases <= 1)
-					throw new Exception(ErrorMessages.ERROR_INPUTDESCRIPTOR_NOINPUTS);
+				{
+					if (pSpr != null)
+						ModelBase.ShowErrorMessage(ErrorMessages.ERROR_INPUTDESCRIPTOR_NOINPUTS);
+					return;
+				}
 
 				AnalysisWrapper analysis = Analysis(e, 1000);
 				if (analysis == null) { return; }
@@ -1620,8 +1631,8 @@ namespace AlreRen.DataMinerNodes.Model
                         Object output = string.Empty;
                         bool bValid = true;
                         // The dialog result is read as a code: 0 means OK, 1 means cancel, and any
-                        // other value also ends the loop. As written, bValid is false only on
-                        // cancel, so cancel is the only result that would repeat the dialog.
+                        // other value also ends the loop. As written, every result, including
+                        // cancel, ends the loop.
                         do
                         {
                             int retValue = GrabCovariatesDialog(ref tempAnalysis, ref output, hwndParent.ToInt32());
@@ -1651,7 +1662,7 @@ namespace AlreRen.DataMinerNodes.Model
                             }
                             else if (retValue == 1) //cancel
                             {
-                                bValid = false;
+                                bValid = true;
                             }
                             else
                             {

@@ -112,12 +112,12 @@ namespace AlreRen.DataMinerNodes.Model
 							// per-list count is also stored in VarListsWithVarSelections so the
 							// tables and the header can later tell which lists are in use.
 							int nlistlengths = 0;
+							for (int k = 0; k < 6; k++) { specs.VarListsWithVarSelections[k] = 0; }
 							if (NumberOfVariablesSpecifiedBy(firstVariableString) > 0)
 							{
 								nlistlengths++;
-								// An emptied list keeps the count it had from an earlier
-								// selection, because this slot is written only when the count is
-								// positive.
+								// Every slot is reset to zero above, so an emptied list does not
+								// keep the count it had from an earlier selection.
 								specs.VarListsWithVarSelections[0] = NumberOfVariablesSpecifiedBy(firstVariableString);
 							}
 							if (NumberOfVariablesSpecifiedBy(secondVariableString) > 0)

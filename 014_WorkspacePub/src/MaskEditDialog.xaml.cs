@@ -292,10 +292,10 @@ namespace WorkspacePub
                         // Here's where the magic happens
                         pi.Measure(sizeInfo.NewSize);
                         Point pntHeaderBase = pi.TranslatePoint(new Point(0, 0), pgObj);
-                        // Width is the desired size plus the header's Y offset plus 15 per nesting
+                        // Width is the desired size plus the header's X offset plus 15 per nesting
                         // level plus 5; for example 200 + 40 + (2 + 1) * 15 + 5 = 290 for an item
                         // at level 2.
-                        double dNameColumnWidth = pi.DesiredSize.Width + pntHeaderBase.Y + (pi.Level + 1) * 15 + 5.0;
+                        double dNameColumnWidth = pi.DesiredSize.Width + pntHeaderBase.X + (pi.Level + 1) * 15 + 5.0;
                         if (dNameColumnWidth > dMinNameColumnWidth)
                             {
                             // Capped at three quarters of the new width; for example a 700-wide

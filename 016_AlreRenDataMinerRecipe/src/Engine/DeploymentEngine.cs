@@ -334,7 +334,8 @@ namespace AlreRen.DataMinerRecipe.Engine
                 // is returned straight away. An empty string means none was found.
                 if (!bCreateFile)
                     return retVal;
-                if (retVal == null)
+                // retVal stays "" when no entry is long enough, so such a model is rejected here.
+                if (string.IsNullOrEmpty(retVal))
                     throw new Exception(ApplicationResource.ID_STATISTICA_Deployment_Error_NoPMMLForSelectedModel);
                 // The file name is built from the id and the model name, for example "3-Tree.xml"
                 // in the working directory. The same prefix is used for legend names and column

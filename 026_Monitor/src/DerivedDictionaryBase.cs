@@ -32,12 +32,12 @@ namespace Monitor
         }
 
         /// <summary>
-        /// Compares by reference, so a boxed value equal to a stored one is not found.
+        /// Compares with Equals, so a boxed value equal to a stored one is found.
         /// </summary>
         internal virtual Boolean ContainsValue(object value)
         {
             foreach (object o in Dictionary.Values)
-                if (o == value)
+                if (Object.Equals(o, value))
                     return (true);
             return (false);
         }

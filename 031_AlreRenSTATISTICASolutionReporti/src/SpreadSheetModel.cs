@@ -364,7 +364,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
                 }
                 else if (m_aps.HeaderPlacement == HeaderPlacementCode.Stacked) {
                     // Stacked labels sit in the single dummy cell at this node's first depth.
-                    ihr = new Rectangle(FirstHeaderDepthUnit,m_dummy.FirstHeaderBreadthUnit,FirstHeaderDepthUnit,m_dummy.FirstHeaderBreadthUnit);
+                    int b = m_dummy != null ? m_dummy.FirstHeaderBreadthUnit : FirstHeaderBreadthUnit;
+                    ihr = new Rectangle(FirstHeaderDepthUnit,b,FirstHeaderDepthUnit,b);
                 }
                 else { ihr.r2 = ihr.r1-1; }
                 return ihr;

@@ -2372,9 +2372,9 @@ namespace AlreRen.DataMinerNodes.Model
 
         public static string ContinuousDependentVariableExceptionMessage(InputDescriptor pInputData)
         {
-            if (pInputData != null && (pInputData.ContinuousDependentVariablesString.Length) == 0)
+            if (pInputData != null && string.IsNullOrEmpty(pInputData.ContinuousDependentVariablesString))
             {
-                if (pInputData.CategoricalDependentVariablesString.Length > 0)
+                if (!string.IsNullOrEmpty(pInputData.CategoricalDependentVariablesString))
                 {
                     return AlreRen.DataMinerNodes.Model.Support.ErrorMessages.ERROR_INCORRECT_CONTINUOUS_DEPENDENT_VARIABLE_SELECTED;
                 }
@@ -2391,9 +2391,9 @@ namespace AlreRen.DataMinerNodes.Model
 
         public static string CategoricalDependentVariableExceptionMessage(InputDescriptor pInputData)
         {
-            if (pInputData != null && (pInputData.CategoricalDependentVariablesString.Length) == 0)
+            if (pInputData != null && string.IsNullOrEmpty(pInputData.CategoricalDependentVariablesString))
             {
-                if (pInputData.ContinuousDependentVariablesString.Length > 0)
+                if (!string.IsNullOrEmpty(pInputData.ContinuousDependentVariablesString))
                 {
                     return AlreRen.DataMinerNodes.Model.Support.ErrorMessages.ERROR_INCORRECT_CATEGORICAL_DEPENDENT_VARIABLE_SELECTED;
                 }

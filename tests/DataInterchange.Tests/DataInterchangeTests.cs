@@ -80,6 +80,24 @@ namespace DataInterchange.Tests
         }
 
         [Fact]
+        public void AvroImportReadsAnEnumFieldAsText()
+        {
+            string path = TempFile("enum.avro");
+            var schema = (RecordSchema)Schema.Parse("{\"type\":\"record\",\"name\":\"Paints\",\"fields\":[{\"name\":\"Color\",\"type\":{\"type\":\"enum\",\"name\":\"Colors\",\"symbols\":[\"red\",\"blue\"]}}]}");
+            using (var writer = DataFileWriter<GenericRecord>.OpenWriter(new GenericWriter<GenericRecord>(schema), path))
+            {
+                foreach (string symbol in new[] { "red", "blue" })
+                {
+                    var record = new GenericRecord(schema);
+                    record.Add("Color", new GenericEnum((EnumSchema)schema["Color"].Schema, symbol));
+                    writer.Append(record);
+                }
+            }
+            Spreadsheet ss = Statistica.DataInterchange.Avro.Importer.Import(app, path);
+            Assert.Equal(new[] { "Color:text=red", "Color:text=blue" }, Rows(ss, false));
+        }
+
+        [Fact]
         public void SeldonExportAndImportKeepCellsAndTextColumns()
         {
             string path = TempFile("s.seldon");

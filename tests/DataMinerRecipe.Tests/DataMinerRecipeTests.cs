@@ -116,5 +116,18 @@ namespace DataMinerRecipe.Tests
                 Assert.InRange(double.Parse(d[8], System.Globalization.CultureInfo.InvariantCulture), 2 * x2 + 3 * x3 - 0.5, 2 * x2 + 3 * x3 + 0.5);
             }
         }
+
+        [Fact]
+        public void ExtractItems_FindsTheSpreadsheets_InAFolder_AndAfterIt()
+        {
+            STATISTICA.Workbook workbook = new StatisticaHost.WorkbookClass();
+            STATISTICA.WorkbookItem folder = workbook.InsertFolder(null, STATISTICA.WorkbookPlacement.scWorkbookFirstChild);
+            workbook.InsertObject(new StatisticaHost.SpreadsheetClass(null, "a"), folder, STATISTICA.WorkbookPlacement.scWorkbookFirstChild);
+            workbook.InsertObject(new StatisticaHost.SpreadsheetClass(null, "b"), folder, STATISTICA.WorkbookPlacement.scWorkbookNextSibling);
+            System.Collections.ArrayList items = null;
+            AlreRen.DataMinerRecipe.Core.STASTISTICAWorkbookFunctions.ExtractItems(ref workbook, ref items, false, STATISTICA.WorkbookExtractOptions.scWorkbookExtractCopy, STATISTICA.WorkbookItemType.scWorkbookItemTypeSpreadsheet);
+            // "b" follows the folder that holds "a"
+            Assert.Equal(new[] { "a", "b" }, items.Cast<STATISTICA.Spreadsheet>().Select(s => s.Name));
+        }
     }
 }

@@ -50,6 +50,20 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void CreateTableTextMakesNamesThatDifferOnlyInCaseUnique()
+        {
+            var ss = NewSheet(1, ("A", VariableType.scDouble, 8, ""), ("a", VariableType.scDouble, 8, ""));
+            var writer = new RowWriter();
+            string sqlServer = writer.CreateTableString("T", enDbType.scSQLServer, ss, false, false);
+            string postgreSql = writer.CreateTableString("T", enDbType.scPostgreSQL, ss, false, false);
+            _out.WriteLine(sqlServer);
+            _out.WriteLine(postgreSql);
+
+            Assert.Equal("CREATE TABLE [T] ([A] FLOAT,[a2] FLOAT);", sqlServer);
+            Assert.Equal("CREATE TABLE T (A FLOAT,a2 FLOAT)", postgreSql);
+        }
+
+        [Fact]
         public void RowWriterWritesASpreadsheetIntoPostgreSqlOverOdbc()
         {
             string table = "rowwriter_" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -123,6 +123,12 @@ namespace EntLite.Tests
         }
 
         [Fact]
+        public void JavaFromTreeWithPmmlNamespace()
+        {
+            Assert.Contains("if (vars.petal_length < 2.45)", Get("Analyses(8)/EntLite.Models.Java"));
+        }
+
+        [Fact]
         public void CsharpFromTree()
         {
             Assert.Contains("\"red\" == vars.color", Get("Analyses(1)/EntLite.Models.Csharp"));

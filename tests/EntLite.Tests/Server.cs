@@ -96,6 +96,10 @@ namespace EntLite.Tests
             Sql("INSERT INTO analysiscontents (id, text) VALUES (1, @p0), (2, @p1), (3, @p2)", Pmml("tree.pmml"), Pmml("glm.pmml"), Pmml("glz.pmml"));
             Sql("INSERT INTO analysisoptions (id, text) VALUES (1, @p0), (2, @p1), (3, @p2)",
                 "<options><sub_type>2</sub_type></options>", "<options><sub_type>3</sub_type></options>", "<options><sub_type>4</sub_type></options>");
+            // 8: the tree again, with the PMML namespace declared on its root.
+            Sql("INSERT INTO csmon (monid, name, mtype) VALUES (8, @p0, 'SVB'); INSERT INTO csminn (nodeid, monid) VALUES (1, 8); INSERT INTO csuinm (monid, userid) VALUES (8, 1)", "Namespaced tree");
+            Sql("INSERT INTO analysiscontents (id, text) VALUES (8, @p0); INSERT INTO analysisoptions (id, text) VALUES (8, @p1)",
+                Pmml("tree.pmml").Replace("<PMML ", "<PMML xmlns=\"http://www.dmg.org/PMML-4_2\" "), "<options><sub_type>2</sub_type></options>");
             Sql("INSERT INTO csdoc (docid, name, type, descr, data) VALUES (1, @p0, @p1, @p2, @p3); INSERT INTO csdocinn (nodeid, docid) VALUES (2, 1)",
                 "readme", "txt", "Read me", Encoding.UTF8.GetBytes("hello enterprise"));
             Sql("INSERT INTO csini (qual, sect, kyword, seqno, optval) VALUES (@p0, @p1, @p2, 1, @p3)", "Server", "General", "Title", "EntLite");

@@ -42,10 +42,10 @@ namespace PIHelper.Tests
 
         private StatPIHelper.StatPIHelper Helper() => new StatPIHelper.StatPIHelper(app);
 
-        private _Spreadsheet EFQuery(string server = Server, string search = "Starting Between", string query = "Name:B*") =>
+        private _Spreadsheet EFQuery(string server = Server, string search = "Starting Between", string query = "Name:B*", int start = 7) =>
             Helper().EFQueryDictionaryToSpreadsheet(new Dictionary<string, string>
             {
-                ["Server"] = server, ["Database"] = "Plant", ["Search"] = search, ["Start"] = Time(7), ["End"] = Time(12), ["Query"] = query,
+                ["Server"] = server, ["Database"] = "Plant", ["Search"] = search, ["Start"] = Time(start), ["End"] = Time(12), ["Query"] = query,
                 ["Include Child Event Frames"] = "True"
             });
 
@@ -101,6 +101,15 @@ namespace PIHelper.Tests
                 Column(result, "Asset"));
             Assert.Equal(new[] { Time(10), "", Time(9) }, Column(result, "End Time"));
             Assert.Equal(3, sheets.Count);
+        }
+
+        [Fact]
+        public void Starting_before_search_finds_the_frames_that_start_before_the_given_time()
+        {
+            _Spreadsheet result = Helper().GetEventFrameData(EFQuery(search: "Starting Before", start: 9), new List<object>());
+
+            Assert.Contains($@"\\{Server}\Plant\EventFrames[B1]", Column(result, "Asset"));
+            Assert.DoesNotContain($@"\\{Server}\Plant\EventFrames[B2]", Column(result, "Asset"));
         }
 
         [Fact]

@@ -184,6 +184,35 @@ namespace Scripting.Tests
         }
 
         [Fact]
+        public void ClosingOneOfTwoSparkNodesKeepsTheSharedLivySession()
+        {
+            using (var livy = new LivyServer.LivyServer())
+            {
+                var app = new HostApplication();
+                ((ServerOptionClass)app.Option.Server).LivyServerURL = livy.Url;
+                ((StatisticaOptionClass)app.Option).ById[56212] = "{}";
+                var workspace = new DataMinerClass(app);
+                var node1 = new DataMinerNodeClass(workspace, 1, "Spark");
+                var node2 = new DataMinerNodeClass(workspace, 2, "Spark2");
+                var engine = new ScriptEngineBroker(null).GetEngine("Spark Scala");
+                var events = (IEngineEvents)engine;
+                events.PostLoad(workspace, node1);
+                events.PostLoad(workspace, node2);
+                engine.Globals["Application"] = app;
+                engine.Globals["OutputContainer"] = new StaDocCollectionClass();
+                engine.Globals["NodeParameters"] = new Dictionary<string, object>();
+                engine.Globals["Host"] = node1;
+                engine.Globals["ScriptLanguage"] = engine.Name;
+                engine.Execute(Sales);
+                Assert.Single(livy.SessionIds);
+                events.OnClose(workspace, node2);
+                Assert.Single(livy.SessionIds);
+                events.OnClose(workspace, node1);
+                Assert.Empty(livy.SessionIds);
+            }
+        }
+
+        [Fact]
         public void ScalaErrorFromSparkIsReported()
         {
             var output = Run("println(total)\n", ".scala");

@@ -34,9 +34,9 @@ namespace Monitor
 
         private void Init(IWin32Window wndCenterOn, ManualResetEvent stopEvent, ManualResetEvent cancelEvent)
         {
-            // wndCenterOn must be non-null here. Its top-level parent is the window this dialog
+            // wndCenterOn may be null (parameterless constructor). Its top-level parent is the window this dialog
             // disables, re-enables and keeps in z-order.
-            m_wndApp = Win32.GetTopParent(wndCenterOn.Handle);
+            m_wndApp = (wndCenterOn != null ? Win32.GetTopParent(wndCenterOn.Handle) : null);
             m_wndCenterOn = wndCenterOn;
             m_destroyDialogEvent = stopEvent;
             m_cancelEvent = cancelEvent;
@@ -60,7 +60,8 @@ namespace Monitor
         void ProgressBarDlg_Load(object sender, EventArgs e)
         {
             timer1.Start();
-            Win32.CenterWindow(Handle, m_wndCenterOn.Handle);
+            if (m_wndCenterOn != null)
+                Win32.CenterWindow(Handle, m_wndCenterOn.Handle);
         }
 
         public bool IsCancelling()
@@ -160,7 +161,7 @@ namespace Monitor
                     break;
                 }
             }
-            if (hWndNextWindow != m_wndApp.Handle)
+            if (m_wndApp != null && hWndNextWindow != m_wndApp.Handle)
             {
                 // Places m_wndApp directly after this dialog in z-order. SWP_ASYNCWINDOWPOS posts
                 // the request rather than waiting on the thread that owns the app window.
@@ -177,7 +178,7 @@ namespace Monitor
             // looks a bit odd).  
             //
             IntPtr hWndNextActive = Win32.GetForegroundWindow();
-            if (hWndNextActive == m_wndApp.Handle)
+            if (m_wndApp != null && hWndNextActive == m_wndApp.Handle)
             {
                 Win32.SetForegroundWindow(this.Handle);
             }

@@ -193,18 +193,8 @@ namespace AlreRen.DataMinerRecipe.View
             AddValueToDictionary(ref dictionary);
             // Some controls are grouped in GroupBox as in case of BiClustering, so we need to get into the
             // controls of the groupbox too.
-            foreach (Control c in this.Controls)
-            {
-                // An exact type match, so controls derived from GroupBox are read as single
-                // controls and their children are skipped.
-                if (typeof(GroupBox) == c.GetType())
-                {
-                    foreach (Control gc in ((GroupBox)c).Controls)
-                        AssignControlValueToDictionary(ref dictionary, gc);
-                }
-                else
-                    AssignControlValueToDictionary(ref dictionary, c);
-            }
+            foreach (Control c in ControlsWithGroupBoxChildren())
+                AssignControlValueToDictionary(ref dictionary, c);
         }
 
         /// <summary>
@@ -278,6 +268,8 @@ namespace AlreRen.DataMinerRecipe.View
             List<Control> list = new List<Control>();
             foreach (Control c in this.Controls)
             {
+                // An exact type match, so controls derived from GroupBox are read as single
+                // controls and their children are skipped.
                 if (typeof(GroupBox) == c.GetType())
                 {
                     foreach (Control gc in ((GroupBox)c).Controls)

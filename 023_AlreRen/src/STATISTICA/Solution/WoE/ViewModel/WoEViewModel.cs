@@ -447,9 +447,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 		public override void LoadDefaultForModule(string xml)
 		{
-			WoEViewModel loaded = Serialization.DeserializeObject<WoEViewModel>(xml);
-			if (loaded != null)
-				Specifications = loaded.Specifications;
+			LoadXML(xml);
 		}
 
 		public override string SaveDefaultForModule(XMLSerializationIdentifiers flag)

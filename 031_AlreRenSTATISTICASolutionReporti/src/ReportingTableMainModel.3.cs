@@ -59,10 +59,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                     //If the thing IS a cross table group, we need to get the actual variables in the group
                     ViewModel.VariableDescriptor crossVariableDescriptor = null;
 
-                    // A cross table group takes two adjacent entries in the list. Its partner is
-                    // found from its position within the run of adjacent group entries.
+                    // A cross table group takes two adjacent entries in the list. The levels entry
+                    // pairs with the entry after it, the variables entry with the one before.
                     if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup
-                        && CrossTablePartnerIndex(parameters.VariableItemCollections, vIndex) == vIndex + 1)
+                        && ((ViewModel.CrossTableGroup)thisV).IsLevelsNode)
                     {
                         crossVariableDescriptor = arrayListV[vIndex + 1] as ViewModel.VariableDescriptor;
                         if (crossVariableDescriptor == null)
@@ -116,7 +116,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         // before the selected entry. Its index in arrayListV still matches the
                         // live list at this point.
                         if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup
-                            && CrossTablePartnerIndex(parameters.VariableItemCollections, vIndex) == vIndex + 1)
+                            && ((ViewModel.CrossTableGroup)thisV).IsLevelsNode)
                         {
                             allvars.Remove(arrayListV[vIndex + 1] as ViewModel.VariableDescriptor);
                         }
@@ -167,16 +167,6 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             // Assigned back even when nothing changed, so the property setter always runs after a
             // delete attempt.
             parameters.VariableItemCollections = allvars;
-        }
-
-        private static int CrossTablePartnerIndex(IList<ViewModel.VariableDescriptor> list, int index)
-        {
-            int run = 0;
-            while (index - run - 1 >= 0 && list[index - run - 1] is ViewModel.CrossTableGroup)
-            {
-                run++;
-            }
-            return run % 2 == 0 ? index + 1 : index - 1;
         }
 
         #endregion

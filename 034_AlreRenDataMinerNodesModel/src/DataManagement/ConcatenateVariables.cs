@@ -247,12 +247,18 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 pbIsComplete = false;
                 // IsComplete is forced false only for this call so that Execute takes the
                 // structure-only path.
+                var wasComplete = Parameters.Specifications.IsComplete;
                 Parameters.Specifications.IsComplete = false;
                 InputDescriptor tempId;
-                Execute(DataMiner, pThisNode, null, null, out tempId);
-                // Restored to true afterwards, not to its earlier value; if Execute throws, it
-                // stays false.
-                Parameters.Specifications.IsComplete = true;
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out tempId);
+                }
+                finally
+                {
+                    // Restored to its earlier value afterwards, even if Execute throws.
+                    Parameters.Specifications.IsComplete = wasComplete;
+                }
                 return tempId;
             }
 

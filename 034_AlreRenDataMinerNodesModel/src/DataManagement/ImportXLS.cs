@@ -341,7 +341,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 bool[] bIsText = new bool[Vars];
 
                 ViewModel.Nodes.DataManagement.ImportXLSSpecifications xls =
-                    Parameters.Specifications;
+                    p_parameters.Specifications;
 
                 BindingList<String> tImportXLSWorksheetVarName = xls.ImportXLSWorksheetVarName;
                 for (int j = 1; j <= Vars; j++)

@@ -175,7 +175,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                         int c1 = reader.Read();
                         ix++;
 
-                        if (c1 == '*')
+                        if (c1 == '*' && reader.Peek() == '/')
                         {
                             int c2 = reader.Read();
                             ix++;
@@ -205,32 +205,37 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 // "select a from t" this gives "SELECT TOP 100 PERCENT a from t".
                 int ix = query.IndexOf("SELECT", StringComparison.OrdinalIgnoreCase);
                 bool found = false;
+                int kwEnd = ix + 6;
 
                 if (ix >= 0)
                 {
+                    String rest = query.Substring(ix + 6).TrimStart();
+                    if (rest.Length > 8 && rest.StartsWith("DISTINCT", StringComparison.OrdinalIgnoreCase) && Char.IsWhiteSpace(rest[8]))
+                        kwEnd = query.Length - rest.Length + 8;
+
                     StringReader reader = new StringReader(query);
-                    // Moves the reader past the six characters of "SELECT" so the next token can
-                    // be checked for TOP.
-                    for (int i = 0; i < ix + 6; i++)
+                    // Moves the reader past "SELECT", and a following DISTINCT if present, so the
+                    // next token can be checked for TOP.
+                    for (int i = 0; i < kwEnd; i++)
                         reader.Read();
 
                     while ((reader.Peek() > 0) && Char.IsWhiteSpace((char)reader.Peek()))
                         reader.Read();
 
                     // The && chain reads one character per test and stops at the first mismatch,
-                    // so "TOP" must be followed by whitespace to count; "TOPx" or "TOP(" does not
+                    // so "TOP" must be followed by whitespace or "(" to count; "TOPx" does not
                     // count and TOP 100 PERCENT is still inserted.
                     if ((reader.Peek() > 0) && (Char.ToUpper((char)reader.Read()) == 'T') &&
                         (reader.Peek() > 0) && (Char.ToUpper((char)reader.Read()) == 'O') &&
                         (reader.Peek() > 0) && (Char.ToUpper((char)reader.Read()) == 'P') &&
-                        (reader.Peek() > 0) && Char.IsWhiteSpace((char)reader.Read()))
+                        (reader.Peek() > 0) && (Char.IsWhiteSpace((char)reader.Peek()) || reader.Peek() == '('))
                         found = true;
                 }
 
-                // Replaces only the word SELECT and keeps the rest of the text, so an existing
-                // DISTINCT or column list stays in place after the inserted TOP clause.
+                // Inserts the TOP clause after SELECT, or after SELECT DISTINCT, and keeps the rest
+                // of the text, so the column list stays in place after the inserted TOP clause.
                 if (ix >= 0 && !found)
-                    query = query.Substring(0, ix) + "SELECT TOP 100 PERCENT" + query.Substring(ix + 6);
+                    query = query.Substring(0, ix) + "SELECT" + query.Substring(ix + 6, kwEnd - ix - 6) + " TOP 100 PERCENT" + query.Substring(kwEnd);
             }
 
             return query;

@@ -232,7 +232,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
         /// <summary>
         /// With no data attached to the node, this runs Execute in layout mode and then sets
-        /// IsComplete back to true; if Execute throws, IsComplete stays false.
+        /// IsComplete back to true, also when Execute throws.
         /// </summary>
         public InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
         {
@@ -241,8 +241,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 pbIsComplete = false;
                 Parameters.Specifications.IsComplete = false;
                 InputDescriptor inputDescriptor;
-                Execute(DataMiner, pThisNode, null, null, out inputDescriptor);
-                Parameters.Specifications.IsComplete = true;
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out inputDescriptor);
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
                 return inputDescriptor;
             }
             pbIsComplete = true;

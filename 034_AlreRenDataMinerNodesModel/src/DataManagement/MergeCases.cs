@@ -163,8 +163,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
 
         /// <summary>
-        /// Runs Execute in layout mode when no data is attached and restores IsComplete afterwards;
-        /// an exception leaves IsComplete false.
+        /// Runs Execute in layout mode when no data is attached and restores IsComplete afterwards,
+        /// also when Execute throws.
         /// </summary>
         public InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
         {
@@ -173,8 +173,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 pbIsComplete = false;
                 Parameters.Specifications.IsComplete = false;
                 InputDescriptor inputDescriptor;
-                Execute(DataMiner, pThisNode, null, null, out inputDescriptor);
-                Parameters.Specifications.IsComplete = true;
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out inputDescriptor);
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
                 return inputDescriptor;
             }
             pbIsComplete = true;

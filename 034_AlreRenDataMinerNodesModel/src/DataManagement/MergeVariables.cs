@@ -217,10 +217,16 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 Parameters.Specifications.IsComplete = false;
                 // With no input data yet, IsComplete is cleared so Execute takes the
                 // structure-only path and passes the "1" filter; it is set back to true
-                // afterwards, so a throw from Execute would leave it false.
-                Execute(DataMiner, pThisNode, null, null, out var id);
-                Parameters.Specifications.IsComplete = true;
-                return id;
+                // afterwards, even when Execute throws.
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out var id);
+                    return id;
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
             }
             pbIsComplete = true;
             return pThisNode.InputDescriptor;

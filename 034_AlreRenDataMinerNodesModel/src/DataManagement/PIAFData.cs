@@ -289,6 +289,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
     private void AddSpreadsheetsToDocCollection(List<Object> docs, StaDocCollection targetCollection, _Application application)
     {
       AddLogEntry("Entered PIAFData::AddSpreadsheetsToDocCollection(): ", DebugLog.LogLevel.Debug_Informational, application);
+      if (null == targetCollection)
+      {
+        return;
+      }
       foreach (Object obj in docs)
       {
         // The helper may put non-spreadsheet objects in the list. Those are logged and skipped
@@ -310,8 +314,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
       InputDescriptor lInputDescriptor = null;
 
       // With no cached output, the node executes once to build the structure, passing null for the
-      // results collection. That is only reached if the helper throws after adding result
-      // documents.
+      // results collection. Result documents are not added to any collection in that run.
       if (null == pThisNode.InputDescriptor || null == ((_InputDescriptor)pThisNode.InputDescriptor).DataSource)
       {
         pbIsComplete = false;

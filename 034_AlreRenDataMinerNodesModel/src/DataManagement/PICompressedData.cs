@@ -108,13 +108,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 String[] servArray = (servers as Object[]).GetStringArray();
                 objArray = users as Object[];
                 String[] userArray = new String[objArray.Length];
-                // Only the first Math.Min(nElems, returned length) entries are filled. When the
-                // dialog returns more entries than were stored before, the extra entries stay
-                // null.
-                for (int i = 0; i < Math.Min(nElems, objArray.Length); i++)
+                // Every returned entry is copied. Entries beyond those stored before have no
+                // empty-login flag and are taken as returned.
+                for (int i = 0; i < objArray.Length; i++)
                 {
-                    if (!NullPwds[i])
-                        userArray[i]= (objArray as String[])[i];
+                    if (i >= nElems || !NullPwds[i])
+                        userArray[i]= objArray[i] as String;
                     else
                         userArray[i] = "";
                 }
@@ -122,10 +121,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 String[] pwdArray = new String[objArray.Length];
                 // Uses the same flags and bound as the user loop, so passwords stay aligned with
                 // users by index.
-                for (int i = 0; i < Math.Min(nElems, objArray.Length); i++)
+                for (int i = 0; i < objArray.Length; i++)
                 {
-                    if (!NullPwds[i])
-                        pwdArray[i] = (objArray as String[])[i];
+                    if (i >= nElems || !NullPwds[i])
+                        pwdArray[i] = objArray[i] as String;
                     else
                         pwdArray[i] = "";
                 }
@@ -264,9 +263,15 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 Parameters.Specifications.IsComplete = false;
                 global::STATISTICA.InputDescriptor tmpidesc = null;
                 // With no input data yet, the structure is found by running a full Execute with
-                // IsComplete cleared. The flag is then set back to true, whatever it held before.
-                Execute(DataMiner, pThisNode, null, null, out tmpidesc);
-                Parameters.Specifications.IsComplete = true;
+                // IsComplete cleared. The flag is set back to true afterwards, even if Execute throws.
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out tmpidesc);
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
                 return tmpidesc;
             }
             else

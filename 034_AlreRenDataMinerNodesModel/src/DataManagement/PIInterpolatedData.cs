@@ -164,26 +164,24 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                 cellObjects = userCell as object[];
                 string[] users = new string[cellObjects.Length];
-                // Only the first numUsers entries are copied; with numUsers 0 the loop never
-                // touches the null disablePassword. Example: 2 stored users and 3 returned by the
-                // dialog leaves users[2] null.
-                int n = Math.Min(numUsers, cellObjects.Length);
+                // Every returned entry is copied; only the first numUsers entries are checked
+                // against disablePassword, so with numUsers 0 the null array is never touched.
+                int n = cellObjects.Length;
                 for (int i = 0; i < n; ++i)
                 {
-                    // The returned array is read through a string[] cast, so the dialog must hand
-                    // back a real string[] here. A plain object[] makes the cast null and the
-                    // index throws.
-                    if (disablePassword[i]) users[i] = string.Empty;
-                    else users[i] = (cellObjects as string[])[i];
+                    // Each returned element is read as a string, so a string[] or an object[]
+                    // from the dialog both work.
+                    if (i < numUsers && disablePassword[i]) users[i] = string.Empty;
+                    else users[i] = cellObjects[i] as string;
                 }
 
                 cellObjects = pwdCell as object[];
                 string[] pwds = new string[cellObjects.Length];
-                n = Math.Min(numUsers, cellObjects.Length);
+                n = cellObjects.Length;
                 for (int i = 0; i < n; ++i)
                 {
-                    if (disablePassword[i]) pwds[i] = string.Empty;
-                    else pwds[i] = (cellObjects as string[])[i];
+                    if (i < numUsers && disablePassword[i]) pwds[i] = string.Empty;
+                    else pwds[i] = cellObjects[i] as string;
                 }
 
                 cellObjects = tagsCell as object[];
@@ -362,13 +360,19 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 pbIsComplete = false;
                 // IsComplete is cleared before calling Execute so Execute only reads the input's
                 // structure and passes false to the Application calls. It is set back to true
-                // afterwards. If Execute throws, the flag stays false.
+                // afterwards, even if Execute throws.
                 Spec.IsComplete = false;
                 InputDescriptor ipdDummy = null;
-                // With a null input array and null results collection, Execute is expected to
-                // return just the output layout.
-                Execute(DataMiner, pThisNode, null, null, out ipdDummy);
-                Spec.IsComplete = true;
+                try
+                {
+                    // With a null input array and null results collection, Execute is expected to
+                    // return just the output layout.
+                    Execute(DataMiner, pThisNode, null, null, out ipdDummy);
+                }
+                finally
+                {
+                    Spec.IsComplete = true;
+                }
                 return ipdDummy;
             }
         }

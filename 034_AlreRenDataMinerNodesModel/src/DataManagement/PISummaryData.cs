@@ -103,8 +103,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             int calcBasis = parms.Specifications.CalculationBasis;
             bool goodOnly = parms.Specifications.goodOnly;
 
-            // Earlier user count; it caps both copy loops and sizes isOrigPwd, which is read only
-            // for indices below it.
+            // Earlier user count; it sizes isOrigPwd, which is read only for indices below it.
             int lastCount = parms.Specifications.users != null ? parms.Specifications.users.Length : 0;
             bool[] isOrigPwd = null;
             if (lastCount > 0)
@@ -161,12 +160,12 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 finalArray = (object[])(users as object[]);
 
                 string[] finalUsers = new string[finalArray.Length];
-                // Slots at or past the earlier count remain null; when lastCount is 0 the loop is
-                // skipped and the null isOrigPwd is never read.
-                for (int i = 0; i < Math.Min(lastCount, finalArray.Length); i++)
+                // Slots at or past the earlier count take the dialog value; when lastCount is 0 the
+                // null isOrigPwd is never read.
+                for (int i = 0; i < finalArray.Length; i++)
                 {
-                    if (!isOrigPwd[i])
-                        finalUsers[i] = ((string[])((object[])users))[i];
+                    if (i >= lastCount || !isOrigPwd[i])
+                        finalUsers[i] = finalArray[i] as string;
                     else
                         finalUsers[i] = "";
                 }
@@ -174,10 +173,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 finalArray = (object[])(pwds as object[]);
 
                 string[] finalPwds = new string[finalArray.Length];
-                for (int i = 0; i < Math.Min(lastCount, finalArray.Length); i++)
+                for (int i = 0; i < finalArray.Length; i++)
                 {
-                    if (!isOrigPwd[i])
-                        finalPwds[i] = ((string[])(object[])pwds)[i];
+                    if (i >= lastCount || !isOrigPwd[i])
+                        finalPwds[i] = finalArray[i] as string;
                     else
                         finalPwds[i] = "";
                 }
@@ -321,14 +320,20 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         public InputDescriptor GetOutputDatasetStructure(IDMNodeHelper DataMiner, DataMinerNode pThisNode, out bool pbIsComplete)
         {
             // With no data source, Execute runs structure-only; IsComplete is reset to true after,
-            // but stays false if Execute throws.
+            // even if Execute throws.
             if ((pThisNode.InputDescriptor == null) || (((_InputDescriptor)pThisNode.InputDescriptor).DataSource == null))
             {
                 pbIsComplete = false;
                 Parameters.Specifications.IsComplete = false;
                 InputDescriptor pd = null;
-                Execute(DataMiner, pThisNode, null, null, out pd);
-                Parameters.Specifications.IsComplete = true;
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out pd);
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
 
                 return pd;
             }

@@ -161,30 +161,29 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                 serverArray = (object[])(users as object[]);
 
                 string[] finalUsers = new string[serverArray.Length];
-                // Entries at or beyond the earlier count stay null; with no earlier users,
-                // lastCount is 0, the loop never runs and isOrigPwd, though null, is never read.
-                for (int i = 0; i < Math.Min(lastCount, serverArray.Length); i++)
+                // Every returned entry is copied as a string; a slot whose user was empty before
+                // the dialog keeps an empty user and password.
+                for (int i = 0; i < serverArray.Length; i++)
                 {
-                    if (!isOrigPwd[i])
-                        finalUsers[i] = ((string[])((object[])users))[i];
-                    else
+                    if (i < lastCount && isOrigPwd[i])
                         finalUsers[i] = "";
+                    else
+                        finalUsers[i] = serverArray[i] as string;
                 }
 
                 serverArray = (object[])(pwds as object[]);
                 string[] finalPwds = new string[serverArray.Length];
-                for (int i = 0; i < Math.Min(lastCount, serverArray.Length); i++)
+                for (int i = 0; i < serverArray.Length; i++)
                 {
-                    if (!isOrigPwd[i])
-                        finalPwds[i] = ((string[])(object[])pwds)[i];
-                    else
+                    if (i < lastCount && isOrigPwd[i])
                         finalPwds[i] = "";
+                    else
+                        finalPwds[i] = serverArray[i] as string;
                 }
 
                 serverArray = (object[])(tags as object[]);
 
-                // Every tag from the dialog is kept, unlike users and passwords which are capped
-                // by lastCount.
+                // Every tag from the dialog is kept, like users and passwords.
                 string[] finalTags = new string[serverArray.Length];
                 Array.Copy(serverArray, finalTags, serverArray.Length);
 
@@ -260,14 +259,20 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
         {
 
             // With no data source yet, Execute runs in structure-only mode; IsComplete is cleared
-            // first and set back to true afterwards, so it stays false if Execute throws.
+            // first and set back to true afterwards, even if Execute throws.
             if ((pThisNode.InputDescriptor == null) || (((_InputDescriptor)pThisNode.InputDescriptor).DataSource == null))
             {
                 pbIsComplete = false;
                 Parameters.Specifications.IsComplete = false;
                 InputDescriptor pd = null;
-                Execute(DataMiner, pThisNode, null, null, out pd);
-                Parameters.Specifications.IsComplete = true;
+                try
+                {
+                    Execute(DataMiner, pThisNode, null, null, out pd);
+                }
+                finally
+                {
+                    Parameters.Specifications.IsComplete = true;
+                }
 
                 return pd;
             }

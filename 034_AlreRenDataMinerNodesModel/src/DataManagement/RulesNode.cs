@@ -375,9 +375,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                             // Deleting from the highest index down keeps the lower indices valid.
                             // Going upward would shift later columns left after each delete and
                             // remove the wrong ones.
+                            int ruleOutputCount = outSheet.NumberOfVariables - originalDataSource.NumberOfVariables;
                             foreach (int i in variablesToKeep.Reverse())
                             {
-                                outSheet.DeleteVariables(i, i);
+                                outSheet.DeleteVariables(ruleOutputCount + i, ruleOutputCount + i);
                             }
                         }
 						// The logging reason is set just for the merge and delete edits above, and

@@ -225,12 +225,13 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
              * cases in case of a selection condition. If the input spreadsheet does not contain the
              * case structure, all cases are selected in the output to avoid wrong 
 			 * intermediate states. */
-            if (inputIsComplete || input.DataSource.NumberOfCases > 1)
+            bool hasCaseStructure = inputIsComplete || input.DataSource.NumberOfCases > 1;
+            if (hasCaseStructure)
                 input.DataSource = (InputSpreadsheet)dataMiner.CopySpreadsheetStructure("*", input.DataSource);
             InputDescriptor outputData = null;
             // The input is wrapped in a one-element array to match the shape used by Execute, and
             // no result documents are passed.
-            HelpExecute(dataMiner, thisNode, new object[] { input }, null, true, out outputData);
+            HelpExecute(dataMiner, thisNode, new object[] { input }, null, hasCaseStructure, out outputData);
             return outputData;
         }
         #endregion Derived from ModelBase

@@ -519,7 +519,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (selectedCodes != null && selectedCodes.Count > 1 && parsedCodes != null && parsedCodes.Count > 1 && contentMatchCollection != null && contentMatchCollection.Count > 0)
             {
                 // The code sets must match in size and content, since every position key below
-                // must have a parsed value; otherwise the dictionary lookup would throw.
+                // must have a parsed value; otherwise the result would be empty.
                 if (selectedCodes.Count == parsedCodes.Count && selectedCodes.Intersect(parsedCodes).Count() == selectedCodes.Count())
                 {
                     int totalCodesCount = selectedCodes.Count;
@@ -577,9 +577,14 @@ namespace AlreRen.DataMinerNodes.Model
                     #region traverse codeArrayPositionDictionary and get corresponding value from codeValueDictionay and fill it in "misslassificationOutput" (type: double[] array)
                     foreach (KeyValuePair<string, int> keyValuePair in codeArrayPositionDictionary)
                     {
-                        // This throws KeyNotFoundException if a skipped row left a key without a
+                        // An empty result is returned if a skipped row left a key without a
                         // value.
-                        misclassificationOutput[keyValuePair.Value] = codeValueDictionary[keyValuePair.Key];
+                        double cost;
+                        if (!codeValueDictionary.TryGetValue(keyValuePair.Key, out cost))
+                        {
+                            return string.Empty;
+                        }
+                        misclassificationOutput[keyValuePair.Value] = cost;
                     }
                     #endregion
 

@@ -198,14 +198,14 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 // VariableIndex is passed as is, so the external call must expect a zero-based
                 // index. The analysis has to run first so there are fitted results to list.
                 GetFittedDistributionList(ref analysisObj, ref outDistList, (int)specs.VariableIndex);
+                dlg.DataContext = vm;
                 if (outDistList != null) {
                     string[] distributionList = SupportFunctions.ConvertToArray<string>(outDistList);
                     vm.DistributionList.Clear();
                     for (int i = 0; i < distributionList.Length; i++) {
                         vm.DistributionList.Add(distributionList[i]);
                     }
-                    // If no list comes back, the dialog opens without a DataContext.
-                    dlg.DataContext = vm;
+                    // If no list comes back, the dialog opens with an empty distribution list.
                 }
                 dlg.Closed += (object s, EventArgs args) => {
                     if (dlg.DialogResult == true) {
@@ -832,9 +832,9 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 for (int i = 0; i < distParams.CustomGMParametersList.Count; i++) {
                     coefSum += distParams.CustomGMParametersList[i].MixingCoef;
                 }
-                // Sums below 1 are accepted. Only a total above 1.0 is rejected, with no tolerance
-                // for floating-point rounding.
-                if (coefSum > 1.0) {
+                // Sums below 1 are accepted. Only a total above 1.0 is rejected, with a small
+                // tolerance for floating-point rounding.
+                if (coefSum > 1.0 + 1e-9) {
                     ShowErrorMessage(Model.Support.ErrorMessages.ERROR_DESIGNSIMULATION_INVALIDMIXINGCOEF);
                     isValid = false;
                 }
@@ -844,7 +844,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 for (int i = 0; i < distParams.CustomHistogramParametersList.Count; i++) {
                     propSum += distParams.CustomHistogramParametersList[i].Proportion;
                 }
-                if (propSum > 1.0) {
+                if (propSum > 1.0 + 1e-9) {
                     ShowErrorMessage(Model.Support.ErrorMessages.ERROR_DESIGNSIMULATION_INVALIDPROPORTION);
                     isValid = false;
                 }

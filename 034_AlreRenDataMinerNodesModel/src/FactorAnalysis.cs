@@ -185,9 +185,8 @@ namespace AlreRen.DataMinerNodes.Model
             initial_variable.Add(Parameters.Specifications.YFactor2D - 1);
             List<String> factor = new List<string>();
             List<Int32> factor_index = new List<Int32>();
-            // The list offers every requested factor, 1 to NumberOfFactors, not only the extracted
-            // ones.
-            for (int i = 1; i <= specs.NumberOfFactors; i++)
+            // The list offers only the extracted factors, 1 to NumberOfExtractedFactors.
+            for (int i = 1; i <= specs.NumberOfExtractedFactors; i++)
             {
                 factor.Add("Factor " + i.ToString());
                 factor_index.Add(i);
@@ -244,7 +243,7 @@ namespace AlreRen.DataMinerNodes.Model
             initial_variable.Add(Parameters.Specifications.ZFactor3D - 1);
             List<String> factor = new List<string>();
             List<Int32> factor_index = new List<Int32>();
-            for (int i = 1; i <= specs.NumberOfFactors; i++)
+            for (int i = 1; i <= specs.NumberOfExtractedFactors; i++)
             {
                 factor.Add("Factor " + i.ToString());
                 factor_index.Add(i);

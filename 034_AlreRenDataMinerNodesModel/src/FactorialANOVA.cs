@@ -204,15 +204,18 @@ namespace AlreRen.DataMinerNodes.Model
             string LastNameMeanss = "";
             // Reads the names of the last four cases. Together they mark the input as a matrix
             // file rather than raw data.
-            LastNameCases = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases);
-            LastNamevariables = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 1);
-            LastNameStdDev = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 2);
-            LastNameMeanss = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 3);
+            if (inputspreadsheet.NumberOfCases >= 4)
+            {
+                LastNameCases = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases);
+                LastNamevariables = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 1);
+                LastNameStdDev = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 2);
+                LastNameMeanss = inputspreadsheet.get_CaseName(inputspreadsheet.NumberOfCases - 3);
+            }
 
-            LastNameCases = LastNameCases.Trim();
-            LastNamevariables = LastNamevariables.Trim();
-            LastNameStdDev = LastNameStdDev.Trim();
-            LastNameMeanss = LastNameMeanss.Trim();
+            LastNameCases = (LastNameCases ?? "").Trim();
+            LastNamevariables = (LastNamevariables ?? "").Trim();
+            LastNameStdDev = (LastNameStdDev ?? "").Trim();
+            LastNameMeanss = (LastNameMeanss ?? "").Trim();
             bChangesMade = false;
             bOutputDatasetChanged = false;
             var ParamCopy = (AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA.FactorialANOVA)Parameters.CreateCopy();

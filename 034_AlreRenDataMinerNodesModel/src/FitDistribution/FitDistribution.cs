@@ -614,12 +614,12 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
             }
 
 
-            // An unfitted selection is reported, with the list of fitted alternatives, only when
-            // more than one alternative exists. Otherwise the method returns true and execution
+            // An unfitted selection is reported, with the list of fitted alternatives, when at
+            // least one alternative exists. Otherwise the method returns true and execution
             // goes on with the index left unchanged.
             if (!bDistributionAvailable)
             {
-                if (availableDistributionList.Count >1)
+                if (availableDistributionList.Count > 0)
                 {
                     var availableDistributionString = string.Join(", ", availableDistributionList.ToArray());
                     ShowErrorMessage(string.Format(ErrorMessages.ERROR_FITDISTRIBUTION_NOTAVAILABLEDISTRIBUTION,
@@ -1004,9 +1004,9 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
             }
             finally
             {
-                // Backs out of whichever dialog the analysis ended on. The dialog is captured
-                // once, so at most one branch runs: the results and specification dialogs step
-                // back, and the startup dialog closes the analysis.
+                // Backs out of whichever dialog the analysis ended on. The dialog is read again
+                // after each step back: the results and specification dialogs step back, and the
+                // startup dialog closes the analysis.
                 if (analysis != null)
                 {
                     var dialog = analysis.Dialog;
@@ -1015,10 +1015,12 @@ namespace AlreRen.DataMinerNodes.Model.FitDistribution
                         if (dialog is STASimulationAndRisk.SRAFitDistributionResults)
                         {
                             analysis.GoBack();
+                            dialog = analysis.Dialog;
                         }
                         if (dialog is STASimulationAndRisk.SRAFitDistribution)
                         {
                             analysis.GoBack();
+                            dialog = analysis.Dialog;
                         }
                         if (dialog is STASimulationAndRisk.SRAStartup)
                         {

@@ -143,10 +143,11 @@ namespace AlreRen.DataMinerNodes.Model
                 dependentCount = 0;
             }
 
+            if (ss == null)
+                return;
             object sss = ss;
 
-            // With no predictors at all, ss is null and this throws. On first use every factor
-            // value defaults to 1.
+            // On first use every factor value defaults to 1.
             if (Parameters.Specifications.UserDefinedFactorValue == null)
             {
                 Parameters.Specifications.UserDefinedFactorValue = new Double[ss.Length];
@@ -320,9 +321,13 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     if (previousDependentSelectionCode != "*")
                     {
-                        // This split is only on '-', so quoted space-separated selections stay as
-                        // one entry. The residuals handler below also splits on quote-space-quote.
-                        string[] codeVal = previousDependentSelectionCode.Split('-');
+                        // Splitting on '-' and on the gap between quoted codes, then trimming
+                        // quotes, gives one entry per selected code.
+                        string[] codeVal = previousDependentSelectionCode.Split(new string[] {"-","\" \""}, StringSplitOptions.RemoveEmptyEntries);
+                        for (int i = 0; i < codeVal.Length; i++)
+                        {
+                            codeVal[i] = codeVal[i].Trim(new char[] { '\"' });
+                        }
 
                         Parameters.Specifications.DependentVariableProfiler = codeVal;
                     }
@@ -1097,9 +1102,9 @@ namespace AlreRen.DataMinerNodes.Model
                 ssss = ssss.Substring(ssss.IndexOf(@";"));
                 ss[1] = ssss;
 
-                // The F values are formatted with the current culture. Under a locale whose
-                // decimal separator is a comma, the syntax receives a comma.
-                ssss = "F1ENTER = " + Parameters.Specifications.F1Enter.ToString();
+                // The F values are formatted with the invariant culture, so the syntax always
+                // receives a period as the decimal separator.
+                ssss = "F1ENTER = " + Convert.ToString(Parameters.Specifications.F1Enter, System.Globalization.CultureInfo.InvariantCulture);
                 s1 = ss[0] + ssss + ss[1];
 
                 // Change F2Remove
@@ -1108,7 +1113,7 @@ namespace AlreRen.DataMinerNodes.Model
                 ssss = ssss.Substring(ssss.IndexOf(@";"));
                 ss[1] = ssss;
 
-                ssss = "F2REMOVE = " + Parameters.Specifications.F2Remove.ToString();
+                ssss = "F2REMOVE = " + Convert.ToString(Parameters.Specifications.F2Remove, System.Globalization.CultureInfo.InvariantCulture);
                 s1 = ss[0] + ssss + ss[1];
             }
             gdaSpec.AnalysisSyntax = s1;
@@ -1834,13 +1839,11 @@ namespace AlreRen.DataMinerNodes.Model
 
 
                 }
-                // Z keeps the threshold of 18, but its switch uses the raw index, as noted below.
+                // Z uses the same mapping as X and Y.
                 if (Parameters.Results.GraphZAxisIndex < 18)
                 {
-                    // Unlike X and Y, the Z index is not incremented before the switch. Index 0
-                    // falls to the default case, and each other index selects the statistic one
-                    // position later than the same index does for X or Y.
-                    selectedVar = Parameters.Results.GraphZAxisIndex;
+                    // As for X and Y, the Z index is incremented before the switch.
+                    selectedVar = Parameters.Results.GraphZAxisIndex + 1;
                     switch (selectedVar)
                     {
                         case 1:

@@ -156,7 +156,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // A new variable selection resets the effect indexes for comparisons, post hoc
                     // tests and means to the first effect. Stored indexes could otherwise point
                     // past the new lists.
-                    args.Results.CategoricalFactorIndexComps = Parameters.Results.EffectCategoricalIndexPHoc = args.Results.MeansCategoricalFactorIndex = 0;
+                    args.Results.CategoricalFactorIndexComps = args.Results.EffectCategoricalIndexPHoc = args.Results.MeansCategoricalFactorIndex = 0;
                     args.Specifications.IsRandomVaraibleSelectionEnabled = true;
                     // Each categorical predictor starts with the code "*", joined by '|'. For
                     // example, three predictors give "*|*|*". Execution relies on one entry per
@@ -1697,12 +1697,11 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     glmResult.set_ValuesForY(this.Parameters.Results.GraphYAxisIndex.ToString());
 
-                    // Indexes below 18 are matched directly against cases 1 to 18, so 0 and
-                    // negative values take the default, predicted value. Indexes of 18 and above
-                    // are passed as they stand.
+                    // A Z index from 0 to 17 is shifted by one to pick a statistic, as for X.
+                    // Indexes of 18 and above are passed as they stand.
                     if (this.Parameters.Results.GraphZAxisIndex < 18)
                     {
-                        switch (this.Parameters.Results.GraphZAxisIndex)
+                        switch (this.Parameters.Results.GraphZAxisIndex + 1)
                         {
                             case 1:
                                 glmResult.ValuesForZ = GlmXyzPlotStatistics.Glmxyzplotstatistics_Predictedvalue;

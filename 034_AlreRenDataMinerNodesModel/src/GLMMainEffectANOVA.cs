@@ -126,8 +126,8 @@ namespace AlreRen.DataMinerNodes.Model
                 // FirstVariableString. ExecuteModelBase relies on this, passing
                 // FirstVariableString first as dependents and SecondVariableString second as
                 // factors.
-                parameters.Specifications.FirstVariableString = firstVariable as string;
-                parameters.Specifications.SecondVariableString = secondVariable as string;
+                parameters.Specifications.FirstVariableString = secondVariable as string;
+                parameters.Specifications.SecondVariableString = firstVariable as string;
 
                 // Display default variables in categorical factor index dropdown box
                 parameters.Specifications.Initialize(0);

@@ -289,17 +289,17 @@ namespace AlreRen.DataMinerNodes.Model
           string[] gridValues = factorGridSpecifications.Split(gridSeparator);
           string factorGrid = "";
           string[] stringArrayForParameter = this.VariablesStringToArray(Parameters.Specifications.ThirdVariableString);
-          string[] secondVariables = this.VariablesStringToArray(Parameters.Specifications.SecondVariableString);
+          string[] secondVariables = Parameters.Specifications.SecondVariableString != null ? this.VariablesStringToArray(Parameters.Specifications.SecondVariableString) : null;
           if (stringArrayForParameter != null)
           {
             // For each predictor with a real range, a segment of quoted name, minimum, maximum and
             // step count is written. For example "\"X1\" 0 10 5 | ". The name comes from the
-            // second-variable list at the predictor's index, so the min, max and step arrays and
-            // that list must be at least as long as the predictor list.
+            // predictor list at the predictor's index, so the min, max and step arrays must be at
+            // least as long as the predictor list.
             for (int index = 0; index < stringArrayForParameter.Length; ++index)
             {
               if (Parameters.Specifications.MinimunFactorValueArray[index] != Parameters.Specifications.MaximumFactorValueArray[index])
-                factorGrid = factorGrid + "\"" + secondVariables[index] + "\" " + (object) Parameters.Specifications.MinimunFactorValueArray[index] + " " + (object) Parameters.Specifications.MaximumFactorValueArray[index] + " " + (object) Parameters.Specifications.NumberOfSStepsArray[index] + " | ";
+                factorGrid = factorGrid + "\"" + stringArrayForParameter[index] + "\" " + (object) Parameters.Specifications.MinimunFactorValueArray[index] + " " + (object) Parameters.Specifications.MaximumFactorValueArray[index] + " " + (object) Parameters.Specifications.NumberOfSStepsArray[index] + " | ";
               else
                 factorGrid = factorGrid + gridValues[index] + " |";
             }
@@ -605,11 +605,11 @@ namespace AlreRen.DataMinerNodes.Model
         if (Parameters.Results.GraphYAxisIndex == -1)
           Parameters.Results.GraphYAxisIndex = 0;
         staVglmResults.set_ValuesForY((object) (1 + Parameters.Results.GraphYAxisIndex).ToString());
-        // Unlike X, this switch runs on the index itself, so index 0 falls to the default of raw
-        // residuals. From 18 upward, a data variable is used at index-17.
+        // As for X, this switch runs on index+1, so index 0 gives raw residuals. From 18 upward, a
+        // data variable is used at index-17.
         if (Parameters.Results.GraphZAxisIndex < 18)
         {
-          switch (Parameters.Results.GraphZAxisIndex)
+          switch (Parameters.Results.GraphZAxisIndex + 1)
           {
             case 1:
               staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;

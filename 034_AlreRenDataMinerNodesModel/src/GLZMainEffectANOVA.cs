@@ -429,6 +429,8 @@ namespace AlreRen.DataMinerNodes.Model
             // Nothing is configured or run when no dependent is available from either the
             // descriptor or the stored selection. The user is told so instead.
             if ((inputDescriptor != null && inputDescriptor.ContinuousDependentVariablesString.Length > 0)
+                    || (inputDescriptor != null && inputDescriptor.NumberOfCategoricalDependentVariables > 0
+                        && Parameters.Specifications.DistributionType > 2 && Parameters.Specifications.DistributionType < 6)
                     || Parameters.Specifications.FirstVariablesCount > 0)
             {
                 STAVGLZ.GLZSpecifications specifications = (STAVGLZ.GLZSpecifications)analysis.Dialog;

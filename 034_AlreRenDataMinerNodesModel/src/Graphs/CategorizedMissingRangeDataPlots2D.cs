@@ -329,9 +329,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                 return;
                             }
 
-                            // double.Parse reads the token with the current culture's number
+                            // double.TryParse reads the token with the current culture's number
                             // format.
-                            num = double.Parse(str);
+                            if (!double.TryParse(str, out num))
+                            {
+                                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                return;
+                            }
 
                             // Values must not decrease. Equal neighbours pass: "1 2 2 5" is
                             // accepted, while "3 1" is rejected. The first token is never

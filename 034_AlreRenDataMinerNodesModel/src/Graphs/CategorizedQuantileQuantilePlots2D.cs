@@ -391,7 +391,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         }
                         else
                         {
-                            curNum = double.Parse(str, CultureInfo.InvariantCulture);
+                            if (!double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
+                            {
+                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                return;
+                            }
                             if (curNum < prevNum && !bFirst)
                             {
                                 ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
@@ -477,7 +481,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         }
                         else
                         {
-                            curNum = double.Parse(str, CultureInfo.InvariantCulture);
+                            if (!double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
+                            {
+                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                return;
+                            }
                             if (curNum < prevNum && !bFirst)
                             {
                                 ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);

@@ -280,7 +280,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!string.IsNullOrEmpty(x)) {
                         // Each piece must look like an optionally signed decimal with an optional
                         // exponent, so "1.5", "-2" and "3E+4" pass before parsing.
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(x, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$")) {
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(x, @"^[\+\-]?(\d+\.?\d*|\.\d+)([Ee][\+\-]?\d+)?$") || !double.TryParse(x, out current)) {
                             ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
@@ -342,7 +342,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!string.IsNullOrEmpty(x)) {
                         // Each piece must look like an optionally signed decimal with an optional
                         // exponent, so "1.5", "-2" and "3E+4" pass before parsing.
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(x, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$")) {
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(x, @"^[\+\-]?(\d+\.?\d*|\.\d+)([Ee][\+\-]?\d+)?$") || !double.TryParse(x, out current)) {
                             ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }

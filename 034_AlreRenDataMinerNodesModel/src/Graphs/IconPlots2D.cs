@@ -356,14 +356,14 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // keeps each icon slot aligned with the position of its condition in the array.
                 foreach (ViewModel.SubsetSelectionCondition currentSubsetSelectionCondition in (Parameters.Specifications as ViewModel.IconPlots2DSpec).MultipleSubsets.MultipleSubsetConditionsArray)
                 {
-                    // Show and MarkCaseNumbers take the condition text. Mark and Highlight take
+                    // Show and Mark take the condition text. MarkCaseNumbers and Highlight take
                     // the case number text instead.
-                    if (currentSubsetSelectionCondition.Type == TypeOfSubset.Show || currentSubsetSelectionCondition.Type == TypeOfSubset.MarkCaseNumbers)
+                    if (currentSubsetSelectionCondition.Type == TypeOfSubset.Show || currentSubsetSelectionCondition.Type == TypeOfSubset.Mark)
                     {
                         iconsStatistic[counter] = currentSubsetSelectionCondition.Type;
                         iconsStatistic.set_MarkIcons(counter, currentSubsetSelectionCondition.ConditionInPlainString);
                     }
-                    else if (currentSubsetSelectionCondition.Type == TypeOfSubset.Mark || currentSubsetSelectionCondition.Type == TypeOfSubset.Highlight)
+                    else if (currentSubsetSelectionCondition.Type == TypeOfSubset.MarkCaseNumbers || currentSubsetSelectionCondition.Type == TypeOfSubset.Highlight)
                     {
                         iconsStatistic[counter] = currentSubsetSelectionCondition.Type;
                         iconsStatistic.set_MarkIcons(counter, currentSubsetSelectionCondition.CaseNumberInPlainString);

@@ -182,10 +182,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                         0,
                                         1,
                                         ref variables)
-                        ) break;
+                        ) return;
                 }
                 while (variables == null);
-                // This runs after the loop however it ended, so the list is rebuilt from whatever
+                // This runs only after a selection was returned, so the list is rebuilt from what
                 // the variables object holds at that point.
                 var selectedVariables = SupportFunctions.ConvertToArray<int>(variables);
                 // Only one case-label variable can be picked, and it is stored by name rather than

@@ -159,6 +159,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public void _Parameters__RemoveImageFile(object sender, EventArgs e)
         {
             var parameters = (ViewModel.ScatterImagePlots2D) ((ViewModelEventArgs) e).Parameters;
+            if (parameters.Specifications.GroupingIndexSelected == -1) return;
             // Clears the selected item's file name; an empty name makes the run skip that image
             // slot.
             parameters.Specifications.ItemCollection[parameters.Specifications.GroupingIndexSelected].ImageFileName =

@@ -176,8 +176,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     string where = CohortQueries[i];
                     SampleQuery.Append(String.Format(
-                        DelimitIdentifiers("select {0} from ({1}) {2} {3} order by rand() limit {4}"),
-                        SelectedColumns, m_ParentNodeQuery, TempTableName(), where, NumberOfCases[i].ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat)));
+                        DelimitIdentifiers("select {0} from (select {0} from ({1}) {2} {3} order by rand() limit {4}) {5}"),
+                        SelectedColumns, m_ParentNodeQuery, TempTableName(), where, NumberOfCases[i].ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat), TempTableName()));
                     SampleQuery.Append("\n union all \n");
                 }
             }

@@ -36,7 +36,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 // is used in the NULL filter and as the ColName literal.
                 string bezBrakova = catVar.Contains(" ") ? catVar.Trim(LDelimiter) : catVar;
                 string se = String.Format(QueryBuildingBlocks.m_From, m_ParentNodeQuery, TempTableName() + " WHERE `" + bezBrakova + "` IS NOT NULL");
-                res.Add(String.Format(sTmpl, catVar, MaxTextVarLen, bezBrakova, se));
+                res.Add(String.Format(sTmpl, bezBrakova, MaxTextVarLen, bezBrakova, se));
             }
 
             return res;

@@ -492,7 +492,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 sQueryMacro.Length = sQueryMacro.Length - 1;
                 sQueryMacro.Append(" FROM " + sQueryStand.ToString());
             }
-            if (sQueryMacro.Length != 0)
+            if (sQueryMacro.Length != 0 && sQueryMacro.ToString().CompareTo("SELECT ") != 0)
             {
                 query.Add(sQueryMacro.ToString());
             }

@@ -110,10 +110,10 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     if (InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(j, 1).Trim('"'))).ColumnType == 
                         Text)
                     {
-                        // Text levels: column 2 maps to 1 using '=' and column 3 maps to -1 using
-                        // LIKE, so '%' or '_' in the second level behave as wildcards.
+                        // Text levels: column 2 maps to 1 and column 3 maps to -1, both
+                        // compared using '='.
                         UpdateQueryDMInfo.Append(" = '" + DesignMatrixss.get_Text(j, 2).Replace("'", "''") + "' THEN 1 WHEN " + LhsName +
-                                                 " LIKE '" + DesignMatrixss.get_Text(j, 3).Replace("'", "''") + "' THEN -1 ELSE 0 END");
+                                                 " = '" + DesignMatrixss.get_Text(j, 3).Replace("'", "''") + "' THEN -1 ELSE 0 END");
                     }
                     else
                     {

@@ -204,7 +204,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             if (tokenized.Length == 1)
                 return string.Format("show tables like '{0}'", tokenized[0].Replace("'", "''"));
             else if (tokenized.Length == 2)
-                return string.Format("show tables in {0} like '{1}'", tokenized[0], tokenized[1].Replace("'", "''"));
+                return string.Format("show tables in `{0}` like '{1}'", tokenized[0].Replace("`", "``"), tokenized[1].Replace("'", "''"));
             else
                 throw new Exception(Resource.INDBWRITETODATABASE_BADTABLENAME2);
         }

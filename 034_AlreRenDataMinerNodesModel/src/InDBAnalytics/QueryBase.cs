@@ -286,6 +286,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             {
                 // This counts the output columns this variable adds. Skewness and kurtosis add
                 // nothing when they are left for the two-pass route.
+                int nPrevVals = nSelectClauseVals;
                 nSelectClauseVals = nSelectClauseVals + SelectedSimpleStats.Count;
                 if (SelectedSimpleStats.Contains(SimpleStatType.Skewness) && !bSkewness)
                 {
@@ -306,7 +307,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     queryList.Add(sbQ.ToString());
                     sbQSelectClause1 = new StringBuilder(QueryBuildingBlocks.m_Select);
                     sbQSelectClause2 = new StringBuilder(QueryBuildingBlocks.m_Select);
-                    nSelectClauseVals = 0;
+                    nSelectClauseVals = nSelectClauseVals - nPrevVals;
 
                     if (bSkewness | bKurtosis)
                     {
@@ -486,8 +487,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 {
                     // Skewness here is n*Σ(x-mean)^3 / ((n-1)(n-2)) / s^3. Case counts are written
                     // with one decimal so the database does floating-point division.
-                    sbQSelectClause.Append("(" + nCasesforVarI.ToString("0.0") + "*(Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString() + ", 3.0))))");
-                    sbQSelectClause.Append("/(" + (nCasesforVarI - 1.0).ToString("0.0") + "*" + (nCasesforVarI - 2).ToString("0.0") + ")/" + stdev.ToString() + "/" + stdev.ToString() + "/" + stdev.ToString());
+                    sbQSelectClause.Append("(" + nCasesforVarI.ToString("0.0", CultureInfo.InvariantCulture) + "*(Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString(CultureInfo.InvariantCulture) + ", 3.0))))");
+                    sbQSelectClause.Append("/(" + (nCasesforVarI - 1.0).ToString("0.0", CultureInfo.InvariantCulture) + "*" + (nCasesforVarI - 2).ToString("0.0", CultureInfo.InvariantCulture) + ")/" + stdev.ToString(CultureInfo.InvariantCulture) + "/" + stdev.ToString(CultureInfo.InvariantCulture) + "/" + stdev.ToString(CultureInfo.InvariantCulture));
                     sbQSelectClause.Append(" as " + ShortvarName + "_Skewness" + m_CommaSeparator);
                     nSelectClauseVals++;
                 }
@@ -503,9 +504,9 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                         // Kurtosis is [n(n+1)Σ(x-m)^4 - 3(Σ(x-m)^2)^2(n-1)] /
                         // ((n-1)(n-2)(n-3)s^4). The subtracted term already contains the bias
                         // correction.
-                        sbQSelectClause.Append("(" + nCasesforVarI.ToString("0.0") + "*" + (nCasesforVarI + 1.0).ToString("0.0") + "*(Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString() + ", 4.0)))");
-                        sbQSelectClause.Append(" - 3*Power((Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString() + ", 2.0))),2.0) * " + (nCasesforVarI - 1.0).ToString("0.0") + ")");
-                        sbQSelectClause.Append("/(" + (nCasesforVarI - 1.0).ToString("0.0") + "*" + (nCasesforVarI - 2.0).ToString("0.0") + "*" + (nCasesforVarI - 3.0).ToString("0.0") + ")/" + stdev.ToString() + "/" + stdev.ToString() + "/" + stdev.ToString() + "/" + stdev.ToString());
+                        sbQSelectClause.Append("(" + nCasesforVarI.ToString("0.0", CultureInfo.InvariantCulture) + "*" + (nCasesforVarI + 1.0).ToString("0.0", CultureInfo.InvariantCulture) + "*(Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString(CultureInfo.InvariantCulture) + ", 4.0)))");
+                        sbQSelectClause.Append(" - 3*Power((Sum(Power(" + LDelimiter + selectClause[i] + RDelimiter + " - " + mean.ToString(CultureInfo.InvariantCulture) + ", 2.0))),2.0) * " + (nCasesforVarI - 1.0).ToString("0.0", CultureInfo.InvariantCulture) + ")");
+                        sbQSelectClause.Append("/(" + (nCasesforVarI - 1.0).ToString("0.0", CultureInfo.InvariantCulture) + "*" + (nCasesforVarI - 2.0).ToString("0.0", CultureInfo.InvariantCulture) + "*" + (nCasesforVarI - 3.0).ToString("0.0", CultureInfo.InvariantCulture) + ")/" + stdev.ToString(CultureInfo.InvariantCulture) + "/" + stdev.ToString(CultureInfo.InvariantCulture) + "/" + stdev.ToString(CultureInfo.InvariantCulture) + "/" + stdev.ToString(CultureInfo.InvariantCulture));
                         sbQSelectClause.Append(" as " + ShortvarName + "_Kurtosis" + m_CommaSeparator);
                     }
                     nSelectClauseVals++;

@@ -164,8 +164,9 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 TableName = "##" + TempTableName();
             }
 
-            return String.Format("IF OBJECT_ID ('{0}') IS NOT NULL drop table {0}{1}" +
-                                "create TABLE {0}([id] bigint not null identity(1,1),", TableName, Environment.NewLine);
+            return String.Format("IF OBJECT_ID ('{2}') IS NOT NULL drop table {0}{1}" +
+                                "create TABLE {0}([id] bigint not null identity(1,1),", TableName, Environment.NewLine,
+                                TableName.StartsWith("#") ? "tempdb.." + TableName : TableName);
         }
     }
 }

@@ -613,7 +613,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         if (Parameters.Specifications.SelectedPercentileStats() > 0)
                         {
-                            Spreadsheet SS = inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQueries(ExecuteQueriesOptions.ciExpectRowsBackAsRecordSet, inDBNode.Percentiles(Parameters.Specifications.SelectedPercentileBoundaryValues()).ToArray(), Resource.INDBPROGRESSBARCOMPUTINGPERCENTILES) as Spreadsheet;
+                            Spreadsheet SS = inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).ExecuteQueries(ExecuteQueriesOptions.ciExpectRowsBackAsSS, inDBNode.Percentiles(Parameters.Specifications.SelectedPercentileBoundaryValues()).ToArray(), Resource.INDBPROGRESSBARCOMPUTINGPERCENTILES) as Spreadsheet;
                             // Hive returns percentiles in a different shape, one column per
                             // variable with a bracketed list, so it needs its own parser.
                             if (inDescriptorOld.get_InDBAnalyticsInfo(true).get_InDBQueryHelper(true).DatabaseType == global::STATISTICA.DatabaseType.ciDB4Hadoop)

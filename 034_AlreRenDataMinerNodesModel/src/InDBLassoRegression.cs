@@ -160,11 +160,15 @@ namespace AlreRen.DataMinerNodes.Model
 			{
 				// A user list is used only when it has more than one entry; otherwise every
 				// predictor gets a penalty of 1. The loops below index it up to m_iVars, so a user
-				// list must hold at least m_iVars values.
+				// list shorter than that is filled up with penalties of 1.
 				if (Parameters.Specifications.UserDefinedPenaltyValues != null
 					&& Parameters.Specifications.UserDefinedPenaltyValues.Length > 1)
 				{
 					m_vPenalties = Parameters.Specifications.UserDefinedPenaltyValues.ToList<double>();
+					while (m_vPenalties.Count < m_iVars)
+					{
+						m_vPenalties.Add(1.0);
+					}
 				}
 				else
 				{
@@ -468,6 +472,7 @@ namespace AlreRen.DataMinerNodes.Model
 				}
 				else
 				{
+					m_dYS = 1.0;
 					try
 					{
 						for (int i = 1; i <= m_iVars; ++i)
@@ -1198,10 +1203,10 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						return;
 					}
-					// init and hess_int are written with the current culture's ToString. Under a
-					// comma-decimal locale the generated SQL would carry commas.
-					logisticinitqueries[1] = logisticinitqueries[1].Replace("q0", init.ToString());
-					logisticinitqueries[1] = logisticinitqueries[1].Replace("xmz", hess_int.ToString());
+					// init and hess_int are written with invariant culture, so the generated SQL
+					// never carries commas.
+					logisticinitqueries[1] = logisticinitqueries[1].Replace("q0", init.ToString("G", CultureInfo.InvariantCulture));
+					logisticinitqueries[1] = logisticinitqueries[1].Replace("xmz", hess_int.ToString("G", CultureInfo.InvariantCulture));
 					pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[1], false, 0, "");
 
 					outputest = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(logisticinitqueries[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet;
@@ -1566,9 +1571,9 @@ namespace AlreRen.DataMinerNodes.Model
 								Spreadsheet outputpr = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[2], true, 0, Resource.ID_LASSO_DOTPRODUCT) as Spreadsheet; //Compute max X
 								double xmax = outputpr.get_Value(1, 1);
 								Marshal.ReleaseComObject(outputpr);
-								// xmax is substituted with the current culture's ToString, like
+								// xmax is substituted with invariant culture, like
 								// init above.
-								outputys[3] = outputys[3].Replace("xmax", xmax.ToString()); //Populate max X
+								outputys[3] = outputys[3].Replace("xmax", xmax.ToString("G", CultureInfo.InvariantCulture)); //Populate max X
 
 								pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(outputys[3], false, 0, Resource.ID_LASSO_UPDATERESIDS); //Update wy
 
@@ -1729,8 +1734,8 @@ namespace AlreRen.DataMinerNodes.Model
 					Spreadsheet outputm = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(scalingweights[0], true, 0, Resource.ID_LASSO_SCALINGWEIGHTS) as Spreadsheet;
 					double 	sumw = outputm.get_Value(1, 1);
 
-					// sumw is written with the current culture's ToString.
-					scalingweights[1] = scalingweights[1].Replace("[v]", sumw.ToString());
+					// sumw is written with invariant culture.
+					scalingweights[1] = scalingweights[1].Replace("[v]", sumw.ToString("G", CultureInfo.InvariantCulture));
 
 					pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(scalingweights[1], false, 0, Resource.ID_LASSO_SCALINGWEIGHTS); // Temporary table Weights
 				}
@@ -1761,7 +1766,7 @@ namespace AlreRen.DataMinerNodes.Model
 					double dBl = 0.0;
 					// Back-transform to original units: lambda times the response scale, and
 					// beta_j times sy / sx_j. For example, beta 0.5, sy 2, sx 4 gives 0.25. The
-					// intercept is ȳ − Σ beta_j · x̄_j.
+					// intercept is ȳ (the fitted logit intercept for logistic fits) − Σ beta_j · x̄_j.
 					m_vLambdaSequence[i] *= m_dYS;
 					for (int m = 0; m < m_vVarsSequence[i]; ++m)
 					{
@@ -1775,7 +1780,7 @@ namespace AlreRen.DataMinerNodes.Model
 					}
 					if (Parameters.Specifications.IncludeIntercept)
 					{
-						m_vInterceptSequence[i] = m_dYM - dBl;
+						m_vInterceptSequence[i] = (Parameters.Specifications.LassoLinearRegression ? m_dYM : m_vInterceptSequence[i]) - dBl;
 					}
 				}
 				//Resolve Lambda Technicality for Python
@@ -1984,15 +1989,16 @@ namespace AlreRen.DataMinerNodes.Model
 						else
 						{
 							sCov.RemoveAt(0);
+							sCov[0] = query;
 							for (int j = 1; j < sCov.Count; ++j)
 							{
 								sCov[j] = sCov[j].Replace("[nCases]", nResults.ToString("G", CultureInfo.InvariantCulture));
-								sCov[j] = sCov[j].Replace("[vv0]", m_dYS.ToString("G", CultureInfo.InvariantCulture));
-								sCov[j] = sCov[j].Replace("[v0]", m_dYM.ToString("G", CultureInfo.InvariantCulture));
+								sCov[j] = sCov[j].Replace("[vv0]", m_vXS[0].ToString("G", CultureInfo.InvariantCulture));
+								sCov[j] = sCov[j].Replace("[v0]", m_vXM[0].ToString("G", CultureInfo.InvariantCulture));
 								for (int i = 2; i <= m_iVars + 1; ++i)
 								{
-									sCov[j] = sCov[j].Replace(String.Format("[vv{0}]", i - 1), m_vXS[i - 2].ToString("G", CultureInfo.InvariantCulture));
-									sCov[j] = sCov[j].Replace(String.Format("[v{0}]", i - 1), m_vXM[i - 2].ToString("G", CultureInfo.InvariantCulture));
+									sCov[j] = sCov[j].Replace(String.Format("[vv{0}]", i - 1), m_vXS[i - 1].ToString("G", CultureInfo.InvariantCulture));
+									sCov[j] = sCov[j].Replace(String.Format("[v{0}]", i - 1), m_vXM[i - 1].ToString("G", CultureInfo.InvariantCulture));
 								}
 							}
 							//Compute weights after scaling the columns
@@ -2716,7 +2722,8 @@ namespace AlreRen.DataMinerNodes.Model
 					strPMML.Append(sBlankSpace + strTmp + sEOL);
 					// Every level of a categorical predictor gets its own parameter, not only the
 					// selected levels. Unselected levels keep a beta of 0.
-					for (int j = 0; j < m_vCatLevels[iStackOffset]; ++j)
+					iPermOffset = m_vCatIndexesIn[k] - m_iContVars - 1;
+					for (int j = 0; j < m_vCatLevels[k]; ++j)
 					{
 						strTmp = String.Format("<Value value=\"{0}\"/>", XMLEncode(ContPredNames2[iPermOffset, 0]));
 						strPMML.Append(sBlankSpace + sBlankSpace + strTmp + sEOL);
@@ -3465,7 +3472,7 @@ namespace AlreRen.DataMinerNodes.Model
 					// The response counted by DealWithCodes is removed for linear fits.
 					m_iVars -= 1; //Subtract the response
 				}
-				else
+				else if (null == errorString)
 				{
 					m_sDepCode = SelectedDependentCodes[0];
 					m_sDepCode2 = SelectedDependentCodes[1];
@@ -3581,16 +3588,16 @@ namespace AlreRen.DataMinerNodes.Model
 										m_vCatIndexesOut.Add(innerindex + i - 1);
 										m_vCatLevels.Add(innercounter - 1);
 										m_vCatIndexesIn.Add(m_vCatIndexesIn[m_vCatIndexesIn.Count - 1] + m_vCatLevels[m_vCatLevels.Count - 1]);
-										innercounter = 0;
+										innercounter = 1;
 									}
 								}
 								//Save Final Indices for the binarized Categorical Predictors
 								m_vCatIndexesOut.Add(innerindex + PredVariablesLevleSS.NumberOfCases);
 								if (m_vCatLevels.Count > 0)
 								{
-									// The final group's count is off by one from the loop's
-									// running count, except for a single-predictor table.
-									m_vCatLevels.Add(innercounter + 1);
+									// The loop's running count already holds the final
+									// group's levels.
+									m_vCatLevels.Add(innercounter);
 								}
 								else
 								{

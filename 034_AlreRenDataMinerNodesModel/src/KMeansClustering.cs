@@ -208,7 +208,7 @@ namespace AlreRen.DataMinerNodes.Model
                 CaseWeight(analysis, DataMiner, pThisNode, InputSpecs, Parameters.WeightVariable, ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).UsePreviousVariableSelection);
                 SelectionConditions(analysis, DataMiner, pThisNode, InputSpecs, Parameters.SelectionConditions, ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).UsePreviousVariableSelection);
                 STACluster.CluKMeansSpecifications spec = (STACluster.CluKMeansSpecifications)analysis.Dialog;
-                if (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString != null)
+                if ((usePreviousSelection && !string.IsNullOrEmpty(InputSpecs.ContinuousDependentVariablesString)) || ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)Parameters.Specifications).FirstVariableString != null)
                 {
                     spec.set_Variables(strVariables);
                     // Weight and selection conditions are applied again with previous-selection

@@ -184,8 +184,9 @@ namespace AlreRen.DataMinerNodes.Model
                 Specs.SecondVariableString = oCat as string;
                 Specs.ThirdVariableString = oCont as string;
                 // Reset the lists to default indexes
-                Parameters.Results.ContinuousVariablesIndex = 0;
-                Parameters.Results.CategoricalVariablesIndex = 0;
+                var editedParameters = (AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegression)ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender).DataContext;
+                editedParameters.Results.ContinuousVariablesIndex = 0;
+                editedParameters.Results.CategoricalVariablesIndex = 0;
                 // Reset the penalty values to 1.0
                 Specs.UserDefinedPenaltyValues = Enumerable.Repeat(1.0, NumberOfVariablesSpecifiedBy(oCat) + NumberOfVariablesSpecifiedBy(oCont)).ToArray();
 

@@ -184,17 +184,6 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                     if (validated)
                     {
-                        // The stored selection is only cleared once the dependent checks pass. If
-                        // the predictor check then fails, specs are left cleared while the dialog
-                        // reopens.
-                        specs.FifthVariableString = null;
-                        specs.FirstVariableString = null;
-                        specs.SecondVariableString = null;
-                        specs.ThirdVariableString = null;
-
-                        specs.ResetDisplayOnVariableSelection();
-                        ResetDataSpecificOnVars(specs, results);
-
                         var numberOfIndependentVariables = NumberOfVariablesSpecifiedBy(vSelectionListPredictors);
                         var numberOfContinuousIndependentVariables = NumberOfVariablesSpecifiedBy(vSelectionListContPredictors);
                         if ((numberOfIndependentVariables + numberOfContinuousIndependentVariables) <= 0)
@@ -205,6 +194,16 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                         if (validated)
                         {
+                            // The stored selection is only cleared once the dependent and
+                            // predictor checks pass.
+                            specs.FifthVariableString = null;
+                            specs.FirstVariableString = null;
+                            specs.SecondVariableString = null;
+                            specs.ThirdVariableString = null;
+
+                            specs.ResetDisplayOnVariableSelection();
+                            ResetDataSpecificOnVars(specs, results);
+
                             // Only one dependent kind is stored. The continuous dependent takes
                             // priority, and its string goes into FifthVariableString.
                             if (NumberOfVariablesSpecifiedBy(vSelectionListContIndep) >= 1)
@@ -235,6 +234,11 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
             var flagForTextStatisticsAndStringOptions = false;
             inputDescriptor = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out flagForTextStatisticsAndStringOptions);
+            if (inputDescriptor == null && specs.UsePreviousVariableSelection)
+            {
+                ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                return;
+            }
 
             var subsetString = parameters.Specs.FirstVariableCodeDisplay.DefaultText;
             var ownerWnd = ModelBase.FindParent<Window>((FrameworkElement)sender);
@@ -633,9 +637,9 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
                 }
 
                 // Distance standardization and weighted averaging are only sent when continuous
-                // predictors exist. This dereferences inputDescriptor even when no previous
-                // selection is used, so it needs a single input source.
-                if (specs.ThirdVariablesCount > 0 || inputDescriptor.ContinuousPredictorsString.Length > 0)
+                // predictors exist. The input descriptor is also checked, when one is present,
+                // even if no previous selection is used.
+                if (specs.ThirdVariablesCount > 0 || (inputDescriptor != null && inputDescriptor.ContinuousPredictorsString.Length > 0))
                 {
                     if (specs.StandardizeDistances == false)
                     {

@@ -270,6 +270,11 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 			bool freeDataset = false;
 			// get descriptor of the input data set
 			inputDescriptor = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out freeDataset);
+			if (inputDescriptor == null && specs.UsePreviousVariableSelection)
+			{
+				ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+				return;
+			}
 			int[] dependentSelected;
 			int[] order, topcodes;
 			int numSelected;

@@ -500,7 +500,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             {
                 //check if it is it is a variable label.
-                string strLabel = pSpr.get_TextLabel(VIndex, (double)m_return);
+                string strLabel = (m_return is double) ? pSpr.get_TextLabel(VIndex, (double)m_return) : null;
                 if (strLabel != null && strLabel != "")
                 {
                     m_return = strLabel;
@@ -560,7 +560,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 //check if it is it is a variable label.
-                string strLabel = pSp.get_TextLabel(VIndex, (double)m_return);
+                string strLabel = (m_return is double) ? pSp.get_TextLabel(VIndex, (double)m_return) : null;
                 if (!string.IsNullOrEmpty(strLabel))
                 {
                     m_return = strLabel;
@@ -1485,7 +1485,7 @@ namespace AlreRen.DataMinerNodes.Model
                         bool bcomplete = false;
 
                         if ((DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0) &&
-                                (DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bcomplete)).NumberOfCategoricalDependentVariables > 0)
+                                (DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bcomplete)).NumberOfContinuousDependentVariables > 0)
                             return true;
                         else
                             return false;
@@ -1512,7 +1512,7 @@ namespace AlreRen.DataMinerNodes.Model
                         bool bcomplete = false;
                         try
                         {
-                            if ((DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bcomplete)).NumberOfContinuousPredictors >= 0)
+                            if ((DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out bcomplete)).NumberOfContinuousPredictors > 0)
                                 return true;
                             else
                                 return false;

@@ -259,8 +259,9 @@ namespace AlreRen.DataMinerNodes.Model
             return commandBatch;
         }
         /// <summary>
-        /// Sends one request with a new HttpClient. The client is based on uri, and uriPrefix is
-        /// the relative path. A non-null hash is sent as the Basic authorization value.
+        /// Sends one request with a new HttpClient, disposed once the response is in. The client is
+        /// based on uri, and uriPrefix is the relative path. A non-null hash is sent as the Basic
+        /// authorization value.
         /// </summary>
         public async Task<HttpResponseMessage> SendRequest(string uri, string uriPrefix, HTTP_VERBS verb = HTTP_VERBS.GET, string hash = null, string body = null)
         {
@@ -298,6 +299,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         break;
                 }
+                client.Dispose();
             }
             catch (TaskCanceledException ex)
             {
@@ -723,7 +725,7 @@ namespace AlreRen.DataMinerNodes.Model
                     command += " AND ";
                     if (operation != NetworkAnalyticsSpecifications.OPERATIONS.None)
                     {
-                        command += COMMON_PROPERTIES.Operation.ToString() + "='";
+                        command += "(" + COMMON_PROPERTIES.Operation.ToString() + "='";
                         switch (operation)
                         {
                             case NetworkAnalyticsSpecifications.OPERATIONS.Unknown:
@@ -746,6 +748,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             command += " OR " + COMMON_PROPERTIES.Operation.ToString() + "='" + NetworkAnalyticsSpecifications.OPERATIONS.Unknown.ToString() + "'";
                         }
+                        command += ")";
                     }
                     if (status != NetworkAnalyticsResults.RESULT_FILTER_STATUSES.None)
                     {
@@ -1330,7 +1333,7 @@ namespace AlreRen.DataMinerNodes.Model
                     JObject o = JObject.Parse(responseString)["result"].First.Value<JObject>();
                     // @fieldTypes looks like "age=i,joined=t". Only entries of the form
                     // name=letter are kept.
-                    var fieldTypeArray = o["@fieldTypes"].ToString().Split(',');
+                    var fieldTypeArray = o["@fieldTypes"]?.ToString().Split(',');
                     if (fieldTypeArray != null && fieldTypeArray.Length > 0)
                     {
                         for(int i = 0; i < fieldTypeArray.Length; i++)
@@ -1877,7 +1880,10 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         documentToDownstream.set_Value(currentLine, i + 1, actor[metaData[i].Item1]);
                     }
-                    documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 1), scoreDict[rid]);
+                    if (scoreDict.ContainsKey(rid))
+                    {
+                        documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 1), scoreDict[rid]);
+                    }
                     if (above.Contains(rid))
                     {
                         documentToDownstream.set_Value(currentLine, (short)documentToDownstream.NumberOfVariables, Resource.ID_NETWORKANALYTICS_LABEL_YES);
@@ -2079,9 +2085,12 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         documentToDownstream.set_Value(currentLine, i + 1, actor[metaData[i].Item1]);
                     }
-                    documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 5), aboveScorDict[rid].Item1);
-                    documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 4), aboveScorDict[rid].Item2);
-                    documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 3), aboveScorDict[rid].Item3);
+                    if (aboveScorDict.ContainsKey(rid))
+                    {
+                        documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 5), aboveScorDict[rid].Item1);
+                        documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 4), aboveScorDict[rid].Item2);
+                        documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 3), aboveScorDict[rid].Item3);
+                    }
                     if (aboveStarClique.Contains(rid))
                     {
                         documentToDownstream.set_Value(currentLine, (short)(documentToDownstream.NumberOfVariables - 2), Resource.ID_NETWORKANALYTICS_LABEL_YES);
@@ -2219,6 +2228,10 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             JSONs = GenerateJSON4PlainText(JsonObject.result[0].Settings, actorDefinitions[0].source.value);
                         }
+                        if (JSONs == null)
+                        {
+                            return null;
+                        }
                         // The stored JSONs are URI-escaped and are unescaped before parsing.
                         JSONs = Uri.UnescapeDataString(JSONs);
                         var definitionNode3 = new[] { new { source = string.Empty, json = string.Empty } };
@@ -2335,7 +2348,10 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     content += string.Format("{0}{1}", doc.get_Text(i, (short)j), delimiter);
                 }
-                content = content.Trim(delimiter);
+                if (content.EndsWith(delimiter.ToString()))
+                {
+                    content = content.Substring(0, content.Length - 1);
+                }
                 content += "\r\n";
             }
             var response = await SendRequest(specs.NetworkAnalyticsServiceURL, "/jdbc/file/" + results.CreationSettings.UploadFileName + "/" + specs.DbHash, HTTP_VERBS.POST, null, content);

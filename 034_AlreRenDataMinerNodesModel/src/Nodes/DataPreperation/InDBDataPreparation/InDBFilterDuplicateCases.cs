@@ -486,6 +486,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             Spreadsheet iss = (Spreadsheet)(object)idescr.DataSource;
             int nVars = iss.Variables.Count;
             Array varNames = (Array)iss.VariableNames;
+            InDBFilterDuplicateCasesSpec specs = (InDBFilterDuplicateCasesSpec)this.Parameters.Specifications;
+            // After loading, the parsed list may not be set yet, so it is rebuilt from the stored
+            // string, as ExecuteModelBase does.
+            if ((specs.VariableOutList == null || specs.VariableOutList.Length == 0) && !string.IsNullOrEmpty(specs.VariablesOut))
+            {
+                specs.VariableOutList = this.VariablesStringToArray(specs.VariablesOut);
+            }
             // Walks the variables from last to first, so that deleting variable i never shifts the
             // indexes still to be visited. With 5 variables where 2 and 4 are dropped, 4 goes
             // first, then 2, and 1, 3 and 5 keep their positions until they are checked.
@@ -498,7 +505,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
                 // A variable is kept only if its name appears in VariableOutList, compared by
                 // exact, case-sensitive string equality. An empty output list deletes every
                 // variable.
-                foreach (var v in ((InDBFilterDuplicateCasesSpec)this.Parameters.Specifications).VariableOutList)
+                foreach (var v in specs.VariableOutList ?? new string[0])
                 {
                     if (varName == v)
                     {

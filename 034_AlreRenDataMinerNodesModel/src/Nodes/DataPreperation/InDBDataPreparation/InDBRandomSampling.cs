@@ -513,6 +513,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             bool res = true;
             do
             {
+                res = true;
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)lhWnd, FLAGFOR_VARIABLE_DIALOG,
                        null, Model.Support.Resource.ID_VARIABLESELECTION_TITLE, Model.Support.Resource.ID_RANDOMSAMPLING_STRATAVARIABLE,
                        0, 1, iVariablesNo, ref jvVarList))
@@ -569,6 +570,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation.InDBDataPreparation
             bool res = true;
             do
             {
+                res = true;
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)lhWnd, FLAGFOR_VARIABLE_DIALOG,
                        null, Model.Support.Resource.ID_VARIABLESELECTION_TITLE, Model.Support.Resource.ID_RANDOMSAMPLING_VARIABLES,
                        0, 1, iVariablesNo, ref jvVarList))

@@ -1071,10 +1071,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 }
             }
 
-            // This checks toCompare, which holds the last row read, not the best one. If the final
-            // row's criterion is missing, the method throws here even when an earlier row picked a
-            // best model.
-            if (double.IsNaN(toCompare) || bestmodel == null)
+            // This throws only when no row picked a best model, for example when every compared
+            // row's criterion is missing.
+            if (bestmodel == null)
             {
                 throw new Exception(Support.ErrorMessages.ERROR_ModelComparison_NoModelsCompared);
             }
@@ -1174,10 +1173,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 modelcolumn = input.VariableNumber(Resource.ModelComparison_ModelQuality_Output_Column_Source);
                 string[] cols = SupportFunctions.ConvertToArray<string>(outputcolmnsnonlocalized);
                 List<String> newcols = new List<String>();
-                // This builds a list of the same length as the old one and puts the source column
-                // at slot 2. Because it does not grow, the last old name is dropped. For example,
-                // with 5 names a–e the result is a, b, Source, c, d.
-                for (int i = 0, j = 0; i < cols.Length; i++)
+                // This builds a list one longer than the old one and puts the source column at
+                // slot 2. For example, with 5 names a–e the result is a, b, Source, c, d, e.
+                for (int i = 0, j = 0; i <= cols.Length; i++)
                 {
                     if (i == insertposition)
                     {

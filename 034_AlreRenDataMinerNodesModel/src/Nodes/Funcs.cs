@@ -93,11 +93,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 if (Strs != null && Strs.Length >= N)
                                 {
                                     RetTxt = "";
-                                    // The kept tokens are concatenated exactly as they stand, with
-                                    // nothing inserted between them.
+                                    // The kept tokens are joined with a single space between them.
                                     for (int i = 0; i < N; i++)
                                     {
                                         RetTxt += Strs[i];
+                                        if (i < N - 1)
+                                            RetTxt += sep;
                                     }
                                 }
                             }
@@ -129,9 +130,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 Spreadsheet m_SS = (Spreadsheet)m_ISS;
                                 m_SS.get_Variable(VIndex).ColumnStats(m_StatsType, out vodouble);
                                 // Looks up a text label attached to the numeric quartile in this
-                                // column. The cast to double assumes ColumnStats returned a
-                                // numeric value.
-                                string sNumber = m_SS.get_TextLabel(VIndex, (double)vodouble);
+                                // column; a value that is not a double has no label.
+                                string sNumber = (vodouble is double) ? m_SS.get_TextLabel(VIndex, (double)vodouble) : "";
                                 // A non-empty label takes precedence over the number, so
                                 // categorical columns report their code text rather than the raw
                                 // value.

@@ -47,7 +47,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
                                                            out Int32 pValidN, out Double pMean, out Double pStdDev)
         {
             // HasOutputQuery is being true only when there's exists and configured node 
-            if (HasOutputQuery && pThisNode.InputDescriptor == null) 
+            if (!HasOutputQuery || pThisNode.InputDescriptor == null) 
             {
                 // With an output query, unique values can be read only after the node has run and
                 // attached a data source, so the caller is told that execution is required first.

@@ -178,8 +178,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
         /// <summary>
         /// Edits a copy of the parameters so that cancelling the dialog leaves the stored
-        /// parameters untouched; only an accepted dialog replaces them. Both out flags are reported
-        /// false on every path.
+        /// parameters untouched; only an accepted dialog replaces them and reports the change.
+        /// The output dataset flag is reported false on every path.
         /// </summary>
         protected override void Edit(out bool bChangesMade, out bool bOutputDatasetChanged)
         {
@@ -193,7 +193,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
             if (response == true)
             {
                 Parameters = (ViewModel.Nodes.Modules.InDBAnalytics.InDBFeatureSelection)optionsDialog.DataContext;
-                bChangesMade = false;
+                bChangesMade = true;
                 bOutputDatasetChanged = false;
             }
             else
@@ -410,11 +410,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
 
                         return;
                     case ViewModel.Nodes.FeatureSelection.FeatureSelectionOutputDocumentTypes.scFeatureSelectedInputDescriptor:
-                        InputDescriptor inputDescriptor = null;
-                        // Exactly one upstream descriptor is expected; with any other count
-                        // inputDescriptor stays null and Clone below fails.
-                        if (((Array)inputDescriptorArray).Length == 1)
+                        InputDescriptor inputDescriptor = inputDescriptorArray as InputDescriptor;
+                        // Exactly one upstream descriptor is expected, alone or in an array; with
+                        // any other count no output dataset is produced.
+                        if (inputDescriptor == null && inputDescriptorArray is Array && ((Array)inputDescriptorArray).Length == 1)
                             inputDescriptor = (InputDescriptor) ((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));   
+                        if (inputDescriptor == null)
+                            break;
                        // Only the general structure is cloned, and variable roles are assigned
                        // again from the saved lists, so the dataset keeps its source but carries
                        // only the kept predictors.

@@ -18,7 +18,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "SELECT `{0}` as VarName, cast(Codes as nvarchar({1})) as Codes from (Select distinct `{0}` As Codes FROM {2}) sub1 ";
+                return "SELECT '{0}' as VarName, cast(Codes as varchar({1})) as Codes from (Select distinct `{0}` As Codes FROM {2}) sub1 ";
             }
         }
 
@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
             get
             {
                 return "SELECT {0} as NodeId, '{1}' as Var1, '{2}' as Var2, '{4}' as Var2_Level, " +
-                "{7} as Var2_Type, Sum(1) as CaseCount, Avg(`{1}`) as Mean, Variance(`{1}`) * (Sum(1) - 1) as Variance, Min(`{1}`) as Minimum, Max(`{1}`) as Maximum " +
+                "{7} as Var2_Type, Sum(1) as CaseCount, Avg(`{1}`) as Mean, Var_Samp(`{1}`) * (Sum(1) - 1) as Variance, Min(`{1}`) as Minimum, Max(`{1}`) as Maximum " +
                 "FROM {5} " +
                 "where  " +
                 "(`{2}`='{4}') {6}";
@@ -63,7 +63,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
             get
             {
                 return "SELECT {0} as NodeId, '{1}' as Var1, '{2}' as Var2, '{4}' as Var2_Level, " +
-                "{8} as Var2_Type, Sum(1) as CaseCount, Avg(`{1}`) as Mean, Variance(`{1}`) * (Sum(1) - 1) as Variance, Min(`{1}`) as Minimum, Max(`{1}`) as Maximum " +
+                "{8} as Var2_Type, Sum(1) as CaseCount, Avg(`{1}`) as Mean, Var_Samp(`{1}`) * (Sum(1) - 1) as Variance, Min(`{1}`) as Minimum, Max(`{1}`) as Maximum " +
                 "FROM {5} " +
                 "where  " +
                 "{7} " +

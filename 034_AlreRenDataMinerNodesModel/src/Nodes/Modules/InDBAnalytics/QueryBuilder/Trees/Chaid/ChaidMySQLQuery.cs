@@ -25,7 +25,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "cast(MAX(CASE WHEN {2}.rownum <= {2}.totalrows * {1} THEN {2}.{0} ELSE {2}.MIN {0} END) as nvarchar)";
+                return "cast(MAX(CASE WHEN {2}.rownum <= {2}.totalrows * {1} THEN {2}.{0} ELSE {2}.`MIN {0}` END) as char)";
             }
         }
 
@@ -33,8 +33,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "(SELECT ROW_NUMBER() OVER (ORDER BY {0}) as rownum,(Select COUNT(*) FROM {1}  ) As totalrows,{0},(SELECT MIN({0}) as MIN {0} " +
-                        "from {1} ) as MIN {0} FROM {1}) {2}";
+                return "(SELECT ROW_NUMBER() OVER (ORDER BY {0}) as rownum,(Select COUNT(*) FROM {1}  ) As totalrows,{0},(SELECT MIN({0}) as `MIN {0}` " +
+                        "from {1} ) as `MIN {0}` FROM {1}) {2}";
             }
         }
 
@@ -51,7 +51,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
             get
             {
                 return "SELECT {0} as NodeId, '{1}' as Var1, '{2}' as Var2, '{4}' as Var2_Level, " +
-                "{7} as Var2_Type, Sum(1) as CaseCount, Avg({1}) as Mean, VARIANCE({1}) * (Sum(1) - 1) as Variance, Min({1}) as Minimum, Max({1}) as Maximum " +
+                "{7} as Var2_Type, Sum(1) as CaseCount, Avg({1}) as Mean, VAR_SAMP({1}) * (Sum(1) - 1) as Variance, Min({1}) as Minimum, Max({1}) as Maximum " +
                 "FROM {5} " +
                 "where  " +
                 "({2}='{4}') {6}";
@@ -63,7 +63,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
             get
             {
                 return "SELECT {0} as NodeId, '{1}' as Var1, '{2}' as Var2, '{4}' as Var2_Level, " +
-                "{8} as Var2_Type, Sum(1) as CaseCount, Avg({1}) as Mean, VARIANCE({1}) * (Sum(1) - 1) as Variance, Min({1}) as Minimum, Max({1}) as Maximum " +
+                "{8} as Var2_Type, Sum(1) as CaseCount, Avg({1}) as Mean, VAR_SAMP({1}) * (Sum(1) - 1) as Variance, Min({1}) as Minimum, Max({1}) as Maximum " +
                 "FROM {5} " +
                 "where  {7} " +
                 "{6}";

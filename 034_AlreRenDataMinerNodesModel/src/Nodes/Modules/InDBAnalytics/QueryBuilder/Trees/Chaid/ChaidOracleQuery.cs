@@ -9,7 +9,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "SELECT max(Character_maximum_length) as maxlen FROM INFORMATION_SCHEMA.COLUMNS Where COLUMN_NAME in ({0})";
+                return "SELECT max(CHAR_LENGTH) as maxlen FROM ALL_TAB_COLUMNS Where COLUMN_NAME in ({0})";
             }
         }
 
@@ -17,7 +17,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "SELECT \"{0}\" as VarName, cast(Codes as nvarchar({1})) as Codes from (Select distinct \"{0}\" As Codes FROM {2}) sub1 ";
+                return "SELECT '{0}' as VarName, cast(Codes as nvarchar2({1})) as Codes from (Select distinct \"{0}\" As Codes FROM {2}) sub1 ";
             }
         }
 
@@ -25,7 +25,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "cast(MAX(CASE WHEN {2}.rownum <= {2}.totalrows * {1} THEN {2}.\"{0}\" ELSE {2}.\"MIN {0}\" END) as nvarchar)";
+                return "TO_NCHAR(MAX(CASE WHEN {2}.rownum <= {2}.totalrows * {1} THEN {2}.\"{0}\" ELSE {2}.\"MIN {0}\" END))";
             }
         }
 

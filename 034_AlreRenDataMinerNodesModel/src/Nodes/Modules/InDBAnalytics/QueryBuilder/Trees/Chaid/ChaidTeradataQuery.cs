@@ -18,7 +18,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.QueryBuilder.
         {
             get
             {
-                return "SELECT \"{0}\" as VarName, cast(Codes as nvarchar({1})) as Codes from (Select distinct \"{0}\" As Codes FROM {2}) sub1 ";
+                return "SELECT '{0}' as VarName, cast(Codes as nvarchar({1})) as Codes from (Select distinct \"{0}\" As Codes FROM {2}) sub1 ";
             }
         }
 

@@ -189,7 +189,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                                             originLimits[n].ToString("G", CultureInfo.InvariantCulture)),
                                     tableOrCommand,
                                     string.IsNullOrEmpty(whereclause) ? "" : " and " + whereclause,
-                                    double.IsNaN(lower_limit)
+                                    double.IsNaN(lower_limit) && n == originLimits.Length
+                                        ? string.Format(CultureInfo.InvariantCulture, "{1}{0}{2} IS NOT NULL",
+                                            VariablesInfoTemporary.ThirdVariableList[index], Queries.LDelimiter, Queries.RDelimiter)
+                                    : double.IsNaN(lower_limit)
                                         ? string.Format(CultureInfo.InvariantCulture, "{2}{0}{3}<={1:G}",
                                             VariablesInfoTemporary.ThirdVariableList[index],
                                             originLimits[n],
@@ -393,13 +396,16 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             object[] theArgs =
                             {
                                 i++, VariablesInfoTemporary.FirstVariableList[0],
-                                double.IsNaN(lower_limit)
-                                    ? string.Format("{2}{0}{3}<={1}",
+                                double.IsNaN(lower_limit) && x == originLimits.Length
+                                    ? string.Format(CultureInfo.InvariantCulture, "{1}{0}{2} IS NOT NULL",
+                                        VariablesInfoTemporary.ThirdVariableList[index], Queries.LDelimiter, Queries.RDelimiter)
+                                : double.IsNaN(lower_limit)
+                                    ? string.Format(CultureInfo.InvariantCulture, "{2}{0}{3}<={1}",
                                         VariablesInfoTemporary.ThirdVariableList[index], originLimits[x], Queries.LDelimiter, Queries.RDelimiter)
                                     : x == originLimits.Length
-                                        ? string.Format("{2}{0}{3}>{1}",
+                                        ? string.Format(CultureInfo.InvariantCulture, "{2}{0}{3}>{1}",
                                             VariablesInfoTemporary.ThirdVariableList[index], lower_limit, Queries.LDelimiter, Queries.RDelimiter)
-                                        : string.Format("{3}{0}{4}>{1} And {3}{0}{4}<={2}",
+                                        : string.Format(CultureInfo.InvariantCulture, "{3}{0}{4}>{1} And {3}{0}{4}<={2}",
                                             VariablesInfoTemporary.ThirdVariableList[index], lower_limit, originLimits[x], Queries.LDelimiter, Queries.RDelimiter),
                                 dc
                             };
@@ -493,10 +499,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             crosstab.set_Value(n, 4, dc);
                             crosstab.Value[n, 5] =
                                                 x == originLimits.Length
-                                        ? string.Format("({0},{1}]", lower_limit, "Infy")
+                                        ? string.Format(CultureInfo.InvariantCulture, "({0:G},{1}]", lower_limit, "Infy")
                                         : string.Format("({0},{1}]",
-                                            double.IsNaN(lower_limit) ? "-Infy" : lower_limit.ToString(),
-                                            originLimits[x].ToString());
+                                            double.IsNaN(lower_limit) ? "-Infy" : lower_limit.ToString("G", CultureInfo.InvariantCulture),
+                                            originLimits[x].ToString("G", CultureInfo.InvariantCulture));
 
                             // The upper bound, or MaxValueForInfinity for the top bin, is the sort
                             // key for range levels, as in the non-Hive path.

@@ -162,13 +162,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
 										VariablesInfoTemporary.ThirdVariableList[i],
 										0,
 										j == pb.Length
-											? string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:G},{1}]", d1, "Infy")
+											? string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), "Infy")
 											: string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), 
                                                             pb[j].ToString("G", System.Globalization.CultureInfo.InvariantCulture)),
 										wnClause,
 										string.IsNullOrEmpty(whereclause) ? "" : (" and " + whereclause),
 										Double.IsNaN(d1)
-											? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}<={1:G}", VariablesInfoTemporary.ThirdVariableList[i], pb[j],Queries.LDelimiter,Queries.RDelimiter)
+											? (j == pb.Length
+												? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{1}{0}{2} IS NOT NULL", VariablesInfoTemporary.ThirdVariableList[i], Queries.LDelimiter,Queries.RDelimiter)
+												: string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}<={1:G}", VariablesInfoTemporary.ThirdVariableList[i], pb[j],Queries.LDelimiter,Queries.RDelimiter))
 											: (j == pb.Length
 												? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}>{1:G}", VariablesInfoTemporary.ThirdVariableList[i], d1, Queries.LDelimiter,Queries.RDelimiter)
 												: string.Format(System.Globalization.CultureInfo.InvariantCulture, "{3}{0}{4}>{1:G} And {3}{0}{4}<={2:G}", VariablesInfoTemporary.ThirdVariableList[i], d1, pb[j],Queries.LDelimiter,Queries.RDelimiter)),

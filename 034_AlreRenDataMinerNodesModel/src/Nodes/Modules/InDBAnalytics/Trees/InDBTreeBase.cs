@@ -435,16 +435,16 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
         }
 
         /// <summary>
-        /// Equal-width cut points plus max, e.g. n=4, min 0, max 8 gives "[2,4,6,8]". The ',' here
-        /// is literal and does not follow the culture list separator that RemoveDuplicates splits
-        /// on.
+        /// Equal-width cut points plus max, e.g. n=4, min 0, max 8 gives "[2,4,6,8]". Items are
+        /// joined by the culture list separator that RemoveDuplicates splits on.
         /// </summary>
         private string BoundariesFromMinMax(int inofintervals, double min, double max)
         {
             var boundaries = "[";
             for (var ii = 0; ii < inofintervals - 1;ii++)
             {
-                boundaries += string.Format("{0},", min + (max - min)/inofintervals *(ii+1));
+                boundaries += string.Format("{0}{1}", min + (max - min)/inofintervals *(ii+1),
+                    System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator);
             }
             boundaries += max.ToString();
             boundaries += "]";

@@ -83,11 +83,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
                                                         2, 1, listButtonWidth, ref varlist2))
                         {
                             // if no variables were selected on the first list or second list then display a message to the user that atleast one variable on each list needs to be selected and show the dialog again
-                            if (NumberOfVariablesSpecifiedBy(varlist1) == 1 && NumberOfVariablesSpecifiedBy(varlist2) < 1)
+                            if (NumberOfVariablesSpecifiedBy(varlist1) < 1 || NumberOfVariablesSpecifiedBy(varlist2) < 1)
                             {
-                                // Only the case of exactly one variable in the first list and none
-                                // in the second is rejected; the dialog then reopens with the
-                                // user's current lists.
+                                // A selection with an empty first or second list is rejected;
+                                // the dialog then reopens with the user's current lists.
                                 ShowErrorMessage(Model.Support.ErrorMessages.CORR_SELECT_ATLEAST_TWO_VARS);
                                 continue;
                             }
@@ -176,9 +175,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CorrelationM
             System.Windows.Window Parent = FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
 
             ByGroupDailog Bigrp = new ByGroupDailog();
-            // The by-group dialog binds to the node's stored Parameters, not to the copy being
-            // edited in Edit.
-            Bigrp.DataContext = Parameters;
+            // The by-group dialog binds to the copy being edited in Edit, which is the
+            // settings window's data context.
+            Bigrp.DataContext = Parent.DataContext;
             Bigrp.Owner = Parent;
             Bigrp.ShowDialog(HWNDParent, this);
         }

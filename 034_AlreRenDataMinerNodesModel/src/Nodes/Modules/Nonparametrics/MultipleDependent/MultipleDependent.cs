@@ -171,6 +171,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             
             AlreRen.DataMinerNodes.View.MultipleDependent theDialog = new AlreRen.DataMinerNodes.View.MultipleDependent();
 
+            ViewModel.Nodes.Modules.Nonparametrics.MultipleDependent.MultipleDependent originalParameters = this.Parameters;
             // The copy is assigned before the dialog opens, so Parameters already points at it
             // while the dialog runs, and the handlers read the same object the dialog binds to.
             this.Parameters = copyOfParameters;
@@ -189,6 +190,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             else
             {
                 bOutputDatasetChanged = false;
+                this.Parameters = originalParameters;
             }
             return;
         }
@@ -218,14 +220,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
             string B = null;
 
           
-                B = string.Format("{0}", Parameters.Specifications.FirstVariableString);
+                B = Parameters.Specifications.FirstVariableString;
 
             // Case weights and selection conditions are applied after Run but before the variables
             // are set and results are read, so they affect every output below.
             CaseWeight(pAnalysis, DataMiner, pThisNode, idIDIn, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
             SelectionConditions(pAnalysis, DataMiner, pThisNode, idIDIn, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
-            // B is built with string.Format, which never returns null, so this block runs even
-            // when no variables were picked; the empty case is then left to the analysis.
+            // B stays null when no variables were picked, so this block is skipped.
             if (B != null)
             {
               

@@ -277,10 +277,15 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 
 			global::STATISTICA.InputDescriptor inputDescriptor = null;
 			// Exactly one input descriptor is used; with zero or several, inputDescriptor stays
-			// null and the analysis is started on that null descriptor.
+			// null and the run ends with no results and no output data.
 			if (((System.Array)inputDescriptorArray).Length == 1)
 			{
 				inputDescriptor = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
+			}
+			if (inputDescriptor == null)
+			{
+				ppOutputData = null;
+				return;
 			}
 
 			global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.STAANALYSIS_NONPARAMETRICS, inputDescriptor);

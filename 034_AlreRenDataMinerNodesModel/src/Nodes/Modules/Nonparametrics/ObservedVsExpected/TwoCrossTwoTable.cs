@@ -65,9 +65,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
                         Resource.ID_OBSERFREQ, 2, 1, 1, ref obj_var1, 
                         Resource.ID_EXPECTEDFREQ, 2, 1, 1, ref obj_var2))
                     {
-                        // One observed variable with no expected variable is rejected. Any other
+                        // A choice with an empty observed or expected list is rejected. Any other
                         // combination is stored as typed.
-                        if (NumberOfVariablesSpecifiedBy(obj_var1) == 1 && NumberOfVariablesSpecifiedBy(obj_var2) < 1)
+                        if (NumberOfVariablesSpecifiedBy(obj_var1) < 1 || NumberOfVariablesSpecifiedBy(obj_var2) < 1)
                         {
                             ShowErrorMessage(ErrorMessages.CORR_SELECT_ATLEAST_TWO_VARS);
                         }
@@ -128,7 +128,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
 
             ByGroupDailog ByGroupWindow = new ByGroupDailog()
             {
-                DataContext = Parameters,
+                DataContext = ownerWindow != null ? ownerWindow.DataContext : Parameters,
                 Owner = ownerWindow
             };
             ByGroupWindow.ShowDialog(HWNDParent, this);
@@ -190,6 +190,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.ObservedVsEx
             // null.
             if (arr.Length == 1)
                 _Stainputdescriptor = arr.GetValue(arr.GetLowerBound(0)) as InputDescriptor;
+            if (_Stainputdescriptor == null)
+                return;
 
             Analysis _Analysis = pThisNode.Application.Analysis(AnalysisIdentifier.Nonparametrics, _Stainputdescriptor);
             (_Analysis.Dialog as NonStartup).NonparametricStatistics=NonStatistics.nonObservedVsExpected;

@@ -89,13 +89,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoT
         }
 
         /// <summary>
-        /// Opens the by-group dialog owned by the settings window. It binds to this.Parameters, the
-        /// committed settings, not to the copy being edited.
+        /// Opens the by-group dialog owned by the settings window. It binds to the settings
+        /// window's DataContext, the copy being edited.
         /// </summary>
         private void Parameters_event_BygroupDialogCall(object sender, EventArgs e)
         {
             Window owner = FindParent<Window>((FrameworkElement)sender);
-            new ByGroupDailog() { DataContext = this.Parameters, Owner = owner }.ShowDialog(this.HWNDParent, this);
+            new ByGroupDailog() { DataContext = owner.DataContext, Owner = owner }.ShowDialog(this.HWNDParent, this);
         }
 
         /// <summary>
@@ -167,12 +167,16 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoCrossTwoT
             }
 
             InputDescriptor inputDescriptor = null;
-            // With zero or several inputs, inputDescriptor stays null and the lines that read its
-            // case weight and selection condition will dereference it.
+            // With zero or several inputs, inputDescriptor stays null and the node returns with
+            // no output and no documents.
             if (((Array)inputDescriptorArray).Length == 1)
             {
                 inputDescriptor =
                     (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
+            }
+            if (inputDescriptor == null)
+            {
+                return;
             }
 
             // Starting the analysis requires choosing the statistic first. Run then advances from

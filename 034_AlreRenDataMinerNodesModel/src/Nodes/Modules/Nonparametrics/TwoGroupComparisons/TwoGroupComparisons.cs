@@ -377,10 +377,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
         private void Parameters_event_BygroupDialogCall(object sender, EventArgs e)
         {
             Window parentWindow = FindParent<Window>((FrameworkElement)sender);
-            // The by-group dialog binds straight to the live parameters, not to a copy.
+            // The by-group dialog binds to the parameters being edited in the owning window.
             ByGroupDailog _byGroup = new ByGroupDailog()
             {
-                DataContext = this.Parameters,
+                DataContext = parentWindow.DataContext,
                 Owner = parentWindow
             };
             _byGroup.ShowDialog(HWNDParent, this);
@@ -617,7 +617,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
             SelectionConditions(pBasAnalysis, DataMiner, pThisNode, InputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
             if (lVars != null)
             {
-                if (InputDescriptor.CategoricalPredictorsString.Length > 0 || Parameters.Specifications.SecondVariableString != null)
+                if ((InputDescriptor != null && InputDescriptor.CategoricalPredictorsString.Length > 0) || Parameters.Specifications.SecondVariableString != null)
                 {
                     pNonTwoGroups.set_Variables(lVars);
                     pNonTwoGroups.set_CodeForGroup1(Parameters.Specifications.Group1);

@@ -321,9 +321,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
             string VarString = null;
             // Both lists are joined with a bar, the form the analysis expects for paired lists: "A
             // B" and "C" give "A B | C".
-            VarString = string.Format("{0} | {1}",
-                        Parameters.Specifications.FirstVariableString,
-                        Parameters.Specifications.ThirdVariableString);
+            if (Parameters.Specifications.FirstVariableString != null || Parameters.Specifications.ThirdVariableString != null)
+            {
+                VarString = string.Format("{0} | {1}",
+                            Parameters.Specifications.FirstVariableString,
+                            Parameters.Specifications.ThirdVariableString);
+            }
 
             // Weight and selection conditions are applied before the variables are set and any
             // result is requested, so every test and plot below uses the same cases.

@@ -802,9 +802,8 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                     trajectoryVariableArray = parser.ContPredictors.ToArray();
 
                     spreadSheetResults.TrajectoryVariableArray = trajectoryVariableArray;
-                    // Trajectory codes are recovered from the live Parameters rather than from the
-                    // copy passed in.
-                    RecoverTrajectoryCodes(Parameters);
+                    // Trajectory codes are recovered into the parameters passed in.
+                    RecoverTrajectoryCodes(parameters);
                 }
                 else
                 {
@@ -927,7 +926,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
                 // This rejects the node when an option that the loaded model type does not support
                 // is already switched on, so the dialog never opens with such a combination.
-                if (!ValidateModel(Parameters, Parameters.Results.CurrentNode))
+                if (!ValidateModel(old, old.Results.CurrentNode))
                 {
                     throw new COMException(ErrorMessages.ERR_MSPCDeployment_InvalidModel,
                                         ComExceptionCodes.E_FAIL);

@@ -347,12 +347,13 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
         /// <summary>
         /// Re-syncs the paged observation list with the stored contribution observation. Returns
         /// true only when the stored observation was not on the current page and was found in
-        /// FullObs. Assumes ContributionObservationIndex is a valid index into Obs when called.
+        /// FullObs. An out-of-range ContributionObservationIndex counts as not on the current page.
         /// </summary>
         private bool NormalizeObsAndPage(PCAResults results)
         {
             bool result = false;
-            if (results.ContributionObservation != results.Obs[results.ContributionObservationIndex])
+            if (results.ContributionObservationIndex < 0 || results.ContributionObservationIndex >= results.Obs.Count
+                || results.ContributionObservation != results.Obs[results.ContributionObservationIndex])
             {//for example if one changes page, contribution obs will still be stored from the last contribution
                 for (int obsIndex = 0; obsIndex < results.FullObs.Count; obsIndex++)
                 {

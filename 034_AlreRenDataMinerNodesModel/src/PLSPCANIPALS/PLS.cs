@@ -423,7 +423,9 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             // Runs only when the stored observation name no longer matches the entry at the stored
             // index on the current page. If the name is not found in FullObs, page and index are
             // left unchanged.
-            if (results.ContributionObservation != results.Obs[results.ContributionObservationIndex])
+            if (results.ContributionObservationIndex < 0
+                || results.ContributionObservationIndex >= results.Obs.Count
+                || results.ContributionObservation != results.Obs[results.ContributionObservationIndex])
             {
                 for (int iter = 0; iter < results.FullObs.Count; iter++)
                 {

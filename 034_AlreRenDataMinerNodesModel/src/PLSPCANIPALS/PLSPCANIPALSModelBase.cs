@@ -144,8 +144,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         // comparing as strings. With 5 intervals and selected codes "2", "7", "3",
                         // the result is "2", "3". Intersect also removes duplicates and keeps the
                         // order of the selected codes. If no time codes were resolved, res is
-                        // still null here, and Intersect throws.
-                        res = res.Intersect(allTimeCodes).ToArray();
+                        // still null here and stays null.
+                        if (res != null)
+                        {
+                            res = res.Intersect(allTimeCodes).ToArray();
+                        }
                         // If no selected code falls in the interval range, all intervals are used,
                         // so raw data never ends up with an empty time-code list.
                         if (res == null || res.Count() == 0)

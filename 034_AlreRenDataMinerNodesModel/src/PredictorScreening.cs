@@ -384,7 +384,7 @@ namespace AlreRen.DataMinerNodes.Model
 			SupportFunctions.Populate(tName, 500);
 
 			string strCodes = objViewModel.Specifications.ResponseCodes; //returned codes
-			if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, handle.ToInt32(), Resource.ID_RESPONSECODESELECTION_TITLE, 0, selv, 1, tName, System.Int32.MinValue, System.Int32.MaxValue, ref strCodes))
+			if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, handle.ToInt32(), Resource.ID_RESPONSECODESELECTION_TITLE, 0, selv, c1, tName, System.Int32.MinValue, System.Int32.MaxValue, ref strCodes))
 			{
 				objViewModel.Specifications.ResponseCodes = strCodes;
 			}

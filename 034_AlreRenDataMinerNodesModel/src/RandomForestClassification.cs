@@ -129,6 +129,10 @@ namespace AlreRen.DataMinerNodes.Model
             if (Parameters == null || Parameters.Specifications == null || Parameters.Results == null)
                 return;
 
+            // Stop if there is no single input descriptor to analyze
+            if (inputDescriptor == null)
+                return;
+
 
             // Get local aliases to the settings and results
             var classBoostingSpec = Parameters.Specifications;
@@ -140,7 +144,7 @@ namespace AlreRen.DataMinerNodes.Model
                 Parameters.Specifications.ThirdVariableString, 
                 Parameters.Specifications.FourthVariableString);
             // Only supported for String Controled Analysis i.e. Multiple Response is Not supported
-            if (inputDescriptor.CategoricalDependentVariablesString.Length > 0 ||
+            if ((inputDescriptor.CategoricalDependentVariablesString ?? "").Length > 0 ||
                  classBoostingSpec.FirstVariableString != null)
             {
                 RandomForestSpecification spec = repAnalysis.Dialog as RandomForestSpecification;

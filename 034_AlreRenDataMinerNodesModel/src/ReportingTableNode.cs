@@ -101,6 +101,7 @@ namespace AlreRen.DataMinerNodes.Model
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, StaDocCollection pResultsDocs, out ST.InputDescriptor ppOutputData)
         {
             ppOutputData = null;
+            m_HasOutputDataset = false;
             if (Parameters.MacroText == null)
             {
                 throw new COMException(ErrorMessages.ERROR_REPORTINGTABLE_INCOMPLETE, ComExceptionCodes.E_FAIL);

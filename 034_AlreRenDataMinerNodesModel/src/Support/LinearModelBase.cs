@@ -205,6 +205,8 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 strFinalAr = VariablesStringToArray(parameter.SecondVariableString);
                 numCatPreds = 0;
             }
+            if (strFinalAr == null)
+                return;
             object variables = strFinalAr;
 
             object o;

@@ -68,30 +68,37 @@ namespace AlreRen.DataMinerNodes.Model.Support
 
             try {
                 String sUri = String.Format("{0}/{1}", sBaseAddress, sResourceLocation);
-                System.Net.Http.HttpClient oClient = new System.Net.Http.HttpClient();
-                AddHeaders(oClient, dHeaders);
+                using (System.Net.Http.HttpClient oClient = new System.Net.Http.HttpClient()) {
+                    AddHeaders(oClient, dHeaders);
 
-                switch (oHttpVerb) {
-                    case HTTP_VERBS.GET:
-                        oResponse = await oClient.GetAsync(sUri);
-                        break;
-                    case HTTP_VERBS.POST:
-                        // A null body sends the POST with no content.
-                        oResponse = await oClient.PostAsync(sUri, sBody == null ? null : new System.Net.Http.StringContent(sBody));
-                        break;
-                    case HTTP_VERBS.DELETE:
-                        oResponse = await oClient.DeleteAsync(sUri);
-                        break;
-                    case HTTP_VERBS.PUT:
-                        oResponse = await oClient.PutAsync(sUri, sBody == null ? null : new System.Net.Http.StringContent(sBody));
-                        break;
-                    case HTTP_VERBS.HEAD:
-                        // Built by hand because HttpClient offers no HEAD shortcut method.
-                        System.Net.Http.HttpRequestMessage oHeadRequest = new System.Net.Http.HttpRequestMessage();
-                        oHeadRequest.RequestUri = new Uri(sUri);
-                        oHeadRequest.Method = System.Net.Http.HttpMethod.Head;
-                        oResponse = await oClient.SendAsync(oHeadRequest);
-                        break;
+                    System.Net.Http.StringContent oContent = sBody == null ? null : new System.Net.Http.StringContent(sBody);
+                    if (oContent != null && dHeaders != null && dHeaders.ContainsKey(CONTENT_TYPE)) {
+                        oContent.Headers.Remove(CONTENT_TYPE);
+                        oContent.Headers.TryAddWithoutValidation(CONTENT_TYPE, dHeaders[CONTENT_TYPE]);
+                    }
+
+                    switch (oHttpVerb) {
+                        case HTTP_VERBS.GET:
+                            oResponse = await oClient.GetAsync(sUri);
+                            break;
+                        case HTTP_VERBS.POST:
+                            // A null body sends the POST with no content.
+                            oResponse = await oClient.PostAsync(sUri, oContent);
+                            break;
+                        case HTTP_VERBS.DELETE:
+                            oResponse = await oClient.DeleteAsync(sUri);
+                            break;
+                        case HTTP_VERBS.PUT:
+                            oResponse = await oClient.PutAsync(sUri, oContent);
+                            break;
+                        case HTTP_VERBS.HEAD:
+                            // Built by hand because HttpClient offers no HEAD shortcut method.
+                            System.Net.Http.HttpRequestMessage oHeadRequest = new System.Net.Http.HttpRequestMessage();
+                            oHeadRequest.RequestUri = new Uri(sUri);
+                            oHeadRequest.Method = System.Net.Http.HttpMethod.Head;
+                            oResponse = await oClient.SendAsync(oHeadRequest);
+                            break;
+                    }
                 }
             }
             catch (System.Threading.Tasks.TaskCanceledException ex) {

@@ -732,7 +732,7 @@ namespace AlreRen.DataMinerNodes.Model
       Window dlg = ModelBase.FindParent<Window>((FrameworkElement)sender);
       if (dlg != null)
       {
-        dlg.DialogResult = true;
+        dlg.DialogResult = false;
         dlg.Close();
       }
 
@@ -1509,10 +1509,8 @@ namespace AlreRen.DataMinerNodes.Model
           {
             pSpec.IncludePhrases = 1;
 
-            // The stop-word, synonym and inclusion branches below all test PhrasesDisplay against
-            // their own resource names, not StopWordsFile, SynonymsDisplay or
-            // InclusionWordsDisplay. Only the matching resource name maps to the default file
-            // under the user's Documents folder.
+            // Each list's own display value is tested against its resource name. Only the
+            // matching resource name maps to the default file under the user's Documents folder.
             if (textMiningSpec.PhrasesDisplay.CompareTo(Support.Resource.ID_TEXTMINING_PHRASES) == 0)
             {
               // Personal already ends without a separator and folderName ends with one, so the
@@ -1542,7 +1540,7 @@ namespace AlreRen.DataMinerNodes.Model
           if (textMiningSpec.ExcludeStopWords)
           {
             pSpec.ExcludeStopWords = 1;
-            if (textMiningSpec.PhrasesDisplay.CompareTo(Support.Resource.ID_TEXTMINING_STOPWORD) == 0)
+            if (textMiningSpec.StopWordsFile.CompareTo(Support.Resource.ID_TEXTMINING_STOPWORD) == 0)
             {
 
               string folderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\STATISTICA" + @"\Text Miner\";
@@ -1571,7 +1569,7 @@ namespace AlreRen.DataMinerNodes.Model
           {
             pSpec.CombineSynonyms = 1;
 
-            if (textMiningSpec.PhrasesDisplay.CompareTo(Support.Resource.ID_TEXTMINING_SYNONYMS) == 0)
+            if (string.Equals(textMiningSpec.SynonymsDisplay, Support.Resource.ID_TEXTMINING_SYNONYMS))
             {
 
               string folderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\STATISTICA" + @"\Text Miner\";
@@ -1600,7 +1598,7 @@ namespace AlreRen.DataMinerNodes.Model
           {
             pSpec.SelectOnlyInclusionWordsForAnalysis = 1;
 
-            if (textMiningSpec.PhrasesDisplay.CompareTo(Support.Resource.ID_TEXTMINING_INCLUSION) == 0)
+            if (textMiningSpec.InclusionWordsDisplay.CompareTo(Support.Resource.ID_TEXTMINING_INCLUSION) == 0)
             {
               string folderName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\STATISTICA" + @"\Text Miner\";
 

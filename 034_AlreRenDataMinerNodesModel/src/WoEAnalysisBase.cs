@@ -301,20 +301,19 @@ namespace AlreRen.DataMinerNodes.Model
                         parameters.Specifications.ProjectFileName = pWoEDialogViewModel.m_WorkspaceNode.m_SavedFilePath;
                         parameters.Specifications.IsSavedAsProjectFile = pWoEDialogViewModel.m_WorkspaceNode.m_IsSavedAsProjectFile;
                         parameters.Results.ShowUnboundedRules = false;
+                        fileSuccessfullyWritten = true;
 
                     }
-                    catch 
+                    catch (Exception ex)
                     {
-                        parameters.Specifications.ProjectFileName = "";
-                        parameters.Specifications.IsSavedAsProjectFile = false;
+                        ModelBase.ShowWarningMessage(ex.Message);
                     }
                     finally
                     {
-                        // Clears the XML stored in the node, so it is not kept side by side with
-                        // the project file. This runs even when the file write failed, and the
-                        // method then still reports success.
-                        parameters.PutNodeParameters(""); //important - don't delete this. we need this to clean any previously saved parameters.
-                        fileSuccessfullyWritten = true;
+                        // Clears the XML stored in the node once the file is written, so it is
+                        // not kept side by side with the project file.
+                        if (fileSuccessfullyWritten)
+                            parameters.PutNodeParameters(""); //important - don't delete this. we need this to clean any previously saved parameters.
                     }
                 }
             }
@@ -359,7 +358,8 @@ namespace AlreRen.DataMinerNodes.Model
                             System.Xml.Serialization.XmlSerializer oXmlSerializer = new
                             System.Xml.Serialization.XmlSerializer(typeof(AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewModel));
 
-                            m_TemporarypWoEDialogViewModel = (AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewModel)oXmlSerializer.Deserialize(System.Xml.XmlReader.Create(new System.IO.StreamReader(parameters.Specifications.ProjectFileName)));
+                            using (System.IO.StreamReader oStreamReader = new System.IO.StreamReader(parameters.Specifications.ProjectFileName))
+                                m_TemporarypWoEDialogViewModel = (AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewModel)oXmlSerializer.Deserialize(System.Xml.XmlReader.Create(oStreamReader));
                             
                             // Unbounded rules are shown only for models saved at the beginning
                             // version.
@@ -493,7 +493,7 @@ namespace AlreRen.DataMinerNodes.Model
                         m_TemporarypWoEDialogViewModel.Specifications.TurnOffSaveOptionForWorkspaceIfRequired(false); //whether or not the user decided to save the changes, we need the final call to the workspace to make sure the save options go through the required checks. we do everything the way we do now to make sure properties are not changed after the user opts cancel.
                         m_TemporarypWoEDialogViewModel.ModelWorkspace = this;
 
-                        if (pWPFHostDialog.ShowDialog(new System.Windows.Interop.WindowInteropHelper(parentWindow).Handle.ToInt32()) != 0)
+                        if (pWPFHostDialog.ShowDialog(parentWindow != null ? new System.Windows.Interop.WindowInteropHelper(parentWindow).Handle.ToInt32() : 0) != 0)
                         {
                             // A non-zero return from ShowDialog means the dialog was confirmed; on
                             // zero nothing is saved and the edit parameters stay as they were.

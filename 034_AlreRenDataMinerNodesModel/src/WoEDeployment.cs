@@ -212,11 +212,12 @@ namespace AlreRen.DataMinerNodes.Model
 				// ppOutputData is overwritten on every pass, so only the last model's value is
 				// kept.
 				LWoE.ExecuteModel(DataMiner, pThisNode, inputDescriptorArray, out ppOutputData, this, out book);
+				idx++;
 				if (book != null)
 				{
-					// idx moves forward only when a workbook is produced. A model without one
-					// leaves its name in place, and the next model reads it.
-					string name = (string)names[idx++];
+					// idx moves forward for every model, so each model reads its own entry in
+					// names.
+					string name = (string)names[idx - 1];
 					if (m is ViewModel.IModel)
 					{
 						// A model that carries its own node name overrides the name found in the

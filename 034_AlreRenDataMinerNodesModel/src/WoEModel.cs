@@ -123,7 +123,7 @@ namespace AlreRen.DataMinerNodes.Model
                     // check whether node pOther can consume 
                     // the parameters specified by this node
                     //
-                    IConsumeModel pConsumer = (IConsumeModel)DataMiner.GetDMNode(pOther);
+                    IConsumeModel pConsumer = DataMiner.GetDMNode(pOther) as IConsumeModel;
                     // A parent link is allowed only when the other node's consumer accepts these
                     // parameters as an in-memory model; a null pOther is allowed outright.
                     if (pConsumer != null && pConsumer.CanConsumeModel(DataMiner, pOther, DMModelType.scDMModelTypeWoEProject, Parameters))
@@ -259,10 +259,9 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 if (xml != null)
                 {
-                    // The XML string is turned into bytes with the system default code page before
+                    // The XML string is read as text, so no byte encoding is involved before
                     // deserializing.
-                    var xmlBytes = System.Text.Encoding.Default.GetBytes(xml);
-                    using (var readStream = new MemoryStream(xmlBytes))
+                    using (var readStream = new StringReader(xml))
                     {
                         XmlSerializer newXml = new XmlSerializer(typeof(WoEViewModel));
                         var project = (WoEViewModel)newXml.Deserialize(readStream);

@@ -133,7 +133,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             // The analysis runs only if there is an upstream continuous dependent or a local first
             // variable; otherwise the node fails with an E_FAIL naming the missing dependent.
-            if (pInputData.ContinuousDependentVariablesString.Length > 0 || Parameters.Specifications.FirstVariableString != null)
+            if ((pInputData.ContinuousDependentVariablesString != null && pInputData.ContinuousDependentVariablesString.Length > 0) || Parameters.Specifications.FirstVariableString != null)
             {
                 // Specification Settings
                 var specification = (ITreesSpecification)analysis.Dialog;

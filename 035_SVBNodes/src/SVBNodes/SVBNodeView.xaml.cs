@@ -118,6 +118,7 @@ namespace SVBNodes
                 // control in ConstructOTFObjectForDataContext opens a tab, so its ValueList is
                 // written.
                 dictTabnames.Add(dictCtrlsWPriorityEnum.First().Key, SVBNodesResource.ID_SVBNODES_PARAMETERS1);
+                dictHelpIds[SVBNodesResource.ID_SVBNODES_PARAMETERS1] = "None";
             }
 
             //Construct OTF data object
@@ -125,9 +126,8 @@ namespace SVBNodes
             List<TabContentClass> lTabObjs;
             if (dictCtrlsWPriorityEnum.Count()>0)
             {
-                // ValueListN built here is matched with the Nth tab in ConstructXAMLObjs. The two
-                // line up only while every tab holds at least one visible control, because empty
-                // lists are not written.
+                // ValueListN built here is matched with the Nth tab in ConstructXAMLObjs. Every
+                // tab writes its list, even when it holds no visible control.
                 DCObject = ConstructOTFObjectForDataContext(dictParam, dictCtrlsWPriorityEnum, dictTabnames, nodePtr, DataMinerHelper);
                 lTabObjs = ConstructXAMLObjs(dictTabnames, dictHelpIds);
             }
@@ -209,20 +209,22 @@ namespace SVBNodes
             OTFClass obj = new OTFClass();
             var valList = new List<Object>();
             int iCurrIndex = 0;
+            bool bTabOpen = false;
             foreach (var controlKVP in controlsDict)
             {
                 //if we need to create a new tab..
                 if (tabnamesDict.ContainsKey(controlKVP.Key))
                 {
-                    // A list with nothing visible is dropped and does not use up an index. For
+                    // Each opened tab uses up an index, even when nothing in it is visible. For
                     // example, with tabs at priorities 1 and 5 and controls at 1, 2 and 5, the
                     // lists become ValueList1 = {1, 2} and ValueList2 = {5}.
-                    if (valList.Count > 0)
+                    if (bTabOpen || valList.Count > 0)
                     {
                         iCurrIndex++;
                         obj.AddProperty("ValueList" + iCurrIndex.ToString(), valList);
                     }
                     valList = new List<Object>();
+                    bTabOpen = true;
                 }
                 //get all the parameters that are related to this control's dictionary param.
                 var paramsRelatedToCurrCtrl = paramDict.Where(kvp => kvp.Key.StartsWith("_" + controlKVP.Value + "_")).ToDictionary<KeyValuePair<string, object>, string, object>(kvp => kvp.Key.Replace("_" + controlKVP.Value + "_", ""), kvp => kvp.Value);
@@ -239,8 +241,8 @@ namespace SVBNodes
                     valList.Add(valueType);
                 }
             }
-            //Add the valuetype object to the list only if the list is not empty.
-            if (valList.Count > 0)
+            //Add the valuetype object to the list if a tab is open or the list is not empty.
+            if (bTabOpen || valList.Count > 0)
             {
                 iCurrIndex++;
                 obj.AddProperty("ValueList" + iCurrIndex.ToString(), valList);
@@ -313,6 +315,7 @@ namespace SVBNodes
             var tempObj = new TabContentClass();
             tempObj.TabName = SVBNodesResource.ID_SVBNODES_PARAMETERS;
             tempObj.XAMLObj = XAMLObj;
+            tempObj.TabHelpId = "6501";
             lTabObjsToReturn.Add(tempObj);
 
             return lTabObjsToReturn;

@@ -72,9 +72,8 @@ namespace SVBNodes
             if (!success)
             {
                 result = GetProperty(binder.Name);
-                // A stored null counts as not found, so reading a null-valued property through
-                // dynamic access throws a binder exception instead of returning null.
-                success = result != null;
+                // A name added with a null value is found and reads as null.
+                success = m_PropertyDictionary.ContainsKey(binder.Name);
             }
 
             return success;
@@ -574,10 +573,9 @@ namespace SVBNodes
                     tempObjValue = inputDict["CurrentValue"];
                     if (tempObjValue != null)
                     {
-                        // The current value is converted with the thread's current culture, while
-                        // NumericInfo parses the limits with en-US. A missing MIN or MAX is passed
-                        // as "none", meaning unbounded.
-                        m_objValue = Convert.ToDouble(tempObjValue.ToString());
+                        // The current value is converted with en-US, as NumericInfo parses the
+                        // limits. A missing MIN or MAX is passed as "none", meaning unbounded.
+                        m_objValue = Convert.ToDouble(tempObjValue, new System.Globalization.CultureInfo("en-US", false).NumberFormat);
                     }
                     else
                     {

@@ -204,10 +204,9 @@ namespace PropertyGridHelper
 
 			if (!bSuccess)
 			{
-				// A field holding null reports failure, so a dynamic read of it fails like a read
-				// of an unknown member.
+				// A field holding null reads as null. Only an unknown member reports failure.
 				result = this[binder.Name];
-				bSuccess = (result != null);
+				bSuccess = m_FieldValues.ContainsKey(binder.Name);
 			}
 			return bSuccess;
 		}

@@ -142,14 +142,15 @@ namespace PropertyGridHelper
             Type queryObjType = queryObj.GetType();
             TypeDescriptionProvider ctd = TypeDescriptor.GetProvider(queryObjType);
             // The provider returned by TypeDescriptor wraps the registered one in a non-public
-            // "Provider" field, read here by reflection. If that field is absent the method
-            // returns null and the caller falls back to the reflection walk; if it holds something
-            // other than an RBMD provider, the cast throws.
+            // "Provider" field, read here by reflection. If that field is absent or holds something
+            // other than an RBMD provider, the method returns null and the caller falls back to the
+            // reflection walk.
             FieldInfo fi = ctd.GetType().GetField("Provider", BindingFlags.NonPublic | BindingFlags.Instance);
             if (fi != null)
             {
-                RBMDTypeDescriptionProvider tDescProvider = (RBMDTypeDescriptionProvider)fi.GetValue(ctd);
-                retTubular = (RBMDTypeDescriptor)tDescProvider.GetTypeDescriptor(queryObjType, queryObj);
+                RBMDTypeDescriptionProvider tDescProvider = fi.GetValue(ctd) as RBMDTypeDescriptionProvider;
+                if (tDescProvider != null)
+                    retTubular = tDescProvider.GetTypeDescriptor(queryObjType, queryObj) as RBMDTypeDescriptor;
             }
             return retTubular;
         }

@@ -100,7 +100,11 @@ namespace PropertyGridHelper
 				dictObj.Add(key, val);
 				while (reader.NodeType == XmlNodeType.Whitespace) reader.Read();
 			}
-			reader.ReadEndElement();
+			// An empty dictionary is written as <CustomMetaData Count="0"/>, which has no end tag.
+			if (reader.NodeType == XmlNodeType.Element && reader.IsEmptyElement)
+				reader.Read();
+			else
+				reader.ReadEndElement();
 
 			// The dictionary is replaced only after a full read, so a failure keeps the previous
 			// entries.

@@ -237,6 +237,11 @@ namespace PropertyGridHelper
             // An unresolvable name yields null and passes this check. Only a resolved type that
             // does not derive from baseType is rejected.
             Type t = Type.GetType(typeName);
+            if (t == null)
+            {
+                // Saved names are bare full names; they are looked up in the loaded assemblies.
+                t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName, false)).FirstOrDefault(x => x != null);
+            }
             if (t != null && !baseType.IsAssignableFrom(t))
             {
                 throw new XmlException(String.Format("Type '{0}' is not a {1}.", typeName, baseType.Name));
@@ -467,7 +472,17 @@ namespace PropertyGridHelper
             writer.WriteStartAttribute("IsNull");
             writer.WriteString(bPropertyIsNull.ToString());
             writer.WriteEndAttribute();
-            writer.WriteValue(bPropertyIsNull ? "" : DefaultValue);
+            if (bIsCustomTypeAmorphicObject && !bPropertyIsNull)
+            {
+                XmlReader dvReader = XmlReader.Create(new StringReader((DefaultValue as AmorphicObject).AmorphicObjectToString()));
+                dvReader.Read();
+                dvReader.Read();
+                writer.WriteNode(dvReader, false);
+            }
+            else
+            {
+                writer.WriteValue(bPropertyIsNull ? "" : (bIsCustomTypeEnum ? DefaultValue.ToString() : DefaultValue));
+            }
             writer.WriteEndElement();
             writer.WriteEndElement();
         }

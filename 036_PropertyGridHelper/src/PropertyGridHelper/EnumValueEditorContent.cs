@@ -190,8 +190,12 @@ namespace PropertyGridHelper
                             if (descriptionAttribute != null)
                             {
                                 // Fields with a description are listed by that text, and the rest
-                                // by their enum value.
+                                // by their field name.
                                 enumValue = descriptionAttribute.Description;
+                            }
+                            else
+                            {
+                                enumValue = field.Name;
                             }
 
                             oList.Add(enumValue);

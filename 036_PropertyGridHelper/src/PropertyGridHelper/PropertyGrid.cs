@@ -165,11 +165,11 @@ namespace PropertyGridHelper
         {
             get
             {
-                return m_bShowPropertyDefOptions;
+                return (bool)GetValue(ShowPropertyDefOptionsProperty);
             }
             set
             {
-                m_bShowPropertyDefOptions = value;
+                SetValue(ShowPropertyDefOptionsProperty, value);
             }
         }
     }

@@ -194,6 +194,23 @@ namespace RBMD
         {
             return m_pdcObj;
         }
+
+        /// <summary>
+        /// Returns the prebuilt properties whose attributes match the given filter.
+        /// </summary>
+        public sealed override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            if (attributes == null || attributes.Length == 0)
+            {
+                return m_pdcObj;
+            }
+            // Same rule as TypeDescriptor: a member without the attribute counts as having its default.
+            return new PropertyDescriptorCollection(m_pdcObj.Cast<PropertyDescriptor>().Where(pd => attributes.All(a =>
+            {
+                Attribute own = pd.Attributes[a.GetType()];
+                return own == null ? a.IsDefaultAttribute() : a.Match(own);
+            })).ToArray());
+        }
         #endregion
     }
 }

@@ -19,7 +19,7 @@ namespace RBMD
             if (p == null)
                 return false;
             MethodInfo m = p.GetGetMethod(true);
-            return m.IsPublic || m.IsAssembly || m.IsFamilyOrAssembly;
+            return m != null && (m.IsPublic || m.IsAssembly || m.IsFamilyOrAssembly);
         }
     }
     #endregion

@@ -312,8 +312,13 @@ namespace ALREREN.SDMS.ClientLib {
         public static System.Net.CookieContainer GetCookieContainerForUrl(System.Uri url) {
             System.Net.CookieContainer cookies = new System.Net.CookieContainer();
             string cookieStr = RetrieveIECookiesForUrl(url.AbsoluteUri);
-            if ((cookieStr.Length > 0))
-                cookies.SetCookies(url, cookieStr);
+            if ((cookieStr.Length > 0)) {
+                foreach (string cookiePart in cookieStr.Split(';')) {
+                    string trimmed = cookiePart.Trim();
+                    if (trimmed.Length > 0)
+                        cookies.SetCookies(url, trimmed);
+                }
+            }
             return cookies;
         }
         

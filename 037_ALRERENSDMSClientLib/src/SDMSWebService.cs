@@ -196,6 +196,8 @@ namespace ALREREN.SDMS.ClientLib
             {
                 // ERROR_INVALID_WINDOW_HANDLE is a common transient error, ignore it.
                 // It has been observed when the web user's Logout() calls halts the KeepAlive thread.
+                // Clear the field so a later login starts pinging again.
+                Interlocked.CompareExchange(ref m_keepAliveThread, null, Thread.CurrentThread);
             }
         }
 
@@ -212,6 +214,7 @@ namespace ALREREN.SDMS.ClientLib
                 // from its first pass.
                 m_threadStopEvent = new ManualResetEvent(false);
                 m_keepAliveThread = new Thread(new ThreadStart(KeepAliveProc));
+                m_keepAliveThread.IsBackground = true;
                 m_keepAliveThread.Start();
             }
         }

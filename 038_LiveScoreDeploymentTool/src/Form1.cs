@@ -186,7 +186,7 @@ namespace LiveScoreDeploymentTool
                 var sf = (TalreRix.SPCFolder)oTreeFolder.Tag;
 
                 // content folders
-                foreach (TalreRix.SPCFolder childFolder in (Array)sf.get_List(TalreRix.FolderObjectType.SVBMonitorFolderType))
+                foreach (TalreRix.SPCFolder childFolder in (Array)sf.get_List(TalreRix.FolderObjectType.SVBMonitorFolderType) ?? new object[0])
                 {
                     var TN = new System.Windows.Forms.TreeNode();
                     TN.Text = childFolder.Name;
@@ -208,7 +208,7 @@ namespace LiveScoreDeploymentTool
                 // content folders end
 
                 // monitors
-                foreach (object item in (Array)sf.get_List(TalreRix.FolderObjectType.SVBMonitorType))
+                foreach (object item in (Array)sf.get_List(TalreRix.FolderObjectType.SVBMonitorType) ?? new object[0])
                 {
                     // entries can be null
                     if (item is TalreRix.Monitor)

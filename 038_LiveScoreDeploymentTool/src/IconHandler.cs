@@ -12,10 +12,10 @@ namespace LiveScoreDeploymentTool
     {
         public ArrayList ExtArray;
 
-        [DllImport("shell32.dll", EntryPoint = "ExtractIcon", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("shell32.dll", EntryPoint = "ExtractIcon", CallingConvention = CallingConvention.StdCall)]
         private static extern IntPtr ExtractIcon(IntPtr hIcon, string lpszExeFileName, int nIconIndex);
 
-        [DllImport("user32", EntryPoint = "DestroyIcon", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32", EntryPoint = "DestroyIcon", CallingConvention = CallingConvention.StdCall)]
         private static extern bool DestroyIcon(IntPtr hIcon);
 
         public IconHandler()

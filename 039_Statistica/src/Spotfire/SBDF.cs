@@ -332,9 +332,9 @@ namespace Statistica.Spotfire
 
                                 case SbdfValueTypeId.TimeSpan:
                                     {
-                                        // In this path, timespans are written as seconds. The
-                                        // cell-by-cell path writes days instead.
-                                        double dValue = ((TimeSpan)value).TotalSeconds;
+                                        // In this path, timespans are written as days, the same
+                                        // as the cell-by-cell path.
+                                        double dValue = ((TimeSpan)value).TotalDays;
                                         arrTransferData[idxTemp] = BitConverter.GetBytes(dValue);
                                     }
                                     break;

@@ -59,7 +59,15 @@ namespace Statistica.Engine
                 timeout_millis = int.MaxValue;
 
             this.logger = (logger == null) ? new NullLogger() : logger;
-            Init(enginePath, pipeName, args, timeout_millis, check_cancelled);
+            try
+            {
+                Init(enginePath, pipeName, args, timeout_millis, check_cancelled);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         #endregion

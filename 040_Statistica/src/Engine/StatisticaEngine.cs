@@ -226,7 +226,14 @@ namespace Statistica.Engine
 			// what is left of InitTimeoutMillis.
 			MultistepTimeout m = new MultistepTimeout(InitTimeoutMillis, true);
 
-			newServer.StartServer(InitOpts, m.RemainingMillis, OpCancellationFunc);
+			try {
+				newServer.StartServer(InitOpts, m.RemainingMillis, OpCancellationFunc);
+			}
+			catch (Exception) 
+			{
+				newServer.Dispose();
+				throw;
+			}
 			if (statServer != null)
 				statServer.Dispose();
 

@@ -84,7 +84,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _debugMethodInfo.Invoke(_oLog, new object[] { message });
+                if (IsInitiated())
+                {
+                    _debugMethodInfo.Invoke(_oLog, new object[] { message });
+                }
             }
         }
 
@@ -97,7 +100,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _debugMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                if (IsInitiated())
+                {
+                    _debugMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                }
             }
         }
 
@@ -110,7 +116,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _fatalMethodInfo.Invoke(_oLog, new object[] { message });
+                if (IsInitiated())
+                {
+                    _fatalMethodInfo.Invoke(_oLog, new object[] { message });
+                }
             }
         }
 
@@ -123,7 +132,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _fatalMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                if (IsInitiated())
+                {
+                    _fatalMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                }
             }
         }
 
@@ -136,7 +148,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _warnMethodInfo.Invoke(_oLog, new object[] { message });
+                if (IsInitiated())
+                {
+                    _warnMethodInfo.Invoke(_oLog, new object[] { message });
+                }
             }
         }
 
@@ -149,7 +164,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _warnMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                if (IsInitiated())
+                {
+                    _warnMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                }
             }
         }
 
@@ -162,7 +180,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _infoMethodInfo.Invoke(_oLog, new object[] { message });
+                if (IsInitiated())
+                {
+                    _infoMethodInfo.Invoke(_oLog, new object[] { message });
+                }
             }
         }
 
@@ -175,7 +196,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _infoMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                if (IsInitiated())
+                {
+                    _infoMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                }
             }
         }
 
@@ -188,7 +212,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _errorMethodInfo.Invoke(_oLog, new object[] { message });
+                if (IsInitiated())
+                {
+                    _errorMethodInfo.Invoke(_oLog, new object[] { message });
+                }
             }
         }
 
@@ -201,7 +228,10 @@ namespace Statistica.Spotfire.Extensions
                     InitLogger();
                 }
 
-                _errorMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                if (IsInitiated())
+                {
+                    _errorMethodExpInfo.Invoke(_oLog, new object[] { message, exp });
+                }
             }
         }
 
@@ -426,6 +456,19 @@ namespace Statistica.Spotfire.Extensions
         /// <param name="filePath"></param>
         public static void ChangeLogLocation(string filePath)
         {
+            lock (LockObj)
+            {
+                if (!IsInitiated())
+                {
+                    InitLogger();
+                }
+            }
+
+            if (_logManagerType == null)
+            {
+                return;
+            }
+
             dynamic loggerRepository = _logManagerType.GetMethod("GetRepository", new Type[0]).Invoke(null, new object[0]);
             
             foreach (dynamic appender in loggerRepository.GetAppenders())

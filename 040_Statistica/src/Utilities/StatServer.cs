@@ -48,7 +48,15 @@ namespace Statistica.Utilities
         public StatServer(string enginePath, string pipeName, string[] args,
             Func<bool> check_cancelled = null)
         {
-            Init(enginePath, pipeName, args, check_cancelled);
+            try
+            {
+                Init(enginePath, pipeName, args, check_cancelled);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace BatchGenealogy.Web
             hash = hash * 31 + Id.GetHashCode();
             hash = hash * 31 + UnitOpId.GetHashCode();
             hash = hash * 31 + SampleId.GetHashCode();
-            hash = hash * 31 + CustomerBatchId.GetHashCode();
+            hash = hash * 31 + (CustomerBatchId == null ? 0 : CustomerBatchId.GetHashCode());
             return hash;
         }
         public override bool Equals(Object obj)

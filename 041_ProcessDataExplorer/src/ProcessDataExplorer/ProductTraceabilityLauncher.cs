@@ -446,6 +446,7 @@ namespace ProcessDataExplorer
                 {
                     FinishBatchInfo(batches, om);
 
+                    batches = new List<Batch>(batches);
                     batchSpec.Batches.Clear();
 
                     SelectSingleBatchWindow window = new SelectSingleBatchWindow();

@@ -43,10 +43,16 @@ namespace ProcessDataExplorer
             }
             catch (KeyNotFoundException)
             {
-                // one of the items is not in list, sorting order for them is not specified
+                // one of the items is not in list; mapped items sort before unmapped ones
+                bool in1 = _unit_op_to_order_index.ContainsKey(unit_op_1.ID);
+                bool in2 = _unit_op_to_order_index.ContainsKey(unit_op_2.ID);
+                if (in1 != in2)
+                {
+                    return in1 ? -1 : 1;
+                }
                 var name1 = (string)o1.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, o1, null);
                 var name2 = (string)o2.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, o2, null);
-                // Falls back to name order when either unit is missing from the map, so such pairs
+                // Falls back to name order when both units are missing from the map, so such pairs
                 // are still ordered consistently.
                 result = name1.CompareTo(name2);
             }

@@ -39,7 +39,7 @@ namespace Workspaces.Tests
             _out.WriteLine(fromTable);
 
             Assert.Equal("CREATE TABLE [People] (\n\t[Id] INT NOT NULL,\n\t[Name] NVARCHAR(50),\n\t[Weight]]kg] FLOAT,\n\t[Count] BIGINT,\n\t[Price] DECIMAL,\n\t[Born] DATETIME,\n\t[Ok] BIT,\n\t[Notes] NVARCHAR(MAX)\n, CONSTRAINT [PK_People] PRIMARY KEY CLUSTERED ([Id])\n)", fromSchema);
-            Assert.Equal("CREATE TABLE [People] (\n[Id] INT,\n[Name] NVARCHAR(50),\n[Weight]]kg] FLOAT,\n[Count] BIGINT,\n[Price] DECIMAL,\n[Born] DATETIME,\n[Ok] BIT,\n[Notes] NVARCHAR(MAX)\nCONSTRAINT [PK_People] PRIMARY KEY CLUSTERED ([Id]))\n", fromTable);
+            Assert.Equal("CREATE TABLE [People] (\n[Id] INT,\n[Name] NVARCHAR(50),\n[Weight]]kg] FLOAT,\n[Count] BIGINT,\n[Price] DECIMAL,\n[Born] DATETIME,\n[Ok] BIT,\n[Notes] NVARCHAR(MAX)\n, CONSTRAINT [PK_People] PRIMARY KEY CLUSTERED ([Id]))\n", fromTable);
         }
 
         [Fact]

@@ -134,7 +134,7 @@ namespace AlreRen.Common.Data {
             sql = sql.TrimEnd(',', '\n') + "\n";
 
             if (table.PrimaryKey.Length > 0) {
-                sql += "CONSTRAINT [PK_" + EscapeName(tableName) + "] " +
+                sql += ", CONSTRAINT [PK_" + EscapeName(tableName) + "] " +
                        "PRIMARY KEY CLUSTERED (";
                 foreach (DataColumn column in table.PrimaryKey)
                     sql += "[" + EscapeName(column.ColumnName) + "],";

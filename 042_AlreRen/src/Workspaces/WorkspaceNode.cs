@@ -39,6 +39,8 @@ namespace AlreRen.Workspaces
 
             ~WorkspaceEnvironmentSetter()
             {
+                if (_owner.environmentSetter != this)
+                    return;
                 _owner.Workspace = null;
                 _owner.WorkspaceNodeAdapter = null;
                 _owner.STATISTICA = null;
@@ -46,6 +48,7 @@ namespace AlreRen.Workspaces
         }
 
         private Bootstrapper bootstrapper;
+        private WorkspaceEnvironmentSetter environmentSetter;
 
         public WorkspaceNode()
         {
@@ -115,9 +118,9 @@ namespace AlreRen.Workspaces
 
         public void Edit(int hwndParent, IDMNodeHelper pDataMiner, DataMinerNode pThisNode, out bool bChangesMade, out bool bOutputDatasetChanged)
         {
-            // The instance is discarded; it is built only so its constructor sets the workspace,
+            // The instance is kept on the node; its constructor sets the workspace,
             // adapter and application fields before the dialog opens.
-            new WorkspaceEnvironmentSetter(this, pDataMiner, pThisNode);
+            environmentSetter = new WorkspaceEnvironmentSetter(this, pDataMiner, pThisNode);
             bChangesMade = false;
             bOutputDatasetChanged = false;
 
@@ -146,7 +149,7 @@ namespace AlreRen.Workspaces
         /// </summary>
         public void Execute(IDMNodeHelper pDataMiner, DataMinerNode pThisNode, object InputDescriptorArray, StaDocCollection pResultsDocs, out InputDescriptor ppOutputData)
         {
-            new WorkspaceEnvironmentSetter(this, pDataMiner, pThisNode);
+            environmentSetter = new WorkspaceEnvironmentSetter(this, pDataMiner, pThisNode);
             this.Execute(InputDescriptorArray, pResultsDocs, out ppOutputData);
         }
 

@@ -316,10 +316,6 @@ namespace STATISTICADataMiner
 			[return: MarshalAs(UnmanagedType.BStr)]
 			[DispId(1610743857)]
 			get;
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			[DispId(1610743857)]
-			[param: In, MarshalAs(UnmanagedType.BStr)]
-			set;
 		}
 		[DispId(1610743858)]
 		object ParametersObject

@@ -951,6 +951,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 {
                     updateContentResponse =
                         UpdateArtifactContent(checkedOutArtifactId, artifactPath, pmmlcontent);
+                    if (updateContentResponse.status != 0)
+                    {
+                        throw new Exception(string.Format(Resource.AMS_UPDATEARTIFACT_ERROR, projectName, artifactPath, updateContentResponse.errorMessage));
+                    }
                     // The artifact exists only in the checkout, so updating the copy is enough.
                     // The checkout id is looked up so that a commit can follow.
                     checkOutId = GetCheckoutId(projectName);

@@ -350,10 +350,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 switch (value)
                 {
                     case 0:
-                        GraphType = TypeOfBoxPlot.tobp_XrangeYIncrease;
+                        GraphTypesIndex = 0;
                         break;
                     case 1:
-                        GraphType = TypeOfBoxPlot.tobp_yRangeXIncrease;
+                        GraphTypesIndex = 1;
                         break;
                 }
                 OnPropertyChanged("GraphTypesQuickIndex");

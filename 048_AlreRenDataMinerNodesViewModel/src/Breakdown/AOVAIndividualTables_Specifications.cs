@@ -194,7 +194,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Breakdown
                     _FactorVariableList[i] = "";
                 string[] factors = m_FactorVariableForMacro.Split(new char[] { ' ' });
                 // Factors fill positions from the start, in the order the macro lists them.
-                for (int i = 0; i < factors.Length; i++)
+                for (int i = 0; i < factors.Length && i < _FactorVariableList.Length; i++)
                     _FactorVariableList[i] = factors[i];
                 m_FactorVariableForMacro = null;
             }

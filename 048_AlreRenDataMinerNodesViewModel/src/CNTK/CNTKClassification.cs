@@ -27,10 +27,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.CNTK
         }
 
         /// <summary>
-        /// This constructor skips the parameterless one, so Specifications and Results are still
-        /// null when WireCommands runs and dereferences them.
+        /// This constructor runs the parameterless one first, so Specifications and Results are
+        /// set when WireCommands runs and dereferences them.
         /// </summary>
         public CNTKClassification(IModel model)
+            : this()
         {
             WireCommands(model);
         }

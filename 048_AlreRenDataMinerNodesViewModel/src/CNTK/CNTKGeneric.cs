@@ -20,10 +20,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.CNTK
         }
 
         /// <summary>
-        /// This constructor skips the parameterless one, so Specifications and Results are still
-        /// null after it runs.
+        /// This constructor runs the parameterless one first, so Specifications and Results are
+        /// set after it runs.
         /// </summary>
-        public CNTKGeneric(IModel model)
+        public CNTKGeneric(IModel model) : this()
         {
             WireCommands(model);
         }

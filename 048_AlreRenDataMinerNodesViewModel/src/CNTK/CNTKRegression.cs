@@ -24,10 +24,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.CNTK
         }
 
         /// <summary>
-        /// This constructor skips the parameterless one, so Specifications and Results are still
-        /// null when WireCommands dereferences them.
+        /// This constructor runs the parameterless one first, so Specifications and Results exist
+        /// when WireCommands dereferences them.
         /// </summary>
-        public CNTKRegression(IModel model)
+        public CNTKRegression(IModel model) : this()
         {
             WireCommands(model);
         }

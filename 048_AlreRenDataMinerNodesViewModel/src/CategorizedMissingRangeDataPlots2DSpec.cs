@@ -944,7 +944,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable1 == null && FirstOutliers != null)
+                if (m_list_OutliersVariable1 == null && m_sFirstOutliers != null)
                 {
                     m_list_OutliersVariable1 = InputDescriptor.VariablesStringToArray(m_sFirstOutliers);
                     m_sFirstOutliers = null;
@@ -989,7 +989,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable2 == null && SecondOutliers != null)
+                if (m_list_OutliersVariable2 == null && m_sSecondOutliers != null)
                 {
                     m_list_OutliersVariable2 = InputDescriptor.VariablesStringToArray(m_sSecondOutliers);
                     m_sSecondOutliers = null;
@@ -1034,7 +1034,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable3 == null && ThirdOutliers != null)
+                if (m_list_OutliersVariable3 == null && m_sThirdOutliers != null)
                 {
                     m_list_OutliersVariable3 = InputDescriptor.VariablesStringToArray(m_sThirdOutliers);
                     m_sThirdOutliers = null;
@@ -1079,7 +1079,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable4 == null && FourthOutliers != null)
+                if (m_list_OutliersVariable4 == null && m_sFourthOutliers != null)
                 {
                     m_list_OutliersVariable4 = InputDescriptor.VariablesStringToArray(m_sFourthOutliers);
                     m_sFourthOutliers = null;
@@ -1124,7 +1124,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable5 == null && FifthOutliers != null)
+                if (m_list_OutliersVariable5 == null && m_sFifthOutliers != null)
                 {
                     m_list_OutliersVariable5 = InputDescriptor.VariablesStringToArray(m_sFifthOutliers);
                     m_sFifthOutliers = null;
@@ -1169,7 +1169,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable6 == null && SixthOutliers != null)
+                if (m_list_OutliersVariable6 == null && m_sSixthOutliers != null)
                 {
                     m_list_OutliersVariable6 = InputDescriptor.VariablesStringToArray(m_sSixthOutliers);
                     m_sSixthOutliers = null;
@@ -1214,7 +1214,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable7 == null && SeventhOutliers != null)
+                if (m_list_OutliersVariable7 == null && m_sSeventhOutliers != null)
                 {
                     m_list_OutliersVariable7 = InputDescriptor.VariablesStringToArray(m_sSeventhOutliers);
                     m_sSeventhOutliers = null;
@@ -1259,7 +1259,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                if (m_list_OutliersVariable8 == null && EighthOutliers != null)
+                if (m_list_OutliersVariable8 == null && m_sEighthOutliers != null)
                 {
                     m_list_OutliersVariable8 = InputDescriptor.VariablesStringToArray(m_sEighthOutliers);
                     m_sEighthOutliers = null;

@@ -137,7 +137,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
           {
             // Accepts forms like "0.5", "-,25" or "1e-3"; the pattern also admits a lone sign or
             // empty digits.
-            if(!Regex.IsMatch(value, @"^[\+\-]?\d*[\.\,]?[Ee]?[\+\-]?\d*$"))
+            double parsed;
+            if(!Regex.IsMatch(value, @"^[\+\-]?\d*[\.\,]?[Ee]?[\+\-]?\d*$") || !Double.TryParse(value, out parsed))
             {
               throw new ValidateOnOKException(Resource.ERROR_GRAPHICS_INVALIDVALUE)
               {
@@ -145,7 +146,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
               };
             }
             // Each value must be below 1, so "0.99" passes and "1" or "2.5" fails.
-            if(Double.Parse(value) >= 1)
+            if(parsed >= 1)
             {
               throw new ValidateOnOKException(Resource.ERROR_GRAPHICS_VALUEOUTOFRANGE)
               {

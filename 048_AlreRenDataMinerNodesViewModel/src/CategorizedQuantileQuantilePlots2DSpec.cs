@@ -2807,10 +2807,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
             set
             {
-                // Split on single spaces only. Doubled spaces yield empty items, and double.Parse
-                // throws on them or on any non-numeric item after the list has already been
-                // cleared, leaving it partly filled.
-                string[] sPercentiles = value.Trim().Split(' ');
+                // Split on spaces, skipping empty items. double.Parse throws on any non-numeric
+                // item after the list has already been cleared, leaving it partly filled.
+                string[] sPercentiles = value.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 double dTmp = 0.0;
                 int nPercentiles = 0;
 

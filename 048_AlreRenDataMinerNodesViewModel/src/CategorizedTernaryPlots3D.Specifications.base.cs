@@ -88,11 +88,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
 
                 // While a macro is being recorded, the variables go out as one quoted,
-                // pipe-separated list of five slots, for example "A | B | C | D | D". Otherwise
+                // pipe-separated list of five slots, for example "A | B | C | D | E". Otherwise
                 // the stored macro string is returned unchanged.
                 if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
-                    return string.Format("\"{0} | {1} | {2} | {3} | {4}\"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay), MacroValue(ThirdVariableDisplay), MacroValue(FourthVariableDisplay),MacroValue(FourthVariableDisplay));
+                    return string.Format("\"{0} | {1} | {2} | {3} | {4}\"", MacroValue(FirstVariableDisplay), MacroValue(SecondVariableDisplay), MacroValue(ThirdVariableDisplay), MacroValue(FourthVariableDisplay),MacroValue(FifthVariableDisplay));
                 }
                 return m_VariablesStringForMacro;
             }

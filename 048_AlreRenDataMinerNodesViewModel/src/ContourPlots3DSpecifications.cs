@@ -148,8 +148,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 // The name is filled in lazily. The first read fills in the names of all entries
                 // by position, and it does so only when the entry count equals
-                // ThirdVariablesCount. If InputDescriptor is null, items stays null and the
-                // indexing throws.
+                // ThirdVariablesCount. If InputDescriptor is null, no names are filled in.
                 if (m_PredVariable == null && ParametersObject != null && ParametersObject is ContourPlots3D)
                 {
                     ContourPlots3D mainObject = ParametersObject as ContourPlots3D;
@@ -161,6 +160,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                             string[] items = null;
                             if (mainObject.Specifications.InputDescriptor != null)
                                 items = mainObject.Specifications.InputDescriptor.VariablesStringToArray(mainObject.Specifications.ThirdVariableString);
+                            if (items != null)
                             foreach (DistributionsContourPlots3D item in mainObject.Specifications.ItemCollection)
                             {
                                 item.m_PredVariable = items[count];

@@ -202,8 +202,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
         public static DataMiningOutputItem getItemName(string value)
         {
             DataMiningAnalysisDownStreamDocumentWithVariablesView v = new DataMiningAnalysisDownStreamDocumentWithVariablesView();
-            // A fresh default instance never has OutputVars set, so this loop throws whenever it
-            // is reached.
+            // A fresh default instance never has OutputVars set, so nothing can match and null
+            // is returned.
+            if (v.OutputVars == null)
+            {
+                return null;
+            }
             foreach (var item in v.OutputVars)
             {
                 if ((item as DataMiningOutputItem).Name == value)

@@ -775,6 +775,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
                 // the clear, the old text would be serialized.
                 this.m_ResultsVariables = null;
                 this.m_list_ResultsVariables = value;
+                this.m_VariablesToSerialize = null;
 
                 // If the display cannot be built, the stored text is an empty string rather than
                 // null. The variables element is still serialized in that case.

@@ -779,8 +779,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis
                 m_list_CategoricalPredictor = null;
                 m_list_ContinuousPredictor = null;
                 m_list_CountVariable = null;
-                // Only the fifth and sixth displays are cleared here; the first four cached
-                // displays are left as they are.
+                // All cached displays are cleared here as well.
+                m_DependentVariable = null;
+                m_CategoricalPredictor = null;
+                m_ContinuousPredictor = null;
+                m_CountVariable = null;
                 m_FifthVariable = null;
                 m_SixthVariable = null;
             }

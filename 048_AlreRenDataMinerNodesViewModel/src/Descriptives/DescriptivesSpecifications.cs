@@ -229,7 +229,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
                 string[] _Vars = m_CategorizedBoxWhiskerplotForMacro.Split(new char[]{'|'});
                 // Codes are stored as a single string with one entry per categorization variable,
                 // separated by '|'.
-                string[] _Codes = m_CategorizedBoxWhiskerplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedBoxWhiskerplotVariables.CodesForCategorizationVariables != null ? m_CategorizedBoxWhiskerplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 // Variables and codes are applied only when their part counts agree. For example,
                 // three variable parts with two code parts apply neither, which keeps each code
                 // paired with its own variable.
@@ -252,7 +252,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
             if (m_CategorizedMeansplotForMacro != null && m_CategorizedMeansplotVariables.FirstCategorizationVariable == null && m_CategorizedMeansplotVariables.SecondCategorizationVariable == null && m_CategorizedMeansplotVariables.ThirdCategorizationVariable == null)
             {
                 string[] _Vars = m_CategorizedMeansplotForMacro.Split(new char[] { '|' });
-                string[] _Codes = m_CategorizedMeansplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedMeansplotVariables.CodesForCategorizationVariables != null ? m_CategorizedMeansplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 if (_Vars != null && _Codes != null && _Vars.Length >= 3 && _Vars.Length == _Codes.Length)
                 {
                     m_CategorizedMeansplotVariables.FirstCategorizationVariable = InputDescriptor.VariablesStringToArray(_Vars[0]);
@@ -269,7 +269,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
             if (m_CategorizedHistogramsplotForMacro != null && m_CategorizedHistogramsplotVariables.FirstCategorizationVariable == null && m_CategorizedHistogramsplotVariables.SecondCategorizationVariable == null)
             {
                 string[] _Vars = m_CategorizedHistogramsplotForMacro.Split(new char[] { '|' });
-                string[] _Codes = m_CategorizedHistogramsplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedHistogramsplotVariables.CodesForCategorizationVariables != null ? m_CategorizedHistogramsplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 if (_Vars != null && _Codes != null && _Vars.Length >= 2 && _Vars.Length == _Codes.Length)
                 {
                     m_CategorizedHistogramsplotVariables.FirstCategorizationVariable = InputDescriptor.VariablesStringToArray(_Vars[0]);
@@ -282,7 +282,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
             if (m_CategorizedNormalProbabilityplotForMacro != null && m_CategorizedNormalProbabilityplotVariables.FirstCategorizationVariable == null && m_CategorizedNormalProbabilityplotVariables.SecondCategorizationVariable == null)
             {
                 string[] _Vars = m_CategorizedNormalProbabilityplotForMacro.Split(new char[] { '|' });
-                string[] _Codes = m_CategorizedNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedNormalProbabilityplotVariables.CodesForCategorizationVariables != null ? m_CategorizedNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 if (_Vars != null && _Codes != null && _Vars.Length >= 2 && _Vars.Length == _Codes.Length)
                 {
                     m_CategorizedNormalProbabilityplotVariables.FirstCategorizationVariable = InputDescriptor.VariablesStringToArray(_Vars[0]);
@@ -295,7 +295,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
             if (m_CategorizedHalfNormalProbabilityplotForMacro != null && m_CategorizedHalfNormalProbabilityplotVariables.FirstCategorizationVariable == null && m_CategorizedHalfNormalProbabilityplotVariables.SecondCategorizationVariable == null)
             {
                 string[] _Vars = m_CategorizedHalfNormalProbabilityplotForMacro.Split(new char[] { '|' });
-                string[] _Codes = m_CategorizedHalfNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedHalfNormalProbabilityplotVariables.CodesForCategorizationVariables != null ? m_CategorizedHalfNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 if (_Vars != null && _Codes != null && _Vars.Length >= 2 && _Vars.Length == _Codes.Length)
                 {
                     m_CategorizedHalfNormalProbabilityplotVariables.FirstCategorizationVariable = InputDescriptor.VariablesStringToArray(_Vars[0]);
@@ -308,7 +308,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
             if (m_CategorizedDetrendedNormalProbabilityplotForMacro != null && m_CategorizedDetrendedNormalProbabilityplotVariables.FirstCategorizationVariable == null && m_CategorizedDetrendedNormalProbabilityplotVariables.SecondCategorizationVariable == null)
             {
                 string[] _Vars = m_CategorizedDetrendedNormalProbabilityplotForMacro.Split(new char[] { '|' });
-                string[] _Codes = m_CategorizedDetrendedNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedDetrendedNormalProbabilityplotVariables.CodesForCategorizationVariables != null ? m_CategorizedDetrendedNormalProbabilityplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : null;
                 if (_Vars != null && _Codes != null && _Vars.Length >= 2 && _Vars.Length == _Codes.Length)
                 {
                     m_CategorizedDetrendedNormalProbabilityplotVariables.FirstCategorizationVariable = InputDescriptor.VariablesStringToArray(_Vars[0]);
@@ -328,7 +328,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Descriptives
                 // Splitting on the two-character "||" first keeps single '|' inside each group
                 // intact for the second split.
                 string[] _VarsForTwoPlots = m_CategorizedScatterplotsForMacro.Split(_Sepr, StringSplitOptions.None);
-                string[] _Codes = m_CategorizedScatterplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' });
+                string[] _Codes = m_CategorizedScatterplotVariables.CodesForCategorizationVariables != null ? m_CategorizedScatterplotVariables.CodesForCategorizationVariables.Split(new char[] { '|' }) : new string[0];
                 if (_VarsForTwoPlots != null && _VarsForTwoPlots.Length >= 2)
                 {
                     // Only the axis group is trimmed. Example: "X | Y " becomes "X | Y", which

@@ -1427,7 +1427,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 get
                 {
-                    if (m_XCategoryVariableList == null && XCategoryVariable != null && InputDescriptor != null)
+                    if (m_XCategoryVariableList == null && m_XCategoryVariableMacroString != null && InputDescriptor != null)
                     {
                         m_XCategoryVariableList = InputDescriptor.VariablesStringToArray(m_XCategoryVariableMacroString);
                         // The raw string is dropped after parsing so that the list becomes the
@@ -1511,7 +1511,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 				{
 					// Parsing waits until an InputDescriptor exists. After that the raw string is
 					// dropped, so only one stored form remains.
-					if (m_YCategoryVariableList == null && YCategoryVariable != null && InputDescriptor != null)
+					if (m_YCategoryVariableList == null && m_YCategoryVariableMacroString != null && InputDescriptor != null)
 					{
 						m_YCategoryVariableList = InputDescriptor.VariablesStringToArray(m_YCategoryVariableMacroString);
 						m_YCategoryVariableMacroString = null;
@@ -3056,10 +3056,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 				}
 				set
 				{
-					// The split is on single spaces only. Two spaces in a row yield an empty
-					// token, which double.Parse rejects with a FormatException. A null value
-					// throws before anything is parsed.
-					string[] tmp_value = value.Trim().Split(new char[] { ' ' });
+					// Runs of spaces count as one separator, so empty tokens are skipped. A null
+					// value throws before anything is parsed.
+					string[] tmp_value = value.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 					double text = 0.0;
 					int count = 0;
 
@@ -3312,9 +3311,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 				}
 				set
 				{
-					// The split is on single spaces only, so doubled spaces give an empty token
-					// that double.Parse rejects. A null value throws.
-					string[] tmp_value = value.Trim().Split(new char[] { ' ' });
+					// Runs of spaces count as one separator, so empty tokens are skipped. A null
+					// value throws.
+					string[] tmp_value = value.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 					double text = 0.0;
 					int count = 0;
 

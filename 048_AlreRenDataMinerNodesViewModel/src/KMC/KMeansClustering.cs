@@ -244,8 +244,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.KMC
                 {
                     foreach (var item in (doc as DownstreamDocumentWithVariablesSpecification).OutputVars)
                     {
-                        // Exact match on name, so a quoted value does not match here.
-                        if ((item as KMeansClusteringOutputDocument).Name == this.OutputVariable)
+                        // Exact match on name, after trimming macro quotes from the stored value.
+                        if ((item as KMeansClusteringOutputDocument).Name == this.OutputVariable?.Trim('"'))
                         {
                             return item as KMeansClusteringOutputDocument;
                         }
@@ -311,7 +311,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.KMC
             // negative; e.g. "Cluster3" gives 3.
             if (!string.IsNullOrEmpty(OutputVariable))
             {
-                if (int.TryParse(OutputVariable.Replace(strClusterForDownstream, ""), out clusterID) == true)
+                if (int.TryParse(OutputVariable.Trim('"').Replace(strClusterForDownstream, ""), out clusterID) == true)
                 {
                     if (clusterID < 0)
                     {

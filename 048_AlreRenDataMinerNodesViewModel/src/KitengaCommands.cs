@@ -2,7 +2,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 {
     /// <summary>
     /// XML command templates for the cluster service; arguments are inserted by string.Format with
-    /// no XML escaping, so a value holding '&lt;' or '&amp;' alters the command.
+    /// XML escaping, except in RunModel and CompileStatistica, where a value holding '&lt;' or
+    /// '&amp;' alters the command.
     /// </summary>
     public class KitengaCommands
     {
@@ -19,8 +20,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         
         public static string Login(string pUser, string pPass)
         {
-            // The password goes into the command text as given.
-            return string.Format(strLogin, pUser, pPass);
+            return string.Format(strLogin, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pPass));
         }
 
         public static string Logout()
@@ -30,7 +30,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public static string ModelRunStatus(string pUser, string pClusterName, string pModelName)
         {
-            return string.Format(strModelRunStatus, pUser, pClusterName, pModelName);
+            return string.Format(strModelRunStatus, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pClusterName), System.Security.SecurityElement.Escape(pModelName));
         }
 
         /// <summary>
@@ -39,17 +39,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public static string ListFiles(string pUser, string pPath, string pClustername)
         {
-            return string.Format(strListFiles, pUser, pPath, pClustername);
+            return string.Format(strListFiles, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pPath), System.Security.SecurityElement.Escape(pClustername));
         }
 
         public static string Delete(string pUser, string pClusterName, string pPath)
         {
-            return string.Format(strDelete, pUser, pClusterName, pPath);
+            return string.Format(strDelete, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pClusterName), System.Security.SecurityElement.Escape(pPath));
         }
 
         public static string ListModels(string pUser, string pClusterName)
         {
-            return string.Format(strListModels, pUser, pClusterName);
+            return string.Format(strListModels, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pClusterName));
         }
 
         public static string RunModel(string pUser, string pClusterName, string pModelInfo)
@@ -61,12 +61,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public static string KillModel(string pUser, string pClusterName, string pModelNumber)
         {
-            return string.Format(strKillModel, pUser, pClusterName, pModelNumber);
+            return string.Format(strKillModel, System.Security.SecurityElement.Escape(pUser), System.Security.SecurityElement.Escape(pClusterName), System.Security.SecurityElement.Escape(pModelNumber));
         }
 
         public static string ListClusters(string pUser)
         {
-            return string.Format(strListClusters, pUser);
+            return string.Format(strListClusters, System.Security.SecurityElement.Escape(pUser));
         }
 
         public static string CompileStatistica(string ProcessingNodeName, bool OverwriteFlag, string DeploymentCode)

@@ -1189,6 +1189,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
                     default: throw new Exception();
                 };
                 OnPropertyChanged("ColumnValueIndex");
+                OnPropertyChanged("WhiskerCoefficientNumUpDown");
+                OnPropertyChanged("WhiskerUpDownIncrement");
                 OnPropertyChanged("WhiskerValueMeanVisible");
                 OnPropertyChanged("WhiskerValueMedianVisible");
                 OnPropertyChanged("Whisker1NumMax");

@@ -67,6 +67,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
             /// Get variables to be used
             string[] varsPassed = (Specifications.InputDescriptor == null) ? null : Specifications.InputDescriptor.VariablesStringToArray(Specifications.FirstVariableString);
+            if (varsPassed == null)
+                varsPassed = new string[0];
 
             // Outlier checks apply only when the missing-data option is not the first entry (index
             // 0).

@@ -154,13 +154,15 @@ namespace AlreRen.DataMinerNodes.Model
             }
             string sTest1 = "", sTest2 = "", sTest3 = "", sTest4 = "";
 
-            // CaseName is read at NumberOfCases down to NumberOfCases - 3, so this assumes the
-            // structure's case-name array reaches index NumberOfCases and holds at least four
-            // names; fewer cases make these reads go out of range.
-            sTest1 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases).ToString();
-            sTest2 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 1).ToString();
-            sTest3 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 2).ToString();
-            sTest4 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 3).ToString();
+            // CaseName is read at NumberOfCases down to NumberOfCases - 3, only when the structure
+            // holds at least four cases; fewer cases cannot be a matrix file.
+            if (sourceFileStructure.NumberOfCases >= 4)
+            {
+                sTest1 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases).ToString();
+                sTest2 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 1).ToString();
+                sTest3 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 2).ToString();
+                sTest4 = sourceFileStructure.get_CaseName(sourceFileStructure.NumberOfCases - 3).ToString();
+            }
             sTest1 = sTest1.Trim();
             sTest2 = sTest2.Trim();
             sTest3 = sTest3.Trim();

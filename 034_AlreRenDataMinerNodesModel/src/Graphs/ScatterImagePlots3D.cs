@@ -205,7 +205,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         public void _Parameters__RemoveImageFile(object sender, EventArgs e)
         {
             ViewModel.ScatterImagePlots3D parameters = (ViewModel.ScatterImagePlots3D)((ViewModelEventArgs)e).Parameters;
-            // Requires a selected row: with GroupingIndexSelected at -1 the indexer throws.
+            // With no selected row (GroupingIndexSelected at -1) there is nothing to clear.
+            if (parameters.Specifications.GroupingIndexSelected == -1) return;
             parameters.Specifications.ItemCollection[parameters.Specifications.GroupingIndexSelected].ImageFileName = "";
         }
 

@@ -337,12 +337,17 @@ namespace AlreRen.DataMinerNodes.Model
                 SupportFunctions.Populate<int>(CodesDisplayed, 500);
                 if (DataMinerHelper.CodesSelectionDialog(ThisNodePtr, 1, (Int32)(IntPtr)mainDMWindow, Model.Support.Resource.ID_DEPENDENTCODESLECTION_TITLE, 0, VariableNumbers, MaxCodesNo, CodesDisplayed, Int32.MinValue, Int32.MaxValue, ref optionArr))
                 {
-                    // A returned code list is split on '-'. When "*" comes back, the first
-                    // dependent's unique values are used, falling back to the value names when the
-                    // first data entry is empty.
+                    // A returned code list is split on '-' and on the gap between quoted codes,
+                    // then the quotes are trimmed. When "*" comes back, the first dependent's
+                    // unique values are used, falling back to the value names when the first data
+                    // entry is empty.
                     if (optionArr != "*")
                     {
-                        string[] CodesArray = optionArr.Split('-');
+                        string[] CodesArray = optionArr.Split(new string[] {"-","\" \""}, StringSplitOptions.RemoveEmptyEntries);
+                        for (int i = 0; i < CodesArray.Length; i++)
+                        {
+                            CodesArray[i] = CodesArray[i].Trim(new char[] { '\"' });
+                        }
 
                         ((ViewModel.Nodes.GDM.GDMSpecifications)parameters.Specifications).DependentVariableProfiler = CodesArray;
                     }
@@ -920,10 +925,10 @@ namespace AlreRen.DataMinerNodes.Model
                 // engine whether the F pair or the P pair applies.
                 toNeedRight += "  FORCE = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).EffectTPForce + ";\r\n";
                 toNeedRight += "  MAXSTEP = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).MaxSteps + ";\r\n";
-                toNeedRight += "  P1ENTER = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).P1Enter + ";\r\n";
-                toNeedRight += "  P2REMOVE = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).P2Remove + ";\r\n";
-                toNeedRight += "  F1ENTER = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).F1Enter + ";\r\n";
-                toNeedRight += "  F2REMOVE = " + (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).F2Remove + ";\r\n";
+                toNeedRight += "  P1ENTER = " + Convert.ToString((Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).P1Enter, System.Globalization.CultureInfo.InvariantCulture) + ";\r\n";
+                toNeedRight += "  P2REMOVE = " + Convert.ToString((Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).P2Remove, System.Globalization.CultureInfo.InvariantCulture) + ";\r\n";
+                toNeedRight += "  F1ENTER = " + Convert.ToString((Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).F1Enter, System.Globalization.CultureInfo.InvariantCulture) + ";\r\n";
+                toNeedRight += "  F2REMOVE = " + Convert.ToString((Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).F2Remove, System.Globalization.CultureInfo.InvariantCulture) + ";\r\n";
                 toNeedRight += (Parameters.Specifications as ViewModel.Nodes.GDM.GDMSpecifications).UseFModelBuilding ? "  STEPCRIT = F;\r\n" : "  STEPCRIT = P;\r\n";
                 toNeedRight += "  OUTPUT = none;";
                 _Specifications.AnalysisSyntax = extract[0] + toNeedRight;

@@ -288,9 +288,9 @@ namespace AlreRen.DataMinerNodes.Model
             //Selection conditions
             SelectionConditions(analysis, DataMiner, pThisNode, descriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
-            // With no variable selected, the analysis is not run. An error is shown, and the input
-            // is still passed through.
-            if (Parameters.Specifications.FirstVariableString != null)
+            // With no variable selected, and none from the previous selection, the analysis is not
+            // run. An error is shown, and the input is still passed through.
+            if ((bForQuickTransform && !string.IsNullOrEmpty(descriptor.ContinuousDependentVariablesString)) || Parameters.Specifications.FirstVariableString != null)
             {
                 IndPropDlg.set_Variables((object)ByVariables);
                 if (Parameters.Specifications.InputFileIndex == 0)

@@ -247,10 +247,10 @@ namespace AlreRen.DataMinerNodes.Model
             this.CaseWeight(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
             this.SelectionConditions(Analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
 
-            // The check is on the node's own variable string even when the previous selection is
-            // to be used instead; when it is null the analysis is not configured and an error is
-            // shown.
-            if ((Parameters.Specifications.FirstVariableString) != null)
+            // With the previous selection in use, the upstream continuous dependents count as a
+            // selection; otherwise a null own string leaves the analysis unconfigured and shows an
+            // error.
+            if ((bUseInitial && !string.IsNullOrEmpty(inputDescriptor.ContinuousDependentVariablesString)) || (Parameters.Specifications.FirstVariableString) != null)
             {
                 oClusterOpts.set_Variables(sDependentVars);
                 // Case/variable choice, distance measure and missing-data handling are set only

@@ -980,6 +980,11 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
             bool bIsStandalone = false;
 
             pInputSetStruct = this.DataMinerHelper.GetInputDatasetStructure(this.ThisNodePtr, 1, out bIsStandalone);
+            if (pInputSetStruct == null && specs.UsePreviousVariableSelection)
+            {
+                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                return;
+            }
 
             String catPreds = specs.SecondVariableCodeDisplay.DefaultText;
             var owner = ModelBase.FindParent<Window>(sender as FrameworkElement);
@@ -1067,6 +1072,11 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
             bool bIsStandalone = false;
 
             pInputSetStruct = this.DataMinerHelper.GetInputDatasetStructure(this.ThisNodePtr, 1, out bIsStandalone);
+            if (pInputSetStruct == null && specs.UsePreviousVariableSelection)
+            {
+                ModelBase.ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);
+                return;
+            }
 
             String depndnt = specs.FirstVariableCodeDisplay.DefaultText;
             var owner = ModelBase.FindParent<Window>(sender as FrameworkElement);

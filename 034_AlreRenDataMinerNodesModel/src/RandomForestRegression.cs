@@ -112,6 +112,8 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 inputDescriptor = ((InputDescriptor)(((Array)(inputDescriptorArray)).GetValue(((Array)(inputDescriptorArray)).GetLowerBound(0))));
             }
+            if (inputDescriptor == null)
+                return;
             // Run the STATISTICA Data Mining Analysis.
             Analysis STATISTICA_Analysis = pThisNode.Application.Analysis(((AnalysisIdentifier)(6690)), inputDescriptor);
             // Set the tree analysis type to regression
@@ -127,7 +129,7 @@ namespace AlreRen.DataMinerNodes.Model
                             + ((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).FourthVariableString)))))));
             // Verify that variables had been selected
             if (((0 
-                        < ((InputDescriptor)(inputDescriptor)).ContinuousDependentVariablesString.Length) 
+                        < (((InputDescriptor)(inputDescriptor)).ContinuousDependentVariablesString ?? "").Length) 
                         || (((AlreRen.DataMinerNodes.ViewModel.DataMiningAnalysis.Specifications)(Parameters.Specifications)).FirstVariableString != null)))
             {
                 // Get a reference to the Input Specifications dialog.

@@ -374,9 +374,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
                         // The pattern above lets a sign, digits, a point and an exponent through
-                        // piece by piece, so Double.Parse is what rejects leftovers such as "+",
+                        // piece by piece, so Double.TryParse is what rejects leftovers such as "+",
                         // "." or "E" alone; it parses with the current culture.
-                        dVal = Double.Parse(strVal);
+                        if (!Double.TryParse(strVal, out dVal))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
 
                         // Check if the boundary are in the right order
                         if ((dVal < dValBef) && (!bFirst))
@@ -465,7 +469,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
-                        dVal = Double.Parse(strVal);
+                        if (!Double.TryParse(strVal, out dVal))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
 
                         // Check if the boundary are in the right order
                         if ((dVal < dValBef) && (!bFirst))

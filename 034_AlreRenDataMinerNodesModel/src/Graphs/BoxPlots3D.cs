@@ -281,14 +281,18 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
           {
             // Each non-empty token must look like an optional sign, digits, optional point,
             // optional exponent marker and sign, and digits. All parts are optional, so a lone
-            // "+", "." or "E" passes here and reaches double.Parse, which throws on it.
+            // "+", "." or "E" passes here and reaches double.TryParse, which rejects it.
             if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
             {
               ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
               return;
             }
 
-            current = double.Parse(value);
+            if (!double.TryParse(value, out current))
+            {
+              ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+              return;
+            }
             // Boundaries must be non-decreasing: "1 2 2 5" passes, "1 5 3" fails at 3. Equal
             // neighbours are allowed because the check is strictly less-than. The first value is
             // exempt, so a negative first value is not compared against the initial 0.

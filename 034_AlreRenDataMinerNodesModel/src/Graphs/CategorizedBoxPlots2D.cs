@@ -539,7 +539,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        boundary = double.Parse(boundaryStr);
+                        if (!double.TryParse(boundaryStr, out boundary))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         // The order rule is non-decreasing, so duplicates pass. "1 1 3" is
                         // accepted, while "3 2" is rejected at the second value. The first value
                         // is never compared, which is why the starting 0 does not matter.
@@ -643,7 +647,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        boundary = double.Parse(boundaryStr);
+                        if (!double.TryParse(boundaryStr, out boundary))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         if ((boundary < previousBoundary) && (!first))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
@@ -736,7 +744,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        boundary = double.Parse(boundaryStr);
+                        if (!double.TryParse(boundaryStr, out boundary))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         if ((boundary < previousBoundary) && (!first))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);

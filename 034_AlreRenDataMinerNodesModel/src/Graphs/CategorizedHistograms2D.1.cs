@@ -610,8 +610,8 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			{
 				if (!string.IsNullOrEmpty(item))
 				{
-					// The pattern lets through pieces such as "." or "+" that Double.Parse then
-					// rejects with an exception; it is not a full numeric check. Double.Parse also
+					// The pattern lets through pieces such as "." or "+" that Double.TryParse then
+					// rejects with the same message; it is not a full numeric check. Double.TryParse also
 					// uses the current culture.
 					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
 					{
@@ -620,7 +620,11 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 					}
 					else
 					{
-						_newval = Double.Parse(item);
+						if (!Double.TryParse(item, out _newval))
+						{
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+							return;
+						}
 						// Example: "1 3 3 7" passes, while "1 5 2" stops at 2 with the
 						// ascending-order message.
 						if (_newval < _oldval && !_firstpass)
@@ -705,7 +709,11 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 					}
 					else
 					{
-						_newval = Double.Parse(item);
+						if (!Double.TryParse(item, out _newval))
+						{
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+							return;
+						}
 						if (_newval < _oldval && !_firstpass)
 						{
 							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
@@ -783,7 +791,11 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 					}
 					else
 					{
-						_newval = Double.Parse(item);
+						if (!Double.TryParse(item, out _newval))
+						{
+							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+							return;
+						}
 						if (_newval < _oldval && !_firstpass)
 						{
 							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);

@@ -417,8 +417,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
-                        // The pattern also matches strings such as "." or "E", which Double.Parse
-                        // then rejects with an exception rather than a message.
+                        // The pattern also matches strings such as "." or "E", which Double.TryParse
+                        // then rejects with the same message.
                         if (!Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
@@ -427,7 +427,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
                         // Parsed with the current culture, which may not match the '.' decimal
                         // separator the pattern expects.
-                        number = Double.Parse(item);
+                        if (!Double.TryParse(item, out number))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
 
                         // Values must be non-decreasing; equal neighbours pass, e.g. "1 2 2 5" is
                         // accepted while "1 3 2" is rejected.
@@ -524,7 +528,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        number = Double.Parse(item);
+                        if (!Double.TryParse(item, out number))
+                        {
+                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
 
                         if ((number < previousNumber) && !firstValue)
                         {

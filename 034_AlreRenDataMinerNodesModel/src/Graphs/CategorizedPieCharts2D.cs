@@ -567,7 +567,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 							}
 							else
 							{
-								fVal = Double.Parse(s1);
+								if (!Double.TryParse(s1, out fVal))
+								{
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+									return;
+								}
 								// Only a strictly smaller value is rejected, so equal neighbours
 								// pass. "1 2 2 5" is accepted; "3 1" fails.
 								if (fVal < fCham && bF == false)
@@ -652,7 +656,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 							}
 							else
 							{
-								fVal = Double.Parse(s1);
+								if (!Double.TryParse(s1, out fVal))
+								{
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+									return;
+								}
 								if (fVal < fCham && bF == false)
 								{
 									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
@@ -732,7 +740,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 							}
 							else
 							{
-								fVal = Double.Parse(s1);
+								if (!Double.TryParse(s1, out fVal))
+								{
+									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+									return;
+								}
 								if (fVal < fCham && bF == false)
 								{
 									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);

@@ -242,7 +242,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     {
                         if (!string.IsNullOrEmpty(s))
                         {
-                            // The pattern also accepts tokens such as "." or "E" that double.Parse
+                            // The pattern also accepts tokens such as "." or "E" that double.TryParse
                             // rejects. Parsing uses the current culture.
                             Regex decimalFormat = new Regex(@"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$");
                             if (!decimalFormat.IsMatch(s))
@@ -251,7 +251,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                 return;
                             }
 
-                            val = double.Parse(s);
+                            if (!double.TryParse(s, out val))
+                            {
+                                ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                return;
+                            }
                             // The first value is never compared, so negative first values are not
                             // measured against the starting value of 0.
                             if (val< previousval && !isFirst)

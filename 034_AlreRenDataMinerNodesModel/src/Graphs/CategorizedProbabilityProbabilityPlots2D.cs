@@ -408,7 +408,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        currentItem = Double.Parse(item);
+                        if (!Double.TryParse(item, out currentItem))
+                        {
+                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         // Boundaries must be non-decreasing. Equal neighbours pass, while "1 3 2"
                         // fails at 2. The first item is never compared, because prevItem starts at
                         // 0.
@@ -490,7 +494,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        currentItem = Double.Parse(item);
+                        if (!Double.TryParse(item, out currentItem))
+                        {
+                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         // The Y list follows the same non-decreasing rule as the X list.
                         if (currentItem < prevItem && !itsFirstItem)
                         {

@@ -293,13 +293,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!string.IsNullOrEmpty(num))
                     {
                         // The pattern also matches lone signs or a bare "." or "E", which
-                        // double.Parse then rejects by throwing.
+                        // double.TryParse then rejects with the same message.
                         if (!System.Text.RegularExpressions.Regex.IsMatch(num, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
                         {
                             AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER); // Input contains invalid number.
                             return;
                         }
-                        val = double.Parse(num);
+                        if (!double.TryParse(num, out val))
+                        {
+                            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         // Equal values in a row pass; only a value lower than the one before it is
                         // refused, e.g. "1 3 2" fails at 2.
                         if ((val < min) && (!First))

@@ -311,7 +311,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                 return;
                             }
 
-                            num = double.Parse(number);
+                            if (!double.TryParse(number, out num))
+                            {
+                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                                return;
+                            }
                             // If the number is not in ascending order display an error message until the user rectify the error
                             if (num < prevNum && !first)
                             {

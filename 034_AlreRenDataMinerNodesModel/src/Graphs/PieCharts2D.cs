@@ -321,7 +321,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             return;
                         }
 
-                        currValue = Double.Parse(stringVal);
+                        if (!Double.TryParse(stringVal, out currValue))
+                        {
+                            ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
 
                         // Values must be non-decreasing. The test is strict less-than, so repeats
                         // pass: "1 2 2 5" is accepted and "3 1" is rejected.

@@ -268,13 +268,17 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!string.IsNullOrEmpty(s))
                     {
                         // Accepts optional signs, digits, a decimal point and an exponent; each
-                        // token still has to pass Double.Parse in the current culture.
+                        // token still has to pass Double.TryParse in the current culture.
                         if (!Regex.IsMatch(s, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
                         {
                             ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
-                        CurrentValue = Double.Parse(s);
+                        if (!Double.TryParse(s, out CurrentValue))
+                        {
+                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
+                            return;
+                        }
                         // Equal neighbouring values are allowed; only a strictly smaller value is
                         // rejected.
                         if (CurrentValue < PreviousValue && !firstVariable)

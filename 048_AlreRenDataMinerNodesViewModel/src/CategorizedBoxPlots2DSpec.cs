@@ -184,11 +184,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 if (value == 0)
                 {
-                    GraphType = global::STATISTICA.TypeOfBoxPlot.VertBar;
+                    GraphTypesIndex = 0;
                 }
                 else if (value == 1)
                 {
-                    GraphType = global::STATISTICA.TypeOfBoxPlot.VertCross;
+                    GraphTypesIndex = 1;
                 }
 
                 OnPropertyChanged("GraphTypesQuickIndex");

@@ -184,7 +184,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
                         // with a dot or comma and an optional exponent. Example: "0.05 0.5 0.95"
                         // passes, "1/2" is rejected. Runs of spaces give empty tokens, which the
                         // check above skips.
-                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*[\.\,]?[Ee]?[\+\-]?\d*$"))
+                        double parsed;
+                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*[\.\,]?[Ee]?[\+\-]?\d*$") || !Double.TryParse(str, out parsed))
                         {
                             throw new ValidateOnOKException(Resource.ERROR_GRAPHICS_INVALIDVALUE)
                             {
@@ -192,11 +193,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                             };
                         }
 
-                        // Double.Parse uses the current culture, so a token the pattern accepts
-                        // can still throw a FormatException here rather than a
-                        // ValidateOnOKException. For example, "0,5" under a culture that uses a
-                        // dot as its decimal separator.
-                        if (Double.Parse(str) >= 1.0 && this.Specifications.FirstVariableString == null)
+                        if (parsed >= 1.0 && this.Specifications.FirstVariableString == null)
                         {
                             throw new ValidateOnOKException(Resource.ERROR_GRAPHICS_VALUEOUTOFRANGE)
                             {

@@ -1415,10 +1415,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
             set
             {
-                // The text is split on single spaces after trimming the ends. Two spaces in a row
-                // produce an empty entry, and double.Parse throws on it. An empty or all-blank
-                // value also yields one empty entry and throws, and a null value throws at Trim.
-                string[] psstr = value.Trim().Split(' ');
+                // The text is split on spaces after trimming the ends, skipping empty entries. A
+                // null value throws at Trim.
+                string[] psstr = value.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 double sig;
                 int i = 0;
                 // The list is cleared before any parsing. If a later entry fails to parse, the

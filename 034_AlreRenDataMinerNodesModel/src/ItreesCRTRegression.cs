@@ -99,7 +99,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Proceeds when the input has continuous dependent variables or the settings name a
             // first variable. Otherwise the node fails with the dependent-variable message. soi is
             // dereferenced here, so a missing single input descriptor fails at this point.
-            if (((InputDescriptor) soi).ContinuousDependentVariablesString.Length > 0 || Parameters.Specifications.FirstVariableString != null)
+            if ((((InputDescriptor) soi).ContinuousDependentVariablesString != null && ((InputDescriptor) soi).ContinuousDependentVariablesString.Length > 0) || Parameters.Specifications.FirstVariableString != null)
             {
                 // Case weights and selection conditions are applied to the analysis before the
                 // variable list is set on the specification.

@@ -107,7 +107,7 @@ namespace AlreRen.DataMinerNodes.Model
             // The specification is run only if the input defines categorical dependents or the
             // user chose a first variable list; otherwise the node fails with an error message
             // built from the descriptor.
-            if ((inputDescriptor).CategoricalDependentVariablesString.Length > 0 || Parameters.Specifications.FirstVariableString != null)
+            if (((inputDescriptor).CategoricalDependentVariablesString != null && (inputDescriptor).CategoricalDependentVariablesString.Length > 0) || Parameters.Specifications.FirstVariableString != null)
             {
                 STAITrees.ITreesSpecification dialog = (STAITrees.ITreesSpecification)analysis.Dialog;
                 dialog.UseDepenendtVariableAsOrdinalDependent = Parameters.Specifications.UseDependentAsOrdinal ? 1 : 0;

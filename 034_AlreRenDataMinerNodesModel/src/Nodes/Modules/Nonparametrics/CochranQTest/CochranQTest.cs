@@ -161,9 +161,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.CochranQTest
             STANonparameterics.NonCochran pNonCochranDialog = (STANonparameterics.NonCochran)((global::STATISTICA._Analysis)pAnalysis).Dialog;
 
             string cVariableLabels = null;
-            // string.Format turns a null list into an empty string, so the null check below always
-            // passes.
-            cVariableLabels = string.Format("{0}", Parameters.Specifications.FirstVariableString);
+            // Stays null when no list is chosen, so the block below is skipped.
+            cVariableLabels = Parameters.Specifications.FirstVariableString;
 
             //Calling SetSelectionConditions and SetCaseWeights
             CaseWeight(pAnalysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection); // caseweights from select by group

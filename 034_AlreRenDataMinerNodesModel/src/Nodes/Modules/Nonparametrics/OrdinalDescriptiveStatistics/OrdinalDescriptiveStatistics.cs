@@ -189,9 +189,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.OrdinalDescr
 
             string inpVariables = null;
 
-            // Format turns a null FirstVariableString into an empty string, so inpVariables is
-            // never null and the branch below always runs.
-            inpVariables = string.Format("{0}", this.Parameters.Specifications.FirstVariableString);
+            // Stays null when no list is chosen, so the branch below is skipped.
+            inpVariables = this.Parameters.Specifications.FirstVariableString;
 
             // Case weight and selection conditions come from the node's own settings, passed
             // together with the flag for reusing the previous variable selection.

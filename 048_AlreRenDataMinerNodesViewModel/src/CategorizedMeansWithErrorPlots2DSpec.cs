@@ -2325,6 +2325,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 // list is visible, the coefficient limits, the labels and whether pooled variance
                 // applies.
                 OnPropertyChanged("ColumnValueIndex");
+                OnPropertyChanged("WhiskerCoefficientNumUpDown");
+                OnPropertyChanged("WhiskerUpDownIncrement");
                 OnPropertyChanged("WhiskerValueMeanVisible");
                 OnPropertyChanged("WhiskerValueMedianVisible");
                 OnPropertyChanged("Whisker1NumMax");

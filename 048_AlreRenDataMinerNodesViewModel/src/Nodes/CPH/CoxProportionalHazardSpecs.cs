@@ -467,6 +467,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
 				m_list_CountVariable					= null;
 				m_list_FifthVariable					= null; 
 				m_list_SixthVariable					= null;
+				m_DependentVariable						= null;
+				m_CategoricalPredictor					= null;
+				m_ContinuousPredictor					= null;
+				m_CountVariable							= null;
+				m_FifthVariable							= null;
+				m_SixthVariable							= null;
 
 			}
 		}

@@ -220,6 +220,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
                 m_list_CategoricalPredictor = null;
                 m_list_ContinuousPredictor = null;
                 m_list_FifthVariable = null;
+                m_DependentVariable = null;
+                m_CategoricalPredictor = null;
+                m_ContinuousPredictor = null;
+                m_FifthVariable = null;
             }
         }
 

@@ -78,7 +78,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoVaria
             {
                 // Parsing waits until an input descriptor is present, so a string loaded from XML
                 // before the node is connected is kept and parsed later.
-                if (m_BoxWhiskerPlotVariableList == null && BoxWhiskerPlotVariable != null && InputDescriptor != null)
+                if (m_BoxWhiskerPlotVariableList == null && m_BoxWhiskerPlotVariableMacroString != null && InputDescriptor != null)
                 {
                     m_BoxWhiskerPlotVariableList = InputDescriptor.VariablesStringToArray(m_BoxWhiskerPlotVariableMacroString);
                     // Once parsed, the list becomes the only source, and the raw string is cleared

@@ -253,7 +253,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
             {
                 // The string is turned into an array once an input descriptor is available, then
                 // cleared, so the array becomes the only stored form.
-                if (m_PredictionsVariableList == null && PredictionsVariable != null && InputDescriptor != null)
+                if (m_PredictionsVariableList == null && m_PredictionsVariableMacroString != null && InputDescriptor != null)
                 {
                     m_PredictionsVariableList = InputDescriptor.VariablesStringToArray(m_PredictionsVariableMacroString);
                     m_PredictionsVariableMacroString = null;

@@ -378,7 +378,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                 // The string is turned into a list only once an input descriptor is available.
                 // Until then this returns null and the string is kept. After the conversion the
                 // string is cleared, so the list becomes the only source of the selection.
-                if (m_PredictionsVariableList == null && PredictionsVariable != null && InputDescriptor != null)
+                if (m_PredictionsVariableList == null && m_PredictionsVariableMacroString != null && InputDescriptor != null)
                 {
                     m_PredictionsVariableList = InputDescriptor.VariablesStringToArray(m_PredictionsVariableMacroString);
                     m_PredictionsVariableMacroString = null;

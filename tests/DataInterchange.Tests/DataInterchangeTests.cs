@@ -8,6 +8,7 @@ using Avro.File;
 using Avro.Generic;
 using Google.Protobuf;
 using Seldon.Protos;
+using Spotfire.Dxp.Data.Formats.Sbdf;
 using STATISTICA;
 using Statistica.Spotfire;
 using StatisticaHost;
@@ -133,6 +134,23 @@ namespace DataInterchange.Tests
             Spreadsheet back = SBDF.Import(app, path, true);
             Assert.Equal(Rows(original), Rows(back));
             Assert.Equal("Sample data", back.Header.Text);
+        }
+
+        [Fact]
+        public void SbdfImportReadsATimeSpanAsDays()
+        {
+            var stream = new MemoryStream();
+            var writer = new BinaryWriter(stream);
+            SbdfFileHeader.WriteCurrentVersion(writer);
+            var builder = new SbdfTableMetadataBuilder();
+            builder.AddColumn(new SbdfColumnMetadata("Duration", SbdfValueType.TimeSpan));
+            SbdfTableMetadata metadata = builder.Build();
+            metadata.Write(writer);
+            using (var table = new SbdfTableWriter(writer, metadata))
+                table.AddValue(TimeSpan.FromHours(36));
+
+            Spreadsheet ss = SBDF.Import(app, new MemoryStream(stream.ToArray()), false);
+            Assert.Equal(1.5, ss.get_Value(1, 1));
         }
 
         [Fact]

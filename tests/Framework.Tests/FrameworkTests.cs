@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.IO;
+using System.Text;
+using System.Xml;
 using AlreRen.STATISTICA.NET.Include.Command;
 using AlreRen.STATISTICA.Solution.Resources.GenericCodeNode;
 using PropertyGridHelper;
@@ -44,6 +47,21 @@ namespace Framework.Tests
 
             bag["Rows"] = 5;
             Assert.True(bag.IsValid());
+        }
+
+        [Fact]
+        public void CustomMetaDataReadsBackEmptyAndFilledDictionaries()
+        {
+            foreach (var dict in new[] { new Dictionary<string, string>(), new Dictionary<string, string> { { "Unit", "kg" } } })
+            {
+                var sb = new StringBuilder();
+                using (var writer = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                    new CustomMetaDataAttribute(dict).WriteXml(writer);
+
+                var back = new CustomMetaDataAttribute(new Dictionary<string, string> { { "Old", "x" } });
+                back.ReadXml(XmlReader.Create(new StringReader(sb.ToString())));
+                Assert.Equal(dict, back.Dictionary);
+            }
         }
     }
 }

@@ -98,5 +98,20 @@ namespace Nodes.Tests
             Assert.True(result.get_MissingData(2, 3));
             Assert.Equal(new double[] { 2, 7, 5 }, new[] { 1, 2, 4 }.Select(v => result.get_Value(2, v)));
         }
+
+        [Fact]
+        public void MergeCasesIsCompleteAgainAfterAFailedLayoutRun()
+        {
+            var workspace = new StatisticaHost.DataMinerClass(App);
+            var thisNode = new DataMinerNodeClass(workspace, 1, "MergeCases");
+            thisNode.Upstream.Add(new DataMinerNodeClass(workspace, 2, "Data"));
+            var helper = new DMNodeHelperClass();
+            var node = new AlreRen.DataMinerNodes.Model.DataManagement.MergeCases();
+            node.OnCreate(true, helper, thisNode);
+
+            // Merging needs two inputs, so the layout-only run throws.
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => node.GetOutputDatasetStructure(helper, thisNode, out _));
+            Assert.True(((AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement.MergeCases)node.ParametersObject).Specifications.IsComplete);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -64,6 +65,13 @@ namespace ProcessDataExplorer.Tests
         public void UnknownBatchIdThrows()
         {
             Assert.Throws<InvalidOperationException>(() => Generate("X-999"));
+        }
+
+        [Fact]
+        public void BatchWithoutCustomerBatchIdHashesLikeAnEqualOne()
+        {
+            var batches = new HashSet<BatchGenealogy.Web.Batch> { new BatchGenealogy.Web.Batch() };
+            Assert.False(batches.Add(new BatchGenealogy.Web.Batch()));
         }
     }
 }

@@ -289,7 +289,6 @@ namespace AlreRen.DataMinerNodes.Model
           string[] gridValues = factorGridSpecifications.Split(gridSeparator);
           string factorGrid = "";
           string[] stringArrayForParameter = this.VariablesStringToArray(Parameters.Specifications.ThirdVariableString);
-          string[] secondVariables = Parameters.Specifications.SecondVariableString != null ? this.VariablesStringToArray(Parameters.Specifications.SecondVariableString) : null;
           if (stringArrayForParameter != null)
           {
             // For each predictor with a real range, a segment of quoted name, minimum, maximum and

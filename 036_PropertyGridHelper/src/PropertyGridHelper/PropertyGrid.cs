@@ -15,7 +15,6 @@ namespace PropertyGridHelper
         private ButtonClickHandler m_EditButtonClickHandler = null;
         private ButtonClickHandler m_DeleteButtonClickHandler = null;
 
-        private bool m_bShowPropertyDefOptions = true;
         public static readonly DependencyProperty ShowPropertyDefOptionsProperty;
 
         static PropertyGrid()

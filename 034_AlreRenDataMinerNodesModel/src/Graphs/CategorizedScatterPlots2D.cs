@@ -284,7 +284,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
-                        current = double.Parse(x);
                         // Equal neighbouring values are accepted, so "1 2 2 3" passes while "1 3
                         // 2" is rejected.
                         if (current < minimum && !firstTime) {
@@ -346,7 +345,6 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
-                        current = double.Parse(x);
                         // Equal neighbouring values are accepted, so "1 2 2 3" passes while "1 3
                         // 2" is rejected.
                         if (current < minimum && !firstTime) {

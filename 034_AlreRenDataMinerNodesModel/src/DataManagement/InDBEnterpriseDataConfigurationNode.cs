@@ -177,11 +177,9 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
 
                         if (c1 == '*' && reader.Peek() == '/')
                         {
-                            int c2 = reader.Read();
+                            reader.Read();
                             ix++;
-
-                            if (c2 == '/')
-                                closed = true;
+                            closed = true;
                         }
                     }
                 }

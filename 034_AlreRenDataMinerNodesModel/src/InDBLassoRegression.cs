@@ -409,9 +409,8 @@ namespace AlreRen.DataMinerNodes.Model
 		}
 
 		/// <summary>
-		/// The logistic version never centers the response: m_dYS is fixed at 1 when there is an
-		/// intercept. Without an intercept only scaling is applied, using the first query's values
-		/// as the scales.
+		/// The logistic version never centers the response: m_dYS is fixed at 1. Without an
+		/// intercept only scaling is applied, using the first query's values as the scales.
 		/// </summary>
 		private void StandardizeLogistic(InputDescriptor pInputData)
 		{
@@ -425,10 +424,10 @@ namespace AlreRen.DataMinerNodes.Model
 
 				string query = cov[0];
 				Spreadsheet outputmeans = pInputData.get_InDBAnalyticsInfo().get_InDBQueryHelper().ExecuteQuery(query, true, 0, Resource.ID_LASSO_STANDARDIZEMATRIX) as Spreadsheet;
+				m_dYS = 1.0;
 				if (Parameters.Specifications.IncludeIntercept)
 				{
 					Spreadsheet outputvariance = null;
-					m_dYS = 1.0;
 					try
 					{
 						for (int i = 1; i <= m_iVars; ++i)
@@ -472,7 +471,6 @@ namespace AlreRen.DataMinerNodes.Model
 				}
 				else
 				{
-					m_dYS = 1.0;
 					try
 					{
 						for (int i = 1; i <= m_iVars; ++i)

@@ -2731,7 +2731,6 @@ namespace AlreRen.DataMinerNodes.Model
 						catBaseIndexNos.Add(m_vCatIndexesIn[k] + j - 1);
 					}
 
-					++iStackOffset;
 					strTmp = String.Format("</DataField>");
 					strPMML.Append(sBlankSpace+strTmp + sEOL);
 				}
@@ -3591,16 +3590,9 @@ namespace AlreRen.DataMinerNodes.Model
 								}
 								//Save Final Indices for the binarized Categorical Predictors
 								m_vCatIndexesOut.Add(innerindex + PredVariablesLevleSS.NumberOfCases);
-								if (m_vCatLevels.Count > 0)
-								{
-									// The loop's running count already holds the final
-									// group's levels.
-									m_vCatLevels.Add(innercounter);
-								}
-								else
-								{
-									m_vCatLevels.Add(innercounter);
-								}
+								// The loop's running count already holds the final group's
+								// levels.
+								m_vCatLevels.Add(innercounter);
 								sl3.ResumeLogging();
 							}
 							else

@@ -208,11 +208,11 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 m_ssInput.FilterCasesEx(false, Convert.ToString(ivar), Convert.ToString(ivar), true, "", "", "",
                     "", false, false, false, true, out _Spreadsheet m_ssTemp, true, out _Spreadsheet outputSpreadsheet);
 
-                i_Values = null;
+                i_Values = new double[0];
                 str_Labels = null;
 
-                // When the filter yields no cases, both outputs stay null, so callers must allow
-                // for a null values array.
+                // When the filter yields no cases, the values array stays empty and the labels
+                // null.
                 if (m_ssTemp.NumberOfCases > 0)
                 {
                     int ilen = m_ssTemp.NumberOfCases;
@@ -267,7 +267,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 for (int iVar = 0; iVar < m_iNoCont; iVar++)
                 {
                     GetUniqueValues(m_iContVarArray[iVar], out double[] dValues, out string[] slabels);
-                    m_lVariableSummary[iVar].m_iDistinctValues = dValues != null ? dValues.Length : 0;
+                    m_lVariableSummary[iVar].m_iDistinctValues = dValues.Length;
 
                     if (dValues != null && dValues.Length > 0)
                     {
@@ -305,8 +305,6 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 {
                     // All levels of categorical variable
                     GetUniqueValues(m_iCatVarArray[iVar], out double[] dValues, out string[] slabels);
-                    if (dValues == null)
-                        dValues = new double[0];
 
                     // The distinct count and values are stored for every categorical variable,
                     // whether or not it is marked.

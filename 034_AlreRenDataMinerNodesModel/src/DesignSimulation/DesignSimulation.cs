@@ -198,6 +198,7 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                 // VariableIndex is passed as is, so the external call must expect a zero-based
                 // index. The analysis has to run first so there are fitted results to list.
                 GetFittedDistributionList(ref analysisObj, ref outDistList, (int)specs.VariableIndex);
+                // If no list comes back, the dialog opens with an empty distribution list.
                 dlg.DataContext = vm;
                 if (outDistList != null) {
                     string[] distributionList = SupportFunctions.ConvertToArray<string>(outDistList);
@@ -205,7 +206,6 @@ namespace AlreRen.DataMinerNodes.Model.DesignSimulation {
                     for (int i = 0; i < distributionList.Length; i++) {
                         vm.DistributionList.Add(distributionList[i]);
                     }
-                    // If no list comes back, the dialog opens with an empty distribution list.
                 }
                 dlg.Closed += (object s, EventArgs args) => {
                     if (dlg.DialogResult == true) {

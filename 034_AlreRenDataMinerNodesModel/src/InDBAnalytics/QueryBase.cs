@@ -297,8 +297,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     nSelectClauseVals--;
                 }
                 // The split is tested before the current variable is appended, and never for the
-                // first one. A chunk can therefore overrun NColsPerSelectQuery by up to one
-                // variable's columns but is never empty.
+                // first one, which starts the new chunk. A chunk exceeds NColsPerSelectQuery only
+                // when one variable's columns alone do, and is never empty.
                 if (i > 1 && nSelectClauseVals > NColsPerSelectQuery)
                 {
                     StringBuilder sbQ = new StringBuilder(sbQSelectClause2.ToString().TrimEnd(QueryBuildingBlocks.m_CommaSeparator));

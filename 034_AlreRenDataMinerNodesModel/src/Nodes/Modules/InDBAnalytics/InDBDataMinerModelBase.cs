@@ -49,8 +49,9 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics
             // HasOutputQuery is being true only when there's exists and configured node 
             if (!HasOutputQuery || pThisNode.InputDescriptor == null) 
             {
-                // With an output query, unique values can be read only after the node has run and
-                // attached a data source, so the caller is told that execution is required first.
+                // Without a descriptor, or without an output query and a data source, unique
+                // values can be read only after the node has run, so the caller is told that
+                // execution is required first.
                 if (pThisNode.InputDescriptor == null || ((InputDescriptor)pThisNode.InputDescriptor).DataSource == null)
                 {
                     throw new COMException(null, ComExceptionCodes.E_DM_MUST_EXECUTE);

@@ -809,8 +809,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                 OnPropertyChanged("WeightedMoments");
                 OnPropertyChanged("IsDFEqualsOptionsEnabled");
                 // Setting WeightedMoments reloads both cached selection flags from the model. This
-                // overwrites any local change that was not pushed to the model. It also requires a
-                // wired model.
+                // overwrites any local change that was not pushed to the model. Without a wired
+                // model the reload is skipped.
                 if (this._ModelInterface == null) return;
                 if (this._ModelInterface.SelectionCondition != null)
                 {

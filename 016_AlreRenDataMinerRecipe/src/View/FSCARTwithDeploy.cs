@@ -363,9 +363,8 @@ namespace AlreRen.DataMinerRecipe.View
                 if (key.ToString() == Keys[7]) return resources.GetObject("labelMaximumNumberOfLevelsInTree.Text").ToString();
                 if (key.ToString() == Keys[8]) return resources.GetObject("labelMaximumNumberOfNodes.Text").ToString();
                 if (key.ToString() == Keys[9]) return resources.GetObject("labelMinimumChildNodeSizeToStop.Text").ToString();
-                // Index 10 is the last element in the continuous-target list but is followed by a
-                // deployment key in the categorical list, so what it names depends on the target
-                // kind.
+                // The prior probabilities are matched by name, since their index in Keys depends
+                // on the target kind.
                 if (key.ToString() == "PriorProbabilities") return resources.GetObject("labelPriorProbabilities.Text").ToString();
             }
             catch

@@ -167,8 +167,7 @@ namespace AlreRen.DataMinerRecipe.View
                 m_SuppressEvent = false;
             }
             base.UpdateTabPage(e);
-            // Records the restored choice so the radio events raised above are not taken as user
-            // changes.
+            // Records the restored choice as the baseline for later user changes.
             SetPrevRadioButton();
         }
         /// <summary>

@@ -30,7 +30,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             string sREff = "";
             string sRVarsCen = "";
             string sREffCen = "";
-            // Variable number of the last drill-down pass; 0 means none yet.
+            // Variable number of the last variable change; 0 means none yet.
             int iVar = 0;
             // Starts at -1 so the first variable with an effect raises it to 0, the first index
             // into lLev.
@@ -248,7 +248,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             }
                         }
                     }
-                    // Recorded only after a drill-down pass, so the next row of the same variable
+                    // Recorded at each variable change, so the next row of the same variable
                     // skips the block above.
                     iVar = o.m_iVarNo;
                 }

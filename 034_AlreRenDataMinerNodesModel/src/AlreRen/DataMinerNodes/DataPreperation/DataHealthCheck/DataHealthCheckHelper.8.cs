@@ -415,8 +415,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         return;
                     }
 
-                    // A new analysis is opened for every categorical variable. Each pass must
-                    // leave it closed again, which the GoBack/Close sequence below handles.
+                    // A new analysis is opened for every categorical variable. One that a previous
+                    // pass left open is first closed by the GoBack/Close sequence below.
                     if (myAnalysis != null && myAnalysis.Dialog != null)
                     {
                         if (myAnalysis.Dialog is BasBreakdownResults)

@@ -182,8 +182,7 @@ namespace PropertyGridHelper
                         // the attribute are listed.
                         if ((attributes.Length != 1) || ((attributes[0] as BrowsableAttribute).Browsable))
                         {
-                            // For a static literal field, GetValue ignores its argument.
-                            object enumValue = field.GetValue(enumType);
+                            object enumValue = field.Name;
                             
                             var descriptionAttribute = field.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
 
@@ -192,10 +191,6 @@ namespace PropertyGridHelper
                                 // Fields with a description are listed by that text, and the rest
                                 // by their field name.
                                 enumValue = descriptionAttribute.Description;
-                            }
-                            else
-                            {
-                                enumValue = field.Name;
                             }
 
                             oList.Add(enumValue);

@@ -431,13 +431,30 @@ namespace PropertyGridHelper
             writer.WriteStartAttribute("IsNull");
             writer.WriteString(bPropertyIsNull.ToString());
             writer.WriteEndAttribute();
-            if (bIsCustomType)
+            WriteValueContent(writer, srcObject[this.Name], bPropertyIsNull, bIsCustomTypeEnum, bIsCustomTypeAmorphicObject);
+            writer.WriteEndElement();
+            writer.WriteStartElement("DefaultValue");
+            bPropertyIsNull = (bIsObject || DefaultValue == null);
+            writer.WriteStartAttribute("IsNull");
+            writer.WriteString(bPropertyIsNull.ToString());
+            writer.WriteEndAttribute();
+            WriteValueContent(writer, DefaultValue, bPropertyIsNull, bIsCustomTypeEnum, bIsCustomTypeAmorphicObject);
+            writer.WriteEndElement();
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Writes the content of a Value or DefaultValue element.
+        /// </summary>
+        private static void WriteValueContent(XmlWriter writer, object value, bool bPropertyIsNull, bool bIsCustomTypeEnum, bool bIsCustomTypeAmorphicObject)
+        {
+            if (bIsCustomTypeEnum || bIsCustomTypeAmorphicObject)
             {
                 if (bIsCustomTypeEnum)
                 {
                     // Enums are stored by name via ToString, and FromXml restores them with
                     // Enum.Parse.
-                    writer.WriteValue(bPropertyIsNull ? "" : srcObject[this.Name].ToString());
+                    writer.WriteValue(bPropertyIsNull ? "" : value.ToString());
                 }
                 if (bIsCustomTypeAmorphicObject)
                 {
@@ -449,8 +466,8 @@ namespace PropertyGridHelper
                     {
                         // The serialized nested object is re-read node by node. The two Read calls
                         // step over the first two nodes of that text, so WriteNode copies from the
-                        // node after them into this Value element.
-                        XmlReader valReader = XmlReader.Create(new StringReader((srcObject[this.Name] as AmorphicObject).AmorphicObjectToString()));
+                        // node after them into this element.
+                        XmlReader valReader = XmlReader.Create(new StringReader((value as AmorphicObject).AmorphicObjectToString()));
                         // Each Read moves the reader forward by one node. Removing either call
                         // changes which node WriteNode starts copying from.
                         valReader.Read();
@@ -464,27 +481,8 @@ namespace PropertyGridHelper
                 // WriteValue formats with XmlConvert, which does not depend on culture. For
                 // example, 1.5 is always written as "1.5", even under a culture that uses a comma
                 // decimal separator.
-                writer.WriteValue(bPropertyIsNull ? "" : srcObject[this.Name]);
+                writer.WriteValue(bPropertyIsNull ? "" : value);
             }
-            writer.WriteEndElement();
-            writer.WriteStartElement("DefaultValue");
-            bPropertyIsNull = (bIsObject || DefaultValue == null);
-            writer.WriteStartAttribute("IsNull");
-            writer.WriteString(bPropertyIsNull.ToString());
-            writer.WriteEndAttribute();
-            if (bIsCustomTypeAmorphicObject && !bPropertyIsNull)
-            {
-                XmlReader dvReader = XmlReader.Create(new StringReader((DefaultValue as AmorphicObject).AmorphicObjectToString()));
-                dvReader.Read();
-                dvReader.Read();
-                writer.WriteNode(dvReader, false);
-            }
-            else
-            {
-                writer.WriteValue(bPropertyIsNull ? "" : (bIsCustomTypeEnum ? DefaultValue.ToString() : DefaultValue));
-            }
-            writer.WriteEndElement();
-            writer.WriteEndElement();
         }
 
         /// <summary>

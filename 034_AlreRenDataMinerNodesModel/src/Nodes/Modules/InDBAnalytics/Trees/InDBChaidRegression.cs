@@ -161,10 +161,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                                         VariablesInfoTemporary.FirstVariableList[0],
 										VariablesInfoTemporary.ThirdVariableList[i],
 										0,
-										j == pb.Length
-											? string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), "Infy")
-											: string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), 
-                                                            pb[j].ToString("G", System.Globalization.CultureInfo.InvariantCulture)),
+										string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), 
+                                                            j == pb.Length ? "Infy" : pb[j].ToString("G", System.Globalization.CultureInfo.InvariantCulture)),
 										wnClause,
 										string.IsNullOrEmpty(whereclause) ? "" : (" and " + whereclause),
 										Double.IsNaN(d1)

@@ -368,15 +368,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!String.IsNullOrEmpty(strVal))
                     {
                         // Check if we have a valid number
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(strVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-                        // The pattern above lets a sign, digits, a point and an exponent through
+                        // The pattern lets a sign, digits, a point and an exponent through
                         // piece by piece, so Double.TryParse is what rejects leftovers such as "+",
                         // "." or "E" alone; it parses with the current culture.
-                        if (!Double.TryParse(strVal, out dVal))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(strVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(strVal, out dVal))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
@@ -464,12 +459,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!String.IsNullOrEmpty(strVal))
                     {
                         // Check if we have a valid number
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(strVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-                        if (!Double.TryParse(strVal, out dVal))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(strVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(strVal, out dVal))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

@@ -282,13 +282,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // Each non-empty token must look like an optional sign, digits, optional point,
             // optional exponent marker and sign, and digits. All parts are optional, so a lone
             // "+", "." or "E" passes here and reaches double.TryParse, which rejects it.
-            if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-            {
-              ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-              return;
-            }
-
-            if (!double.TryParse(value, out current))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(value, out current))
             {
               ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
               return;

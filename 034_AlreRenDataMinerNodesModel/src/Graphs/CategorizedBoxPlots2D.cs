@@ -533,13 +533,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(boundaryStr))
                     {
-                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!double.TryParse(boundaryStr, out boundary))
+                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(boundaryStr, out boundary))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
@@ -641,13 +635,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(boundaryStr))
                     {
-                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!double.TryParse(boundaryStr, out boundary))
+                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(boundaryStr, out boundary))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
@@ -738,13 +726,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(boundaryStr))
                     {
-                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!double.TryParse(boundaryStr, out boundary))
+                        if (!Regex.IsMatch(boundaryStr, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(boundaryStr, out boundary))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

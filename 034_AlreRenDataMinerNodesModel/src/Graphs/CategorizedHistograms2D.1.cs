@@ -610,21 +610,16 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			{
 				if (!string.IsNullOrEmpty(item))
 				{
-					// The pattern lets through pieces such as "." or "+" that Double.TryParse then
-					// rejects with the same message; it is not a full numeric check. Double.TryParse also
-					// uses the current culture.
-					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+					// The pattern lets through pieces such as "." or "+" that Double.TryParse, the
+					// second half of the same test, then rejects; it is not a full numeric check.
+					// Double.TryParse also uses the current culture.
+					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out _newval))
 					{
 						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
 					{
-						if (!Double.TryParse(item, out _newval))
-						{
-							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-							return;
-						}
 						// Example: "1 3 3 7" passes, while "1 5 2" stops at 2 with the
 						// ascending-order message.
 						if (_newval < _oldval && !_firstpass)
@@ -702,18 +697,13 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			{
 				if (!string.IsNullOrEmpty(item))
 				{
-					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out _newval))
 					{
 						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
 					{
-						if (!Double.TryParse(item, out _newval))
-						{
-							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-							return;
-						}
 						if (_newval < _oldval && !_firstpass)
 						{
 							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);
@@ -784,18 +774,13 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 			{
 				if (!string.IsNullOrEmpty(item))
 				{
-					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+					if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out _newval))
 					{
 						AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 						return;
 					}
 					else
 					{
-						if (!Double.TryParse(item, out _newval))
-						{
-							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-							return;
-						}
 						if (_newval < _oldval && !_firstpass)
 						{
 							AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NUMASCORDER);

@@ -418,16 +418,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!String.IsNullOrEmpty(item))
                     {
                         // The pattern also matches strings such as "." or "E", which Double.TryParse
-                        // then rejects with the same message.
-                        if (!Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        // Parsed with the current culture, which may not match the '.' decimal
-                        // separator the pattern expects.
-                        if (!Double.TryParse(item, out number))
+                        // then rejects in the same test. TryParse uses the current culture, which
+                        // may not match the '.' decimal separator the pattern expects.
+                        if (!Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out number))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
@@ -522,13 +515,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
-                        if (!Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!Double.TryParse(item, out number))
+                        if (!Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out number))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

@@ -323,15 +323,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             // Each token must be an optional sign, digits, an optional point and
                             // an optional exponent. Any token that fails stops the whole check
                             // before anything is stored.
-                            if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                            {
-                                AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                                return;
-                            }
-
                             // double.TryParse reads the token with the current culture's number
                             // format.
-                            if (!double.TryParse(str, out num))
+                            if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(str, out num))
                             {
                                 AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                                 return;

@@ -560,18 +560,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 						{
 							// Only plain decimal or exponent forms pass. Commas or thousands
 							// separators fail here.
-							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
+							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false || !Double.TryParse(s1, out fVal))
 							{
 								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
 							{
-								if (!Double.TryParse(s1, out fVal))
-								{
-									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-									return;
-								}
 								// Only a strictly smaller value is rejected, so equal neighbours
 								// pass. "1 2 2 5" is accepted; "3 1" fails.
 								if (fVal < fCham && bF == false)
@@ -649,18 +644,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 					{
 						if (string.IsNullOrEmpty(s1) == false)
 						{
-							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
+							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false || !Double.TryParse(s1, out fVal))
 							{
 								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
 							{
-								if (!Double.TryParse(s1, out fVal))
-								{
-									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-									return;
-								}
 								if (fVal < fCham && bF == false)
 								{
 									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
@@ -733,18 +723,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 					{
 						if (string.IsNullOrEmpty(s1) == false)
 						{
-							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false)
+							if (Regex.IsMatch(s1, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") == false || !Double.TryParse(s1, out fVal))
 							{
 								AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
 								return;
 							}
 							else
 							{
-								if (!Double.TryParse(s1, out fVal))
-								{
-									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-									return;
-								}
 								if (fVal < fCham && bF == false)
 								{
 									AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);

@@ -245,13 +245,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                             // The pattern also accepts tokens such as "." or "E" that double.TryParse
                             // rejects. Parsing uses the current culture.
                             Regex decimalFormat = new Regex(@"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$");
-                            if (!decimalFormat.IsMatch(s))
-                            {
-                                ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                                return;
-                            }
-
-                            if (!double.TryParse(s, out val))
+                            if (!decimalFormat.IsMatch(s) || !double.TryParse(s, out val))
                             {
                                 ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                                 return;

@@ -402,13 +402,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!Double.TryParse(item, out currentItem))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out currentItem))
                         {
                             ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
@@ -488,13 +482,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!Double.TryParse(item, out currentItem))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(item, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(item, out currentItem))
                         {
                             ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

@@ -384,18 +384,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(str))
                     {
-                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
                         else
                         {
-                            if (!double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
-                            {
-                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                                return;
-                            }
                             if (curNum < prevNum && !bFirst)
                             {
                                 ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);
@@ -474,18 +469,13 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     if (!string.IsNullOrEmpty(str))
                     {
-                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+                        if (!Regex.IsMatch(str, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
                         {
                             ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
                         else
                         {
-                            if (!double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out curNum))
-                            {
-                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                                return;
-                            }
                             if (curNum < prevNum && !bFirst)
                             {
                                 ShowErrorMessage(Resource.ID_GRAPHS_NUMASCORDER);

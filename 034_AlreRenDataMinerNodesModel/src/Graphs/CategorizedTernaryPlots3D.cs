@@ -293,15 +293,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     if (!string.IsNullOrEmpty(num))
                     {
                         // The pattern also matches lone signs or a bare "." or "E", which
-                        // double.TryParse then rejects with the same message.
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(num, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
+                        // double.TryParse then rejects in the same test.
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(num, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(num, out val))
                         {
                             AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER); // Input contains invalid number.
-                            return;
-                        }
-                        if (!double.TryParse(num, out val))
-                        {
-                            AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
                         // Equal values in a row pass; only a value lower than the one before it is

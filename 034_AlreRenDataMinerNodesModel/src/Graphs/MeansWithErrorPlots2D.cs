@@ -305,13 +305,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         {
                             // Each token must look like a signed decimal or exponent form before
                             // it is parsed.
-                            if (!Regex.IsMatch(number, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                            {
-                                ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                                return;
-                            }
-
-                            if (!double.TryParse(number, out num))
+                            if (!Regex.IsMatch(number, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !double.TryParse(number, out num))
                             {
                                 ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                                 return;

@@ -315,13 +315,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                         // Consecutive spaces produce empty tokens, which are skipped.
                         if (String.IsNullOrEmpty(stringVal)) continue;
 
-                        if (!Regex.IsMatch(stringVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-
-                        if (!Double.TryParse(stringVal, out currValue))
+                        if (!Regex.IsMatch(stringVal, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(stringVal, out currValue))
                         {
                             ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

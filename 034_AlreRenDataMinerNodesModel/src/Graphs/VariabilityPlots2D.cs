@@ -269,12 +269,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     {
                         // Accepts optional signs, digits, a decimal point and an exponent; each
                         // token still has to pass Double.TryParse in the current culture.
-                        if (!Regex.IsMatch(s, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$"))
-                        {
-                            ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
-                            return;
-                        }
-                        if (!Double.TryParse(s, out CurrentValue))
+                        if (!Regex.IsMatch(s, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(s, out CurrentValue))
                         {
                             ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;

@@ -246,7 +246,6 @@ namespace EntLite.Controllers
         if (file.Data.Data.Length == 0)
           throw new Exception("Empty binary data in the data payload");
         DbContext.Files.Add(file);
-        DbContext.Database.ExecuteSqlCommand("UPDATE CSDOCRN SET MAXNO = {0}", n); 
         DbContext.SaveChanges();
         tx.Commit();
       }

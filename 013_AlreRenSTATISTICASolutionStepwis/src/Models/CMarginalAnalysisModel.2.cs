@@ -391,13 +391,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         });
                 }
 
-                // PBdailog.Close is called on the window's own thread.
-                PBdailog.Dispatcher.Invoke(
-                    DispatcherPriority.Normal,
-                    (ThreadStart)delegate
-                    {
-                        PBdailog.Close();
-                    });
+                // PBdailog is closed on the window's own thread.
+                KillDialog(PBdailog);
                 Parameters.Dispatcher.Invoke(
                      DispatcherPriority.Normal,
                      (ThreadStart)delegate

@@ -93,7 +93,6 @@ namespace SYRANIX
                             if (m_SourceItems.Contains(currentRowItem.Object))
                             {
                                 Found = true;
-                                continue;
                             }
                             if (!Found)
                             {

@@ -129,7 +129,7 @@ public CLogger(ImageList oImageList = null)
 
     public string get_LogItemObject(int index)
     {
-      return ((CLogItem) m_LogItems[index]).Item;
+      return get_LogItem(index);
     }
 
     public string get_LogItemType(int Index)

@@ -592,10 +592,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 }
                 return;
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 // Turns the selection condition off on every exit, so the data sheet does not keep

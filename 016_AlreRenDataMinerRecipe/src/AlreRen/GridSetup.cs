@@ -239,15 +239,9 @@ namespace AlreRen
                 }
                 
                 DataGridViewColumn column = null;
-                // Double, string and bool columns are mapped explicitly. Any other DataType falls
-                // back to a text box column.
-                if (dataColumn.DataType == typeof(double) ||
-                    dataColumn.DataType == typeof(string))
-                {
-                    column = new DataGridViewTextBoxColumn();
-                }
-
-                else if (dataColumn.DataType == typeof(bool))
+                // Bool columns get a check box column; every other DataType, double and string
+                // included, a text box column.
+                if (dataColumn.DataType == typeof(bool))
                 {
                     column = new DataGridViewCheckBoxColumn();
                 }

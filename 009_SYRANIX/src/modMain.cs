@@ -407,7 +407,6 @@ namespace SYRANIX
                 {
                     Environment.ExitCode = -1;
                 }
-                return;
             }
             catch (Exception ex)
             {

@@ -28,15 +28,9 @@ namespace AlreRen.DataMinerRecipe.Interfaces
     public void CreateProjectFromByteArray(Object bytearrayProject)
     {
        // this is for entry point from client application
-       Encoding fromEncoding = Encoding.Unicode;
-       // The incoming bytes are read as UTF-16 and kept as UTF-16, and
-       // the same encoding then turns them into text.
-       byte[] convertedBytes = Encoding.Convert(Encoding.Unicode, fromEncoding, (byte[])bytearrayProject);
-
-       string xmlProject = fromEncoding.GetString(convertedBytes);
+       // The incoming bytes are read as UTF-16 text.
+       string xmlProject = Encoding.Unicode.GetString((byte[])bytearrayProject);
        CreateProjectFromXML(xmlProject);
-       // Dropping the buffer lets the converted copy be collected before this call returns.
-       convertedBytes = null;
     }
     public void CreateProjectFromXML(string sXMLProject)
     {

@@ -70,7 +70,7 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
 
 
         /// <summary>
-        /// Fills the first list with every name. The selection is set once the last item is added;
+        /// Fills the first list with every name. The selection is set once all items are added;
         /// a requested index past the last item leaves the list without a selection.
         /// </summary>
         public void LoadFirstListVars(int m_selectedItem)
@@ -78,16 +78,14 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
                 if (m_VNames != null)
                 {
                     for (int i = 0; i < m_VNames.Length; i++)
-                    {
                         ListBox1.Items.Add(m_VNames[i]);
 
-                        if (i == m_VNames.Length - 1)
-                        {
-                            if (m_selectedItem >= 0)
-                                ListBox1.SelectedIndex = m_selectedItem;
-                            else
-		                        ListBox1.SelectedIndex = 0;
-                        }
+                    if (m_VNames.Length > 0)
+                    {
+                        if (m_selectedItem >= 0)
+                            ListBox1.SelectedIndex = m_selectedItem;
+                        else
+		                    ListBox1.SelectedIndex = 0;
                     }
                 }
         }

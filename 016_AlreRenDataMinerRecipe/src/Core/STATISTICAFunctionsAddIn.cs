@@ -1111,7 +1111,6 @@ namespace AlreRen.DataMinerRecipe.Core
                     // A match is closed and i is held back when closing removes the document from
                     // the collection, so the next one that shifts into slot i is checked as well.
                     while (i <= docs.Count) {
-                        int count = docs.Count;
                         try {
                             doc = (Spreadsheet)(docs[i]);
 
@@ -1119,6 +1118,7 @@ namespace AlreRen.DataMinerRecipe.Core
                             // so files whose path merely contains directorypath are closed as
                             // well.
                             if (doc.FullName.IndexOf(directorypath, StringComparison.CurrentCultureIgnoreCase) >= 0) {
+                                int count = docs.Count;
                                 try
                                 {
                                     // Documents are closed without saving, and close failures are
@@ -1171,13 +1171,13 @@ namespace AlreRen.DataMinerRecipe.Core
                     // Same scan as for spreadsheets, applied to open workbooks.
                     while (i <= docs.Count)
                     {
-                        int count = docs.Count;
                         try
                         {
                             doc = (Workbook)(docs[i]);
 
                             if (doc.FullName.IndexOf(directorypath, StringComparison.CurrentCultureIgnoreCase) >= 0)
                             {
+                                int count = docs.Count;
                                 try
                                 {
                                     doc.Close(false, doc.FullName);

@@ -616,12 +616,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                 if (dlgResult.HasValue && dlgResult.Value)
                 {
+                    SerializedString rules = ((dlgSelectPredictors.m_SubsetRules) ? CreateSubsetRules(sender, e) : CreateSubsetRulesFromViewModelObject(parameters.Specifications, true));
                     if (parameters.Specifications.Status == WoEMode.EditStage1
                           || parameters.Specifications.Status == WoEMode.DeployStage1
                           || parameters.Specifications.Status == WoEMode.Undefined)
                     {
-                        SerializedString rules = ((dlgSelectPredictors.m_SubsetRules) ? CreateSubsetRules(sender, e) : CreateSubsetRulesFromViewModelObject(parameters.Specifications, true));
-
                         // No rules (an interaction failed) only shows the warning, as LoadRulesNode does.
                         if (rules == null)
                         {
@@ -640,7 +639,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     }
                     else
                     {
-                        LoadRulesNode(((dlgSelectPredictors.m_SubsetRules) ? CreateSubsetRules(sender, e) : CreateSubsetRulesFromViewModelObject(parameters.Specifications, true)), e);
+                        LoadRulesNode(rules, e);
                     }
                 }
                 else

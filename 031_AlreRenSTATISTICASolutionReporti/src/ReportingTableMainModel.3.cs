@@ -112,17 +112,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
                         {
                             break;
                         }
-                        // The partner is found by the same adjacency rule as above and removed
-                        // before the selected entry. Its index in arrayListV still matches the
-                        // live list at this point.
-                        if (vIndex < arrayListV.Count - 1 && parameters.VariableItemCollections[vIndex + 1] is ViewModel.CrossTableGroup
-                            && ((ViewModel.CrossTableGroup)thisV).IsLevelsNode)
+                        // The partner found above is removed before the selected entry.
+                        if (crossVariableDescriptor != null)
                         {
-                            allvars.Remove(arrayListV[vIndex + 1] as ViewModel.VariableDescriptor);
-                        }
-                        else if (parameters.VariableItemCollections[vIndex - 1] is ViewModel.CrossTableGroup)
-                        {
-                            allvars.Remove(arrayListV[vIndex - 1] as ViewModel.VariableDescriptor);
+                            allvars.Remove(crossVariableDescriptor);
                         }
                         allvars.Remove(thisV);
 

@@ -234,10 +234,10 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             }
             else if (parameters.FirstGroupVariables != null && parameters.FirstGroupVariables.Any())
             {
-                // When editing, the selected entry and its neighbour form the pair. An entry
-                // flagged 0 pairs with the one after it, otherwise with the one before.
+                // When editing, the selected entry and its neighbour form the pair. The levels
+                // entry pairs with the one after it, the variables entry with the one before.
                 var RighttCrossTableGroup = parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex] as CrossTableGroup;
-                var crossTableGroup = RighttCrossTableGroup == null ? null : (RighttCrossTableGroup.FlagFrequencyVariableType == 0 ? parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex + 1] : parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex - 1]) as CrossTableGroup;
+                var crossTableGroup = RighttCrossTableGroup == null ? null : (RighttCrossTableGroup.IsLevelsNode ? parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex + 1] : parameters.VMobject.VariableItemCollections[parameters.VMobject.VariableListSelectedIndex - 1]) as CrossTableGroup;
                 // If either side of the pair is not a CrossTableGroup, nothing changes and the
                 // window stays open.
                 if (RighttCrossTableGroup == null || crossTableGroup == null)

@@ -70,11 +70,13 @@ namespace AlreRen.DataMinerRecipe.XML
             catch (Exception ex)
             {
                 obj = null;
-                reader.Close();
                 // Any deserialization error reaches the caller; nothing is returned in that case.
                 throw ex;
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             STATISTICAFunctionsAddIn.DebugLogEntry(app, DebugLog.LogLevel.Info, "Object successfully created from xml file.");
 
             return obj;

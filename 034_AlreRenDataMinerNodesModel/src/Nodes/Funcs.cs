@@ -92,14 +92,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 string[] Strs = RetTxt.Split(' ');
                                 if (Strs != null && Strs.Length >= N)
                                 {
-                                    RetTxt = "";
                                     // The kept tokens are joined with a single space between them.
-                                    for (int i = 0; i < N; i++)
-                                    {
-                                        RetTxt += Strs[i];
-                                        if (i < N - 1)
-                                            RetTxt += sep;
-                                    }
+                                    RetTxt = string.Join(sep, Strs, 0, N);
                                 }
                             }
                             // The same text fills all three TextDisplay fields.

@@ -634,7 +634,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ANOVA
             {
                 // The list is parsed from the saved string only on first read, and the string is
                 // then cleared so that a single form holds the inputs.
-                if (m_list_Inputs == null && Inputs != null)
+                if (m_list_Inputs == null && m_sInputs != null)
                 {
                     // If InputDescriptor is null at this point, this call throws.
                     m_list_Inputs = InputDescriptor.VariablesStringToArray(m_sInputs);

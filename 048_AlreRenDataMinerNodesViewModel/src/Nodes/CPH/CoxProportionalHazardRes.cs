@@ -1302,6 +1302,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
                 }
                 OnPropertyChanged("SelectedItemXIndex");
                 OnPropertyChanged("EnableMakeXHistogram");
+                OnPropertyChanged("EnableMakeXYScatterplot");
             }
         }
         public string SelectedItemX

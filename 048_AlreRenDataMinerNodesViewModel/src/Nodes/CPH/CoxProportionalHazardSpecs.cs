@@ -1375,7 +1375,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
 		{
 			get
 			{
-				if(m_list_SubjectVariable == null && SubjectVariable != null && InputDescriptor != null)
+				if(m_list_SubjectVariable == null && m_sSubjectVariable != null && InputDescriptor != null)
 				{
 					// The subject string is turned into a list only on first read and only when
 					// InputDescriptor exists. The string is then dropped, so the list becomes the

@@ -459,9 +459,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                 {
                     m_sImportXLSVarName = value;
 
-                    // The list is indexed with ImportXLSVarNameIndex without a bounds check, so a
-                    // stale index throws here.
-                    if( ImportXLSWorksheetVarName[ImportXLSVarNameIndex] != m_sImportXLSVarName )
+                    // The list is only indexed when ImportXLSVarNameIndex lies within its bounds.
+                    if( ImportXLSVarNameIndex >= 0 && ImportXLSVarNameIndex < ImportXLSWorksheetVarName.Count
+                        && ImportXLSWorksheetVarName[ImportXLSVarNameIndex] != m_sImportXLSVarName )
                     {
                         var index = this.ImportXLSVarNameIndex;
 

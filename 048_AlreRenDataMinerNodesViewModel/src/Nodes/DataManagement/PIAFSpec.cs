@@ -72,7 +72,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
 
                 // break into lines for the statistica language
                 string strMacro = string.Empty;
-                // Settings is split as it is, so any quote characters inside it are not escaped.
+                // Settings is split as it is; quote characters are doubled within each literal.
                 string strResult = Settings;
 
                 if (!string.IsNullOrEmpty(strResult))
@@ -89,7 +89,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                         if (nLine + 1 == numLines && (len % lineSize) != 0)
                             size = len % lineSize;
 
-                        strMacro += string.Format("\"{0}\"", strResult.Substring(nLine * lineSize, size));
+                        strMacro += string.Format("\"{0}\"", strResult.Substring(nLine * lineSize, size).Replace("\"", "\"\""));
                         if (nLine + 1 != numLines)
                             strMacro += " & _";
                     }

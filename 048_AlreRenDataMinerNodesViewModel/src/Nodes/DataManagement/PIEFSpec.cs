@@ -115,9 +115,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                         // (170 % 80).
                         if ((nCnt + 1) == nNumSegments && (nLen % nSegmentLength) != 0)
                             nThisSegmentLength = nLen % nSegmentLength;
-                        // Quotes inside the settings are not doubled here, so each segment is
-                        // written between quotes exactly as it is.
-                        strMacro += string.Format("\"{0}\"", strSettingsTemp.Substring(nCnt * nSegmentLength, nThisSegmentLength));
+                        // Quotes inside the settings are doubled here, so each segment is
+                        // written between quotes as a valid literal.
+                        strMacro += string.Format("\"{0}\"", strSettingsTemp.Substring(nCnt * nSegmentLength, nThisSegmentLength).Replace("\"", "\"\""));
                         // Segments are joined with " & _" and the last one gets no trailing
                         // joiner, e.g. "a…" & _"b…".
                         if ((nCnt + 1) != nNumSegments)

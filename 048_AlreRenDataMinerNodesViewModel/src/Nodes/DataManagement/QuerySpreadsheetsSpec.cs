@@ -113,6 +113,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                     // rejoin as one line.
                     foreach (string splitLine in SplitLines(line))
                         query += String.Format("\"{0}\" + _\n", splitLine);
+                    query += "vbCrLf + _\n";
                 }
                 else
                 {

@@ -140,17 +140,16 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                     string macro_rule = null;
                     if (m_rules != null)
                     {
-                        // Newlines become vbCrLf before chunking, so the 80-char limit counts that
-                        // token and it can be split across two chunks, where the replace on line
-                        // 650 then misses it.
-                        foreach (string chunk in ChunksUpto(m_rules.Replace("\n", "vbCrLf"), 80))
+                        // Newlines become vbCrLf after chunking, so the token is never split
+                        // across two chunks.
+                        foreach (string chunk in ChunksUpto(m_rules, 80))
                         {
                             if (chunk != null)
                             {
                                 // Every chunk after the first starts with " _\n + ", which joins
                                 // it to the chunk before.
                                 string mrchunk = string.Format("{0}\"{1}\"", macro_rule != null ? " _\n + " : "",
-                                    chunk.Replace("\"", "\"\"").Replace("\n", " "));
+                                    chunk.Replace("\"", "\"\"").Replace("\n", "vbCrLf"));
                                 // Each whole vbCrLf token in a chunk closes the string, adds
                                 // vbCrLf and opens a new string.
                                 mrchunk = mrchunk.Replace("vbCrLf", " \" + vbCrLf + \"");

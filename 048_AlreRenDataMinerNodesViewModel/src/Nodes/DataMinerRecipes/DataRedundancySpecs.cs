@@ -433,11 +433,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataMinerRecipes
 			{
 				result = false;
 			}
-			else if (ThirdVariablesCount == 0)
+			else if (!UsePreviousVariableSelection && ThirdVariablesCount == 0)
 			{
 				throw new ValidateOnOKException(AlreRen.DataMinerNodes.ViewModel.Support.Resource.ERROR_DATAREDUNDANCY_NOCONTVAR_SELECTED);
 			}
-			else if ((VarType == 1) && (SecondVariablesCount == 0))
+			else if (!UsePreviousVariableSelection && (VarType == 1) && (SecondVariablesCount == 0))
 			{
 				throw new ValidateOnOKException(AlreRen.DataMinerNodes.ViewModel.Support.Resource.ERROR_DATAREDUNDANCY_NOCATVAR_SELECTED);
 			}

@@ -96,6 +96,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
             get
             {
                 var val = m_sPrefixVariableName;
+                if (string.IsNullOrEmpty(val))
+                    return "\"\"";
                 val = string.Format("\"{0}\"", val);
                 return val.Replace("\"\"","\"");
             }

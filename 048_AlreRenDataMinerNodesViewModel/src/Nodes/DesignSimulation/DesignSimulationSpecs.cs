@@ -249,6 +249,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                             if (VariableList[index].IsSelected)
                             {
                                 Dictionary<string, string> varProperty = model.FetchVarProperties(VariableList[index].Content);
+                                if (varProperty.Count == 0) continue;
 
                                 // Only the first property entry is used. Semicolons are removed
                                 // from its parameter text, and the row reads "variable
@@ -367,11 +368,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                 }
                 // Any add, remove or clear resets the highlighted entry to the first one and
                 // refreshes the enable flag for the custom distribution controls.
-                m_sCustomDistributionSpecificationList.CollectionChanged += delegate (object s, NotifyCollectionChangedEventArgs args)
-                {
-                    CustomDistributionSpecIndex = 0;
-                    OnPropertyChanged("EnableCustomParameterizedDistribution");
-                };
+                m_sCustomDistributionSpecificationList.CollectionChanged -= OnCustomDistributionSpecificationListChanged;
+                m_sCustomDistributionSpecificationList.CollectionChanged += OnCustomDistributionSpecificationListChanged;
 
                 return m_sCustomDistributionSpecificationList;
             }
@@ -379,6 +377,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
             {
                 m_sCustomDistributionSpecificationList = value;
             }
+        }
+
+        private void OnCustomDistributionSpecificationListChanged(object s, NotifyCollectionChangedEventArgs args)
+        {
+            CustomDistributionSpecIndex = 0;
+            OnPropertyChanged("EnableCustomParameterizedDistribution");
         }
 
         public int CustomDistributionSpecIndex
@@ -442,6 +446,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                         }
                     }
 
+                    if (iDistribution < 0) continue;
                     string content = item.Parameters.Replace("\"", string.Empty);
                     content = string.Format("{0} {1}", DistributionList[iDistribution], content);
                     CustomDistributionSpecificationList.Add(new DistributionItem { Content = content, Distribution = iDistribution });
@@ -672,8 +677,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                     }
                     // The parameters are the content from the first '(' onward, for example "X1
                     // Normal (0, 1)" gives "\"(0, 1)\"".
-                    int startingIndex = item.Content.IndexOf('(');
-                    SimulationSpecificationOfVariableArray[index].Parameters = string.Format("\"{0}\"", item.Content.Substring(startingIndex));
+                    int startingIndex = item.Content == null ? -1 : item.Content.IndexOf('(');
+                    SimulationSpecificationOfVariableArray[index].Parameters = string.Format("\"{0}\"", startingIndex >= 0 ? item.Content.Substring(startingIndex) : string.Empty);
                 }
             }
         }
@@ -698,7 +703,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                     SimulationSpecificationOfVariableSubset item = SimulationSpecificationOfVariableArray[index];
 
                     int iDistribution = -1;
-                    string distribution = item.Distribution.Replace("\"", string.Empty);
+                    string distribution = item.Distribution == null ? string.Empty : item.Distribution.Replace("\"", string.Empty);
                     // Entries whose distribution is empty or not found in DistributionList are
                     // dropped, so later entries move up one position.
                     if (!string.IsNullOrEmpty(distribution))

@@ -556,7 +556,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
                 ex.Action = DialogAction.ShowDialogAgain;
                 throw ex;                
             }
-            if(this.ContinuousDistributionsIndex == 6)
+            if(this.ContinuousDistributions && this.ContinuousDistributionsIndex == 6)
             {
                 var ex = new ValidateOnOKException(Resource.WARNING_DF_OTHERS);
                 ex.Action = DialogAction.ShowDialogAgain;

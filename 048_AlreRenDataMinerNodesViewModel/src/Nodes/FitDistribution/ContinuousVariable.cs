@@ -225,10 +225,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.FitDistribution
             {
                 distList.Add(Support.Resource.ID_FD_TRIANGULAR_DIST);
             }
-            // Clears the old collection and then replaces it, so anyone bound to the old instance
-            // sees it emptied, and no PropertyChanged is raised for ContDistributionList.
+            // Clears the existing collection and then refills it in place, so anyone bound to it
+            // sees the new list.
             m_sContDistributionList.Clear();
-            m_sContDistributionList = distList;
+            foreach (string sDist in distList)
+            {
+                m_sContDistributionList.Add(sDist);
+            }
             distList = null;
         }
         #endregion

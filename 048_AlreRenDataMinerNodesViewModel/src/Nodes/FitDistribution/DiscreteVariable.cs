@@ -165,7 +165,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.FitDistribution
             }
 
             // The setter replaces the backing collection directly; the next change to a flag
-            // replaces it again.
+            // refills it.
             set { m_sDiscDistributionList = value; }
         }
         #endregion
@@ -194,11 +194,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.FitDistribution
             if (IsDiscreteDistribution == true)
                 TempList.Add(Resource.ID_FD_HISTOGRAM_DIST);
 
-            // The old collection is cleared and then swapped for a new instance, so anything still
-            // holding the previous instance sees it empty; readers must fetch the property again
-            // and not keep the collection.
+            // The existing collection is cleared and refilled in place, so anything holding it
+            // is notified and sees the current list.
             m_sDiscDistributionList.Clear();
-            m_sDiscDistributionList = TempList;
+            foreach (string sName in TempList)
+                m_sDiscDistributionList.Add(sName);
 
             TempList = null;
         }

@@ -1872,10 +1872,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
                 if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     // Before recording, the surrounding quotes of each residual dependent name are
-                    // meant to be dropped, as is done for the profiler list.
+                    // dropped, as is done for the profiler list.
                     if (m_sRedisDependentVariable != null)
-                        foreach (string s in m_sRedisDependentVariable)
-                            s.Trim('"'); ;
+                        for (int i = 0; i < m_sRedisDependentVariable.Length; i++)
+                            m_sRedisDependentVariable[i] = m_sRedisDependentVariable[i].Trim('"');
                     return MacroRecordingHelper.recordArray<string>(m_sRedisDependentVariable);
                 }
                 else

@@ -284,9 +284,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MARSplines
                             }
                             DependentCodesForGraph = dependentCodes.ToArray();
                         }
-                        // For a continuous dependent, any codes already cached are also added to
-                        // the size here.
-                        dependentVarSlotsCount += DependentCodesForGraph != null ? DependentCodesForGraph.Length : 0;
+                        // Only for a categorical dependent are the codes added to the size here.
+                        dependentVarSlotsCount += (dependentVarSlotsCount == 3 && DependentCodesForGraph != null) ? DependentCodesForGraph.Length : 0;
 
                         string[] continuousVars = inputDesc.ArrayContinuousPredictorVariables();
                         string[] categoricalVars = inputDesc.ArrayCategoricalPredictorVariables();

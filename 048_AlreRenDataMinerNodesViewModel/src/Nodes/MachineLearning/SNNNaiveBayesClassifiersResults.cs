@@ -123,11 +123,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             // The items are rebuilt from the model first, then overwritten by the macro values. If
             // the count of variable groups or the count of values in a group does not match, that
             // part is skipped and keeps the model's values.
+            string sCustomPrior = CustomPrior;
             UpdatePriorItems();
             if (m_PriorItems != null && m_PriorItems.Count > 0)
             {
                 //split macro using '|' to distinguish it into priorOject
-                string[] sDepVars = CustomPrior.Split('|');
+                string[] sDepVars = sCustomPrior.Split('|');
                 // The macro is applied only when its number of '|' groups equals the number of
                 // dependent variables.
                 if (sDepVars != null && sDepVars.Length == m_PriorItems.Count)
@@ -482,7 +483,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
                     // Each match is either a number with an optional sign and a '.' or ','
                     // decimal, or a single-quoted token. For example, "2 -1,5 'a b'" matches "2",
                     // "-1,5" and "'a b'".
-                    string pattern = "(-?\\d+(?:[,\\.]\\d+)?)|('(?:[^']*)*')";
+                    string pattern = "(-?\\d+(?:[,\\.]\\d+)?)|('[^']*')";
                     MatchCollection m_Matches = Regex.Matches(m_sFixedIndependents, pattern);
                     // If the token count does not match the number of predictors, nothing is
                     // changed. The string and the items are left as they are.

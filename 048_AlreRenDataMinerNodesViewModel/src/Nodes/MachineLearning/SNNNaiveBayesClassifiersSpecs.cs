@@ -304,8 +304,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             {
                 // The slots are, in order: Normal, Lognormal, Gamma, and an optional Poisson,
                 // separated by '|'. The limit of 4 keeps any further '|' inside the last slot.
-                // Indexes 1 and 2 are read without checking the length, so fewer than three
-                // separators... fewer than two '|' throws an exception.
+                // Indexes 1 and 2 are read only when present, so a value with fewer than two '|'
+                // simply leaves the missing slots empty.
                 string[] m_InputDistributionArr = m_sInputDistributions.Split(new char[] { '|' }, 4);
                 //clearing DistributionItems only while using macro/NET code
                 m_DistributionItems.Clear();
@@ -328,7 +328,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
                 }
 
                 //1 Index is Continuous Lognormal
-                if (!string.IsNullOrEmpty(m_InputDistributionArr[1]) && ModelInterface != null)
+                if (m_InputDistributionArr.Length > 1 && !string.IsNullOrEmpty(m_InputDistributionArr[1]) && ModelInterface != null)
                 {
                     string[] varsList = ((ISNNNaiveBayesClassifiersModel)this.ModelInterface).VarArrayStrToVarNames(m_InputDistributionArr[1].Trim());
                     if (varsList != null && varsList.Length > 0)
@@ -345,7 +345,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
                 }
 
                 //2 Index is Continuous Gamma
-                if (!string.IsNullOrEmpty(m_InputDistributionArr[2]) && ModelInterface != null)
+                if (m_InputDistributionArr.Length > 2 && !string.IsNullOrEmpty(m_InputDistributionArr[2]) && ModelInterface != null)
                 {
                     string[] varsList = ((ISNNNaiveBayesClassifiersModel)this.ModelInterface).VarArrayStrToVarNames(m_InputDistributionArr[2].Trim());
                     if (varsList != null && varsList.Length > 0)

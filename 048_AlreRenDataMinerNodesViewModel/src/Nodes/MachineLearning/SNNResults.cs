@@ -810,9 +810,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
             {
                 IModel model = (ParametersObject as ViewModelMainBase).ModelInterface as IModel;
 
-                // DeptVarIndex is checked only for being non-negative, so it must also stay below
-                // the length of the target list.
-                if (model != null && DeptVarTargetList != null && DeptVarIndex >= 0)
+                // DeptVarIndex must lie within the bounds of the target list.
+                if (model != null && DeptVarTargetList != null && DeptVarIndex >= 0 && DeptVarIndex < DeptVarTargetList.Length)
                 {
                     //get model information about the selected value vector
                     varsList = model.GetUniqueVariableCode(DeptVarTargetList[DeptVarIndex]);

@@ -190,7 +190,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Multiple
             {
                 // The string is parsed only once an input descriptor exists, and is then cleared
                 // so the list becomes the one source.
-                if ((m_BoxWhiskerPlotVariableList == null) && (BoxWhiskerPlotVariable != null) && (InputDescriptor != null))
+                if ((m_BoxWhiskerPlotVariableList == null) && (m_BoxWhiskerPlotVariableMacroString != null) && (InputDescriptor != null))
                 {
                     m_BoxWhiskerPlotVariableList = InputDescriptor.VariablesStringToArray(m_BoxWhiskerPlotVariableMacroString);
                     m_BoxWhiskerPlotVariableMacroString = null;
@@ -262,7 +262,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Multiple
             {
                 // The string is parsed only once an input descriptor exists, and is then cleared
                 // so the list becomes the one source.
-                if ((m_CategorizedHistogramVariableList == null) && (CategorizedHistogramVariable != null) && (InputDescriptor != null))
+                if ((m_CategorizedHistogramVariableList == null) && (m_CategorizedHistogramVariableMacroString != null) && (InputDescriptor != null))
                 {
                     m_CategorizedHistogramVariableList = InputDescriptor.VariablesStringToArray(m_CategorizedHistogramVariableMacroString);
                     m_CategorizedHistogramVariableMacroString = null;

@@ -787,8 +787,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PCCA
         }
 
         /// <summary>
-        /// Case names are disabled (and case numbers selected) when the model's
-        /// FirstVariableCase is "1"; otherwise case names are enabled and selected.
+        /// Case names are disabled when the model's FirstVariableCase is "1", and a choice that
+        /// needs them becomes case numbers; otherwise case names are enabled, and selected when no
+        /// case label option is.
         /// </summary>
         public bool EnableCaseName
         {
@@ -803,29 +804,33 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PCCA
                     if (((ViewModelMainBase)ParametersObject).ModelInterface != null)
                     {
 
-                        // Reading this getter changes state: it overwrites CaseNames and
-                        // CaseNumbers, and through their setters clears CaseNamesNumber and
-                        // GroupingLabels. A binding that re-reads EnableCaseName therefore resets
-                        // the user's case label choice every time.
+                        // Reading this getter switches a choice with case names to CaseNumbers
+                        // only when case names are unavailable; other case label choices are kept.
                         if (((ViewModelMainBase)ParametersObject).ModelInterface.FirstVariableCase() == "1")
                         {
-                            CaseNames = false;
-                            CaseNumbers = true;
+                            if (CaseNames || CaseNamesNumber)
+                            {
+                                CaseNames = false;
+                                CaseNumbers = true;
+                            }
                             return false;
                         }
                     }
                     
                 }
 
-                // These assignments go through the setters, so the group notification is raised on
-                // every read of EnableCaseName.
-                CaseNames = true;
-                CaseNumbers = false;
+                // These assignments go through the setters and apply only when no case label option
+                // is selected.
+                if (!CaseNames && !CaseNumbers && !CaseNamesNumber && !GroupingLabels)
+                {
+                    CaseNames = true;
+                    CaseNumbers = false;
+                }
                 return true;
 
             }
             // The assigned value is ignored. Setting the property only makes bindings re-read the
-            // getter, which re-applies the case label defaults.
+            // getter.
             set
             {
                 OnPropertyChanged("EnableCaseName");

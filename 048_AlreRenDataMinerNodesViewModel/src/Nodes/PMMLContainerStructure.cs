@@ -72,7 +72,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes
 					workspacePath += "\\";
 				Uri WPath = new Uri(workspacePath);
 				Uri FPath = new Uri(m_FilePath);
-				return WPath.MakeRelativeUri(FPath).ToString().Replace("/", "\\");
+				return Uri.UnescapeDataString(WPath.MakeRelativeUri(FPath).ToString()).Replace("/", "\\");
 			}
 			/// <summary>
 			/// Keeps absolute and relative paths consistent: an existing absolute file refreshes

@@ -42,11 +42,18 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes
             set
             {
                 // Clearing the cached results forces the next read to parse again; components,
-                // time codes, batch, time and continuous predictors are not cleared here and keep
-                // their earlier values.
+                // time codes, batch, time and continuous predictors are cleared as well, and the
+                // node title and text display return to those of a plain PMML model.
                 m_DependentVariable = null;
                 m_Predictors = null;
                 m_IsResponseCategorical = null;
+                m_Components = null;
+                m_TimeCodes = null;
+                m_sBatchVariable = null;
+                m_sTimeVariable = null;
+                m_ContPredictors = null;
+                m_PMMLNodeName = Support.Resource.ID_PMML_MODEL_PMML_NODE_TITLE;
+                m_ShowPMMLText = true;
                 m_Pmml = value;
             }
         }
@@ -344,9 +351,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes
                                 if (node.Attributes["name"].Value.CompareTo(dependentVariableName) == 0)
                                     break;
                                 // If the name is not found, index ends equal to the child count
-                                // and the indexing below throws, an error not caught here.
+                                // and is reset to 0 below, as when no target is named.
                                 index++;
                             }
+                            if (index >= list[0].ChildNodes.Count)
+                                index = 0;
                         }
                     }
                     XmlNode dataDictionary = list[0];

@@ -463,7 +463,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PredictorScreening
 				// input.
 				if ((InputDescriptor != null) && UsePreviousVariableSelection && !IsFlagSet(XMLSerializationIdentifiers.xmlCopying) && !IsFlagSet(XMLSerializationIdentifiers.xmlSaving))
 				{
-					TextDisplay td = InputDescriptor.ContinuousPredictorVariables(0);
+					TextDisplay td = InputDescriptor.CategoricalPredictorVariables(0);
 					return (td != null) ? td.DefaultText : null;
 				}
 				return base.FifthVariableString;

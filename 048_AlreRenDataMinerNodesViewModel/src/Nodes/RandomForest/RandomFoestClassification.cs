@@ -467,6 +467,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RandomForest
         }
 
         /// <summary>
+        /// The predictors-per-node value is written to XML only when a custom value is set, or
+        /// when a macro is recorded.
+        /// </summary>
+        public bool ShouldSerializeNumberOfPredictorsInEachNode()
+        {
+            return m_iNumPredictor != 0 || IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro);
+        }
+
+        /// <summary>
         /// Get the default or set the custom number of predictors in each node
         /// </summary>
         public int NumberOfPredictorsInEachNode

@@ -451,7 +451,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
             {
                 // An index outside the list is ignored, but the change notification is still
                 // raised.
-                if  (ItemSourceCombobox != null && ItemSourceCombobox.Length > value)                    
+                if  (ItemSourceCombobox != null && value >= 0 && ItemSourceCombobox.Length > value)                    
                     CategoryofResponse = ItemSourceCombobox[value];
                 OnPropertyChanged("SelectecCategoryIndex");
             }

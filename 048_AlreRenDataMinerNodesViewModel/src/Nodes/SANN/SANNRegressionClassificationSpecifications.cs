@@ -3208,8 +3208,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
                     throw new ValidateOnOKException(Resource.ERROR_SANN_ANSHIDDENFUNCTION_NOTSELECTED){Action = DialogAction.ShowDialogAgain};
                 }
                 // The output getters AND in sum-of-squares, so with cross-entropy selected all
-                // five read false and this check throws.
-                if (!ANSOutputIdentity && !ANSOutputLogistic && !ANSOutputTanh && !ANSOutputExponential && !ANSOutputSine)
+                // five read false. The check therefore applies only while sum-of-squares is on.
+                if (ANSUseSumOfSquaresErrorFunction && !ANSOutputIdentity && !ANSOutputLogistic && !ANSOutputTanh && !ANSOutputExponential && !ANSOutputSine)
                 {
                     throw new ValidateOnOKException(Resource.ERROR_SANN_ANSOUTPUTFUNCTION_NOTSELECTED){Action = DialogAction.ShowDialogAgain};
                 }

@@ -988,7 +988,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
         private int m_iMaximumPuntuations = 1;
         /// <summary>
         /// The default character sets for word bodies, word starts and word ends. When these
-        /// strings are recorded, embedded double quotes are not escaped. For example, the body set
+        /// strings are recorded, embedded double quotes are doubled. For example, the body set
         /// contains a double quote and a backslash inside the quotes it is wrapped in.
         /// </summary>
         private string m_sTextBody = "<=>,./?!;:\"\\|[]{}+_()*^%$#@`~€…‘’“”•–™§©®°±÷×·";
@@ -1100,7 +1100,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
             {
                 if (base.IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro) && this.m_sTextBody != null)
                 {
-                    return string.Format("\"{0}\"", this.m_sTextBody);
+                    return string.Format("\"{0}\"", this.m_sTextBody.Replace("\"", "\"\""));
                 }
                 return this.m_sTextBody;
             }
@@ -1116,7 +1116,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
             {
                 if (base.IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro) && this.m_sTextFirst != null)
                 {
-                    return string.Format("\"{0}\"", this.m_sTextFirst);
+                    return string.Format("\"{0}\"", this.m_sTextFirst.Replace("\"", "\"\""));
                 }
                 return this.m_sTextFirst;
             }
@@ -1132,7 +1132,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
             {
                 if (base.IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro) && this.m_sTextLast != null)
                 {
-                    return string.Format("\"{0}\"", this.m_sTextLast);
+                    return string.Format("\"{0}\"", this.m_sTextLast.Replace("\"", "\"\""));
                 }
                 return this.m_sTextLast;
             }

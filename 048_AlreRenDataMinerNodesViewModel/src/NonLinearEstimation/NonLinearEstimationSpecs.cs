@@ -587,12 +587,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.NonLinearEstimation {
 			}
 			set {
 				if (!string.IsNullOrEmpty(value)) {
-					// The stored index is the member's position in the enum, with no offset
-					// applied.
+					// The stored index is the member's position in the enum, less two for the
+					// built-in methods, matching the getter.
 					string[] arrEnumMembers = Enum.GetNames(typeof(EstimationMethods));
 					for (int i = 0; i < arrEnumMembers.Length; ++i) { 
 						if (value == arrEnumMembers[i]) {
-                            SelectedEstimationMethodIndex = i;
+                            SelectedEstimationMethodIndex = IsUserSpecifiedRegression ? i : i - 2;
 						}
 					}
 				}

@@ -3,6 +3,7 @@ using AlreRen.DataMinerNodes.ViewModel.Support;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
@@ -1111,15 +1112,15 @@ namespace AlreRen.DataMinerNodes.ViewModel.RandomSampling
             get
             {
                 double[] array = StrataCodesPercentageArrayDouble;
-                // In a recorded macro, written as Array(a,b,c). The numbers use the current
-                // culture's ToString, so a locale with a decimal comma would change the list text.
+                // In a recorded macro, written as Array(a,b,c). The numbers use the invariant
+                // culture, so the decimal separator is always a period.
                 if (array != null && IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     string values = "";
 
                     foreach (double item in array)
                     {
-                        values += item.ToString() + ",";
+                        values += item.ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     // Removes the trailing comma left by the loop. An empty array gives Array().
                     values = values.Trim(new char[] { ',' });
@@ -1215,7 +1216,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.RandomSampling
 
                     foreach (double item in array)
                     {
-                        values += item.ToString() + ",";
+                        values += item.ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     values = values.Trim(new char[] { ',' });
                     return String.Format("Array({0})", values);
@@ -1473,7 +1474,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.RandomSampling
                 {
                     // Stratified sampling needs at least one strata variable and at least one
                     // generated stratum. The second check may rebuild the grid lazily.
-                    if (RandomSamplingSpecification.m_StrataVariableList == null || RandomSamplingSpecification.m_StrataVariableList.Count()==0)
+                    if (StrataVaraibleList == null || StrataVaraibleList.Count()==0)
                         throw new ValidateOnOKException(Resource.ERROR_NOSTRATAVAR_SELECTED);
 
                     if (StrataGroupPercentageCollection == null || StrataGroupPercentageCollection.Count() == 0)

@@ -627,7 +627,7 @@ namespace AlreRen.DataMinerNodes.ViewModel {
                         foreach (string variable in variableArray) {
                             // A null condition would throw here; GenerateRecodeItemArrays stores
                             // empty strings instead of nulls.
-                            variableList += string.Format("\"{0}\",", variable.Replace("\"", "\"\"").Replace("\n", "##").Replace(Environment.NewLine, "##"));
+                            variableList += string.Format("\"{0}\",", variable.Replace("\"", "\"\"").Replace(Environment.NewLine, "##").Replace("\n", "##"));
                         }
                         variableList = variableList.Trim(',');
                         #endregion

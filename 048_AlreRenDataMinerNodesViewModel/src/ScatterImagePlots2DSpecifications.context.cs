@@ -213,6 +213,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("TempObject");
 
                 OnPropertyChanged("SpecsForSelectedMarkerEnabled");
+                OnPropertyChanged("SizeNumericControlsEnabled");
             }
         }
 
@@ -306,13 +307,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
 
         /// <summary>
-        /// Requires a valid GroupingIndexSelected, because the picked file path is written into
-        /// that row.
+        /// When a row is selected, the picked file path is written into that row.
         /// </summary>
         private void InitializeDisplay()
         {
             var dataCollection = ParametersObject;
-            ItemCollection[this.GroupingIndexSelected].ImageFileName = FilePath;
+            if (this.GroupingIndexSelected >= 0)
+            {
+                ItemCollection[this.GroupingIndexSelected].ImageFileName = FilePath;
+            }
             // Clearing FilePath means a later command will not reapply a stale path.
             FilePath = null;
             // Saving the selected index

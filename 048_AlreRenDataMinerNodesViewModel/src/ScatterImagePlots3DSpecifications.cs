@@ -313,13 +313,16 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
 
         /// <summary>
-        /// Requires a valid GroupingIndexSelected. It moves the picked FilePath into the selected
-        /// entry and then clears FilePath, so a leftover path is not applied again.
+        /// When an entry is selected, it moves the picked FilePath into that entry. It then clears
+        /// FilePath, so a leftover path is not applied again.
         /// </summary>
         private void InitializeDisplay()
         {
             var pObject = ParametersObject;
-            ItemCollection[GroupingIndexSelected].ImageFileName = FilePath;
+            if (GroupingIndexSelected >= 0)
+            {
+                ItemCollection[GroupingIndexSelected].ImageFileName = FilePath;
+            }
             FilePath = null;
 
             // Reassign the list so the bound list box shows the updated entry

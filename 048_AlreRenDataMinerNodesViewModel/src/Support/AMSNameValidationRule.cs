@@ -10,13 +10,17 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
         /// <summary>
         /// Keeps letters, digits, '-' and '_', and collapses runs of the separator and trims them
         /// off the ends. For example, "a  b!" with "_" becomes "a_b". With an empty separator the
-        /// collapse pattern is "[]{2,}", which .NET rejects as an invalid regex.
+        /// collapse step is skipped, as there is nothing to collapse.
         /// </summary>
         public static string ReplaceNonAlphanumericCharacters(string strName, string strReplaceWith = "")
         {
             // Replace all except numbers, letters, underscore and dash with [strReplaceWith] character (by default with empty string)
             Regex objSpaceValidationExpression1 = new Regex(@"[^a-zA-Z0-9-_]");
             strName = objSpaceValidationExpression1.Replace(strName,strReplaceWith);
+            if (String.IsNullOrEmpty(strReplaceWith))
+            {
+                return strName;
+            }
 
             // Collapse more than one occurance of separator into one only, and trim from it
             Regex objSpaceValidationExpression = new Regex(String.Format("[{0}]",strReplaceWith) + @"{2,}");

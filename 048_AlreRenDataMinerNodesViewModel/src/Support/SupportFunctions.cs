@@ -75,6 +75,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 				}
 			}
 
+			if (value is T)
+			{
+				return new T[] { (T)value };
+			}
+
 			throw new System.Runtime.InteropServices.COMException(Resource.ERROR_RECODEOUTLIER_INVALIDOBJECT);
 		}
 

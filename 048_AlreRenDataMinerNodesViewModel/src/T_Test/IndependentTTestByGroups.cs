@@ -536,6 +536,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.T_Test
             {
 
                 int[] indices = this.InputDescriptor.VariablesStringToIntegerArray(this.SecondVariableString);
+                if (indices.Length == 0)
+                    return;
                 string[] arr = this.InputDescriptor.GetUniqueCodesForVariable(indices[0]);
                 if (arr != null && arr.Length >= 2)
                 {

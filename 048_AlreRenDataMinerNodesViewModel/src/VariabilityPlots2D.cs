@@ -166,6 +166,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             set
             {
                 m_sFactorVariable = value;
+                m_FactorVariableDisplay = null;
                 OnPropertyChanged("FactorVariable");
                 OnPropertyChanged("FactorVariableDisplay");
             }

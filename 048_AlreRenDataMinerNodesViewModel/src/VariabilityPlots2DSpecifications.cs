@@ -43,9 +43,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                // A selected index beyond the collection makes this indexer throw. Keep the index
-                // within ItemCollection's count.
-                if (GroupingVariableIndexSelected != -1)
+                // A selected index outside ItemCollection's count is treated as no selection.
+                if (GroupingVariableIndexSelected >= 0 && GroupingVariableIndexSelected < ItemCollection.Count)
                 {
                     m_TempObject = ItemCollection[GroupingVariableIndexSelected];
                 }

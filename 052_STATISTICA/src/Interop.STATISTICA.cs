@@ -404,7 +404,29 @@ namespace STATISTICA
 		// cleanup code
 		public void Dispose()
 		{
-			// Connections made by add_* calls end only through the matching remove_* calls.
+			// Connections still open from add_* calls are ended here and the connection point is released.
+			lock(this)
+			{
+				if ( m_ConnectionPoint != null )
+				{
+					try
+					{
+						int len = m_aEventSinkHelpers.Count;
+						for(int i=0; i<len; i++)
+						{
+							BrowserWindowEvents_SinkHelper eventSinkHelper = 
+								(BrowserWindowEvents_SinkHelper)m_aEventSinkHelpers[i];
+							m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+					catch (System.Exception)
+					{
+					}
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -546,8 +568,30 @@ namespace STATISTICA
 		// cleanup code
 		public void Dispose()
 		{
-			// Connections stay open until each handler is removed through remove_OnClose or
-			// remove_BeforeClose.
+			// Connections still open from add_OnClose or add_BeforeClose are ended here and the
+			// connection point is released.
+			lock(this)
+			{
+				if ( m_ConnectionPoint != null )
+				{
+					try
+					{
+						int len = m_aEventSinkHelpers.Count;
+						for(int i=0; i<len; i++)
+						{
+							DocumentHostEvents_SinkHelper eventSinkHelper = 
+								(DocumentHostEvents_SinkHelper)m_aEventSinkHelpers[i];
+							m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+					catch (System.Exception)
+					{
+					}
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -403,7 +403,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
             {
                 // The list is parsed from the saved string only once; after that the string is
                 // dropped, so the list is the only copy.
-                if (m_list_Inputs == null && Inputs != null)
+                if (m_list_Inputs == null && m_sInputs != null)
                 {
                     m_list_Inputs = InputDescriptor.VariablesStringToArray(m_sInputs);
                     m_sInputs = null;

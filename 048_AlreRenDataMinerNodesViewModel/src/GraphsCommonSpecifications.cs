@@ -2313,7 +2313,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					if (m_list_sCaseLabelsVariable == null && CaseLabelVariable != null)
+					if (m_list_sCaseLabelsVariable == null && m_sCaseLabelVariable1 != null)
 					{
 						m_list_sCaseLabelsVariable = InputDescriptor.VariablesStringToArray(m_sCaseLabelVariable1);
 						m_sCaseLabelVariable1 = null;

@@ -66,7 +66,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroup
             {
                 // Parsing runs only once an InputDescriptor exists. The raw string is then
                 // dropped, so the list becomes the only source of truth.
-                if (m_BoxWhiskerPlotVariableList == null && this.BoxWhiskerPlotVariable != null && this.InputDescriptor != null)
+                if (m_BoxWhiskerPlotVariableList == null && m_BoxWhiskerPlotVariableMacroString != null && this.InputDescriptor != null)
                 {
                     m_BoxWhiskerPlotVariableList = InputDescriptor.VariablesStringToArray(m_BoxWhiskerPlotVariableMacroString);
                     m_BoxWhiskerPlotVariableMacroString = null;
@@ -129,7 +129,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroup
         {
             get
             {
-                if (m_CategorizedHistogramVariableList == null && this.CategorizedHistogramVariable != null && this.InputDescriptor != null)
+                if (m_CategorizedHistogramVariableList == null && m_CategorizedHistogramVariableMacroString != null && this.InputDescriptor != null)
                 {
                     m_CategorizedHistogramVariableList = InputDescriptor.VariablesStringToArray(m_CategorizedHistogramVariableMacroString);
                     m_CategorizedHistogramVariableMacroString = null;

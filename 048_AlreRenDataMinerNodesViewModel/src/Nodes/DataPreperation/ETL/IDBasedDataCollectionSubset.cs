@@ -42,9 +42,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
             get
             {
                 string val = m_sPrefixVariableName;
-                // Always returns the name wrapped in quotes. A null or empty name gives two
-                // quotes, which the Replace collapses to one, so the empty case yields a single
-                // quote character.
+                // Always returns the name wrapped in quotes; a null or empty name gives "".
+                if (string.IsNullOrEmpty(val))
+                    return "\"\"";
                 val =   string.Format("\"{0}\"", val);
                 return val.Replace("\"\"", "\"");
             }
@@ -123,6 +123,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation.ETL
 			get 
             {
 				string val = m_sNewTimeVariableName;
+                if (string.IsNullOrEmpty(val))
+                    return "\"\"";
 				val =   string.Format("\"{0}\"", val);
                 return val.Replace("\"\"", "\"");
 			}

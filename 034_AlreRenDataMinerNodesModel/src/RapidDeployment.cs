@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Tokens are a bare 0, a single-quoted name (quotes doubled inside), or a run of
             // non-space, non-quote characters. Doubled double quotes are turned into single quotes
             // first, so names written by CreateResultsOutputFieldsStr come back as quoted tokens.
-            string resultsOutputFieldsPattern = @"(?:0)|('(?:''|[^']*)*')|((?:[^' ]*)*)";
+            string resultsOutputFieldsPattern = @"(?:0)|('(?:''|[^'])*')|((?:[^' ]*)*)";
             if (!string.IsNullOrEmpty(resultsOutputFieldsStr)) 
             {
                 MatchCollection resultsOutputFieldsMatches = Regex.Matches(resultsOutputFieldsStr.Replace("\"\"", "'"), resultsOutputFieldsPattern, RegexOptions.IgnorePatternWhitespace);

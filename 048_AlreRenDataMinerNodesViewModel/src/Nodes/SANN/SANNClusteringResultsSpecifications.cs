@@ -398,7 +398,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         }
         public virtual bool ShouldSerializeSelectAllNeurons()
         {
-            return SelectAllNeurons;
+            // Written only when false, because the default value is true.
+            return !SelectAllNeurons;
         }
         public virtual bool ShouldSerializeKohonenSpreadsheet()
         {

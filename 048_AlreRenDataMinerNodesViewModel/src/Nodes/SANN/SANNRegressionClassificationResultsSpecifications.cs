@@ -1112,7 +1112,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         }
         public virtual bool ShouldSerializeLiftChartCumulative()
         {
-            return (LiftChartCumulative && IsLiftChartsVisible);
+            //Serilaize if false because the default value is true
+            return (!LiftChartCumulative && IsLiftChartsVisible);
         }
 
         public virtual bool ShouldSerializeCategoryTargetValueSelectedForLiftChart()

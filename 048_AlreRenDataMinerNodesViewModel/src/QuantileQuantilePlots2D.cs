@@ -193,7 +193,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                             };
                         }
 
-                        if (parsed >= 1.0 && this.Specifications.FirstVariableString == null)
+                        if (parsed >= 1.0)
                         {
                             throw new ValidateOnOKException(Resource.ERROR_GRAPHICS_VALUEOUTOFRANGE)
                             {

@@ -360,31 +360,29 @@ namespace AlreRen.DataMinerNodes.View
         /// </summary>
         private void WalkThroughAllValues(DependencyObject obj, ref PropertySheet ps,ref ArrayList listofPropertyPages, ref string outText)
         {
-            {
-                string ret = DependencyObjectOutput(obj);
-                if (ret != null && ret.Length > 0)
-                    outText += ret + "\r\n";
-                else
-                {   
-                    // this is necessary to get not only visible pages of concerned PropertySheet                 
-                    if(obj.GetType()==typeof(PropertyPage))
+            string ret = DependencyObjectOutput(obj);
+            if (ret != null && ret.Length > 0)
+                outText += ret + "\r\n";
+            else
+            {   
+                // this is necessary to get not only visible pages of concerned PropertySheet                 
+                if(obj.GetType()==typeof(PropertyPage))
+                {
+                    // Pages met after a sheet are saved for the second pass instead of being
+                    // walked now.
+                    if (ps != null)
                     {
-                        // Pages met after a sheet are saved for the second pass instead of being
-                        // walked now.
-                        if (ps != null)
-                        {
-                            listofPropertyPages.Add(obj);
-                            return;
-                        }                      
-                    }
-                    if(obj.GetType()==typeof(PropertySheet))
-                    {
-                        ps = obj as PropertySheet;
-                    }
-
-                    for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
-                        WalkThroughAllValues(VisualTreeHelper.GetChild(obj, i), ref ps, ref listofPropertyPages, ref outText);
+                        listofPropertyPages.Add(obj);
+                        return;
+                    }                      
                 }
+                if(obj.GetType()==typeof(PropertySheet))
+                {
+                    ps = obj as PropertySheet;
+                }
+
+                for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
+                    WalkThroughAllValues(VisualTreeHelper.GetChild(obj, i), ref ps, ref listofPropertyPages, ref outText);
             }
         }
 

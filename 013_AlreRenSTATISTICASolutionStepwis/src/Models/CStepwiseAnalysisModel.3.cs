@@ -51,17 +51,22 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
             foreach (CStepwiseAnalysis o in this)
             {
-                // Graphs and residuals are built only when the variable number changes, so a
-                // multi-level variable is computed once for all of its rows.
-                if ((!Parameters.IsDrillDownAvailable) && (iVar != o.m_iVarNo))
+                // The level index and the variable number follow each variable change, with or
+                // without drill-down.
+                bool bNewVar = (iVar != o.m_iVarNo);
+                if (bNewVar)
                 {
+                    // Only variables with an effect advance the level index; without an effect it
+                    // stays where it was.
                     if (!string.IsNullOrEmpty(o.m_sEffect))
                     {
                         iLev += 1;
                     }
                     iVar = o.m_iVarNo;
                 }
-                if ((Parameters.IsDrillDownAvailable) && (iVar != o.m_iVarNo))
+                // Graphs and residuals are built only when the variable number changes, so a
+                // multi-level variable is computed once for all of its rows.
+                if ((Parameters.IsDrillDownAvailable) && bNewVar)
                 {
                     //initialize values
                     dResiduals = null;
@@ -74,13 +79,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     sGrBoxPlot = null;
                     sGrBoxPlotCen = null;
                     sGrKMCen = null;
-
-                    // Only variables with an effect advance the level index; without an effect it
-                    // stays where it was.
-                    if (!string.IsNullOrEmpty(o.m_sEffect))
-                    {
-                        iLev += 1;
-                    }
 
                     // Result variable list is the variable number followed by the dependent
                     // variables in macro form.
@@ -248,9 +246,6 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             }
                         }
                     }
-                    // Recorded at each variable change, so the next row of the same variable
-                    // skips the block above.
-                    iVar = o.m_iVarNo;
                 }
 
                 dynamic f1 = null;

@@ -108,7 +108,7 @@ namespace AlreRen.DataMinerNodes.Model
             //
             InputDescriptor inputDescriptor = null;
             // Only a single input descriptor is used; with zero or several entries inputDescriptor
-            // stays null and the analysis is opened without input.
+            // stays null and the node returns with no output.
             if (((System.Array)inputDescriptorArray).Length == 1)
             {
                 // Get the InputDescriptor from the selected node
@@ -116,6 +116,10 @@ namespace AlreRen.DataMinerNodes.Model
                 System.Object obj = ((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
                 inputDescriptor = obj as InputDescriptor;
             }
+
+            // Stop if there is no single input descriptor to analyze
+            if (inputDescriptor == null)
+                return;
 
             // The analysis is started once to get the startup dialog, the tree type is set, and
             // Run moves it on to the specification dialog that is cast below.
@@ -127,10 +131,6 @@ namespace AlreRen.DataMinerNodes.Model
 
             // Stop if no Parameters or required Settings or Results are present
             if (Parameters == null || Parameters.Specifications == null || Parameters.Results == null)
-                return;
-
-            // Stop if there is no single input descriptor to analyze
-            if (inputDescriptor == null)
                 return;
 
 

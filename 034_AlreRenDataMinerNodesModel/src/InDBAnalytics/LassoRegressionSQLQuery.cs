@@ -465,12 +465,13 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                         }
                     }
                 }
-                // The trailing partial batch is only finished here; it is added to the list by the
-                // length check further down, since the builder always holds at least "SELECT ".
+                // The trailing partial batch is finished and added only when it holds terms; when
+                // the count divides evenly the builder was just reset to "SELECT ".
                 if (sQueryMacro.ToString().CompareTo("SELECT ") != 0)
                 {
                     sQueryMacro.Length = sQueryMacro.Length - 2;
                     sQueryMacro.Append(" FROM " + sQueryStand.ToString());
+                    query.Add(sQueryMacro.ToString());
                 }
             }
             else
@@ -491,9 +492,6 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 // and this removes the comma after the single Y-by-X term.
                 sQueryMacro.Length = sQueryMacro.Length - 1;
                 sQueryMacro.Append(" FROM " + sQueryStand.ToString());
-            }
-            if (sQueryMacro.Length != 0 && sQueryMacro.ToString().CompareTo("SELECT ") != 0)
-            {
                 query.Add(sQueryMacro.ToString());
             }
             sQueryMacro.Clear();

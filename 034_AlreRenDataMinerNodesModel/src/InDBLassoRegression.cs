@@ -1991,9 +1991,7 @@ namespace AlreRen.DataMinerNodes.Model
 							for (int j = 1; j < sCov.Count; ++j)
 							{
 								sCov[j] = sCov[j].Replace("[nCases]", nResults.ToString("G", CultureInfo.InvariantCulture));
-								sCov[j] = sCov[j].Replace("[vv0]", m_vXS[0].ToString("G", CultureInfo.InvariantCulture));
-								sCov[j] = sCov[j].Replace("[v0]", m_vXM[0].ToString("G", CultureInfo.InvariantCulture));
-								for (int i = 2; i <= m_iVars + 1; ++i)
+								for (int i = 1; i <= m_iVars + 1; ++i)
 								{
 									sCov[j] = sCov[j].Replace(String.Format("[vv{0}]", i - 1), m_vXS[i - 1].ToString("G", CultureInfo.InvariantCulture));
 									sCov[j] = sCov[j].Replace(String.Format("[v{0}]", i - 1), m_vXM[i - 1].ToString("G", CultureInfo.InvariantCulture));

@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             // Create the variable lists
             string defaultVars = null;
-            bool useExistingVarList = inputDescriptor != null && Parameters.Specifications.UsePreviousVariableSelection;
+            bool useExistingVarList = Parameters.Specifications.UsePreviousVariableSelection;
             // inputDescriptor is known to be non-null here, because a missing input has already
             // failed above.
             if (inputDescriptor.CategoricalDependentVariablesString != null && inputDescriptor.CategoricalDependentVariablesString.Length > 0)

@@ -416,22 +416,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     }
 
                     // A new analysis is opened for every categorical variable. One that a previous
-                    // pass left open is first closed by the GoBack/Close sequence below.
-                    if (myAnalysis != null && myAnalysis.Dialog != null)
-                    {
-                        if (myAnalysis.Dialog is BasBreakdownResults)
-                        {
-                            myAnalysis.GoBack();
-                        }
-                        if (myAnalysis.Dialog is BasBreakdownSpecifications)
-                        {
-                            myAnalysis.GoBack();
-                        }
-                        if (myAnalysis.Dialog is BasStartup)
-                        {
-                            myAnalysis.Close();
-                        }
-                    }
+                    // pass left open is closed first.
+                    UnwindBreakdown(myAnalysis);
                     myAnalysis = m_app.Analysis((AnalysisIdentifier)AnalysisType.Analysis_Breakdown, m_ssInput);
                     BasStartup basStartUpObj = myAnalysis.Dialog as BasStartup;
                     basStartUpObj.Statistics = BasicStatisticsConstants.Analysis_Summary;
@@ -488,22 +474,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                                 // Results step back to specifications, specifications step back to
                                 // startup, and startup is closed. The checks are sequential ifs,
                                 // so one pass can walk all three steps.
-                                if (myAnalysis != null && myAnalysis.Dialog != null)
-                                {
-                                    if (myAnalysis.Dialog is BasBreakdownResults)
-                                    {
-                                        myAnalysis.GoBack();
-                                    }
-                                    if (myAnalysis.Dialog is BasBreakdownSpecifications)
-                                    {
-                                        myAnalysis.GoBack();
-                                    }
-                                    if (myAnalysis.Dialog is BasStartup)
-                                    {
-                                        myAnalysis.Close();
-                                        myAnalysis = null;
-                                    }
-                                }
+                                if (UnwindBreakdown(myAnalysis))
+                                    myAnalysis = null;
                                 continue;
                             }
                             BasBreakdownResults resultsObj = myAnalysis.Dialog as BasBreakdownResults;
@@ -563,22 +535,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                             // The results dialog is unwound and closed the same way as after a
                             // failure. myAnalysis becomes null, so the finally block has nothing
                             // more to close.
-                            if (myAnalysis != null && myAnalysis.Dialog != null)
-                            {
-                                if (myAnalysis.Dialog is BasBreakdownResults)
-                                {
-                                    myAnalysis.GoBack();
-                                }
-                                if (myAnalysis.Dialog is BasBreakdownSpecifications)
-                                {
-                                    myAnalysis.GoBack();
-                                }
-                                if (myAnalysis.Dialog is BasStartup)
-                                {
-                                    myAnalysis.Close();
-                                    myAnalysis = null;
-                                }
-                            }
+                            if (UnwindBreakdown(myAnalysis))
+                                myAnalysis = null;
                             #endregion
                         }
                     }
@@ -667,23 +625,34 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 }
                 // This catches an analysis left open by an early cancel return or an exception, so
                 // no Breakdown dialog stays open after the method ends.
-                if (myAnalysis != null && myAnalysis.Dialog != null)
+                if (UnwindBreakdown(myAnalysis))
+                    myAnalysis = null;
+            }
+        }
+
+        /// <summary>
+        /// Walks a Breakdown analysis back from its results or specifications to the startup
+        /// dialog and closes it there. Returns true when the analysis was closed.
+        /// </summary>
+        private static bool UnwindBreakdown(_Analysis myAnalysis)
+        {
+            if (myAnalysis != null && myAnalysis.Dialog != null)
+            {
+                if (myAnalysis.Dialog is BasBreakdownResults)
                 {
-                    if (myAnalysis.Dialog is BasBreakdownResults)
-                    {
-                        myAnalysis.GoBack();
-                    }
-                    if (myAnalysis.Dialog is BasBreakdownSpecifications)
-                    {
-                        myAnalysis.GoBack();
-                    }
-                    if (myAnalysis.Dialog is BasStartup)
-                    {
-                        myAnalysis.Close();
-                        myAnalysis = null;
-                    }
+                    myAnalysis.GoBack();
+                }
+                if (myAnalysis.Dialog is BasBreakdownSpecifications)
+                {
+                    myAnalysis.GoBack();
+                }
+                if (myAnalysis.Dialog is BasStartup)
+                {
+                    myAnalysis.Close();
+                    return true;
                 }
             }
+            return false;
         }
 
         private Boolean CheckRedundancyOptions()

@@ -1,4 +1,4 @@
-// Does a client program's part for the engine client library (040, Statistica.Engine): starts
+// Does a client program's part for the engine client library (Statistica.Engine): starts
 // stat.exe in listen mode through StatisticaEngine.NewBuilder()...BuildAndInitialize() and runs the
 // steps named on the command line, in order, over the pipe, printing what each one returns.
 //   EngineClient.exe STAT_EXE STEP...

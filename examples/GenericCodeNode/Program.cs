@@ -1,4 +1,4 @@
-// Does the host's part for a Generic Code Node (032): makes the node's code tab (the script file, in the
+// Does the host's part for a Generic Code Node (GenericCodeNode): makes the node's code tab (the script file, in the
 // language its extension names or the one given) and parameters tab (NAME=VALUE arguments), runs them as
 // the node's Execute does (GCNModel.GetEngine and GCNModel.RunScript, through the script engine broker
 // and the engines in the ScriptEngines folder), in a workspace of the host stand-in (stubs/StatisticaHost),

@@ -1,4 +1,4 @@
-// Does the host's part for the monitor deployment wizard (026, ProgId AlreRen.Monitor.DeploymentMonitor):
+// Does the host's part for the monitor deployment wizard (Monitor, ProgId AlreRen.Monitor.DeploymentMonitor):
 // logs the host on to the enterprise stand-in's database (the session the host hands out as its
 // parameters 2037-2039), opens an analysis window holding the wizard's Start control, gives it the
 // analysis (Analysis) and the model's PMML (InitializePMML), and shows it. With a walk after the file it

@@ -1,4 +1,4 @@
-// Does the host's part for StatAFLib (024): makes the stand-in STATISTICA application and a StatPIHelper
+// Does the host's part for StatAFLib: makes the stand-in STATISTICA application and a StatPIHelper
 // on it, fills the AF SDK stand-in's servers, asset tree, event frames and values from a tree file,
 // reads a query sheet from a query file and prints the sheets (or the error) that come back.
 //   PIHelper.Example.exe efquery Key=Value ...     an event frame query sheet from Server=, Database=, Search=, ...

@@ -1,7 +1,7 @@
-// Does the host's part for the batch genealogy XML of ProductTraceabilityLib (041): logs on to the
+// Does the host's part for the batch genealogy XML of ProductTraceabilityLib: logs on to the
 // enterprise stand-in's database, connects an ObjectManager to that session (as the host's object manager
 // is connected) and prints the XML that BatchXmlGenerator makes for a user-defined batch id; the genealogy
-// diagram (008) loads that XML through IBatchXmlRequest.GetBatchXml.
+// diagram (ProcessTreeViewLib) loads that XML through IBatchXmlRequest.GetBatchXml.
 //   ProductTraceability.Example.exe batchxml DATABASE.entdb.xml USER PASSWORD BATCHID
 using System;
 using System.IO;

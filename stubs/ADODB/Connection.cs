@@ -1,5 +1,5 @@
 // Stand-in for ADODB (the ActiveX Data Objects interop assembly; Windows COM, not served): only the
-// Connection members AlreRen.Workspaces (042) calls when it edits a connection string. A plain record: it
+// Connection members AlreRen.Workspaces calls when it edits a connection string. A plain record: it
 // keeps the provider, the connection string and the properties set on it, and opens nothing.
 using System;
 using System.Collections.Generic;

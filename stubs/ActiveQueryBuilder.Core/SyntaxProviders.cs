@@ -1,5 +1,5 @@
 // Stand-in for ActiveQueryBuilder.Core (a commercial SQL query builder, not served by any registry):
-// only the syntax provider classes, their version properties and enums that 027's SyntaxUtil names.
+// only the syntax provider classes, their version properties and enums that AlreRen.Query.ActiveQueryBuilderPanel3's SyntaxUtil names.
 // They carry their settings and nothing else; no SQL is parsed or generated here.
 namespace ActiveQueryBuilder.Core
 {

@@ -1,5 +1,5 @@
 // Stand-in for the artifact management server (AMS) whose REST API under /ws/api the DataMiner node view
-// models' AMSServer client (048) calls: a small endpoint on 127.0.0.1 with the calls of its login, projects,
+// models' AMSServer client (sta_net_DMViewModel) calls: a small endpoint on 127.0.0.1 with the calls of its login, projects,
 // artifacts, checkout/commit/approve and deploy paths, its users, projects, revisions, checkouts, worklist and
 // deployments in memory.
 //   GET  /ws/api/login?force=&readonly=        basic auth -> {record:[{apiToken}]}

@@ -1,5 +1,5 @@
 // Stand-in for Caliburn.Micro's platform part (the Caliburn.Micro package's WPF assembly, not served; its
-// core, Caliburn.Micro.Core 5, is). Only the members AlreRen.Workspaces (042) calls: a bootstrapper that
+// core, Caliburn.Micro.Core 5, is). Only the members AlreRen.Workspaces calls: a bootstrapper that
 // starts at construction and hands IoC to the overrides of its subclass.
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@
 // ObjectManager's collections (Monitors, Profiles, Labels ...) are views of the documents of their
 // kinds; a folder lists and finds the documents in it; a document has a path, revisions, an
 // approved revision and an access list; saving writes the database file. Changed for stat.exe's enterprise
-// mode (002): a binary document is also found as "Name.Type" (as it is created: Name without extension, and
+// mode: a binary document is also found as "Name.Type" (as it is created: Name without extension, and
 // Type, and one of another Type may have the same Name), gives its data as text (DataAsText) and is opened
 // by an application as the file it holds (OpenAsNewObject).
 using System;

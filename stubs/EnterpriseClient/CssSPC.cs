@@ -1,7 +1,7 @@
 // Stand-in for SPCLib's CssSPC (ProgId SPCLib.CssSPC), the session half of the enterprise client:
 // logon to the database a connection string names, with a user and password of that database (or,
 // with integrated logon, the account running the program when the database holds it as integrated),
-// and the audit log. Sample data is not kept. Changed for stat.exe's enterprise mode (002): ImpersonateUser
+// and the audit log. Sample data is not kept. Changed for stat.exe's enterprise mode: ImpersonateUser
 // acts as another user of the database and gives a token naming that user, and RevertToSelf with that token
 // acts as the logged-on user again (they returned "" and did nothing).
 using System;

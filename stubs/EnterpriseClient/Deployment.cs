@@ -1,5 +1,5 @@
-// Stand-in for what the enterprise client does for the Live Score deployment tool (038), the monitor
-// deployment wizard (026) and the session viewer (017), beyond the object tree of EnterpriseObject.cs
+// Stand-in for what the enterprise client does for the Live Score deployment tool (LiveScoreDeploymentTool), the monitor
+// deployment wizard (Monitor) and the session viewer (SessionViewer), beyond the object tree of EnterpriseObject.cs
 // and Behaviors.cs: the revisions of monitors under document management (Documents.Monitors), the
 // sessions and user groups of the ObjectManager, folders by ID, moving a monitor to another folder by
 // setting its Path, the update prompt, and the SQL the wizard sends (ObjectManager.Transaction): its two

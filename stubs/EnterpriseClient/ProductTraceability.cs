@@ -1,5 +1,5 @@
 // Stand-in for the enterprise client's product traceability and sample data (TalreRix
-// ProductTraceabilityHelper, Batch, BatchItem, DataEntry samples), as 041 (ProductTraceabilityLib) reads
+// ProductTraceabilityHelper, Batch, BatchItem, DataEntry samples), as ProductTraceabilityLib reads
 // them. A batch is a node "Batch" of the database with its unit operation (a folder reference), its items
 // (part "Items": BatchItem parts with SampleID, UserDefinedBatchId, StartTime and StopTime as OLE dates) and
 // its previous and next batches (parts "PreviousBatches" / "NextBatches" holding batch references). A sample

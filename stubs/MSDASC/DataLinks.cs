@@ -1,5 +1,5 @@
 // Stand-in for MSDASC (the OLE DB Service Component "Data Links" interop; Windows COM, not served): only
-// the members AlreRen.Workspaces (042) calls. The Data Link Properties dialog has nobody in front of it here:
+// the members AlreRen.Workspaces calls. The Data Link Properties dialog has nobody in front of it here:
 // both prompts answer as cancelled.
 namespace MSDASC
 {

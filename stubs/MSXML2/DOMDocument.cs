@@ -1,5 +1,5 @@
 // Stand-in for MSXML2 (Microsoft XML Core Services; Windows COM, not served): the members the Live
-// Score deployment tool (038) calls, handed on to System.Xml. A DOMDocument loads a file or a string
+// Score deployment tool (LiveScoreDeploymentTool) calls, handed on to System.Xml. A DOMDocument loads a file or a string
 // into an XmlDocument (a failed load fills parseError instead of throwing, as MSXML does), gives its
 // text back (xml) and runs an XSLT stylesheet held by another DOMDocument into a third one.
 using System;

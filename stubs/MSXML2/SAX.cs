@@ -1,5 +1,5 @@
 // Stand-in for MSXML2's SAX reader and XML writer (Windows COM, not served), as the Live Score
-// deployment tool (038) pairs them to indent a document: the reader parses the text it is given and
+// deployment tool (LiveScoreDeploymentTool) pairs them to indent a document: the reader parses the text it is given and
 // hands every node (comments, CDATA and DTD declarations included) to the writer set as its content
 // handler; the writer's output is the text written. Handed on to XmlReader/XmlWriter.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for Omu.ValueInjecter (the ValueInjecter package, not served): only the members AlreRen.Workspaces
-// (042) calls. InjectFrom copies each readable source property to the writable target property of the same
+// (AlreRen.Workspaces) calls. InjectFrom copies each readable source property to the writable target property of the same
 // name and type; an injection class may do its own copying; UberFlatter finds a flattened name
 // ("InputName" for source.Input.Name) among the source's nested properties.
 using System;

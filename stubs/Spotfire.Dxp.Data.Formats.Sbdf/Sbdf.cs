@@ -1,5 +1,5 @@
-// Stand-in for Spotfire.Dxp.Data.Formats.Sbdf, the table-file library that Statistica.Spotfire (039)
-// reads and writes .sbdf files with; no registry serves it. Only the members 039 calls, over a binary
+// Stand-in for Spotfire.Dxp.Data.Formats.Sbdf, the table-file library that Statistica.Spotfire
+// reads and writes .sbdf files with; no registry serves it. Only the members Statistica.Spotfire calls, over a binary
 // layout of this stand-in's own (not the published SBDF layout):
 //   file header:  "SBDF" (4 bytes), major version, minor version (1 byte each)
 //   metadata:     table properties; column count; per column: name, value type id, column properties

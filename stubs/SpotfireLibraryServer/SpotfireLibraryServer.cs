@@ -1,4 +1,4 @@
-// Stand-in for the library server that Statistica.Spotfire's SpotfireUploader (039) uploads to: a small
+// Stand-in for the library server that Statistica.Spotfire's SpotfireUploader uploads to: a small
 // REST endpoint on 127.0.0.1 with the calls the uploader makes, its library and uploads in memory.
 //   POST   /spotfire/oauth2/token                         client credentials (basic auth) -> bearer token
 //   PUT    /spotfire/api/rest/library/v1/upload           start an upload (JSON envelope) -> 201 + links

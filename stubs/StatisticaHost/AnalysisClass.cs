@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: an analysis on an input spreadsheet, as the Reporting
-// Table (031) and stat.exe (002) drive it. It keeps the options set on it (case selection, case weights)
+// Table (sta_net_rpt_m) and stat.exe drive it. It keeps the options set on it (case selection, case weights)
 // and computes nothing itself: its dialog does. A reporting table analysis (scReportingTable) has the WPF
 // host dialog (WPFHostClass); a basic statistics analysis (scBasicStatistics) has the startup panel
 // (BasStartupClass), and Run with the unique combination breakdown chosen there makes the breakdown

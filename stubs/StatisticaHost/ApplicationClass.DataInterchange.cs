@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the application members that the data-interchange
-// libraries (Statistica.DataInterchange 021, Statistica.Spotfire 039) call: a progress bar, which
+// libraries (Statistica.DataInterchange, Statistica.Spotfire) call: a progress bar, which
 // nobody cancels, and the debug/error log, kept in memory.
 using System;
 using System.Collections.Generic;

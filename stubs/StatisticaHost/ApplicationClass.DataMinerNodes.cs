@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: what the DataMiner node view models (048) ask of the
+// Stand-in for the STATISTICA host application: what the DataMiner node view models (sta_net_DMViewModel) ask of the
 // application: the host's parameters by number (Parm2; 2037 is the enterprise connection string and 2038
 // the enterprise session, set by whoever plays the logged-on host), the application that stl_util's
 // GetApplicationForDotNet hands out (stubs/native), and the HDFS client class (StaNShptLib.HdfsClientWinHttp)

@@ -1,7 +1,7 @@
-// Stand-in for the STATISTICA host application: what the enterprise copy tool (009) asks of the
+// Stand-in for the STATISTICA host application: what the enterprise copy tool (SYRANIX) asks of the
 // application it starts (by ProgId STATISTICA.Application) for rules and DataMiner items: the rules
 // service it hosts, and its process. The stand-in runs inside the calling process, so it has no
-// process of its own to give (0). Changed for stat.exe's enterprise mode (002): SWSInfo logs the
+// process of its own to give (0). Changed for stat.exe's enterprise mode: SWSInfo logs the
 // application on to the enterprise stand-in (stubs/EnterpriseClient) instead of refusing, and
 // SaveToByteArray gives a spreadsheet's native bytes (those of its .sta file) instead of refusing.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application as the library that stat.exe (002) starts through the
+// Stand-in for the STATISTICA host application as the library that stat.exe starts through the
 // library factory (LibraryFactoryClass): its workbooks, macros, options, the document cache and
 // dictionary, routing output into the results workbook, opening documents by file type, and the
 // analysis warnings as a spreadsheet. No graphs. The enterprise logon (SWSInfo) and the enterprise's

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: what the monitor deployment wizard (026) asks of it,
+// Stand-in for the STATISTICA host application: what the monitor deployment wizard (Monitor) asks of it,
 // the host's objects by number (Parm2Ex): 2039 is the enterprise session (SPCLib's CssSPC) the host is
 // logged on with, set by whoever plays the logged-on host (SetParameterObject); a number that holds no
 // object gives the string parameter of that number (Parm2).

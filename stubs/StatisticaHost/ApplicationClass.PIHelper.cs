@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the application members that StatAFLib (024, the PI/AF
+// Stand-in for the STATISTICA host application: the application members that StatAFLib (the PI/AF
 // helper) calls: analysis warnings, kept in memory; no debug log (DebugLog is null, so nothing is
 // logged); and the raw-data (StaSpreadsheet) view of a spreadsheet, which in the stand-in is the
 // spreadsheet itself (its public SetData and VariableSetTextType are what late-bound callers reach).

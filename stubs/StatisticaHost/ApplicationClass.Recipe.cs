@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the application members that the Data Miner Recipe
-// (016) calls. The stand-in has no in-place databases and hosts no foreign (Excel) documents: those
+// (AlreRen.DataMinerRecipe) calls. The stand-in has no in-place databases and hosts no foreign (Excel) documents: those
 // collections are empty. Changed: Handle (the stand-in has no window: 0) and ProcessMD, a missing-data
 // processor whose Run sets the given user missing code in the missing cells of the listed variables.
 using System;

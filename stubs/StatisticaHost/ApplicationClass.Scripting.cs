@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the application members that the script engines
-// (PythonEngine 028, WinWrapEngine 043, SparkEngine 003) call: the program folder, where the host's data
+// (PythonEngine, WinWrapEngine, SparkEngine) call: the program folder, where the host's data
 // files lie; its reports; waiting; the WinWrap Basic interpreter (stubs/WinWrapBasic) with Application
 // known to its macros; and the COM classes that engines create by class ID (see ComClasses).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the member AlreRen.Workspaces (042) reads for its
+// Stand-in for the STATISTICA host application: the member AlreRen.Workspaces reads for its
 // export module: the active input spreadsheet, here the one opened or created last.
 using STATISTICA;
 

@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the unique combination breakdown of Basic Statistics
-// (BasUniqueCombinationBreakdown), which computes the tables of the Reporting Table (031). Given its
+// (BasUniqueCombinationBreakdown), which computes the tables of the Reporting Table (sta_net_rpt_m). Given its
 // variables as "<measured> | <grouping>" variable numbers, its results are the distinct combinations of
 // the grouping variables' values over the cases of its input spreadsheet (missing data as NaN), sorted;
 // a statistic of a measured variable (or of the cases, variable -1) is computed over the cases that an

@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the model building, evaluation and deployment
-// analyses of the Data Miner Recipe (016), run by the stand-in's data miner. Every model workspace
+// analyses of the Data Miner Recipe (AlreRen.DataMinerRecipe), run by the stand-in's data miner. Every model workspace
 // (trees, boosting, random forest, neural networks, support vector machines, standard regression;
 // classification and regression) builds the same plainest model from its input cases: for a
 // continuous target the least-squares linear regression on the continuous predictors (cases with

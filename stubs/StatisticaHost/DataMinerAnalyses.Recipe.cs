@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the analyses of the Data Miner Recipe's (016) DMI
+// Stand-in for the STATISTICA host application: the analyses of the Data Miner Recipe's (AlreRen.DataMinerRecipe) DMI
 // files that the stand-in's data miner runs when a workspace is executed. Each takes the
 // spreadsheet and the variable selections of the data source node that feeds the analysis node,
 // and the analysis node's parameters; each adds its result nodes to the workspace:

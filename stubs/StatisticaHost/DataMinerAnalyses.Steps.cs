@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the analyses of the Data Miner Recipe's (016) later
+// Stand-in for the STATISTICA host application: the analyses of the Data Miner Recipe's (AlreRen.DataMinerRecipe) later
 // steps, run by the stand-in's data miner on the data source node's spreadsheet and variable lists.
 // They compute the plainest results from the data, in the layout the recipe reads:
 // - DMRCorrelationMatrix.dmi (Pearson) and NonparametricCorrelationMatrix.dmi (Spearman: Pearson on

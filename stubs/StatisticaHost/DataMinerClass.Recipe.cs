@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the data miner workspaces that the Data Miner Recipe
-// (016) builds, saves, opens and runs. A workspace keeps its nodes: data sources (with their
+// (AlreRen.DataMinerRecipe) builds, saves, opens and runs. A workspace keeps its nodes: data sources (with their
 // spreadsheet and variable selections) and analysis nodes (with the DMI file they run and their
 // parameters), and which node feeds which. Its file is XML. Running a workspace runs the analyses
 // that the stand-in knows (DataMinerAnalyses); the others get no results.

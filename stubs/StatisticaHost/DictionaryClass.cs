@@ -52,7 +52,7 @@ namespace StatisticaHost
 
         public void RemoveAll() => items.Clear();
 
-        // Positions count from 1 to Count, as the callers (014, 016) index them.
+        // Positions count from 1 to Count, as the callers (WorkspacePub, AlreRen.DataMinerRecipe) index them.
         public object get_KeyAt(int Index) => items[Index - 1].Key;
 
         public object get_ItemAt(int Index) => items[Index - 1].Value;

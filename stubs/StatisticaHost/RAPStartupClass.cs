@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the startup panel of a rapid deployment analysis
-// (scRapidDeploy), the dialog through which stat.exe (002) scores a PMML model or rule set on its input.
+// (scRapidDeploy), the dialog through which stat.exe scores a PMML model or rule set on its input.
 // It keeps the models and options set on it and computes no predictions: the input it saves the
 // predictions to is the analysis input as it came.
 using STARapidDeployment;

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the number format that the Reporting Table (031) sets on
+// Stand-in for the STATISTICA host application: the number format that the Reporting Table (sta_net_rpt_m) sets on
 // cell ranges. A range of cells keeps it as it is set (its cells show no formats).
 namespace StatisticaHost
 {

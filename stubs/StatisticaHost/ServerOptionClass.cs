@@ -1,6 +1,6 @@
 // Stand-in for the STATISTICA host application: its server options; only the Livy server's URL, which the
 // Spark engine reads, is kept. Changed: Enabled answers false (the stand-in is integrated with no server),
-// as the Data Miner Recipe's (016) "Build model on server" asks.
+// as the Data Miner Recipe's (AlreRen.DataMinerRecipe) "Build model on server" asks.
 using System;
 using STATISTICA;
 

@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that the data-interchange
-// libraries (Avro and Seldon in Statistica.DataInterchange 021, SBDF in Statistica.Spotfire 039) call:
+// libraries (Avro and Seldon in Statistica.DataInterchange, SBDF in Statistica.Spotfire) call:
 // header and info box text, whole cases written at once (SetData) or as raw bytes (a case's RawData),
 // text variables, date/time formats, display switches. Raw case layout: the variables back to back,
 // each VariableTypeLength bytes wide: text as ASCII padded with zero bytes, double as 8 bytes, integer

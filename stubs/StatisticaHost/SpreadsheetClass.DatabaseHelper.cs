@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that STATISTICA.DatabaseHelper
-// (006) calls to read a spreadsheet block-wise: variable information (GetVData), a block of cells
+// (STATISTICA.DatabaseHelper) calls to read a spreadsheet block-wise: variable information (GetVData), a block of cells
 // (GetData2), a virtual clone and the logging switch. The stand-in counts no text labels, so the label
 // counts and widths read 0 and scLabelsAsText changes nothing.
 using System;

@@ -1,8 +1,8 @@
-// Stand-in for the STATISTICA host application: the spreadsheet members that StatAFLib (024, the PI/AF
+// Stand-in for the STATISTICA host application: the spreadsheet members that StatAFLib (the PI/AF
 // helper) calls: the variable count as an Areas, emptiness, clearing the entire range, a subset by variable and case lists, the
 // Cartesian merge of two spreadsheets' cases, and the content as text (scSTACompressedBase64) and back.
 // Lists are "*" or numbers and ranges such as "1,3-5". Changed: a selection expression is read in
-// the one form the Data Miner Recipe (016) writes, a variable by number equal to a text or a number
+// the one form the Data Miner Recipe (AlreRen.DataMinerRecipe) writes, a variable by number equal to a text or a number
 // (v7="A", v7=1); others are not (NotSupportedException). The stand-in's compressed content is its own: the variables and cells as XML, gzip'ed,
 // in Base64.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: the spreadsheet members that the Data Miner Recipe
-// (016) calls: display settings that are only kept, the spreadsheet's state (never a database, never
+// (AlreRen.DataMinerRecipe) calls: display settings that are only kept, the spreadsheet's state (never a database, never
 // protected or locked, no selection conditions) and its variable bundles. Changed: Activate (nothing
 // to show), MergeVariables (by case number), RecodeOutliers (the outliers of the listed variables recoded in place, from the values), and
 // the cells of a case's or a block's range (get_CellValue).

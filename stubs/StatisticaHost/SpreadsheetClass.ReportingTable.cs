@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the spreadsheet members that the Reporting Table (031)
+// Stand-in for the STATISTICA host application: the spreadsheet members that the Reporting Table (sta_net_rpt_m)
 // lays its tables out with: text labels of codes, the number of header rows above the variables and
 // header columns before the cases (MaxHeaders), and ranges of those header cells (HeaderRangeClass).
 // Header rows are numbered from the data outwards: row 1 of the variable header is the variables' names,

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the spreadsheet members that stat.exe (002) calls:
+// Stand-in for the STATISTICA host application: the spreadsheet members that stat.exe calls:
 // its file name, saving as the stand-in's .sta (the spreadsheet's content, see get_ContentData), closing,
 // CSV export, the workbook item (it is in none), and the spreadsheet as an analysis' input
 // (InputSpreadsheet), which reads it through the spreadsheet's own members.

@@ -1,5 +1,5 @@
 // Stand-in for the STATISTICA host application: opening a spreadsheet file of the stand-in (the .sta
-// that SaveAs writes, see SpreadsheetClass.get_ContentData), as the Data Miner Recipe (016) does. A file
+// that SaveAs writes, see SpreadsheetClass.get_ContentData), as the Data Miner Recipe (AlreRen.DataMinerRecipe) does. A file
 // that is open already gives its open spreadsheet, as in the host.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the members that the Data Miner Recipe (016) adds to
+// Stand-in for the STATISTICA host application: the members that the Data Miner Recipe (AlreRen.DataMinerRecipe) adds to
 // the host's options, documents, ranges, windows, dictionaries and workbooks. Options keep what is set;
 // documents are never shown (Visible only remembers, Activate does nothing); a range has no borders to
 // draw, only their settings. Changed: a range may read its cells (get_CellValue).

@@ -1,4 +1,4 @@
-// Stand-in for the STATISTICA host application: the members that stat.exe (002) adds to the host's
+// Stand-in for the STATISTICA host application: the members that stat.exe adds to the host's
 // spreadsheets for validation: the cases as an Areas and the case and variable headers, whose font
 // keeps what is set on it (RestyleSpreadsheet colours them).
 using STATISTICA;

@@ -15,7 +15,7 @@ namespace StatisticaHost
         /// <summary>The window's dictionary, typed, for the stand-in's own code.</summary>
         internal DictionaryClass TypedDictionary => dictionary;
 
-        // Called by stat.exe (002): the document's kind and id.
+        // Called by stat.exe: the document's kind and id.
         public DocumentType Type { get; set; } = DocumentType.scSpreadsheet;
 
         public string DocumentId { get; } = System.Guid.NewGuid().ToString("B");

@@ -6,18 +6,18 @@ int FreeConsole(void) { return 1; }
 int GenerateConsoleCtrlEvent(unsigned int event, unsigned int group) { return 0; }
 int SetConsoleCtrlHandler(void *handler, int add) { return 0; }
 
-/* The thread id that stat.exe (002) asks for when it starts (for its desktop query). */
+/* The thread id that stat.exe asks for when it starts (for its desktop query). */
 #include "mono_call.h"     /* first, as it sets _GNU_SOURCE */
 #include <unistd.h>
 #include <sys/syscall.h>
 unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid); }
 
-/* CreateProcessW, by which SYRANIX (009) starts itself again in window mode: the command line is split
+/* CreateProcessW, by which SYRANIX starts itself again in window mode: the command line is split
  * as Windows splits it (CommandLineToArgvW's rules) and the program started from the given directory,
  * without waiting. Under Mono the program's own module is the runtime: started again, it gets this
  * process's arguments up to the program's assembly (the first one ending in .exe) before the command
  * line's, as `mono Program.exe` passes a program its arguments.
- * stat.exe (002) re-spawns itself (--desktop-heap) with its output through pipes (STARTF_USESTDHANDLES):
+ * stat.exe re-spawns itself (--desktop-heap) with its output through pipes (STARTF_USESTDHANDLES):
  * the pipes are the runtime's own (System.IO.MonoIO, so that a FileStream reads the handle; a duplicate
  * is the same handle, counted), and such a process is started by the runtime's own process start
  * (Process.CreateProcess_internal), so that Process.GetProcessById finds it and gives its wait and exit

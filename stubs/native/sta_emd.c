@@ -1,5 +1,5 @@
 /* Stands in for the host's sta_emd.dll (the enterprise manager's Database Manager), as the monitor
-   deployment wizard (026) calls it:
+   deployment wizard (Monitor) calls it:
    - GetLastSelected: the object last selected in the Database Manager, of the allowed types; there is no
      Database Manager window here, so nothing is selected (false, the database id left as it is).
    - GetRefreshEnterpriseManagerIDFromDll: the name of the window message that tells the console to

@@ -1,4 +1,4 @@
-/* Stands in for the host's stl_tbas.dll: its variable selection dialogs, as the Data Miner Recipe (016)
+/* Stands in for the host's stl_tbas.dll: its variable selection dialogs, as the Data Miner Recipe (AlreRen.DataMinerRecipe)
    calls them (select variables, labels). The host's dialog is not rebuilt: each answers as the dialog
    does on OK with the selection it was given, 0 with the lists and their counts as passed. */
 typedef struct VARIANT VARIANT;

@@ -1,11 +1,11 @@
 /* Stands in for the Windows calls of user32.dll that the programs here make:
- * - stat.exe (002) asks for its desktop and window station (names and desktop heap, which it logs)
+ * - stat.exe asks for its desktop and window station (names and desktop heap, which it logs)
  *   and may make a desktop of its own: there is one desktop, "Default", in the window station
  *   "WinSta0", with the default heap of 5120 KB. A further desktop can be made, with its name and
  *   heap, for a program that stat.exe starts on it (--desktop-heap); no thread moves onto one.
- * - the Data Miner Recipe (016) sets the title of, shows and enables the host's windows, found by
+ * - the Data Miner Recipe (AlreRen.DataMinerRecipe) sets the title of, shows and enables the host's windows, found by
  *   handle: there are no such windows, so every call fails.
- * - SendMessage and PostMessage (the recipe's, and the monitor wizard's (026) WM_COMMAND that closes the
+ * - SendMessage and PostMessage (the recipe's, and the monitor wizard's (Monitor) WM_COMMAND that closes the
  *   host's analysis window) go to the window of that handle in this process through the callback that
  *   the host stand-in registers (StubRegisterWindowProc, StatisticaHost/WindowMessages.cs), as the
  *   window's own message handling would take them; without one they reach no window (0). */
@@ -13,7 +13,7 @@
 #include <stdlib.h>
 #include <string.h>
 
-/* stat.exe (002) */
+/* stat.exe */
 #define UOI_NAME 2
 #define UOI_HEAPSIZE 5
 static char desktop, station;                 /* their handles are these addresses */
@@ -76,7 +76,7 @@ int CloseDesktop(void *obj)
     return 0;
 }
 
-/* Data Miner Recipe (016) */
+/* Data Miner Recipe (AlreRen.DataMinerRecipe) */
 int SetWindowTextW(void *hwnd, const void *text) { return 0; }
 int SetWindowText(void *hwnd, const void *text) { return 0; }
 
@@ -104,7 +104,7 @@ void *GetActiveWindow(void) { return 0; }
 void *GetFocus(void) { return 0; }
 
 
-/* monitor deployment wizard (026): the message by which the enterprise manager console is told to
+/* monitor deployment wizard (Monitor): the message by which the enterprise manager console is told to
    refresh; the same name gives the same number (0xC000-0xFFFF), and no window takes it. */
 unsigned int RegisterWindowMessageW(const uint16_t *name)
 {

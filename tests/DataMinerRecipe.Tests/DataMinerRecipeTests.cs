@@ -1,4 +1,4 @@
-// The jobs of the Data Miner Recipe (016) through its host example (examples/DataMinerRecipe) on the
+// The jobs of the Data Miner Recipe (AlreRen.DataMinerRecipe) through its host example (examples/DataMinerRecipe) on the
 // host stand-in: each test runs the example in a directory of its own, where it writes the sample
 // data, and reads what it prints. Needs an X display (xvfb-run): the recipe is a WinForms view.
 using System;

@@ -7,14 +7,14 @@ using Xunit;
 namespace DataMinerView.Tests
 {
     /// <summary>
-    /// The node dialogs whose design is code (004's ViewModelDialog and its subclasses, read as text, as WPF
+    /// The node dialogs whose design is code (sta_net_DMView's ViewModelDialog and its subclasses, read as text, as WPF
     /// cannot load here): a node's own dialog is the node editor, whose OK runs the view model's OK command;
     /// a sub-dialog's OK, and the GNIP view model's OK, name members that the objects they are given have.
     /// </summary>
     public class NodeDialogTests
     {
         static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-        static string View(string file) { return File.ReadAllText(Path.Combine(Root, "004_AlreRenDataMinerNodesView", "src", file)); }
+        static string View(string file) { return File.ReadAllText(Path.Combine(Root, "sta_net_DMView", "src", file)); }
 
         [Fact]
         public void CodeOnlyNodeDialogsAreTheNodeEditorAndTheirOKsNameMembersThatExist()
@@ -26,11 +26,11 @@ namespace DataMinerView.Tests
             Assert.Contains("class BagPlots2D : ViewModelDialog", bag);
             Assert.DoesNotContain("base(", bag);
             Assert.Contains("<Setter Property=\"OKButtonClickCommand\" Value=\"{Binding OKButtonClickedCommand}\" />",
-                File.ReadAllText(Path.Combine(Root, "004_AlreRenDataMinerNodesView", "Themes", "Generic.xaml")));
+                File.ReadAllText(Path.Combine(Root, "sta_net_DMView", "Themes", "Generic.xaml")));
             Assert.NotNull(typeof(ViewModelMainBase).GetProperty("OKButtonClickedCommand"));
 
-            // each sub-dialog's OK runs a command of the object 034 gives it as DataContext: each name of the
-            // path is a property of the 048 class of that step, the last one a command
+            // each sub-dialog's OK runs a command of the object sta_net_DMModel gives it as DataContext: each name of the
+            // path is a property of the sta_net_DMViewModel class of that step, the last one a command
             var subDialogs = new[]
             {
                 new { File = "GLMWithinEffectDailog.cs", Classes = new[] { "Nodes/GLM/GLMCustomDesign.cs", "Nodes/GLM/GLMSpecifications.cs" } },
@@ -46,11 +46,11 @@ namespace DataMinerView.Tests
                 Assert.Equal(dialog.Classes.Length, path.Length);
                 for (int i = 0; i < path.Length; i++)
                     Assert.Matches(@"public [\w.]*" + (i == path.Length - 1 ? "RelayCommand" : "") + @" " + path[i] + @"\b",
-                        File.ReadAllText(Path.Combine(Root, "048_AlreRenDataMinerNodesViewModel", "src", dialog.Classes[i])));
+                        File.ReadAllText(Path.Combine(Root, "sta_net_DMViewModel", "src", dialog.Classes[i])));
             }
 
             // the GNIP view model's OK calls a window method by name: the GNIP window has it
-            string called = Regex.Match(File.ReadAllText(Path.Combine(Root, "048_AlreRenDataMinerNodesViewModel", "src", "Nodes", "DataManagement", "GNIPImportData.cs")),
+            string called = Regex.Match(File.ReadAllText(Path.Combine(Root, "sta_net_DMViewModel", "src", "Nodes", "DataManagement", "GNIPImportData.cs")),
                 @"InvokeMember\(""(\w+)""").Groups[1].Value;
             Assert.Matches(@"public void " + called + @"\(\)", View(Path.Combine("Nodes", "DataManagement", "GNIPImportData.cs")));
         }

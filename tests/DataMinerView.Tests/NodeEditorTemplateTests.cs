@@ -9,7 +9,7 @@ using Xunit;
 namespace DataMinerView.Tests
 {
     /// <summary>
-    /// The node editor's default look (004 Themes/Generic.xaml, which WPF cannot load here): the
+    /// The node editor's default look (sta_net_DMView Themes/Generic.xaml, which WPF cannot load here): the
     /// template holds every part EditDataMinerNode.OnApplyTemplate looks up, and each setter binds
     /// the editor to a member the node view models (ViewModelMainBase) have, so OK, Case, Weight,
     /// By Group (each with the editor as its parameter) and the options menu reach the node's commands.
@@ -19,7 +19,7 @@ namespace DataMinerView.Tests
         static readonly XNamespace Wpf = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
         static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
         static readonly string Generic = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "004_AlreRenDataMinerNodesView", "Themes", "Generic.xaml"));
+            "..", "..", "..", "..", "sta_net_DMView", "Themes", "Generic.xaml"));
 
         [Fact]
         public void EditorTemplateHoldsItsPartsAndBindsTheNodeCommands()

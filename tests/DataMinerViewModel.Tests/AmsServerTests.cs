@@ -10,7 +10,7 @@ using Xunit;
 namespace DataMinerViewModel.Tests
 {
     /// <summary>
-    /// The view models' AMS client (AMSServer, 048) against the AMS stand-in on 127.0.0.1: login, projects,
+    /// The view models' AMS client (AMSServer, sta_net_DMViewModel) against the AMS stand-in on 127.0.0.1: login, projects,
     /// artifacts, deploy, logout. Only AMSServer's own types are touched, no WPF.
     /// </summary>
     public class AmsServerTests : IDisposable
@@ -81,7 +81,7 @@ namespace DataMinerViewModel.Tests
             Assert.Equal("true", status[0]);
         }
 
-        // The Publish Models node's job (034 PublishModelsToAMS) in its order of calls: login, the project made when
+        // The Publish Models node's job (sta_net_DMModel PublishModelsToAMS) in its order of calls: login, the project made when
         // missing, each model added (or updated) in a checkout, committed, approved and deployed, logout; read back.
         [Fact]
         public void Publishing_a_model_twice_keeps_both_revisions_and_reads_them_back()

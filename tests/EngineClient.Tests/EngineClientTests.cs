@@ -21,9 +21,9 @@ namespace EngineClient.Tests
             Directory.Delete(dir, true);
         }
 
-        // stat.exe from 002, in its own output folder of the same configuration as this test.
+        // stat.exe, in its own output folder of the same configuration as this test.
         static readonly string StatExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../002_Statistica/bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name, "stat.exe"));
+            "../../../../stat/bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name, "stat.exe"));
 
         static StatisticaEngine Start()
         {

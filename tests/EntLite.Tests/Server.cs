@@ -27,7 +27,7 @@ namespace EntLite.Tests
         public Server()
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "001_EntLite"))) root = Path.GetDirectoryName(root);
+            while (!Directory.Exists(Path.Combine(root, "EntLite"))) root = Path.GetDirectoryName(root);
             Sql("DROP SCHEMA public CASCADE; CREATE SCHEMA public;");
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -35,7 +35,7 @@ namespace EntLite.Tests
             listener.Stop();
             Url = "http://127.0.0.1:" + port + "/api/";
             host = Process.Start(new ProcessStartInfo("mono",
-                "\"" + Path.Combine(root, "stubs", "AspNetHost", "bin", "AspNetHost.exe") + "\" --root \"" + Path.Combine(root, "001_EntLite") + "\" --port " + port)
+                "\"" + Path.Combine(root, "stubs", "AspNetHost", "bin", "AspNetHost.exe") + "\" --root \"" + Path.Combine(root, "EntLite") + "\" --port " + port)
             { UseShellExecute = false });
             // The first authenticated request makes the service create its schema; unknown users are refused.
             HttpResponseMessage first = null;

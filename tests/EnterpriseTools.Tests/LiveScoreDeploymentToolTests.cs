@@ -1,4 +1,4 @@
-// The jobs of the Live Score deployment tool (038) on the enterprise stand-in, in the process: Form1
+// The jobs of the Live Score deployment tool (LiveScoreDeploymentTool) on the enterprise stand-in, in the process: Form1
 // logs on through the stand-in's logon dialog (pressed by itself), the tree is browsed, the model's
 // PMML is written and its WSDL generated; the files are read back. Notepad is the stand-in of
 // stubs/notepad, found on the PATH. Needs an X display (xvfb-run).

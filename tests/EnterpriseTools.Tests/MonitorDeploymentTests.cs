@@ -1,4 +1,4 @@
-// The jobs of the monitor deployment wizard (026) on the enterprise stand-in: each test copies the
+// The jobs of the monitor deployment wizard (Monitor) on the enterprise stand-in: each test copies the
 // seeded database into a directory of its own and runs the host example (examples/MonitorDeployment),
 // which shows the wizard for a model and walks it; then it reads the monitor from the database file.
 // Needs an X display (xvfb-run).

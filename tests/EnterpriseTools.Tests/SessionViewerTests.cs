@@ -1,4 +1,4 @@
-// The session viewer (017) on the enterprise stand-in. Its window is WPF and cannot be shown here, so
+// The session viewer (SessionViewer) on the enterprise stand-in. Its window is WPF and cannot be shown here, so
 // each job goes through the classes the window uses: the command line it logs on with (LogonOptions,
 // parsed with the program path in front, as GetLogonopOptions parses it) and the session list it binds
 // on each refresh (SessionData over a newly connected ObjectManager's Sessions).

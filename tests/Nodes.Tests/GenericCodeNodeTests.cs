@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Nodes.Tests
 {
-    // 032: GCNData itself starts from ExportNodeDialog (a WPF window), and the parameters tab's
+    // GenericCodeNode: GCNData itself starts from ExportNodeDialog (a WPF window), and the parameters tab's
     // AmorphicObject XML reaches a WPF-typed field: both are followed. The code and options tabs, which
     // GCNData writes and reads one by one with XmlSerializer, run; so does the node's script, through
     // the example host (examples/GenericCodeNode) and the engines in ScriptEngines.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Nodes.Tests
 {
-    // 034's stacking and unstacking nodes (their dialogs are WPF, followed) run through their own
+    // sta_net_DMModel's stacking and unstacking nodes (their dialogs are WPF, followed) run through their own
     // Execute on the host stand-in's spreadsheets, in a stand-in workspace: unstacking is the reverse
     // of stacking.
     public class UnstackingTests

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Nodes.Tests
 {
-    // 014: the workspace publisher's own classes (WorkspacePubBaseWPF, the mask builder in
+    // WorkspacePub: the workspace publisher's own classes (WorkspacePubBaseWPF, the mask builder in
     // WorkspaceSupport) and the AmorphicObject XML name WPF types, which Mono lacks; they are followed
     // through the code. What runs: the rule that decides what goes back into the workspace, only the
     // fields the simplified UI changed.

@@ -90,7 +90,7 @@ namespace Scripting.Tests
             Assert.Contains(error, output);
         }
 
-        // PythonEngine (028): the .py script runs on this machine's python3, named by PythonEngine.XML
+        // PythonEngine: the .py script runs on this machine's python3, named by PythonEngine.XML
         [Fact]
         public void PythonScriptRunsOnPython3AndItsOutputIsAReport()
         {
@@ -114,7 +114,7 @@ namespace Scripting.Tests
             Assert.Contains("  Script3, in <module>", output);
         }
 
-        // WinWrapEngine (043) on the WinWrap Basic stand-in
+        // WinWrapEngine on the WinWrap Basic stand-in
         [Fact]
         public void SvbScriptRunsWithItsUsesModuleAndAddsAReport()
         {
@@ -146,7 +146,7 @@ namespace Scripting.Tests
             Assert.Matches("--- Error ---" + Environment.NewLine + "Exception: Error in .*: no model for Region", output);
         }
 
-        // SparkEngine (003) on the Livy stand-in
+        // SparkEngine on the Livy stand-in
         const string Sales = "staOut = Seq((1, \"north\", 12.5), (2, \"south\", 7.25)).toDF(\"id\", \"region\", \"sales\")\nprintln(\"rows: \" + staOut.count)\n";
 
         [Fact]

@@ -11,8 +11,8 @@ namespace Stat.Tests
     public partial class StatTests : IDisposable
     {
         static readonly string Repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-        static readonly string Exe = Path.Combine(Repo, "002_Statistica", "bin", "Debug", "stat.exe");
-        static readonly string Samples = Path.Combine(Repo, "002_Statistica", "samples");
+        static readonly string Exe = Path.Combine(Repo, "stat", "bin", "Debug", "stat.exe");
+        static readonly string Samples = Path.Combine(Repo, "stat", "samples");
         readonly string dir = Path.Combine(Path.GetTempPath(), "stat-tests-" + Guid.NewGuid().ToString("N"));
 
         public StatTests()

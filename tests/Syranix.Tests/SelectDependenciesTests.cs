@@ -1,4 +1,4 @@
-// SYRANIX's Select Dependencies (009 frmMain.cmdSelectDependencies_Click) reaching a task set of the seeded
+// SYRANIX's Select Dependencies (SYRANIX frmMain.cmdSelectDependencies_Click) reaching a task set of the seeded
 // source database, through the dashboard that shows it: its window's handlers driven in this process, as in
 // SyranixTests' window test.
 using System;

@@ -1,4 +1,4 @@
-// The jobs of SYRANIX (009) against the enterprise stand-in: each test copies the seeded databases
+// The jobs of SYRANIX against the enterprise stand-in: each test copies the seeded databases
 // (data/plant_a: the source, data/plant_b: an empty destination) into a directory of its own, runs
 // the program there and reads the destination file. Needs an X display (xvfb-run): the copy builds
 // its report form even on the command line.

@@ -1,4 +1,4 @@
-// SYRANIX (009) copies an SVB monitor that holds a data miner workspace (in the form the host stand-in
+// SYRANIX copies an SVB monitor that holds a data miner workspace (in the form the host stand-in
 // saves): the rule set its Rules.DMI node imports comes along as a dependent, and the copy's import path
 // loses the source root. Runs under xvfb-run, as SyranixTests.
 using System.IO;

@@ -8,7 +8,7 @@ namespace AlreRen.STATISTICA.NET.Include.Command
     /// <summary>
     /// XML (de)serialization of view models (node settings, copies, defaults), as UTF-8 text
     /// without a byte order mark; the same scheme as the reporting table's own Serialization
-    /// (019, AlreRen.CALTELIX.Solution.ReportingTable.ViewModel).
+    /// (sta_net_rpt_vm, AlreRen.CALTELIX.Solution.ReportingTable.ViewModel).
     /// </summary>
     public static class Serialization
     {

@@ -16,7 +16,7 @@ namespace WorkspacePub
         /// mask from maskObj, else a new one (CreateMaskObjectWPFField). Parameters: the visible
         /// fields' values go under their structure tag into parentTuple.Item1 and their write-back
         /// paths into parentTuple.Item2, as the metadata builder does; the returned tuple stays
-        /// empty. Called from WorkspaceSupport.6.
+        /// empty. Called from WorkspaceSupport.WpfNodeStructure.
         /// </summary>
         private static Tuple<AmorphicObject, AmorphicObject> CreateUIStructureForObjectWithOutMetaData(
             Tuple<AmorphicObject, AmorphicObject> parentTuple, object srcObj, Stack<string> wbInfo, Stack<string> stInfo,

@@ -1,5 +1,5 @@
 // Members of CMarginalAnalysisModel that its logistic and Cox marginal runs (DoLogisticMarginalAnalysis
-// in .2, DoCoxMarginalAnalysis in .3) call. Result
+// in .LogisticCox, DoCoxMarginalAnalysis in .CoxLinear) call. Result
 // rows are read the way the other pieces read parameter tables: the row whose case name is the term,
 // columns 1 estimate, 2 standard error, 3 Wald statistic, 4 p-value.
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models

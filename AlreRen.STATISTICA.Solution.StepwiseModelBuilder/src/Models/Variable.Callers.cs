@@ -1,4 +1,4 @@
-// Members of the variable entities that the marginal runs (CMarginalAnalysisModel.2/.3) read.
+// Members of the variable entities that the marginal runs (CMarginalAnalysisModel.LogisticCox/.CoxLinear) read.
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {
     public partial class CVariable

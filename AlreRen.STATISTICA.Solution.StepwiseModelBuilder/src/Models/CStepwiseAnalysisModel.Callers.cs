@@ -1,4 +1,4 @@
-// Members of CStepwiseAnalysisModel that the logistic marginal run (CMarginalAnalysisModel.2,
+// Members of CStepwiseAnalysisModel that the logistic marginal run (CMarginalAnalysisModel.LogisticCox,
 // DoLogisticMarginalAnalysis) uses. They keep the
 // model-building report of the run: the marginal results processed after each run, written to the
 // report, and the report saved to (mode 2) or read back from (mode 3) the temporary folder.

@@ -1,5 +1,5 @@
-// Helpers of VarFunc that the marginal and k-fold runs call (CMarginalAnalysisModel.2,
-// CStepwiseAnalysisModel.10/.12).
+// Helpers of VarFunc that the marginal and k-fold runs call (CMarginalAnalysisModel.LogisticCox,
+// CStepwiseAnalysisModel.KfoldLogisticCox/.KfoldEstimate).
 namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 {
     using System;

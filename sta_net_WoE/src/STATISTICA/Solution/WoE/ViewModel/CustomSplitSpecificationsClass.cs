@@ -1,5 +1,5 @@
 // CustomSplitSpecifications, the view model of the custom split dialog of a continuous predictor (View.CustomSplit). Its members are the ones the model's custom split
-// handlers (WoEModel.5.cs, woemodel.6.cs) use. The dialog's buttons raise the event_* events, which the
+// handlers (WoEModel.CustomGroupUpdate.cs, WoEModel.CustomSplitEditing.cs) use. The dialog's buttons raise the event_* events, which the
 // model handles (CustomizeGroups hooks them up). The intervals are kept as a host spreadsheet with one
 // case per interval, minimum in variable 5 and maximum in variable 6 (the layout the handlers write and
 // the tree analysis takes in WOEUpdateCustomGroup); the history keeps ObjectStore snapshots.

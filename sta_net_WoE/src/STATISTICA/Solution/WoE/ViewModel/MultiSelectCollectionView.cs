@@ -1,5 +1,5 @@
 // A collection view (Specifications.SubsetPredictorsCollection, the custom split's interval list in
-// woemodel.6.cs and WoEModel.5.cs) whose selected items are kept in
+// WoEModel.CustomSplitEditing.cs and WoEModel.CustomGroupUpdate.cs) whose selected items are kept in
 // SelectedItems and shared by every Selector registered through MultiSelect.IsEnabled.
 using System.Collections;
 using System.Collections.Generic;

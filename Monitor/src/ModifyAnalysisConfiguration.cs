@@ -30,11 +30,11 @@ namespace Monitor
         private Button button_OK;
         /// <summary>
         /// Working copy of the phase order, created from m_ListOfPhases on the first move or
-        /// rename. It holds the same MSPCPhase objects, not copies. A rename through l1 therefore
+        /// rename. It holds the same MSPCPhase objects, not copies. A rename through m_EditedPhaseOrder therefore
         /// shows up in m_ListOfPhases at once. A new order reaches m_ListOfPhases only when the
         /// user answers Yes in CommitOrIgnorePhaseSequenceChange.
         /// </summary>
-        private ArrayList l1;
+        private ArrayList m_EditedPhaseOrder;
 
         /// <summary>
         /// Copies of each phase's name and Phase taken at construction, so later edits to the list
@@ -70,8 +70,8 @@ namespace Monitor
        
         /// <summary>
         /// flag 1 is add, 2 is delete, any other value is OK or rename; it only selects the message
-        /// parts. Returns No without asking when the order is unchanged. Yes copies l1 into
-        /// m_ListOfPhases. No rebuilds the list box and l1 from m_ListOfPhases, discarding the new
+        /// parts. Returns No without asking when the order is unchanged. Yes copies m_EditedPhaseOrder into
+        /// m_ListOfPhases. No rebuilds the list box and m_EditedPhaseOrder from m_ListOfPhases, discarding the new
         /// order.
         /// </summary>
         public DialogResult CommitOrIgnorePhaseSequenceChange(int AddOrDeleteflag)
@@ -103,19 +103,19 @@ namespace Monitor
                 {
 
                     m_MultiPhase.m_ListOfPhases.Clear();
-                    for (int i = 0; i < l1.Count; i++)
+                    for (int i = 0; i < m_EditedPhaseOrder.Count; i++)
                     {
-                        m_MultiPhase.m_ListOfPhases.Add(l1[i]);
+                        m_MultiPhase.m_ListOfPhases.Add(m_EditedPhaseOrder[i]);
                     }
                 }
                 else
                 {
                     listBox_Phases.Items.Clear();
-                    l1.Clear();
+                    m_EditedPhaseOrder.Clear();
                     for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                     {
                         listBox_Phases.Items.Add(((MSPCPhase)m_MultiPhase.m_ListOfPhases[i]).PhaseName);
-                        l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                        m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                     }
                     listBox_Phases.SetSelected(m_MultiPhase.m_ListOfPhases.Count - 1, true);                    
                 }
@@ -127,18 +127,18 @@ namespace Monitor
         }
 
         /// <summary>
-        /// Compares position by position over m_ListOfPhases.Count. A null l1 means no edit has
+        /// Compares position by position over m_ListOfPhases.Count. A null m_EditedPhaseOrder means no edit has
         /// been made yet and gives false. Since both lists share objects, a rename at an unchanged
         /// position does not count as a change.
         /// </summary>
         public bool CheckPhaseSequenceChange()
         {
             bool changeMade = false;
-            if (l1 != null)
+            if (m_EditedPhaseOrder != null)
             {
                 for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                 {
-                    if (((MSPCPhase)l1[i]).Phase.CompareTo(((MSPCPhase)m_MultiPhase.m_ListOfPhases[i]).Phase) != 0 || ((MSPCPhase)l1[i]).PhaseName.CompareTo(((MSPCPhase)m_MultiPhase.m_ListOfPhases[i]).PhaseName) != 0)
+                    if (((MSPCPhase)m_EditedPhaseOrder[i]).Phase.CompareTo(((MSPCPhase)m_MultiPhase.m_ListOfPhases[i]).Phase) != 0 || ((MSPCPhase)m_EditedPhaseOrder[i]).PhaseName.CompareTo(((MSPCPhase)m_MultiPhase.m_ListOfPhases[i]).PhaseName) != 0)
                     {
                         changeMade = true;
                         break;
@@ -183,7 +183,7 @@ namespace Monitor
         }
 
         /// <summary>
-        /// After either answer the add goes ahead: after No, l1 has been reset to match, so the
+        /// After either answer the add goes ahead: after No, m_EditedPhaseOrder has been reset to match, so the
         /// second check is false.
         /// </summary>
         private void button_AddPhase_Click(object sender, EventArgs e)
@@ -203,12 +203,12 @@ namespace Monitor
                     listBox_Phases.Items.Insert(currindex + 1, s);
                     listBox_Phases.SetSelected(currindex + 1, true);
                     // Resynced so the insertion is not later seen as a reordering.
-                    if (l1 != null)
+                    if (m_EditedPhaseOrder != null)
                     {
-                        l1.Clear();
+                        m_EditedPhaseOrder.Clear();
                         for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                         {
-                            l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                            m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                         }
                     }
 
@@ -266,12 +266,12 @@ namespace Monitor
                     {
                         listBox_Phases.SetSelected(tbset, true);
                     }
-                    if (l1 != null)
+                    if (m_EditedPhaseOrder != null)
                     {
-                        l1.Clear();
+                        m_EditedPhaseOrder.Clear();
                         for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                         {
-                            l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                            m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                         }
                     }
                 }
@@ -287,7 +287,7 @@ namespace Monitor
         }
 
         /// <summary>
-        /// Moves within l1 only, and the top item wraps to the bottom. Example [A,B,C] with B
+        /// Moves within m_EditedPhaseOrder only, and the top item wraps to the bottom. Example [A,B,C] with B
         /// selected: Insert gives [B,A,B,C] and RemoveAt(2) gives [B,A,C]. With A selected the
         /// result is [B,C,A] and index 2 is selected.
         /// </summary>
@@ -297,34 +297,34 @@ namespace Monitor
             int newindex = 0;
             if (itouse >= 0 && itouse < m_MultiPhase.m_ListOfPhases.Count)
             {
-                if (l1 == null)
+                if (m_EditedPhaseOrder == null)
                 {                    
-                    l1=new ArrayList();
+                    m_EditedPhaseOrder=new ArrayList();
                     for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                     {
-                        l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                        m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                     }
                 }
 
                 if (itouse - 1 >= 0)
                 {
                     newindex = itouse-1;
-                    l1.Insert(itouse - 1, l1[itouse]);
-                    l1.RemoveAt(itouse + 1);
+                    m_EditedPhaseOrder.Insert(itouse - 1, m_EditedPhaseOrder[itouse]);
+                    m_EditedPhaseOrder.RemoveAt(itouse + 1);
                    
                 }
                 else
                 {
-                    newindex = l1.Count-1;
-                    l1.Insert(l1.Count, l1[0]);
-                    l1.RemoveAt(0);
+                    newindex = m_EditedPhaseOrder.Count-1;
+                    m_EditedPhaseOrder.Insert(m_EditedPhaseOrder.Count, m_EditedPhaseOrder[0]);
+                    m_EditedPhaseOrder.RemoveAt(0);
                 }
                 
-                // The list box shows l1's order, not m_ListOfPhases'.
+                // The list box shows m_EditedPhaseOrder's order, not m_ListOfPhases'.
                 listBox_Phases.Items.Clear();
-                for (int i = 0; i < l1.Count; i++)
+                for (int i = 0; i < m_EditedPhaseOrder.Count; i++)
                 {
-                    listBox_Phases.Items.Add(((MSPCPhase)l1[i]).PhaseName);
+                    listBox_Phases.Items.Add(((MSPCPhase)m_EditedPhaseOrder[i]).PhaseName);
                     
                 }
                 listBox_Phases.SetSelected(newindex, true);
@@ -348,33 +348,33 @@ namespace Monitor
             int newindex = 0;
             if (itouse >= 0 && itouse < m_MultiPhase.m_ListOfPhases.Count)
             {
-                if (l1 == null)
+                if (m_EditedPhaseOrder == null)
                 {
-                    l1 = new ArrayList();
+                    m_EditedPhaseOrder = new ArrayList();
                     for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                     {
-                        l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                        m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                     }
                 }
 
-                if (itouse + 2 <= l1.Count)
+                if (itouse + 2 <= m_EditedPhaseOrder.Count)
                 {
                     newindex = itouse + 1;
-                    l1.Insert(itouse + 2, l1[itouse]);
-                    l1.RemoveAt(itouse);
+                    m_EditedPhaseOrder.Insert(itouse + 2, m_EditedPhaseOrder[itouse]);
+                    m_EditedPhaseOrder.RemoveAt(itouse);
                    
                 }
                 else
                 {
                     newindex = 0;
-                    l1.Insert(0, l1[l1.Count - 1]);
-                    l1.RemoveAt(l1.Count-1);
+                    m_EditedPhaseOrder.Insert(0, m_EditedPhaseOrder[m_EditedPhaseOrder.Count - 1]);
+                    m_EditedPhaseOrder.RemoveAt(m_EditedPhaseOrder.Count-1);
                 }
                 
                 listBox_Phases.Items.Clear();
-                for (int i = 0; i < l1.Count; i++)
+                for (int i = 0; i < m_EditedPhaseOrder.Count; i++)
                 {
-                    listBox_Phases.Items.Add(((MSPCPhase)l1[i]).PhaseName);
+                    listBox_Phases.Items.Add(((MSPCPhase)m_EditedPhaseOrder[i]).PhaseName);
                 }
                 listBox_Phases.SetSelected(newindex, true);
                 
@@ -399,23 +399,23 @@ namespace Monitor
                 string newphasename = PhaseName((sender as ListBox).Items[index].ToString());
                 if (newphasename != null)
                 {
-                    if (l1 == null)
+                    if (m_EditedPhaseOrder == null)
                     {
-                        l1 = new ArrayList();
+                        m_EditedPhaseOrder = new ArrayList();
                         for (int i = 0; i < m_MultiPhase.m_ListOfPhases.Count; i++)
                         {
-                            l1.Add(m_MultiPhase.m_ListOfPhases[i]);
+                            m_EditedPhaseOrder.Add(m_MultiPhase.m_ListOfPhases[i]);
                         }
                     }
 
-                    if (l1 != null && index >= 0 && index <= (l1.Count-1))
+                    if (m_EditedPhaseOrder != null && index >= 0 && index <= (m_EditedPhaseOrder.Count-1))
                     {
-                        ((MSPCPhase)l1[index]).PhaseName = newphasename;
+                        ((MSPCPhase)m_EditedPhaseOrder[index]).PhaseName = newphasename;
                         CommitOrIgnorePhaseSequenceChange(-1);
                         listBox_Phases.Items.Clear();
-                        for (int i = 0; i < l1.Count; i++)
+                        for (int i = 0; i < m_EditedPhaseOrder.Count; i++)
                         {
-                            listBox_Phases.Items.Add(((MSPCPhase)l1[i]).PhaseName);
+                            listBox_Phases.Items.Add(((MSPCPhase)m_EditedPhaseOrder[i]).PhaseName);
                         }
                         listBox_Phases.SetSelected(index, true);
                         

@@ -220,13 +220,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             object oHistogramCen = null;
             object oBoxPlot = null;
             object oBoxPlotCen = null;
-            SerializedGraph g1 = null;
-            SerializedGraph g2 = null;
-            SerializedGraph g3 = null;
-            SerializedGraph g4 = null;
-            SerializedGraph g5 = null;
-            SerializedGraph g6 = null;
-            SerializedGraph g7 = null;
+            SerializedGraph sgRocCurve = null;
+            SerializedGraph sgResidualOrMeanPlot = null;
+            SerializedGraph sgResidualOrMeanPlotCen = null;
+            SerializedGraph sgHistogram = null;
+            SerializedGraph sgHistogramCen = null;
+            SerializedGraph sgBoxPlot = null;
+            SerializedGraph sgBoxPlotCen = null;
             object sgCloned = null;
             object roc = null;
             int iPassaFora = 0;
@@ -282,7 +282,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
                 if (roc != null)
                 {
-                    g1 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                    sgRocCurve = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                 (SolteNor.Graph)roc,
                                 m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                 }
@@ -295,7 +295,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         /* Histogram of partial residuals */
                         foreach (object gh in oHistogram as StaDocuments)
                         {
-                            g4 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                            sgHistogram = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                         (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                             break;
                         }
@@ -307,7 +307,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         /* Histogram of centered partial residuals */
                         foreach (object gh in oHistogramCen as StaDocuments)
                         {
-                            g5 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                            sgHistogramCen = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                         (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                             break;
                         }
@@ -321,7 +321,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         {
                             foreach (object gh in oBoxPlot as StaDocuments)
                             {
-                                g6 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                                sgBoxPlot = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                             (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                                 break;
                             }
@@ -332,7 +332,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             /* Boxplot of centered partial residuals */
                             foreach (object gh in oBoxPlotCen as StaDocuments)
                             {
-                                g7 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                                sgBoxPlotCen = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                             (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                                 break;
                             }
@@ -404,7 +404,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     {
                         foreach (object gh in oScatter as StaDocuments)
                         {
-                            g2 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                            sgResidualOrMeanPlot = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                         (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                             break;
                         }
@@ -416,7 +416,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     {
                         foreach (object gh in oScatterCen as StaDocuments)
                         {
-                            g3 = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
+                            sgResidualOrMeanPlotCen = SERIALIZE.STATISTICAObjectToSerializedObjects.GetGraph(
                                         (SolteNor.Graph)gh, m_ZoomGraphWidth, m_ZoomGraphHeight, false);
                             break;
                         }
@@ -437,13 +437,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 cMar.m_sdBoxPlot = oBoxPlot;
 
                 // Serializable graph objects
-                cMar.m_sgRocCurve = g1;
-                cMar.m_sgResidualorMeanPlot = g2;
-                cMar.m_sgResidualorMeanPlotCen = g3;
-                cMar.m_sgHistogram = g4;
-                cMar.m_sgHistogramCen = g5;
-                cMar.m_sgBoxPlot = g6;
-                cMar.m_sgBoxPlotCen = g7;
+                cMar.m_sgRocCurve = sgRocCurve;
+                cMar.m_sgResidualorMeanPlot = sgResidualOrMeanPlot;
+                cMar.m_sgResidualorMeanPlotCen = sgResidualOrMeanPlotCen;
+                cMar.m_sgHistogram = sgHistogram;
+                cMar.m_sgHistogramCen = sgHistogramCen;
+                cMar.m_sgBoxPlot = sgBoxPlot;
+                cMar.m_sgBoxPlotCen = sgBoxPlotCen;
 
                 // Model summary statistics
                 cMar.m_sBasicStatsVars = sChi2Std;
@@ -523,12 +523,12 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             oBoxPlotCen = null;
             sgCloned = null;
             roc = null;
-            g2 = null;
-            g3 = null;
-            g4 = null;
-            g5 = null;
-            g6 = null;
-            g7 = null;
+            sgResidualOrMeanPlot = null;
+            sgResidualOrMeanPlotCen = null;
+            sgHistogram = null;
+            sgHistogramCen = null;
+            sgBoxPlot = null;
+            sgBoxPlotCen = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }

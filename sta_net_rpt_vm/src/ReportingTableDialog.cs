@@ -962,8 +962,8 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
             {
                 mc.AddLine("' Fomats");
                 mc.AddLine("With Application.Formats");
-                MacroBuilder f1 = mc.Indent();
-                MacroBuilder f2 = f1.Indent();
+                MacroBuilder formatsBlock = mc.Indent();
+                MacroBuilder formatBody = formatsBlock.Indent();
                 foreach (global::STATISTICA.Format f in fcv.AllFormats)
                 {
                     int iborderflags;
@@ -975,29 +975,29 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
 
                     // The display name serves as both the Basic variable name and the format name
                     // in NewFormat.
-                    f1.AddLine("Dim {0} as Format", f.DisplayName());
-                    f1.AddLine("Set {0} = .NewFormat(\"{0}\")", f.DisplayName());
-                    f1.AddLine("With {0}", f.DisplayName());
+                    formatsBlock.AddLine("Dim {0} as Format", f.DisplayName());
+                    formatsBlock.AddLine("Set {0} = .NewFormat(\"{0}\")", f.DisplayName());
+                    formatsBlock.AddLine("With {0}", f.DisplayName());
 
-                    if (f.IsNumberFormatIncluded) f2.AddLine(".NumberFormat = {0}", f2.fmtstring(f.NumberFormat));
-                    if (f.IsHorizontalAlignmentIncluded) f2.AddLine(".HorizontalAlignment = {0}", f.HorizontalAlignment);
-                    if (f.IsVerticalAlignmentIncluded) f2.AddLine(".VerticalAlignment = {0}", f.VerticalAlignment);
-                    if (f.IsOrientationIncluded) f2.AddLine(".Orientation = {0}", f.Orientation);
-                    if (f.IsEffect3DIncluded) f2.AddLine(".Effect3D = {0}", f.Effect3D);
-                    if (f.IsWrapTextIncluded) f2.AddLine(".WrapText = {0}", f.WrapText);
-                    if (f.IsMergeCellsIncluded) f2.AddLine(".MergeCells = {0}", f.MergeCells);
+                    if (f.IsNumberFormatIncluded) formatBody.AddLine(".NumberFormat = {0}", formatBody.fmtstring(f.NumberFormat));
+                    if (f.IsHorizontalAlignmentIncluded) formatBody.AddLine(".HorizontalAlignment = {0}", f.HorizontalAlignment);
+                    if (f.IsVerticalAlignmentIncluded) formatBody.AddLine(".VerticalAlignment = {0}", f.VerticalAlignment);
+                    if (f.IsOrientationIncluded) formatBody.AddLine(".Orientation = {0}", f.Orientation);
+                    if (f.IsEffect3DIncluded) formatBody.AddLine(".Effect3D = {0}", f.Effect3D);
+                    if (f.IsWrapTextIncluded) formatBody.AddLine(".WrapText = {0}", f.WrapText);
+                    if (f.IsMergeCellsIncluded) formatBody.AddLine(".MergeCells = {0}", f.MergeCells);
                     if (f.IsFontIncluded)
                     {
-                        if ((lfontflags & 0x20000000) != 0) f2.AddLine(".Font.Name = {0}", f2.fmtstring(f.Font.Name));
-                        if ((lfontflags & 0x80000000) != 0) f2.AddLine(".Font.Size = {0}", f.Font.Size);
-                        if ((lfontflags & 1) != 0) f2.AddLine(".Font.Bold = {0}", f.Font.Bold);
-                        if ((lfontflags & 2) != 0) f2.AddLine(".Font.Italic = {0}", f.Font.Italic);
-                        if ((lfontflags & 8) != 0) f2.AddLine(".Font.StrikeThrough = {0}", f.Font.StrikeThrough);
-                        if ((lfontflags & 4) != 0) f2.AddLine(".Font.Underline = {0}", f.Font.Underline);
-                        if ((lfontflags & 0x40000000) != 0) f2.AddLine(".Font.Color = {0}", f2.fmtcolor(f.Font.Color));
-                        if ((lfontflags & 0x4000000) != 0) f2.AddLine(".Font.Background = {0}", f2.fmtcolor(f.Font.Background));
+                        if ((lfontflags & 0x20000000) != 0) formatBody.AddLine(".Font.Name = {0}", formatBody.fmtstring(f.Font.Name));
+                        if ((lfontflags & 0x80000000) != 0) formatBody.AddLine(".Font.Size = {0}", f.Font.Size);
+                        if ((lfontflags & 1) != 0) formatBody.AddLine(".Font.Bold = {0}", f.Font.Bold);
+                        if ((lfontflags & 2) != 0) formatBody.AddLine(".Font.Italic = {0}", f.Font.Italic);
+                        if ((lfontflags & 8) != 0) formatBody.AddLine(".Font.StrikeThrough = {0}", f.Font.StrikeThrough);
+                        if ((lfontflags & 4) != 0) formatBody.AddLine(".Font.Underline = {0}", f.Font.Underline);
+                        if ((lfontflags & 0x40000000) != 0) formatBody.AddLine(".Font.Color = {0}", formatBody.fmtcolor(f.Font.Color));
+                        if ((lfontflags & 0x4000000) != 0) formatBody.AddLine(".Font.Background = {0}", formatBody.fmtcolor(f.Font.Background));
                     }
-                    if (f.IsBlendIncluded) f2.AddLine(".Blend = {0}", f.Blend);
+                    if (f.IsBlendIncluded) formatBody.AddLine(".Blend = {0}", f.Blend);
 
                     if (f.IsBorderIncluded)
                     {
@@ -1005,26 +1005,26 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.ViewModel
                         // Each border part has its own pair of flag bits, one for line pattern and
                         // one for color. The order in which parts are written follows the code as
                         // shown.
-                        if ((iborderflags & 0x00100) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x00200) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x00100) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x00200) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                         bt = BorderPart.Diagonal1Border;
-                        if ((iborderflags & 0x01000) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x02000) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x01000) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x02000) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                         bt = BorderPart.TopBorder;
-                        if ((iborderflags & 0x00001) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x00002) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x00001) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x00002) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                         bt = BorderPart.BottomBorder;
-                        if ((iborderflags & 0x00004) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x00008) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x00004) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x00008) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                         bt = BorderPart.RightBorder;
-                        if ((iborderflags & 0x00010) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x00020) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x00010) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x00020) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                         bt = BorderPart.Diagonal2Border;
-                        if ((iborderflags & 0x00040) != 0) f2.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
-                        if ((iborderflags & 0x00080) != 0) f2.AddLine(".Border({0}).Color = {1}", bt, f2.fmtcolor(f.get_Border(bt).Color));
+                        if ((iborderflags & 0x00040) != 0) formatBody.AddLine(".Border({0}).LinePattern = {1}", bt, f.get_Border(bt).LinePattern);
+                        if ((iborderflags & 0x00080) != 0) formatBody.AddLine(".Border({0}).Color = {1}", bt, formatBody.fmtcolor(f.get_Border(bt).Color));
                     }
 
-                    f1.AddLine("End With");
+                    formatsBlock.AddLine("End With");
                 }
                 mc.AddLine("End With");
             }

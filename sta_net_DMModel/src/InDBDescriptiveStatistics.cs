@@ -197,12 +197,12 @@ namespace AlreRen.DataMinerNodes.Model
         }
 
         /// <summary>
-        /// Copies the one-pass results in i1 and the two-pass skewness/kurtosis results in i2 into
-        /// o, one row per selected variable. i1 and i2 each hold a single row in which every
+        /// Copies the one-pass results in pOnePassResults and the two-pass skewness/kurtosis results in pTwoPassResults into
+        /// pRowWiseOutput, one row per selected variable. pOnePassResults and pTwoPassResults each hold a single row in which every
         /// variable's statistics are laid out one after another, so the read cursors iCount and
         /// iCount2 keep advancing across output rows and are never reset.
         /// </summary>
-        public void BreakDownSpreadsheetResultsIntoRows(Spreadsheet i1, Spreadsheet i2, Spreadsheet o)
+        public void BreakDownSpreadsheetResultsIntoRows(Spreadsheet pOnePassResults, Spreadsheet pTwoPassResults, Spreadsheet pRowWiseOutput)
         {
             //have this sorted the same way the output SS was filled in
             string[] vars = this.VariablesStringToArray(Parameters.Specifications.FirstVariableString);
@@ -212,43 +212,43 @@ namespace AlreRen.DataMinerNodes.Model
             int iCount = 1;
             int iCount2 = 1;
             // The output cases must be in the same order as the variables in FirstVariableString,
-            // because the flat i1/i2 rows are consumed strictly in sequence. With 2 variables and
-            // 3 one-pass stats, row 1 reads i1 columns 1 to 3 and row 2 reads columns 4 to 6.
-            for (iVarID = 0; iVarID < o.NumberOfCases; iVarID++)
+            // because the flat pOnePassResults/pTwoPassResults rows are consumed strictly in sequence. With 2 variables and
+            // 3 one-pass stats, row 1 reads pOnePassResults columns 1 to 3 and row 2 reads columns 4 to 6.
+            for (iVarID = 0; iVarID < pRowWiseOutput.NumberOfCases; iVarID++)
             {
                 // iVar is declared outside the loop because after the inner loop it holds the
-                // count of one-pass stats. The i2 columns are then placed directly after those
+                // count of one-pass stats. The pTwoPassResults columns are then placed directly after those
                 // columns.
                 iVar = 0;
 
                 for (; iVar < Parameters.Specifications.SelectedSimpleStatsComputedInOnePass; iVar++)
                 {
                     // Column names are written only while filling the first row. The name is the
-                    // part of the i1 column name after its last underscore, looked up as a
+                    // part of the pOnePassResults column name after its last underscore, looked up as a
                     // resource name, and the rest of the column's rows reuse it.
                     if (iVarID == 0)
-                        o[iVar + 1] = InDBSupportFunctions.GetResourceName(i1[iVar + 1].Substring(i1[iVar + 1].LastIndexOf('_') + 1));
+                        pRowWiseOutput[iVar + 1] = InDBSupportFunctions.GetResourceName(pOnePassResults[iVar + 1].Substring(pOnePassResults[iVar + 1].LastIndexOf('_') + 1));
                     // Text-typed or text-labelled result columns are copied as text so their
                     // labels survive. Other columns are copied as numbers.
-                    if (i1.get_VariableType(iVar + 1) == VariableType.vtTEXT || i1.get_NumberOfTextLabels(iVar + 1) > 0)
-                        o.set_Value(iVarID + 1, iVar + 1, i1.get_Text(1, iCount++));
+                    if (pOnePassResults.get_VariableType(iVar + 1) == VariableType.vtTEXT || pOnePassResults.get_NumberOfTextLabels(iVar + 1) > 0)
+                        pRowWiseOutput.set_Value(iVarID + 1, iVar + 1, pOnePassResults.get_Text(1, iCount++));
                     else
-                        o.set_Value(iVarID + 1, iVar + 1, i1.get_Value(1, iCount++));
+                        pRowWiseOutput.set_Value(iVarID + 1, iVar + 1, pOnePassResults.get_Value(1, iCount++));
                 }
 
-                // i2 is null when skewness and kurtosis are not computed in a separate pass. In
+                // pTwoPassResults is null when skewness and kurtosis are not computed in a separate pass. In
                 // that case only the one-pass columns are filled.
-                if (i2 != null)
+                if (pTwoPassResults != null)
                 {
-                    // ixT is the 1-based column offset within i2 and also the offset after the
-                    // one-pass columns in o. Skewness always comes before kurtosis when both are
+                    // ixT is the 1-based column offset within pTwoPassResults and also the offset after the
+                    // one-pass columns in pRowWiseOutput. Skewness always comes before kurtosis when both are
                     // selected.
                     int ixT = 1;
                     if (GetSimpleStatsList().Contains(SimpleStatType.Skewness))
                     {
                         if (iVarID == 0)
-                            o[iVar + ixT] = InDBSupportFunctions.GetResourceName(i2[ixT].Substring(i2[ixT].LastIndexOf('_') + 1));
-                        o.set_Value(iVarID + 1, iVar + ixT, i2.get_Value(1, iCount2++));
+                            pRowWiseOutput[iVar + ixT] = InDBSupportFunctions.GetResourceName(pTwoPassResults[ixT].Substring(pTwoPassResults[ixT].LastIndexOf('_') + 1));
+                        pRowWiseOutput.set_Value(iVarID + 1, iVar + ixT, pTwoPassResults.get_Value(1, iCount2++));
                         // When only kurtosis is selected, ixT stays 1, so kurtosis lands in the
                         // first column after the one-pass stats.
                         ixT++;
@@ -256,8 +256,8 @@ namespace AlreRen.DataMinerNodes.Model
                     if (GetSimpleStatsList().Contains(SimpleStatType.Kurtosis))
                     {
                         if (iVarID == 0)
-                            o[iVar + ixT] = InDBSupportFunctions.GetResourceName(i2[ixT].Substring(i2[ixT].LastIndexOf('_') + 1));
-                        o.set_Value(iVarID + 1, iVar + ixT, i2.get_Value(1, iCount2++));
+                            pRowWiseOutput[iVar + ixT] = InDBSupportFunctions.GetResourceName(pTwoPassResults[ixT].Substring(pTwoPassResults[ixT].LastIndexOf('_') + 1));
+                        pRowWiseOutput.set_Value(iVarID + 1, iVar + ixT, pTwoPassResults.get_Value(1, iCount2++));
                     }
                 }
             }

@@ -301,7 +301,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // lines run together into one token unless a space separates them.
                 BoundaryText = BoundaryText.Replace("\n", "").Replace("\r", "");
                 string[] BoundaryValues =BoundaryText.Split(' ');
-                double a1 = 0, a2 = 0;
+                double Boundary = 0, PreviousBoundary = 0;
                 bool First = true;
                 BoundaryText = BoundaryText.Trim();
                 foreach (string BoundaryValue in BoundaryValues)
@@ -310,19 +310,19 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     {
                         // A token must pass both the pattern and Double.TryParse. Empty tokens
                         // from repeated spaces are skipped.
-                        if(!System.Text.RegularExpressions.Regex.IsMatch(BoundaryValue, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(BoundaryValue, out a1))
+                        if(!System.Text.RegularExpressions.Regex.IsMatch(BoundaryValue, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(BoundaryValue, out Boundary))
                         {
                             ShowErrorMessage(DataMinerResource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
                         // The first value is never compared. After that, each value must not be
                         // less than the one before it.
-                        if ((0>(a1 - a2)) && !First)
+                        if ((0>(Boundary - PreviousBoundary)) && !First)
                         {
                             ShowErrorMessage(DataMinerResource.ID_GRAPHS_NUMASCORDER);
                             return;
                         }
-                        a2 = a1;
+                        PreviousBoundary = Boundary;
                         First = false;
                     }
                 }
@@ -388,24 +388,24 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 BoundaryText = BoundaryText.Replace("\n", "").Replace("\r", "");
                 string[] BoundaryValues = BoundaryText.Split(' ');
-                double a1 = 0, a2 = 0;
+                double Boundary = 0, PreviousBoundary = 0;
                 bool First = true;
                 BoundaryText = BoundaryText.Trim();
                 foreach (string BoundaryValue in BoundaryValues)
                 {
                     if (!string.IsNullOrEmpty(BoundaryValue))
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(BoundaryValue, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(BoundaryValue, out a1))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(BoundaryValue, @"^[\+\-]?\d*\.?[Ee]?[\+\-]?\d*$") || !Double.TryParse(BoundaryValue, out Boundary))
                         {
                             ShowErrorMessage(DataMinerResource.ID_GRAPHS_NOTAVALIDNUMBER);
                             return;
                         }
-                        if (0 > (a1 - a2) && !First)
+                        if (0 > (Boundary - PreviousBoundary) && !First)
                         {
                             ShowErrorMessage(DataMinerResource.ID_GRAPHS_NUMASCORDER);
                             return;
                         }
-                        a2 = a1;
+                        PreviousBoundary = Boundary;
                         First = false;
                     }
                 }

@@ -118,10 +118,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 IntPtr hParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // Current selections are passed in by reference so the dialog opens with them
                 // preselected and returns the edited values in the same objects.
-                object s1 = tempSpecifications.FirstVariableString;
-                object s2 = tempSpecifications.SecondVariableString;
-                object s3 = tempSpecifications.ThirdVariableString;
-                object w = tempSpecifications.FourthVariableString;
+                object xVars = tempSpecifications.FirstVariableString;
+                object yVars = tempSpecifications.SecondVariableString;
+                object zVars = tempSpecifications.ThirdVariableString;
+                object weightVars = tempSpecifications.FourthVariableString;
                 // Reopens the dialog until X, Y and Z each name at least one variable; the weight
                 // list may stay empty. Cancelling leaves the method without changing anything.
                 do
@@ -134,36 +134,36 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                                                     x_min: 2,
                                                     x_max: 1,
                                                     x_sel: 1,
-                                                    x_select: ref s1,
+                                                    x_select: ref xVars,
                                                     y_label: Resource.ID_YLABEL,
                                                     y_min: 2,
                                                     y_max: 1,
                                                     y_sel: 1,
-                                                    y_select: ref s2,
+                                                    y_select: ref yVars,
                                                     cat_label: Resource.ID_ZLABEL,
                                                     cat_min: 2,
                                                     cat_max: 1,
                                                     cat_sel: 1,
-                                                    cat_select: ref s3,
+                                                    cat_select: ref zVars,
                                                     weight: Resource.ID_WEIGHTVARS,
                                                     weight_cat_min: 2,
                                                     weight_cat_max: 0,
                                                     weight_cat_sel: 1,
-                                                    weight_cat_select: ref w))
+                                                    weight_cat_select: ref weightVars))
                         return;
-                } while (NumberOfVariablesSpecifiedBy(s1) <= 0 ||
-                            NumberOfVariablesSpecifiedBy(s2) <= 0 ||
-                            NumberOfVariablesSpecifiedBy(s3) <= 0
+                } while (NumberOfVariablesSpecifiedBy(xVars) <= 0 ||
+                            NumberOfVariablesSpecifiedBy(yVars) <= 0 ||
+                            NumberOfVariablesSpecifiedBy(zVars) <= 0
                          );
 
                 // Display settings are reset before the new variables are stored, so state tied to
                 // the old variables does not carry over.
                 tempSpecifications.ResetDisplayOnVariableSelection();
                 // "as string" stores null when the dialog returned anything other than a string.
-                tempSpecifications.FirstVariableString = s1 as string;
-                tempSpecifications.SecondVariableString = s2 as string;
-                tempSpecifications.ThirdVariableString = s3 as string;
-                tempSpecifications.FourthVariableString = w as string;
+                tempSpecifications.FirstVariableString = xVars as string;
+                tempSpecifications.SecondVariableString = yVars as string;
+                tempSpecifications.ThirdVariableString = zVars as string;
+                tempSpecifications.FourthVariableString = weightVars as string;
             }
             else
                 ShowErrorMessage(ErrorMessages.UnableToGetSpreadsheetStructure);

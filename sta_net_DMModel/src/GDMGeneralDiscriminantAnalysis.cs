@@ -157,17 +157,17 @@ namespace AlreRen.DataMinerNodes.Model
                 }
             }
 
-            object ddd = Parameters.Specifications.UserDefinedFactorValue;
+            object factorValues = Parameters.Specifications.UserDefinedFactorValue;
 
         // On an invalid categorical value the error is shown and the dialog reopens with the
-        // user's last entries in ddd. The loop only ends when the values pass or the dialog is
+        // user's last entries in factorValues. The loop only ends when the values pass or the dialog is
         // cancelled.
         NextTry:
-            if (DataMinerHelper.DataMiningAnalysisFactorValues(desktop.ToInt32(), sss, ref ddd) == true)
+            if (DataMinerHelper.DataMiningAnalysisFactorValues(desktop.ToInt32(), sss, ref factorValues) == true)
             {
-                if (ddd != null && ddd.GetType().BaseType == typeof(Array))
+                if (factorValues != null && factorValues.GetType().BaseType == typeof(Array))
                 {
-                    double[] ssss = SupportFunctions.ConvertToArray<double>(ddd);
+                    double[] factorValueArray = SupportFunctions.ConvertToArray<double>(factorValues);
                     if (dependentCount >= 0)
                     {
                         int[] ii = VariablesStringToIntegerArray(Parameters.Specifications.SecondVariableString);
@@ -181,7 +181,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                             // A categorical value must be non-negative and must equal one of the
                             // variable's unique values exactly, compared as doubles.
-                            if (ssss[k] < 0 || !dblUniqueValueList.Contains((double)(ssss[k])))
+                            if (factorValueArray[k] < 0 || !dblUniqueValueList.Contains((double)(factorValueArray[k])))
                             {
                                 ShowErrorMessage(ErrorMessages.ERROR_WRONGFACTORVALUE);
                                 goto NextTry;
@@ -189,7 +189,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                     }
 
-                    Parameters.Specifications.UserDefinedFactorValue = ssss;
+                    Parameters.Specifications.UserDefinedFactorValue = factorValueArray;
                 }
             }
         }
@@ -200,9 +200,9 @@ namespace AlreRen.DataMinerNodes.Model
             global::STATISTICA.InputSpreadsheet iDescription = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out save);
             GDMViewModel Parameters = (GDMViewModel)e.Parameters;
 
-            int[] vvv = VariablesStringToIntegerArray(Parameters.Specifications.FirstVariableString);
+            int[] dependentVars = VariablesStringToIntegerArray(Parameters.Specifications.FirstVariableString);
             // Only the first dependent variable's codes are used for priors.
-            int dependentVariable = vvv[0];
+            int dependentVariable = dependentVars[0];
 
             IntPtr desktop = new IntPtr(HWNDParent);
             try
@@ -216,24 +216,24 @@ namespace AlreRen.DataMinerNodes.Model
 
             if (dependentVariable != -1 && Parameters.Specifications.FirstVariableCode != null)
             {
-                object codes = null, ppp;
+                object codes = null, priors;
                 codes = ModelBase.VariableCodesToArray(DataMinerHelper, ThisNodePtr, 1, dependentVariable, Parameters.QuickSpecifications.FirstVariableCodeDisplay.DefaultText);
-                string[] pppp1 = (string[])(codes);
+                string[] classCodes = (string[])(codes);
 
                 // Priors default to zeros, one per class code, and are only replaced when the
                 // dialog returns an array.
                 if (Parameters.Specifications.UserSpecifiedPriors == null)
                 {
-                    Parameters.Specifications.UserSpecifiedPriors = new double[pppp1.Length];
+                    Parameters.Specifications.UserSpecifiedPriors = new double[classCodes.Length];
                 }
-                ppp = Parameters.Specifications.UserSpecifiedPriors;
-                if (pppp1 != null && pppp1.Length > 0 && pppp1[0] != "")
+                priors = Parameters.Specifications.UserSpecifiedPriors;
+                if (classCodes != null && classCodes.Length > 0 && classCodes[0] != "")
                 {
-                    if (DataMinerHelper.DataMiningAnalysisPriorProbabilities(desktop.ToInt32(), codes, ref ppp) == true)
+                    if (DataMinerHelper.DataMiningAnalysisPriorProbabilities(desktop.ToInt32(), codes, ref priors) == true)
                     {
-                        if (ppp != null && ppp.GetType().BaseType == typeof(Array))
+                        if (priors != null && priors.GetType().BaseType == typeof(Array))
                         {
-                            Parameters.Specifications.UserSpecifiedPriors = SupportFunctions.ConvertToArray<double>(ppp);
+                            Parameters.Specifications.UserSpecifiedPriors = SupportFunctions.ConvertToArray<double>(priors);
                         }
                     }
                 }
@@ -771,21 +771,21 @@ namespace AlreRen.DataMinerNodes.Model
                     if (!string.IsNullOrEmpty(Parameters.Specifications.BetweenEffectDisplay))
                     {
                         string[] ss = gdaSpec.AnalysisSyntax.Split(new string[] { "DESIGN" }, 2, StringSplitOptions.None);
-                        string ssss = ss[1];
-                        ssss = ssss.Substring(ssss.IndexOf(@";"));
-                        ss[1] = ssss;
+                        string syntaxPart = ss[1];
+                        syntaxPart = syntaxPart.Substring(syntaxPart.IndexOf(@";"));
+                        ss[1] = syntaxPart;
 
                         // Choosing the "none" display clears the design to an empty effect list.
                         if (Parameters.Specifications.BetweenEffectDisplay.CompareTo(Model.Support.Resource.RESOURCE_DISPLAY_NONE) == 0)
                         {
-                            ssss = "DESIGN = ";
+                            syntaxPart = "DESIGN = ";
                         }
                         else
                         {
-                            ssss = "DESIGN = " + Parameters.Specifications.BetweenEffectDisplay;
+                            syntaxPart = "DESIGN = " + Parameters.Specifications.BetweenEffectDisplay;
                         }
 
-                        gdaSpec.AnalysisSyntax = ss[0] + ssss + ss[1];
+                        gdaSpec.AnalysisSyntax = ss[0] + syntaxPart + ss[1];
                     }
                 }
 
@@ -1063,21 +1063,21 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 string strSpec = gdaSpec.AnalysisSyntax;
                 string[] ss = strSpec.Split(new string[] { "DESIGN" }, 2, StringSplitOptions.None);
-                string ssss = ss[1];
+                string syntaxPart = ss[1];
                 // Keeping the text from ';' onward preserves the statement terminator and
                 // everything after the old design.
-                ssss = ssss.Substring(ssss.IndexOf(@";"));
-                ss[1] = ssss;
+                syntaxPart = syntaxPart.Substring(syntaxPart.IndexOf(@";"));
+                ss[1] = syntaxPart;
 
-                ssss = "DESIGN = " + Parameters.Specifications.BetweenEffectDisplay;
+                syntaxPart = "DESIGN = " + Parameters.Specifications.BetweenEffectDisplay;
 
-                strSpec = ss[0] + ssss + ss[1];
+                strSpec = ss[0] + syntaxPart + ss[1];
                 gdaSpec.AnalysisSyntax = strSpec;
             }
 
-            // s1 starts as the current syntax, so it is written back unchanged when the F rewrite
+            // newSyntax starts as the current syntax, so it is written back unchanged when the F rewrite
             // does not apply.
-            string s1 = gdaSpec.AnalysisSyntax;
+            string newSyntax = gdaSpec.AnalysisSyntax;
 
             // For stepwise runs that use F to enter and F to remove, the STEPCRIT, F1ENTER and
             // F2REMOVE statements are each rewritten in the same split-at-first-keyword way. Each
@@ -1086,37 +1086,37 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 // Set stepcriterion to "F"
                 string[] ss = gdaSpec.AnalysisSyntax.Split(new string[] { "STEPCRIT" }, 2, StringSplitOptions.None);
-                string ssss = ss[1];
-                ssss = ssss.Substring(ssss.IndexOf(@";"));
-                ss[1] = ssss;
+                string syntaxPart = ss[1];
+                syntaxPart = syntaxPart.Substring(syntaxPart.IndexOf(@";"));
+                ss[1] = syntaxPart;
 
 
-                ssss = "STEPCRIT = F";
+                syntaxPart = "STEPCRIT = F";
 
 
-                s1 = ss[0] + ssss + ss[1];
+                newSyntax = ss[0] + syntaxPart + ss[1];
 
                 // Change F1 enter
-                ss = s1.Split(new string[] { "F1ENTER" }, 2, StringSplitOptions.None);
-                ssss = ss[1];
-                ssss = ssss.Substring(ssss.IndexOf(@";"));
-                ss[1] = ssss;
+                ss = newSyntax.Split(new string[] { "F1ENTER" }, 2, StringSplitOptions.None);
+                syntaxPart = ss[1];
+                syntaxPart = syntaxPart.Substring(syntaxPart.IndexOf(@";"));
+                ss[1] = syntaxPart;
 
                 // The F values are formatted with the invariant culture, so the syntax always
                 // receives a period as the decimal separator.
-                ssss = "F1ENTER = " + Convert.ToString(Parameters.Specifications.F1Enter, System.Globalization.CultureInfo.InvariantCulture);
-                s1 = ss[0] + ssss + ss[1];
+                syntaxPart = "F1ENTER = " + Convert.ToString(Parameters.Specifications.F1Enter, System.Globalization.CultureInfo.InvariantCulture);
+                newSyntax = ss[0] + syntaxPart + ss[1];
 
                 // Change F2Remove
-                ss = s1.Split(new string[] { "F2REMOVE" }, 2, StringSplitOptions.None);
-                ssss = ss[1];
-                ssss = ssss.Substring(ssss.IndexOf(@";"));
-                ss[1] = ssss;
+                ss = newSyntax.Split(new string[] { "F2REMOVE" }, 2, StringSplitOptions.None);
+                syntaxPart = ss[1];
+                syntaxPart = syntaxPart.Substring(syntaxPart.IndexOf(@";"));
+                ss[1] = syntaxPart;
 
-                ssss = "F2REMOVE = " + Convert.ToString(Parameters.Specifications.F2Remove, System.Globalization.CultureInfo.InvariantCulture);
-                s1 = ss[0] + ssss + ss[1];
+                syntaxPart = "F2REMOVE = " + Convert.ToString(Parameters.Specifications.F2Remove, System.Globalization.CultureInfo.InvariantCulture);
+                newSyntax = ss[0] + syntaxPart + ss[1];
             }
-            gdaSpec.AnalysisSyntax = s1;
+            gdaSpec.AnalysisSyntax = newSyntax;
             // This is the second run. The first run moved from the startup page to the
             // specifications page, and this one applies the specifications and opens the results
             // dialog.

@@ -137,13 +137,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                     var pb = new double[tmpb.Length - 1];
                     Array.Copy(tmpb, pb, pb.Length);
 
-                    double d1 = Double.NaN;
+                    double previousUpperBound = Double.NaN;
 
                     sbContinuousVarQuery.Clear();
                     firstQuery = false;
                     // Run one step past the trimmed boundaries (j == pb.Length) to emit the top
-                    // interval. d1 carries the previous upper bound and stays NaN only for the
-                    // first interval.
+                    // interval. previousUpperBound stays NaN only for the first interval.
                     for (var j = 0; j <= pb.Length; j++)
                     {
                         if (firstQuery)
@@ -161,25 +160,25 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                                         VariablesInfoTemporary.FirstVariableList[0],
 										VariablesInfoTemporary.ThirdVariableList[i],
 										0,
-										string.Format("({0},{1}]", (Double.IsNaN(d1) ? "-Infy" : d1.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), 
+										string.Format("({0},{1}]", (Double.IsNaN(previousUpperBound) ? "-Infy" : previousUpperBound.ToString("G", System.Globalization.CultureInfo.InvariantCulture)), 
                                                             j == pb.Length ? "Infy" : pb[j].ToString("G", System.Globalization.CultureInfo.InvariantCulture)),
 										wnClause,
 										string.IsNullOrEmpty(whereclause) ? "" : (" and " + whereclause),
-										Double.IsNaN(d1)
+										Double.IsNaN(previousUpperBound)
 											? (j == pb.Length
 												? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{1}{0}{2} IS NOT NULL", VariablesInfoTemporary.ThirdVariableList[i], Queries.LDelimiter,Queries.RDelimiter)
 												: string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}<={1:G}", VariablesInfoTemporary.ThirdVariableList[i], pb[j],Queries.LDelimiter,Queries.RDelimiter))
 											: (j == pb.Length
-												? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}>{1:G}", VariablesInfoTemporary.ThirdVariableList[i], d1, Queries.LDelimiter,Queries.RDelimiter)
-												: string.Format(System.Globalization.CultureInfo.InvariantCulture, "{3}{0}{4}>{1:G} And {3}{0}{4}<={2:G}", VariablesInfoTemporary.ThirdVariableList[i], d1, pb[j],Queries.LDelimiter,Queries.RDelimiter)),
+												? string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2}{0}{3}>{1:G}", VariablesInfoTemporary.ThirdVariableList[i], previousUpperBound, Queries.LDelimiter,Queries.RDelimiter)
+												: string.Format(System.Globalization.CultureInfo.InvariantCulture, "{3}{0}{4}>{1:G} And {3}{0}{4}<={2:G}", VariablesInfoTemporary.ThirdVariableList[i], previousUpperBound, pb[j],Queries.LDelimiter,Queries.RDelimiter)),
 										j == pb.Length ? Queries.MaxValueForInfinity : pb[j].ToString("G", System.Globalization.CultureInfo.InvariantCulture)
 									};
                         sbContinuousVarQuery.AppendFormat(Queries.Query_CrossTab_ContinuosPredictor_Regression, query);
-                        // d1 is advanced only after the query for interval j is appended, so each
+                        // previousUpperBound is advanced only after the query for interval j is appended, so each
                         // interval's lower bound is the previous upper bound.
                         if (j < pb.Length)
                         {
-                            d1 = pb[j];
+                            previousUpperBound = pb[j];
                         }
                     }
 

@@ -72,14 +72,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                 {
                     List<string> sublits = new List<string>();
                     var sb = new StringBuilder();
-                    var f1 = false;
+                    var needsUnion = false;
                     foreach (var v in VariablesInfoTemporary.SecondVariableList)
                     {
                         sb.Clear();
-                        // f1 is reset for each predictor because each predictor's sb becomes a
+                        // needsUnion is reset for each predictor because each predictor's sb becomes a
                         // standalone query. UNION ALL may appear only between its parts, never
                         // before the first.
-                        f1 = false;
+                        needsUnion = false;
                         //Codes for categorical predictors.
                         var ccodes = Codes(ssCatcodes, v);
                         if (ccodes != null)
@@ -88,10 +88,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             {
                                 foreach (var cc in ccodes)
                                 {
-                                    if (f1)
+                                    if (needsUnion)
                                         sb.Append(Queries.UnionAll);
                                     else
-                                        f1 = true;
+                                        needsUnion = true;
 
                                     // The where clause is prefixed with " and ", so the template
                                     // must already contain its own WHERE condition. The last
@@ -112,7 +112,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             }
                             else
                             {
-                                // any plays the same role as f1 across predictors in the combined
+                                // any plays the same role as needsUnion across predictors in the combined
                                 // statement, so no UNION ALL leads the text.
                                 if (any)
                                     all.Append(Queries.UnionAll);
@@ -147,7 +147,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                 {
                     List<string> sublits = new List<string>();
                     var sb = new StringBuilder();
-                    var f1 = false;
+                    var needsUnion = false;
                     for (var index = 0;
                          index < VariablesInfoTemporary.ThirdVariableList.Length;
                          index++)
@@ -161,7 +161,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                         var originLimits = new double[percentiles.Length - 1];
                         Array.Copy(percentiles, originLimits, originLimits.Length);
                         sb.Clear();
-                        f1 = false;
+                        needsUnion = false;
                         foreach (var dc in dcodes)
                         {
                             // NaN marks the first bin, which has no lower limit. The loop uses it
@@ -171,10 +171,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                             // originLimits.Length) to emit the open-ended top bin.
                             for (var n = 0; n <= originLimits.Length; n++)
                             {
-                                if (f1)
+                                if (needsUnion)
                                     sb.Append(Queries.UnionAll);
                                 else
-                                    f1 = true;
+                                    needsUnion = true;
 
                                 object[] theArgs =
                                 {

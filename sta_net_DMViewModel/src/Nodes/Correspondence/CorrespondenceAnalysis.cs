@@ -305,11 +305,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Correspondence
         // Simple analysis on frequencies without grouping variables needs only the first variable.
         // Any other input format needs both the first and second. Operator precedence makes this
         // read as (A && B && C) || (D && E && F).
-        var b1 = CorCorrespondenceAnalysis && InputIsFrequenciesWithoutGroupingVariables && !String.IsNullOrEmpty(FirstVariableString) ||
+        var bInputFormatSatisfied = CorCorrespondenceAnalysis && InputIsFrequenciesWithoutGroupingVariables && !String.IsNullOrEmpty(FirstVariableString) ||
                  (!InputIsFrequenciesWithoutGroupingVariables && !String.IsNullOrEmpty(FirstVariableString) && !String.IsNullOrEmpty( SecondVariableString));
         // Multiple analysis is satisfied by the first variable alone, whatever the input format.
-        var b2 = CorMultipleCorrespondenceAnalysis && !String.IsNullOrEmpty(FirstVariableString);
-        return b1 || b2;
+        var bMultipleAnalysisSatisfied = CorMultipleCorrespondenceAnalysis && !String.IsNullOrEmpty(FirstVariableString);
+        return bInputFormatSatisfied || bMultipleAnalysisSatisfied;
       }
     }
     [System.Xml.Serialization.XmlIgnore]

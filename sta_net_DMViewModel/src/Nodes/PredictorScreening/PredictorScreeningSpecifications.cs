@@ -529,13 +529,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PredictorScreening
 				int[] indexes = InputDescriptor.VariablesStringToIntegerArray(FourthVariableString);
 				var codes = new List<string>(InputDescriptor.GetCodesForVariable(indexes[0]));
 				
-				Boolean b1 = ((GoodCode != null) && codes.Exists(x => (String.Compare(GoodCode.Trim(), x.Trim(), true) == 0)));
-				Boolean b2 = ((BadCode != null) && codes.Exists(x => (String.Compare(BadCode.Trim(), x.Trim(), true) == 0)));
-				if (b1 == false)
+				Boolean goodCodeFound = ((GoodCode != null) && codes.Exists(x => (String.Compare(GoodCode.Trim(), x.Trim(), true) == 0)));
+				Boolean badCodeFound = ((BadCode != null) && codes.Exists(x => (String.Compare(BadCode.Trim(), x.Trim(), true) == 0)));
+				if (goodCodeFound == false)
 				{
 					throw new ValidateOnOKException(Resource.ERROR_PREDICTORSCREENING_INVALID_GOODCODE) { Action = DialogAction.ShowDialogAgain };
 				}
-				if (b2 == false)
+				if (badCodeFound == false)
 				{
 					throw new ValidateOnOKException(Resource.ERROR_PREDICTORSCREENING_INVALID_BADCODE) { Action = DialogAction.ShowDialogAgain };
 				}

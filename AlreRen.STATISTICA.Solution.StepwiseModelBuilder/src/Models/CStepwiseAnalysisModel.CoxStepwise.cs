@@ -44,11 +44,11 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 {
                     pA = _pA;
                     var DiR = _pA.Dialog as STACoxPH.CoxPHResults;
-                    var sss = (global::STATISTICA.StaDocuments)DiR.ParameterEstimates;
+                    var estimateSheets = (global::STATISTICA.StaDocuments)DiR.ParameterEstimates;
                     Clear();
                     // Only the first parameter-estimates sheet is processed, together with its
                     // drill-down results.
-                    foreach (global::STATISTICA.Spreadsheet _ss in sss)
+                    foreach (global::STATISTICA.Spreadsheet _ss in estimateSheets)
                     {
                         foreach (global::STATISTICA.Spreadsheet ss in (global::STATISTICA.StaDocuments)DiR.GoodnessOfFit)
                         {
@@ -254,8 +254,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 					var indx = new[] { oS.m_iVarNo };
 					dlg.ResultsVariables = indx;
 					oD = oRsd = dlg.SaveResidualsAndPredictedValues;
-					var sss = (global::STATISTICA.StaDocuments)dlg.WholeModelR;
-					foreach (global::STATISTICA.Spreadsheet _ss in sss)
+					var wholeModelSheets = (global::STATISTICA.StaDocuments)dlg.WholeModelR;
+					foreach (global::STATISTICA.Spreadsheet _ss in wholeModelSheets)
 					{
 						ModelBRsqr = (double)_ss.get_Value(1, 2);
 						ModelBAdjRsqr = (double)_ss.get_Value(1, 3);
@@ -332,14 +332,14 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 						{
 							// The two result sheets are merged side by side into a new input
 							// sheet, and its first two variables are plotted.
-							var s2 = (global::STATISTICA.InputSpreadsheet)ss1.MergeVariablesConcatenate(ss2, global::STATISTICA.SpreadsheetType2.tpInput, ss1.NumberOfVariables, ss2.NumberOfVariables, "", "", "", "", "", "", "", "", false,
+							var mergedSheet = (global::STATISTICA.InputSpreadsheet)ss1.MergeVariablesConcatenate(ss2, global::STATISTICA.SpreadsheetType2.tpInput, ss1.NumberOfVariables, ss2.NumberOfVariables, "", "", "", "", "", "", "", "", false,
 								false, true);
-							var s1 = (_pAt = Support.Funcs.CreateAnalysisNoRecording(Parameters.App, global::STATISTICA.AnalysisIdentifier.atScatterplot2D, s2)).Dialog as global::STATISTICA.Scatterplots2D;
-							s1.Variables = "1 | 2";
-							s1.FitType = global::STATISTICA.TypeOfFit.tfStreamLine;
-							s1.Options.DisplayDefaultTitle = false;
-							s1.Options.Title = SMBResource.ID_PARTIALREGRESSIONPLOTTITLE;
-							oG = s1.Graphs;
+							var scatterDialog = (_pAt = Support.Funcs.CreateAnalysisNoRecording(Parameters.App, global::STATISTICA.AnalysisIdentifier.atScatterplot2D, mergedSheet)).Dialog as global::STATISTICA.Scatterplots2D;
+							scatterDialog.Variables = "1 | 2";
+							scatterDialog.FitType = global::STATISTICA.TypeOfFit.tfStreamLine;
+							scatterDialog.Options.DisplayDefaultTitle = false;
+							scatterDialog.Options.Title = SMBResource.ID_PARTIALREGRESSIONPLOTTITLE;
+							oG = scatterDialog.Graphs;
 							// Only the first sheet of each result set is used.
 							break;
 						}

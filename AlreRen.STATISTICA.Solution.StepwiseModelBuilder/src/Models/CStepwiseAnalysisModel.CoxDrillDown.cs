@@ -248,7 +248,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     }
                 }
 
-                dynamic f1 = null;
+                dynamic scatterplots = null;
                 // Runs for every row, not once per variable, because each effect level has its own
                 // scaled Schoenfeld residual column.
                 if (Parameters.IsDrillDownAvailable) //to be able to get Schoenfeld or Score residuals if possible
@@ -271,14 +271,14 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         }
                         // If the column does not exist this throws and the empty catch leaves
                         // sGrSchResid as it was.
-                        f1 = ((pA.Dialog as CoxPHResults) as dynamic).MakeXYScatterplot;
+                        scatterplots = ((pA.Dialog as CoxPHResults) as dynamic).MakeXYScatterplot;
                         //check if you an possibly graph the Time variable or compute Score residuals
 
-                        if (f1 != null)
+                        if (scatterplots != null)
                         {
                             Plot2DSimple pl;
                             Layout2D l;
-                            foreach (Graph g in f1)
+                            foreach (Graph g in scatterplots)
                             {
                                 l = (g.GraphObject.Content as Layout2D);
                                 // Plot and fit indexes are 1-based in the COM collections.

@@ -280,7 +280,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
                 // Starting at row 2 skips the intercept row of the effects sheet when an intercept
                 // exists; with no intercept it starts at row 1.
-                int iii = 2 - iIntercept;
+                int iCase = 2 - iIntercept;
                 // Column 5 is the first fit-measure column; columns 1 to 4 take the effect name,
                 // df, F and p written in the loop further down.
                 int col = 5;
@@ -388,19 +388,19 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
 
                     ModelSummarySpreadsheet.set_Value(Row, ModelSummarySpreadsheet.NumberOfVariables, Parameters.ModelComment);
 
-                    iii = 2 - iIntercept;
+                    iCase = 2 - iIntercept;
                     // Each effect gets its own summary row with name, df, F and p, and the case
                     // name of the next row is blanked so only the first row of a step shows the
                     // step number.
-                    while (iii < ssTE.NumberOfCases)
+                    while (iCase < ssTE.NumberOfCases)
                     {
                         col = 1;
-                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.StripFormatting(ssTE.get_CaseName(iii)));
-                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iii, 2));
-                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iii, 4));
-                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iii, 5));
+                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.StripFormatting(ssTE.get_CaseName(iCase)));
+                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iCase, 2));
+                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iCase, 4));
+                        ModelSummarySpreadsheet.set_Value(Row, col++, ssTE.get_Value(iCase, 5));
                         ModelSummarySpreadsheet.set_CaseName(++Row, " ");
-                        iii++;
+                        iCase++;
                     }
                 }
 

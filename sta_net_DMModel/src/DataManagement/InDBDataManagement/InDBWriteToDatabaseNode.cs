@@ -328,14 +328,14 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement.InDBDataManagement
       if (Parameters.Specifications.DownstreamOutput == InDBWriteBackOutputOptions.TableQuery)
       {
         int iVarCount = ((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).Variables.Count;
-        Array ddd = (Array)((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).VariableNames;
+        Array variableNames = (Array)((global::STATISTICA.Spreadsheet)inputDescriptor.DataSource).VariableNames;
         // Variables are deleted from the highest index down, so each deletion does not shift the
         // indexes still to be visited. VariableNames is read once before the loop and is indexed
         // from 1, matching the spreadsheet's 1-based variables.
         for (int iVar = iVarCount; iVar >= 1; iVar--)
         {
           bool bFound = false;
-          string lStr = (string)ddd.GetValue(iVar);
+          string lStr = (string)variableNames.GetValue(iVar);
           // Names are compared by exact, case-sensitive match. Any column not in VariableList is
           // removed, so the described structure matches the TableOnly query.
           foreach (string lStr2 in Parameters.Specifications.VariableList)

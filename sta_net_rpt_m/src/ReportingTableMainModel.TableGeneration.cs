@@ -201,7 +201,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model {
             foreach (string pattern in allCombinations.Skip(1))
                 m_Breakdown.AddAggregateString(pattern);
 
-            var T1 = m_Breakdown.IntermediateData;
+            var intermediateData = m_Breakdown.IntermediateData;
             // The proxy reads the configured breakdown, so it must be built after all aggregate
             // strings are added.
             bp = new BresProxy(this, m_Breakdown, indices, pretmp2, posof);

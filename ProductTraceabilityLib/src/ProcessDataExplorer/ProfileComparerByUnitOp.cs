@@ -25,11 +25,11 @@ namespace ProcessDataExplorer
 
         public int Compare(Profile p1, Profile p2)
         {
-            object o1 = _om.Profiles.get_ItemByID(p1.Id);
-            object o2 = _om.Profiles.get_ItemByID(p2.Id);
+            object com_profile_1 = _om.Profiles.get_ItemByID(p1.Id);
+            object com_profile_2 = _om.Profiles.get_ItemByID(p2.Id);
 
-            var unit_op_1 = Support.GetAssociatedUnitOp(_om, o1);
-            var unit_op_2 = Support.GetAssociatedUnitOp(_om, o2);
+            var unit_op_1 = Support.GetAssociatedUnitOp(_om, com_profile_1);
+            var unit_op_2 = Support.GetAssociatedUnitOp(_om, com_profile_2);
 
             int result = 0;
             try
@@ -50,8 +50,8 @@ namespace ProcessDataExplorer
                 {
                     return in1 ? -1 : 1;
                 }
-                var name1 = (string)o1.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, o1, null);
-                var name2 = (string)o2.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, o2, null);
+                var name1 = (string)com_profile_1.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, com_profile_1, null);
+                var name2 = (string)com_profile_2.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, com_profile_2, null);
                 // Falls back to name order when both units are missing from the map, so such pairs
                 // are still ordered consistently.
                 result = name1.CompareTo(name2);

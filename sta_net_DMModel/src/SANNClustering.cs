@@ -115,10 +115,10 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override void PredictionsVariableCommand(object sender, EventArgs e)
         {
-            var t = ((ViewModelEventArgs) e).Parameters.GetType();
-            var t1 = typeof(AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringResultsSpecifications);
+            var paramsType = ((ViewModelEventArgs) e).Parameters.GetType();
+            var resultsSpecType = typeof(AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringResultsSpecifications);
 
-            if (!t.IsSubclassOf(t1)) return;
+            if (!paramsType.IsSubclassOf(resultsSpecType)) return;
 
             var paramResult = (AlreRen.DataMinerNodes.ViewModel.Nodes.SANN.SANNClusteringResultsSpecifications) ((ViewModelEventArgs) e).Parameters;
             var structureChanged = false;

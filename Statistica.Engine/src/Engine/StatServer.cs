@@ -379,7 +379,7 @@ namespace Statistica.Engine
 			if (disposed)
 				throw new ObjectDisposedException("StatServer");
 
-			int t1 = Environment.TickCount;
+			int startTicks = Environment.TickCount;
 
             byte[] buffer = new byte[16];
 
@@ -397,7 +397,7 @@ namespace Statistica.Engine
 
 				// TickCount differences stay correct across the 32-bit wraparound. A
 				// timeout_millis of int.MaxValue never trips this check in practice.
-				if (Environment.TickCount - t1 > timeout_millis)
+				if (Environment.TickCount - startTicks > timeout_millis)
 					throw new TimeoutException("The task timed out");
 			}
 
@@ -609,7 +609,7 @@ namespace Statistica.Engine
                                                                     PipeDirection.InOut,
                                                                     PipeOptions.Asynchronous);
 
-            int t1 = Environment.TickCount;
+            int startTicks = Environment.TickCount;
             do
             {
                 try
@@ -645,7 +645,7 @@ namespace Statistica.Engine
                 }
 
                 // only check timeout if we didn't succeed through process end
-                if (Environment.TickCount - t1 > timeout_millis)
+                if (Environment.TickCount - startTicks > timeout_millis)
                     throw new TimeoutException("Timeout occurred while waiting on the server to connect to the pipe");
 
             } while (check_cancelled == null || check_cancelled() == false);

@@ -2074,7 +2074,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
             // This 1x1 bitmap exists only to get a Graphics object for measuring the text. It is
             // replaced below by a bitmap of the measured size.
-            System.Drawing.Bitmap i1 = new System.Drawing.Bitmap(1, 1);
+            System.Drawing.Bitmap textBitmap = new System.Drawing.Bitmap(1, 1);
 
             int wide = 0;
             int hieght = 0;
@@ -2094,7 +2094,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             // therefore does not depend on the screen DPI.
             Font fontName = new Font(sFont, iFont, System.Drawing.FontStyle.Bold,
                                       System.Drawing.GraphicsUnit.Pixel);
-            Graphics graphicspixelsize = Graphics.FromImage(i1);
+            Graphics graphicspixelsize = Graphics.FromImage(textBitmap);
             // The width and height are truncated to int. Anti-aliased edges in the last fractional
             // pixel can be clipped.
             wide = (int)graphicspixelsize.MeasureString(sImageText, fontName).Width;
@@ -2104,11 +2104,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 // The result is a bitmap of exactly the measured text size. An empty string
                 // measures to zero, and the Bitmap constructor throws ArgumentException for a zero
                 // width or height.
-                i1 = new Bitmap((Image)i1, new System.Drawing.Size(wide, hieght));
+                textBitmap = new Bitmap((Image)textBitmap, new System.Drawing.Size(wide, hieght));
             }
 
 
-            Graphics nograph = Graphics.FromImage(i1);
+            Graphics nograph = Graphics.FromImage(textBitmap);
             // The background is cleared to white first, because a new bitmap starts transparent
             // and the text would otherwise have no backing colour.
             nograph.Clear(System.Drawing.Color.White);
@@ -2121,12 +2121,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
 
-            if (i1 != null)
+            if (textBitmap != null)
             {
 
                 // The GDI bitmap is converted to a WPF BitmapSource so the shared helper can
                 // produce the byte array.
-                IntPtr hBitmap = i1.GetHbitmap();
+                IntPtr hBitmap = textBitmap.GetHbitmap();
                 byte[] image_data;
                 try
                 {

@@ -159,10 +159,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     ix += 2;
                     while (reader.Peek() > 0)
                     {
-                        int c1 = reader.Read();
+                        int commentChar = reader.Read();
                         ix++;
 
-                        if (c1 == '\n')
+                        if (commentChar == '\n')
                             break;
                     }
                 }
@@ -172,10 +172,10 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     bool closed = false;
                     while (!closed && (reader.Peek() > 0))
                     {
-                        int c1 = reader.Read();
+                        int commentChar = reader.Read();
                         ix++;
 
-                        if (c1 == '*' && reader.Peek() == '/')
+                        if (commentChar == '*' && reader.Peek() == '/')
                         {
                             reader.Read();
                             ix++;

@@ -476,39 +476,39 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// from one dimension and other dimension to include the cross product combinations
                     /// of the variables from one list to another within each pairwise combo of defs.
                     /// </summary>
-                    public static string[] CreateTwoWayFactorTableCombinationsFromVariableNameLists(string[] v1, string[] v2, bool m_AddAllTablesString = false)
+                    public static string[] CreateTwoWayFactorTableCombinationsFromVariableNameLists(string[] firstNames, string[] secondNames, bool m_AddAllTablesString = false)
                     {
-                        // Each combination is the v1 name plus a space, then the v2 name plus a
-                        // space. For example, {"a"},{"x","y"} gives "a x " and "a y ". When
+                        // Each combination is a firstNames entry plus a space, then a secondNames entry plus
+                        // a space. For example, {"a"},{"x","y"} gives "a x " and "a y ". When
                         // requested, "All Tables" comes first.
                         List<string> CompleteFactorList = null;
-                        if (v1 != null)
+                        if (firstNames != null)
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
                             if (m_AddAllTablesString)
                                 CompleteFactorList.Add(ID_GETSELECTIONSDIALOG_ALLFACTORS);
-                            for (int i = 0; i < v1.Length; i++)
+                            for (int i = 0; i < firstNames.Length; i++)
                             {
-                                strLen = v1[i].Length;
+                                strLen = firstNames[i].Length;
                                 // The blank buffer has the same length as the name, so string_Load
                                 // yields the name unchanged.
-                                string FactorA = new string(' ', strLen); FactorA = string_Load(v1[i].ToArray<char>(), FactorA.ToArray<char>());
+                                string FactorA = new string(' ', strLen); FactorA = string_Load(firstNames[i].ToArray<char>(), FactorA.ToArray<char>());
                                 FactorA += " ";
-                                if (v2 != null)
+                                if (secondNames != null)
                                 {
-                                    for (int j = 0; j < v2.Length; j++)
+                                    for (int j = 0; j < secondNames.Length; j++)
                                     {
-                                        strLen = v2[j].Length;
-                                        string FactorB = new string(' ', strLen); FactorB = string_Load(v2[j].ToArray<char>(), FactorB.ToArray<char>());
+                                        strLen = secondNames[j].Length;
+                                        string FactorB = new string(' ', strLen); FactorB = string_Load(secondNames[j].ToArray<char>(), FactorB.ToArray<char>());
                                         FactorB += " ";
                                         CompleteFactorList.Add(FactorA + FactorB);
                                     }
                                 }
                                 else
                                 {
-                                    // A null v2 makes the whole result null, including the "All
-                                    // Tables" entry. A null v1 also returns null.
+                                    // A null secondNames makes the whole result null, including the "All
+                                    // Tables" entry. A null firstNames also returns null.
                                     CompleteFactorList = null;
                                 }
                             }
@@ -533,51 +533,51 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                             return null;
                         List<string> CompleteFactorList = null;
  
-                        string[] v1 = null; string[] v3 = null; string[] v5 = null;
-                        string[] v2 = null; string[] v4 = null; string[] v6 = null;
+                        string[] listA = null; string[] listC = null; string[] listE = null;
+                        string[] listB = null; string[] listD = null; string[] listF = null;
                        
-                        // Selected lists are packed in order into v1..v6, skipping the unselected
+                        // Selected lists are packed in order into listA..listF, skipping the unselected
                         // ones. SixVarLists must therefore have an entry at every flagged index.
-                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VarListsWithVarSelections[i] > 0) { switch (iCount) { case 0: v1 = SixVarLists[i]; break; case 1: v2 = SixVarLists[i]; break; case 2: v3 = SixVarLists[i]; break; case 3: v4 = SixVarLists[i]; break; case 4: v5 = SixVarLists[i]; break; case 5: v6 = SixVarLists[i]; break; } iCount++; }
+                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VarListsWithVarSelections[i] > 0) { switch (iCount) { case 0: listA = SixVarLists[i]; break; case 1: listB = SixVarLists[i]; break; case 2: listC = SixVarLists[i]; break; case 3: listD = SixVarLists[i]; break; case 4: listE = SixVarLists[i]; break; case 5: listF = SixVarLists[i]; break; } iCount++; }
 
                         // Here a null or empty list counts as absent. The cross product stops at
-                        // the first absent list after v1.
-                        if (v1 != null && v1.Length > 0)
+                        // the first absent list after listA.
+                        if (listA != null && listA.Length > 0)
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
                             if (m_AddAllTablesString)
                                 CompleteFactorList.Add(ID_GETSELECTIONSDIALOG_ALLFACTORS);
-                            for (int i = 0; i < v1.Length; i++)
+                            for (int i = 0; i < listA.Length; i++)
                             {
                                 // Each name is followed by one space. A combination of k lists
                                 // therefore ends in a single trailing blank, as in "a x p ".
-                                strLen = v1[i].Length; string FactorA = new string(' ', strLen); FactorA = string_Load(v1[i].ToArray<char>(), FactorA.ToArray<char>()); FactorA += " ";
-                                if (v2 != null && v2.Length > 0)
+                                strLen = listA[i].Length; string FactorA = new string(' ', strLen); FactorA = string_Load(listA[i].ToArray<char>(), FactorA.ToArray<char>()); FactorA += " ";
+                                if (listB != null && listB.Length > 0)
                                 {
-                                    for (int j = 0; j < v2.Length; j++)
+                                    for (int j = 0; j < listB.Length; j++)
                                     {
-                                        strLen = v2[j].Length; string FactorB = new string(' ', strLen); FactorB = string_Load(v2[j].ToArray<char>(), FactorB.ToArray<char>()); FactorB += " ";
-                                        if (v3 != null && v3.Length > 0)
+                                        strLen = listB[j].Length; string FactorB = new string(' ', strLen); FactorB = string_Load(listB[j].ToArray<char>(), FactorB.ToArray<char>()); FactorB += " ";
+                                        if (listC != null && listC.Length > 0)
                                         {
-                                            for (int k = 0; k < v3.Length; k++)
+                                            for (int k = 0; k < listC.Length; k++)
                                             {
-                                                strLen = v3[k].Length; string FactorC = new string(' ', strLen); FactorC = string_Load(v3[k].ToArray<char>(), FactorC.ToArray<char>()); FactorC += " ";
-                                                if (v4 != null && v4.Length > 0)
+                                                strLen = listC[k].Length; string FactorC = new string(' ', strLen); FactorC = string_Load(listC[k].ToArray<char>(), FactorC.ToArray<char>()); FactorC += " ";
+                                                if (listD != null && listD.Length > 0)
                                                 {
-                                                    for (int l = 0; l < v4.Length; l++)
+                                                    for (int l = 0; l < listD.Length; l++)
                                                     {
-                                                        strLen = v4[l].Length; string FactorD = new string(' ', strLen); FactorD = string_Load(v4[l].ToArray<char>(), FactorD.ToArray<char>()); FactorD += " ";
-                                                        if (v5 != null && v5.Length > 0)
+                                                        strLen = listD[l].Length; string FactorD = new string(' ', strLen); FactorD = string_Load(listD[l].ToArray<char>(), FactorD.ToArray<char>()); FactorD += " ";
+                                                        if (listE != null && listE.Length > 0)
                                                         {
-                                                            for (int m = 0; m < v5.Length; m++)
+                                                            for (int m = 0; m < listE.Length; m++)
                                                             {
-                                                                strLen = v5[m].Length; string FactorE = new string(' ', strLen); FactorE = string_Load(v5[m].ToArray<char>(), FactorE.ToArray<char>()); FactorE += " ";
-                                                                if (v6 != null && v6.Length > 0)
+                                                                strLen = listE[m].Length; string FactorE = new string(' ', strLen); FactorE = string_Load(listE[m].ToArray<char>(), FactorE.ToArray<char>()); FactorE += " ";
+                                                                if (listF != null && listF.Length > 0)
                                                                 {
-                                                                    for (int n = 0; n < v6.Length; n++)
+                                                                    for (int n = 0; n < listF.Length; n++)
                                                                     {
-                                                                        strLen = v6[n].Length; string FactorF = new string(' ', strLen); FactorF = string_Load(v6[n].ToArray<char>(), FactorF.ToArray<char>()); FactorF += " ";
+                                                                        strLen = listF[n].Length; string FactorF = new string(' ', strLen); FactorF = string_Load(listF[n].ToArray<char>(), FactorF.ToArray<char>()); FactorF += " ";
                                                                         CompleteFactorList.Add(FactorA + FactorB + FactorC + FactorD + FactorE + FactorF);
                                                                     }
                                                                 }
@@ -626,67 +626,67 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                             return null;
                         List<string> CompleteFactorList = null;
 
-                        string[] v1 = null; string[] v3 = null; string[] v5 = null;
-                        string[] v2 = null; string[] v4 = null; string[] v6 = null;
+                        string[] listA = null; string[] listC = null; string[] listE = null;
+                        string[] listB = null; string[] listD = null; string[] listF = null;
 
-                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VariablesSelected[i] > 0) { switch (iCount) { case 0: v1 = SixVariableFactorLists[i]; break; case 1: v2 = SixVariableFactorLists[i]; break; case 2: v3 = SixVariableFactorLists[i]; break; case 3: v4 = SixVariableFactorLists[i]; break; case 4: v5 = SixVariableFactorLists[i]; break; case 5: v6 = SixVariableFactorLists[i]; break; } iCount++; }
+                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VariablesSelected[i] > 0) { switch (iCount) { case 0: listA = SixVariableFactorLists[i]; break; case 1: listB = SixVariableFactorLists[i]; break; case 2: listC = SixVariableFactorLists[i]; break; case 3: listD = SixVariableFactorLists[i]; break; case 4: listE = SixVariableFactorLists[i]; break; case 5: listF = SixVariableFactorLists[i]; break; } iCount++; }
 
                         // Unlike the previous method, only null counts as absent here. An empty
                         // list that is present adds no combinations at its level or any deeper
                         // level, so the result may hold only the leading entry or nothing at all.
-                        if (v1 != null)
+                        if (listA != null)
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
                             if (m_AddAllTablesString)
                                 CompleteFactorList.Add(Resource.ID_GETSELECTIONSDIALOG_ALLGROUPS);
-                            for (int i = 0; i < v1.Length; i++)
+                            for (int i = 0; i < listA.Length; i++)
                             {
-                                strLen = v1[i].Length; string FactorA = new string(' ', strLen); FactorA = string_Load(v1[i].ToArray<char>(), FactorA.ToArray<char>()); FactorA += " ";
-                                if (v2 != null)
+                                strLen = listA[i].Length; string FactorA = new string(' ', strLen); FactorA = string_Load(listA[i].ToArray<char>(), FactorA.ToArray<char>()); FactorA += " ";
+                                if (listB != null)
                                 {
-                                    for (int j = 0; j < v2.Length; j++)
+                                    for (int j = 0; j < listB.Length; j++)
                                     {
-                                        strLen = v2[j].Length; string FactorB = new string(' ', strLen); FactorB = string_Load(v2[j].ToArray<char>(), FactorB.ToArray<char>()); FactorB += " ";
-                                        if (v3 != null)
+                                        strLen = listB[j].Length; string FactorB = new string(' ', strLen); FactorB = string_Load(listB[j].ToArray<char>(), FactorB.ToArray<char>()); FactorB += " ";
+                                        if (listC != null)
                                         {
-                                            for (int k = 0; k < v3.Length; k++)
+                                            for (int k = 0; k < listC.Length; k++)
                                             {
-                                                strLen = v3[k].Length; string FactorC = new string(' ', strLen); FactorC = string_Load(v3[k].ToArray<char>(), FactorC.ToArray<char>()); FactorC += " ";
-                                                if (v4 != null)
+                                                strLen = listC[k].Length; string FactorC = new string(' ', strLen); FactorC = string_Load(listC[k].ToArray<char>(), FactorC.ToArray<char>()); FactorC += " ";
+                                                if (listD != null)
                                                 {
-                                                    for (int l = 0; l < v4.Length; l++)
+                                                    for (int l = 0; l < listD.Length; l++)
                                                     {
-                                                        strLen = v4[l].Length; string FactorD = new string(' ', strLen); FactorD = string_Load(v4[l].ToArray<char>(), FactorD.ToArray<char>()); FactorD += " ";
-                                                        if (v5 != null)
+                                                        strLen = listD[l].Length; string FactorD = new string(' ', strLen); FactorD = string_Load(listD[l].ToArray<char>(), FactorD.ToArray<char>()); FactorD += " ";
+                                                        if (listE != null)
                                                         {
-                                                            for (int m = 0; m < v5.Length; m++)
+                                                            for (int m = 0; m < listE.Length; m++)
                                                             {
-                                                                strLen = v5[m].Length; string FactorE = new string(' ', strLen); FactorE = string_Load(v5[m].ToArray<char>(), FactorE.ToArray<char>()); FactorE += " ";
-                                                                if (v6 != null)
+                                                                strLen = listE[m].Length; string FactorE = new string(' ', strLen); FactorE = string_Load(listE[m].ToArray<char>(), FactorE.ToArray<char>()); FactorE += " ";
+                                                                if (listF != null)
                                                                 {
-                                                                    for (int n = 0; n < v6.Length; n++)
+                                                                    for (int n = 0; n < listF.Length; n++)
                                                                     {
-                                                                        strLen = v6[n].Length; string FactorF = new string(' ', strLen); FactorF = string_Load(v6[n].ToArray<char>(), FactorF.ToArray<char>()); FactorF += " ";
+                                                                        strLen = listF[n].Length; string FactorF = new string(' ', strLen); FactorF = string_Load(listF[n].ToArray<char>(), FactorF.ToArray<char>()); FactorF += " ";
                                                                         CompleteFactorList.Add(FactorA + FactorB + FactorC + FactorD + FactorE + FactorF);
                                                                     }
                                                                 }
                                                                 // This level's combination is added only when no
                                                                 // deeper list exists. That way each result has as
                                                                 // many names as there are packed lists.
-                                                                if (v6 == null)
+                                                                if (listF == null)
                                                                     CompleteFactorList.Add(FactorA + FactorB + FactorC + FactorD + FactorE);
                                                             }
                                                         }
-                                                        if (v5 == null)
+                                                        if (listE == null)
                                                             CompleteFactorList.Add(FactorA + FactorB + FactorC + FactorD);
                                                     }
                                                 }
-                                                if (v4 == null)
+                                                if (listD == null)
                                                     CompleteFactorList.Add(FactorA + FactorB + FactorC);
                                             }
                                         }
-                                        if (v3 == null)
+                                        if (listC == null)
                                             CompleteFactorList.Add(FactorA + FactorB);
                                     }
                                 }

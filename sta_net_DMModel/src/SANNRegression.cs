@@ -198,9 +198,8 @@ namespace AlreRen.DataMinerNodes.Model
             // pass the parameters to edit into the window
             View.SANNRegression dlg = new View.SANNRegression();
             dlg.DataContext = parameters;
-            // Despite its name, `cancelled` is true when the user accepted the dialog.
-            bool? cancelled = dlg.ShowDialog(HWNDParent, (ViewModel.IModelUnitTesting)this);
-            if (cancelled.HasValue && cancelled == true)
+            bool? accepted = dlg.ShowDialog(HWNDParent, (ViewModel.IModelUnitTesting)this);
+            if (accepted.HasValue && accepted == true)
             {
                 // get the updated parameters
                 Parameters = (ViewModel.Nodes.SANN.SANNRegression)dlg.DataContext;

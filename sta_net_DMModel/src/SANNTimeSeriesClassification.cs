@@ -146,9 +146,8 @@ namespace AlreRen.DataMinerNodes.Model
             // pass the parameters to edit into the window
             View.SANNTimeSeriesClassification dlg = new View.SANNTimeSeriesClassification();
             dlg.DataContext = parameters;
-            // `cancelled` is true when the user accepted the dialog.
-            bool? cancelled = dlg.ShowDialog(HWNDParent, (ViewModel.IModelUnitTesting)this);
-            if (cancelled.HasValue && cancelled == true)
+            bool? accepted = dlg.ShowDialog(HWNDParent, (ViewModel.IModelUnitTesting)this);
+            if (accepted.HasValue && accepted == true)
             {
                 // get the updated parameters
                 Parameters = (ViewModel.Nodes.SANN.SANNTimeSeriesClassification)dlg.DataContext;

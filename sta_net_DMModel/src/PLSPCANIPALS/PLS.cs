@@ -165,13 +165,12 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                 IntPtr winHandle = new WindowInteropHelper(
                     ModelBase.FindParent<Window>(sender as FrameworkElement))
                     .Handle;
-                // Despite its name, true here ends the loop. The dialog is reopened only when the
-                // choice is rejected (fewer than two predictors, or no response chosen).
-                // Cancelling the dialog also ends the loop.
-                bool retryVarSelectDialog = true;
+                // The dialog is reopened only when the choice is rejected (fewer than two
+                // predictors, or no response chosen). Cancelling the dialog also ends the loop.
+                bool selectionDone = true;
                 do
                 {
-                    retryVarSelectDialog = true;
+                    selectionDone = true;
                     if (DataMinerHelper.VarSelDialog3(ThisNodePtr,
                             1,
                             (int)winHandle,
@@ -207,11 +206,11 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                             if (numOfCategoricalPredictors + numOfContinousPredictors < 2)
                             {
                                 ModelBase.ShowErrorMessage(ErrorMessages.ERROR_ATLEAST_TWOPREDICTORNEEDED);
-                                retryVarSelectDialog = false;
+                                selectionDone = false;
                             }
                             // Specifications are replaced only after the selection passes the
                             // check. A rejected selection leaves the earlier variables in place.
-                            if (retryVarSelectDialog)
+                            if (selectionDone)
                             {
                                 specifications.ResetDisplayOnVariableSelection();
                                 specifications.FirstVariableString = firstvar as string;
@@ -225,15 +224,15 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                         }
                         else
                         {
-                            retryVarSelectDialog = false;
+                            selectionDone = false;
                         }
                     }
                     else
                     {
-                        retryVarSelectDialog = true;
+                        selectionDone = true;
                     }
                 }
-                while (!retryVarSelectDialog);
+                while (!selectionDone);
             }
         }
         /// <summary>

@@ -452,9 +452,8 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 sessionID = oAMSServer.Login(false);
 
-                // Despite its name, this flag holds whether the project already exists on the
-                // server. It is negated at the call below and is also updated inside the loop.
-                bool bCreateNewProject = oAMSServer.ProjectExists(spec.AMS_ProjectName);
+                // This flag is negated at the call below and is also updated inside the loop.
+                bool bProjectExists = oAMSServer.ProjectExists(spec.AMS_ProjectName);
 
                 var modelCounter = 0;
                 foreach (PMMLInfo pmmlinfo in spec.PMMLInfoList)
@@ -463,9 +462,9 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         // ProjectExists returns true when the project is present, so the negation
                         // asks for creation only when it is absent. After a successful import,
-                        // bCreateNewProject is set to true below, so later models in the same run
+                        // bProjectExists is set to true below, so later models in the same run
                         // skip the import.
-                        var responses = PublishPMMLToAMSProject(!bCreateNewProject, pmmlinfo.ModelName, pmmlinfo.ModelNameInAMS);
+                        var responses = PublishPMMLToAMSProject(!bProjectExists, pmmlinfo.ModelName, pmmlinfo.ModelNameInAMS);
 
                         if (publishReport == null)
                         {
@@ -495,7 +494,7 @@ namespace AlreRen.DataMinerNodes.Model
                             // same project again.
                             if ((response is AlreRen.DataMinerNodes.ViewModel.ImportProjectResponse) && (response.status == 0))
                             {
-                                bCreateNewProject = true;
+                                bProjectExists = true;
                             }
 
                             if (!(string.IsNullOrEmpty(response.errorMessage)))

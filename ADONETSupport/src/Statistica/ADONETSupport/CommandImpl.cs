@@ -7,7 +7,7 @@ using DbParameter = Caltelix.ADONETSupport.DbParameter;
 namespace Statistica.ADONETSupport
 {
   /// <summary>
-  /// Wraps one DbCommand. After Close or Dispose every member guarded by CheckDataReaderNotOpened
+  /// Wraps one DbCommand. After Close or Dispose every member guarded by CheckCommandNotClosed
   /// throws.
   /// </summary>
   internal sealed class CommandImpl
@@ -26,12 +26,12 @@ namespace Statistica.ADONETSupport
     {
       get
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         return _cmd.CommandText;
       }
       set
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         _cmd.CommandText = value;
       }
     }
@@ -40,7 +40,7 @@ namespace Statistica.ADONETSupport
     {
       get
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         if (_cmd.CommandType == System.Data.CommandType.Text)
           return CommandType.Text;
         if (_cmd.CommandType == System.Data.CommandType.StoredProcedure)
@@ -53,7 +53,7 @@ namespace Statistica.ADONETSupport
       }
       set
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         // A value that matches no branch leaves the current command type unchanged.
         if (value == CommandType.Text)
           _cmd.CommandType = System.Data.CommandType.Text;
@@ -69,12 +69,12 @@ namespace Statistica.ADONETSupport
 
       get
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         return _cmd.CommandTimeout;
       }
       set
       {
-        CheckDataReaderNotOpened();
+        CheckCommandNotClosed();
         _cmd.CommandTimeout = value;
       }
     }
@@ -85,7 +85,7 @@ namespace Statistica.ADONETSupport
     /// </summary>
     public _DataReader ExecuteReader(bool schemaOnly)
     {
-      CheckDataReaderNotOpened();
+      CheckCommandNotClosed();
       DataReaderImpl dr = new DataReaderImpl();
       dr.Open(_cmd, schemaOnly);
       return dr;
@@ -93,19 +93,19 @@ namespace Statistica.ADONETSupport
 
     public object ExecuteScalar()
     {
-      CheckDataReaderNotOpened();
+      CheckCommandNotClosed();
       return _cmd.ExecuteScalar();
     }
 
     public int ExecuteNonQuery()
     {
-      CheckDataReaderNotOpened();
+      CheckCommandNotClosed();
       return _cmd.ExecuteNonQuery();
     }
 
     public void AddParameters(ParameterList paramList)
     {
-      CheckDataReaderNotOpened();
+      CheckCommandNotClosed();
       Util.addParamToCommand(_provider, _cmd, paramList);
     }
 
@@ -150,9 +150,9 @@ namespace Statistica.ADONETSupport
     }
 
     /// <summary>
-    /// Despite its name, this only checks that the command has not been closed.
+    /// Throws when the command has been closed.
     /// </summary>
-    private void CheckDataReaderNotOpened()
+    private void CheckCommandNotClosed()
     {
       if (_cmd == null)
         Util.ThrowCommandNotOpened();

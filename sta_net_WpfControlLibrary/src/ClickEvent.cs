@@ -237,10 +237,9 @@ namespace AlreRen.WpfControlLibrary
     }
 
     /// <summary>
-    /// Only Delete triggers the command, whatever key raised the event; the parameter is keyboard
-    /// args despite its name.
+    /// Only Delete triggers the command, whatever key raised the event.
     /// </summary>
-    private static void KeyBoardKeyDown(object sender, KeyboardEventArgs mouseEventArgs)
+    private static void KeyBoardKeyDown(object sender, KeyboardEventArgs keyEventArgs)
     {
       if (Keyboard.IsKeyDown(Key.Delete))
       {
@@ -253,7 +252,7 @@ namespace AlreRen.WpfControlLibrary
             object parameter = GetCommandParameter(uiElement);
             if (cmd != null && cmd.CanExecute(parameter))
             {
-              mouseEventArgs.Handled = true;
+              keyEventArgs.Handled = true;
               cmd.Execute(parameter);
             }
           }

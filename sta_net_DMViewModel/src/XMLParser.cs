@@ -236,19 +236,19 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         foreach (XElement element in PLux)
         {
-          // Despite the names, an element is kept only when it is not listed in ExcludeTags.
-          bool Exclude = true;
+          // An element is kept only when it is not listed in ExcludeTags.
+          bool Keep = true;
           if (ExcludeTags != null)
           {
             foreach (string ExcludeTag in ExcludeTags)
             {
               if (element.Name == ExcludeTag)
-                Exclude = false;
+                Keep = false;
             }
           }
 
 
-          if (Exclude)
+          if (Keep)
           {
             if (element.Name == NameTag)
               row = row + element.Value + " - ";

@@ -51,7 +51,7 @@ namespace SYRANIX
         public static bool CopyStation(ObjectManager OM, Station src_stn, CLogger oLogger)
         {
             Station tStn;
-            bool creation;
+            bool stationExisted;
             // Starts false, so only a run that reaches the end of the try returns true.
             var ret_val = default(bool);
             StationCreateInfo StnProp;
@@ -63,12 +63,12 @@ namespace SYRANIX
                 // Test to see if this property exists in this system file.
                 tStn = FindStation(OM, src_stn.Name);
                 // Stays true when a station with this name already exists and becomes false only
-                // when a new one is added below, so the flag reads inverted.
-                creation = true;
+                // when a new one is added below.
+                stationExisted = true;
                 StnProp = new StationCreateInfoClass();
                 if (tStn is null)
                 {
-                    creation = false;
+                    stationExisted = false;
                     StnProp.AuditLogReason = modLogging.g_AuditLoggingReason;
                     StnProp.Name = src_stn.Name;
                     tStn = OM.Stations.AddEx(StnProp);
@@ -78,9 +78,9 @@ namespace SYRANIX
 
                 // If this was a creation, add a log entry to indicate it.
                 CssSPC cspc = modSupport.GetSPC(OM);
-                // The audit entry is written only when creation is false, which happens only when
+                // The audit entry is written only when stationExisted is false, which happens only when
                 // the station was just added above; an existing station gets no entry.
-                if (!creation)
+                if (!stationExisted)
                     cspc.AddLogEntry("create", "", "station", Conversions.ToString(tStn.ID), "", "",
                                                   "", "", 0, 0, tStn.Name);
                 ret_val = true;

@@ -115,7 +115,7 @@ namespace WorkspacePub
             {
                 try
                 {
-                    bool nodeSupported = false;
+                    bool nodeUnsupported = false;
                     AmorphicObject amorphicObj = null;
 
                     string sGUID = oneLoopNode.GUID;
@@ -151,17 +151,17 @@ namespace WorkspacePub
                                 if (oneLoopNode.ParametersObject != null)
                                 {
                                     nodeParamType = oneLoopNode.ParametersObject.GetType();
-                                    // The result is inverted here. nodeSupported is true when the
-                                    // exclusion table marks the type false, or, just below, when
-                                    // there is no parameters object. Such nodes get a placeholder
-                                    // in Mask mode and are skipped in the other modes.
-                                    nodeSupported = !IsNodeSupported(nodeParamType);
+                                    // nodeUnsupported is true when the exclusion table marks the type
+                                    // false, or, just below, when there is no parameters object.
+                                    // Such nodes get a placeholder in Mask mode and are skipped in
+                                    // the other modes.
+                                    nodeUnsupported = !IsNodeSupported(nodeParamType);
                                 }
                                 else
                                 {
-                                    nodeSupported = true;
+                                    nodeUnsupported = true;
                                 }
-                                if (nodeSupported)
+                                if (nodeUnsupported)
                                 {
                                     if (stType == StructureType.Mask)
                                     {
@@ -262,7 +262,7 @@ namespace WorkspacePub
                         // The AllChildrenVisible toggle is added only in Mask mode and only to
                         // nodes that have real fields. The Parameters pass reads this flag to skip
                         // nodes.
-                        if (stType == StructureType.Mask && !nodeSupported && amorphicObj.FieldValues.Count > 0)
+                        if (stType == StructureType.Mask && !nodeUnsupported && amorphicObj.FieldValues.Count > 0)
                         {
                             amorphicObj.AddField("propAllChildrenVisible", true, typeof(bool?), "AllChildrenVisible", "", null, false, false, false);
                             EditorAttribute editingAssistance = new EditorAttribute(typeof(WorkspaceMaskExpandableObjectEditor), typeof(WorkspaceMaskExpandableObjectEditor));

@@ -194,21 +194,21 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             {
                 // Excludes the trailing case index column from the name search.
                 int j = ssTempSpreadSheet.NumberOfVariables - 1;
-                bool bFound = true;
+                bool bRemoved = true;
                 for (int iVarCount = 0; iVarCount < m_iNoSelVars; iVarCount++)
                 {
-                    // bFound stays true when the selected variable is not among the remaining
-                    // columns. In this code, true means the variable was removed.
-                    bFound = true;
+                    // bRemoved stays true when the selected variable is not among the remaining
+                    // columns.
+                    bRemoved = true;
                     for (int i = 0; i < j; i++)
                     {
                         if (m_sAllVarArray[iVarCount].Equals(ssTempSpreadSheet[i + 1]))
                         {
-                            bFound = false;
+                            bRemoved = false;
                             break;
                         }
                     }
-                    if (bFound)
+                    if (bRemoved)
                     {
                         // Removed variables are matched to the summary by position, so
                         // m_sAllVarArray, m_iAllVarArray and m_lVariableSummary must share the

@@ -45,11 +45,10 @@ namespace Statistica.DataInterchange.Avro
                 while (caseCount <= spreadsheetCases)
                 {
                     dynamic data = ss.GetData2(caseCount, 1, 1, spreadsheetVars, dataOptions);
-                    int colCount = data.GetLength(0);
-                    int rowCount = data.GetLength(1);
-                    // Dimension 0 of the returned array holds cases here, despite the colCount
-                    // name.
-                    for (int i = 0; i < colCount; i++)
+                    int returnedCases = data.GetLength(0);
+                    int returnedVars = data.GetLength(1);
+                    // Dimension 0 of the returned array holds cases here.
+                    for (int i = 0; i < returnedCases; i++)
                     {
                         GenericRecord record = new GenericRecord(recordSchema);
                         for (int j = 0; j < schemaBuilder.Fields.Count; j++)
@@ -63,7 +62,7 @@ namespace Statistica.DataInterchange.Avro
                         }
                         fileWriter.Append(record);
                     }
-                    caseCount += colCount;
+                    caseCount += returnedCases;
                 }
                 fileWriter.Flush();
             }

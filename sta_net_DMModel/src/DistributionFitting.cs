@@ -54,7 +54,7 @@ namespace AlreRen.DataMinerNodes.Model {
 		/// The index is 1-based: variables before and after it are deleted from a virtual
 		/// spreadsheet, which is then sorted on its first column.
 		/// </summary>
-		private void IsValue4LogNormalValid(global::STATISTICA.InputSpreadsheet pSpr, int selectedVarIndex) {
+		private void SortSelectedVariableCopy(global::STATISTICA.InputSpreadsheet pSpr, int selectedVarIndex) {
 			if ((pSpr != null)) {
 				global::STATISTICA.Spreadsheet tmpPSpr = CreateVirtualSpreadsheet(pSpr);
 				

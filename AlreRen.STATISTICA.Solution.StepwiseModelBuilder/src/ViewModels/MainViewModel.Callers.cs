@@ -119,8 +119,8 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
 
         public int NumberOfCovariatePatterns
         {
-            get { return m_bNumberOfCovariatePatterns; }
-            set { m_bNumberOfCovariatePatterns = value; OnPropertyChanged("NumberOfCovariatePatterns"); }
+            get { return m_iNumberOfCovariatePatterns; }
+            set { m_iNumberOfCovariatePatterns = value; OnPropertyChanged("NumberOfCovariatePatterns"); }
         }
 
         public bool SurvivorFunction

@@ -244,7 +244,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         double m_dConfLevel = 0.95;
         private string m_sValidationCode;
         private int m_iMarginalRun;
-        private int m_bNumberOfCovariatePatterns = 1;
+        private int m_iNumberOfCovariatePatterns = 1;
         private bool m_bComputeSurvivorFunction = true;
         private bool m_bSurvivorTypeBreslow = true;
         private bool m_bSurvivorTypeKaplanMeier;

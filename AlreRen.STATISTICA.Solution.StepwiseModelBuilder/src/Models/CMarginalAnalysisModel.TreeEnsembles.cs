@@ -687,16 +687,16 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             {
                 if (lVar.m_iLev > 0)
                 {
-                    Boolean iFound = true;
+                    Boolean bNotInList = true;
                     foreach (CMarginalAnalysis mVar in this)
                     {
                         if (lVar.m_iVarNo ==mVar.m_iVarNo)
                         {
-                            iFound = false;
+                            bNotInList = false;
                             break;
                         }
                     }
-                    if(iFound)
+                    if(bNotInList)
                     { 
                         for (Int32 jLev = 0; jLev < lVar.m_iLev; jLev++)
                         {

@@ -355,7 +355,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public List<string> MakeLassoLinearStandardizationQuery(bool bIntercept)
         {
             int nVars = Parameters.Specifications.ThirdVariablesCount;
-            double iWhereVars = 1.0;
+            double dWhereVars = 1.0;
             string sDepVar = Parameters.Specifications.FirstVariableString.Trim(new char[] { '"' });
             string[] sIndVars = Parameters.Specifications.ThirdVariableList.Select<string, string>(sVar => sVar.Trim(new char[] { '"' })).ToArray();
             List<string> query = new List<string>();
@@ -373,15 +373,15 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             }
             if (bIntercept)
             {
-                // Each mean is SUM((1.00/n)*x); iWhereVars is 1.0 and is printed with "F" as
+                // Each mean is SUM((1.00/n)*x); dWhereVars is 1.0 and is printed with "F" as
                 // "1.00", so [nCases] must be replaced by a float-valued count to avoid integer
                 // division.
-                sQueryMacro.Append("SELECT " + string.Format("SUM(({0}/[nCases])*[{1}]), ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
+                sQueryMacro.Append("SELECT " + string.Format("SUM(({0}/[nCases])*[{1}]), ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
                 for (int i = 1; i < nVars; ++i)
                 {
-                    sQueryMacro.Append(string.Format("SUM(({0}/[nCases])*[{1}]), ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1]));
+                    sQueryMacro.Append(string.Format("SUM(({0}/[nCases])*[{1}]), ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1]));
                 }
-                sQueryMacro.Append(string.Format("SUM(({0}/[nCases])*[{1}]) FROM (", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1]) + sQuerySource.ToString());
+                sQueryMacro.Append(string.Format("SUM(({0}/[nCases])*[{1}]) FROM (", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1]) + sQuerySource.ToString());
                 query.Add(sQueryMacro.ToString());
                 sQueryMacro.Clear();
                 sQueryMacro.Append("SELECT SQRT(SUM(Y*Y)), ");
@@ -393,30 +393,30 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 // Centres each column on its [v{i}] mean and scales by sqrt(1/n), so that SUM(X*X)
                 // over the result equals the population variance; for example x = 2 and 4 with n =
                 // 2 gives scaled values -0.707 and 0.707, and SUM of squares 1.
-                sQueryStand.Append("(SELECT " + string.Format("SQRT(({0}/[nCases]))*([{1}]-([v0])) as Y, ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
+                sQueryStand.Append("(SELECT " + string.Format("SQRT(({0}/[nCases]))*([{1}]-([v0])) as Y, ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
                 for (int i = 1; i < nVars; ++i)
                 {
-                    sQueryStand.Append(string.Format("SQRT(({0}/[nCases]))*([{1}]-([v{2}])) as X{2}, ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1], i));
+                    sQueryStand.Append(string.Format("SQRT(({0}/[nCases]))*([{1}]-([v{2}])) as X{2}, ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1], i));
                 }
-                sQueryStand.Append(string.Format("SQRT(({0}/[nCases]))*([{1}]-([v{2}])) as X{2} FROM (", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1], nVars) + sQuerySource.ToString() + ")" + TempTableName());
+                sQueryStand.Append(string.Format("SQRT(({0}/[nCases]))*([{1}]-([v{2}])) as X{2} FROM (", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1], nVars) + sQuerySource.ToString() + ")" + TempTableName());
                 query.Add(sQueryMacro.ToString() + sQueryStand.ToString());
                 sQueryMacro.Clear();
             }
             else
             {
-                sQueryStand = new StringBuilder("(SELECT " + string.Format("SQRT({0}/[nCases])*[{1}] AS Y, ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
+                sQueryStand = new StringBuilder("(SELECT " + string.Format("SQRT({0}/[nCases])*[{1}] AS Y, ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sDepVar));
                 for (int i = 1; i < nVars; ++i)
                 {
-                    sQueryStand.Append(string.Format("SQRT({0}/[nCases])*[{1}] AS X{2}, ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1], i));
+                    sQueryStand.Append(string.Format("SQRT({0}/[nCases])*[{1}] AS X{2}, ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[i - 1], i));
                 }
-                sQueryStand.Append(string.Format("SQRT({0}/[nCases])*[{1}] AS X{2} FROM (", iWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1], nVars) + sQuerySource.ToString() + ")" + TempTableName());
+                sQueryStand.Append(string.Format("SQRT({0}/[nCases])*[{1}] AS X{2} FROM (", dWhereVars.ToString("F", CultureInfo.InvariantCulture), sIndVars[nVars - 1], nVars) + sQuerySource.ToString() + ")" + TempTableName());
                 // Without an intercept the data are not centred, so the squared scaled sums,
                 // (SUM(sqrt(1/n)*x))^2 = n*mean^2 for the already scaled x, come back alongside
                 // the raw second moments and allow the variance to be derived outside SQL.
-                sQueryMacro.Append("SELECT " + string.Format("POWER(SUM(SQRT(({0}/[nCases]))*Y),2.0), ", iWhereVars.ToString("F", CultureInfo.InvariantCulture)));
+                sQueryMacro.Append("SELECT " + string.Format("POWER(SUM(SQRT(({0}/[nCases]))*Y),2.0), ", dWhereVars.ToString("F", CultureInfo.InvariantCulture)));
                 for (int i = 1; i <= nVars; ++i)
                 {
-                    sQueryMacro.Append(string.Format("POWER(SUM(SQRT(({0}/[nCases]))*X{1}),2.0), ", iWhereVars.ToString("F", CultureInfo.InvariantCulture), i));
+                    sQueryMacro.Append(string.Format("POWER(SUM(SQRT(({0}/[nCases]))*X{1}),2.0), ", dWhereVars.ToString("F", CultureInfo.InvariantCulture), i));
                 }
                 sQueryMacro.Append("SUM(Y*Y), ");
                 for (int i = 1; i < nVars; ++i)
@@ -504,7 +504,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         /// </summary>
         public override string ModelPredictionsQueryLinear(int iModel, int nVars, List<int> vVars, int[,] vPredictors, List<double> vIntercept, double[,] vCoefficients)
         {
-            double iWhereVars = 1.0;
+            double dWhereVars = 1.0;
             string[] sIndVars = Parameters.Specifications.ThirdVariableList.Select<string, string>(sVar => sVar.Trim(new char[] { '"' })).ToArray();
             string sDepVar = Parameters.Specifications.FirstVariableString.Trim(new char[] { '"' });
             StringBuilder sQueryReg = new StringBuilder("select [" + sDepVar + "], " + vIntercept[iModel].ToString("G", CultureInfo.InvariantCulture));

@@ -91,7 +91,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                int sNumVars = pInputSpreadsheetr.NumberOfVariables;
+                int iNumVars = pInputSpreadsheetr.NumberOfVariables;
                 IntPtr handle = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 object varNames1 = Specification.FirstVariableString;

@@ -1072,8 +1072,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             string dProb = string.Format("CASE WHEN (-100.0 > {0}) THEN 1.0 WHEN (100.0 < {0}) THEN 0.0 else 1.0/(1.0+exp({0})) END", dSep);
             // These count rows that are completely separated (probability > 0.99) and
             // quasi-separated (probability in (0.95, 0.99]).
-            string m_iCSepValue = string.Format("CASE WHEN ({0}>0.99) THEN m_iCSep+1 ELSE m_iCSep END", dProb);
-            string m_iQSepValue = string.Format("CASE WHEN ({0}>0.95) AND ({0}<=0.99) THEN m_iQSep+1 else m_iQSep END", dProb);
+            string cSepValueSql = string.Format("CASE WHEN ({0}>0.99) THEN m_iCSep+1 ELSE m_iCSep END", dProb);
+            string qSepValueSql = string.Format("CASE WHEN ({0}>0.95) AND ({0}<=0.99) THEN m_iQSep+1 else m_iQSep END", dProb);
             // The first update resets n and the separation counters before the step update runs.
             // The statements must run in list order.
             sql.Add("UPDATE " + TableName
@@ -1089,8 +1089,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 + " SET Y_pred=Y_pred+((Y-score1)/derivative1)"
                 + ", Y_w=derivative1"
                 + ", n=n+1"
-                + ", m_iCSep=" + m_iCSepValue
-                + ", m_iQSep=" + m_iQSepValue
+                + ", m_iCSep=" + cSepValueSql
+                + ", m_iQSep=" + qSepValueSql
                 );
             sql.Add("SELECT Sum(n), Sum(m_iCSep), Sum(m_iQSep) FROM " + TableName
              );

@@ -53,7 +53,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            get { return (STATISTICADataMiner.DMNodePlacement)2; }
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         #region Dialog handlers
@@ -275,7 +275,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             }
 
 #region FillVariables
-            global::STATISTICA.Analysis module = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)11023, inputDescriptor);
+            global::STATISTICA.Analysis module = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.sc3dRangePlots, inputDescriptor);
             global::STATISTICA.RangePlot3D dlgmodule = (global::STATISTICA.RangePlot3D)module.Dialog;
             // The three lists are joined with " | " in the order midpoint, maximum, minimum, which
             // is the order of the dialog's lists. For example "1-3", "4-6" and "7-9" give "1-3  |
@@ -296,34 +296,34 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)0;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_BOXES;
                     break;
                 case (1):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)1;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_FLYING_BOXES;
                     break;
                 case (2):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)2;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_COLUMNS;
                     break;
                 case (3):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)3;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_LINES;
                     break;
                 case (4):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)4;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_POINTS;
                     break;
                 case (5):
-                    dlgmodule.GraphType = (global::STATISTICA.TypeOf3DSequentialPlot)5;
+                    dlgmodule.GraphType = global::STATISTICA.TypeOf3DSequentialPlot.TSP_RIBBONS;
                     break;
             }                    
 
            
-            // Only the absolute flag picks mode 0. Anything else, including false, picks mode 1.
+            // Only the absolute flag picks RP_RANGE_ABS. Anything else, including false, picks RP_RANGE_REL.
             if(Parameters.Specifications.ModeRangeAbsolute == true)
             {
-                dlgmodule.RangeValueMode = (global::STATISTICA.ModeRange)0;
+                dlgmodule.RangeValueMode = global::STATISTICA.ModeRange.RP_RANGE_ABS;
             }
             else
             {
-                dlgmodule.RangeValueMode = (global::STATISTICA.ModeRange)1;
+                dlgmodule.RangeValueMode = global::STATISTICA.ModeRange.RP_RANGE_REL;
             }
             dlgmodule.GraphStyle = Parameters.Specifications.UseGraphStyle;
             dlgmodule.DocumentStyle = Parameters.Specifications.UseDocumentStyle;
@@ -370,10 +370,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.DisplayCaseLabels = (global::STATISTICA.CaseLabelType)1;
+                    dlgmodule.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.CaseNumbers;
                     break;
                 case (1):
-                    dlgmodule.Options.DisplayCaseLabels = (global::STATISTICA.CaseLabelType)2;
+                    dlgmodule.Options.DisplayCaseLabels = global::STATISTICA.CaseLabelType.VariableText;
                     // The case-label variable is set only for label type index 1. The other types
                     // ignore the stored list.
                     dlgmodule.Options.CaseLabelsVariable = VariableNamesToMacroString(Parameters.Specifications.CaseLabelVariableList, DataMiner, pThisNode);
@@ -406,38 +406,38 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (Parameters.Specifications.AxisTypesX) // ScaleType
             {
                 case ((global::STATISTICA.ScaleType)0):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)0);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.XAxis, (global::STATISTICA.ScaleType)0);
                     break;
                 case ((global::STATISTICA.ScaleType)1):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)1);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.XAxis, (global::STATISTICA.ScaleType)1);
                     break;
                 case ((global::STATISTICA.ScaleType)2):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)2);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.XAxis, (global::STATISTICA.ScaleType)2);
                     break;
                 case ((global::STATISTICA.ScaleType)3):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)3);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.XAxis, (global::STATISTICA.ScaleType)3);
                     break;
                 case ((global::STATISTICA.ScaleType)4):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)0, (global::STATISTICA.ScaleType)4);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.XAxis, (global::STATISTICA.ScaleType)4);
                     break;                
             }
 
             switch (Parameters.Specifications.AxisTypesY) // ScaleType
             {
                 case ((global::STATISTICA.ScaleType)0):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)0);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.YAxis, (global::STATISTICA.ScaleType)0);
                     break;
                 case ((global::STATISTICA.ScaleType)1):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)1);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.YAxis, (global::STATISTICA.ScaleType)1);
                     break;
                 case ((global::STATISTICA.ScaleType)2):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)2);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.YAxis, (global::STATISTICA.ScaleType)2);
                     break;
                 case ((global::STATISTICA.ScaleType)3):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)3);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.YAxis, (global::STATISTICA.ScaleType)3);
                     break;
                 case ((global::STATISTICA.ScaleType)4):
-                    dlgmodule.Options.set_AxisType((global::STATISTICA.ScaleAxis)1, (global::STATISTICA.ScaleType)4);
+                    dlgmodule.Options.set_AxisType(global::STATISTICA.ScaleAxis.YAxis, (global::STATISTICA.ScaleType)4);
                     break;
             } 
 
@@ -449,10 +449,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)0;
+                    dlgmodule.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotCartesian;
                     break;
                 case (1):
-                    dlgmodule.Options.CoordinateSystem = (global::STATISTICA.PlotCoordinate)1;
+                    dlgmodule.Options.CoordinateSystem = global::STATISTICA.PlotCoordinate.PlotPolar;
                     break;
             }
 
@@ -460,10 +460,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             switch (listIndex)
             {
                 case (0):
-                    dlgmodule.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)0;
+                    dlgmodule.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.scAxisStandard;
                     break;
                 case (1):
-                    dlgmodule.Options.XYAxisPosition = (global::STATISTICA.PlotOrientation)1;
+                    dlgmodule.Options.XYAxisPosition = global::STATISTICA.PlotOrientation.scAxisReverse;
                     break;
             }
 

@@ -22,7 +22,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// ExecuteModelBase passes it to Application.Analysis and casts the resulting dialog to
         /// Histogram3D, so the id and the cast must agree.
         /// </summary>
-        private const AnalysisIdentifier Histogram3DAnalysisID = (AnalysisIdentifier)11022;
+        private const AnalysisIdentifier Histogram3DAnalysisID = AnalysisIdentifier.sc3dHistograms;
 
         private AlreRen.DataMinerNodes.ViewModel.BivariateHistograms3D Parameters
         {
@@ -843,8 +843,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
         /// </summary>
         private void AxisWithOrderTypeAdvanced(Histogram3D Dialog)
         {
-            Dialog.Options.set_AxisType((ScaleAxis)0, Parameters.Specifications.AxisTypesX);
-            Dialog.Options.set_AxisType((ScaleAxis)1, Parameters.Specifications.AxisTypesY);
+            Dialog.Options.set_AxisType(ScaleAxis.XAxis, Parameters.Specifications.AxisTypesX);
+            Dialog.Options.set_AxisType(ScaleAxis.YAxis, Parameters.Specifications.AxisTypesY);
             Dialog.Options.set_AxisType((ScaleAxis)2, (ScaleType)0);
             Dialog.Options.set_AxisType((ScaleAxis)3, (ScaleType)0);
 

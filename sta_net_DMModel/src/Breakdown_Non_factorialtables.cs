@@ -211,7 +211,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         #region STATISTICADataMiner.IDMNode Members
         public STATISTICADataMiner.DMNodeType NodeType {
-            get { return (DMNodeType)7; }
+            get { return DMNodeType.scDMAnalysisNode2; }
         }
 
         public override int GetMaxNumberOfInputs(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode)
@@ -222,7 +222,7 @@ namespace AlreRen.DataMinerNodes.Model
         }
 
         public STATISTICADataMiner.DMNodePlacement Placement {
-            get { return (DMNodePlacement)2; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         public override void ExecuteModelBase(STATISTICADataMiner.IDMNodeHelper DataMiner, STATISTICADataMiner.DataMinerNode pThisNode, object inputDescriptorArray, global::STATISTICA.StaDocCollection pResultsDocs, out global::STATISTICA.InputDescriptor ppOutputData)
@@ -243,9 +243,9 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 ipd = ((global::STATISTICA.InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0)));
             }
-            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)1301, ipd);
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.scBasicStatistics, ipd);
 
-            ((STABasicStatistics.BasStartup)analysis.Dialog).Statistics = (STABasicStatistics.BasicStatisticsConstants)16;
+            ((STABasicStatistics.BasStartup)analysis.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.scBasUniqueCombinationBreakdown;
 
             analysis.Run();
 

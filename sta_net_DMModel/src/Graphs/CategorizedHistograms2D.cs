@@ -931,9 +931,9 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 		// read instead of assuming 0 because COM arrays may not start at 0.
 		if (((System.Array)inputDescriptorArray).Length == 1)
 			_IDX = (global::STATISTICA.InputDescriptor)((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
-		// 11051 is the analysis identifier whose Dialog is cast to Histogram2D on the next line;
+		// scCategorizedHistograms is the analysis identifier whose Dialog is cast to Histogram2D on the next line;
 		// the two must agree or the cast fails.
-		global::STATISTICA.Analysis analysis = (global::STATISTICA.Analysis)pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)11051, _IDX);
+		global::STATISTICA.Analysis analysis = (global::STATISTICA.Analysis)pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.scCategorizedHistograms, _IDX);
 
 		var _Categorized = (global::STATISTICA.Histogram2D)analysis.Dialog;
 		var _varString = string.Format("{0} ", Parameters.Specifications.FirstVariableString);

@@ -31,7 +31,7 @@ namespace AlreRen.DataMinerRecipe.View
         {
             ResizeToSetValue = false;
             base.InitializeProperties(ref tag, ref nodetag, tabpagename, issteptab, ref parentnodetag);
-			base.InitializeControls((AnalysisIdentifier)6690 /*ARPCRF_ID*/);
+			base.InitializeControls(STATISTICA.AnalysisIdentifier.scRandomForest /*ARPCRF_ID*/);
         }
 		/// <summary>
 		/// Hides the prior probabilities controls only for a continuous target. Nothing here shows

@@ -34,9 +34,9 @@ namespace AlreRen.DataMinerRecipe.View
         {
             ResizeToSetValue = false;
             base.InitializeProperties(ref tag, ref nodetag, tabpagename, issteptab, ref parentnodetag);
-			// The analysis identifier is passed as a raw number cast to the enum, so it has to
+			// The analysis identifier has to
 			// match the neural network analysis the base class expects.
-			base.InitializeControls((AnalysisIdentifier)6782 /*ARPCNeuralNetwork_ID*/);
+			base.InitializeControls(STATISTICA.AnalysisIdentifier.scSANN /*ARPCNeuralNetwork_ID*/);
             
         }
 

@@ -444,22 +444,22 @@ namespace AlreRen.DataMinerRecipe.View
 			// Methods are added in this fixed order, and the build and submit loops process them
 			// in the same order.
 			if (this.checkBoxCART.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)4971);
+				selected.Add(STATISTICA.AnalysisIdentifier.scInteractiveTrees);
 
 			if (this.checkBoxRandomForest.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)6690);
+				selected.Add(STATISTICA.AnalysisIdentifier.scRandomForest);
 
 			if (this.checkBoxBoostingTrees.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)4911);
+				selected.Add(STATISTICA.AnalysisIdentifier.scBoostingTrees);
 
 			if (this.checkBoxMultipleRegressionTesting.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)1701);
+				selected.Add(STATISTICA.AnalysisIdentifier.scMultipleRegression);
 
 			if (this.checkBoxSVM.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)3731);
+				selected.Add(STATISTICA.AnalysisIdentifier.scMachineLearning);
 
 			if (this.checkBoxNeuralNetworks.Checked == true)
-				selected.Add((STATISTICA.AnalysisIdentifier)6782);
+				selected.Add(STATISTICA.AnalysisIdentifier.scSANN);
 
 
 			return selected;

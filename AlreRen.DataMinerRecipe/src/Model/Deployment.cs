@@ -48,8 +48,8 @@ namespace AlreRen.DataMinerRecipe.Model
 
         public override object AnalysisIdentifier
         {
-            // Always the fixed identifier 3721. No setter is overridden here.
-            get { return (STATISTICA.AnalysisIdentifier)3721; }
+            // Always the fixed identifier scRapidDeploy. No setter is overridden here.
+            get { return STATISTICA.AnalysisIdentifier.scRapidDeploy; }
         }
 
         public virtual bool WriteBackToDeployedFile

@@ -68,7 +68,7 @@ namespace AlreRen.DataMinerRecipe.Model
         {
 	        get 
 	        {
-                return (STATISTICA.AnalysisIdentifier)3721;
+                return STATISTICA.AnalysisIdentifier.scRapidDeploy;
 	        }
 	        set 
 	        {

@@ -33,11 +33,11 @@ namespace AlreRen.DataMinerRecipe.Model
         //base overrides
         internal override KeyValueCustomCollection Dictionary(object key)
         {
-            // For analysis identifier 1601, OutputFormat is forced to 2 each time the dictionary
+            // For analysis identifier scNonparametrics, OutputFormat is forced to 2 each time the dictionary
             // is read.
             if (this.m_Dictionary != null && this.AnalysisIdentifier != null 
                 && AnalysisIdentifier is STATISTICA.AnalysisIdentifier
-                && (STATISTICA.AnalysisIdentifier)AnalysisIdentifier == (STATISTICA.AnalysisIdentifier)1601)
+                && (STATISTICA.AnalysisIdentifier)AnalysisIdentifier == STATISTICA.AnalysisIdentifier.scNonparametrics)
             {
                 m_Dictionary.ReplaceOrAddValueAtKey("OutputFormat", 2);
             }

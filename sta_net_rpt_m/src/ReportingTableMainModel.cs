@@ -221,7 +221,7 @@ namespace AlreRen.STATISTICA.Solution.ReportingTable.Model
             m_OuterAnalysis = analysis;
             m_iss = analysis.DataFile as STATISTICA.InputSpreadsheet;
              // create the basic stats analysis and the uniquecombinationbreakdown dialog
-            m_bsa = Funcs.CreateAnalysisNoRecording(analysis.Application, (STATISTICA.AnalysisIdentifier)1301, analysis.DataFile as STATISTICA.InputSpreadsheet);
+            m_bsa = Funcs.CreateAnalysisNoRecording(analysis.Application, STATISTICA.AnalysisIdentifier.scBasicStatistics, analysis.DataFile as STATISTICA.InputSpreadsheet);
             STABasicStatistics.BasStartup startup = m_bsa.Dialog as STABasicStatistics.BasStartup;
             startup.Statistics = STABasicStatistics.BasicStatisticsConstants.scBasUniqueCombinationBreakdown;
             // Startup dialog is no longer needed once the statistic is chosen; Run replaces

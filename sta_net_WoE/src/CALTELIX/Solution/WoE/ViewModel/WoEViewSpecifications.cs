@@ -1225,7 +1225,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 pDefault = 0;
                 // The enum is stored as a plain 0/1 flag: zero means its first value, any other
                 // value is written as 1 and read back as UseCustomSettings.
-                pValue = (int)LogoddsBinsSettings == 0 ? 0 : 1;
+                pValue = LogoddsBinsSettings == LogoddsPlotBinsSettings.UseSettings1 ? 0 : 1;
                 m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogoddsBinsSettings", pDefault, pValue);
 
 
@@ -1243,7 +1243,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 pDefault = 0;
                 // Stored as a 0/1 flag under the key HandleBinsOutsideExistingBins; 0 reads back
                 // as TreatAsMissing, anything else as Interrupt.
-                pValue = (int)HandleMissingBins_DeployMode == 0 ? 0 : 1;
+                pValue = HandleMissingBins_DeployMode == DeploymentParameters.TreatAsMissing ? 0 : 1;
                 m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "HandleBinsOutsideExistingBins", pDefault, pValue);
             }
         }

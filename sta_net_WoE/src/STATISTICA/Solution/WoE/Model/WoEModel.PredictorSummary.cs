@@ -558,9 +558,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
         var outputCount = 0;
         var numberOfIndividualWindows = int.MaxValue;
-        // Placement value 0 limits output to 10 separate windows. Any other placement leaves the
+        // Placement scOutputToWindow limits output to 10 separate windows. Any other placement leaves the
         // count unlimited.
-        if (WoEAnalysis.OutputOption.Placement == (global::STATISTICA.AnalysisOutputPlacement)0)
+        if (WoEAnalysis.OutputOption.Placement == global::STATISTICA.AnalysisOutputPlacement.scOutputToWindow)
         {
           numberOfIndividualWindows = 10;
         }

@@ -222,7 +222,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Canonical
             {
                 // Zero is the scNone value in the list below, so choosing "none" means no document
                 // goes downstream.
-                return ((int)OutputDocumentType == 0) ? false : true;
+                return (OutputDocumentType == CanonicalAnalysisOutputDocumentTypes.scNone) ? false : true;
             }
         }
 

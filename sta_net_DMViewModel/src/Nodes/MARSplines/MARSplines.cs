@@ -71,7 +71,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MARSplines
         public override bool WillProduceOutputDocumentForDownstreamNode
         {
             // A value of 0 (scNone) means nothing is passed to the next node.
-            get { return (int)OutputDocumentType != 0; }
+            get { return OutputDocumentType != DataMiningOutputDocumentTypes.scNone; }
         }
 
         [XmlIgnore]

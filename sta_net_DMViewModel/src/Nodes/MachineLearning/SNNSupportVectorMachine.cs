@@ -108,7 +108,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.MachineLearning
         {
             // Any document type other than the enum's zero value means the node hands a document
             // to later steps.
-            get { return (int)this.OutputDocumentType != 0; }
+            get { return this.OutputDocumentType != DataMiningOutputDocumentTypes.scNone; }
         }
 
         [XmlIgnoreAttribute()]

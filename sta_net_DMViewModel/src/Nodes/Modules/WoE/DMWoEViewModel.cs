@@ -178,7 +178,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE
         {
             // Output document type scNone is taken to be 0; any other type means a document goes
             // downstream.
-            get { return ((int)OutputDocumentType != 0); }
+            get { return (OutputDocumentType != WoEOutputDocumentTypes.scNone); }
         }
 
         [XmlIgnore]

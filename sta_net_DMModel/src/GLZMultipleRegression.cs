@@ -284,40 +284,40 @@ namespace AlreRen.DataMinerNodes.Model
             // parameter.
             if (Parameters.Specifications.DistributionType == 0)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)0;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionNormal;
             }
             else if (Parameters.Specifications.DistributionType == 1)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)1;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionPoisson;
             }
             else if (Parameters.Specifications.DistributionType == 2)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)2;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionGamma;
             }
             else if (Parameters.Specifications.DistributionType == 3)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)3;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionBinomial;
             }
             else if (Parameters.Specifications.DistributionType == 4)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)4;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionMultinomial;
             }
             else if (Parameters.Specifications.DistributionType == 5)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)5;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionOrdinalMultinomial;
             }
             else if (Parameters.Specifications.DistributionType == 6)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)6;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionInverseNormal;
             }
             else if (Parameters.Specifications.DistributionType == 7)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)7;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionTweedie;
                 dlg.TweedieParameter = Parameters.Specifications.TweedieParameter;
             }
             else if (Parameters.Specifications.DistributionType == 8)
             {
-                dlg.Distribution = (STAVGLZ.GlzDistributions)8;
+                dlg.Distribution = STAVGLZ.GlzDistributions.scGlzDistributionNegativeBinomial;
                 dlg.DispersionParameter = Parameters.Specifications.DispersionParameter;
             }
             #endregion
@@ -333,11 +333,11 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (Parameters.Specifications.LinkFunction == 0)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)0;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkLog;
                 }
                 if (Parameters.Specifications.LinkFunction == 1)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)1;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkPower;
                     // A zero power parameter is rejected before it reaches the dialog. The
                     // COMException aborts the whole execution before any Run.
                     if (Parameters.Specifications.PowerParameter == 0)
@@ -348,7 +348,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 if (Parameters.Specifications.LinkFunction == 2)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)2;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkIdentity;
                 }
 
                 #endregion
@@ -359,19 +359,19 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (Parameters.Specifications.LinkFunction == 0)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)0;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkLogit;
                 }
                 if (Parameters.Specifications.LinkFunction == 1)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)1;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkProbit;
                 }
                 if (Parameters.Specifications.LinkFunction == 2)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)2;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkLoglog;
                 }
                 if (Parameters.Specifications.LinkFunction == 3)
                 {
-                    dlg.LinkFunction = (STAVGLZ.GlzLinkFunctions)3;
+                    dlg.LinkFunction = STAVGLZ.GlzLinkFunctions.scGlzLinkCloglog;
                 }
 
                 #endregion

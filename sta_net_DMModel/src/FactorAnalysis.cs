@@ -677,9 +677,9 @@ namespace AlreRen.DataMinerNodes.Model
             }
             if (inputdata != null)
             {
-                // 2101 is the analysis identifier used for factor analysis here and in
+                // scFactorAnalysis is the analysis identifier used for factor analysis here and in
                 // ExecuteModelBase. The two must stay in step.
-                Analysis mAnalysis = app.Analysis((AnalysisIdentifier)2101, inputdata);
+                Analysis mAnalysis = app.Analysis(AnalysisIdentifier.scFactorAnalysis, inputdata);
                 dynamic mStartupDlg = mAnalysis.Dialog;
                 string vars = string.Empty;
                 if (vParameters.FirstVariableString != null)
@@ -852,7 +852,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Analysis as it stands. The node declares a maximum of one input.
             if (((Array)inputDescriptorArray).Length == 1)
                 inputdata = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
-            Analysis mAnalysis = pThisNode.Application.Analysis((AnalysisIdentifier)2101, inputdata);
+            Analysis mAnalysis = pThisNode.Application.Analysis(AnalysisIdentifier.scFactorAnalysis, inputdata);
             dynamic mStartupDlg = mAnalysis.Dialog;
             string vars = "";
             string error_msg = "";

@@ -25,7 +25,7 @@ namespace AlreRen.DataMinerNodes.Model
   [Interop.ClassInterface(Interop.ClassInterfaceType.None)]
   public class FeatureSelection : DataMinerModelBase, IModelUnitTesting, STATISTICADataMiner.IDMNode, IFeatureSelectionModel
   {
-    private const AnalysisIdentifier FeatureSelectionAnalysisIdentifier = (AnalysisIdentifier)4870;
+    private const AnalysisIdentifier FeatureSelectionAnalysisIdentifier = AnalysisIdentifier.scFeatureSelection;
 
     private AlreRen.DataMinerNodes.ViewModel.Nodes.FeatureSelection.FeatureSelection Parameters
     {

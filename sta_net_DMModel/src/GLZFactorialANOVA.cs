@@ -360,7 +360,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 input = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
-            Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)4501, input);
+            Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scGLZ, input);
 
             // The first dialog of the analysis is the startup dialog, where distribution and link
             // are set.

@@ -602,7 +602,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
 
             // The startup dialog is switched to the two-group comparison and Run advances it, so
             // the cast at 545 relies on Run having opened the NonTwoGroups dialog.
-            Analysis pBasAnalysis = (Analysis)pThisNode.Application.Analysis((AnalysisIdentifier)1601, InputDescriptor);
+            Analysis pBasAnalysis = (Analysis)pThisNode.Application.Analysis(AnalysisIdentifier.scNonparametrics, InputDescriptor);
             NonStartup dlg = (NonStartup)pBasAnalysis.Dialog;
             dlg.NonparametricStatistics = NonStatistics.STANonTwoGroups;
             pBasAnalysis.Run();

@@ -115,7 +115,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (inputDescriptor == null)
                 return;
             // Run the STATISTICA Data Mining Analysis.
-            Analysis STATISTICA_Analysis = pThisNode.Application.Analysis(((AnalysisIdentifier)(6690)), inputDescriptor);
+            Analysis STATISTICA_Analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scRandomForest, inputDescriptor);
             // Set the tree analysis type to regression
             ((RandomForestStartup)(STATISTICA_Analysis.Dialog)).TreeAnalysis = TypeOfTreeAnalysis.Regression;
             // Run the STATISTICA Data Mining Specification Dialog.

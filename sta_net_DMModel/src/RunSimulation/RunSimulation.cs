@@ -24,7 +24,7 @@ namespace AlreRen.DataMinerNodes.Model.RunSimulation {
         /// <summary>
         /// Fixed identifier of the Simulation and Risk analysis started in ExecuteModelBase.
         /// </summary>
-        private const AnalysisIdentifier SimulationAndRiskAnalysisId = (AnalysisIdentifier)25693;
+        private const AnalysisIdentifier SimulationAndRiskAnalysisId = AnalysisIdentifier.scSimulationAndRisk;
 
         private new RunSimulationViewModel Parameters {
             get { return _Parameters as RunSimulationViewModel; }

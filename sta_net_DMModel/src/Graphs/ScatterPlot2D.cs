@@ -350,7 +350,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // to the analysis. The element is read at the array's lower bound, since arrays coming
             // through COM need not start at zero.
             global::STATISTICA.InputDescriptor descriptor = (((int)(((System.Array)(inputDescriptorArray)).Length) == 1) ? ((global::STATISTICA.InputDescriptor)(((System.Array)(inputDescriptorArray)).GetValue(((System.Array)(inputDescriptorArray)).GetLowerBound(0)))) : null);
-            global::STATISTICA.Analysis AnalysisObj = pThisNode.Application.Analysis(((global::STATISTICA.AnalysisIdentifier)(11003)), descriptor);
+            global::STATISTICA.Analysis AnalysisObj = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.sc2dScatterplots, descriptor);
             global::STATISTICA.Scatterplots2D ScatterplotsDlg = ((global::STATISTICA.Scatterplots2D)(AnalysisObj.Dialog));
             // Builds the variable text as the X list, then " | ", then the Y list. For example, X
             // "A" and Y "B C" give "A  | B C ".

@@ -686,7 +686,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     global::STATISTICA.Spreadsheet pDoc = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
                     global::STATISTICA.StaDocCollection resultDocs = new global::STATISTICA.StaDocCollectionClass();
-                    var ao = (app as global::STATISTICA._Application).Analysis((global::STATISTICA.AnalysisIdentifier)16181, pDoc);
+                    var ao = (app as global::STATISTICA._Application).Analysis(global::STATISTICA.AnalysisIdentifier.scModelConverter, pDoc);
                     STARapidDeployment.RAPCodeGeneratorStartup d = (STARapidDeployment.RAPCodeGeneratorStartup)ao.Dialog;
                     d.set_LoadModels(pmml);
                     if (d.IsTreeModel(0) == 1)

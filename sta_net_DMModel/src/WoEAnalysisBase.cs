@@ -18,8 +18,8 @@ namespace AlreRen.DataMinerNodes.Model
     {
         #region Data Members
 
-        private const global::STATISTICA.AnalysisIdentifier WoEAnalysisId = (global::STATISTICA.AnalysisIdentifier)16053;
-        private const STATISTICADataMiner.DMNodeType DataManagementNodeType = (STATISTICADataMiner.DMNodeType)7;
+        private const global::STATISTICA.AnalysisIdentifier WoEAnalysisId = global::STATISTICA.AnalysisIdentifier.scWoEView;
+        private const STATISTICADataMiner.DMNodeType DataManagementNodeType = STATISTICADataMiner.DMNodeType.scDMAnalysisNode2;
 
         internal AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE.DMWoEViewModel m_TemporaryEditParametersForSaving = null;
         AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewModel m_TemporarypWoEDialogViewModel = null;

@@ -1636,8 +1636,8 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
         /// </summary>
         public STATISTICADataMiner.DMNodePlacement Placement
         {
-            // Placement value 2 is passed to the workspace as the node placement.
-            get { return (STATISTICADataMiner.DMNodePlacement)2; }
+            // Placement scDMPlacementAnalysis is passed to the workspace as the node placement.
+            get { return STATISTICADataMiner.DMNodePlacement.scDMPlacementAnalysis; }
         }
         
     }

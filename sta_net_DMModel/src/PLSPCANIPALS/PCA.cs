@@ -35,7 +35,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
 
         public override ViewModelMainBase NewParameters => new ViewModel.Nodes.PLSPCANIPALS.PCA();
 
-        public DMNodePlacement Placement { get => (DMNodePlacement)2; }
+        public DMNodePlacement Placement { get => DMNodePlacement.scDMPlacementAnalysis; }
 
         #region NODE SPECIFIC METHODS
         /// <summary>

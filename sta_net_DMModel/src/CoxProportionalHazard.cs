@@ -95,10 +95,10 @@ namespace AlreRen.DataMinerNodes.Model
         #endregion
 
         /// <summary>
-        /// This cast value selects which parent nodes are listed when naming the parent in the
+        /// This value selects which parent nodes are listed when naming the parent in the
         /// not-executed error.
         /// </summary>
-        private const DMNodeType InputParentNodeTypes = (DMNodeType)14;
+        private const DMNodeType InputParentNodeTypes = DMNodeType.scDMAllNodeTypes;
 
         /// <summary>
         /// Parameters Wrapper.

@@ -312,8 +312,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
                 source = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
-            Analysis analysis = pThisNode.Application.Analysis((AnalysisIdentifier)1601, source);
-            ((NonStartup)analysis.Dialog).NonparametricStatistics = (NonStatistics)5;
+            Analysis analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scNonparametrics, source);
+            ((NonStartup)analysis.Dialog).NonparametricStatistics = NonStatistics.scNonComparingTwoDependentSamples;
             // Running the startup dialog with the statistic chosen above switches analysis.Dialog
             // to the two-variable dialog, so the cast on the next line must follow Run.
             analysis.Run();
@@ -420,7 +420,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
         {
             get
             {
-                return (DMNodePlacement)2;
+                return DMNodePlacement.scDMPlacementAnalysis;
             }
         }
 

@@ -272,8 +272,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     global::STATISTICA.InputDescriptor inputDescriptorOut = new InputDescriptorClass();
 
                     // The output descriptor is a clone that wraps the imported spreadsheet. The
-                    // clone type is passed as 0.
-                    ppOutputData = ((_InputDescriptor)inputDescriptorOut).Clone(pSpreadsheet, (InputDescriptorCloneType)0);
+                    // clone type is passed as scClone.
+                    ppOutputData = ((_InputDescriptor)inputDescriptorOut).Clone(pSpreadsheet, InputDescriptorCloneType.scClone);
                 }
                 finally
                 {

@@ -1686,13 +1686,13 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         case "a":
                             {
-                                document.set_VariableType((short)document.NumberOfVariables, (global::STATISTICA.VariableType)3);
+                                document.set_VariableType((short)document.NumberOfVariables, global::STATISTICA.VariableType.scByte);
                                 break;
                             }
                         case "d":
                         case "f":
                             {
-                                document.set_VariableType((short)document.NumberOfVariables, (global::STATISTICA.VariableType)0);
+                                document.set_VariableType((short)document.NumberOfVariables, global::STATISTICA.VariableType.scDouble);
                                 break;
                             }
                         case "s":
@@ -1700,14 +1700,14 @@ namespace AlreRen.DataMinerNodes.Model
                         case "t":
                         case "l":
                             {
-                                document.set_VariableType((short)document.NumberOfVariables, (global::STATISTICA.VariableType)2);
+                                document.set_VariableType((short)document.NumberOfVariables, global::STATISTICA.VariableType.scInteger);
                                 break;
                             }
                     }
                 }
                 else
                 {
-                    document.set_VariableType((short)document.NumberOfVariables, (global::STATISTICA.VariableType)1);
+                    document.set_VariableType((short)document.NumberOfVariables, global::STATISTICA.VariableType.scText);
                 }
             }
             return document;
@@ -1724,7 +1724,7 @@ namespace AlreRen.DataMinerNodes.Model
             //add group variable
             documentToDownstream.AddVariables(Resource.ID_NETWORKANALYTICS_CLUSTER_VARIABLE, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of group variable
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)2);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scInteger);
             // A fresh spreadsheet is taken to start with ten placeholder variables. New variables
             // are always appended after the last one, so deleting 1..10 removes only the
             // placeholders and leaves the metadata columns at 1..metaData.Count.
@@ -1773,7 +1773,7 @@ namespace AlreRen.DataMinerNodes.Model
             //add score variable
             documentToDownstream.AddVariables(Resource.ID_NETWORKANALYTICS_SCORE_VARIABLE, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of score variable
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)0);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scDouble);
             documentToDownstream.DeleteVariables(1, 10);
             //add score value
             var definitionNode1 = new[] { new { rid = string.Empty, score = 0.0 } };
@@ -1803,7 +1803,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             documentToDownstream.AddVariables(scoreExpression, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of score expression
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)1);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scText);
             HashSet<string> targetClassRIDs = new HashSet<string>();
             Dictionary<string, double> scoreDict = new Dictionary<string, double>();
             Dictionary<string, double> aboveScorDict = new Dictionary<string, double>();
@@ -1936,11 +1936,11 @@ namespace AlreRen.DataMinerNodes.Model
             string scoreheavyVicinity = string.Empty;
             string scoreDominant = string.Empty;
             documentToDownstream.AddVariables(Resource.ID_NETWORKANALYTICS_STARCLIQUE_SCORE, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)0);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scDouble);
             documentToDownstream.AddVariables(Resource.ID_NETWORKANALYTICS_HEAVYVICINITY_SCORE, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)0);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scDouble);
             documentToDownstream.AddVariables(Resource.ID_NETWORKANALYTICS_DOMINANTPAIR_SCORE, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)0);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scDouble);
             if (JsonObjectSetting.useTopPercentage)
             {
                 scoreStarClique = scoreStarClique + string.Format(Resource.ID_NETWORKANALYTICS_STARCLIQUE_TOP_SCORE, JsonObjectSetting.targetTopPercents);
@@ -1955,13 +1955,13 @@ namespace AlreRen.DataMinerNodes.Model
             }
             documentToDownstream.AddVariables(scoreStarClique, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of score expression
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)1);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scText);
             documentToDownstream.AddVariables(scoreheavyVicinity, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of score expression
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)1);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scText);
             documentToDownstream.AddVariables(scoreDominant, documentToDownstream.NumberOfVariables, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             //set data type of score expression
-            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, (global::STATISTICA.VariableType)1);
+            documentToDownstream.set_VariableType((short)documentToDownstream.NumberOfVariables, global::STATISTICA.VariableType.scText);
             HashSet<string> targetClassRIDs = new HashSet<string>();
             Dictionary<string, Tuple<double, double, double>> aboveScorDict = new Dictionary<string, Tuple<double, double, double>>();
             //Get rid list of target class

@@ -209,7 +209,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 	                    inputDataSource = (InputDescriptor) ((System.Array)inputDescriptorArray).GetValue(((System.Array)inputDescriptorArray).GetLowerBound(0));
 		    
             //Execute the analysis.
-            Analysis pAnalysis = pThisNode.Application.Analysis((AnalysisIdentifier)11013, inputDataSource);
+            Analysis pAnalysis = pThisNode.Application.Analysis(AnalysisIdentifier.sc2dCaseLinePlots, inputDataSource);
             
             //Display a Line Plots Case Profiles 2D Dialog
 			LineCaseProfiles pObj = (LineCaseProfiles)pAnalysis.Dialog;

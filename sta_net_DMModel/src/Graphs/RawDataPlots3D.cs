@@ -161,7 +161,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // several it stays null and the analysis is started without input data.
             if (((Array)inputDescriptorArray).Length == 1) inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
 
-            Analysis obj = (Analysis)pThisNode.Application.Analysis((AnalysisIdentifier)11021, (object)inputDescriptor);
+            Analysis obj = (Analysis)pThisNode.Application.Analysis(AnalysisIdentifier.sc3dSequentialPlots, (object)inputDescriptor);
             Sequential3D dlg = (Sequential3D)obj.Dialog;
             var usepreviousvars = inputDescriptor != null ? Parameters.Specifications.UsePreviousVariableSelection : false;
             // A trailing space follows the variable list when it is passed to the dialog.

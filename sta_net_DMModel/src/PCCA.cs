@@ -48,7 +48,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public DMNodePlacement Placement
         {
-            get { return (DMNodePlacement)2; }
+            get { return DMNodePlacement.scDMPlacementAnalysis; }
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (boxParams.FirstVariablesCount > 1)
                 {
 
-                    analysis = pThisNode.Application.Analysis((AnalysisIdentifier)2144, inputDescriptor);
+                    analysis = pThisNode.Application.Analysis(AnalysisIdentifier.scAdvancedPCA, inputDescriptor);
                     FacAdvancedPCADefinition parameters = analysis.Dialog as FacAdvancedPCADefinition;
 
                     // The analysis takes all four variable lists in one string, separated by " | "

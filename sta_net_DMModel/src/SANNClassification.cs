@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.Model
             // Only a single input is used. The element is read at the array's lower bound, which
             // need not be zero for arrays that come through COM.
             if (((Array)inputDescriptorArray).Length == 1) previousNodeInputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
-            Analysis staAnalysis = pThisNode.Application.Analysis((AnalysisIdentifier)6782, previousNodeInputDescriptor);
+            Analysis staAnalysis = pThisNode.Application.Analysis(AnalysisIdentifier.scSANN, previousNodeInputDescriptor);
             ((SANNAnalysisType)staAnalysis.Dialog).TypeOfAnalysis = SANNTypeOfAnalysis.sanntypeofClassification;
             staAnalysis.Run();
 

@@ -229,7 +229,7 @@ namespace AlreRen.DataMinerNodes.Model
                 inputDescriptor = (InputDescriptor)((Array)inputDescriptorArray).GetValue(((Array)inputDescriptorArray).GetLowerBound(0));
             }
 
-            Analysis Analysis = pThisNode.Application.Analysis((global::STATISTICA.AnalysisIdentifier)2201, inputDescriptor);
+            Analysis Analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.scClusterAnalysis, inputDescriptor);
 
             ((CluStartup)Analysis.Dialog).ClusterMethod = CluMethod.kCluJoin;
             // The first Run moves the analysis from the startup dialog to the specifications

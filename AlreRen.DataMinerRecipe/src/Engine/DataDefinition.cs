@@ -1739,7 +1739,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
             KeyValueCustomCollection options=null;
             string dataMinerWorkspaceLocation=ProjectProperties.Application.Path + "\\" + View.ApplicationResource.ID_STATISTICA_DataMiner_DirectoryName + "\\" + ConstantResource.ID_STATISTICA_DataMiner_DataValidation;
             DataMinerDerived dataMinerObject = new DataMinerDerived(ref d, ref nt, 
-                                                                (STATISTICA.AnalysisIdentifier)11010, dataMinerWorkspaceLocation, 
+                                                                STATISTICA.AnalysisIdentifier.sc2dBoxPlots, dataMinerWorkspaceLocation, 
                                                                 ref options);
             string s = dataMinerObject.DefineDataMinerWorkspace(ref spr, "", DataDefObj.VariablesNamesSelected, null, null, null, false, null, false);
 

@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
 		public DMNodePlacement Placement
 		{
-			get { return (DMNodePlacement) 2; }
+			get { return DMNodePlacement.scDMPlacementAnalysis; }
 		}
 
 		#endregion IDataMinerNodeExecution Members

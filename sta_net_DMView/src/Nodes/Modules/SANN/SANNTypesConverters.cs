@@ -24,8 +24,8 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.SANN
             int v = (int)value;
 
             // Only 0 to 6 map to an activation type; any other index, such as -1 for no selection,
-            // becomes (SANNActivationFunctionType)(-1).
-            SANNActivationFunctionType v1 = v > -1 && v < 7 ? (SANNActivationFunctionType)v : (SANNActivationFunctionType)(-1);
+            // becomes SANNActivationFunctionType.scNone.
+            SANNActivationFunctionType v1 = v > -1 && v < 7 ? (SANNActivationFunctionType)v : SANNActivationFunctionType.scNone;
 
             return (v1);
         }

@@ -686,8 +686,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfLogNormal, (ComputeParameterIndex)0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfLogNormal, (ComputeParameterIndex)1, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue4);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfLogNormal, ComputeParameterIndex.scThreshold, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfLogNormal, ComputeParameterIndex.scScale, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue4);
                         if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).UseMaxLikelihood)
                         {
                             dialog.UseLikelihood = true;
@@ -706,7 +706,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfExponential, (ComputeParameterIndex)0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfExponential, ComputeParameterIndex.scThreshold, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
                     }
                     break;
                 case 3:
@@ -726,7 +726,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfWeibull, (ComputeParameterIndex)0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfWeibull, ComputeParameterIndex.scThreshold, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
                         if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).UseMaxLikelihood)
                         {
                             dialog.UseLikelihood = true;
@@ -746,7 +746,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfChiSquare, (ComputeParameterIndex)0,((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfChiSquare, ComputeParameterIndex.scThreshold,((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
                     }
                     break;
                 case 6:
@@ -757,7 +757,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfRayleigh, (ComputeParameterIndex)0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfRayleigh, ComputeParameterIndex.scThreshold, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
                     }
                     break;
                 case 7:
@@ -769,7 +769,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     }
                     else
                     {
-                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfBeta, (ComputeParameterIndex)0, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
+                        dialog.set_ComputeParameter(TypeOfDistribution.kTypeOfBeta, ComputeParameterIndex.scThreshold, ((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).NumUpDownValue3);
                         if (((CategorizedProbabilityProbabilityPlots2DSpec)Parameters.Specifications).UseMaxLikelihood)
                         {
                             dialog.UseLikelihood = true;

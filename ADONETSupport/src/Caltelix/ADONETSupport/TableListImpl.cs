@@ -325,14 +325,14 @@ namespace Caltelix.ADONETSupport
                 }
             }
             string[] restrictionValues = new string[2];
-            restrictionValues[0] = string.IsNullOrEmpty(database) ? ((string)null) : database;
+            restrictionValues[0] = string.IsNullOrEmpty(database) ? null : database;
             restrictionValues[1] = null;
             // Tries two restrictions first, then one, then none, because providers differ in how
             // many restriction values they accept. The last attempt is made with always_throw true
             // so its error reaches the caller.
             if (!this.doOpenForOleDb(cnt, restrictionValues, false))
             {
-                restrictionValues = new string[] { string.IsNullOrEmpty(database) ? ((string)null) : database };
+                restrictionValues = new string[] { string.IsNullOrEmpty(database) ? null : database };
                 if (!this.doOpenForOleDb(cnt, restrictionValues, false))
                 {
                     this.doOpenForOleDb(cnt, null, true);

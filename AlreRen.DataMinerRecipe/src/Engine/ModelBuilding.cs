@@ -853,7 +853,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     // GetGlobalDictionary stores code under SelectedModelID, so it has to be set
                     // to this job's model before the call.
                     model.SelectedModelID = (string)job.AdditionalInfo;
-                    model.AnalysisIdentifier = (object)job.Key;
+                    model.AnalysisIdentifier = job.Key;
 
                     /** Because request is for Build Model set, also respect it here. */
                     GetGlobalDictionary(ref wkb, null);

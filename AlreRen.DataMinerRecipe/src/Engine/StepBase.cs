@@ -460,7 +460,7 @@ namespace AlreRen.DataMinerRecipe.Engine
         {
             string[] depvar = { Node.VariableName };
             if (((VariableData)dd.Variables.GetAtKeyCheckAllItems(
-                new VariableDataKey(Node.VariableName, (int)0))).VariableType ==
+                new VariableDataKey(Node.VariableName, 0))).VariableType ==
                      Core.Enums.TypeOfVariable.Continuous)
                 condepvar = depvar;
             else

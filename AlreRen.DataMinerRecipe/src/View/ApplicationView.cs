@@ -525,7 +525,7 @@ namespace AlreRen.DataMinerRecipe.View
             // A null tag comes from an unhandled StepID in TabFromSequenceID; this throws rather
             // than adding an empty node.
             if(nodetag==null)throw new Exception();
-            object p=(object)tabPageSteps;
+            object p=tabPageSteps;
             tabPageSteps.StepsTree.AddNode(ref nodetag,ref p,ref parentnode);
         }
 

@@ -209,7 +209,7 @@ namespace AlreRen.DataMinerRecipe.View
 
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
 		{
-			object valueCell = (object)GetColumnValueAtRow(source,rowNum);
+			object valueCell = GetColumnValueAtRow(source,rowNum);
 			if (cellIsVisible)
 			{   
 				myButton.Bounds = new Rectangle(bounds.X + 2, bounds.Y + 2  , bounds.Width - 4, bounds.Height - 4) ;
@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerRecipe.View
 		}
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
 		{
-			object valueCell = (object)GetColumnValueAtRow(source,rowNum);
+			object valueCell = GetColumnValueAtRow(source,rowNum);
 			Rectangle rect = bounds;
 
 			g.FillRectangle(backBrush, rect);					

@@ -181,11 +181,11 @@ namespace AlreRen.DataMinerRecipe.View
 						Math.Max(5, ValidNumberOfCases / 500),         // MinimumNToStop
 						STATISTICAFunctionsAddIn.True,                 // EnableAdvanceStoppingCondition
 						10,                                            // NumberOfCyclesForAverage
-						(int)0,                                        // LevelOfDetail
-						(int)10,                                       // MaximumNumberOfLevelsInTree
-						(int)100,                                      // MaximumNumberOfNodes
-						(int)5,                                        // MinimumChildNodeSizeToStop
-						(int)100,                                      // NumberOfAdditiveTrees
+						0,                                             // LevelOfDetail
+						10,                                            // MaximumNumberOfLevelsInTree
+						100,                                           // MaximumNumberOfNodes
+						5,                                             // MinimumChildNodeSizeToStop
+						100,                                           // NumberOfAdditiveTrees
 						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
 					};
 				}
@@ -200,11 +200,11 @@ namespace AlreRen.DataMinerRecipe.View
 						Math.Max(5, ValidNumberOfCases / 500),		// MinimumNToStop
 						STATISTICAFunctionsAddIn.True,                 // EnableAdvanceStoppingCondition
 						10,                                            // NumberOfCyclesForAverage
-						(int)0,                                        // LevelOfDetail
-						(int)10,                                       // MaximumNumberOfLevelsInTree
-						(int)100,                                      // MaximumNumberOfNodes
-						(int)5,                                        // MinimumChildNodeSizeToStop
-						(int)100,                                      // NumberOfAdditiveTrees
+						0,                                             // LevelOfDetail
+						10,                                            // MaximumNumberOfLevelsInTree
+						100,                                           // MaximumNumberOfNodes
+						5,                                             // MinimumChildNodeSizeToStop
+						100,                                           // NumberOfAdditiveTrees
 						1,                                             // PriorProbabilities
 						AlreRen.DataMinerRecipe.Model.ModelBuilding.DeploymentCodeDictionaryValue    // DeploymentCode
 					};

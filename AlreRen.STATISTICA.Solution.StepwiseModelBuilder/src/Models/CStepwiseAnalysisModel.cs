@@ -144,7 +144,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
             ModelSummarySpreadsheet.InfoBox.Value = SMBResource.ID_STEPNUMBER;
             int iNVars = ModelSummarySpreadsheet.NumberOfVariables;
             ModelSummarySpreadsheet.AddVariables(SMBResource.ID_MODELVARIABLES, iNVars, 1);
-            ModelSummarySpreadsheet.DeleteVariables(1, (int)iNVars);
+            ModelSummarySpreadsheet.DeleteVariables(1, iNVars);
             // Add variables for reporting
             ModelSummarySpreadsheet.AddVariables(SMBResource.ID_DF, ModelSummarySpreadsheet.NumberOfVariables, 1);
             ModelSummarySpreadsheet.AddVariables(SMBResource.ID_WALDSTATISTIC, ModelSummarySpreadsheet.NumberOfVariables, 1);

@@ -451,9 +451,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         // rows read below assume that column 1 of the result holds the group
                         // label.
                         if (Parameters.LogisticRegression)
-                            HResult.set_Variables((object)string.Format("2 | 1"));
+                            HResult.set_Variables(string.Format("2 | 1"));
                         else
-                            HResult.set_Variables((object)string.Format("1 | 2"));
+                            HResult.set_Variables(string.Format("1 | 2"));
                         HResult.MinimumMaximum = 1;
                         HResult.ConfLimitsForMeans = 1;
                         HResult.ConfidenceLevel = 95;
@@ -520,14 +520,14 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         pAnalysis.Run();
                         BasCrosstabulationSpecifications pSpec = (BasCrosstabulationSpecifications)pAnalysis.Dialog;
                         if (Parameters.LogisticRegression)
-                            pSpec.set_StubAndBannerVariables((object)string.Format("2|1"));
+                            pSpec.set_StubAndBannerVariables(string.Format("2|1"));
                         else
-                            pSpec.set_StubAndBannerVariables((object)string.Format("1|2"));
+                            pSpec.set_StubAndBannerVariables(string.Format("1|2"));
                         pSpec.UseSelectedCodesOnly = 1;
                         // The codes filter keeps every level of the first variable, and on the
                         // second variable only the bad code and then the good code. That order
                         // fixes which result column is read as bad and which as good.
-                        pSpec.set_Codes((object)string.Format("* | {0} {1}", Parameters.SelectedBad, Parameters.SelectedGood));
+                        pSpec.set_Codes(string.Format("* | {0} {1}", Parameters.SelectedBad, Parameters.SelectedGood));
                         // Run is called a second time to move from the specification dialog to the
                         // results dialog before the result options are set.
                         pAnalysis.Run();
@@ -645,13 +645,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     // total row. The continuous case breaks down column 3 by column 4.
                     if (bCat)
                     {
-                        HResult.set_Variables((object)string.Format("1 | 3"));
+                        HResult.set_Variables(string.Format("1 | 3"));
                         HResult.ShowTotal = 0;
                         HResult.Sorted = 1;
                     }
                     else
                     {
-                        HResult.set_Variables((object)string.Format("3 | 4"));
+                        HResult.set_Variables(string.Format("3 | 4"));
                     }
                     HResult.MinimumMaximum = 1;
                     HResult.ConfLimitsForMeans = 1;
@@ -741,7 +741,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             // Changing Variables is expected to refresh Summary. The second
                             // breakdown nests column 3 under each level, and its result is read as
                             // pairs of rows.
-                            HResult.set_Variables((object)string.Format("1 | 3 4"));
+                            HResult.set_Variables(string.Format("1 | 3 4"));
                             foreach (Spreadsheet pSs2 in (StaDocuments)HResult.Summary)
                             {
                                 sBas3 += pSs2.StripFormatting(pSs2.get_Text(1, 2)) + "\n";
@@ -826,9 +826,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         // Cox models read the frequency table of column 2, and other models read
                         // column 1.
                         if (Parameters.CoxRegression)
-                            pRes.set_Variables((object)string.Format("2"));
+                            pRes.set_Variables(string.Format("2"));
                         else
-                            pRes.set_Variables((object)string.Format("1"));
+                            pRes.set_Variables(string.Format("1"));
                         pRes.AllDistinctValues = 1;
                         pRes.AllDistinctValuesWithTextValues = 1;
                         pRes.CumulativeFrequencies = 1;
@@ -870,7 +870,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         BasDescriptiveStatistics pRes = (BasDescriptiveStatistics)pAnalysis.Dialog;
                         // Only column 1 is described, with casewise deletion of missing data. The
                         // enabled statistics determine the column layout read below.
-                        pRes.set_Variables((object)string.Format("1"));
+                        pRes.set_Variables(string.Format("1"));
                         pRes.CasewiseDeletionOfMD = 1;
                         pRes.DisplayLongVariableNames = 0;
                         pRes.ValidN = 1;
@@ -1426,12 +1426,12 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 SurKSamples pRes = (SurKSamples)pAnalysis.Dialog;
                 // The macro lists survival times, then the dependent variable, then the grouping
                 // variable by index, all resolved against Parameters.SS.
-                pRes.set_Variables((object)string.Format("{0} | {1} | {2}", VariableNamesToMacroString(new List<string>(Parameters.SurvivalTimes), Parameters.SS), VariableNamesToMacroString(Parameters.SelectedDep, Parameters.SS), iVar));
+                pRes.set_Variables(string.Format("{0} | {1} | {2}", VariableNamesToMacroString(new List<string>(Parameters.SurvivalTimes), Parameters.SS), VariableNamesToMacroString(Parameters.SelectedDep, Parameters.SS), iVar));
                 // The bad code marks complete responses and the good code marks censored ones. The
                 // "*" code keeps every group.
-                pRes.set_CodeForCompleteResponses((object)Parameters.SelectedBad);
-                pRes.set_CodeForCensoredResponses((object)Parameters.SelectedGood);
-                pRes.set_Codes((object)"*");
+                pRes.set_CodeForCompleteResponses(Parameters.SelectedBad);
+                pRes.set_CodeForCensoredResponses(Parameters.SelectedGood);
+                pRes.set_Codes("*");
                 pAnalysis.Run();
                 SurKSamplesResults pOut = (SurKSamplesResults)pAnalysis.Dialog;
                 // Only the graph collection is kept. The analysis itself is released right after.
@@ -1459,9 +1459,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         /// <param name="bCross">Flag used to determine if analysis is for Cross-validation</param>
         public static void SetLogisticAnalysisOptions(ref GLZSpecifications pSpec, string VariablesString, MainViewModel Parameters, bool bCross = false)
         {
-            pSpec.Variables = (object)VariablesString;
+            pSpec.Variables = VariablesString;
             if (Parameters.SelectedBad != null)
-                pSpec.ResponseCodes = (object)string.Format("{0} {1}", Parameters.SelectedBad, Parameters.SelectedGood);
+                pSpec.ResponseCodes = string.Format("{0} {1}", Parameters.SelectedBad, Parameters.SelectedGood);
             // The coding flags are checked in order: sigma-restricted gives 1, overparameterized
             // gives 0 and reference gives 2. If none is set, the spec default stays.
             if (Parameters.SigmaRestrictedEffect)
@@ -1495,18 +1495,18 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         public static void SetCoxAnalysisOptions(ref CoxPHStartup pSpec, string VariablesString, string DesignString, MainViewModel Parameters)
         {
             pSpec.InputTypeSurvivalTime = 1; // Survival is input
-            pSpec.set_Variables((object)VariablesString);
+            pSpec.set_Variables(VariablesString);
             // Leading and trailing plus signs and spaces are trimmed from the design. For example,
             // " + A + B +" becomes "A + B". DesignString must not be null.
-            pSpec.set_DesignEffects((object)DesignString.Trim(new char[] { '+', ' ' }));
+            pSpec.set_DesignEffects(DesignString.Trim(new char[] { '+', ' ' }));
             // A null code leaves the spec's own default for that code.
             if (Parameters.SelectedBad != null)  // in case of zero selection. This is done in the choice list levels
-                pSpec.set_CodeForCompleteResponses((object)Parameters.SelectedBad);
+                pSpec.set_CodeForCompleteResponses(Parameters.SelectedBad);
             if (Parameters.SelectedGood != null)
-                pSpec.set_CodeForCensoredResponses((object)Parameters.SelectedGood);
+                pSpec.set_CodeForCensoredResponses(Parameters.SelectedGood);
             // With any strata variable, all strata codes are used.
             if (!string.IsNullOrEmpty(Parameters.StrataVariable)) // if there is a strata variable
-                pSpec.set_StrataCodes((object)"*");
+                pSpec.set_StrataCodes("*");
             // Efron likelihood is used when neither Breslow nor discrete likelihood is chosen, and
             // reference coding is the fallback after sigma and overparameterized. The convergence
             // type has no fallback, so the spec default stays if none is chosen.
@@ -1544,7 +1544,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         /// <param name="Parameters">The parameters instance.</param>
         public static void SetLinearAnalysisOptions(ref GLMSpecifications pSpec, string VariablesString, MainViewModel Parameters)
         {
-            pSpec.Variables = (object)VariablesString;
+            pSpec.Variables = VariablesString;
             // Only sigma-restricted and overparameterized coding are mapped here. For any other
             // choice the spec default stays.
             if (Parameters.SigmaRestrictedEffect)
@@ -1564,7 +1564,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         /// <param name="Parameters">The parameters instance.</param>
         public static void SetBoostedTreeAnalysisOptions(ref BTreesSpecification pSpec, string VariablesString, int nCases, MainViewModel Parameters)
         {
-            pSpec.set_Variables((object)VariablesString);
+            pSpec.set_Variables(VariablesString);
 
             if (Parameters.BoostedTreeClassification)
             {
@@ -1572,7 +1572,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 // Regression runs keep the spec defaults for codes, priors and costs.
                 if (!string.IsNullOrEmpty(Parameters.DependentVariableCode))
                 {
-                    pSpec.set_ResponseCodes((object)Parameters.DependentVariableCode);
+                    pSpec.set_ResponseCodes(Parameters.DependentVariableCode);
                 }
                 if (Parameters.EqualMisclassificationCost)
                     pSpec.EqualMisclassificationCost = 1;
@@ -1593,7 +1593,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     pSpec.UseUserDefinedMisclassificationCost = 1;
                     if (!string.IsNullOrEmpty(Parameters.UserDefinedMisclassificationCost))
                     {
-                        pSpec.set_UserDefinedMisclassificationCost((object)Parameters.UserDefinedMisclassificationCost);
+                        pSpec.set_UserDefinedMisclassificationCost(Parameters.UserDefinedMisclassificationCost);
                     }
                 }
                 if (Parameters.UseUserSpecifiedPriors)
@@ -1605,7 +1605,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         // takes a variant array.
                         var Array = new object[Parameters.UserSpecifiedPriorsArray.Length];
                         Parameters.UserSpecifiedPriorsArray.CopyTo(Array, 0);
-                        pSpec.UserSpecifiedPriors = (object)Array;
+                        pSpec.UserSpecifiedPriors = Array;
                     }
                 }
             }
@@ -1637,13 +1637,13 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         /// <param name="Parameters">The parameters instance.</param>
         public static void SetRandomForestAnalysisOptions(ref RandomForestSpecification pSpec, string VariablesString, int nCases, MainViewModel Parameters)
         {
-            pSpec.set_Variables((object)VariablesString);
+            pSpec.set_Variables(VariablesString);
 
             if (Parameters.RandomForestClassification)
             {
                 if (!string.IsNullOrEmpty(Parameters.DependentVariableCode))
                 {
-                    pSpec.set_ResponseCodes((object)Parameters.DependentVariableCode);
+                    pSpec.set_ResponseCodes(Parameters.DependentVariableCode);
                 }
                 if (Parameters.EqualMisclassificationCost)
                     pSpec.EqualMisclassificationCost = 1;
@@ -1662,7 +1662,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     pSpec.UseUserDefinedMisclassificationCost = 1;
                     if (!string.IsNullOrEmpty(Parameters.UserDefinedMisclassificationCost))
                     {
-                        pSpec.set_UserDefinedMisclassificationCost((object)Parameters.UserDefinedMisclassificationCost);
+                        pSpec.set_UserDefinedMisclassificationCost(Parameters.UserDefinedMisclassificationCost);
                     }
                 }
                 if (Parameters.UseUserSpecifiedPriors)
@@ -1672,7 +1672,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                     {
                         var Array = new object[Parameters.UserSpecifiedPriorsArray.Length];
                         Parameters.UserSpecifiedPriorsArray.CopyTo(Array, 0);
-                        pSpec.UserSpecifiedPriors = (object)Array;
+                        pSpec.UserSpecifiedPriors = Array;
                     }
                 }
             }
@@ -1741,7 +1741,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 if (Parameters.RandomForestRegression || Parameters.BoostedTreeRegression)
                 {
                     pRes.VariableTypeContinuous = 1;
-                    pRes.set_Variables((object)"1 | 2");
+                    pRes.set_Variables("1 | 2");
                     pRes.LeastSquaresDeviationLSD = 1;
                     pRes.AverageDeviation = 1;
                     pRes.RelativeSquaredError = 1;
@@ -1751,7 +1751,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 else
                 {
                     pRes.VariableTypeCategorical = 1;
-                    pRes.set_Variables((object)"1 | 2");
+                    pRes.set_Variables("1 | 2");
                     pRes.ChiSquare = 1;
                     pRes.GSquareMaximumLikelihood = 1;
                     pRes.PercentDisagreement = 1;

@@ -696,7 +696,7 @@ namespace AlreRen.BatchGenealogy.Client
       public void SetLabelName(string s)
       {
         //batch label on the header
-        this.BatchLabelName.Content = (object)s;
+        this.BatchLabelName.Content = s;
       }
 
 

@@ -79,12 +79,12 @@ namespace STASANN
         {
             add
             {
-                var lockTaken = (bool)false;
+                var lockTaken = false;
                 try
                 {
                     // The ref overload sets lockTaken only once the lock is held, so finally exits
                     // only a lock that was taken.
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     // Also null after the last handler was removed, so the next add connects
                     // again.
                     if (this.m_ConnectionPoint == null)
@@ -112,10 +112,10 @@ namespace STASANN
             // handlers at all, changes nothing.
             remove
             {
-                var lockTaken = (bool)false;
+                var lockTaken = false;
                 try
                 {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;

@@ -59,7 +59,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 // Advise runs before the helper is listed, so if it throws the list is unchanged.
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // Unadvise accepts only this cookie, so it must be kept with the helper.
@@ -120,7 +120,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_DeactivateDelegate = handler;
@@ -168,7 +168,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_BeforeCloseDelegate = handler;
@@ -216,7 +216,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_OnCloseDelegate = handler;
@@ -264,7 +264,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_BeforeStartDelegate = handler;
@@ -312,7 +312,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_BeforeOutputDelegate = handler;
@@ -360,7 +360,7 @@ namespace STATISTICA
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 STATISTICA.AnalysisEvents_SinkHelper sinkHelper = new STATISTICA.AnalysisEvents_SinkHelper();
-                int cookie = (int)(0);
+                int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_EndDelegate = handler;

@@ -188,7 +188,7 @@ public CLogger(ImageList oImageList = null)
       oItem.ItemType = m_ItemType;
       oItem.LogLevel = LogLevel;
       oItem.LogEntry = sTxt;
-      m_LogItems.Add((object) oItem, null, null, null);
+      m_LogItems.Add(oItem, null, null, null);
       m_CurrentLogItem = oItem;
       return true;
     }

@@ -79,7 +79,7 @@ namespace WorkspacePub
                 if (dictSVBMetaData.ContainsKey("MAX"))
                     maxLenValue = int.Parse(dictSVBMetaData["MAX"]);
 
-                amorphicObj.AddField("propRequired", (bool)reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredString, order: 7);
+                amorphicObj.AddField("propRequired", reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredString, order: 7);
                 amorphicObj.AddField("propMinLength", minLenValue, typeof(int?), "Min.Length", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMinLenString, order: 8);
                 amorphicObj.AddField("propMaxLength", maxLenValue, typeof(int?), "Max.Length", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMaxLenString, order: 9);
 
@@ -116,7 +116,7 @@ namespace WorkspacePub
                 if (minValue == int.MinValue) minValue = null;
                 if (maxValue == int.MaxValue) maxValue = null;
 
-                amorphicObj.AddField("propRequired", (bool)reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredInt, order: 7);
+                amorphicObj.AddField("propRequired", reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredInt, order: 7);
                 amorphicObj.AddField("propMinValue", minValue, typeof(int?), "Min.Value", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMinValueInt, order: 8);
                 amorphicObj.AddField("propMaxValue", maxValue, typeof(int?), "Max.Value", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMaxValueInt, order: 9);
                 // A field with an ENUM entry keeps the integer limits but is labelled "Enum".
@@ -142,7 +142,7 @@ namespace WorkspacePub
                 if (minValue == double.MinValue) minValue = null;
                 if (maxValue == double.MaxValue) maxValue = null;
 
-                amorphicObj.AddField("propRequired", (bool)reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredDbl, order: 7);
+                amorphicObj.AddField("propRequired", reqdValue, typeof(bool), "Required", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForRequiredDbl, order: 7);
                 amorphicObj.AddField("propMinValue", minValue, typeof(double?), "Min.Value", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMinValueDbl, order: 8);
                 amorphicObj.AddField("propMaxValue", maxValue, typeof(double?), "Max.Value", AlreRen.STATISTICA.Solution.Resources.WorkspacePub.Resources.MaskDescriptionForMaxValueDbl, order: 9);
                 overrideTypeName = "Floating-point";

@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                     
                 }
                 //setup frequency table
-                dialog.set_Variables((object)sVars);
+                dialog.set_Variables(sVars);
                 dialog.AllDistinctValues = 1; // value 1
                 dialog.AllDistinctValuesWithTextValues = 1; // value 1
                 dialog.ValueNoOfExactIntervals = 10; // 10

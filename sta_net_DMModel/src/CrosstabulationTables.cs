@@ -565,7 +565,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     for (int i = 0; i < specs.SpecifiedTables.Length; i++)
                     {
-                        string names_i = new String(' ', (int)maxLength);
+                        string names_i = new String(' ', maxLength);
                         // This copies a table name into the blank buffer of width maxLength, so
                         // entry i starts at i * maxLength.
                         names_i = Funcs.string_Load(specs.SpecifiedTables[i].ToArray(), names_i.ToArray());
@@ -883,19 +883,19 @@ namespace AlreRen.DataMinerNodes.Model
 					{
 						switch (i)
 						{
-							case (int)1:
+							case 1:
 								rstr += ("|" + m_parameters.SecondVariableString);
 								break;
-							case (int)2:
+							case 2:
 								rstr += ("|" + m_parameters.ThirdVariableString);
 								break;
-							case (int)3:
+							case 3:
 								rstr += ("|" + m_parameters.FourthVariableString);
 								break;
-							case (int)4:
+							case 4:
 								rstr += ("|" + m_parameters.FifthVariableString);
 								break;
-							case (int)5:
+							case 5:
 								rstr += ("|" + m_parameters.SixthVariableString);
 								break;
 							default:
@@ -1005,7 +1005,7 @@ namespace AlreRen.DataMinerNodes.Model
                         crosstabulationDialog.UseSelectedCodesOnly = 1;
                         if (Parameters.Specifications.CodesforGroupingVars != "")
                         {
-                            crosstabulationDialog.set_Codes((object)Parameters.Specifications.CodesforGroupingVars);
+                            crosstabulationDialog.set_Codes(Parameters.Specifications.CodesforGroupingVars);
                         }
                     }
                     CaseWeight(BasCrosstabulation, DataMiner, pThisNode, basInputDesc, Parameters.WeightVariable,
@@ -1096,7 +1096,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (tablestodisplay != null)
                             {
-                                crosstabulationResults.ResultsSelection = (object)Funcs.VariablesStringFromKeysLists(tablestodisplay);
+                                crosstabulationResults.ResultsSelection = Funcs.VariablesStringFromKeysLists(tablestodisplay);
                             }
                             pResultsDocs.Add(crosstabulationResults.Summary);
                         }
@@ -1116,7 +1116,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.scSummaryTables)
                         {
-                            crosstabulationResults.ResultsSelection = (object)(summaryreporttable).ToString();
+                            crosstabulationResults.ResultsSelection = (summaryreporttable).ToString();
                             // Selecting a single table for the downstream document replaces the
                             // ResultsSelection set earlier. Each graph or table block below
                             // therefore sets its own selection again before it is added.
@@ -1127,7 +1127,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (tablestodisplay != null)
                             {
-                                crosstabulationResults.ResultsSelection = (object)Funcs.VariablesStringFromKeysLists(tablestodisplay);
+                                crosstabulationResults.ResultsSelection = Funcs.VariablesStringFromKeysLists(tablestodisplay);
                             }
                             pResultsDocs.Add(crosstabulationResults.BivariateDistributionHistogram);
                         }
@@ -1135,7 +1135,7 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (tablestodisplay != null)
                             {
-                                crosstabulationResults.ResultsSelection = (object)Funcs.VariablesStringFromKeysLists(tablestodisplay);
+                                crosstabulationResults.ResultsSelection = Funcs.VariablesStringFromKeysLists(tablestodisplay);
                             }
                             pResultsDocs.Add(crosstabulationResults.CategorizedHistograms);
                         }
@@ -1143,20 +1143,20 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             if (tablestodisplay != null)
                             {
-                                crosstabulationResults.ResultsSelection = (object)Funcs.VariablesStringFromKeysLists(tablestodisplay);
+                                crosstabulationResults.ResultsSelection = Funcs.VariablesStringFromKeysLists(tablestodisplay);
                             }
                             pResultsDocs.Add(crosstabulationResults.DetailedTwoWayTables);
                         }
                         if (Parameters.OutputDocumentType == CrosstabulationTablesOutputDocumentTypes.scDetailedTwoWayTables)
                         {
-                            crosstabulationResults.ResultsSelection = (object)(summaryreporttable).ToString();
+                            crosstabulationResults.ResultsSelection = (summaryreporttable).ToString();
                             ppOutputData = ModelBase.GenerateDownstreamDoc(crosstabulationResults.DetailedTwoWayTables);
                         }
                         if (Parameters.Specifications.InteractionPlotFrequencies)
                         {
                             if (tablestodisplay != null)
                             {
-                                crosstabulationResults.ResultsSelection = (object)Funcs.VariablesStringFromKeysLists(tablestodisplay);
+                                crosstabulationResults.ResultsSelection = Funcs.VariablesStringFromKeysLists(tablestodisplay);
                             }
                             pResultsDocs.Add(crosstabulationResults.InteractionPlotsOfFrequencies);
                         }

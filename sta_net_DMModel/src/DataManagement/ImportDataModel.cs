@@ -61,7 +61,7 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
             // import dialog.
             IXCollection importDataSetup = new CollectionClass();
             ((ImportDataSpec)temp.Specifications).BuildData(ref importDataSetup);
-            object pVARIANT = (object)importDataSetup;
+            object pVARIANT = importDataSetup;
             // Called before the dialog is shown, so the native import dialog data is prepared from
             // the stored settings.
             TextImportPInvoke.FreeImportDlgData(IntPtr.Zero, ref pVARIANT);

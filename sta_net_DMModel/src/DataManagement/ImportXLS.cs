@@ -192,8 +192,8 @@ namespace AlreRen.DataMinerNodes.Model.DataManagement
                     tEndRow = (int)s.get_Value(i, 9);
                     tBegCols[i - 1] = Parameters.VarToA1(tvar);
                     tEndCols[i - 1] = Parameters.VarToA1(tEndVar);
-                    tBegRows[i - 1] = (int)tBegRow;
-                    tEndRows[i - 1] = (int)tEndRow;
+                    tBegRows[i - 1] = tBegRow;
+                    tEndRows[i - 1] = tEndRow;
                 }
                 // The file name is the part after the last backslash.
                 String[] tPathName = FileName.Split('\\');

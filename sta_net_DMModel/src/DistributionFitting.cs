@@ -668,7 +668,7 @@ namespace AlreRen.DataMinerNodes.Model {
 					// The index and the constants are compared as int, so they match even when
 					// their declared types differ.
 					switch ((int)specifications.ContinuousDistributionsIndex) {
-						case (int)CONTINUOUS_EXPONENTIAL:
+						case CONTINUOUS_EXPONENTIAL:
 							distStartupDlg.ContinuousDistribution = STANonparametrics.NonDistribution.stasNonDisExponential;
 							break;
 						case (int)CONTINUOUS_EXTREME:
@@ -751,7 +751,7 @@ namespace AlreRen.DataMinerNodes.Model {
 					nonDistributionsDlg.Parameter2 = specifications.Parameter2;
                     if (specifications.ContinuousDistributions) {
 						switch ((int)specifications.ContinuousDistributionsIndex) {
-							case (int)CONTINUOUS_EXPONENTIAL:
+							case CONTINUOUS_EXPONENTIAL:
 								nonDistributionsDlg.Distribution = STANonparametrics.NonDistribution.stasNonDisExponential;
 								break;
 							case (int)CONTINUOUS_EXTREME:

@@ -1066,7 +1066,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // and 3 give "1 | 3". With exactly two factors the plot uses both, and no
                         // selection is sent.
                         mResultsDlg.ResultsSelection = Parameters.Specifications.XFactor2D.ToString() + " | " + Parameters.Specifications.YFactor2D.ToString();
-                        mResultsDlg.ResultsSelectionOption = ((int)0).ToString();
+                        mResultsDlg.ResultsSelectionOption = 0.ToString();
                     }
                     pResultsDocs.Add(mResultsDlg.PlotOfLoadings2D);
                 }
@@ -1081,7 +1081,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // three factors.
                         mResultsDlg.ResultsSelection = Parameters.Specifications.XFactor3D.ToString() + " | " +
                             Parameters.Specifications.YFactor3D.ToString() + " | " + Parameters.Specifications.ZFactor3D.ToString();
-                        mResultsDlg.ResultsSelectionOption = ((int)0).ToString();
+                        mResultsDlg.ResultsSelectionOption = 0.ToString();
                     }
                     pResultsDocs.Add(mResultsDlg.PlotOfLoadings3D);
                 }

@@ -292,7 +292,7 @@ namespace AlreRen.DataMinerNodes.Model
             // run. An error is shown, and the input is still passed through.
             if ((bForQuickTransform && !string.IsNullOrEmpty(descriptor.ContinuousDependentVariablesString)) || Parameters.Specifications.FirstVariableString != null)
             {
-                IndPropDlg.set_Variables((object)ByVariables);
+                IndPropDlg.set_Variables(ByVariables);
                 if (Parameters.Specifications.InputFileIndex == 0)
                 {
                     IndPropDlg.InputFileType = STACluster.CluInputFile.CLU_USE_RAW_FILE;

@@ -87,8 +87,8 @@ namespace AlreRen.DataMinerNodes.Model
       else
       {
         int numberOfVariables = inputSpreadsheet.NumberOfVariables;
-        object dependentVariable = (object) parameters.Specifications.FirstVariableString;
-        object predictorVariables = (object) parameters.Specifications.ThirdVariableString;
+        object dependentVariable = parameters.Specifications.FirstVariableString;
+        object predictorVariables = parameters.Specifications.ThirdVariableString;
         // "*" makes the whole input variable list available for selection.
         parameters.Specifications.VariableList = VariablesStringToArray("*");
         IntPtr hwndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement) sender)).Handle;
@@ -163,7 +163,7 @@ namespace AlreRen.DataMinerNodes.Model
       // specifications are set.
       CaseWeight(analysis, DataMiner, pThisNode, inputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);
       SelectionConditions(analysis, DataMiner, pThisNode, inputDescriptor, Parameters.SelectionConditions, Parameters.Specifications.UsePreviousVariableSelection);
-      glmSpecifications.Variables = (object) variables;
+      glmSpecifications.Variables = variables;
       bool outputDsIsReadOnly = false;
       InputSpreadsheet inputDatasetStructure = DataMiner.GetInputDatasetStructure2(pThisNode, 1, out outputDsIsReadOnly);
       if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
@@ -233,36 +233,36 @@ namespace AlreRen.DataMinerNodes.Model
         if (Parameters.Results.CellStatistics)
           pResultsDocs.Add(staVglmResults.DescriptiveCellStatistics);
         if (Parameters.Specifications.AssumptionDependentVariable != null)
-          staVglmResults.set_VariablesForTestsOfAssumptions((object) VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
+          staVglmResults.set_VariablesForTestsOfAssumptions(VariableNamesToMacroString(Parameters.Specifications.AssumptionDependentVariable, DataMiner, pThisNode));
         // The effect for the assumption tests is picked by its position in the second-variable
         // list. The CategoricalVariableAssumption index must fall inside that list.
         if (Parameters.Specifications.SecondVariableString != null)
-          staVglmResults.set_EffectForTestsOfAssumptions((object) this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption]);
+          staVglmResults.set_EffectForTestsOfAssumptions(this.VariablesStringToArray(Parameters.Specifications.SecondVariableString)[Parameters.Results.CategoricalVariableAssumption]);
         if (Parameters.Results.DistributionHistogram)
         {
           // ResultsSelection is set to "1" before each within-cell plot is requested, so every
           // plot is produced with that same selection.
-          staVglmResults.ResultsSelection = (object) "1";
+          staVglmResults.ResultsSelection = "1";
           pResultsDocs.Add(staVglmResults.HistogramsOfWithinCellValues);
         }
         if (Parameters.Results.DistributionNormalPP)
         {
-          staVglmResults.ResultsSelection = (object) "1";
+          staVglmResults.ResultsSelection = "1";
           pResultsDocs.Add(staVglmResults.NormalProbabilityPlotsOfWithinCellValues);
         }
         if (Parameters.Results.DistributionDetrented)
         {
-          staVglmResults.ResultsSelection = (object) "1";
+          staVglmResults.ResultsSelection = "1";
           pResultsDocs.Add(staVglmResults.DetrendedNormalPlotsOfWithinCellValues);
         }
         if (Parameters.Results.DistributionScatterplots)
         {
-          staVglmResults.ResultsSelection = (object) "1";
+          staVglmResults.ResultsSelection = "1";
           pResultsDocs.Add(staVglmResults.ScatterplotsOfWithinCellValues);
         }
         if (Parameters.Results.DistributionMatrix)
         {
-          staVglmResults.ResultsSelection = (object) "1";
+          staVglmResults.ResultsSelection = "1";
           pResultsDocs.Add(staVglmResults.ScatterplotMatrixOfWithinCellValues);
         }
         if (Parameters.Results.HalfNormalPlotCorrs)
@@ -271,7 +271,7 @@ namespace AlreRen.DataMinerNodes.Model
         // output is requested.
         if (Parameters.Specifications.DependentVariableProfiler != null && (Parameters.Results.View || Parameters.Results.Graph1 || Parameters.Results.Graph2))
         {
-          staVglmResults.set_VariablesForDesirabilityProfiler((object) VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
+          staVglmResults.set_VariablesForDesirabilityProfiler(VariableNamesToMacroString(Parameters.Specifications.DependentVariableProfiler, DataMiner, pThisNode));
           if (Parameters.Specifications.SetFactorsAtMean)
             staVglmResults.SetFactorsAtMean = (short) 1;
           if (Parameters.Specifications.SetFactorsAtOptimum)
@@ -279,7 +279,7 @@ namespace AlreRen.DataMinerNodes.Model
           if (Parameters.Specifications.SetFactorsAtUserDefinedValue)
           {
             staVglmResults.SetFactorsAtUserdefinedValues = (short) 1;
-            staVglmResults.UserDefinedFactorValuesForProfiler = (object) Parameters.Specifications.UserDefinedFactorValue;
+            staVglmResults.UserDefinedFactorValuesForProfiler = Parameters.Specifications.UserDefinedFactorValue;
           }
           char[] trimChars = new char[2]{ '|', ' ' };
           // The engine's current grid specification is read first. For a predictor whose minimum
@@ -306,7 +306,7 @@ namespace AlreRen.DataMinerNodes.Model
           // This removes the trailing pipes and spaces left by the last segment, so "... 5 | "
           // ends as "... 5".
           factorGrid = factorGrid.TrimEnd(trimChars);
-          staVglmResults.set_FactorGridSpecifications((object) factorGrid);
+          staVglmResults.set_FactorGridSpecifications(factorGrid);
           char[] spaceSeparator;
           if (Parameters.Specifications.ShowDesirabilityFunction)
           {
@@ -328,7 +328,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.set_LowFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_LowFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 1:
@@ -338,7 +338,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.set_DesirabilityLowFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_DesirabilityLowFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 2:
@@ -348,7 +348,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.set_MediumFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_MediumFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 3:
@@ -358,7 +358,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.set_DesirabilityMediumFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_DesirabilityMediumFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 4:
@@ -368,7 +368,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowValueArray, Parameters.Specifications.MedValueArray, Parameters.Specifications.HighValueArray, macroValues);
-                  staVglmResults.set_HighFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_HighFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 5:
@@ -378,7 +378,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.LowDesirabilityArray, Parameters.Specifications.MedDesirabilityArray, Parameters.Specifications.HighDesirabilityArray, macroValues);
-                  staVglmResults.set_DesirabilityHighFactorValues((object) desirabilityMacroString);
+                  staVglmResults.set_DesirabilityHighFactorValues(desirabilityMacroString);
                   continue;
                 }
                 case 6:
@@ -388,7 +388,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.CuratureLowArray, (double[]) null, Parameters.Specifications.CuratureHighArray, macroValues);
-                  staVglmResults.set_CurvatureParametersS((object) desirabilityMacroString);
+                  staVglmResults.set_CurvatureParametersS(desirabilityMacroString);
                   continue;
                 }
                 case 7:
@@ -398,7 +398,7 @@ namespace AlreRen.DataMinerNodes.Model
                   string[] macroValues = macroString.Split(spaceSeparator);
                   int profilerCount = Parameters.Specifications.DependentVariableProfiler.Length;
                   string desirabilityMacroString = this.MakeDesirablilityMacroString((int) index, profilerCount, Parameters.Specifications.CuratureLowArray, (double[]) null, Parameters.Specifications.CuratureHighArray, macroValues);
-                  staVglmResults.set_CurvatureParametersT((object) desirabilityMacroString);
+                  staVglmResults.set_CurvatureParametersT(desirabilityMacroString);
                   continue;
                 }
                 default:
@@ -424,14 +424,14 @@ namespace AlreRen.DataMinerNodes.Model
           if (Parameters.Results.ErrorIndex == -1)
             Parameters.Results.ErrorIndex = 0;
           string[] stringArrayForParameter = this.VariablesStringToArray(Parameters.Specifications.ThirdVariableString);
-          staVglmResults.set_EffectsForCustomTests((object) stringArrayForParameter[Parameters.Results.EffectsIndex]);
-          staVglmResults.set_CustomErrorTerm((object) stringArrayForParameter[Parameters.Results.ErrorIndex]);
+          staVglmResults.set_EffectsForCustomTests(stringArrayForParameter[Parameters.Results.EffectsIndex]);
+          staVglmResults.set_CustomErrorTerm(stringArrayForParameter[Parameters.Results.ErrorIndex]);
           if (Parameters.Results.ComputeTest)
             pResultsDocs.Add(staVglmResults.ComputeCustomTests);
         }
         if (Parameters.Specifications.DependentResidualsVariable != null)
         {
-          staVglmResults.set_DependentVariablesForResiduals((object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
+          staVglmResults.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
           if (Parameters.Results.ExtendedStats)
             staVglmResults.ComputeExtendedResidualStatistics = (short) 1;
         }
@@ -518,7 +518,7 @@ namespace AlreRen.DataMinerNodes.Model
         // The dependent variables for residuals are set again after the residual outputs have been
         // requested.
         if (Parameters.Specifications.DependentResidualsVariable != null)
-          staVglmResults.set_DependentVariablesForResiduals((object) VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
+          staVglmResults.set_DependentVariablesForResiduals(VariableNamesToMacroString(Parameters.Specifications.DependentResidualsVariable, DataMiner, pThisNode));
         // These sample choices apply only when a test sample is active.
         if (Parameters.Specifications.TestSample != null && Parameters.Specifications.TestSample.StatusOn)
         {
@@ -539,71 +539,71 @@ namespace AlreRen.DataMinerNodes.Model
           switch (Parameters.Results.GraphXAxisIndex + 1)
           {
             case 1:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
               break;
             case 2:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_RESID;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_RESID;
               break;
             case 3:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_DELETED_RESID;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_DELETED_RESID;
               break;
             case 4:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_DELETED_RESID;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_DELETED_RESID;
               break;
             case 5:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_VALUES;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_VALUES;
               break;
             case 6:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_VALUES;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_VALUES;
               break;
             case 7:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_L;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_L;
               break;
             case 8:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_U;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_U;
               break;
             case 9:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_L;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_L;
               break;
             case 10:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_U;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_U;
               break;
             case 11:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_1;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_1;
               break;
             case 12:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_2;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_2;
               break;
             case 13:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_LEVERAGE;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_LEVERAGE;
               break;
             case 14:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_COOK_DIST;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_COOK_DIST;
               break;
             case 15:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_WEIGHT;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_WEIGHT;
               break;
             case 16:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_NUM;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_NUM;
               break;
             case 17:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_LABEL;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_LABEL;
               break;
             case 18:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_CASE_WT;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_CASE_WT;
               break;
             default:
-              staVglmResults.ValuesForX = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
+              staVglmResults.ValuesForX = STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
               break;
           }
         }
         else
-          staVglmResults.ValuesForX = (object) ("\"" + inputDescriptor.DataSource[Parameters.Results.GraphXAxisIndex - 17]);
+          staVglmResults.ValuesForX = "\"" + inputDescriptor.DataSource[Parameters.Results.GraphXAxisIndex - 17];
         // -1 means no Y selection and falls back to the first item. The engine expects a 1-based
         // string, so index 0 is sent as "1".
         if (Parameters.Results.GraphYAxisIndex == -1)
           Parameters.Results.GraphYAxisIndex = 0;
-        staVglmResults.set_ValuesForY((object) (1 + Parameters.Results.GraphYAxisIndex).ToString());
+        staVglmResults.set_ValuesForY((1 + Parameters.Results.GraphYAxisIndex).ToString());
         // As for X, this switch runs on index+1, so index 0 gives raw residuals. From 18 upward, a
         // data variable is used at index-17.
         if (Parameters.Results.GraphZAxisIndex < 18)
@@ -611,66 +611,66 @@ namespace AlreRen.DataMinerNodes.Model
           switch (Parameters.Results.GraphZAxisIndex + 1)
           {
             case 1:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
               break;
             case 2:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_RESID;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_RESID;
               break;
             case 3:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_DELETED_RESID;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_DELETED_RESID;
               break;
             case 4:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_DELETED_RESID;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_STUD_DELETED_RESID;
               break;
             case 5:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_VALUES;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_VALUES;
               break;
             case 6:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_VALUES;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_VALUES;
               break;
             case 7:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_L;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_L;
               break;
             case 8:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_U;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_MEAN_CONF_U;
               break;
             case 9:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_L;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_L;
               break;
             case 10:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_U;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_PRED_CONF_U;
               break;
             case 11:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_1;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_1;
               break;
             case 12:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_2;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_STD_ERR_2;
               break;
             case 13:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_LEVERAGE;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_LEVERAGE;
               break;
             case 14:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_COOK_DIST;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_COOK_DIST;
               break;
             case 15:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_WEIGHT;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_WEIGHT;
               break;
             case 16:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_NUM;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_OBS_NUM;
               break;
             case 17:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_LABEL;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_LABEL;
               break;
             case 18:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_CASE_WT;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_CASE_WT;
               break;
             default:
-              staVglmResults.ValuesForZ = (object) STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
+              staVglmResults.ValuesForZ = STAVGLM.GlmXyzPlotStatistics.iXYX_RAW_RESID;
               break;
           }
         }
         else
-          staVglmResults.ValuesForZ = (object) ("\"" + inputDescriptor.DataSource[Parameters.Results.GraphZAxisIndex - 17]);
+          staVglmResults.ValuesForZ = "\"" + inputDescriptor.DataSource[Parameters.Results.GraphZAxisIndex - 17];
         if (Parameters.Results.HistogramOfX)
           pResultsDocs.Add(staVglmResults.HistogramOfX);
         if (Parameters.Results.ProbPLotOfX)

@@ -228,7 +228,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
             // A trailing space is appended to the stored variable string before it is passed as
             // the analysis variable list.
             string variablesToBeAnalyzed = string.Format("{0} ", Parameters.Specifications.FirstVariableString);
-            pAnaDlg.Variables = (object)variablesToBeAnalyzed;
+            pAnaDlg.Variables = variablesToBeAnalyzed;
             // Case weights and selection conditions are applied after the variables are set and
             // before the chart options, using the "use previous variable selection" flag for both.
             CaseWeight(SCclass, DataMiner, pThisNode, pInputDescriptor, Parameters.WeightVariable, Parameters.Specifications.UsePreviousVariableSelection);

@@ -153,7 +153,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     newSelectionCondition = currentParameters.Specifications.XIntervalMultipleSubsets.TextFileString;
                 }
-                object obj = (object)InputSpreadsheetTempVal;
+                object obj = InputSpreadsheetTempVal;
                 object multipleRowsState = ""; //this is what you get passed from MultipleSubsetRows method in multipleSubsets dialog
                 SupportFunctions.MultSubsetDataMinerNode(ref obj, ref newSelectionCondition, ref multipleRowsState);
 
@@ -207,7 +207,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     newSelectionCondition = currentParameters.Specifications.YIntervalMultipleSubsets.TextFileString;
                 }
-                object obj = (object)InputSpreadsheetTempVal;
+                object obj = InputSpreadsheetTempVal;
                 object multipleRowsState = ""; //this is what you get passed from MultipleSubsetRows method in multipleSubsets dialog
                 SupportFunctions.MultSubsetDataMinerNode(ref obj, ref newSelectionCondition, ref multipleRowsState);
 

@@ -180,7 +180,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 th = modelParams.Specifications.MultipleSubsets.TextFileString;
             }
 
-            object myDataset = (object)inputDataset;
+            object myDataset = inputDataset;
             object myFileIdentifier = "";
 
             // All three arguments are passed by ref, and th comes back holding the edited subset

@@ -752,7 +752,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     resstr += buf_str[i];
                     resstr += " ";
                 }
-                analysisDialog.ProbabilityScale = (object)resstr;
+                analysisDialog.ProbabilityScale = resstr;
             }
             else
             {

@@ -84,7 +84,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = specs.FirstVariableString;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, FLAGFOR_VARIABLE_DIALOG, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 2, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, FLAGFOR_VARIABLE_DIALOG, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 2, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (NumberOfVariablesSpecifiedBy(variablesChoiceObject) <= 0);
@@ -125,7 +125,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.CaseLabelVariableList;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, 1, 0, 1, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, 1, 0, 1, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -167,7 +167,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable1List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -204,7 +204,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable2List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -240,7 +240,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable3List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -276,7 +276,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable4List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -312,7 +312,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable5List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -348,7 +348,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable6List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -384,7 +384,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable7List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);
@@ -420,7 +420,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 object variablesChoiceObject = param.Specifications.OutliersVariable8List;
                 do
                 {
-                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, (object)null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
+                    if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hwnd, 1, null, Resource.ID_SELECT_MISSINGRANGEDATAPLOTS2DVARS, Resource.ID_VARIABLESVAR, 0, 0, variableCount, ref variablesChoiceObject))
                         return;
                 }
                 while (variablesChoiceObject == null);

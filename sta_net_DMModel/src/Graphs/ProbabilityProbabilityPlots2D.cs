@@ -138,7 +138,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 
                 // The dialog takes and returns 0-based variable indexes; the stored list is
                 // converted back to names further down.
-                object vl = (object)parameters.Specifications.CaseLabelVariableList;//variable indexes are 0-based
+                object vl = parameters.Specifications.CaseLabelVariableList;//variable indexes are 0-based
 
                 IntPtr hwndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 

@@ -108,9 +108,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 // The dialog window's handle makes the variable dialog modal to it. The sender
                 // must be a FrameworkElement that has a parent Window.
                 IntPtr hWnd = new WindowInteropHelper(FindParent<Window>((FrameworkElement)sender)).Handle;
-                object varSeriesDep = (object)specifications.FirstVariableString;
-                object varSeriesIndep = (object)specifications.SecondVariableString;
-                object varSeriesInde2p = (object)specifications.ThirdVariableString;                
+                object varSeriesDep = specifications.FirstVariableString;
+                object varSeriesIndep = specifications.SecondVariableString;
+                object varSeriesInde2p = specifications.ThirdVariableString;                
                 // The dialog reopens until a valid selection is stored or the user cancels it,
                 // which makes it return false. The ref arguments carry the previous selection into
                 // each reopening.

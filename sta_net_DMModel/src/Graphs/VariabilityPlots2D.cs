@@ -84,16 +84,16 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 int iTotalInputVars = spInputSpreadsheet.NumberOfVariables;
 
                 IntPtr hwndFromObject = (IntPtr)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                object oFirstVarString = (object)tempSpecs.FirstVariableString;
-                object oSecondVarString = (object)tempSpecs.SecondVariableString;
+                object oFirstVarString = tempSpecs.FirstVariableString;
+                object oSecondVarString = tempSpecs.SecondVariableString;
 
                 do
                 {
                     // Limits passed: one dependent variable list of up to all input variables, and
                     // between 1 and 7 grouping variables.
                     if (!DataMinerHelper.VarSelDialog2(ThisNodePtr, (short)1, (int)hwndFromObject, FLAGFOR_VARIABLE_DIALOG, true,
-                        (Object)null, Resource.ID_SELECT_VARIABILITYPLOTS2DVARS, Resource.ID_DEPENDENTVARS_TITLE, (short)2, (short)1, (int)iTotalInputVars,
-                        ref oFirstVarString, Resource.ID_GROUPINGVARIABLES, (short)1, (int)1, (int)7, ref oSecondVarString))
+                        null, Resource.ID_SELECT_VARIABILITYPLOTS2DVARS, Resource.ID_DEPENDENTVARS_TITLE, (short)2, (short)1, iTotalInputVars,
+                        ref oFirstVarString, Resource.ID_GROUPINGVARIABLES, (short)1, 1, 7, ref oSecondVarString))
                     {
                         return;
                     }
@@ -141,7 +141,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 {
                     oStringMS = specs.Specifications.TempObject.MultipleSubsets.TextFileString;
                 }
-                object passMS = (object)spInputSpreadsheet;
+                object passMS = spInputSpreadsheet;
                 object varsMulSubsetString = "";
 
                 SupportFunctions.MultSubsetDataMinerNode(ref passMS, ref oStringMS, ref varsMulSubsetString);
@@ -334,7 +334,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
 
                 int totalinputvars = spInputSpreadsheet.NumberOfVariables;
-                object oInputVarsString = (object)specs.Specifications.CaseLabelVariableList;
+                object oInputVarsString = specs.Specifications.CaseLabelVariableList;
                 IntPtr hwndFromObject = (IntPtr)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 // The variable picker is shown again until it returns a non-null selection or is
@@ -342,7 +342,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 do
                 {
                     if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, (short)1, (Int32)hwndFromObject, (short)1,
-                        (Object)null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, (short)1, (short)0, (short)1,
+                        null, Resource.ID_SELECTVARIABLES, Resource.ID_SELECTVARIABLES, (short)1, (short)0, (short)1,
                         ref oInputVarsString))
                     {
                         return;

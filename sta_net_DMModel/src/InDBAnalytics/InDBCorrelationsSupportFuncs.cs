@@ -332,9 +332,9 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             }
             // Case count at position num+2n+1, as in the matrix builders.
             NCases = i.get_Value(num + 2 * vars.Length + 1, 1);
-            spreadsheet.InfoBox.Value = (object)string.Format(Resource.INDBDESCRIPTIVES_CASETITLE, Array.Empty<object>());
+            spreadsheet.InfoBox.Value = string.Format(Resource.INDBDESCRIPTIVES_CASETITLE, Array.Empty<object>());
             // The count is truncated to an int for the header text. NCases keeps the double value.
-            spreadsheet.Header.Value = (object)string.Format(Resource.INDBCORRELATIONSNCASESHEADER, (int)NCases);
+            spreadsheet.Header.Value = string.Format(Resource.INDBCORRELATIONSNCASESHEADER, (int)NCases);
             spreadsheet.InfoBox.VerticalAlignment = VarPVerticalInfoLocation.stVerticalInfoHeaderLong;
             spreadsheet.AutoFitVariables(true, true, false);
             spreadsheet.AutoFitCase();
@@ -423,8 +423,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
             }
             // Case count at column num+2n+1 of row 1.
             NCases = i.get_Value(1, num + 2 * vars.Length + 1);
-            spreadsheet.InfoBox.Value = (object)string.Format(Resource.INDBDESCRIPTIVES_CASETITLE, Array.Empty<object>());
-            spreadsheet.Header.Value = (object)string.Format(Resource.INDBCORRELATIONSNCASESHEADER, (int)NCases);
+            spreadsheet.InfoBox.Value = string.Format(Resource.INDBDESCRIPTIVES_CASETITLE, Array.Empty<object>());
+            spreadsheet.Header.Value = string.Format(Resource.INDBCORRELATIONSNCASESHEADER, (int)NCases);
             spreadsheet.InfoBox.VerticalAlignment = VarPVerticalInfoLocation.stVerticalInfoHeaderLong;
             spreadsheet.AutoFitVariables(true, true, false);
             spreadsheet.AutoFitCase();

@@ -134,7 +134,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     // categorical predictors. Otherwise the CASE is left without a WHEN.
                     if (sCatPreds.Contains(ssDesignMatrix.get_Text(iPred, 1).Trim('\"')))
                     {
-                        caseSB.Append("WHEN '" + ssDesignMatrix.get_Text((int)iPred, 2).Replace("'", "''") + "' THEN 1 ELSE 0 END");
+                        caseSB.Append("WHEN '" + ssDesignMatrix.get_Text(iPred, 2).Replace("'", "''") + "' THEN 1 ELSE 0 END");
                     }
                     
                     // A comma is added after every entry but the last, so the lists can be joined

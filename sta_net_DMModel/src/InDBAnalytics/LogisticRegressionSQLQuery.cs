@@ -101,7 +101,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 NumContPreds = contPreds.Length;
             }
 
-            VariableType YVarType = InputSSOneCase.get_Variable((int)InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])).ColumnType;
+            VariableType YVarType = InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(Parameters.FirstVariableList[0])).ColumnType;
 
             // Coded columns are numbered after the continuous ones. For example, 2 continuous
             // predictors and 3 design rows give X1..X2 and then X3..X5.
@@ -111,22 +111,22 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 XNames.Append(nname + " float NULL,");
 
                 ICaseXNames.Append(nname);
-                string PredVarName = QuoteIdentifier(DesignMatrixss.get_Text((int)r, (int)1).Trim(new char[] { '"' }));
+                string PredVarName = QuoteIdentifier(DesignMatrixss.get_Text(r, 1).Trim(new char[] { '"' }));
 
                 XsICaseExpression.Append("case " + PredVarName + " ");
-                if (allContPreds.Contains(DesignMatrixss.get_Text((int)r, (int)1).Trim('"')))
+                if (allContPreds.Contains(DesignMatrixss.get_Text(r, 1).Trim('"')))
                 {
-                    if (InputSSOneCase.get_Variable((int)InputSSOneCase.VariableNumber(DesignMatrixss.get_Text((int)r, (int)1).Trim('"'))).ColumnType == VariableType.vtMeasurements)
+                    if (InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(r, 1).Trim('"'))).ColumnType == VariableType.vtMeasurements)
                     {
                         // Effect coding: the code in column 2 maps to 1, the code in column 3 maps
                         // to -1, and any other code maps to 0.
-                        XsICaseExpression.Append("when '" + DesignMatrixss.get_Text((int)r, 2).Replace("'", "''") + "' then 1 when '" + DesignMatrixss.get_Text((int)r, 3).Replace("'", "''") + "' then -1 else 0 end");
+                        XsICaseExpression.Append("when '" + DesignMatrixss.get_Text(r, 2).Replace("'", "''") + "' then 1 when '" + DesignMatrixss.get_Text(r, 3).Replace("'", "''") + "' then -1 else 0 end");
                     }
                     else
                     {
                         // Numeric-typed codes are written bare when they parse as finite numbers,
                         // so the comparison stays numeric.
-                        XsICaseExpression.Append("when " + ValueLiteral(DesignMatrixss.get_Text((int)r, 2)) + " then 1 when " + ValueLiteral(DesignMatrixss.get_Text((int)r, 3)) + " then -1 else 0 end");
+                        XsICaseExpression.Append("when " + ValueLiteral(DesignMatrixss.get_Text(r, 2)) + " then 1 when " + ValueLiteral(DesignMatrixss.get_Text(r, 3)) + " then -1 else 0 end");
                     }
                 }
                 if (r < DesignMatrixss.NumberOfCases)

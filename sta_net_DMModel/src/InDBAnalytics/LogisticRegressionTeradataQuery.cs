@@ -117,22 +117,22 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
 
                 ICaseXNames.Append(nname);
                 
-                string PredVarName = QuoteIdentifier(DesignMatrixss.get_Text((int)r, (int)1).Trim(new char[] { '"' }));
+                string PredVarName = QuoteIdentifier(DesignMatrixss.get_Text(r, 1).Trim(new char[] { '"' }));
 
                 // The searched CASE form repeats the column in each WHEN branch.
                 XsICaseExpression.Append("CASE WHEN " + PredVarName);
-                if (allContPreds.Contains(DesignMatrixss.get_Text((int)r, (int)1).Trim('"')))
+                if (allContPreds.Contains(DesignMatrixss.get_Text(r, 1).Trim('"')))
                 {
-                    if (InputSSOneCase.get_Variable((int)InputSSOneCase.VariableNumber(DesignMatrixss.get_Text((int)r, (int)1).Trim('"'))).ColumnType == VariableType.vtMeasurements)
+                    if (InputSSOneCase.get_Variable(InputSSOneCase.VariableNumber(DesignMatrixss.get_Text(r, 1).Trim('"'))).ColumnType == VariableType.vtMeasurements)
                     {
                         // The code in column 2 maps to 1, the code in column 3 maps to -1, and
                         // anything else maps to 0. Single quotes are doubled.
-                        XsICaseExpression.Append(" = '" + DesignMatrixss.get_Text((int)r, 2).Replace("'", "''") + "' THEN 1 WHEN " + PredVarName +" = '" + DesignMatrixss.get_Text((int)r, 3).Replace("'", "''") + "' THEN -1 ELSE 0 END");                        
+                        XsICaseExpression.Append(" = '" + DesignMatrixss.get_Text(r, 2).Replace("'", "''") + "' THEN 1 WHEN " + PredVarName +" = '" + DesignMatrixss.get_Text(r, 3).Replace("'", "''") + "' THEN -1 ELSE 0 END");                        
                     }
                     else
                     {
                         // Numeric codes are compared unquoted when they parse as finite numbers.
-                        XsICaseExpression.Append(" = " + ValueLiteral(DesignMatrixss.get_Text((int)r, 2)) + " THEN 1 WHEN " + PredVarName + " = " + ValueLiteral(DesignMatrixss.get_Text((int)r, 3)) + " THEN -1 ELSE 0 END");
+                        XsICaseExpression.Append(" = " + ValueLiteral(DesignMatrixss.get_Text(r, 2)) + " THEN 1 WHEN " + PredVarName + " = " + ValueLiteral(DesignMatrixss.get_Text(r, 3)) + " THEN -1 ELSE 0 END");
                     }
                 }
                 if (r < DesignMatrixss.NumberOfCases)

@@ -2235,7 +2235,7 @@ namespace AlreRen.DataMinerNodes.Model
 				//Populate Headerfor RegPath
 				string strheader = Parameters.Specifications.FirstVariableString + Resource.ID_LASSO_COEFFMATRIX + "\r\n";
 				GetHeader(ref strheader);
-				outputss.Header.Value = (object)strheader;
+				outputss.Header.Value = strheader;
 				outputss.InfoBox.Value = Resource.ID_LASSO_LAMBDASTEP;
 				if (Parameters.Specifications.IncludeIntercept)
 				{
@@ -2449,7 +2449,7 @@ namespace AlreRen.DataMinerNodes.Model
 				{
 					strTmpHeader = strTmpHeader + Resource.ID_LASSO_LOGISTICREGRESSION + "  \r\n" + Resource.ID_LASSO_MODELEDPTHAT + Parameters.Specifications.FirstVariableString + " = " + m_sDepCode;
 				}
-				outputss.Header.Value = (object)strTmpHeader;
+				outputss.Header.Value = strTmpHeader;
 				outputss.InfoBox.Value = Resource.ID_LASSO_LAMBDASTEP;
 				outputss.DeleteVariables(4, outputss.NumberOfVariables);
 				outputss.get_Variable(1).ColumnName = Resource.ID_LASSO_DF;
@@ -3673,8 +3673,8 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         if (!DataMinerHelper.VarSelDialog3(ThisNodePtr, (int)_input.hi, (int)hwdParent, FLAGFOR_VARIABLE_DIALOG, false, null,
                             AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_TITLE, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT + ":",
-                        labelcount, (int)_input.hi, (int)1, ref ss1, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR, (int)1, (int)0,
-                        numOfCols, ref ss2, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR, (int)2, (int)0, numOfCols, ref ss3))
+                        labelcount, (int)_input.hi, 1, ref ss1, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR, 1, 0,
+                        numOfCols, ref ss2, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VARIABLESELECTION_FIRST_CONTINUOUSPREDICTOR, 2, 0, numOfCols, ref ss3))
                         {
                             return;
                         }
@@ -3796,7 +3796,7 @@ namespace AlreRen.DataMinerNodes.Model
 			if ((vm.ThirdVariableString != null) || (vm.SecondVariableString != null))
 			{
 				string[] arrSecondIndVarStrArray = VariablesStringToArray(vm.ThirdVariableString);
-				object ss1 = (object)arrSecondIndVarStrArray;
+				object ss1 = arrSecondIndVarStrArray;
 				object ss2;
 				if (vm.UserDefinedPenaltyValues == null || arrSecondIndVarStrArray.Length != vm.UserDefinedPenaltyValues.Length)
 				{

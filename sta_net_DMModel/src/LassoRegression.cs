@@ -575,7 +575,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (Parameters.OutputDocumentType == AlreRen.DataMinerNodes.ViewModel.Nodes.LassoRegression.LassoRegressionOutputDocumentTypes.scBundledInputDescriptor)
             {
                 global::STATISTICA.InputDescriptor outputData = ModelBase.GenerateDownstreamDoc(pInputDataSource.DataSource);
-                object analysisObj = (object)analysis;
+                object analysisObj = analysis;
                 object prms = "";
                 global::STATISTICA.VarBundles varBundles = (outputData.DataSource as global::STATISTICA.Spreadsheet).VarBundle;
                 if (GetVariableBundle(ref analysisObj, ref prms) == 0)

@@ -2235,7 +2235,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // The stored JSONs are URI-escaped and are unescaped before parsing.
                         JSONs = Uri.UnescapeDataString(JSONs);
                         var definitionNode3 = new[] { new { source = string.Empty, json = string.Empty } };
-                        var JsonObject3 = Newtonsoft.Json.JsonConvert.DeserializeAnonymousType((string)JSONs, definitionNode3);
+                        var JsonObject3 = Newtonsoft.Json.JsonConvert.DeserializeAnonymousType(JSONs, definitionNode3);
                         if (JsonObject3 != null && JsonObject3.Length > 0)
                         {
                             settings.Sources = new string[JsonObject3.Length];

@@ -681,12 +681,12 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 throw new Exception();
             }
 
-            object spreadsheet = (object)predictionSpreadsheet;
+            object spreadsheet = predictionSpreadsheet;
             object modelnamenode = "";
-            object modelnamecols = (object)predictioncols;
+            object modelnamecols = predictioncols;
             object podinputcolname = Resource.ModelComparison_OutputStats_Header;
 
-            object dependednColName = (object)observerdcolname;
+            object dependednColName = observerdcolname;
             object predictednColName = "";
             object additionalArguments = "";
             // The calculation flag is 2 for classification and 1 for anything else. The PMML-based
@@ -1377,7 +1377,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Deployment
                 throw new Exception();
             }
 
-            object inputData = (object)inputSpreadsheet;
+            object inputData = inputSpreadsheet;
             object modelcolname = string.Format(Resource.ModelComparison_ModelStats_Spreadsheet_Header, pNode.Name);
             object cagtegoricaldata = null;
 

@@ -179,7 +179,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
-                        lsRegression.set_UserFunction((object)specs.UserFunction);
+                        lsRegression.set_UserFunction(specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -193,7 +193,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
-                        lossFunction.set_UserFunction((object)specs.UserFunction);
+                        lossFunction.set_UserFunction(specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -230,7 +230,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 // take only two.
                                 strVariables = string.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.FourthVariableString);
 
-                                logitstic.set_Variables((object)strVariables);
+                                logitstic.set_Variables(strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -246,7 +246,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
 
-                                logitstic.set_Variables((object)strVariables);
+                                logitstic.set_Variables(strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -259,12 +259,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             if (!string.IsNullOrEmpty(specs.Code0))
                             {
-                                logitstic.set_Code0((object)specs.Code0);
+                                logitstic.set_Code0(specs.Code0);
                             }
 
                             if (!string.IsNullOrEmpty(specs.Code1))
                             {
-                                logitstic.set_Code1((object)specs.Code1);
+                                logitstic.set_Code1(specs.Code1);
                             }
                             break;
                         case NonlinearMethods.scNlnExponentialGrowthRegression:
@@ -273,7 +273,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
 
-                            exponential.set_Variables((object)strVariables);
+                            exponential.set_Variables(strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 exponential.CasewiseDeletionOfMD = 1;
@@ -302,7 +302,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
 
-                            piecewise.set_Variables((object)strVariables);
+                            piecewise.set_Variables(strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 piecewise.CasewiseDeletionOfMD = 1;
@@ -532,11 +532,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     {
                         if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                         {
-                            (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)specs.UserFunction);
+                            (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction(specs.UserFunction);
                         }
                         else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                         {
-                            (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)specs.UserFunction);
+                            (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction(specs.UserFunction);
                         }
                     }
                     catch (Exception ex)
@@ -566,12 +566,12 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                         {
                             if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                             {
-                                (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction((object)tmpString);
+                                (analysis.Dialog as STANonlinear.NlnLSUserDefined).set_UserFunction(tmpString);
                             }
                             else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                             {
 
-                                (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction((object)tmpString);
+                                (analysis.Dialog as STANonlinear.NlnUserDefined).set_UserFunction(tmpString);
                             }
 
                             iBack = 0;
@@ -1078,11 +1078,11 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     // another dialog nothing is pushed or read back.
                     if (wrapper.Analysis.Dialog is STANonlinear.NlnModelEstimation)
                     {
-                        (wrapper.Analysis.Dialog as STANonlinear.NlnModelEstimation).StartValues = (object)specs.StartValues;
+                        (wrapper.Analysis.Dialog as STANonlinear.NlnModelEstimation).StartValues = specs.StartValues;
                     }
                     else if (wrapper.Analysis.Dialog is STANonlinear.NlnLSModelEstimation)
                     {
-                        (wrapper.Analysis.Dialog as STANonlinear.NlnLSModelEstimation).StartValues = (object)specs.StartValues;
+                        (wrapper.Analysis.Dialog as STANonlinear.NlnLSModelEstimation).StartValues = specs.StartValues;
                     }
                 }
 
@@ -1135,7 +1135,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                 if ((wrapper.Analysis.Dialog is STANonlinear.NlnModelEstimation) &&
                     !string.IsNullOrEmpty(specs.InitialStepSizes))
                 {
-                    (wrapper.Analysis.Dialog as STANonlinear.NlnModelEstimation).InitialStepSizes = (object)specs.InitialStepSizes;
+                    (wrapper.Analysis.Dialog as STANonlinear.NlnModelEstimation).InitialStepSizes = specs.InitialStepSizes;
                 }
 
                 // The result is read back only when the native dialog returns 0 and the estimation
@@ -1589,7 +1589,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionLeastSquares)
                     {
                         STANonlinear.NlnLSUserDefined lsRegression = analysis.Dialog as STANonlinear.NlnLSUserDefined;
-                        lsRegression.set_UserFunction((object)specs.UserFunction);
+                        lsRegression.set_UserFunction(specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -1603,7 +1603,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     else if (specs.SelectedNonlinearMethod == NonlinearMethods.scNlnUserSpecifiedRegressionCustom)
                     {
                         STANonlinear.NlnUserDefined lossFunction = analysis.Dialog as STANonlinear.NlnUserDefined;
-                        lossFunction.set_UserFunction((object)specs.UserFunction);
+                        lossFunction.set_UserFunction(specs.UserFunction);
 
                         if (specs.CasewiseDeletionOfMD)
                         {
@@ -1637,7 +1637,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_RawData;
                                 strVariables = string.Format("{0} | {1} | {2}", specs.FirstVariableString, specs.SecondVariableString, specs.FourthVariableString);
 
-                                logitstic.set_Variables((object)strVariables);
+                                logitstic.set_Variables(strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -1652,7 +1652,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                 logitstic.InputFileType = STANonlinear.NlnInputFileContains.NlnInputFileContains_MeanSDsN;
                                 strVariables = string.Format("{0} | {1} ", specs.FirstVariableString, specs.SecondVariableString);
 
-                                logitstic.set_Variables((object)strVariables);
+                                logitstic.set_Variables(strVariables);
                                 if (specs.CasewiseDeletionOfMD)
                                 {
                                     logitstic.CasewiseDeletionOfMD = 1;
@@ -1665,18 +1665,18 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                             if (!string.IsNullOrEmpty(specs.Code0))
                             {
-                                logitstic.set_Code0((object)specs.Code0);
+                                logitstic.set_Code0(specs.Code0);
                             }
 
                             if (!string.IsNullOrEmpty(specs.Code1))
                             {
-                                logitstic.set_Code1((object)specs.Code1);
+                                logitstic.set_Code1(specs.Code1);
                             }
                             break;
                         case NonlinearMethods.scNlnExponentialGrowthRegression:
                             STANonlinear.NlnExponential exponential = analysis.Dialog as STANonlinear.NlnExponential;
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
-                            exponential.set_Variables((object)strVariables);
+                            exponential.set_Variables(strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 exponential.CasewiseDeletionOfMD = 1;
@@ -1701,7 +1701,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                             }
 
                             strVariables = string.Format("{0} | {1}", specs.FirstVariableString, specs.SecondVariableString);
-                            piecewise.set_Variables((object)strVariables);
+                            piecewise.set_Variables(strVariables);
                             if (specs.CasewiseDeletionOfMD)
                             {
                                 piecewise.CasewiseDeletionOfMD = 1;
@@ -1740,7 +1740,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     // The least-squares dialog takes the convergence criterion as an integer, so
                     // any fractional part of the stored value is cut off here.
                     iterativeMethodsLS.ConvergenceCriterion = (int)specs.ConvergenceCriterion;
-                    iterativeMethodsLS.StartValues = (object)specs.StartValues;
+                    iterativeMethodsLS.StartValues = specs.StartValues;
 
                     // This Run performs the estimation and leaves the results dialog current,
                     // which the result branches below depend on.
@@ -1796,8 +1796,8 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
 
                     iterativeMethodsML.MaxNumberOfIterations = specs.MaxNumberOfIterations;
                     iterativeMethodsML.ConvergenceCriterion = specs.ConvergenceCriterion;
-                    iterativeMethodsML.StartValues = (object)specs.StartValues;
-                    iterativeMethodsML.InitialStepSizes = (object)specs.InitialStepSizes;
+                    iterativeMethodsML.StartValues = specs.StartValues;
+                    iterativeMethodsML.InitialStepSizes = specs.InitialStepSizes;
 
                     bool bDlgShow = false;
                     int iMaxNumberOfIterations = specs.MaxNumberOfIterations;

@@ -554,7 +554,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // string, so the manager gets its own connection instead of the
                         // application's shared object.
                         pSPC = new CssSPCClass();
-                        pSPC.SPCReconnect(sConnectionString, (int)lspcSession);
+                        pSPC.SPCReconnect(sConnectionString, lspcSession);
                         manager.Reconnect(pSPC);
                         object monObject = manager.Monitors.get_Item((string)PMMLparam.PmmlNodeObject.m_EnterprisePath);
                         if (monObject != null && monObject is Monitor)

@@ -370,7 +370,7 @@ namespace AlreRen.DataMinerNodes.Model
                     }
 
                     int hWndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>(sender as FrameworkElement)).Handle.ToInt32();
-                    object analysisobj = (object)analysis;
+                    object analysisobj = analysis;
                     string[] statVars = null;
                     object objStatVars = null;
                     if (!string.IsNullOrEmpty(results.ResultsOutputFields))

@@ -1084,7 +1084,7 @@ namespace AlreRen.DataMinerNodes.Model
             object pSrcodc = null;
             if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scSummary)
             {
-                pSrcodc = (object)(pResults.SummaryOfNetworks);
+                pSrcodc = pResults.SummaryOfNetworks;
             }
             if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scPredictions)
             {
@@ -1097,7 +1097,7 @@ namespace AlreRen.DataMinerNodes.Model
                     pResults.ResultsVariables = ResultSpecs.PredictionsVariableDisplay.DefaultText;
                 }
 
-                pSrcodc = (object)(pResults.PredictionsSpreadsheet);
+                pSrcodc = pResults.PredictionsSpreadsheet;
             }
             if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scROCSpreadsheet)
             {
@@ -1105,15 +1105,15 @@ namespace AlreRen.DataMinerNodes.Model
                 // cases, pSrcodc stays null and null is what gets passed to GenerateDownstreamDoc.
                 if (ResultSpecs.ROCSpreadsheetIsEnabled)
                 {
-                    pSrcodc = (object)(pResults.PrintROCSpreadsheet);
+                    pSrcodc = pResults.PrintROCSpreadsheet;
                 }
             }
             if (ODType == ViewModel.Nodes.SANN.SANNRegressionClassificationOutputDocumentTypes.scTimeSeriesData)
             {
-                pSrcodc = (object)(pResults.TimeseriesSpreadsheet);
+                pSrcodc = pResults.TimeseriesSpreadsheet;
             }
 
-            ppOutputData = ModelBase.GenerateDownstreamDoc((object)pSrcodc);
+            ppOutputData = ModelBase.GenerateDownstreamDoc(pSrcodc);
 
             // Clears the local reference to the engine document only. The document held by
             // ppOutputData is not affected.

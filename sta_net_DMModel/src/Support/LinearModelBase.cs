@@ -459,7 +459,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 // The dependent column indexes are the candidates offered. The current selection
                 // is passed in and returned through pvAdditionalVariables. A cancel or a null
                 // result leaves the setting unchanged.
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -556,7 +556,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -599,7 +599,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.ObservedWeightPlotVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -642,7 +642,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.ObservedLSMPlotVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -685,7 +685,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.DependentResidualsVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -728,7 +728,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.DependentVariablesPostHoc;
 
                 IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -778,7 +778,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 object pvAdditionalVariables = tss.AssumptionDependentVariable;
 
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, (object)vvavrDependent,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)1, vvavrDependent,
                     Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_VARIABLESELECTION_FIRST_DEPENDENT,
                     0, 1, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables != null)
                 {
@@ -823,7 +823,7 @@ namespace AlreRen.DataMinerNodes.Model.Support
                 var hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The extra flag makes the dialog work with a selection string. The minimum of 0
                 // allows no factor to be selected.
-                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)(1 | FLAGFOR_VARIABLE_DIALOG), (object)vvavrCategorical,
+                if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)hWndParent, (short)(1 | FLAGFOR_VARIABLE_DIALOG), vvavrCategorical,
                     Resource.ID_RANDOMEFFECTTITLE, Resource.ID_VARIABLESELECTION_FIRST_CATEGORICALPREDICTOR,
                     0, 0, vvcount, ref pvAdditionalVariables) && pvAdditionalVariables is string && !String.IsNullOrEmpty(pvAdditionalVariables as string))
                 {

@@ -62,8 +62,8 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
             int numberOfVariables = spreadInput.NumberOfVariables;
-            object variables1 = (object)parameters.FirstVariableString;
-            object variables2 = (object)parameters.SecondVariableString;
+            object variables1 = parameters.FirstVariableString;
+            object variables2 = parameters.SecondVariableString;
             IntPtr handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             // The selection is kept only if the dialog is confirmed and both lists together name
             // at least two variables; otherwise the stored strings stay unchanged.
@@ -158,7 +158,7 @@ namespace AlreRen.DataMinerNodes.Model
     
             // Statistics must be set on the startup dialog before Run, so that analysis.Dialog
             // becomes the t-test dialog cast below.
-            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.kAnalysisBasicStatistics, (object) inputDescriptor);
+            global::STATISTICA.Analysis analysis = pThisNode.Application.Analysis(global::STATISTICA.AnalysisIdentifier.kAnalysisBasicStatistics, inputDescriptor);
             ((STABasicStatistics.BasStartup) analysis.Dialog).Statistics = STABasicStatistics.BasicStatisticsConstants.BsT_TestIndependentByVariables;
             analysis.Run();
             string error = "";

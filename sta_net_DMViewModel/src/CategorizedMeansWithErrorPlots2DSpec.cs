@@ -2069,7 +2069,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         }
 
-        double m_dWhiskerCoefficientNumUpDown = (double)0.95;
+        double m_dWhiskerCoefficientNumUpDown = 0.95;
 
         /// <summary>
         /// The value shown in the single coefficient spin box depends on the whisker type. Each
@@ -2246,7 +2246,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The outlier coefficient starts at 1.5. It is kept apart from the whisker coefficients
         /// and is not affected when the whisker type changes.
         /// </summary>
-        double m_dOutliersCoefficientNumUpDown = (double)1.5;
+        double m_dOutliersCoefficientNumUpDown = 1.5;
 
         public double OutliersCoefficientNumUpDown
         {
@@ -2570,7 +2570,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanStdDev = (double)2.0;
+        double m_dWhiskerMeanStdDev = 2.0;
 
         public double WhiskerMeanStdDev
         {
@@ -2585,7 +2585,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanStdErr = (double)1.0;
+        double m_dWhiskerMeanStdErr = 1.0;
 
         public double WhiskerMeanStdErr
         {
@@ -2600,7 +2600,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanConfInterval = (double)0.95;
+        double m_dWhiskerMeanConfInterval = 0.95;
 
         public double WhiskerMeanConfInterval
         {
@@ -2615,7 +2615,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanNonOutlierRange = (double)1.0;
+        double m_dWhiskerMeanNonOutlierRange = 1.0;
 
         public double WhiskerMeanNonOutlierRange
         {
@@ -2630,7 +2630,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanMinMax = (double)1.0;
+        double m_dWhiskerMeanMinMax = 1.0;
 
         public double WhiskerMeanMinMax
         {
@@ -2645,7 +2645,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMeanConstant = (double)1.0;
+        double m_dWhiskerMeanConstant = 1.0;
 
         public double WhiskerMeanConstant
         {
@@ -2664,7 +2664,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The percentile coefficient starts at 1, which is the lower percentile. The mirrored
         /// upper percentile is then 99.
         /// </summary>
-        double m_dWhiskerMedianPercentiles = (double)1.0;
+        double m_dWhiskerMedianPercentiles = 1.0;
 
         public double WhiskerMedianPercentiles
         {
@@ -2679,7 +2679,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMedianNonOutlierRange = (double)1.0;
+        double m_dWhiskerMedianNonOutlierRange = 1.0;
 
         public double WhiskerMedianNonOutlierRange
         {
@@ -2694,7 +2694,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMedianMinMax = (double)1.0;
+        double m_dWhiskerMedianMinMax = 1.0;
 
         public double WhiskerMedianMinMax
         {
@@ -2709,7 +2709,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_dWhiskerMedianConstant = (double)1.0;
+        double m_dWhiskerMedianConstant = 1.0;
 
         public double WhiskerMedianConstant
         {
@@ -2918,8 +2918,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// These whisker limit and step fields are written only by setters whose getters compute
         /// their values. The getters never read them.
         /// </summary>
-        double m_dWhisker1NumMin = (double)0.01;
-        double m_dWhisker1NumMax = (double)1000.0;
+        double m_dWhisker1NumMin = 0.01;
+        double m_dWhisker1NumMax = 1000.0;
         bool m_bVIntervalsIntegerMode;
         /// <summary>
         /// The continuous predictor starts in unique-values mode, while X and Y start in integer
@@ -2928,7 +2928,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         bool m_bVIntervalsUniqueValues = true;
         bool m_bVIntervalsCategories;
         bool m_bVIntervalsCodes;
-        double m_dWhiskerUpDownIncrement = (double)1.0;
+        double m_dWhiskerUpDownIncrement = 1.0;
         #endregion ~ Categorized By: Continuous Predictor ~
         #region ~ Histogram Data ~
 

@@ -353,7 +353,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
             }
             set
             {
-                this.m_OutputDocumentForDownStream = (object)Enum.Parse(typeof(CoxProportionalHazardOutputDocumentTypes), value);
+                this.m_OutputDocumentForDownStream = Enum.Parse(typeof(CoxProportionalHazardOutputDocumentTypes), value);
             }
         }
 

@@ -1130,7 +1130,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         /// <summary>
         /// Defaults are a projection length of 10 starting at case 1.
         /// </summary>
-        int m_iProjectionLength = ((int)10); 
+        int m_iProjectionLength = 10; 
         public int ProjectionLength
         {
             get
@@ -1144,7 +1144,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
             }
         }
 
-        int m_iProjectionCase = ((int)1);
+        int m_iProjectionCase = 1;
         public int ProjectionCase
         {
             get

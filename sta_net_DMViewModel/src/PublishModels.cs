@@ -79,7 +79,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             IPublishModelsMVM publishModelsMvm = ModelInterface as IPublishModelsMVM;
             if (publishModelsMvm != null)
                 return publishModelsMvm.EncryptPassword(val);
-            return (string)null;
+            return null;
         }
 
         public string DecryptPassword(string val)
@@ -87,7 +87,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             IPublishModelsMVM publishModelsMvm = ModelInterface as IPublishModelsMVM;
             if (publishModelsMvm != null)
                 return publishModelsMvm.DecryptPassword(val);
-            return (string)null;
+            return null;
         }
 
         public override void OKButtonClicked(object val)

@@ -88,9 +88,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 switch (GraphType)
                 {
                     case TypeOfScatterPlot.PlotCodes:
-                        return (int)0;
+                        return 0;
                     case TypeOfScatterPlot.PlotComplete:
-                        return (int)1;
+                        return 1;
                     default:
                         throw new Exception();
                 }
@@ -99,10 +99,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case (int)0:
+                    case 0:
                         GraphType = TypeOfScatterPlot.PlotCodes;
                         break;
-                    case (int)1:
+                    case 1:
                         GraphType = TypeOfScatterPlot.PlotComplete;
                         break;
                     default:
@@ -169,23 +169,23 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 switch (FitType)
                 {
                     case TypeOfFit.FitNone:
-                        return (int)0;
+                        return 0;
                     case TypeOfFit.FitLine:
-                        return (int)1;
+                        return 1;
                     case TypeOfFit.FitPolynomial2nd:
-                        return (int)2;
+                        return 2;
                     case TypeOfFit.FitPolynomial3rd:
-                        return (int)3;
+                        return 3;
                     case TypeOfFit.FitPower:
-                        return (int)4;
+                        return 4;
                     case TypeOfFit.FitGompertz:
-                        return (int)5;
+                        return 5;
                     case TypeOfFit.FitLogistic:
-                        return (int)6;
+                        return 6;
                     case TypeOfFit.Fit4PointPolynomial:
-                        return (int)7;
+                        return 7;
                     case TypeOfFit.FitExponential:
-                        return (int)8;
+                        return 8;
                     default:
                         throw new Exception();
                 }
@@ -194,31 +194,31 @@ namespace AlreRen.DataMinerNodes.ViewModel
             {
                 switch (value)
                 {
-                    case (int)0:
+                    case 0:
                         FitType = TypeOfFit.FitNone;
                         break;
-                    case (int)1:
+                    case 1:
                         FitType = TypeOfFit.FitLine;
                         break;
-                    case (int)2:
+                    case 2:
                         FitType = TypeOfFit.FitPolynomial2nd;
                         break;
-                    case (int)3:
+                    case 3:
                         FitType = TypeOfFit.FitPolynomial3rd;
                         break;
-                    case (int)4:
+                    case 4:
                         FitType = TypeOfFit.FitPower;
                         break;
-                    case (int)5:
+                    case 5:
                         FitType = TypeOfFit.FitGompertz;
                         break;
-                    case (int)6:
+                    case 6:
                         FitType = TypeOfFit.FitLogistic;
                         break;
-                    case (int)7:
+                    case 7:
                         FitType = TypeOfFit.Fit4PointPolynomial;
                         break;
-                    case (int)8:
+                    case 8:
                         FitType = TypeOfFit.FitExponential;
                         break;
                     default:

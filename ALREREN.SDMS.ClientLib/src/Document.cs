@@ -143,8 +143,7 @@ namespace ALREREN.SDMS.ClientLib
 		{
 			get 
 			{ 
-				decimal retValue = new decimal(file_size);
-				return retValue;
+				return new decimal(file_size);
 			}
 		}
 

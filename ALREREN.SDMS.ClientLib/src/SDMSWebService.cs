@@ -1020,8 +1020,7 @@ namespace ALREREN.SDMS.ClientLib
                        Int32 options,
                        [In] ref string[] docIds)
         {
-            DOCUMENT[] retVal = GetDocuments(IDToken, options, docIds);
-            return retVal;
+            return GetDocuments(IDToken, options, docIds);
         }
 
         public IAsyncResult BeginGetDocuments(String IDToken,

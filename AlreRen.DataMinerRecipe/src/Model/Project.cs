@@ -933,8 +933,7 @@ namespace AlreRen.DataMinerRecipe.Model
         private NodeTag get_NodeTagFromStepsStructure(ref NodeTag nt)
         {
             // When no step matches, GetAtKey returns null and reading .key throws.
-            NodeTag node = (NodeTag)m_Steps.GetAtKey(nt).key;
-            return node;
+            return (NodeTag)m_Steps.GetAtKey(nt).key;
         }
         /// <summary>
         /// File names of project file and results workbook file used while doing undo redo operations are stired in this object, these are strings.

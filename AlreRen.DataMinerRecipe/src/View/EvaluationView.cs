@@ -477,8 +477,7 @@ namespace AlreRen.DataMinerRecipe.View
             {
                 if (this.ProjectProperties != null)
                 {
-                    EvaluationEngine ee = (EvaluationEngine)ProjectProperties.get_StepEngine(this.Node);
-                    return ee;
+                    return (EvaluationEngine)ProjectProperties.get_StepEngine(this.Node);
                 }
                 else
                     return null;

@@ -535,8 +535,7 @@ namespace AlreRen.DataMinerRecipe.View
             {
                 if (ProjectProperties != null)
                 {
-                    StepBase step = ((StepBase)ProjectProperties.get_StepEngine(Node));
-                    return step;
+                    return (StepBase)ProjectProperties.get_StepEngine(Node);
                 }
                 else
                     return null;

@@ -79,8 +79,7 @@ namespace GenericCodeNode
         protected override object CreateCopyViewModel()
         {
             string xmlData = SaveXML();
-            GCNViewModel vmObj = Serialization.DeserializeObject<GCNViewModel>(xmlData);
-            return vmObj;
+            return Serialization.DeserializeObject<GCNViewModel>(xmlData);
         }
 
         // return a string containing XML representation of this view model

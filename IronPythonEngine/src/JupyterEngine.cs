@@ -76,14 +76,12 @@ namespace IronPythonEngine
 
             // Thrown when no kernel has this display name; if several share it, the first is used.
             if (knf == null) throw new ArgumentException("JupyterEngine has no kernel with this name", Name);
-            var rv = new JupyterEngine(Host, knf, Name);
-            return rv;
+            return new JupyterEngine(Host, knf, Name);
         }
 
         static public Dictionary<string, string> FileExtensions()
         {
-            var rv = new Dictionary<string, string>();
-            return rv;
+            return new Dictionary<string, string>();
         }
 
         static public Dictionary<string, string> FileAssociations()

@@ -188,8 +188,7 @@ namespace AlreRen.BatchGenealogy.Client
             string saveString = XamlWriter.Save(uiElement);
             var stringReader = new StringReader(saveString);
             var xmlReader = XmlReader.Create(stringReader);
-            var element = (OuterContainer)XamlReader.Load(xmlReader);
-            return element;
+            return (OuterContainer)XamlReader.Load(xmlReader);
         }
 
         public void DoPaginatedPrint(PrintDialog pd)

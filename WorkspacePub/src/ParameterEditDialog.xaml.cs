@@ -63,8 +63,7 @@ namespace WorkspacePub
         /// </summary>
         public AmorphicObject DataObject()
             {
-            AmorphicObject amObj = pgObj.SelectedObject as AmorphicObject;
-            return amObj;
+            return pgObj.SelectedObject as AmorphicObject;
             }
 
         /// <summary>

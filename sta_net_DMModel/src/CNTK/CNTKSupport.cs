@@ -107,8 +107,7 @@ namespace AlreRen.DataMinerNodes.Model.CNTK
             if (!String.IsNullOrEmpty(formatString)) {
                 m_objImporter.FormatString = formatString;
             }
-            Spreadsheet result = m_objImporter.Import2(path) as Spreadsheet;
-            return result;
+            return m_objImporter.Import2(path) as Spreadsheet;
         }
 
         /// <summary>

@@ -853,8 +853,7 @@ namespace AlreRen.DataMinerNodes.Model
 
         public override int GetMaxNumberOfInputs(IDMNodeHelper DataMiner, DataMinerNode pThisNode)
         {
-            int MaxNumInputs = 1;
-            return MaxNumInputs;
+            return 1;
         }
 
 

@@ -96,8 +96,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             // For a source that is not a database, the data source is returned as a spreadsheet.
             // The "as" cast gives null when it is some other type.
-            Spreadsheet spreadsheet = inputDescriptorFirstDataset.DataSource as Spreadsheet;
-            return spreadsheet;
+            return inputDescriptorFirstDataset.DataSource as Spreadsheet;
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         public string CreateTempTable(out string TableName) 
         {
             TableName = TempTableName();
-            string resStr = String.Format ("create table `{0}`", TableName) ;
-            return resStr;
+            return String.Format ("create table `{0}`", TableName);
         }
 
         /// <summary>

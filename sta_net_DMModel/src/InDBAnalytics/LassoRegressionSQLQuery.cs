@@ -29,8 +29,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
         }
         public string DropTableQuery()
         {
-            string sQuery = "DROP TABLE " + TableName;
-            return sQuery;
+            return "DROP TABLE " + TableName;
         }
         /// <summary>
         /// Returns one UNION ALL query that lists the distinct non-null codes of each categorical

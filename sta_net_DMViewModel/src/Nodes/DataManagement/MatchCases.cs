@@ -95,8 +95,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         }
         public override string SaveDefaultForNode()
         {
-            string strsavedefaults = SaveXML();
-            return strsavedefaults;
+            return SaveXML();
         }
         //Use this method to validate the input before leaving the dialog box
         public override bool Validate()

@@ -174,8 +174,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.T_Test
         /// </summary>
         public virtual bool ShouldSerializeMultipleDependents()
         {
-            bool retVal = (!IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro));
-            return retVal;
+            return (!IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro));
         }
         public bool EnableMultivariateHotellingsTSquare
         {

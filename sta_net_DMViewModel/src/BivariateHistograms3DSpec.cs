@@ -61,9 +61,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// The X and Y defaults are upper-boundary entry on and a boundary interval of 1.
 		/// </summary>
 		private bool m_bEnterUpperBoundary = true;
-		private double m_iBoundaryInterval = 1;
+		private double m_dBoundaryInterval = 1;
 		private bool m_bYEnterUpperBoundary = true;
-		private double m_iYBoundaryInterval = 1;
+		private double m_dYBoundaryInterval = 1;
 		private string m_sDialogTitle3 = "";
 
 		[XmlIgnore()]
@@ -171,8 +171,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			}
 		}
 		private double
-			m_iBoundaryMin,
-			m_iBoundaryMax;
+			m_dBoundaryMin,
+			m_dBoundaryMax;
 		private string
 			m_sBoundaryText;
 		private TypeBoundaryDef m_BoundariesDefintion;
@@ -180,11 +180,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iBoundaryMin;
+				return m_dBoundaryMin;
 			}
 			set
 			{
-				m_iBoundaryMin = value;
+				m_dBoundaryMin = value;
 				OnPropertyChanged("BoundaryMin");
 			}
 		}
@@ -192,11 +192,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iBoundaryInterval;
+				return m_dBoundaryInterval;
 			}
 			set
 			{
-				m_iBoundaryInterval = value;
+				m_dBoundaryInterval = value;
 				OnPropertyChanged("BoundaryInterval");
 			}
 		}
@@ -204,11 +204,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iBoundaryMax;
+				return m_dBoundaryMax;
 			}
 			set
 			{
-				m_iBoundaryMax = value;
+				m_dBoundaryMax = value;
 				OnPropertyChanged("BoundaryMax");
 			}
 		}
@@ -385,8 +385,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			}
 		}
 		private double
-			m_iYBoundaryMin,
-			m_iYBoundaryMax;
+			m_dYBoundaryMin,
+			m_dYBoundaryMax;
 		private string
 			m_sYBoundaryText;
 		private TypeBoundaryDef m_YBoundariesDefintion;
@@ -394,11 +394,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iYBoundaryMin;
+				return m_dYBoundaryMin;
 			}
 			set
 			{
-				m_iYBoundaryMin = value;
+				m_dYBoundaryMin = value;
 				OnPropertyChanged("YBoundaryMin");
 			}
 		}
@@ -406,11 +406,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iYBoundaryInterval;
+				return m_dYBoundaryInterval;
 			}
 			set
 			{
-				m_iYBoundaryInterval = value;
+				m_dYBoundaryInterval = value;
 				OnPropertyChanged("YBoundaryInterval");
 			}
 		}
@@ -418,11 +418,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		{
 			get
 			{
-				return m_iYBoundaryMax;
+				return m_dYBoundaryMax;
 			}
 			set
 			{
-				m_iYBoundaryMax = value;
+				m_dYBoundaryMax = value;
 				OnPropertyChanged("YBoundaryMax");
 			}
 		}

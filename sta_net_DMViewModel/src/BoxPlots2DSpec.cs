@@ -48,9 +48,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// These three values define a range of boundaries when range mode is on. They are shown as
         /// "min / step / max".
         /// </summary>
-        private double m_iBoundaryMin;
-        private double m_iBoundaryInterval = 1;
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMin;
+        private double m_dBoundaryInterval = 1;
+        private double m_dBoundaryMax;
         private string m_sBoundaryText;
         private TypeBoundaryDef m_BoundariesDefintion;
         /// <summary>
@@ -130,7 +130,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private bool m_bFTestp = false;
         private bool m_bConnectMiddlePoints = false;
         private bool m_bDisplayRawData = false;
-        private int m_dTrimDistExtrNumUpDown;
+        private int m_iTrimDistExtrNumUpDown;
 
         #endregion Settings
 
@@ -2861,11 +2861,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_dTrimDistExtrNumUpDown;
+                return this.m_iTrimDistExtrNumUpDown;
             }
             set
             {
-                this.m_dTrimDistExtrNumUpDown = value;
+                this.m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }
@@ -3431,12 +3431,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryMin;
+                return this.m_dBoundaryMin;
             }
 
             set
             {
-                this.m_iBoundaryMin = value;
+                this.m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -3450,12 +3450,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryInterval;
+                return this.m_dBoundaryInterval;
             }
 
             set
             {
-                this.m_iBoundaryInterval = value;
+                this.m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -3470,12 +3470,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryMax;
+                return this.m_dBoundaryMax;
             }
 
             set
             {
-                this.m_iBoundaryMax = value;
+                this.m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

@@ -31,7 +31,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private bool                                        m_bKruskalWallis;
         private bool                                        m_bFTestp;
         private int                                         m_iCategoriesNumUpDown          = 10;
-        private int                                         m_dTrimDistExtrNumUpDown;
+        private int                                         m_iTrimDistExtrNumUpDown;
         private string                                      m_sMulSubsetsConditionsini;
         private string                                      m_sMulSubsetsConditionsParsed;
         private string                                      m_sWhiskerTopString;
@@ -61,9 +61,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private TextDisplay                                 m_AdvPreviousBoundaryDisplay    = new TextDisplay();
         private bool                                        m_bSpecifyBoundaryRange;
         private bool                                        m_bEnterUpperBoundary           = true;
-        private double                                      m_iBoundaryMin;
-        private double                                      m_iBoundaryInterval             = 1d;
-        private double                                      m_iBoundaryMax;
+        private double                                      m_dBoundaryMin;
+        private double                                      m_dBoundaryInterval             = 1d;
+        private double                                      m_dBoundaryMax;
         private string                                      m_sBoundaryText;
         private global::STATISTICA.TypeBoundaryDef          m_BoundariesDefintion;
         private double                                      m_dWhisker1NumMin               = 0.01;
@@ -1211,17 +1211,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
         /// <summary>
-        /// Whole-number setting, despite the field name.
+        /// Whole-number setting.
         /// </summary>
         public int TrimDistExtrNumUpDown
         {
             get
             {
-                return this.m_dTrimDistExtrNumUpDown;
+                return this.m_iTrimDistExtrNumUpDown;
             }
             set
             {
-                this.m_dTrimDistExtrNumUpDown = value;
+                this.m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }
@@ -1476,11 +1476,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryMin;
+                return this.m_dBoundaryMin;
             }
             set
             {
-                this.m_iBoundaryMin = value;
+                this.m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -1488,11 +1488,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryInterval;
+                return this.m_dBoundaryInterval;
             }
             set
             {
-                this.m_iBoundaryInterval = value;
+                this.m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -1500,11 +1500,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return this.m_iBoundaryMax;
+                return this.m_dBoundaryMax;
             }
             set
             {
-                this.m_iBoundaryMax = value;
+                this.m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

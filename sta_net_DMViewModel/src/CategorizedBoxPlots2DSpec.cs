@@ -773,9 +773,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// fields, declared next to their properties.
         /// </summary>
         private bool m_bSpecifyBoundaryRange = false;
-        private double m_iBoundaryMin = 0;
-        private double m_iBoundaryInterval = 1;
-        private double m_iBoundaryMax = 0;
+        private double m_dBoundaryMin = 0;
+        private double m_dBoundaryInterval = 1;
+        private double m_dBoundaryMax = 0;
         private string m_sBoundaryText;
         private bool m_bXIntervalsBoundaries = false;
         private bool m_bYIntervalsBoundaries = false;
@@ -1756,17 +1756,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
 
 
-        private int m_dTrimDistExtrNumUpDown = 0;
+        private int m_iTrimDistExtrNumUpDown = 0;
 
         public int TrimDistExtrNumUpDown
         {
             get
             {
-                return m_dTrimDistExtrNumUpDown;
+                return m_iTrimDistExtrNumUpDown;
             }
             set
             {
-                m_dTrimDistExtrNumUpDown = value;
+                m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }
@@ -3508,49 +3508,49 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryMin;
+                return m_dYBoundaryMin;
             }
 
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
 
-        private double m_iYBoundaryMin = 0;
+        private double m_dYBoundaryMin = 0;
 
         public double YBoundaryInterval
         {
             get
             {
-                return m_iYBoundaryInterval;
+                return m_dYBoundaryInterval;
             }
 
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
 
-        private double m_iYBoundaryInterval = 1;
+        private double m_dYBoundaryInterval = 1;
 
         public double YBoundaryMax
         {
             get
             {
-                return m_iYBoundaryMax;
+                return m_dYBoundaryMax;
             }
 
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }
 
-        private double m_iYBoundaryMax = 0;
+        private double m_dYBoundaryMax = 0;
 
         /// <summary>
         /// The text is wrapped in double quotes while a macro is being recorded, so it is emitted
@@ -3740,47 +3740,47 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iXBoundaryMin;
+                return m_dXBoundaryMin;
             }
 
             set
             {
-                m_iXBoundaryMin = value;
+                m_dXBoundaryMin = value;
                 OnPropertyChanged("XBoundaryMin");
             }
         }
-        private double m_iXBoundaryMin = 0;
+        private double m_dXBoundaryMin = 0;
 
         public double XBoundaryInterval
         {
             get
             {
-                return m_iXBoundaryInterval;
+                return m_dXBoundaryInterval;
             }
 
             set
             {
-                m_iXBoundaryInterval = value;
+                m_dXBoundaryInterval = value;
                 OnPropertyChanged("XBoundaryInterval");
             }
         }
-        private double m_iXBoundaryInterval = 1;
+        private double m_dXBoundaryInterval = 1;
 
         public double XBoundaryMax
         {
             get
             {
-                return m_iXBoundaryMax;
+                return m_dXBoundaryMax;
             }
 
             set
             {
-                m_iXBoundaryMax = value;
+                m_dXBoundaryMax = value;
                 OnPropertyChanged("XBoundaryMax");
             }
         }
 
-        private double m_iXBoundaryMax = 0;
+        private double m_dXBoundaryMax = 0;
 
         public string XBoundaryText
         {
@@ -3960,12 +3960,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
 
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -3974,12 +3974,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
 
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -3988,12 +3988,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
 
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

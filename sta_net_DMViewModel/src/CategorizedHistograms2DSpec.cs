@@ -183,13 +183,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        private double m_iBoundaryMin = 0;
+        private double m_dBoundaryMin = 0;
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -197,24 +197,24 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// The default step is 1. Min and max both start at 0.
         /// </summary>
-        private double m_iBoundaryInterval = 1;
+        private double m_dBoundaryInterval = 1;
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
+            get { return m_dBoundaryInterval; }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
 
-        private double m_iBoundaryMax = 0;
+        private double m_dBoundaryMax = 0;
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
+            get { return m_dBoundaryMax; }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -392,35 +392,35 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        private double m_iYBoundaryMin = 0;
+        private double m_dYBoundaryMin = 0;
         public double YBoundaryMin
         {
-            get { return m_iYBoundaryMin; }
+            get { return m_dYBoundaryMin; }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
 
-        private double m_iYBoundaryInterval = 1;
+        private double m_dYBoundaryInterval = 1;
         public double YBoundaryInterval
         {
-            get { return m_iYBoundaryInterval; }
+            get { return m_dYBoundaryInterval; }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
 
-        private double m_iYBoundaryMax = 0;
+        private double m_dYBoundaryMax = 0;
         public double YBoundaryMax
         {
-            get { return m_iYBoundaryMax; }
+            get { return m_dYBoundaryMax; }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }
@@ -595,35 +595,35 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        private double m_iXBoundaryMin = 0;
+        private double m_dXBoundaryMin = 0;
         public double XBoundaryMin
         {
-            get { return m_iXBoundaryMin; }
+            get { return m_dXBoundaryMin; }
             set
             {
-                m_iXBoundaryMin = value;
+                m_dXBoundaryMin = value;
                 OnPropertyChanged("XBoundaryMin");
             }
         }
 
-        private double m_iXBoundaryInterval = 1;
+        private double m_dXBoundaryInterval = 1;
         public double XBoundaryInterval
         {
-            get { return m_iXBoundaryInterval; }
+            get { return m_dXBoundaryInterval; }
             set
             {
-                m_iXBoundaryInterval = value;
+                m_dXBoundaryInterval = value;
                 OnPropertyChanged("XBoundaryInterval");
             }
         }
 
-        private double m_iXBoundaryMax = 0;
+        private double m_dXBoundaryMax = 0;
         public double XBoundaryMax
         {
-            get { return m_iXBoundaryMax; }
+            get { return m_dXBoundaryMax; }
             set
             {
-                m_iXBoundaryMax = value;
+                m_dXBoundaryMax = value;
                 OnPropertyChanged("XBoundaryMax");
             }
         }

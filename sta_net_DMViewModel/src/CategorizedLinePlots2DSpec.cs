@@ -202,10 +202,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -214,10 +214,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
+            get { return m_dBoundaryInterval; }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -226,10 +226,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
+            get { return m_dBoundaryMax; }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -432,10 +432,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double YBoundaryMin
         {
-            get { return m_iYBoundaryMin; }
+            get { return m_dYBoundaryMin; }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
@@ -444,10 +444,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double YBoundaryInterval
         {
-            get { return m_iYBoundaryInterval; }
+            get { return m_dYBoundaryInterval; }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
@@ -456,10 +456,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         public double YBoundaryMax
         {
-            get { return m_iYBoundaryMax; }
+            get { return m_dYBoundaryMax; }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }
@@ -2005,13 +2005,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
 
         bool m_bSpecifyBoundaryRange;
-        double m_iBoundaryMin;
-        double m_iBoundaryMax;
+        double m_dBoundaryMin;
+        double m_dBoundaryMax;
         string m_sBoundaryText;
         TypeBoundaryDef m_BoundariesDefintion;
         bool m_bYSpecifyBoundaryRange;
-        double m_iYBoundaryMin;
-        double m_iYBoundaryMax;
+        double m_dYBoundaryMin;
+        double m_dYBoundaryMax;
         string m_sYBoundaryText;
         TypeBoundaryDef m_YBoundariesDefintion;
         bool m_bXAsc;
@@ -2038,14 +2038,14 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// ranges.
         /// </summary>
         bool m_bEnterUpperBoundary = true;
-        double m_iBoundaryInterval = 1;
+        double m_dBoundaryInterval = 1;
         string m_sDialogTitle1 = "";
 
         /// <summary>
         /// The Y axis starts in explicit boundary entry as well, with a step of 1.
         /// </summary>
         bool m_bYEnterUpperBoundary = true;
-        double m_iYBoundaryInterval = 1;
+        double m_dYBoundaryInterval = 1;
 
 
         /// <summary>

@@ -225,17 +225,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_iYBoundaryMin;
+        double m_dYBoundaryMin;
 
         public double YBoundaryMin
         {
             get
             {
-                return m_iYBoundaryMin;
+                return m_dYBoundaryMin;
             }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
@@ -244,32 +244,32 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The interval starts at 1, not 0, so a range built from it has a non-zero step by
         /// default.
         /// </summary>
-        double m_iYBoundaryInterval = 1;
+        double m_dYBoundaryInterval = 1;
 
         public double YBoundaryInterval
         {
             get
             {
-                return m_iYBoundaryInterval;
+                return m_dYBoundaryInterval;
             }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
 
-        double m_iYBoundaryMax;
+        double m_dYBoundaryMax;
 
         public double YBoundaryMax
         {
             get
             {
-                return m_iYBoundaryMax;
+                return m_dYBoundaryMax;
             }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }
@@ -451,47 +451,47 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_iXBoundaryMin;
+        double m_dXBoundaryMin;
 
         public double XBoundaryMin
         {
             get
             {
-                return m_iXBoundaryMin;
+                return m_dXBoundaryMin;
             }
             set
             {
-                m_iXBoundaryMin = value;
+                m_dXBoundaryMin = value;
                 OnPropertyChanged("XBoundaryMin");
             }
         }
 
-        double m_iXBoundaryInterval = 1;
+        double m_dXBoundaryInterval = 1;
 
         public double XBoundaryInterval
         {
             get
             {
-                return m_iXBoundaryInterval;
+                return m_dXBoundaryInterval;
             }
             set
             {
-                m_iXBoundaryInterval = value;
+                m_dXBoundaryInterval = value;
                 OnPropertyChanged("XBoundaryInterval");
             }
         }
 
-        double m_iXBoundaryMax;
+        double m_dXBoundaryMax;
 
         public double XBoundaryMax
         {
             get
             {
-                return m_iXBoundaryMax;
+                return m_dXBoundaryMax;
             }
             set
             {
-                m_iXBoundaryMax = value;
+                m_dXBoundaryMax = value;
                 OnPropertyChanged("XBoundaryMax");
             }
         }
@@ -1322,47 +1322,47 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        double m_iBoundaryMin;
+        double m_dBoundaryMin;
 
         public double BoundaryMin
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
 
-        double m_iBoundaryInterval = 1;
+        double m_dBoundaryInterval = 1;
 
         public double BoundaryInterval
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
 
-        double m_iBoundaryMax;
+        double m_dBoundaryMax;
 
         public double BoundaryMax
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -2555,17 +2555,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        int m_dTrimDistExtrNumUpDown;
+        int m_iTrimDistExtrNumUpDown;
 
         public int TrimDistExtrNumUpDown
         {
             get
             {
-                return m_dTrimDistExtrNumUpDown;
+                return m_iTrimDistExtrNumUpDown;
             }
             set
             {
-                m_dTrimDistExtrNumUpDown = value;
+                m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }

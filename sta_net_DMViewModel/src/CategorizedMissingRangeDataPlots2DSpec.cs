@@ -630,27 +630,27 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
             set
-            { m_iBoundaryMin = value; OnPropertyChanged("BoundaryMin"); }
+            { m_dBoundaryMin = value; OnPropertyChanged("BoundaryMin"); }
         }
-        double m_iBoundaryMin;
+        double m_dBoundaryMin;
 
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
+            get { return m_dBoundaryInterval; }
             set
-            { m_iBoundaryInterval = value; OnPropertyChanged("BoundaryInterval"); }
+            { m_dBoundaryInterval = value; OnPropertyChanged("BoundaryInterval"); }
         }
-        double m_iBoundaryInterval = 1;
+        double m_dBoundaryInterval = 1;
 
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
+            get { return m_dBoundaryMax; }
             set
-            { m_iBoundaryMax = value; OnPropertyChanged("BoundaryMax"); }
+            { m_dBoundaryMax = value; OnPropertyChanged("BoundaryMax"); }
         }
-        double m_iBoundaryMax;
+        double m_dBoundaryMax;
 
         public String BoundaryText
         {

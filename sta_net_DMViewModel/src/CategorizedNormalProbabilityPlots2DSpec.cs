@@ -147,7 +147,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
         private bool m_bSpecifyBoundaryRange;
         private bool m_bEnterUpperBoundary = true;
-        private double m_iBoundaryMin;
+        private double m_dBoundaryMin;
         /// <summary>
         ///The lower limit bound of first category (histogram interval). Can be real or integer, represented by a double value        
         /// </summary>
@@ -155,15 +155,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
-        private double m_iBoundaryInterval = 1.0;
+        private double m_dBoundaryInterval = 1.0;
         /// <summary>
         ///The <see cref="BoundaryInterval"/> value, expressed as a real or integer.
         /// </summary>
@@ -171,15 +171,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
     }
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMax;
         /// <summary>
         /// The upper limit on the <see cref="BoundaryInterval"/> interval, expressed as a real or integer.
         /// </summary>
@@ -187,11 +187,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -361,7 +361,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("YEnableSpecifyBoundaryRange");
             }
         }
-        private double m_iYBoundaryMin;
+        private double m_dYBoundaryMin;
         /// <summary>
         ///The lower limit bound of first category (histogram interval). Can be real or integer, represented by a double value        
         /// </summary>
@@ -369,15 +369,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryMin;
+                return m_dYBoundaryMin;
             }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
-        private double m_iYBoundaryInterval = 1.0;
+        private double m_dYBoundaryInterval = 1.0;
         /// <summary>
         ///The <see cref="YBoundaryInterval"/> value, expressed as a real or integer.
         /// </summary>
@@ -385,15 +385,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryInterval;
+                return m_dYBoundaryInterval;
             }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
     }
-        private double m_iYBoundaryMax;
+        private double m_dYBoundaryMax;
         /// <summary>
         /// The upper limit on the <see cref="YBoundaryInterval"/> interval, expressed as a real or integer.
         /// </summary>
@@ -401,11 +401,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryMax;
+                return m_dYBoundaryMax;
             }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }

@@ -184,45 +184,45 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("EnableSpecifyBoundaryRange");
             }
         }
-        private double m_iBoundaryMin;
+        private double m_dBoundaryMin;
         public double BoundaryMin
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
         /// <summary>
         /// Defaults to 1, so a range entered without changing the interval steps by whole units.
         /// </summary>
-        private double m_iBoundaryInterval = 1;
+        private double m_dBoundaryInterval = 1;
         public double BoundaryInterval
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMax;
         public double BoundaryMax
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -395,42 +395,42 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("YEnableSpecifyBoundaryRange");
             }
         }
-        private double m_iYBoundaryMin;
+        private double m_dYBoundaryMin;
         public double YBoundaryMin
         {
             get
             {
-                return m_iYBoundaryMin;
+                return m_dYBoundaryMin;
             }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
-        private double m_iYBoundaryInterval = 1;
+        private double m_dYBoundaryInterval = 1;
         public double YBoundaryInterval
         {
             get
             {
-                return m_iYBoundaryInterval;
+                return m_dYBoundaryInterval;
             }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
-        private double m_iYBoundaryMax;
+        private double m_dYBoundaryMax;
         public double YBoundaryMax
         {
             get
             {
-                return m_iYBoundaryMax;
+                return m_dYBoundaryMax;
             }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }
@@ -590,42 +590,42 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 OnPropertyChanged("XEnableSpecifyBoundaryRange");
             }
         }
-        private double m_iXBoundaryMin;
+        private double m_dXBoundaryMin;
         public double XBoundaryMin
         {
             get
             {
-                return m_iXBoundaryMin;
+                return m_dXBoundaryMin;
             }
             set
             {
-                m_iXBoundaryMin = value;
+                m_dXBoundaryMin = value;
                 OnPropertyChanged("XBoundaryMin");
             }
         }
-        private double m_iXBoundaryInterval = 1;
+        private double m_dXBoundaryInterval = 1;
         public double XBoundaryInterval
         {
             get
             {
-                return m_iXBoundaryInterval;
+                return m_dXBoundaryInterval;
             }
             set
             {
-                m_iXBoundaryInterval = value;
+                m_dXBoundaryInterval = value;
                 OnPropertyChanged("XBoundaryInterval");
             }
         }
-        private double m_iXBoundaryMax;
+        private double m_dXBoundaryMax;
         public double XBoundaryMax
         {
             get
             {
-                return m_iXBoundaryMax;
+                return m_dXBoundaryMax;
             }
             set
             {
-                m_iXBoundaryMax = value;
+                m_dXBoundaryMax = value;
                 OnPropertyChanged("XBoundaryMax");
             }
         }

@@ -2116,35 +2116,35 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The default range is min 0, interval 1, max 0. No check keeps min at or below max, and
         /// none requires a non-zero interval.
         /// </summary>
-        private double m_iBoundaryMin = 0;
+        private double m_dBoundaryMin = 0;
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
 
-        private double m_iBoundaryInterval = 1;
+        private double m_dBoundaryInterval = 1;
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
+            get { return m_dBoundaryInterval; }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
 
-        private double m_iBoundaryMax = 0;
+        private double m_dBoundaryMax = 0;
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
+            get { return m_dBoundaryMax; }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -2290,35 +2290,35 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        private double m_iYBoundaryMin = 0;
+        private double m_dYBoundaryMin = 0;
         public double YBoundaryMin
         {
-            get { return m_iYBoundaryMin; }
+            get { return m_dYBoundaryMin; }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
 
-        private double m_iYBoundaryInterval = 1;
+        private double m_dYBoundaryInterval = 1;
         public double YBoundaryInterval
         {
-            get { return m_iYBoundaryInterval; }
+            get { return m_dYBoundaryInterval; }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
 
-        private double m_iYBoundaryMax = 0;
+        private double m_dYBoundaryMax = 0;
         public double YBoundaryMax
         {
-            get { return m_iYBoundaryMax; }
+            get { return m_dYBoundaryMax; }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }

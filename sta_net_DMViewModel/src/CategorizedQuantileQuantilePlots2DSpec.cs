@@ -41,7 +41,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private bool m_bMultPlotsGraph;
         private bool m_bCustomFit;
         private bool m_bDisplayConfBands;
-        private double m_iCustomFitThresholdUpDownValue;
+        private double m_dCustomFitThresholdUpDownValue;
         private MultipleSubsetCondition m_XMultipleSubsetCondition;
         private MultipleSubsetCondition m_YMultipleSubsetCondition;
         private string m_sNumUpDownLabel1;
@@ -56,13 +56,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private double m_dNumUpDownValue3_6;
         private double m_dNumUpDownValue3_7;
         private bool m_bSpecifyBoundaryRange;
-        private double m_iBoundaryMin;
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMin;
+        private double m_dBoundaryMax;
         private string m_sBoundaryText;
         private global::STATISTICA.TypeBoundaryDef m_BoundariesDefintion;
         private bool m_bYSpecifyBoundaryRange;
-        private double m_iYBoundaryMin;
-        private double m_iYBoundaryMax;
+        private double m_dYBoundaryMin;
+        private double m_dYBoundaryMax;
         private string m_sYBoundaryText;
         private global::STATISTICA.TypeBoundaryDef m_YBoundariesDefintion;
 
@@ -99,7 +99,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         private double m_dAdjustmentsRankUpDownValue = 0.375;
         private double m_dAdjustmentsNUpDownValue = 0.25;
-        private double m_iCustomFitScaleUpDownValue = 1.0;
+        private double m_dCustomFitScaleUpDownValue = 1.0;
         private string m_sDialogTitle1 = "";
         /// <summary>
         /// Fallback values for the four fit parameter boxes, returned when the current fit index
@@ -129,9 +129,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private double m_dNumUpDownValue2_7 = 1.0;
         private double m_dNumUpDownValue4_1 = 1.0;
         private bool m_bEnterUpperBoundary = true;
-        private double m_iBoundaryInterval = 1.0;
+        private double m_dBoundaryInterval = 1.0;
         private bool m_bYEnterUpperBoundary = true;
-        private double m_iYBoundaryInterval = 1.0;
+        private double m_dYBoundaryInterval = 1.0;
         /// <summary>
         /// Text and list start in step; the ProbabilityScaleText getter rebuilds the text from the
         /// list, so the list is the source the view sees.
@@ -1165,11 +1165,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iCustomFitScaleUpDownValue;
+                return m_dCustomFitScaleUpDownValue;
             }
             set
             {
-                m_iCustomFitScaleUpDownValue = value;
+                m_dCustomFitScaleUpDownValue = value;
                 OnPropertyChanged("CustomFitScaleUpDownValue");
             }
         }
@@ -1178,11 +1178,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iCustomFitThresholdUpDownValue;
+                return m_dCustomFitThresholdUpDownValue;
             }
             set
             {
-                m_iCustomFitThresholdUpDownValue = value;
+                m_dCustomFitThresholdUpDownValue = value;
                 OnPropertyChanged("CustomFitThresholdUpDownValue");
             }
         }
@@ -2327,11 +2327,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -2339,11 +2339,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -2351,11 +2351,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
@@ -2531,11 +2531,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryMin;
+                return m_dYBoundaryMin;
             }
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
         }
@@ -2543,11 +2543,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryInterval;
+                return m_dYBoundaryInterval;
             }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
@@ -2555,11 +2555,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iYBoundaryMax;
+                return m_dYBoundaryMax;
             }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }

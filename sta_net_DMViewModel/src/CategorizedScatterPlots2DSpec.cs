@@ -154,45 +154,45 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// BoundaryMin, BoundaryInterval and BoundaryMax are used only when SpecifyBoundaryRange is
 		/// true. Otherwise BoundaryText is used.
 		/// </summary>
-		double m_iBoundaryMin;
+		double m_dBoundaryMin;
 		public double BoundaryMin
 		{
 			get
 			{
-				return m_iBoundaryMin;
+				return m_dBoundaryMin;
 			}
 
 			set
 			{
-				m_iBoundaryMin = value;
+				m_dBoundaryMin = value;
 				OnPropertyChanged("BoundaryMin");
 			}
 		}
-		double m_iBoundaryInterval = 1.0;
+		double m_dBoundaryInterval = 1.0;
 		public double BoundaryInterval
 		{
 			get
 			{
-				return m_iBoundaryInterval;
+				return m_dBoundaryInterval;
 			}
 
 			set
 			{
-				m_iBoundaryInterval = value;
+				m_dBoundaryInterval = value;
 				OnPropertyChanged("BoundaryInterval");
 			}
 		}
-		double m_iBoundaryMax;
+		double m_dBoundaryMax;
 		public double BoundaryMax
 		{
 			get
 			{
-				return m_iBoundaryMax;
+				return m_dBoundaryMax;
 			}
 
 			set
 			{
-				m_iBoundaryMax = value;
+				m_dBoundaryMax = value;
 				OnPropertyChanged("BoundaryMax");
 			}
 		}
@@ -364,45 +364,45 @@ namespace AlreRen.DataMinerNodes.ViewModel
 				OnPropertyChanged("YEnableSpecifyBoundaryRange");
 			}
 		}
-		double m_iYBoundaryMin;
+		double m_dYBoundaryMin;
 		public double YBoundaryMin
 		{
 			get
 			{
-				return m_iYBoundaryMin;
+				return m_dYBoundaryMin;
 			}
 
 			set
 			{
-				m_iYBoundaryMin = value;
+				m_dYBoundaryMin = value;
 				OnPropertyChanged("YBoundaryMin");
 			}
 		}
-		double m_iYBoundaryInterval = 1.0;
+		double m_dYBoundaryInterval = 1.0;
 		public double YBoundaryInterval
 		{
 			get
 			{
-				return m_iYBoundaryInterval;
+				return m_dYBoundaryInterval;
 			}
 
 			set
 			{
-				m_iYBoundaryInterval = value;
+				m_dYBoundaryInterval = value;
 				OnPropertyChanged("YBoundaryInterval");
 			}
 		}
-		double m_iYBoundaryMax;
+		double m_dYBoundaryMax;
 		public double YBoundaryMax
 		{
 			get
 			{
-				return m_iYBoundaryMax;
+				return m_dYBoundaryMax;
 			}
 
 			set
 			{
-				m_iYBoundaryMax = value;
+				m_dYBoundaryMax = value;
 				OnPropertyChanged("YBoundaryMax");
 			}
 		}

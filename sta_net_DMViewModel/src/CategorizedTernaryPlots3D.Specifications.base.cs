@@ -930,44 +930,44 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        private double m_iBoundaryMin = 0;
+        private double m_dBoundaryMin = 0;
         public double BoundaryMin
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
 
-        private double m_iBoundaryInterval = 1;
+        private double m_dBoundaryInterval = 1;
         public double BoundaryInterval
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
 
-        private double m_iBoundaryMax = 0;
+        private double m_dBoundaryMax = 0;
         public double BoundaryMax
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

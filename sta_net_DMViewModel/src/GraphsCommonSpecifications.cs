@@ -96,17 +96,17 @@ namespace AlreRen.DataMinerNodes.ViewModel
             private bool m_bDisplayProgressBar = true;
             private bool m_bXCatSpecifyBoundaryRange;
             private bool m_bXCatEnterUpperBoundary = true;
-            private double m_iXCatBoundaryMin;
-            private double m_iXCatBoundaryMax;
-            private double m_iXCatBoundaryInterval = 1;
+            private double m_dXCatBoundaryMin;
+            private double m_dXCatBoundaryMax;
+            private double m_dXCatBoundaryInterval = 1;
             private string m_sXCatBoundaryText;
             private List<double> m_XCatBoundaryTextFloats = new List<double>();
             private global::STATISTICA.TypeBoundaryDef m_XCatBoundariesDefintion;
             private bool m_bYCatSpecifyBoundaryRange;
             private bool m_bYCatEnterUpperBoundary = true;
-            private double m_iYCatBoundaryMin;
-            private double m_iYCatBoundaryMax;
-            private double m_iYCatBoundaryInterval = 1;
+            private double m_dYCatBoundaryMin;
+            private double m_dYCatBoundaryMax;
+            private double m_dYCatBoundaryInterval = 1;
             private string m_sYCatBoundaryText;
             private List<double> m_YCatBoundaryTextFloats = new List<double>();
             private string m_sYCatBoundaryRange;
@@ -2981,11 +2981,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iXCatBoundaryMin;
+					return m_dXCatBoundaryMin;
 				}
 				set
 				{
-					m_iXCatBoundaryMin = value;
+					m_dXCatBoundaryMin = value;
 					OnPropertyChanged("XCatBoundaryMin");
 				}
 			}
@@ -2994,11 +2994,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iXCatBoundaryInterval;
+					return m_dXCatBoundaryInterval;
 				}
 				set
 				{
-					m_iXCatBoundaryInterval = value;
+					m_dXCatBoundaryInterval = value;
 					OnPropertyChanged("XCatBoundaryInterval");
 				}
 			}
@@ -3007,11 +3007,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iXCatBoundaryMax;
+					return m_dXCatBoundaryMax;
 				}
 				set
 				{
-					m_iXCatBoundaryMax = value;
+					m_dXCatBoundaryMax = value;
 					OnPropertyChanged("XCatBoundaryMax");
 				}
 			}
@@ -3239,11 +3239,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iYCatBoundaryMin;
+					return m_dYCatBoundaryMin;
 				}
 				set
 				{
-					m_iYCatBoundaryMin = value;
+					m_dYCatBoundaryMin = value;
 					OnPropertyChanged("YCatBoundaryMin");
 				}
 			}
@@ -3252,11 +3252,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iYCatBoundaryInterval;
+					return m_dYCatBoundaryInterval;
 				}
 				set
 				{
-					m_iYCatBoundaryInterval = value;
+					m_dYCatBoundaryInterval = value;
 					OnPropertyChanged("YCatBoundaryInterval");
 				}
 			}
@@ -3265,11 +3265,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			{
 				get
 				{
-					return m_iYCatBoundaryMax;
+					return m_dYCatBoundaryMax;
 				}
 				set
 				{
-					m_iYCatBoundaryMax = value;
+					m_dYCatBoundaryMax = value;
 					OnPropertyChanged("YCatBoundaryMax");
 				}
 			}

@@ -14,9 +14,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
     {
         private bool m_bSpecifyBoundaryRange;
 
-        private double m_iBoundaryMin;
+        private double m_dBoundaryMin;
 
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMax;
 
         private string m_sBoundaryText;
         
@@ -60,7 +60,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The interval width defaults to 1.0. Intervals are not checked for zero or negative
         /// values here.
         /// </summary>
-        double m_iBoundaryInterval = 1.0;
+        double m_dBoundaryInterval = 1.0;
 
         bool m_bHistUnsorted = true;
 
@@ -255,11 +255,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -268,11 +268,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -281,11 +281,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

@@ -13,7 +13,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
         private Boolean m_bMDDeletionMeanSubsitution;
 
         private Boolean m_bInputFileFlag;
-        private Int32 m_bInputFileCount;
+        private Int32 m_iInputFileCount;
         private CluInputFile m_InputFile;
 
         private Int32 m_ipNumUpDown = 2;
@@ -63,11 +63,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.JTC
         {
             get
             {
-                return this.m_bInputFileCount;
+                return this.m_iInputFileCount;
             }
             set
             {
-                this.m_bInputFileCount = value;
+                this.m_iInputFileCount = value;
                 OnPropertyChanged("InputFileCount");
             }
         }

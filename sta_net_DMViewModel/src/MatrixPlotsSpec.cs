@@ -56,9 +56,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private TextDisplay m_AdvPreviousBoundaryDisplay = new TextDisplay();
         private bool m_bSpecifyBoundaryRange = false;
         private bool m_bEnterUpperBoundary = true;
-        private double m_iBoundaryMin = 0.0F;
-        private double m_iBoundaryInterval = 1.0F;
-        private double m_iBoundaryMax = 0.0F;
+        private double m_dBoundaryMin = 0.0F;
+        private double m_dBoundaryInterval = 1.0F;
+        private double m_dBoundaryMax = 0.0F;
         private string m_sBoundaryText= null;
         private TypeBoundaryDef m_BoundariesDefintion = TypeBoundaryDef.BdefText;
         private TextDisplay m_SubsetOnOffDisplay = new TextDisplay();
@@ -1217,28 +1217,28 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
+            get { return m_dBoundaryInterval; }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
+            get { return m_dBoundaryMax; }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }

@@ -1395,20 +1395,20 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         #endregion
 
-        #region m_iFrequencySeverityPlot
+        #region m_bFrequencySeverityPlot
         public bool FrequencySeverityPlot
         {
             get
             {
-                return m_iFrequencySeverityPlot;
+                return m_bFrequencySeverityPlot;
             }
             set
             {
-                m_iFrequencySeverityPlot = value;
+                m_bFrequencySeverityPlot = value;
                 OnPropertyChanged("FrequencySeverityPlot");
             }
         }
-        private bool m_iFrequencySeverityPlot;
+        private bool m_bFrequencySeverityPlot;
         #endregion
 
         #region m_bKruskalWallis
@@ -1536,21 +1536,21 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private int m_iJitterWidthNumUpDown = 50;
         #endregion
 
-        #region m_dTrimDistExtrNumUpDown
+        #region m_iTrimDistExtrNumUpDown
         public int TrimDistExtrNumUpDown
         {
             get
             {
-                return m_dTrimDistExtrNumUpDown;
+                return m_iTrimDistExtrNumUpDown;
             }
             set
             {
-                m_dTrimDistExtrNumUpDown = value;
+                m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }
 
-        private int m_dTrimDistExtrNumUpDown;
+        private int m_iTrimDistExtrNumUpDown;
         #endregion
 
         #region m_AdvBoundaryDisplay
@@ -1789,52 +1789,52 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private bool m_bEnterUpperBoundary = true;
         #endregion
 
-        #region m_iBoundaryMin
+        #region m_dBoundaryMin
         public double BoundaryMin
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
-        private double m_iBoundaryMin;
+        private double m_dBoundaryMin;
         #endregion
 
-        #region m_iBoundaryInterval
+        #region m_dBoundaryInterval
         public double BoundaryInterval
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
-        private double m_iBoundaryInterval = 1.0;
+        private double m_dBoundaryInterval = 1.0;
         #endregion
 
-        #region m_iBoundaryMax
+        #region m_dBoundaryMax
         public double BoundaryMax
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
             }
         }
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMax;
         #endregion
 
         #region m_sBoundaryText

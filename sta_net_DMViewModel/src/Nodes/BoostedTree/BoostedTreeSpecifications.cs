@@ -22,10 +22,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.BoostedTree
         private double m_dSubsampleProportion = 0.5;
         private int m_iSeed = 1;
         /// <summary>
-        /// The field is a double although its name suggests an int, so the bound property
+        /// The field is a double, so the bound property
         /// MinimumNToStop is a double too.
         /// </summary>
-        private double m_iMinimumCases = 5;
+        private double m_dMinimumCases = 5;
         private int m_iMiniumInChildNode = 1;
         private int m_iMaximumLevels = 10;
         private int m_iMaximumNodes=3;
@@ -98,11 +98,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.BoostedTree
         {
             get
             {
-                return m_iMinimumCases;
+                return m_dMinimumCases;
             }
             set
             {
-                m_iMinimumCases = value;
+                m_dMinimumCases = value;
                 OnPropertyChanged("MinimumNToStop");
             }
         }

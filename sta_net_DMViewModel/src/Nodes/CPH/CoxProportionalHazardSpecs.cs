@@ -1242,16 +1242,16 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.CPH
 		/// *R* code (!NODENAME+SPECS!, EFFECTSTOFORCE as number)
 		/// (shown only for Model Building Forward, Backward and Stepwise)
 		/// </summary>
-		private int m_dEffectsToForceNumUpDown = 0;
+		private int m_iEffectsToForceNumUpDown = 0;
 		public int  EffectsToForceNumUpDown
 		{
 			get
 			{
-				return m_dEffectsToForceNumUpDown;
+				return m_iEffectsToForceNumUpDown;
 			}
 			set
 			{
-				m_dEffectsToForceNumUpDown = value;
+				m_iEffectsToForceNumUpDown = value;
 				OnPropertyChanged("EffectsToForceNumUpDown");
 			}
 		}

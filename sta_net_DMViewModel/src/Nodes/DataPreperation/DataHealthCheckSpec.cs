@@ -428,17 +428,17 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataPreperation
 		/// This setter has no equality check, so it raises a notification even when the value is
 		/// unchanged.
 		/// </summary>
-		private int m_dCategoricalLevelsThreshold = 100;
+		private int m_iCategoricalLevelsThreshold = 100;
 
 		public int CategoricalLevelsThreshold
 		{
 			get
 			{
-				return m_dCategoricalLevelsThreshold;
+				return m_iCategoricalLevelsThreshold;
 			}
 			set
 			{
-				m_dCategoricalLevelsThreshold = value;
+				m_iCategoricalLevelsThreshold = value;
 				OnPropertyChanged( nameof( CategoricalLevelsThreshold ) );
 			}
 		}

@@ -184,7 +184,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
 
 
     /// <summary>
-    /// This is one row of a custom histogram. Code is a string despite its field prefix.
+    /// This is one row of a custom histogram. Code is a string.
     /// Proportions are not normalised here.
     /// </summary>
     [ComVisible(false)]
@@ -192,7 +192,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
     {
         private int m_iNo;
 
-        private String m_dCode;
+        private String m_sCode;
 
         private double m_dProportion;
 
@@ -215,12 +215,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         {
             get
             {
-                return m_dCode;
+                return m_sCode;
             }
 
             set
             {
-                m_dCode = value;
+                m_sCode = value;
 
                 OnPropertyChanged("Code");
             }

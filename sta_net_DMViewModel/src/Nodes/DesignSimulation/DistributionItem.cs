@@ -20,10 +20,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         /// </summary>
         public int Distribution
         {
-            get { return m_sDistribution; }
+            get { return m_iDistribution; }
             set
             {
-                m_sDistribution = value;
+                m_iDistribution = value;
                 GenerateParameters();
             }
         }
@@ -44,7 +44,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         {
             // Runs only when Content is already set, so Content must be assigned before
             // Distribution. Nothing happens while the index is still -1.
-            if (!String.IsNullOrEmpty(Content) && m_sDistribution > -1)
+            if (!String.IsNullOrEmpty(Content) && m_iDistribution > -1)
             {
                 // use regex to extract all double numbers contained in strings
                 int beginPos = Content.IndexOf('(');
@@ -122,7 +122,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
                 }
 
                 // Stored 1-based, so the index 0 becomes 1.
-                Parameters[0] = m_sDistribution + 1;
+                Parameters[0] = m_iDistribution + 1;
             }
         }
         #endregion
@@ -131,7 +131,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DesignSimulation
         /// <summary>
         /// -1 means no distribution is chosen, which blocks parameter generation.
         /// </summary>
-        private int m_sDistribution = -1;
+        private int m_iDistribution = -1;
         private double[] m_dParameters;
         #endregion
     }

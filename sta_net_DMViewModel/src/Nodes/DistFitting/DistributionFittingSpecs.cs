@@ -25,12 +25,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
         private string m_sNumUpDownLabel1;
         private string m_sNumUpDownLabel2;
         private int m_iNumberOfCategoriesNumUpDown;
-        private double m_iSecondNumUpDown;
-        private double m_iThirdNumUpDown;
-        private double m_iFourthNumUpDown;
-        private double m_iFifthNumUpDown;
-        private string m_dObsMean;
-        private string m_dObsVar;
+        private double m_dSecondNumUpDown;
+        private double m_dThirdNumUpDown;
+        private double m_dFourthNumUpDown;
+        private double m_dFifthNumUpDown;
+        private string m_sObsMean;
+        private string m_sObsVar;
         private TextDisplay m_ObservedMeanDisplay = new TextDisplay();
         private TextDisplay m_ObservedVarianceDisplay = new TextDisplay();
 
@@ -414,12 +414,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
         {
             get
             {
-                return m_iSecondNumUpDown;
+                return m_dSecondNumUpDown;
             }
 
             set
             {
-                m_iSecondNumUpDown = value;
+                m_dSecondNumUpDown = value;
                 this.OnPropertyChanged("LowerLimit");
             }
         }
@@ -428,12 +428,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
         {
             get
             {
-                return m_iThirdNumUpDown;
+                return m_dThirdNumUpDown;
             }
 
             set
             {
-                m_iThirdNumUpDown = value;
+                m_dThirdNumUpDown = value;
                 this.OnPropertyChanged("UpperLimit");
             }
         }
@@ -442,12 +442,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
         {
             get
             {
-                return m_iFourthNumUpDown;
+                return m_dFourthNumUpDown;
             }
 
             set
             {
-                m_iFourthNumUpDown = value;
+                m_dFourthNumUpDown = value;
                 this.OnPropertyChanged("Parameter1");
             }
         }
@@ -456,12 +456,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
         {
             get
             {
-                return m_iFifthNumUpDown;
+                return m_dFifthNumUpDown;
             }
 
             set
             {
-                m_iFifthNumUpDown = value;
+                m_dFifthNumUpDown = value;
                 this.OnPropertyChanged("Parameter2");
             }
         }
@@ -478,13 +478,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
                 {
                     return null;
                 }
-                return m_dObsMean;
+                return m_sObsMean;
             }
 
             // A null value throws at ToString, after the backing field has already been assigned.
             set
             {
-                m_dObsMean = value;
+                m_sObsMean = value;
                 this.ObservedMeanDisplay = new TextDisplay(value.ToString(),value.ToString(),value.ToString());
                 this.OnPropertyChanged("ObsMean");
             }
@@ -498,12 +498,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DistFitting
                 {
                     return null;
                 }
-                return m_dObsVar;
+                return m_sObsVar;
             }
 
             set
             {
-                m_dObsVar = value;
+                m_sObsVar = value;
                 this.ObservedVarianceDisplay = new TextDisplay(value.ToString(), value.ToString(), value.ToString());
                 this.OnPropertyChanged("ObsVar");
             }

@@ -323,13 +323,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         /// <summary>
         /// No range check is made here. A value outside 0 to 1 is stored as given.
         /// </summary>
-        double m_iConfidenceLimit = 0.95;
+        double m_dConfidenceLimit = 0.95;
         public double ConfidenceLimit
         {
-            get { return m_iConfidenceLimit; }
+            get { return m_dConfidenceLimit; }
             set
             {
-                m_iConfidenceLimit = value;
+                m_dConfidenceLimit = value;
                 OnPropertyChanged("ConfidenceLimit");
             }
         }
@@ -338,13 +338,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         /// No range check is made here. Defaults to 0.05, the complement of the 0.95 confidence
         /// default.
         /// </summary>
-        double m_iSignificanceLevel = 0.05;
+        double m_dSignificanceLevel = 0.05;
         public double SignificanceLevel
         {
-            get { return m_iSignificanceLevel; }
+            get { return m_dSignificanceLevel; }
             set
             {
-                m_iSignificanceLevel = value;
+                m_dSignificanceLevel = value;
                 OnPropertyChanged("SignificanceLevel");
             }
         }

@@ -78,10 +78,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         private bool m_bAlleffects = true;
 
         private bool m_bUseFModelBuilding;
-        private double m_iP1Enter = 0.05;
-        private double m_iP2Remove = 0.05;
-        private double m_iF1Enter = 1.0;
-        private double m_iF2Remove = 1.0;
+        private double m_dP1Enter = 0.05;
+        private double m_dP2Remove = 0.05;
+        private double m_dF1Enter = 1.0;
+        private double m_dF2Remove = 1.0;
         private int m_iMaxSteps = 100;
         private bool m_bUsePModelBuilding = true;
         private bool m_bWilksLambda = true;
@@ -2152,11 +2152,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         {
             get
             {
-                return m_iP1Enter;
+                return m_dP1Enter;
             }
             set
             {
-                m_iP1Enter = value;
+                m_dP1Enter = value;
                 OnPropertyChanged("P1Enter");
             }
         }
@@ -2164,11 +2164,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         {
             get
             {
-                return m_iP2Remove;
+                return m_dP2Remove;
             }
             set
             {
-                m_iP2Remove = value;
+                m_dP2Remove = value;
                 OnPropertyChanged("P2Remove");
             }
         }
@@ -2192,11 +2192,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         {
             get
             {
-                return m_iF1Enter;
+                return m_dF1Enter;
             }
             set
             {
-                m_iF1Enter = value;
+                m_dF1Enter = value;
                 OnPropertyChanged("F1Enter");
             }
         }
@@ -2204,11 +2204,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GDM
         {
             get
             {
-                return m_iF2Remove;
+                return m_dF2Remove;
             }
             set
             {
-                m_iF2Remove = value;
+                m_dF2Remove = value;
                 OnPropertyChanged("F2Remove");
             }
         }

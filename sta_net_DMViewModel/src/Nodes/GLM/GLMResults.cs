@@ -170,8 +170,8 @@ public class GLMResults : Results
     /// Confidence limit and significance level are fractions. A 0.95 limit pairs with the 0.05
     /// level, and neither setter checks the range.
     /// </summary>
-    private double m_iConfidenceLimit = 0.95;
-    private double m_iSignificanceLevel = 0.05;
+    private double m_dConfidenceLimit = 0.95;
+    private double m_dSignificanceLevel = 0.05;
     private bool m_bAllEffectWeighted = true;
     private bool m_bAllEffectGraphDisplay = true;
     private bool m_bObservedUnweighted = true;
@@ -202,10 +202,10 @@ public class GLMResults : Results
     private int m_iGraphZAxisIndex = 2;
     private bool m_bSignificantDifferences = true;
     private double m_dHomogeneousGroupValue = 0.05;
-    private double m_bCriticalRangeValue = 0.05;
+    private double m_dCriticalRangeValue = 0.05;
     private bool m_bBetweenError = true;
     private bool m_bNotEqualtoCG = true;
-    private Int32 m_bCGCellNumber = 1;
+    private Int32 m_iCGCellNumber = 1;
 
     #endregion
 
@@ -1188,21 +1188,21 @@ public class GLMResults : Results
 
     public Double ConfidenceLimit
     {
-        get { return m_iConfidenceLimit; }
+        get { return m_dConfidenceLimit; }
         // Stored without range checks. The value is expected as a fraction such as 0.95.
         set
         {
-            this.m_iConfidenceLimit = value;
+            this.m_dConfidenceLimit = value;
             OnPropertyChanged("ConfidenceLimit");
         }
     }
 
     public Double SignificanceLevel
     {
-        get { return m_iSignificanceLevel; }
+        get { return m_dSignificanceLevel; }
         set
         {
-            this.m_iSignificanceLevel = value;
+            this.m_dSignificanceLevel = value;
             OnPropertyChanged("SignificanceLevel");
         }
     }
@@ -1479,8 +1479,8 @@ public class GLMResults : Results
 
     public double CriticalRangeValue
     {
-        get { return m_bCriticalRangeValue; }
-        set { m_bCriticalRangeValue = value; OnPropertyChanged("CriticalRangeValue"); }
+        get { return m_dCriticalRangeValue; }
+        set { m_dCriticalRangeValue = value; OnPropertyChanged("CriticalRangeValue"); }
     }
 
     private double m_dMSValue;
@@ -1728,8 +1728,8 @@ public class GLMResults : Results
     /// </summary>
     public Int32 CGCellNumber
     {
-        get { return m_bCGCellNumber; }
-        set { m_bCGCellNumber = value; OnPropertyChanged("CGCellNumber"); }
+        get { return m_iCGCellNumber; }
+        set { m_iCGCellNumber = value; OnPropertyChanged("CGCellNumber"); }
     }
 
     [XmlIgnore]

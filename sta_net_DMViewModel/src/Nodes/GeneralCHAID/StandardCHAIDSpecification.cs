@@ -35,8 +35,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralCHAID
 
         public double MinimumNToStop
         {
-            get { return m_iMinimumCases; }
-            set { m_iMinimumCases = value; OnPropertyChanged("MinimumNToStop"); }
+            get { return m_dMinimumCases; }
+            set { m_dMinimumCases = value; OnPropertyChanged("MinimumNToStop"); }
         }
 
         public int MinimumChildNodeSizeToStop
@@ -96,7 +96,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralCHAID
         /// <summary>
         /// Defaults for a fresh node; both split and merge probabilities start at 0.05.
         /// </summary>
-        double m_iMinimumCases = 5;
+        double m_dMinimumCases = 5;
         int m_iMiniumInChildNode = 5;
         int m_iMaximumLevels = 10;
         int m_iMaximumNodes = 1000;

@@ -70,10 +70,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
         /// </summary>
         double m_dSignLev = 0.05;
         /// <summary>
-        /// This is a double despite its prefix and holds a percentage such as 95. ConfLimit binds
+        /// This is a double and holds a percentage such as 95. ConfLimit binds
         /// to it. The separate int field m_iConfLev backs ConfLev.
         /// </summary>
-        double m_iConfLimit = 95;
+        double m_dConfLimit = 95;
         /// <summary>
         /// Pearson chi-square starts selected and deviance starts clear. This is consistent with
         /// the mutual exclusion enforced in their setters.
@@ -279,10 +279,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
         /// </summary>
         public double ConfLimit
         {
-            get { return m_iConfLimit; }
+            get { return m_dConfLimit; }
             set
             {
-                m_iConfLimit = value;
+                m_dConfLimit = value;
                 OnPropertyChanged("ConfLimit");
             }
         }

@@ -1266,10 +1266,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
         }
 
         /// <summary>
-        /// The field names use an int prefix, but P1Enter and P2Remove are doubles. The default is
+        /// P1Enter and P2Remove are doubles. The default is
         /// 0.05.
         /// </summary>
-        private double m_iP1Enter = 0.05;
+        private double m_dP1Enter = 0.05;
         /// <summary>
         /// Gets or sets P1Enter.
         /// </summary>
@@ -1277,11 +1277,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
         {
             get
             {
-                return m_iP1Enter;
+                return m_dP1Enter;
             }
             set
             {
-                m_iP1Enter = value;
+                m_dP1Enter = value;
                 OnPropertyChanged("P1Enter");
             }
         }
@@ -1303,7 +1303,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
             }
         }
 
-        private double m_iP2Remove = 0.05;
+        private double m_dP2Remove = 0.05;
         /// <summary>
         /// Gets or sets P2Remove.
         /// </summary>
@@ -1311,11 +1311,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GeneralizedLinearModels
         {
             get
             {
-                return m_iP2Remove;
+                return m_dP2Remove;
             }
             set
             {
-                m_iP2Remove = value;
+                m_dP2Remove = value;
                 OnPropertyChanged("P2Remove");
             }
         }

@@ -17,8 +17,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees
     {
        public double MinimumNToStop
         {
-            get { return m_iMinimumCases; }
-            set { m_iMinimumCases = value; OnPropertyChanged("MinimumNToStop"); }
+            get { return m_dMinimumCases; }
+            set { m_dMinimumCases = value; OnPropertyChanged("MinimumNToStop"); }
         }
 
        /// <summary>
@@ -296,7 +296,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees
         /// Defaults for a fresh node; MinimumChildNodeSizeToStop starts unset and is derived on
         /// first read.
         /// </summary>
-        double m_iMinimumCases = 3;
+        double m_dMinimumCases = 3;
         int m_iMinimumInChildNode = Int32.MinValue;
         int m_iMaximumLevels = 10;
         int m_iMaximumNodes = 1000;

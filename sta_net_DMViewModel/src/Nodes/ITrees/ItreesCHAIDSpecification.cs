@@ -19,10 +19,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees
         public RelayCommand GetPredictorInterval { get; private set; }
 
         /// <summary>
-        /// Stored as a double although the name suggests an integer, so MinimumNToStop takes and
+        /// Stored as a double, so MinimumNToStop takes and
         /// returns fractional values.
         /// </summary>
-        private double m_iMinimumCases = 5;    // For minimum number of data points in a node
+        private double m_dMinimumCases = 5;    // For minimum number of data points in a node
         private int m_iMiniumInChildNode = 5;    // For minimum number of data points in child node
         private int m_iMaximumLevels = 10;    // For maximum number of levels in the tree
         private int m_iMaximumNodes = 1000; // For maximum number of nodes in the tree
@@ -91,11 +91,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.ITrees
         {
             get
             {
-                return m_iMinimumCases;
+                return m_dMinimumCases;
             }
             set
             {
-                m_iMinimumCases = value;
+                m_dMinimumCases = value;
                 OnPropertyChanged( "MinimumNToStop" );
             }
         }

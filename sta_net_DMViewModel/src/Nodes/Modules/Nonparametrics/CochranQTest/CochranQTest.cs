@@ -297,7 +297,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CochranQ
         /// <summary>
         /// Defaults of 0 for Code1 and 1 for Code2; nothing stops both being set to the same value.
         /// </summary>
-        private double m_nCode1 = 0;
+        private double m_dCode1 = 0;
         /// <summary>
         /// Code treated as a failed response.
         /// </summary>
@@ -305,11 +305,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CochranQ
         {
             get
             {
-                return m_nCode1;
+                return m_dCode1;
             }
             set
             {
-                m_nCode1 = value;
+                m_dCode1 = value;
                 this.OnPropertyChanged( "Code1" );
             }
         }
@@ -321,16 +321,16 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CochranQ
         {
             get
             {
-                return m_nCode2;
+                return m_dCode2;
             }
             set
             {
-                m_nCode2 = value;
+                m_dCode2 = value;
                 this.OnPropertyChanged( "Code2" );
             }
         }
 
-        private double m_nCode2 = 1;
+        private double m_dCode2 = 1;
         /// <summary>
         /// Raised when variables selection is requested.
         /// </summary>

@@ -410,11 +410,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Correlat
         {
             get
             {
-                return this.m_iPvalue;
+                return this.m_dPvalue;
             }
             set
             {
-                this.m_iPvalue = value;
+                this.m_dPvalue = value;
                 this.OnPropertyChanged( "Pvalue" );
             }
         }
@@ -422,7 +422,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Correlat
         /// <summary>
         /// Default p value of 0.05; no range check is made on assignment.
         /// </summary>
-        private double m_iPvalue = 0.05;
+        private double m_dPvalue = 0.05;
 
         /// <summary>
         /// Validates visible propert of Panels

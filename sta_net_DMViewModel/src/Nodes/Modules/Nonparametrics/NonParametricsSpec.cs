@@ -321,9 +321,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
         int m_iTwoByTwoElement21;
         int m_iTwoByTwoElement22;
         /// <summary>
-        /// Despite the "i" prefix this holds a bool, and it starts true.
+        /// This holds a bool, and it starts true.
         /// </summary>
-        bool m_iSummary = true;
+        bool m_bSummary = true;
         #endregion private members
 
         #region public properties
@@ -349,8 +349,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics
         }
 	public bool Summary
         {
-            get { return m_iSummary; }
-            set { m_iSummary = value; OnPropertyChanged("Summary"); }
+            get { return m_bSummary; }
+            set { m_bSummary = value; OnPropertyChanged("Summary"); }
         }
 
 		#region Serialize methods

@@ -24,13 +24,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalD
         /// Lower percentile boundary, 25 by default; no setter here checks it against the range or
         /// against the second boundary.
         /// </summary>
-        private Double m_nFirstPercentile = 25;
+        private Double m_dFirstPercentile = 25;
         public Double FirstPercentileBoundary
         {
-            get { return m_nFirstPercentile; }
+            get { return m_dFirstPercentile; }
             set
             {
-                m_nFirstPercentile = value;
+                m_dFirstPercentile = value;
                 OnPropertyChanged("FirstPercentileBoundary");
             }
         }
@@ -39,13 +39,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalD
         /// Upper percentile boundary, 75 by default, which gives the quartile range 25 to 75 out of
         /// the box.
         /// </summary>
-        private Double m_nSecondPercentile = 75;
+        private Double m_dSecondPercentile = 75;
         public Double SecondPercentileBoundary
         {
-            get { return m_nSecondPercentile; }
+            get { return m_dSecondPercentile; }
             set
             {
-                m_nSecondPercentile = value;
+                m_dSecondPercentile = value;
                 OnPropertyChanged("SecondPercentileBoundary");
             }
         }

@@ -351,11 +351,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroup
         /// <summary>
         /// Defaults to 0.05.
         /// </summary>
-        private double m_iPvalue = 0.05;
+        private double m_dPvalue = 0.05;
         public double Pvalue
         {
-            get { return m_iPvalue; }
-            set { m_iPvalue = value; OnPropertyChanged("Pvalue"); }
+            get { return m_dPvalue; }
+            set { m_dPvalue = value; OnPropertyChanged("Pvalue"); }
         }
         [XmlIgnore]
         public RelayCommand SelectGroup1CodeCommand { get; private set; }

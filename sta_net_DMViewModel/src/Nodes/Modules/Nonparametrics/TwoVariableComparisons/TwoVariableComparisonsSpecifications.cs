@@ -27,7 +27,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoVaria
         /// <summary>
         /// Specify p value.
         /// </summary>
-        private double m_iPvalue = 0.05;
+        private double m_dPvalue = 0.05;
 
         /// <summary>
         /// The box whisker plot variable macro string.
@@ -288,10 +288,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoVaria
         /// </summary>
         public Double Pvalue
         {
-            get { return m_iPvalue; }
+            get { return m_dPvalue; }
             set
             {
-                m_iPvalue = value;
+                m_dPvalue = value;
                 OnPropertyChanged("Pvalue");
             }
         }

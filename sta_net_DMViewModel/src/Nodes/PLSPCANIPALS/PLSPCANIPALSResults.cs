@@ -1316,12 +1316,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
             return (IsPCAAnalysis || IsPLSAnalysis);
         }
 
-        private string m_bBiplotVariables;
+        private string m_sBiplotVariables;
         public string BiplotVariables
         {
             get
             {
-                string retVal = m_bBiplotVariables;
+                string retVal = m_sBiplotVariables;
                 if (IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro))
                 {
                     retVal = string.Format("\"{0}\"", retVal);
@@ -1330,7 +1330,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.PLSPCANIPALS
             }
             set
             {
-                m_bBiplotVariables = value;
+                m_sBiplotVariables = value;
             }
         }
 

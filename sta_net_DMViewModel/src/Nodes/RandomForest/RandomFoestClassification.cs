@@ -413,7 +413,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RandomForest
         private int m_iNumPredictor;
         private double m_dSampleProportion = 0.5;
         private int m_iSeed = 1;
-        private double m_iMinimumCases = 5;
+        private double m_dMinimumCases = 5;
         private int m_iMiniumInChildNode = 5;
         private int m_iMaximumLevels = 10;
         private int m_iMaximumNodes = 100;
@@ -582,10 +582,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RandomForest
         /// </summary>
         public double MinimumNToStop
         {
-            get { return m_iMinimumCases; }
+            get { return m_dMinimumCases; }
             set
             {
-                m_iMinimumCases = value;
+                m_dMinimumCases = value;
                 OnPropertyChanged("MinimumNToStop");
             }
         }

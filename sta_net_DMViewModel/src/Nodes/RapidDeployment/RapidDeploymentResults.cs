@@ -44,8 +44,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
         private string m_sResultsOutputFields;
         private string[] m_ItemSourceCombobox;
         private string m_SelectedCategoryCode;
-        private double m_iCostPerObservation = 1;
-        private double m_iProfitPerCorrectClassification = 1;
+        private double m_dCostPerObservation = 1;
+        private double m_dProfitPerCorrectClassification = 1;
         private bool m_bProfitChart;
         private bool m_bROCCurve;
         private bool m_OverlayROCCurves;
@@ -473,18 +473,18 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
         }
         public double CostParameter
         {
-            get { return m_iCostPerObservation; }
+            get { return m_dCostPerObservation; }
             set
             {
-                m_iCostPerObservation = value;
+                m_dCostPerObservation = value;
                 OnPropertyChanged("CostParameter");
             }
         }
         public double ProfitParameter
-        { get { return m_iProfitPerCorrectClassification; }
+        { get { return m_dProfitPerCorrectClassification; }
             set
             {
-                m_iProfitPerCorrectClassification = value;
+                m_dProfitPerCorrectClassification = value;
                 OnPropertyChanged("ProfitParameter");
             }
         }

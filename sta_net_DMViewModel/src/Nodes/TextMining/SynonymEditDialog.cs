@@ -584,7 +584,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
         /// <summary>
         /// The default is one concept. No range check is applied on set.
         /// </summary>
-        private int  m_bConceptValue = 1;
+        private int  m_iConceptValue = 1;
 
         //output3
         private string m_sResultsVariables = null;
@@ -1103,11 +1103,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.TextMining
         {
             get
             {
-                return m_bConceptValue;
+                return m_iConceptValue;
             }
             set
             {
-                m_bConceptValue = value;
+                m_iConceptValue = value;
                 OnPropertyChanged("ConceptValue");
             }
         }

@@ -64,13 +64,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private TextDisplay m_AdvPreviousBoundaryDisplay = new TextDisplay();
         private bool m_bSpecifyBoundaryRange = false;
         private bool m_bEnterUpperBoundary = true;
-        private double m_iBoundaryMin;
-        private double m_iBoundaryMax;
+        private double m_dBoundaryMin;
+        private double m_dBoundaryMax;
         /// <summary>
         /// With the default interval of 1, a range from 0 to 5 gives boundaries at 0, 1, 2, 3, 4
         /// and 5.
         /// </summary>
-        private double m_iBoundaryInterval= 1;
+        private double m_dBoundaryInterval= 1;
         string m_sBoundaryText;
         private TypeBoundaryDef m_BoundariesDefintion = TypeBoundaryDef.TypeDef_BoundariesIntervals;
         /// <summary>
@@ -973,11 +973,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
                 OnPropertyChanged("BoundaryMin");
             }
         }
@@ -986,11 +986,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
                 OnPropertyChanged("BoundaryInterval");
             }
         }
@@ -999,11 +999,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
                 OnPropertyChanged("BoundaryMax");
 
             }

@@ -69,8 +69,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private TypeFitDistConfBandsLevel m_ConfBandsLevel = TypeFitDistConfBandsLevel.pl98_99;
         private double m_dAdjustmentsRankUpDownValue = 0.375;
         private double m_dAdjustmentsNUpDownValue = 0.25;
-        private double m_iCustomFitScaleUpDownValue = 1.0;
-        private double m_iCustomFitThresholdUpDownValue;
+        private double m_dCustomFitScaleUpDownValue = 1.0;
+        private double m_dCustomFitThresholdUpDownValue;
         private bool m_bEnableBoundariesCodes;
 
         string m_sNumUpDownLabel1;
@@ -246,11 +246,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iCustomFitScaleUpDownValue;
+                return m_dCustomFitScaleUpDownValue;
             }
             set
             {
-                m_iCustomFitScaleUpDownValue = value;
+                m_dCustomFitScaleUpDownValue = value;
                 OnPropertyChanged("CustomFitScaleUpDownValue");
             }
         }
@@ -258,11 +258,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iCustomFitThresholdUpDownValue;
+                return m_dCustomFitThresholdUpDownValue;
             }
             set
             {
-                m_iCustomFitThresholdUpDownValue = value;
+                m_dCustomFitThresholdUpDownValue = value;
                 OnPropertyChanged("CustomFitThresholdUpDownValue");
             }
         }

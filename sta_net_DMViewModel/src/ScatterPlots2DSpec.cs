@@ -29,7 +29,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
             /// <summary>
             /// Confidence level for regression bands, as a fraction: 0.95 means 95%.
             /// </summary>
-            double m_iRegressionBandConfidenceNumUpDown = 0.95;
+            double m_dRegressionBandConfidenceNumUpDown = 0.95;
             MultipleSubsetCondition m_MultipleSubsetCondition;
             bool m_bMultipleSubsetSelectionOn = false;
             TextDisplay m_SubsetOnOffDisplay = new TextDisplay();
@@ -541,11 +541,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iRegressionBandConfidenceNumUpDown;
+                return m_dRegressionBandConfidenceNumUpDown;
             }
             set
             {
-                m_iRegressionBandConfidenceNumUpDown = value;
+                m_dRegressionBandConfidenceNumUpDown = value;
                 this.OnPropertyChanged("RegressionBandConfidenceNumUpDown");
 
             }

@@ -236,7 +236,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Five planes by default.
         /// </summary>
-        private int m_dNumberOfPlanesNumUpDown = 5;
+        private int m_iNumberOfPlanesNumUpDown = 5;
 
         #region method
         public override void WireCommands(object pMainParametersObject)
@@ -508,8 +508,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         }
         public int NumberOfPlanesNumUpDown
         {
-            get { return this.m_dNumberOfPlanesNumUpDown; }
-            set { this.m_dNumberOfPlanesNumUpDown = value; OnPropertyChanged("NumberOfPlanesNumUpDown"); }
+            get { return this.m_iNumberOfPlanesNumUpDown; }
+            set { this.m_iNumberOfPlanesNumUpDown = value; OnPropertyChanged("NumberOfPlanesNumUpDown"); }
         }
 
         #region Visibilities

@@ -103,7 +103,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private TextDisplay m_AdvBoundaryDisplay = new TextDisplay();
         private TextDisplay m_AdvPreviousBoundaryDisplay = new TextDisplay();
 
-        private int m_dTrimDistExtrNumUpDown;
+        private int m_iTrimDistExtrNumUpDown;
 
         private string m_sMulSubsetsConditionsini;
         private string m_sMulSubsetsConditionsParsed;
@@ -1850,12 +1850,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_dTrimDistExtrNumUpDown;
+                return m_iTrimDistExtrNumUpDown;
             }
 
             set
             {
-                m_dTrimDistExtrNumUpDown = value;
+                m_iTrimDistExtrNumUpDown = value;
                 OnPropertyChanged("TrimDistExtrNumUpDown");
             }
         }

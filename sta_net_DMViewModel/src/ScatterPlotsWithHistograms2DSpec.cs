@@ -16,21 +16,21 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// </summary>
         private bool m_bEnterUpperBoundary = true;
         private bool m_bSpecifyBoundaryRange;
-        private double m_iBoundaryMin;
+        private double m_dBoundaryMin;
         /// <summary>
         /// The interval starts at 1, while min and max start at 0. The range summary therefore
         /// reads "0 / 1 / 0" until the user edits it.
         /// </summary>
-        private double m_iBoundaryInterval = 1;
-        private double m_iBoundaryMax;
+        private double m_dBoundaryInterval = 1;
+        private double m_dBoundaryMax;
         private string m_sBoundaryText;
         private global::STATISTICA.TypeBoundaryDef m_BoundariesDefintion;
 
         private bool m_bYEnterUpperBoundary = true;
         private bool m_bYSpecifyBoundaryRange;
-        private double m_iYBoundaryMin;
-        private double m_iYBoundaryInterval = 1;
-        private double m_iYBoundaryMax;
+        private double m_dYBoundaryMin;
+        private double m_dYBoundaryInterval = 1;
+        private double m_dYBoundaryMax;
         private string m_sYBoundaryText;
         private global::STATISTICA.TypeBoundaryDef m_YBoundariesDefintion;
 
@@ -227,25 +227,25 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public double BoundaryMin
         {
-            get { return m_iBoundaryMin; }
+            get { return m_dBoundaryMin; }
 
-            set { m_iBoundaryMin = value;
+            set { m_dBoundaryMin = value;
                   OnPropertyChanged("BoundaryMin");
             }
 
         }
         public double BoundaryInterval
         {
-            get { return m_iBoundaryInterval; }
-            set { m_iBoundaryInterval = value;
+            get { return m_dBoundaryInterval; }
+            set { m_dBoundaryInterval = value;
                   OnPropertyChanged("BoundaryInterval");
 	        }
         }
 
         public double BoundaryMax
         {
-            get { return m_iBoundaryMax; }
-            set { m_iBoundaryMax = value;
+            get { return m_dBoundaryMax; }
+            set { m_dBoundaryMax = value;
                   OnPropertyChanged("BoundaryMax");
 	        }
         }
@@ -405,31 +405,31 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         public double YBoundaryMin
         {
-            get { return m_iYBoundaryMin; }
+            get { return m_dYBoundaryMin; }
 
             set
             {
-                m_iYBoundaryMin = value;
+                m_dYBoundaryMin = value;
                 OnPropertyChanged("YBoundaryMin");
             }
 
         }
         public double YBoundaryInterval
         {
-            get { return m_iYBoundaryInterval; }
+            get { return m_dYBoundaryInterval; }
             set
             {
-                m_iYBoundaryInterval = value;
+                m_dYBoundaryInterval = value;
                 OnPropertyChanged("YBoundaryInterval");
             }
         }
 
         public double YBoundaryMax
         {
-            get { return m_iYBoundaryMax; }
+            get { return m_dYBoundaryMax; }
             set
             {
-                m_iYBoundaryMax = value;
+                m_dYBoundaryMax = value;
                 OnPropertyChanged("YBoundaryMax");
             }
         }

@@ -39,7 +39,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.TWJC
         //--- MD Deletion panel ---//
         private bool m_bComputedFromData = true;
         private bool m_bMDDeletionCaseWise = true;
-        private double m_iUserDefinedNumUpDown;
+        private double m_dUserDefinedNumUpDown;
         private bool m_bUserDefined;
         private bool m_bMDDeletionMeanSubsitution;
 
@@ -49,8 +49,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.TWJC
         /// </summary>
         public double UserDefinedNumUpDown
         {
-            get { return m_iUserDefinedNumUpDown; }
-            set { m_iUserDefinedNumUpDown = value; OnPropertyChanged("UserDefinedNumUpDown"); }
+            get { return m_dUserDefinedNumUpDown; }
+            set { m_dUserDefinedNumUpDown = value; OnPropertyChanged("UserDefinedNumUpDown"); }
         }
         public bool UserDefined
         {

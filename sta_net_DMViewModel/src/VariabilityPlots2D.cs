@@ -531,9 +531,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         private bool m_bSpecifyBoundaryRange;
         private bool m_bEnterUpperBoundary = true;
 
-        private double m_iBoundaryMin;
-        private double m_iBoundaryMax;
-        private double m_iBoundaryInterval = 1;
+        private double m_dBoundaryMin;
+        private double m_dBoundaryMax;
+        private double m_dBoundaryInterval = 1;
 
         private string m_sBoundaryText;
 
@@ -592,11 +592,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMin;
+                return m_dBoundaryMin;
             }
             set
             {
-                m_iBoundaryMin = value;
+                m_dBoundaryMin = value;
 
                 this.OnPropertyChanged("BoundaryMin");
                 this.OnPropertyChanged("AdvPreviousBoundaryDisplay");
@@ -607,11 +607,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryInterval;
+                return m_dBoundaryInterval;
             }
             set
             {
-                m_iBoundaryInterval = value;
+                m_dBoundaryInterval = value;
 
                 this.OnPropertyChanged("BoundaryInterval");
                 this.OnPropertyChanged("AdvPreviousBoundaryDisplay");
@@ -622,11 +622,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return m_iBoundaryMax;
+                return m_dBoundaryMax;
             }
             set
             {
-                m_iBoundaryMax = value;
+                m_dBoundaryMax = value;
 
                 this.OnPropertyChanged("BoundaryMax");
                 this.OnPropertyChanged("AdvPreviousBoundaryDisplay");

@@ -606,9 +606,9 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
         }
 
         // Populate dataset from header data after having stepwise rebuilt
-        public void RepopulateVariablesToAnalysis(Int32 i, String m_sVarName, String Level, Double SommerD, Double Delta, Double Estimate, Double Prob, int Lev, String sam)
+        public void RepopulateVariablesToAnalysis(Int32 i, String sVarName, String Level, Double SommerD, Double Delta, Double Estimate, Double Prob, int Lev, String sam)
         {
-            var MarVar = new CMarginalAnalysis(i, m_sVarName, Level, SommerD, Delta, Estimate, Prob, Lev, sam);
+            var MarVar = new CMarginalAnalysis(i, sVarName, Level, SommerD, Delta, Estimate, Prob, Lev, sam);
             Add(MarVar);            
         }
         

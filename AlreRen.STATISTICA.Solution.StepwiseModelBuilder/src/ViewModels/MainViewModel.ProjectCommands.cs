@@ -1075,11 +1075,11 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
             return Serialization.SerializeObject(this);
         }
 
-        public void LoadContainerObjects(MainViewModel m_ParameterObject)
+        public void LoadContainerObjects(MainViewModel parameterObject)
         {
-            this.ContainerAnalysis = m_ParameterObject.ContainerAnalysis;
-            this.ContainerHWnD = m_ParameterObject.ContainerHWnD;
-            this.SS = m_ParameterObject.SS;
+            this.ContainerAnalysis = parameterObject.ContainerAnalysis;
+            this.ContainerHWnD = parameterObject.ContainerHWnD;
+            this.SS = parameterObject.SS;
             ModelSummarySet = false;
         }
 

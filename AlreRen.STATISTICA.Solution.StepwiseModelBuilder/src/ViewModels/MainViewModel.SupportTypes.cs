@@ -49,7 +49,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.ViewModels
         /// Delegate for handing result documents to the workspace; bAppend chooses adding to or
         /// replacing what is already there.
         /// </summary>
-        public delegate void Delegate_GetResultDocsForWorkspace(object m_Results, string sModel, bool bAppend);
+        public delegate void Delegate_GetResultDocsForWorkspace(object results, string sModel, bool bAppend);
         #endregion
     }
     #region SMBWorkspaceNodeOptions

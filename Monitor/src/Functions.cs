@@ -248,20 +248,20 @@ namespace Monitor
             return System.Text.Encoding.Unicode.GetString((byte[])arr);
         }
 
-        internal static System.Array CreateStringForSEWSSINITable(ref Start m_Start)
+        internal static System.Array CreateStringForSEWSSINITable(ref Start start)
         {
-            return Functions.ConvertStringToBinaryFormat(m_Start.PMML);
+            return Functions.ConvertStringToBinaryFormat(start.PMML);
 
         }
 
 
 
-        internal static void ReleaseAllCOMreferences(ref Start m_Start)
+        internal static void ReleaseAllCOMreferences(ref Start start)
         {
-            CommonFunctions.ReleaseComObject(ref m_Start.SEWSSConnection.m_ObjectManager);
-            CommonFunctions.ReleaseComObject(ref m_Start.SEWSSConnection.m_CssSPC);
-            if (m_Start.SEWSSConnection != null)
-                m_Start.SEWSSConnection = null;
+            CommonFunctions.ReleaseComObject(ref start.SEWSSConnection.m_ObjectManager);
+            CommonFunctions.ReleaseComObject(ref start.SEWSSConnection.m_CssSPC);
+            if (start.SEWSSConnection != null)
+                start.SEWSSConnection = null;
         }
 
         internal static TreeNode FindTreeNode(ref TreeView tv, object o)

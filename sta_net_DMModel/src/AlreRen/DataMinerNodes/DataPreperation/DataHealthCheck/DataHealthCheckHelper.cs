@@ -159,8 +159,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
         /// Gets the input data, virtualizes it and adds a case number variable
         /// </summary>
         /// <param name="pInputData"></param>
-        /// <param name="m_ssInput"></param>
-        private void GetInputData(InputDescriptor pInputData, out Spreadsheet m_ssInput)
+        /// <param name="ssVirtualInput"></param>
+        private void GetInputData(InputDescriptor pInputData, out Spreadsheet ssVirtualInput)
         {
             Spreadsheet ssInput = (Spreadsheet)new SpreadsheetClass();
             ssInput = ModelBase.CreateVirtualSpreadsheet(pInputData.DataSource);
@@ -176,15 +176,15 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
             ssInput.set_VariableLongName(ssInput.NumberOfVariables, "=V0");
             ssInput.Recalculate(ssInput.NumberOfVariables);
             ssInput.set_VariableLongName(ssInput.NumberOfVariables, "");
-            m_ssInput = ModelBase.CreateVirtualSpreadsheet(ssInput as InputSpreadsheet); // This is really odd - but if any of the variables has set variable spec defined then spreadsheet loses this information - e.g. missing data values are back to ' '
-            m_ssInput.CaseWeight.Enabled = false; // Ignore case weight.
+            ssVirtualInput = ModelBase.CreateVirtualSpreadsheet(ssInput as InputSpreadsheet); // This is really odd - but if any of the variables has set variable spec defined then spreadsheet loses this information - e.g. missing data values are back to ' '
+            ssVirtualInput.CaseWeight.Enabled = false; // Ignore case weight.
 
             //Get the variable and case count
-            m_iNoCases = m_ssInput.NumberOfCases;
+            m_iNoCases = ssVirtualInput.NumberOfCases;
             // The appended case number column is the last variable, so it is left out of the
             // variable count and its index is remembered separately.
-            m_iNoVars = m_ssInput.NumberOfVariables - 1;
-            m_iCaseNoIndex = m_ssInput.NumberOfVariables;
+            m_iNoVars = ssVirtualInput.NumberOfVariables - 1;
+            m_iCaseNoIndex = ssVirtualInput.NumberOfVariables;
 
             // Logging must be resumed after the spreadsheet work, or it stays suspended for the
             // input spreadsheet.

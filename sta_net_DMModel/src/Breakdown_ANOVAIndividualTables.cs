@@ -1454,16 +1454,16 @@ namespace AlreRen.DataMinerNodes.Model
         }
 
         /// <summary>
-        /// Lets the user pick group combinations for within-group correlations (m_Type 0) or the
-        /// correlation matrix (m_Type 1). Any other m_Type, or correlations being disabled, returns
+        /// Lets the user pick group combinations for within-group correlations (type 0) or the
+        /// correlation matrix (type 1). Any other type, or correlations being disabled, returns
         /// false without a dialog.
         /// </summary>
-        public bool SelectGroups(BreakdownANOVAIndividualTablesSpecs parameters, IntPtr windowHandle1, int m_Type = 0) /*default to 0 is for Within group correlation, 1 is for correlationMatrix*/
+        public bool SelectGroups(BreakdownANOVAIndividualTablesSpecs parameters, IntPtr windowHandle1, int type = 0) /*default to 0 is for Within group correlation, 1 is for correlationMatrix*/
         {
             bool retValue = false;
             if (parameters != null && parameters.CorrelationsEnabled)
             {
-                if (m_Type == 0 || m_Type == 1)
+                if (type == 0 || type == 1)
                 {
                     bool isValueLabelSupportOn = false;
                     global::STATISTICA.InputSpreadsheet inputDataSource = (global::STATISTICA.InputSpreadsheet)DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isValueLabelSupportOn);
@@ -1559,11 +1559,11 @@ namespace AlreRen.DataMinerNodes.Model
                                 }
                                 selectedGroups = selectedGroups.Trim();
 
-                                if (m_Type == 0)
+                                if (type == 0)
                                 {
                                     parameters._WithinGroupCorrelationsSelectionList = selectedGroups.Split(' ');    //Array within the parameter...
                                 }
-                                else if (m_Type == 1)
+                                else if (type == 1)
                                 {
                                     parameters._CorrelationMatrixSelectionList = selectedGroups.Split(' ');    //Array within the parameter...
                                 }
@@ -1683,19 +1683,19 @@ namespace AlreRen.DataMinerNodes.Model
         /// Disables the post hoc tab when the selected codes produce more groups than
         /// MaxGrpForPosthoc. It returns early when the object passed in is not a spreadsheet.
         /// </summary>
-        public void DealWithPostHocTab(BreakdownANOVAIndividualTablesSpecs m_params, object opSpr)
+        public void DealWithPostHocTab(BreakdownANOVAIndividualTablesSpecs parameters, object opSpr)
         {
             if ((opSpr as global::STATISTICA.Spreadsheet) == null)
                 return;
             global::STATISTICA.InputSpreadsheet inputSpreadsheet = (global::STATISTICA.InputSpreadsheet)opSpr;
 
-            int[] CODEfind_var_in = VariablesStringToIntegerArray(m_params.SecondVariableString); //shortlist of all grouping variables...
+            int[] CODEfind_var_in = VariablesStringToIntegerArray(parameters.SecondVariableString); //shortlist of all grouping variables...
 
-            if (((inputSpreadsheet != null) && (m_params != null)) && (m_params.CodesforGroupingVars != ""))
+            if (((inputSpreadsheet != null) && (parameters != null)) && (parameters.CodesforGroupingVars != ""))
             {
                 int callbackPointsLoopCount = 0;
                 object pvar = (Object)inputSpreadsheet;
-                string codeListUserInput = m_params.CodesforGroupingVars;
+                string codeListUserInput = parameters.CodesforGroupingVars;
 
                 const int MAX_NUM_MULTIPLECODES = 500;
                 int[] pcbp_array = new int[CODEfind_var_in.Length * MAX_NUM_MULTIPLECODES];
@@ -1716,13 +1716,13 @@ namespace AlreRen.DataMinerNodes.Model
                     for (int ig = 0; ig < results.Length; ig++)
                         m *= results[ig];
 
-                    if (m > m_params.MaxGrpForPosthoc)
+                    if (m > parameters.MaxGrpForPosthoc)
                     {
-                        m_params.PostHocEnabled = false;
+                        parameters.PostHocEnabled = false;
                     }
                     else
                     {
-                        m_params.PostHocEnabled = true;
+                        parameters.PostHocEnabled = true;
                     }
                 }
             }

@@ -870,32 +870,32 @@ namespace AlreRen.DataMinerNodes.Model
         /// that later lists keep their position. For example, lists 1 and 3 in use gives "A|| C| |
         /// |".
         /// </summary>
-        public string MakeVarSelectionsStringFromSixList(IDMNodeHelper DataMiner, DataMinerNode pThisNode, CrosstabulationTablesSpecs m_parameters)
+        public string MakeVarSelectionsStringFromSixList(IDMNodeHelper DataMiner, DataMinerNode pThisNode, CrosstabulationTablesSpecs parameters)
         {
             string rstr = "";
-			if (m_parameters != null)
+			if (parameters != null)
 			{
-				rstr = m_parameters.FirstVariableString;
+				rstr = parameters.FirstVariableString;
 				for (int i = 1; i < 6; i++)
 				{
-					if (m_parameters.VarListsWithVarSelections[i] > 0)
+					if (parameters.VarListsWithVarSelections[i] > 0)
 					{
 						switch (i)
 						{
 							case 1:
-								rstr += ("|" + m_parameters.SecondVariableString);
+								rstr += ("|" + parameters.SecondVariableString);
 								break;
 							case 2:
-								rstr += ("|" + m_parameters.ThirdVariableString);
+								rstr += ("|" + parameters.ThirdVariableString);
 								break;
 							case 3:
-								rstr += ("|" + m_parameters.FourthVariableString);
+								rstr += ("|" + parameters.FourthVariableString);
 								break;
 							case 4:
-								rstr += ("|" + m_parameters.FifthVariableString);
+								rstr += ("|" + parameters.FifthVariableString);
 								break;
 							case 5:
-								rstr += ("|" + m_parameters.SixthVariableString);
+								rstr += ("|" + parameters.SixthVariableString);
 								break;
 							default:
 								break;

@@ -2966,16 +2966,16 @@ namespace AlreRen.DataMinerNodes.Model
 		}
 
 		/// <summary>
-		/// Fills the design-level sheet with codes and counts the design columns in m_iVars,
+		/// Fills the design-level sheet with codes and counts the design columns in iVars,
 		/// starting at 1. Logistic fits validate the two response codes and each categorical
 		/// predictor's codes.
 		/// </summary>
 		private void DealWithCodes(ref Spreadsheet Targetvarlevels, ref Spreadsheet DesignMatrixss, 
 			ref string[] SelectedDependentCodes, ref List<string[]> SelectedPredictorsCodes, 
-			ref int m_iVars, out string m_Error)
+			ref int iVars, out string error)
 		{
-			m_Error = null;
-			m_iVars = 1;
+			error = null;
+			iVars = 1;
 			if (Parameters != null)
 			{
 				if (!String.IsNullOrEmpty(Parameters.Specifications.FirstVariableString) ||
@@ -3023,12 +3023,12 @@ namespace AlreRen.DataMinerNodes.Model
 						if (SelectedDependentCodes == null)
 						{
 							//no codes available for the dependent variable, we cannot proceed and fit Logistic Regression
-							m_Error = Support.Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR;
+							error = Support.Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR;
 							return;
 						}
 						else if (SelectedDependentCodes.Length < 2)
 						{
-							m_Error = Support.Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR2;
+							error = Support.Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR2;
 							return;
 						}
 						if (Targetvarlevels.NumberOfCases >= SelectedDependentCodes.Length)
@@ -3062,13 +3062,13 @@ namespace AlreRen.DataMinerNodes.Model
 								// the fit stops with an error.
 								if (codesList == null || (codesList!= null && codesList.Length == 0))
 								{
-									m_Error = string.Format(Support.Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR,
+									error = string.Format(Support.Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR,
 										varNames[0]);
 									return;
 								}
 								if (codesList.Length < 2)
 								{
-									m_Error = string.Format(Support.Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR2,
+									error = string.Format(Support.Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR2,
 										varNames[0]);
 									return;
 								}
@@ -3081,7 +3081,7 @@ namespace AlreRen.DataMinerNodes.Model
 									{
 										if (DesignMatrixss.get_Text(i + 1, iCodeCol).Trim(DelimitersToTrim) == varNames[0])
 										{
-											++m_iVars;
+											++iVars;
 											if (iCounter < codesList.Length)
 											{
 												DesignMatrixss.set_Value(i + 1, iVarNameCol, codesList[iCounter++]);
@@ -3127,7 +3127,7 @@ namespace AlreRen.DataMinerNodes.Model
 								// usage of \"P1\" seems ok at the moment
 								if (DesignMatrixss.get_Text(i + 1,iCodeCol).Trim(DelimitersToTrim) == varName)
 								{
-									++m_iVars;
+									++iVars;
 								}
 							}
 						}

@@ -340,11 +340,11 @@ namespace AlreRen.DataMinerNodes.Model
         /// returned by the server. It fills SelectedDependentCodes and SelectedPredictorsCodes, may
         /// replace DesignMatrixss with a filtered subset, and counts the temporary-table columns:
         /// one for the response plus, for each categorical predictor, its matched design rows minus
-        /// one. On any problem it sets m_Error and stops without throwing.
+        /// one. On any problem it sets error and stops without throwing.
         /// </summary>
-        private void DealWithCodes(ref Spreadsheet Targetvarlevels, ref Spreadsheet DesignMatrixss, ref string[] SelectedDependentCodes, ref List<string[]> SelectedPredictorsCodes, ref int NTempTableCols, out string m_Error)
+        private void DealWithCodes(ref Spreadsheet Targetvarlevels, ref Spreadsheet DesignMatrixss, ref string[] SelectedDependentCodes, ref List<string[]> SelectedPredictorsCodes, ref int NTempTableCols, out string error)
         {
-            m_Error = null;
+            error = null;
             NTempTableCols = 0;
             if (Parameters != null)
             {
@@ -398,11 +398,11 @@ namespace AlreRen.DataMinerNodes.Model
                     }
                     if (SelectedDependentCodes == null)
                     {
-                        m_Error = Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR;
+                        error = Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR;
                     }
                     else if (SelectedDependentCodes.Length < 2)
                     {
-                        m_Error = Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR2;
+                        error = Resource.INDBLOGISTICREGRESSIONDEPENDENTCODESERROR2;
                     }
                     else
                     {
@@ -418,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         if (nOfCasesWithSelCodes < 2)
                         {
-                            m_Error = string.Format(Resource.INDBLOGISTICREGRESSIONNOTENOUGHVALIDCASES);
+                            error = string.Format(Resource.INDBLOGISTICREGRESSIONNOTENOUGHVALIDCASES);
                         }
                         else
                         {
@@ -469,16 +469,16 @@ namespace AlreRen.DataMinerNodes.Model
                                     String[] sVarName = GetVariableNamesFromVariableIndexes(new int[] { PredictorVarIndex });
                                     String[] sVarCodesArray = Codes(PredictorVarIndex, predCodesPerVar[iCodeArray], predCodesPerVar[iCodeArray] == "*");
                                     // A predictor needs at least two levels. With fewer there is
-                                    // nothing to contrast, so the loop stops and m_Error names the
+                                    // nothing to contrast, so the loop stops and error names the
                                     // offending variable.
                                     if (sVarCodesArray == null || (sVarCodesArray != null && sVarCodesArray.Length == 0))
                                     {
-                                        m_Error = string.Format(Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR, sVarName[0]);
+                                        error = string.Format(Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR, sVarName[0]);
                                         break;
                                     }
                                     else if (sVarCodesArray.Length < 2)
                                     {
-                                        m_Error = string.Format(Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR2, sVarName[0]);
+                                        error = string.Format(Resource.INDBLOGISTICREGRESSIONPREDICTORCODESERROR2, sVarName[0]);
                                         break;
                                     }
                                     SelectedPredictorsCodes.Add(sVarCodesArray);

@@ -444,7 +444,7 @@ namespace AlreRen.DataMinerNodes.Model
 
 
         /// <summary>
-        /// GetColumnStats(int m_StatsType, int VIndex, out object m_return) 
+        /// GetColumnStats(int statsType, int VIndex, out object result) 
         /// </summary>
         /// <returns> Various statistics on columns.
         /// if Numeric or Categorical: const as seen in InputSpreadsheet.ColumnStats.
@@ -453,7 +453,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// For in-place database data, notice the following:
         /// Stats. calculated inside the database (more efficient) include : statBlockMean, statBlockMin, statBlockMax and SBC_Variance.
         /// </returns>
-        public void GetColumnStats(int m_StatsType, int VIndex, out object m_return)
+        public void GetColumnStats(int statsType, int VIndex, out object result)
         {
             // In-database sources take the statistic from the Statistics block and support only
             // the five listed types. Others use ColumnStats. Afterwards a numeric result that
@@ -471,22 +471,22 @@ namespace AlreRen.DataMinerNodes.Model
                 // 3     statSBC_Var       <- variance instead of statSBCVar if in-place DB doc
                 System.Array marrVals, marrMin, marrMax, marrMaxText, marrVal;
                 pSpr.Statistics(VIndex, out marrVals, out marrMin, out marrMax, out marrMaxText, out marrVal);
-                switch ((BlockStatsType)m_StatsType)
+                switch ((BlockStatsType)statsType)
                 {
                     case BlockStatsType.statBlockMean:
-                        m_return = marrVals.GetValue(marrVals.GetLowerBound(0));
+                        result = marrVals.GetValue(marrVals.GetLowerBound(0));
                         break;
                     case BlockStatsType.statBlockMin:
-                        m_return = marrMin.GetValue(marrMin.GetLowerBound(0));
+                        result = marrMin.GetValue(marrMin.GetLowerBound(0));
                         break;
                     case BlockStatsType.statBlockMax:
-                        m_return = marrMax.GetValue(marrMax.GetLowerBound(0));
+                        result = marrMax.GetValue(marrMax.GetLowerBound(0));
                         break;
                     case BlockStatsType.statSBCMax:
-                        m_return = marrMaxText.GetValue(marrMaxText.GetLowerBound(0));
+                        result = marrMaxText.GetValue(marrMaxText.GetLowerBound(0));
                         break;
                     case BlockStatsType.statSBC_Var:
-                        m_return = marrVal.GetValue(marrVal.GetLowerBound(0));
+                        result = marrVal.GetValue(marrVal.GetLowerBound(0));
                         break;
                     default:
                         throw new System.Exception("Unsupported statistic for an In Place DB document");
@@ -494,16 +494,16 @@ namespace AlreRen.DataMinerNodes.Model
             }
             else
             { //its a spreadsheet
-                pSpr.get_Variable(VIndex).ColumnStats((BlockStatsType)m_StatsType, out m_return);
+                pSpr.get_Variable(VIndex).ColumnStats((BlockStatsType)statsType, out result);
             }
 
 
             {
                 //check if it is it is a variable label.
-                string strLabel = (m_return is double) ? pSpr.get_TextLabel(VIndex, (double)m_return) : null;
+                string strLabel = (result is double) ? pSpr.get_TextLabel(VIndex, (double)result) : null;
                 if (strLabel != null && strLabel != "")
                 {
-                    m_return = strLabel;
+                    result = strLabel;
                 }
 
             }
@@ -513,10 +513,10 @@ namespace AlreRen.DataMinerNodes.Model
         /// GetColumnStatsEx()
         /// If provided with an inputspreadsheet - same functionality as GetColumnStats() - else not useful.
         /// </summary>
-        public void GetColumnStatsEx(InputSpreadsheet inSpr, int m_StatsType, int VIndex, out object m_return)
+        public void GetColumnStatsEx(InputSpreadsheet inSpr, int statsType, int VIndex, out object result)
         {
             InputSpreadsheet pSpr = inSpr;
-            m_return = null;
+            result = null;
 
             // its ok for spreadsheet to be a inplacedatabase (there by calling Statistics() )
             if (pSpr != null)
@@ -533,22 +533,22 @@ namespace AlreRen.DataMinerNodes.Model
                     // 3     statSBC_Var       <- variance instead of statSBCVar if in-place DB doc
                     System.Array marrVals, marrMin, marrMax, marrMaxText, marrVal;
                     pSp.Statistics(VIndex, out marrVals, out marrMin, out marrMax, out marrMaxText, out marrVal);
-                    switch ((BlockStatsType)m_StatsType)
+                    switch ((BlockStatsType)statsType)
                     {
                         case BlockStatsType.statBlockMean:
-                            m_return = marrVals.GetValue(marrVals.GetLowerBound(0));
+                            result = marrVals.GetValue(marrVals.GetLowerBound(0));
                             break;
                         case BlockStatsType.statBlockMin:
-                            m_return = marrMin.GetValue(marrMin.GetLowerBound(0));
+                            result = marrMin.GetValue(marrMin.GetLowerBound(0));
                             break;
                         case BlockStatsType.statBlockMax:
-                            m_return = marrMax.GetValue(marrMax.GetLowerBound(0));
+                            result = marrMax.GetValue(marrMax.GetLowerBound(0));
                             break;
                         case BlockStatsType.statSBCMax:
-                            m_return = marrMaxText.GetValue(marrMaxText.GetLowerBound(0));
+                            result = marrMaxText.GetValue(marrMaxText.GetLowerBound(0));
                             break;
                         case BlockStatsType.statSBC_Var:
-                            m_return = marrVal.GetValue(marrVal.GetLowerBound(0));
+                            result = marrVal.GetValue(marrVal.GetLowerBound(0));
                             break;
                         default:
                             throw new System.Exception("Unsupported statistic for an In Place DB document");
@@ -556,14 +556,14 @@ namespace AlreRen.DataMinerNodes.Model
                 }
                 else
                 { //its a spreadsheet
-                    pSp.get_Variable(VIndex).ColumnStats((BlockStatsType)m_StatsType, out m_return);
+                    pSp.get_Variable(VIndex).ColumnStats((BlockStatsType)statsType, out result);
                 }
 
                 //check if it is it is a variable label.
-                string strLabel = (m_return is double) ? pSp.get_TextLabel(VIndex, (double)m_return) : null;
+                string strLabel = (result is double) ? pSp.get_TextLabel(VIndex, (double)result) : null;
                 if (!string.IsNullOrEmpty(strLabel))
                 {
-                    m_return = strLabel;
+                    result = strLabel;
                 }
 
             }

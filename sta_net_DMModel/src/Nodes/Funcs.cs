@@ -37,20 +37,20 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// categorical predictors. A null descriptor yields a default-constructed
                     /// TextDisplay, not null.
                     /// </summary>
-                    public static AlreRen.DataMinerNodes.ViewModel.TextDisplay GetInputDescriptorsVariableSelectionsAsTextDisplay(InputDescriptor m_InputDescriptor = null,
+                    public static AlreRen.DataMinerNodes.ViewModel.TextDisplay GetInputDescriptorsVariableSelectionsAsTextDisplay(InputDescriptor inputDescriptor = null,
                         bool b_ContinuousDependents = true, bool b_CategoricalDependents = true, bool b_ContinuousPredictors = true, bool b_CategoricalPredictors = true, int N = 0)
                     {
                         TextDisplay retObj = new TextDisplay();
-                        if (m_InputDescriptor != null)
+                        if (inputDescriptor != null)
                         {
                             // The group strings are appended exactly as the descriptor returns
                             // them. Each group may itself hold several space-separated entries.
                             string RetTxt = "";
                             string sep = " ";
-                            int nCntVD = m_InputDescriptor.NumberOfContinuousDependentVariables;
-                            int nCatVD = m_InputDescriptor.NumberOfCategoricalDependentVariables;
-                            int nCntVP = m_InputDescriptor.NumberOfContinuousPredictors;
-                            int nCatVP = m_InputDescriptor.NumberOfCategoricalPredictors;
+                            int nCntVD = inputDescriptor.NumberOfContinuousDependentVariables;
+                            int nCatVD = inputDescriptor.NumberOfCategoricalDependentVariables;
+                            int nCntVP = inputDescriptor.NumberOfContinuousPredictors;
+                            int nCatVP = inputDescriptor.NumberOfCategoricalPredictors;
 
                             // nTot counts the variables already appended. It decides whether a
                             // separator is needed, so no leading space appears when earlier groups
@@ -58,7 +58,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                             int nTot = 0;
                             if (b_ContinuousDependents && (nCntVD > 0))
                             {
-                                RetTxt += m_InputDescriptor.ContinuousDependentVariablesString;
+                                RetTxt += inputDescriptor.ContinuousDependentVariablesString;
                                 nTot += nCntVD;
                             }
                             if (b_CategoricalDependents && (nCatVD > 0))
@@ -67,21 +67,21 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 // one written.
                                 if (nTot > 0)
                                     RetTxt += sep;
-                                RetTxt += m_InputDescriptor.CategoricalDependentVariablesString;
+                                RetTxt += inputDescriptor.CategoricalDependentVariablesString;
                                 nTot += nCatVD;
                             }
                             if (b_ContinuousPredictors && (nCntVP > 0))
                             {
                                 if (nTot > 0)
                                     RetTxt += sep;
-                                RetTxt += m_InputDescriptor.ContinuousPredictorsString;
+                                RetTxt += inputDescriptor.ContinuousPredictorsString;
                                 nTot += nCntVP;
                             }
                             if (b_CategoricalPredictors && (nCatVP > 0))
                             {
                                 if (nTot > 0)
                                     RetTxt += sep;
-                                RetTxt += m_InputDescriptor.CategoricalPredictorsString;
+                                RetTxt += inputDescriptor.CategoricalPredictorsString;
                             }
                             // N > 0 asks for only the first N space-separated tokens. If the text
                             // has fewer than N tokens, it is returned unchanged.
@@ -107,22 +107,22 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// statistic or a null spreadsheet. Only LowerQuartile and UpperQuartile are
                     /// computed.
                     /// </summary>
-                    public static string GetGroupingCodeFromInputBasedOnPercentiles(InputSpreadsheet m_ISS, int VIndex, BlockStatsType m_StatsType)
+                    public static string GetGroupingCodeFromInputBasedOnPercentiles(InputSpreadsheet iss, int VIndex, BlockStatsType statsType)
                     {
-                        /* Allowed of m_StatsType:
+                        /* Allowed of statsType:
                          *  7	Lower Quartile (25th Percentile)	Compute the lower quartile (25th percentile) 
                          *  8	Upper Quartile (75th Percentile)	Compute the upper quartile (75th percentile)
                         */
                         string retStr = "";
-                        if (m_ISS != null)
+                        if (iss != null)
                         {
-                            if (m_StatsType == BlockStatsType.LowerQuartile || m_StatsType == BlockStatsType.UpperQuartile)
+                            if (statsType == BlockStatsType.LowerQuartile || statsType == BlockStatsType.UpperQuartile)
                             {
                                 object vodouble = null;
                                 // The input spreadsheet is cast to Spreadsheet so that ColumnStats
                                 // and get_TextLabel can be reached.
-                                Spreadsheet m_SS = (Spreadsheet)m_ISS;
-                                m_SS.get_Variable(VIndex).ColumnStats(m_StatsType, out vodouble);
+                                Spreadsheet m_SS = (Spreadsheet)iss;
+                                m_SS.get_Variable(VIndex).ColumnStats(statsType, out vodouble);
                                 // Looks up a text label attached to the numeric quartile in this
                                 // column; a value that is not a double has no label.
                                 string sNumber = (vodouble is double) ? m_SS.get_TextLabel(VIndex, (double)vodouble) : "";
@@ -146,26 +146,26 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// continuous predictors, categorical predictors. A null descriptor returns
                     /// null. When every group is off or empty, the result is null as well.
                     /// </summary>
-                    public static int[] GetInputDescriptorsVariableSelectionsAsIntArray(InputDescriptor m_InputDescriptor = null,
+                    public static int[] GetInputDescriptorsVariableSelectionsAsIntArray(InputDescriptor inputDescriptor = null,
                         bool b_ContinuousDependents = true, bool b_CategoricalDependents = true,
                         bool b_ContinuousPredictors = true, bool b_CategoricalPredictors = true,
                         int N = 0)
                     {
                         int[] varList = null;
-                        if (m_InputDescriptor != null)
+                        if (inputDescriptor != null)
                         {
                             int[] workArr = null;
-                            int nCntVD = m_InputDescriptor.NumberOfContinuousDependentVariables;
-                            int nCatVD = m_InputDescriptor.NumberOfCategoricalDependentVariables;
-                            int nCntVP = m_InputDescriptor.NumberOfContinuousPredictors;
-                            int nCatVP = m_InputDescriptor.NumberOfCategoricalPredictors;
+                            int nCntVD = inputDescriptor.NumberOfContinuousDependentVariables;
+                            int nCatVD = inputDescriptor.NumberOfCategoricalDependentVariables;
+                            int nCntVP = inputDescriptor.NumberOfContinuousPredictors;
+                            int nCatVP = inputDescriptor.NumberOfCategoricalPredictors;
 
                             // nTot is the write offset into varList. It must grow after each group
                             // so the next group lands directly after the previous one.
                             int nTot = 0;
                             if (b_ContinuousDependents && (nCntVD > 0))
                             {
-                                workArr = m_InputDescriptor.get_ContinuousDependentVariables().ConvertToArray<int>();
+                                workArr = inputDescriptor.get_ContinuousDependentVariables().ConvertToArray<int>();
                                 // The first group's array is used directly as varList, without
                                 // copying. Later groups are added through ResizeArray.
                                 varList = workArr;
@@ -180,7 +180,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot+nCatVD);
                                 if (varList == null)
                                     varList = new int[nCatVD];
-                                workArr = m_InputDescriptor.get_CategoricalDependentVariables().ConvertToArray<int>();
+                                workArr = inputDescriptor.get_CategoricalDependentVariables().ConvertToArray<int>();
                                 // Copies nCatVD entries. The converted array is assumed to hold at
                                 // least the count the descriptor reports.
                                 for (int i = 0; i < nCatVD; i++)
@@ -192,7 +192,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot + nCntVP);
                                 if (varList == null)
                                     varList = new int[nCntVP];
-                                workArr =m_InputDescriptor.get_ContinuousPredictors().ConvertToArray<int>();
+                                workArr =inputDescriptor.get_ContinuousPredictors().ConvertToArray<int>();
                                 for (int i = 0; i < nCntVP; i++)
                                     varList[nTot + i] = workArr[i];
                                 nTot += nCntVP;
@@ -202,7 +202,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 varList = (int[])varList.ResizeArray(nTot + nCatVP);
                                 if (varList == null)
                                     varList = new int[nCatVP];
-                                workArr = m_InputDescriptor.get_CategoricalPredictors().ConvertToArray<int>();
+                                workArr = inputDescriptor.get_CategoricalPredictors().ConvertToArray<int>();
                                 for (int i = 0; i < nCatVP; i++)
                                     varList[nTot + i] = workArr[i];
                             }
@@ -219,17 +219,17 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// formatting removed. Returns null when either argument is null or the index
                     /// list is empty.
                     /// </summary>
-                    public static string[] GetNamesofSelectedVariables(InputSpreadsheet m_ISS, int[] VIndexList)
+                    public static string[] GetNamesofSelectedVariables(InputSpreadsheet iss, int[] VIndexList)
                     {
                         string[] vNames = null;
-                        if (m_ISS != null && VIndexList != null)
+                        if (iss != null && VIndexList != null)
                         {
                             int n_Vars = VIndexList.Length;
                             if (n_Vars > 0)
                             {
                                 vNames = new string[n_Vars];
                                 for (int i = 0; i < n_Vars; i++)
-                                    vNames[i] = m_ISS.StripFormatting(m_ISS[VIndexList[i]]);
+                                    vNames[i] = iss.StripFormatting(iss[VIndexList[i]]);
                             }
                         }
                         return vNames;
@@ -382,14 +382,14 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// categorical predictors. Codes are fetched with 1-based indices. With N &gt;
                     /// 0, the array has exactly N slots, and any slots not filled stay null.
                     /// </summary>
-                    public static string[] GetInputDescriptorsCodeSelectionsAsString(InputDescriptor m_InputDescriptor = null,
+                    public static string[] GetInputDescriptorsCodeSelectionsAsString(InputDescriptor inputDescriptor = null,
                     bool b_CategoricalDependents = true, bool b_CategoricalPredictors = true, int N = 0)
                     {
                         string[] CodesStrs = null;
-                        if (m_InputDescriptor != null)
+                        if (inputDescriptor != null)
                         {
-                            int nCatVD = m_InputDescriptor.NumberOfCategoricalDependentVariables;
-                            int nCatVP = m_InputDescriptor.NumberOfCategoricalPredictors;
+                            int nCatVD = inputDescriptor.NumberOfCategoricalDependentVariables;
+                            int nCatVP = inputDescriptor.NumberOfCategoricalPredictors;
 
                             int nTot = 0;
                             bool b_Process = true;
@@ -403,7 +403,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 // so N is assumed not to exceed nCatVD here.
                                 int n = N > 0 ? N : nCatVD;
                                 for (int i = 0; i < n; i++)
-                                    CodesStrs[i] = m_InputDescriptor.get_DependentVariableCodesString(i + 1);
+                                    CodesStrs[i] = inputDescriptor.get_DependentVariableCodesString(i + 1);
                                 // nTot advances by the full dependent count, even when N capped
                                 // the loop. This makes nTot the start offset for the predictors.
                                 nTot += nCatVD;
@@ -418,7 +418,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                                 // goes into slot i, so predictor numbering restarts at 1.
                                 int n = (N > 0 ? N : nTot + nCatVP);
                                 for (int i = nTot; i < n; i++)
-                                    CodesStrs[i] = m_InputDescriptor.get_PredictorCodesString(i - nTot + 1);
+                                    CodesStrs[i] = inputDescriptor.get_PredictorCodesString(i - nTot + 1);
                             }
                         }
                         return CodesStrs;
@@ -476,7 +476,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// from one dimension and other dimension to include the cross product combinations
                     /// of the variables from one list to another within each pairwise combo of defs.
                     /// </summary>
-                    public static string[] CreateTwoWayFactorTableCombinationsFromVariableNameLists(string[] firstNames, string[] secondNames, bool m_AddAllTablesString = false)
+                    public static string[] CreateTwoWayFactorTableCombinationsFromVariableNameLists(string[] firstNames, string[] secondNames, bool addAllTablesString = false)
                     {
                         // Each combination is a firstNames entry plus a space, then a secondNames entry plus
                         // a space. For example, {"a"},{"x","y"} gives "a x " and "a y ". When
@@ -486,7 +486,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
-                            if (m_AddAllTablesString)
+                            if (addAllTablesString)
                                 CompleteFactorList.Add(ID_GETSELECTIONSDIALOG_ALLFACTORS);
                             for (int i = 0; i < firstNames.Length; i++)
                             {
@@ -525,11 +525,11 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// of the variables from one list to another.
                     /// </summary>
                     public static string[] CreateFactorTableCombinationsFromSixVariableNameLists(List<string[]> SixVarLists,
-                        int[] m_VarListsWithVarSelections, bool m_AddAllTablesString = false)
+                        int[] varListsWithVarSelections, bool addAllTablesString = false)
                     {
                         // Needs at least six selection flags. The first six are read, and any flag
                         // above 0 marks the list at the same index as selected.
-                        if (m_VarListsWithVarSelections == null || m_VarListsWithVarSelections.Length < 6)
+                        if (varListsWithVarSelections == null || varListsWithVarSelections.Length < 6)
                             return null;
                         List<string> CompleteFactorList = null;
  
@@ -538,7 +538,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                        
                         // Selected lists are packed in order into listA..listF, skipping the unselected
                         // ones. SixVarLists must therefore have an entry at every flagged index.
-                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VarListsWithVarSelections[i] > 0) { switch (iCount) { case 0: listA = SixVarLists[i]; break; case 1: listB = SixVarLists[i]; break; case 2: listC = SixVarLists[i]; break; case 3: listD = SixVarLists[i]; break; case 4: listE = SixVarLists[i]; break; case 5: listF = SixVarLists[i]; break; } iCount++; }
+                        int iCount = 0; for (int i = 0; i < 6; i++) if (varListsWithVarSelections[i] > 0) { switch (iCount) { case 0: listA = SixVarLists[i]; break; case 1: listB = SixVarLists[i]; break; case 2: listC = SixVarLists[i]; break; case 3: listD = SixVarLists[i]; break; case 4: listE = SixVarLists[i]; break; case 5: listF = SixVarLists[i]; break; } iCount++; }
 
                         // Here a null or empty list counts as absent. The cross product stops at
                         // the first absent list after listA.
@@ -546,7 +546,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
-                            if (m_AddAllTablesString)
+                            if (addAllTablesString)
                                 CompleteFactorList.Add(ID_GETSELECTIONSDIALOG_ALLFACTORS);
                             for (int i = 0; i < listA.Length; i++)
                             {
@@ -618,18 +618,18 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                     /// of the variables from one list to another.
                     /// </summary>
                     public static string[] CreateFactorCombinationsFromAtMostSixVariableFactorLists(List<string[]> SixVariableFactorLists,
-                        int[] m_VariablesSelected, bool m_AddAllTablesString = false)
+                        int[] variablesSelected, bool addAllTablesString = false)
                     {
                         // Same packing as the previous method, but the leading entry comes from
                         // the ALLGROUPS resource.
-                        if (m_VariablesSelected == null || m_VariablesSelected.Length < 6)
+                        if (variablesSelected == null || variablesSelected.Length < 6)
                             return null;
                         List<string> CompleteFactorList = null;
 
                         string[] listA = null; string[] listC = null; string[] listE = null;
                         string[] listB = null; string[] listD = null; string[] listF = null;
 
-                        int iCount = 0; for (int i = 0; i < 6; i++) if (m_VariablesSelected[i] > 0) { switch (iCount) { case 0: listA = SixVariableFactorLists[i]; break; case 1: listB = SixVariableFactorLists[i]; break; case 2: listC = SixVariableFactorLists[i]; break; case 3: listD = SixVariableFactorLists[i]; break; case 4: listE = SixVariableFactorLists[i]; break; case 5: listF = SixVariableFactorLists[i]; break; } iCount++; }
+                        int iCount = 0; for (int i = 0; i < 6; i++) if (variablesSelected[i] > 0) { switch (iCount) { case 0: listA = SixVariableFactorLists[i]; break; case 1: listB = SixVariableFactorLists[i]; break; case 2: listC = SixVariableFactorLists[i]; break; case 3: listD = SixVariableFactorLists[i]; break; case 4: listE = SixVariableFactorLists[i]; break; case 5: listF = SixVariableFactorLists[i]; break; } iCount++; }
 
                         // Unlike the previous method, only null counts as absent here. An empty
                         // list that is present adds no combinations at its level or any deeper
@@ -638,7 +638,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes
                         {
                             CompleteFactorList = new List<string>();
                             int strLen = 8;
-                            if (m_AddAllTablesString)
+                            if (addAllTablesString)
                                 CompleteFactorList.Add(Resource.ID_GETSELECTIONSDIALOG_ALLGROUPS);
                             for (int i = 0; i < listA.Length; i++)
                             {

@@ -1785,11 +1785,11 @@ namespace AlreRen.DataMinerNodes.Model
     /// Displays an Ok Cancel messageBox to prevent user to delete a results file.
     /// </summary>
     /// <param name="str">The msg to be displayed to the user.</param>
-    public MessageBoxResult MessageBoxOKCANCEL(string str, MessageBoxImage m_Image = MessageBoxImage.Exclamation)
+    public MessageBoxResult MessageBoxOKCANCEL(string str, MessageBoxImage image = MessageBoxImage.Exclamation)
     {
       return MessageBox.Show(str,
       Model.Support.Resource.ID_MESSAGEBOX_TITLE,
-        MessageBoxButton.OKCancel, m_Image);
+        MessageBoxButton.OKCancel, image);
     }
 
     /// <summary>

@@ -170,7 +170,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// categorical or intermediate predictor. Returns null when complete results cannot be
         /// created.
         /// </summary>
-        private global::STATISTICA.Workbook RouteAllWoEOutputsToWorkspace(AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewSpecifications parameters, STATISTICADataMiner.DataMinerNode nodeptr, bool m_SelectedGrpResults)
+        private global::STATISTICA.Workbook RouteAllWoEOutputsToWorkspace(AlreRen.STATISTICA.Solution.WoE.ViewModel.WoEViewSpecifications parameters, STATISTICADataMiner.DataMinerNode nodeptr, bool selectedGrpResults)
         {
             // The cast to object forces a reference comparison, so any equality operator defined
             // on the COM wrapper is not used.
@@ -183,7 +183,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 pWorkbook = new global::STATISTICA.Workbook();
 
-                global::STATISTICA.StaDocCollection pOverallStaDocCollection = parameters.CreateResultsForPredictor(m_SelectedGrpResults, true, -1) as global::STATISTICA.StaDocCollection;
+                global::STATISTICA.StaDocCollection pOverallStaDocCollection = parameters.CreateResultsForPredictor(selectedGrpResults, true, -1) as global::STATISTICA.StaDocCollection;
 
                 if (pOverallStaDocCollection != null)
                 {
@@ -203,7 +203,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     if (predType == PredictorVarInfo.WoEVariableTypes.Categorical || predType == PredictorVarInfo.WoEVariableTypes.wtCategoricalText)
                     {
-                        global::STATISTICA.StaDocCollection pStaDocCollection = parameters.CreateResultsForPredictor(m_SelectedGrpResults, false, sIndex) as global::STATISTICA.StaDocCollection;
+                        global::STATISTICA.StaDocCollection pStaDocCollection = parameters.CreateResultsForPredictor(selectedGrpResults, false, sIndex) as global::STATISTICA.StaDocCollection;
 
                         if (pStaDocCollection != null)
                         {

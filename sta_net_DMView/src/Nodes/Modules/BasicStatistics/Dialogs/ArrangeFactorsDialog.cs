@@ -73,7 +73,7 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
         /// Fills the first list with every name. The selection is set once all items are added;
         /// a requested index past the last item leaves the list without a selection.
         /// </summary>
-        public void LoadFirstListVars(int m_selectedItem)
+        public void LoadFirstListVars(int selectedItem)
         {
                 if (m_VNames != null)
                 {
@@ -82,8 +82,8 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
 
                     if (m_VNames.Length > 0)
                     {
-                        if (m_selectedItem >= 0)
-                            ListBox1.SelectedIndex = m_selectedItem;
+                        if (selectedItem >= 0)
+                            ListBox1.SelectedIndex = selectedItem;
                         else
 		                    ListBox1.SelectedIndex = 0;
                     }
@@ -94,15 +94,15 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
         /// With no requested selection, the second list defaults to the second variable, or to the
         /// first when there is only one, so the two lists start on different factors when possible.
         /// </summary>
-        public void LoadSecondListVars(int m_selectedItem)
+        public void LoadSecondListVars(int selectedItem)
         {
                 if (m_VNames != null)
                 {
 	                for (int i=0;i<m_VNames.Length;i++)
 		                ListBox2.Items.Add(m_VNames[i]);
 
-                    if (m_selectedItem >= 0)
-                            ListBox2.SelectedIndex = m_selectedItem;
+                    if (selectedItem >= 0)
+                            ListBox2.SelectedIndex = selectedItem;
                     else
                     {
                         if (m_VNames.Length > 1)
@@ -117,15 +117,15 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
         /// With no requested selection, the third list defaults to the third variable, or else to
         /// the first.
         /// </summary>
-        public void LoadThirdListVars(int m_selectedItem)
+        public void LoadThirdListVars(int selectedItem)
         {
                 if (m_VNames != null)
                 {
 	                for (int i=0;i<m_VNames.Length;i++)
 		                ListBox3.Items.Add(m_VNames[i]);
 
-                    if (m_selectedItem >= 0)
-                        ListBox3.SelectedIndex = m_selectedItem;
+                    if (selectedItem >= 0)
+                        ListBox3.SelectedIndex = selectedItem;
                     else
                     {
 		                if (m_VNames.Length > 2 )
@@ -140,7 +140,7 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
         /// Lengths must match so that the id and name lookups by list index stay in step; on null
         /// or mismatched arrays nothing is loaded and earlier data stays.
         /// </summary>
-        public void LoadVarList(string[] VNames, int[] VIDs, List<int> m_selections, bool m_ThreeList = false)
+        public void LoadVarList(string[] VNames, int[] VIDs, List<int> selections, bool threeList = false)
         {
                 if ((VNames!=null)&&(VIDs!=null)&&(VNames.Length==VIDs.Length))
                 {
@@ -152,18 +152,18 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
 
                     // Selections are list positions, not ids: index 0 is the first list, 1 the
                     // second, and 2 the third when three lists are used.
-                    if (m_selections != null)
+                    if (selections != null)
                     {
-                        selectedFirst = m_selections[0];
-                        selectedSecond = m_selections[1];
-                        if (m_ThreeList)
-                            selectedThird = m_selections[2];
+                        selectedFirst = selections[0];
+                        selectedSecond = selections[1];
+                        if (threeList)
+                            selectedThird = selections[2];
                     }
                     LoadFirstListVars(selectedFirst);
                     LoadSecondListVars(selectedSecond);
                     // The third list is filled only in three-list mode; otherwise it stays empty
                     // and its selection reads as -1.
-                    if (m_ThreeList)
+                    if (threeList)
                         LoadThirdListVars(selectedThird);
                 }
         }

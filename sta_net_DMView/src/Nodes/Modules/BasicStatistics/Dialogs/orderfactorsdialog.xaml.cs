@@ -28,12 +28,12 @@ namespace AlreRen.DataMinerNodes.View.Nodes.Modules.BasicStatistics.Dialogs
         /// Loads nothing unless both arrays are non-null and equally long, because names and ids
         /// are paired by index. Items are appended to whatever the left list already holds.
         /// </summary>
-        public void LoadLeftListItems(string [] m_VNames, int [] m_VIDs)
+        public void LoadLeftListItems(string [] vNames, int [] vIDs)
         {
-            if (m_VIDs != null && m_VNames != null && m_VIDs.Length == m_VNames.Length)
+            if (vIDs != null && vNames != null && vIDs.Length == vNames.Length)
             {
-                m_VIDsList = m_VIDs;
-                m_VNamesList = m_VNames;
+                m_VIDsList = vIDs;
+                m_VNamesList = vNames;
                 for(int i=0;i<m_VNamesList.Length;i++)
                     ListBox1.Items.Add(m_VNamesList[i]);
             }

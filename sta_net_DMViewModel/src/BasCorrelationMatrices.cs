@@ -112,9 +112,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// This constructor skips the None default, so the output document field keeps whatever the
         /// base class gave it.
         /// </summary>
-        public BasCorrelationMatrices(CorrelationsSpecs m_Specifications)
+        public BasCorrelationMatrices(CorrelationsSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasCorrelationMatrices(IModel model)

@@ -134,9 +134,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new FrequencyTablesSpecs();
         }
 
-        public BasFrequencyTables(FrequencyTablesSpecs m_Specifications)
+        public BasFrequencyTables(FrequencyTablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
 
             // This constructor resets the downstream document to scNone, which the parameterless
             // constructor does not do.
@@ -560,9 +560,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new StubAndBannerTablesSpecs();
         }
 
-        public BasStubAndBannerTables(StubAndBannerTablesSpecs m_Specifications)
+        public BasStubAndBannerTables(StubAndBannerTablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasStubAndBannerTables(IModel model) : this()
@@ -804,9 +804,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new DependentTTestSpecs();
         }
 
-        public BasTTestForDependentSamples(DependentTTestSpecs m_Specifications)
+        public BasTTestForDependentSamples(DependentTTestSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasTTestForDependentSamples(IModel model) : this()
@@ -1043,9 +1043,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new IndependentTTestByGroupsSpecs();
         }
 
-        public BasIndependentTTestByGroups(IndependentTTestByGroupsSpecs m_Specifications)
+        public BasIndependentTTestByGroups(IndependentTTestByGroupsSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasIndependentTTestByGroups(IModel model) : this()
@@ -1280,9 +1280,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new IndependentTTestByVariablesSpecs();
         }
 
-        public BasIndependentTTestByVariables(IndependentTTestByVariablesSpecs m_Specifications)
+        public BasIndependentTTestByVariables(IndependentTTestByVariablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasIndependentTTestByVariables(IModel model) : this()

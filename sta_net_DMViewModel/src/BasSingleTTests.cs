@@ -118,9 +118,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             Specifications = new SingleSampleTTestSpecs();
         }
 
-        public BasSingleTTests(SingleSampleTTestSpecs m_Specifications)
+        public BasSingleTTests(SingleSampleTTestSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

@@ -31,9 +31,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Does not set the output document field, which keeps whatever default the base gives it.
         /// </summary>
-        public BasUniqueCombinationBreakdown(BreakdownNonfactorialtablesSpecs m_Specifications)
+        public BasUniqueCombinationBreakdown(BreakdownNonfactorialtablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public BasUniqueCombinationBreakdown(IModel model) : this()

@@ -113,9 +113,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// This constructor skips the parameterless one, so the passed options object is used as
 		/// given and no commands are wired.
 		/// </summary>
-		public BreakdownANOVAIndividualTablesModule(BreakdownANOVAIndividualTablesSpecs m_Specifications)
+		public BreakdownANOVAIndividualTablesModule(BreakdownANOVAIndividualTablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
 		public override Boolean WillProduceOutputDocumentForDownstreamNode

@@ -134,9 +134,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
             get { return true; }
         }
 
-        public BasCrosstabulationTables(CrosstabulationTablesSpecs m_Specifications)
+        public BasCrosstabulationTables(CrosstabulationTablesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
             // Unlike the parameterless constructor, this one sets the output choice to scNone
             // explicitly, and it wires no commands.
             m_OutputDocumentForDownStream = CrosstabulationTablesOutputDocumentTypes.scNone;

@@ -281,7 +281,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// The result comes back boxed as object through the out parameter, so the caller must cast
         /// it to the expected type.
         /// </summary>
-        void GetColumnStats(int m_StatsType, int VIndex, out object m_return);
+        void GetColumnStats(int statsType, int VIndex, out object result);
 
         /// <summary>
         /// These two methods convert between variable names and indexes in both directions; the

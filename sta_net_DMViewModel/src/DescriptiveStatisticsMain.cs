@@ -104,9 +104,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// This constructor skips the parameterless one, so the output choice stays unset and no
 		/// commands are wired; the getter below then reads it as scNone.
 		/// </summary>
-		public BasDescriptiveStatistics(DescriptivesSpecs m_Specifications)
+		public BasDescriptiveStatistics(DescriptivesSpecs specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
         public BasDescriptiveStatistics(IModel model) : this ()
         {

@@ -108,9 +108,9 @@ namespace AlreRen.DataMinerNodes.ViewModel
 		/// <summary>
 		/// The given specifications are used as passed, without a copy, and may be null.
 		/// </summary>
-		public FactorAnalysis(FactorAnalysisSpecs m_Specifications)
+		public FactorAnalysis(FactorAnalysisSpecs specifications)
 		{
-			Specifications = m_Specifications;
+			Specifications = specifications;
 		}
 
 		/// <summary>

@@ -96,11 +96,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
 			m_OutputDocumentForDownStream = InDBCorrelationMatricesOutputDocumentTypes.scNone;
 		}
 
-		public InDBCorrelationMatrices(InDBCorrelationsSpecs m_Specifications)
+		public InDBCorrelationMatrices(InDBCorrelationsSpecs specifications)
 		{
 			// Takes the given specifications without a copy and leaves the output field unset; an
 			// unset field reads as scNone.
-			Specifications = m_Specifications;
+			Specifications = specifications;
 		}
 
 		/// <summary>

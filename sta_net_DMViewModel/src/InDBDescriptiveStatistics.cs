@@ -88,8 +88,8 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// This constructor neither sets the output document nor wires commands; OutputDocumentType
         /// still reads as scNone while the field is null.
         /// </summary>
-        public InDBDescriptiveStatistics(InDBDescriptivesSpecs m_Specifications)
-        { Specifications = m_Specifications; }
+        public InDBDescriptiveStatistics(InDBDescriptivesSpecs specifications)
+        { Specifications = specifications; }
         public InDBDescriptiveStatistics(IModel model)
             : this()
         { WireCommands(model); }

@@ -329,12 +329,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Constructor with parameters
         /// </summary>
-        /// <param name="m_Specifications"></param>
-        public InDBLogisticRegression(InDBLogisticRegressionSpecs m_Specifications)
+        /// <param name="specifications"></param>
+        public InDBLogisticRegression(InDBLogisticRegressionSpecs specifications)
         {
             // The given object is stored as is, and may be null; a later WireCommands call would
             // then fail.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
         /// <summary>
         /// Special Constructor for design surface visual inspection (possibly other purposes).

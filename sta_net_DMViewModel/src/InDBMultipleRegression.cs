@@ -235,11 +235,11 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Constructor with parameters
         /// </summary>
-        /// <param name="m_Specifications"></param>
-        public InDBMultipleRegression(InDBMultipleRegressionSpecs m_Specifications)
+        /// <param name="specifications"></param>
+        public InDBMultipleRegression(InDBMultipleRegressionSpecs specifications)
         {
            // Stored without a copy or null check.
-           Specifications = m_Specifications;
+           Specifications = specifications;
         }
         /// <summary>
         /// Special Constructor for design surface visual inspection (possibly other purposes).

@@ -134,10 +134,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.CochranQ
         /// <summary>
         /// This constructor is used by the user interface designer.
         /// </summary>
-        public CochranQTest( CochranQTestSpec m_Specifications )
+        public CochranQTest( CochranQTestSpec specifications )
         {
             // Leaves the output type and command wiring to the caller.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

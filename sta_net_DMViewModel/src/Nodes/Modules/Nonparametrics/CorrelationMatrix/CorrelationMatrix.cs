@@ -144,10 +144,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Correlat
         /// <summary>
         /// This constructor is used by the user interface designer.
         /// </summary>
-        public CorrelationMatrix( CorrelationMatrixSpec m_Specifications)
+        public CorrelationMatrix( CorrelationMatrixSpec specifications)
         {
             // Leaves the output type and command wiring to the caller.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

@@ -97,11 +97,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Multiple
         /// <summary>
         /// This constructor is used by the user interface designer.
         /// </summary>
-        public MultipleDependent( MultipleDependentSpec m_Specifications )
+        public MultipleDependent( MultipleDependentSpec specifications )
         {
             // This overload does not set m_OutputDocumentForDownStream and does not wire commands;
             // the caller supplies a ready spec.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

@@ -23,9 +23,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Multiple
         /// <summary>
         /// Does not call this(), so base construction defaults and command wiring are skipped.
         /// </summary>
-        public MultipleIndependent(MultipleIndependentSpec m_Specifications)
+        public MultipleIndependent(MultipleIndependentSpec specifications)
         {
-            this.Specifications = m_Specifications;
+            this.Specifications = specifications;
         }
         public MultipleIndependent(IModel model)
             : this()

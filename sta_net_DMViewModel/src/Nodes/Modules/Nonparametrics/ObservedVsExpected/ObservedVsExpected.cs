@@ -27,9 +27,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.Observed
         /// Does not call this(), so the other constructors' defaults are not applied and commands
         /// are not wired.
         /// </summary>
-        public ObservedVsExpected(ObservedVsExpectedSpec m_Specifications)
+        public ObservedVsExpected(ObservedVsExpectedSpec specifications)
         {
-            this.Specifications = m_Specifications;
+            this.Specifications = specifications;
         }
         public ObservedVsExpected(IModel model)
             : this()

@@ -81,9 +81,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.OrdinalD
         /// <summary>
         /// This constructor leaves the output type unset and does not wire commands.
         /// </summary>
-        public OrdinalDescriptiveStatistics(OrdinalDescriptiveStatisticsSpec m_Specifications)
+        public OrdinalDescriptiveStatistics(OrdinalDescriptiveStatisticsSpec specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         public OrdinalDescriptiveStatistics(IModel model) : this()

@@ -35,9 +35,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoCross
         /// <summary>
         /// This constructor leaves the output document type unset and does not wire commands.
         /// </summary>
-        public TwoCrossTwoTable(TwoCrossTwoTableSpec m_Specifications)
+        public TwoCrossTwoTable(TwoCrossTwoTableSpec specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
         public TwoCrossTwoTable(IModel model) : this()
         {

@@ -140,14 +140,14 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroup
         /// <summary>
         /// TwoGroupComparisons Constructor.
         /// </summary>
-        /// <param name="m_Specifications">
+        /// <param name="specifications">
         /// Specifications object created with parameters.
         /// </param>
-        public TwoGroupComparisons(TwoGroupComparisonsSpec m_Specifications)
+        public TwoGroupComparisons(TwoGroupComparisonsSpec specifications)
         {
             // This constructor neither resets the output-document choice nor wires the commands;
             // the caller must call WireCommands before the commands are used.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

@@ -100,9 +100,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoVaria
         // spec leaves this member unset.
         m_OutputDocumentForDownStream = TwoVariableComparisonsOutputDocumentTypes.scNone; 
     }
-    public TwoVariableComparisons(TwoVariableComparisonsSpec m_Specifications)
+    public TwoVariableComparisons(TwoVariableComparisonsSpec specifications)
     {
-      Specifications = m_Specifications;
+      Specifications = specifications;
     }
     public TwoVariableComparisons(IModel model)
         : this()

@@ -306,9 +306,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.StepwiseModelBuilder
     /// Keeps the given instance; no null check is made, so a null here fails at the first
     /// Specifications access.
     /// </summary>
-    public DMSMBViewModel(DMSMBViewModelSpecifications m_Specifications)
+    public DMSMBViewModel(DMSMBViewModelSpecifications specifications)
     {
-      Specifications = m_Specifications;
+      Specifications = specifications;
     }
     public DMSMBViewModel(IModel model) : this()
     {

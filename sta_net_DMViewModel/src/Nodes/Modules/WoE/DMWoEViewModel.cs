@@ -142,9 +142,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.WoE
         /// Takes the given specifications as is; WireCommands is not called, so the Deploy and View
         /// commands stay null.
         /// </summary>
-        public DMWoEViewModel(DMWoEViewModelSpecifications m_Specifications)
+        public DMWoEViewModel(DMWoEViewModelSpecifications specifications)
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
             Results = new WoEDeploymentResults();
         }
 

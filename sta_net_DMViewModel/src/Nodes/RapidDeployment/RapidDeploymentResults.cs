@@ -607,10 +607,10 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.RapidDeployment
         /// The parameters shadow the field names, so the properties are assigned from the arguments
         /// rather than from the fields.
         /// </summary>
-        public void SetTreeModelOptions(bool m_AnyTreeModel, bool m_AnyCARTorCHAIDModel)
+        public void SetTreeModelOptions(bool anyTreeModel, bool anyCARTorCHAIDModel)
         {
-            AnyCARTorCHAIDModel = m_AnyCARTorCHAIDModel;
-            AnyTreeModel = m_AnyTreeModel;
+            AnyCARTorCHAIDModel = anyCARTorCHAIDModel;
+            AnyTreeModel = anyTreeModel;
         }
         #endregion
         #region helper variables for UI

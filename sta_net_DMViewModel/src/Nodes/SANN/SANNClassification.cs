@@ -134,12 +134,12 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         /// <summary>
         ///  Constructor that creates a SANN Classification Analysis ViewModel with the given specifications
         /// </summary>
-        /// <param name="m_Specifications"></param> specifications given to SANN
-        public SANNClassification(SANNClassificationSpec m_Specifications)
+        /// <param name="specifications"></param> specifications given to SANN
+        public SANNClassification(SANNClassificationSpec specifications)
         {
             // This overload leaves Results unset and does not initialise the downstream choice;
             // callers must set Results before WireCommands or copying.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
         /// <summary>
         ///  Constructor that creates a SANN Classification Analysis ViewModel from the given model. Used for Load from Datafile node.

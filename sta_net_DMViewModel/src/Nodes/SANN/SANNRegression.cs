@@ -44,9 +44,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
     /// <summary>
     /// Results stays null and the downstream document is not set on this path.
     /// </summary>
-    public SANNRegression(SANNRegressionSpec m_Specifications)
+    public SANNRegression(SANNRegressionSpec specifications)
     {
-      Specifications = m_Specifications;
+      Specifications = specifications;
     }
 
     public SANNRegression(IModel model): this()

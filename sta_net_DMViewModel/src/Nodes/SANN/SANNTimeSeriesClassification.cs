@@ -49,9 +49,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
     /// This overload leaves Results null and does not set the downstream document, unlike the
     /// parameterless constructor.
     /// </summary>
-    public SANNTimeSeriesClassification(SANNTimeSeriesClassificationSpec m_Specifications)
+    public SANNTimeSeriesClassification(SANNTimeSeriesClassificationSpec specifications)
     {
-      Specifications = m_Specifications;
+      Specifications = specifications;
     }
 
     /// <summary>

@@ -45,9 +45,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
     /// Leaves Results null and does not set the downstream document, unlike the parameterless
     /// constructor.
     /// </summary>
-    public SANNTimeSeriesRegression(SANNTimeSeriesRegressionSpec m_Specifications)
+    public SANNTimeSeriesRegression(SANNTimeSeriesRegressionSpec specifications)
     {
-      Specifications = m_Specifications;
+      Specifications = specifications;
     }
 
     /// <summary>

@@ -160,13 +160,13 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.SANN
         /// <summary>
         /// Construct a view model from specifications.
         /// </summary>
-        /// <param name="m_Specifications">
+        /// <param name="specifications">
         /// The view model analysis specications.
         /// </param>
-        public SANNClustering(SANNClusteringSpec m_Specifications)
+        public SANNClustering(SANNClusteringSpec specifications)
             : base()
         {
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

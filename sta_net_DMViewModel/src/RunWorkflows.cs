@@ -641,13 +641,13 @@ namespace AlreRen.DataMinerNodes.ViewModel
         /// <summary>
         /// Constructor that using the passed parameter for specifications..
         /// </summary>
-        /// <param name="m_Specifications">The paramater is used to initialize the whole set of specifications.</param>
-        public RunWorkflows(RunWorkflowsSpecs m_Specifications)
+        /// <param name="specifications">The paramater is used to initialize the whole set of specifications.</param>
+        public RunWorkflows(RunWorkflowsSpecs specifications)
         {
             // The given object is used as is, not copied, so the caller and this node share it. A
             // null argument is accepted here, but WireCommands, SaveDefaultForNode and CreateMacro
             // would then throw.
-            Specifications = m_Specifications;
+            Specifications = specifications;
         }
 
         /// <summary>

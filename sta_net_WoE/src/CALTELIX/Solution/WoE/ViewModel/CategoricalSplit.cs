@@ -278,9 +278,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             // non-deployment node.
             WireCommands(viewmodel, variablename, IsWoEDeploymentNode);
         }
-        public void WireCommands(WoEViewModel viewmodel, string variablename, bool m_IsWoEDeploymentNode)
+        public void WireCommands(WoEViewModel viewmodel, string variablename, bool isWoEDeploymentNode)
         {
-            IsWoEDeploymentNode = m_IsWoEDeploymentNode;
+            IsWoEDeploymentNode = isWoEDeploymentNode;
             VariableName = variablename;
             ViewModelObject = viewmodel;
             GroupCommand = new RelayCommand(Group);

@@ -109,12 +109,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// <summary>
         /// Updates whether saving is required for the workspace
         /// </summary>
-        /// <param name="m_TurnOFF">true to turn the save option off unconditionally</param>
-        public void TurnOffSaveOptionForWorkspaceIfRequired(bool m_TurnOFF = false)
+        /// <param name="turnOff">true to turn the save option off unconditionally</param>
+        public void TurnOffSaveOptionForWorkspaceIfRequired(bool turnOff = false)
         {            
             // give option to save and post if the workspace is open OR
             // variables have been selected
-            if (m_TurnOFF == true)
+            if (turnOff == true)
             {
                 IsSaveRequired = false;
             }
@@ -1161,64 +1161,64 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// GetWoESettingsKeyword reads the same keys back, so key names and the 0/1 encodings must
         /// stay matched between the two.
         /// </summary>
-        public void SetWoESettingsKeyword(IWPFHost m_WPFHostDialog)
+        public void SetWoESettingsKeyword(IWPFHost wpfHostDialog)
         {
             // Ensure that the object is valid
-            if (m_WPFHostDialog != null)
+            if (wpfHostDialog != null)
             {
                 object pDefault = 1;
                 // Booleans are stored as 1 for true and 0 for false.
                 object pValue = UseCARTPreprocessor ? 1 : 0;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "UseCARTPreprocessor", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "UseCARTPreprocessor", pDefault, pValue);
 
 
                 pDefault = 10;
                 pValue = MinNumberofCARTBins;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "MinNumberofCARTBins", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "MinNumberofCARTBins", pDefault, pValue);
 
 
                 pDefault = 1;
                 pValue = UseExhaustiveSearch;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "UseExhaustiveSearch", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "UseExhaustiveSearch", pDefault, pValue);
 
                 pDefault = 50.0;
                 pValue = MaxWoEMergeValue;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordDouble, "MaxWoEMergeValue", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordDouble, "MaxWoEMergeValue", pDefault, pValue);
 
 
                 pDefault = 75.0;
                 pValue = MinWoESplitValue;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordDouble, "MinWoESplitValue", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordDouble, "MinWoESplitValue", pDefault, pValue);
 
 
                 pDefault = 5;
                 pValue = MinBadN;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "MinBadN", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "MinBadN", pDefault, pValue);
 
 
                 pDefault = 5;
                 pValue = MinNToStop;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "MinNToStop", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "MinNToStop", pDefault, pValue);
 
 
                 // Logodds plot settings
                 pDefault = 1;
                 pValue = NewLogoddsPlot;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "NewLogoddsPlot", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "NewLogoddsPlot", pDefault, pValue);
 
 
                 pDefault = 5;
                 pValue = LogOddsMinBadN;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsMinBadN", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsMinBadN", pDefault, pValue);
 
 
                 pDefault = 5;
                 pValue = LogOddsMinN;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsMinN", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsMinN", pDefault, pValue);
 
                 pDefault = 1;
                 pValue = CreateDefaultCustomGroups;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "CreateDefaultCustomGroups", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "CreateDefaultCustomGroups", pDefault, pValue);
 
 
                 // logodds bins settings
@@ -1226,17 +1226,17 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 // The enum is stored as a plain 0/1 flag: zero means its first value, any other
                 // value is written as 1 and read back as UseCustomSettings.
                 pValue = LogoddsBinsSettings == LogoddsPlotBinsSettings.UseSettings1 ? 0 : 1;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogoddsBinsSettings", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "LogoddsBinsSettings", pDefault, pValue);
 
 
                 pDefault = 10;
                 pValue = LogOddsCustomMinNCARTBins;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsCustomMinNCARTBins", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsCustomMinNCARTBins", pDefault, pValue);
 
 
                 pDefault = 20;
                 pValue = LogOddsCustomMaxNCARTBins;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsCustomMaxNCARTBins", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "LogOddsCustomMaxNCARTBins", pDefault, pValue);
 
                 // WoE Subset
 
@@ -1244,7 +1244,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 // Stored as a 0/1 flag under the key HandleBinsOutsideExistingBins; 0 reads back
                 // as TreatAsMissing, anything else as Interrupt.
                 pValue = HandleMissingBins_DeployMode == DeploymentParameters.TreatAsMissing ? 0 : 1;
-                m_WPFHostDialog.SetInitKeyword(InitKeywordInt, "HandleBinsOutsideExistingBins", pDefault, pValue);
+                wpfHostDialog.SetInitKeyword(InitKeywordInt, "HandleBinsOutsideExistingBins", pDefault, pValue);
             }
         }
         
@@ -1253,14 +1253,14 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// Reads stored keywords into WoESettings; every cast assumes the host returns a boxed int
         /// for type 0 and a boxed double for type 1, otherwise the cast throws.
         /// </summary>
-        public void GetWoESettingsKeyword(IWPFHost m_WPFHostDialog)
+        public void GetWoESettingsKeyword(IWPFHost wpfHostDialog)
         {
             // Ensure that the object is valid
-            if (m_WPFHostDialog != null)
+            if (wpfHostDialog != null)
             {
                 object pDefault = 1; // TRUE 
                 object pValue;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "UseCARTPreprocessor", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "UseCARTPreprocessor", pDefault, out pValue);
 
                 // A negative stored value is treated as unset and falls back to the default; any
                 // other nonzero value reads as true.
@@ -1275,7 +1275,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 10;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "MinNumberofCARTBins", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "MinNumberofCARTBins", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.MinNumberofCARTBins = 10;
@@ -1287,7 +1287,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 1; // TRUE
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "UseExhaustiveSearch", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "UseExhaustiveSearch", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.UseExhaustiveSearch = true;
@@ -1299,7 +1299,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 50.0;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordDouble, "MaxWoEMergeValue", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordDouble, "MaxWoEMergeValue", pDefault, out pValue);
                 // Double settings use the same rule as integers: a negative value is replaced with
                 // the hard-coded default, so 0.0 is kept as a valid value.
                 if ((double)pValue < 0)
@@ -1314,7 +1314,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 75.0;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordDouble, "MinWoESplitValue", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordDouble, "MinWoESplitValue", pDefault, out pValue);
                 if ((double)pValue < 0)
                 {
                     WoESettings.MinWoESplitValue = 75.0; //default
@@ -1326,7 +1326,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 5;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "MinBadN", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "MinBadN", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.MinBadN = 5; //default
@@ -1337,7 +1337,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 }
 
                 pDefault = 5;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "MinNToStop", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "MinNToStop", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.MinNToStop = 5; //default
@@ -1350,7 +1350,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
                 // Log odds plot settings
                 pDefault = 1; // TRUE
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "NewLogoddsPlot", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "NewLogoddsPlot", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.NewLogoddsPlot = true; //default
@@ -1362,7 +1362,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 5;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsMinBadN", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsMinBadN", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.LogOddsMinBadN = 5; //default
@@ -1374,7 +1374,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
 
 
                 pDefault = 5;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsMinN", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsMinN", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.LogOddsMinN = 5; //default
@@ -1385,7 +1385,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 }
 
                 pDefault = 1; // TRUE
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "CreateDefaultCustomGroups", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "CreateDefaultCustomGroups", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.CreateDefaultCustomGroups = true; //default
@@ -1396,7 +1396,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 }
 
                 pDefault = 0;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "LogoddsBinsSettings", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "LogoddsBinsSettings", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     // Negative and zero both map to UseSettings1, so a missing key and an explicit
@@ -1413,7 +1413,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 }
 
                 pDefault = 10;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsCustomMinNCARTBins", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsCustomMinNCARTBins", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.LogOddsCustomMinNCARTBins = 10; //default
@@ -1424,7 +1424,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 }
 
                 pDefault = 20;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsCustomMaxNCARTBins", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "LogOddsCustomMaxNCARTBins", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     // When the stored value is negative this falls back to 10, while the default
@@ -1439,7 +1439,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                 // WoE Subset
 
                 pDefault = 0;
-                m_WPFHostDialog.GetInitKeyword(InitKeywordInt, "HandleBinsOutsideExistingBins", pDefault, out pValue);
+                wpfHostDialog.GetInitKeyword(InitKeywordInt, "HandleBinsOutsideExistingBins", pDefault, out pValue);
                 if ((int)pValue < 0)
                 {
                     WoESettings.HandleMissingBins_DeployMode = DeploymentParameters.TreatAsMissing; //default

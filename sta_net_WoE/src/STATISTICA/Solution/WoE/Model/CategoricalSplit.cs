@@ -34,8 +34,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 		/// <param name="parentwindowhandle">Parent Window Handle.</param>
 		/// <param name="grouptype">Group Type.</param>
 		/// <param name="pvi">Predictor Var Info.</param>
-		/// <param name="m_IsWoEDeploymentNode">Is WoE Deployment node or not.</param>
-		internal bool Show(object parent, IntPtr parentwindowhandle, GroupType grouptype, PredictorVarInfo pvi, bool m_IsWoEDeploymentNode)
+		/// <param name="isWoEDeploymentNode">Is WoE Deployment node or not.</param>
+		internal bool Show(object parent, IntPtr parentwindowhandle, GroupType grouptype, PredictorVarInfo pvi, bool isWoEDeploymentNode)
 		{
 			WoE.ViewModel.CategoricalSplit parameters = null;
 			WoE.ViewModel.CategoricalSplit parameters1 = null;
@@ -60,7 +60,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 			//Bug 99516
 			parameters.CustomCategoricalSplitComments = pvi.CustomCategoricalSplitComments;
 			pvi.CustomCategoricalSplitComments = null;
-			parameters.WireCommands(null, pvi.Name, m_IsWoEDeploymentNode);
+			parameters.WireCommands(null, pvi.Name, isWoEDeploymentNode);
 			parameters.HandleCommand += parameters_HandleCommand;
 
 			View.CategoricalSplit categoricalSplit = new View.CategoricalSplit();

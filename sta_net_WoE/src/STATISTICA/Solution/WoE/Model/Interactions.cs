@@ -416,11 +416,11 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
         /// <summary>
         /// Maps characters that are not valid in rule variable names to '_'. Spaces are kept when
-        /// m_IgnoreWhiteSpace is true, so "a b-c" becomes "a_b_c" by default and "a b_c" otherwise.
+        /// ignoreWhiteSpace is true, so "a b-c" becomes "a_b_c" by default and "a b_c" otherwise.
         /// </summary>
-        static internal string ReplaceSpecialCharacters(string varname, bool m_IgnoreWhiteSpace = false)
+        static internal string ReplaceSpecialCharacters(string varname, bool ignoreWhiteSpace = false)
         {
-            char[] charactersToReplace = m_IgnoreWhiteSpace ? (new char[] { '-', '%', '&' }) : (new char[] { ' ', '-', '%', '&' });
+            char[] charactersToReplace = ignoreWhiteSpace ? (new char[] { '-', '%', '&' }) : (new char[] { ' ', '-', '%', '&' });
             string result = varname;
             foreach (char ch in charactersToReplace)
                 result = result.Replace(ch, '_');

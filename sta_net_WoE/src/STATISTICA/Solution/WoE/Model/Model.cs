@@ -67,22 +67,22 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             Model.ShowErrorMessage(message);
         }
 
-        internal static MessageBoxResult ShowErrorMessage(System.Windows.Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None, MessageBoxButton messageButton = MessageBoxButton.OK)
+        internal static MessageBoxResult ShowErrorMessage(System.Windows.Window owner, String message, MessageBoxImage messageImage = MessageBoxImage.None, MessageBoxButton messageButton = MessageBoxButton.OK)
         {
-            if (m_Owner != null && GetApplication().Interactive)
+            if (owner != null && GetApplication().Interactive)
             {
-                return MessageBox.Show(m_Owner, message, Resources.WoE.Messages.ID_WOE_MESSAGEBOX_TITLE, messageButton, messageImage);
+                return MessageBox.Show(owner, message, Resources.WoE.Messages.ID_WOE_MESSAGEBOX_TITLE, messageButton, messageImage);
             }
             // Falls back to the owner-less path, which always uses the Exclamation image,
             // ignoring the image passed here but keeping the requested buttons.
             return Model.ShowErrorMessage(message, messageButton, MessageBoxImage.Exclamation);
         }
 
-        internal static void ShowErrorMessage(System.Windows.Window m_Owner, String message, MessageBoxImage messageImage = MessageBoxImage.None)
+        internal static void ShowErrorMessage(System.Windows.Window owner, String message, MessageBoxImage messageImage = MessageBoxImage.None)
         {
-            if (m_Owner != null && GetApplication().Interactive)
+            if (owner != null && GetApplication().Interactive)
             {
-                MessageBox.Show(m_Owner, message, Resources.WoE.Messages.ID_WOE_MESSAGEBOX_TITLE, MessageBoxButton.OK, messageImage);
+                MessageBox.Show(owner, message, Resources.WoE.Messages.ID_WOE_MESSAGEBOX_TITLE, MessageBoxButton.OK, messageImage);
             }
             else
             {

@@ -24,7 +24,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// output that fails to load with a COM error is set to null, and the remaining steps still
         /// run.
         /// </summary>
-        public void UpdateCustomGroup(WoEViewSpecifications ViewModelParams, STATASpreadsheet m_CustomSplitGroupIntervalsSpreadsheet = null)
+        public void UpdateCustomGroup(WoEViewSpecifications ViewModelParams, STATASpreadsheet customSplitGroupIntervalsSpreadsheet = null)
         {
             if (ViewModelParams != null)
             {
@@ -35,9 +35,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     string SelectedPredictorName = ViewModelParams.Preds_SelectedIndex > -1 ? ViewModelParams.Preds_List[ViewModelParams.Preds_SelectedIndex].Name : ViewModelParams.Preds_List[0].Name;
                     WoEAnalysisContainer.ITreesResultsDialog.WOEVariableSelection = SelectedPredictorName;
 
-                    if (m_CustomSplitGroupIntervalsSpreadsheet != null)
+                    if (customSplitGroupIntervalsSpreadsheet != null)
                     {
-                        object CustomGroupIntervals = m_CustomSplitGroupIntervalsSpreadsheet;
+                        object CustomGroupIntervals = customSplitGroupIntervalsSpreadsheet;
                         // The engine takes the paired missing-data interval as a 1-based row, so a
                         // 0-based index of 2 is sent as 3. A value of -1 means no interval is
                         // paired with missing data and is passed through unchanged.

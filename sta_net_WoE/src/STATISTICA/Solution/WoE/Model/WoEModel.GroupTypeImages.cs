@@ -254,10 +254,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         }
 
 
-        /// <param name="m_WoESpecifications">specifications shown in the zoom dialog</param>
-        public void ZoomGraphDialog(WoEViewSpecifications m_WoESpecifications)
+        /// <param name="woeSpecifications">specifications shown in the zoom dialog</param>
+        public void ZoomGraphDialog(WoEViewSpecifications woeSpecifications)
         {
-            if (m_WoESpecifications != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
+            if (woeSpecifications != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
             {
                 ZoomGraph zoomGraph = new ZoomGraph();
                 //set owner
@@ -270,7 +270,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 // value is put back once it closes.
                 bool m_OriginalAutoMinimizeValue = WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize;
                 WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = false;
-                zoomGraph.DataContext = m_WoESpecifications;
+                zoomGraph.DataContext = woeSpecifications;
                 zoomGraph.ShowDialog();
 
                 WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = m_OriginalAutoMinimizeValue;
@@ -543,7 +543,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// <summary>
         /// This constructs a rules subset based on a WoE View Specification object.
         /// </summary>
-        public SerializedString CreateSubsetRulesFromViewModelObject(WoEViewSpecifications parameters, bool m_AllVariables = false)
+        public SerializedString CreateSubsetRulesFromViewModelObject(WoEViewSpecifications parameters, bool allVariables = false)
         {
             // Without an application and input spreadsheet no rules can be built, so null is
             // returned.
@@ -568,9 +568,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     PredictorVarInfo pred = (PredictorVarInfo)parameters.SubsetPredictorsCollection.GetItemAt(i);
                     
 
-                    // With m_AllVariables set, every predictor in the collection is written;
+                    // With allVariables set, every predictor in the collection is written;
                     // otherwise only the selected ones, in collection order.
-                    if (m_AllVariables || parameters.SubsetPredictorsCollection.SelectedItems.Contains(pred))
+                    if (allVariables || parameters.SubsetPredictorsCollection.SelectedItems.Contains(pred))
                     {
                         var isShortName = pred.ShortName != pred.Name;
 

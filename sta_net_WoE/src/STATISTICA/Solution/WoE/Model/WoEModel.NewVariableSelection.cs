@@ -702,52 +702,52 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
         /// <summary>
         /// This returns whether the saved dependent and predictor names all resolve in the current
-        /// spreadsheet. m_NCasesMatch stays null when the case count was not compared, which
+        /// spreadsheet. nCasesMatch stays null when the case count was not compared, which
         /// happens when the setup is inconsistent or the saved NCases is 0. Any exception makes the
         /// result false.
         /// </summary>
-        private bool CheckWoEVariablesAndCaseCountWithInputSpreadsheet(WoEViewSpecifications m_params,
-            out bool? m_NCasesMatch)
+        private bool CheckWoEVariablesAndCaseCountWithInputSpreadsheet(WoEViewSpecifications parameters,
+            out bool? nCasesMatch)
         {
             bool IsConsistent = false;
-            m_NCasesMatch = null;
+            nCasesMatch = null;
 
             try
             {
-                if (m_params != null)
+                if (parameters != null)
                 {
                     IsConsistent = true;
 
                     int[] DepVarsIndx = null;
 
-                    if (m_params.Dependents_NameList != null)
+                    if (parameters.Dependents_NameList != null)
                     {
 
-                        DepVarsIndx = Funcs.VariableNamesToVariableIndexes(m_params.Dependents_NameList, WoEAnalysisInputSS);
+                        DepVarsIndx = Funcs.VariableNamesToVariableIndexes(parameters.Dependents_NameList, WoEAnalysisInputSS);
 
                         // An index of 0 means the name is not found in the spreadsheet.
                         if (DepVarsIndx[0] == 0)
                             IsConsistent = false;
                     }
 
-                    if (IsConsistent && m_params.ContPreds_IndexList != null && m_params.ContPreds_NameList != null)
+                    if (IsConsistent && parameters.ContPreds_IndexList != null && parameters.ContPreds_NameList != null)
                     {
                         int[] contPreds = null;
 
-                        contPreds = Funcs.VariableNamesToVariableIndexes(m_params.ContPreds_NameList, WoEAnalysisInputSS);
+                        contPreds = Funcs.VariableNamesToVariableIndexes(parameters.ContPreds_NameList, WoEAnalysisInputSS);
                         // The loop runs over the saved index list but reads the name-based lookup.
                         // The two lists are expected to have the same length.
-                        for (int i = 0; i < m_params.ContPreds_IndexList.Length; i++)
+                        for (int i = 0; i < parameters.ContPreds_IndexList.Length; i++)
                         {
                             if (contPreds[i] == 0)
                                 IsConsistent = false;
                         }
                     }
 
-                    if (IsConsistent && m_params.CatPreds_IndexList != null && m_params.CatPreds_NameList != null)
+                    if (IsConsistent && parameters.CatPreds_IndexList != null && parameters.CatPreds_NameList != null)
                     {
-                        int[] catPreds = Funcs.VariableNamesToVariableIndexes(m_params.CatPreds_NameList, WoEAnalysisInputSS);
-                        for (int i = 0; i < m_params.CatPreds_IndexList.Length; i++)
+                        int[] catPreds = Funcs.VariableNamesToVariableIndexes(parameters.CatPreds_NameList, WoEAnalysisInputSS);
+                        for (int i = 0; i < parameters.CatPreds_IndexList.Length; i++)
                         {
                             if (catPreds[i] == 0)
                             {
@@ -757,15 +757,15 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         }
                     }
 
-                    if (IsConsistent && m_params.NCases != 0)
+                    if (IsConsistent && parameters.NCases != 0)
                     {
-                        if (m_params.NCases == WoEAnalysisInputSS.NumberOfCases)
+                        if (parameters.NCases == WoEAnalysisInputSS.NumberOfCases)
                         {
-                            m_NCasesMatch = true;
+                            nCasesMatch = true;
                         }
                         else
                         {
-                            m_NCasesMatch = false;
+                            nCasesMatch = false;
                         }
                     }
                 }
@@ -781,13 +781,13 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// means only the good code was found, and 3 means neither was found or the dependent is
         /// absent. A setup with no dependent names returns 0.
         /// </summary>
-        private int CheckDependentVariableCodesWithInputSpreadsheet(WoEViewSpecifications m_params)
+        private int CheckDependentVariableCodesWithInputSpreadsheet(WoEViewSpecifications parameters)
         {
             int ReturnValue = 0;
 
-            if (m_params != null && m_params.Dependents_NameList != null)
+            if (parameters != null && parameters.Dependents_NameList != null)
             {
-                int[] DepVarsIndx = Funcs.VariableNamesToVariableIndexes(m_params.Dependents_NameList, WoEAnalysisInputSS);
+                int[] DepVarsIndx = Funcs.VariableNamesToVariableIndexes(parameters.Dependents_NameList, WoEAnalysisInputSS);
 
                 if (DepVarsIndx[0] != 0)
                 {
@@ -804,8 +804,8 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                             sstextvalues_0[i] = sCode.Trim('"').Trim();
                         }
 
-                        string TrimmedGoodCode = m_params.GoodCode.Trim('"').Trim();
-                        string TrimmedBadCode = m_params.BadCode.Trim('"').Trim();
+                        string TrimmedGoodCode = parameters.GoodCode.Trim('"').Trim();
+                        string TrimmedBadCode = parameters.BadCode.Trim('"').Trim();
 
                         int index = sstextvalues_0.FindIndex(delegate (string x)
                         {
@@ -851,20 +851,20 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// It returns false when the spreadsheet path differs from the saved path, or when the
         /// saved file's last write time differs from the stored time stamp.
         /// </summary>
-        private bool CheckDataFileNameAndTimeStamp(WoEViewSpecifications m_params)
+        private bool CheckDataFileNameAndTimeStamp(WoEViewSpecifications parameters)
         {
             bool isConsistent = false;
 
-            if (m_params != null)
+            if (parameters != null)
             {
                 isConsistent = true;
 
-                if (!string.IsNullOrEmpty(((Spreadsheet)WoEAnalysisInputSS).FullName) && !string.IsNullOrEmpty(m_params.InputDataFullName))
+                if (!string.IsNullOrEmpty(((Spreadsheet)WoEAnalysisInputSS).FullName) && !string.IsNullOrEmpty(parameters.InputDataFullName))
                 {
-                    if (((Spreadsheet)WoEAnalysisInputSS).FullName == m_params.InputDataFullName)
+                    if (((Spreadsheet)WoEAnalysisInputSS).FullName == parameters.InputDataFullName)
                     {
-                        FileInfo fileInfo = new FileInfo(m_params.InputDataFullName);
-                        if (m_params.InputDataTimeStamp != fileInfo.LastWriteTime)
+                        FileInfo fileInfo = new FileInfo(parameters.InputDataFullName);
+                        if (parameters.InputDataTimeStamp != fileInfo.LastWriteTime)
                         {
                             isConsistent = false;
                         }

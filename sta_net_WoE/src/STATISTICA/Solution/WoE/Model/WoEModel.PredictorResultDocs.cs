@@ -18,9 +18,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
         /// </summary>
         /// <param name="parameters">View model of the result to create</param>
         /// <param name="i_SelectedPredictorID">ID of the predictor to create results for</param>
-        /// <param name="m_SelectedGrpType">Custom, NoRestriction etc.</param>
+        /// <param name="selectedGrpType">Custom, NoRestriction etc.</param>
         /// <returns></returns>
-        public Object CreateResultDocsForPredictor(WoEViewSpecifications parameters, int i_SelectedPredictorID, GroupType m_SelectedGrpType = GroupType.None) {
+        public Object CreateResultDocsForPredictor(WoEViewSpecifications parameters, int i_SelectedPredictorID, GroupType selectedGrpType = GroupType.None) {
             String l_strPredicorName = "";
             PredictorVarInfo.WoEVariableTypes l_PredictorType = PredictorVarInfo.WoEVariableTypes.NotDefined;
             Boolean l_bUnboundedIntervals = true;
@@ -47,7 +47,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                     WoEAnalysisResultsDialog.WOEVariableSelection = l_strPredicorName;
                     // The main table appears only in the full output (GroupType.None), never when
                     // a single grouping type is requested.
-                    if (m_SelectedGrpType == GroupType.None) {
+                    if (selectedGrpType == GroupType.None) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.WOETable as Spreadsheet;
                             // Set before the column deletions, so the changes that follow are
@@ -84,7 +84,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                     }
                     // Custom output needs both the matching group type and a custom grouping for
                     // this predictor; asking for Custom without one adds nothing.
-                    if ((m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Custom) && l_IsClassDefined) {
+                    if ((selectedGrpType == GroupType.None || selectedGrpType == GroupType.Custom) && l_IsClassDefined) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.CustomWOECrosstabulationNew as Spreadsheet;
                             l_Sheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
@@ -111,7 +111,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                     // Each block below adds its document for the full output or for the one
                     // grouping type that matches it. The fixed order gives the order of the
                     // collection: tables, then graphs, then log-odds plots.
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.NoRestrictions) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.NoRestrictions) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.UnconstrainedWOECrosstabulationNew as Spreadsheet;
                             l_Sheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
@@ -129,7 +129,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Monotone) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.Monotone) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.LinearWOECrosstabulationNew as Spreadsheet;
                             l_Sheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
@@ -149,7 +149,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                     }
                     // OneMaxorMin goes with the quadratic results and OneMinandOneMax with the
                     // cubic ones.
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMaxorMin) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMaxorMin) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.QuadraticWOECrosstabulationNew as Spreadsheet;
                             l_Sheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
@@ -167,7 +167,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMinandOneMax) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMinandOneMax) {
                         try {
                             Spreadsheet l_Sheet = WoEAnalysisResultsDialog.CubicWOECrosstabulationNew as Spreadsheet;
                             l_Sheet.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
@@ -186,7 +186,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         catch { }
                     }
                     //graph part
-                    if ((m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Custom) && l_IsClassDefined) {
+                    if ((selectedGrpType == GroupType.None || selectedGrpType == GroupType.Custom) && l_IsClassDefined) {
                         try {
                             Graph l_Graph = WoEAnalysisResultsDialog.CustomWOEGraph as Graph;
                             m_CollectionOfDocs.Add(l_Graph);
@@ -195,7 +195,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.NoRestrictions) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.NoRestrictions) {
                         try {
                             Graph l_Graph = WoEAnalysisResultsDialog.UnconstrainedWOEGraph as Graph;
                             m_CollectionOfDocs.Add(l_Graph);
@@ -204,7 +204,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Monotone) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.Monotone) {
                         try {
                             Graph l_Graph = WoEAnalysisResultsDialog.LinearWOEGraph as Graph;
                             m_CollectionOfDocs.Add(l_Graph);
@@ -213,7 +213,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMaxorMin) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMaxorMin) {
                         try {
                             Graph l_Graph = WoEAnalysisResultsDialog.QuadraticWOEGraph as Graph;
                             m_CollectionOfDocs.Add(l_Graph);
@@ -222,7 +222,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                         }
                         catch { }
                     }
-                    if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMinandOneMax) {
+                    if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMinandOneMax) {
                         try {
                             Graph l_Graph = WoEAnalysisResultsDialog.CubicWOEGraph as Graph;
                             m_CollectionOfDocs.Add(l_Graph);
@@ -243,7 +243,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                     } else {
                         // Unlike the custom table and graph, this plot is not gated on a defined
                         // custom grouping. If it is missing, the empty catch skips it.
-                        if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Custom) {
+                        if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.Custom) {
                             try {
                                 Graph l_Graph = WoEAnalysisResultsDialog.CustomLogOddsPlot as Graph;
                                 m_CollectionOfDocs.Add(l_Graph);
@@ -252,7 +252,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                             }
                             catch { }
                         }
-                        if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.NoRestrictions) {
+                        if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.NoRestrictions) {
                             try {
                                 Graph l_Graph = WoEAnalysisResultsDialog.UnconstrainedLogOddsPlot as Graph;
                                 m_CollectionOfDocs.Add(l_Graph);
@@ -261,7 +261,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                             }
                             catch { }
                         }
-                        if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.Monotone) {
+                        if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.Monotone) {
                             try {
                                 Graph l_Graph = WoEAnalysisResultsDialog.LinearLogOddsPlot as Graph;
                                 m_CollectionOfDocs.Add(l_Graph);
@@ -270,7 +270,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                             }
                             catch { }
                         }
-                        if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMaxorMin) {
+                        if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMaxorMin) {
                             try {
                                 Graph l_Graph = WoEAnalysisResultsDialog.QuadraticLogOddsPlot as Graph;
                                 m_CollectionOfDocs.Add(l_Graph);
@@ -279,7 +279,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
                             }
                             catch { }
                         }
-                        if (m_SelectedGrpType == GroupType.None || m_SelectedGrpType == GroupType.OneMinandOneMax) {
+                        if (selectedGrpType == GroupType.None || selectedGrpType == GroupType.OneMinandOneMax) {
                             try {
                                 Graph l_Graph = WoEAnalysisResultsDialog.CubicLogOddsPlot as Graph;
                                 m_CollectionOfDocs.Add(l_Graph);
@@ -301,9 +301,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model {
         /// of the flag. For example, true clears to false and returns true; a second call returns
         /// false.
         /// </summary>
-        private Boolean TurnOffFlag(ref Boolean m_Flag) {
-            if (m_Flag) {
-                m_Flag = false;
+        private Boolean TurnOffFlag(ref Boolean flag) {
+            if (flag) {
+                flag = false;
                 return true;
             }
             return false;

@@ -35,7 +35,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
     /// overflow. The default cap of int.MaxValue means no limit. For an invalid index or null
     /// parameters it returns nOutputs unchanged.
     /// </summary>
-    private int ShowResultsForPredictor(WoEViewSpecifications parameters, int i_SelectedPredictorID, int nIndividualWindows = int.MaxValue, int nOutputs = 0, GroupType m_SelectedGrpType = GroupType.None)
+    private int ShowResultsForPredictor(WoEViewSpecifications parameters, int i_SelectedPredictorID, int nIndividualWindows = int.MaxValue, int nOutputs = 0, GroupType selectedGrpType = GroupType.None)
     {
       string selectedPredictorName = "";
       PredictorVarInfo.WoEVariableTypes variableType = PredictorVarInfo.WoEVariableTypes.NotDefined;
@@ -69,7 +69,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             // The plain summary table appears only when no single grouping method is selected. It
             // is still counted when a grouping method is selected.
-            if (nOutputs <= nIndividualWindows && m_SelectedGrpType == GroupType.None)
+            if (nOutputs <= nIndividualWindows && selectedGrpType == GroupType.None)
             {
               if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
               {
@@ -114,12 +114,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               customC.LoggingReason = Messages.ID_WOE_CREATINGOUTPUT;
               ++nOutputs;
               // From here on, each output is routed only when its grouping method matches
-              // m_SelectedGrpType or no method is selected. Custom outputs match GroupType.Custom,
+              // selectedGrpType or no method is selected. Custom outputs match GroupType.Custom,
               // unconstrained ones match NoRestrictions, linear ones match Monotone, quadratic
               // ones match OneMaxorMin, and cubic ones match OneMinandOneMax.
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.Custom || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.Custom || selectedGrpType == GroupType.None)
                 {
                   if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
                   {
@@ -140,7 +140,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                   // The title prefix tells full-summary output (no method selected) apart from
                   // output for one selected grouping method.
                   WoEAnalysisApplication.RouteOutput2(customC, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(customC);
@@ -159,7 +159,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.NoRestrictions || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.NoRestrictions || selectedGrpType == GroupType.None)
               {
                 if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
                 {
@@ -174,7 +174,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                   }
                 }
                 WoEAnalysisApplication.RouteOutput2(unconstrainedC, Messages.ID_WoE_ANALYSISTITLE, false, /* append */
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
 
               }
             }
@@ -193,7 +193,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.Monotone || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.Monotone || selectedGrpType == GroupType.None)
               {
                 if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
                 {
@@ -208,7 +208,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                   }
                 }
                 WoEAnalysisApplication.RouteOutput2(linearC, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
 
               }
             }
@@ -227,7 +227,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.OneMaxorMin || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.OneMaxorMin || selectedGrpType == GroupType.None)
               {
                 if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
                 {
@@ -242,7 +242,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                   }
                 }
                 WoEAnalysisApplication.RouteOutput2(quadC, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(quadC);
@@ -260,7 +260,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.OneMinandOneMax || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.OneMinandOneMax || selectedGrpType == GroupType.None)
               {
                 if (variableType == PredictorVarInfo.WoEVariableTypes.Continuous)
                 {
@@ -275,7 +275,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                   }
                 }
                 WoEAnalysisApplication.RouteOutput2(cubicC, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(cubicC);
@@ -297,10 +297,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.Custom || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.Custom || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(customWOEG, Messages.ID_WoE_ANALYSISTITLE, false,/*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(customWOEG);
@@ -318,10 +318,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.NoRestrictions || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.NoRestrictions || selectedGrpType == GroupType.None)
               {
                 WoEAnalysisApplication.RouteOutput2(unconstrainedWOEG, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(unconstrainedWOEG);
@@ -338,10 +338,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.Monotone || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.Monotone || selectedGrpType == GroupType.None)
               {
                 WoEAnalysisApplication.RouteOutput2(linearWOEG, Messages.ID_WoE_ANALYSISTITLE, false,  /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(linearWOEG);
@@ -358,10 +358,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.OneMaxorMin || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.OneMaxorMin || selectedGrpType == GroupType.None)
               {
                 WoEAnalysisApplication.RouteOutput2(quadWOEG, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(quadWOEG);
@@ -378,10 +378,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             ++nOutputs;
             if (nOutputs <= nIndividualWindows)
             {
-              if (m_SelectedGrpType == GroupType.OneMinandOneMax || m_SelectedGrpType == GroupType.None)
+              if (selectedGrpType == GroupType.OneMinandOneMax || selectedGrpType == GroupType.None)
               {
                 WoEAnalysisApplication.RouteOutput2(cubicWOEG, Messages.ID_WoE_ANALYSISTITLE, false,  /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
             }
             System.Runtime.InteropServices.Marshal.ReleaseComObject(cubicWOEG);
@@ -401,7 +401,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               if (nOutputs <= nIndividualWindows)
               {
                 WoEAnalysisApplication.RouteOutput2(newLogit, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                  ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                  ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(newLogit);
               newLogit = null;
@@ -419,10 +419,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.Custom || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.Custom || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(customLogit, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(customLogit);
@@ -439,10 +439,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.NoRestrictions || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.NoRestrictions || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(unconstrainedLogit, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(unconstrainedLogit);
@@ -459,10 +459,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.Monotone || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.Monotone || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(linearLogit, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(linearLogit);
@@ -479,10 +479,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.OneMaxorMin || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.OneMaxorMin || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(quadLogodds, Messages.ID_WoE_ANALYSISTITLE, false,  /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(quadLogodds);
@@ -499,10 +499,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
               ++nOutputs;
               if (nOutputs <= nIndividualWindows)
               {
-                if (m_SelectedGrpType == GroupType.OneMinandOneMax || m_SelectedGrpType == GroupType.None)
+                if (selectedGrpType == GroupType.OneMinandOneMax || selectedGrpType == GroupType.None)
                 {
                   WoEAnalysisApplication.RouteOutput2(cubicLogodds, Messages.ID_WoE_ANALYSISTITLE, false, /*append*/
-                    ((m_SelectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
+                    ((selectedGrpType == GroupType.None) ? Messages.ID_WOE_SUMMARY : Messages.ID_WOE_SELECTEDGROUPSUMMARY) + selectedPredictorName, TurnOffFlag(ref turnOffUnitsOnAxis), false, System.Type.Missing, System.Type.Missing).Visible = true;
                 }
               }
               System.Runtime.InteropServices.Marshal.ReleaseComObject(cubicLogodds);

@@ -95,7 +95,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// confirms before any completed grouping work is discarded, deserializes the project and
         /// validates it. Only on success does it rebind the window's DataContext.
         /// </summary>
-        private void OpenProjectAndRefreshVieModelObject(WoEView ParentWnd, ref WoEViewModel WoEParams, WoEViewSpecifications parameters, WoEMode m_Mode)
+        private void OpenProjectAndRefreshVieModelObject(WoEView ParentWnd, ref WoEViewModel WoEParams, WoEViewSpecifications parameters, WoEMode mode)
         {
             int Errorflag = 0;
             if (parameters != null && WoEAnalysisApplication != null && WoEAnalysisInputSS != null)
@@ -167,7 +167,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                     WoEParams.Specifications.InitWoEAnalysisContainer(ref m_WoEAnalysisContainer);
                                     // A project saved before regrouping finished always reopens in
                                     // EditStage1, whatever mode was requested.
-                                    WoEParams.Specifications.Status = WoEParams.Specifications.IsRecalcGroupsComplete ? m_Mode : WoEMode.EditStage1;
+                                    WoEParams.Specifications.Status = WoEParams.Specifications.IsRecalcGroupsComplete ? mode : WoEMode.EditStage1;
 
                                     if (WoEParams.Specifications.Status != WoEMode.None)
                                     {

@@ -166,14 +166,14 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         /// counted once. For example, deleting "A" and "B" with the single term "A*B" gives 1. A
         /// null parameters object or null Interactions gives 0.
         /// </summary>
-        int GetDeletedInteractionsCountUsingGivenList(WoEViewSpecifications m_parameters, List<String> DeletedPreds_NameList)
+        int GetDeletedInteractionsCountUsingGivenList(WoEViewSpecifications parameters, List<String> DeletedPreds_NameList)
         {
             HashSet<String> resultHashset = new HashSet<String>();
-            if (m_parameters != null)
+            if (parameters != null)
             {
-                if (m_parameters.Interactions != null)
+                if (parameters.Interactions != null)
                 {
-                    foreach (ViewModel.InteractionTerm item in m_parameters.Interactions.ItemCollection)
+                    foreach (ViewModel.InteractionTerm item in parameters.Interactions.ItemCollection)
                     {
                         foreach (var strDeletedPredName in DeletedPreds_NameList)
                         {
@@ -189,22 +189,22 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
             return resultHashset.Count;
         }
         // return Interactions coming out of original Container.
-        ViewModel.Interactions GetPossibleInteractions(ViewModel.Interactions m_Interactions, WoEViewSpecifications m_parameters)
+        ViewModel.Interactions GetPossibleInteractions(ViewModel.Interactions interactions, WoEViewSpecifications parameters)
         {
             ViewModel.Interactions InteractionsToPresent = null;
-            if (m_Interactions != null && m_parameters != null)
+            if (interactions != null && parameters != null)
             {
-                foreach (ViewModel.InteractionTerm item in m_Interactions.ItemCollection)
+                foreach (ViewModel.InteractionTerm item in interactions.ItemCollection)
                 {
                     if (item.IsAddRow == false)
                     {
                         int count = 0;
-                        foreach (var strPredName in m_parameters.Preds_NameList)
+                        foreach (var strPredName in parameters.Preds_NameList)
                         {
                             if (item.RowVariable == strPredName || item.ColumnVariable == strPredName)
                             {
                                 count++;
-                                var predinfo = m_parameters.GetPredictorVarInfo(strPredName);
+                                var predinfo = parameters.GetPredictorVarInfo(strPredName);
                                 if (predinfo != null)
                                 {
                                     if (item.RowVariable == strPredName)
@@ -447,7 +447,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         #region Other methods
 
         // deletes interactions and sets flags before the recompute is performed. /  also returns old interactions
-        public ViewModel.Interactions ResetInteractionsAndFlagsBeforeRecompute(WoEViewSpecifications Parameters, bool m_ResetStatus)
+        public ViewModel.Interactions ResetInteractionsAndFlagsBeforeRecompute(WoEViewSpecifications Parameters, bool resetStatus)
         {
             ViewModel.Interactions oldInteractions = null;
             if (Parameters != null)
@@ -464,7 +464,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 {
                     Parameters.ResetResults();
                 }
-                if (m_ResetStatus) Parameters.Status = WoEMode.None;
+                if (resetStatus) Parameters.Status = WoEMode.None;
             }
             return oldInteractions;
         }

@@ -22,14 +22,14 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
         /// <summary>
         /// Fills the per-restriction predictor lists in parameters.WoEInfo from the importance
-        /// table computed by the results dialog. When m_onlyCustomList is true only the custom list
+        /// table computed by the results dialog. When onlyCustomList is true only the custom list
         /// is created and filled.
         /// </summary>
-        private void CreateGroupTypePredsLists(WoEViewSpecifications parameters, bool m_onlyCustomList = false)
+        private void CreateGroupTypePredsLists(WoEViewSpecifications parameters, bool onlyCustomList = false)
         {
             if (parameters != null && this.WoEAnalysisContainer != null && this.WoEAnalysisResultsDialog != null && this.WoEAnalysisResultsDialog != null)
             {
-                if (!m_onlyCustomList)
+                if (!onlyCustomList)
                 {
 
                     if (parameters.WoEInfo.m_Preds_NoRestrictionsList == null)
@@ -111,7 +111,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         // With only the custom list requested, just pass 1 (GroupType.Custom)
                         // reads rows; the other passes still set the groups and fetch the table
                         // but add nothing.
-                        bool m_okToExecute = !m_onlyCustomList || (m_onlyCustomList && m == 1);
+                        bool m_okToExecute = !onlyCustomList || (onlyCustomList && m == 1);
 
                         // Rows of skipped predictors are passed over and later rows are still
                         // read; the skipped flags are
@@ -213,10 +213,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
         /// <summary>
         /// Builds the variable-importance table with each predictor's own group type, adds a
-        /// selected-coding column, and either appends it to m_OuputDoc or routes it to output.
+        /// selected-coding column, and either appends it to ouputDoc or routes it to output.
         /// Returns 1 when the table was produced, 0 on failure.
         /// </summary>
-        private int OutputVariableImportanceSpreadsheet(WoEViewSpecifications parameters, StaDocCollection m_OuputDoc = null)
+        private int OutputVariableImportanceSpreadsheet(WoEViewSpecifications parameters, StaDocCollection ouputDoc = null)
         {
             int docAdded = 0;
 
@@ -259,9 +259,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                 m_spreadsheet.set_Value(n+1, m_spreadsheet.NumberOfVariables, (parameters.GetSelectedCodingForPredictor(m_spreadsheet.get_Text(n + 1, 2))));
                         }
 
-                        if (m_OuputDoc != null)
+                        if (ouputDoc != null)
                         {
-                            ((_StaDocCollection)(m_OuputDoc)).Add(m_spreadsheet);
+                            ((_StaDocCollection)(ouputDoc)).Add(m_spreadsheet);
                         }
                         else
                         {

@@ -549,7 +549,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
         }
         
 
-        private void WoEUpdateSpecifiedGroup(WoEViewSpecifications Parameters, GroupType m_GroupToUpdate)
+        private void WoEUpdateSpecifiedGroup(WoEViewSpecifications Parameters, GroupType groupToUpdate)
         {
             int vIndex = 0;
             foreach (PredictorResults predictorResults in Parameters.PredictorResults_List)
@@ -557,7 +557,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 if (predictorResults.VarType == Resources.ID_WoE_VariableType_Continuous
                     || predictorResults.VarType == Resources.ID_WoE_VariableType_Categorical)
                 {
-                    string TempOutputStr = Parameters.GetGroupIntervalsFromGroupDetails(m_GroupToUpdate, vIndex);
+                    string TempOutputStr = Parameters.GetGroupIntervalsFromGroupDetails(groupToUpdate, vIndex);
                     if (TempOutputStr != null)
                     {
                         global::STATISTICA.Spreadsheet StatSvr = (global::STATISTICA.Spreadsheet)new global::STATISTICA.SpreadsheetClass();
@@ -567,7 +567,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                         WoEAnalysisResultsDialog.WOEVariableUnbounded = Parameters.UnboundedIntervalsFlag(predictorResults.VarName);
 
                         // Update custom group split intervals with Missing Data group field.
-                        if (m_GroupToUpdate == GroupType.Custom)
+                        if (groupToUpdate == GroupType.Custom)
                         {
                             // Case names are 1-based in the spreadsheet, so row i is read as
                             // get_CaseName(i + 1) and the stored index stays 0-based.
@@ -587,7 +587,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
 
                         if (StatSvr != null)
                         {
-                            switch (m_GroupToUpdate)
+                            switch (groupToUpdate)
                             {
                                 case GroupType.Custom: 
                                     {

@@ -80,9 +80,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
     /// Stores the caller's list itself, not a copy. Later changes to that list change what is
     /// treated as taken.
     /// </summary>
-    public static void SetExistingShortNames( List<string> m_Names )
+    public static void SetExistingShortNames( List<string> names )
     {
-      m_ExistingShortNames = m_Names;
+      m_ExistingShortNames = names;
     }
 
     public static List<string> GetExistingShortNames()

@@ -20,12 +20,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         {
             CustomSplitSpecs = new CustomSplitSpecifications(this);
         }
-        public CustomSplit(WoEViewModel m_ViewModel)
+        public CustomSplit(WoEViewModel viewModel)
         {
             // Wiring comes first so ModelInterface is already set when CustomSplitSpecifications
             // is built with this instance.
-            WireCommands(m_ViewModel);
-            CustomSplitSpecs = new CustomSplitSpecifications(this,m_ViewModel);
+            WireCommands(viewModel);
+            CustomSplitSpecs = new CustomSplitSpecifications(this,viewModel);
         }
         public void WireCommands(WoEViewModel parametermain)
         {
@@ -67,9 +67,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
     public class CInterval
     {
         public CInterval() { }
-        public CInterval(string m_Interval)
+        public CInterval(string interval)
         {
-            Interval = m_Interval;
+            Interval = interval;
         }
         public string Interval { get; set; }
 

@@ -104,7 +104,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
     /// Returns the not-applicable message for NaN or the default missing-data value; otherwise the
     /// formatted number.
     /// </summary>
-    public static string ValidateEstimate( double val, string m_format = "{0:0.0000}", bool b_TrimEndZeroesAndDecimalSeparators = true )
+    public static string ValidateEstimate( double val, string format = "{0:0.0000}", bool b_TrimEndZeroesAndDecimalSeparators = true )
     {
       if( !Funcs.CheckForNaN( val ) && !Funcs.CheckForDefaultMD( val ) )
       {
@@ -112,9 +112,9 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         // as "3". Both '.' and ',' are trimmed to cover either culture's decimal separator.
         if( b_TrimEndZeroesAndDecimalSeparators )
         {
-          return string.Format( m_format, val ).TrimEnd( '0' ).TrimEnd( '.' ).TrimEnd( ',' ); // {0:0.0000}
+          return string.Format( format, val ).TrimEnd( '0' ).TrimEnd( '.' ).TrimEnd( ',' ); // {0:0.0000}
         }
-        return string.Format( m_format, val ); //{0:0.0000}
+        return string.Format( format, val ); //{0:0.0000}
       }
 
       return Messages.ID_NOTAPPLICABLE;

@@ -236,10 +236,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="m_SelectionID">Selection ID of the predictor whose results are required.</param>
+        /// <param name="SelectionID">Selection ID of the predictor whose results are required.</param>
         /// <returns>Returns the document collection containing results of a certain predictor</returns>
         object CreateResultsForPredictor(object sender, EventArgs e, 
-            int m_SelectionID, bool m_PredictorImportance = false, bool m_SelectedGrpResults = false);
+            int SelectionID, bool PredictorImportance = false, bool SelectedGrpResults = false);
 
         /// <summary>
         /// Method to create Interaction Results

@@ -92,10 +92,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
     /// Copies the same fields in the same order as the copy constructor, for the same reasons. When
     /// updating for interactions, the current ID is kept.
     /// </summary>
-    public void LoadNewValues( PredictorVarInfo rhs, bool m_UpdatingForInteractions )
+    public void LoadNewValues( PredictorVarInfo rhs, bool updatingForInteractions )
     {
-      // When m_UpdatingForInteractions is true, ID is left unchanged.
-      if( !m_UpdatingForInteractions ) ID = rhs.ID;
+      // When updatingForInteractions is true, ID is left unchanged.
+      if( !updatingForInteractions ) ID = rhs.ID;
       VarID = rhs.VarID;
       VarType = rhs.VarType;
       Name = rhs.Name;

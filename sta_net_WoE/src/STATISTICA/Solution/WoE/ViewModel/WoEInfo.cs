@@ -2227,23 +2227,23 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         #endregion
         
         /// <summary>
-        /// Returns the index to use for the predictor named m_VarName. The given index is kept when
+        /// Returns the index to use for the predictor named varName. The given index is kept when
         /// it is in range and the entry there has an empty name or the same name. Otherwise the
         /// list is searched by name, and -1 is returned when the name is absent. For example, with
         /// names [A, B, C], (B, 1) gives 1 and (C, 0) gives 2.
         /// </summary>
-        internal int ValidatePredictorResultsSequenceID(string m_VarName, int m_SequenceID)
+        internal int ValidatePredictorResultsSequenceID(string varName, int sequenceID)
         {
            
             if (m_PredictorResultsList != null &&
-                m_SequenceID >= 0 &&
-                m_SequenceID < m_PredictorResultsList.Count)
+                sequenceID >= 0 &&
+                sequenceID < m_PredictorResultsList.Count)
             {
                 // An entry with an empty VarName is accepted at its position without checking the
                 // name, so unnamed results match any predictor.
-                if (m_PredictorResultsList[m_SequenceID].VarName == "" || m_PredictorResultsList[m_SequenceID].VarName == m_VarName)
+                if (m_PredictorResultsList[sequenceID].VarName == "" || m_PredictorResultsList[sequenceID].VarName == varName)
                 {
-                    return m_SequenceID;
+                    return sequenceID;
                 }
                 else
                 {
@@ -2251,7 +2251,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
                     int jcount = 0;
                     foreach (PredictorResults pr in m_PredictorResultsList)
                     {
-                        if (m_VarName == pr.VarName)
+                        if (varName == pr.VarName)
                         {
                             iFound = jcount;
                             break;
@@ -2265,7 +2265,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
             }
             // An index that is out of range, or a null list, is returned unchanged without a name
             // search. Callers receive negative or too-large values back as they were given.
-            return m_SequenceID;
+            return sequenceID;
         }
 
 
@@ -2367,12 +2367,12 @@ namespace AlreRen.STATISTICA.Solution.WoE.ViewModel
         /// Only the first result with a matching name is checked. The list must not be null here,
         /// because it is enumerated without a check.
         /// </summary>
-        internal bool IsThereACustomGroupGraphForPredictor(string m_VarName)
+        internal bool IsThereACustomGroupGraphForPredictor(string varName)
         {
             foreach (var pr in m_PredictorResultsList)
             {
 
-                if (m_VarName == pr.VarName)
+                if (varName == pr.VarName)
                 {
                     // A custom group counts as present only when its graph has been produced.
                     return pr.CustomBitmapSource != null;

@@ -167,16 +167,16 @@ namespace AlreRen.WpfControlLibrary.Dialog {
         /// <summary>
         ///     Vytvoření systémové ikony pro daný parametr.
         /// </summary>
-        /// <param name="m_Icon">
+        /// <param name="icon">
         ///     Strukturní parametr, který určuje ikonu <c>WPFMessageBox</c> okna.
         /// </param>
         /// <returns>
         ///     Systémová ikona, výchozí je informační.
         /// </returns>
-        private Icon GetSystemIcon(WPFMessageBoxIconType m_Icon) {
+        private Icon GetSystemIcon(WPFMessageBoxIconType icon) {
             // Information is the fallback for values without a case, including Shield.
             var sysicon = SystemIcons.Information;
-            switch (m_Icon) {
+            switch (icon) {
                 case WPFMessageBoxIconType.Application:
                     sysicon = SystemIcons.Application;
                     break;
@@ -211,15 +211,15 @@ namespace AlreRen.WpfControlLibrary.Dialog {
         /// <summary>
         ///     Konvertor ikon vytvořený v <c>GetSystemIcon</c> metodě na <c>ImageSource</c> typ.
         /// </summary>
-        /// <param name="m_Icon">
+        /// <param name="icon">
         ///     Ikona, která se nachází v systému na zadané souřadnici.
         /// </param>
         /// <returns>
         ///     Konvertovaná ikona 
         /// </returns>
-        private static ImageSource ToImageSource(Icon m_Icon) {
+        private static ImageSource ToImageSource(Icon icon) {
             // Int32Rect.Empty converts the whole icon at its native size.
-            return Imaging.CreateBitmapSourceFromHIcon(m_Icon.Handle,
+            return Imaging.CreateBitmapSourceFromHIcon(icon.Handle,
                                                        Int32Rect.Empty,
                                                        BitmapSizeOptions.FromEmptyOptions());
         }
@@ -247,8 +247,8 @@ namespace AlreRen.WpfControlLibrary.Dialog {
         public bool? ShowDialog(string WindowTitle,
                                 string DialogMessage,
                                 string[] Button_Contents,
-                                WPFMessageBoxIconType m_Icon = WPFMessageBoxIconType.Question,
-                                bool m_UseSecondButtonLikeSaveAs = false,
+                                WPFMessageBoxIconType icon = WPFMessageBoxIconType.Question,
+                                bool useSecondButtonLikeSaveAs = false,
                                 string FilePath = "") {
             // CAPTION A TEXTY TLAČÍTEK
             Message.Content = DialogMessage;
@@ -274,7 +274,7 @@ namespace AlreRen.WpfControlLibrary.Dialog {
                 }
             }
             // IKONA V DIALOG BOXU
-            var systemicon = GetSystemIcon(m_Icon);
+            var systemicon = GetSystemIcon(icon);
             DialogImage.Source = ToImageSource(systemicon);
             // Reset before showing so OnClosing can tell a title-bar close from a button press
             // when the instance is reused.
@@ -283,7 +283,7 @@ namespace AlreRen.WpfControlLibrary.Dialog {
 
             // Unlike ShowSaveDiscardDialog, this does not touch ShowCancelButton, so the caller's
             // setting decides the caption buttons.
-            m_SecondButtonIsSaveAs = m_UseSecondButtonLikeSaveAs;
+            m_SecondButtonIsSaveAs = useSecondButtonLikeSaveAs;
             m_FilePath             = FilePath;
 
             // The result is in m_DialogReturn and, for save-as, m_FilePath; the returned bool? is

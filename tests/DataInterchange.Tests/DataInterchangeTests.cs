@@ -99,6 +99,14 @@ namespace DataInterchange.Tests
         }
 
         [Fact]
+        public void AvroLogicalSchemaOfKindNullStandsOnTheNullPrimitive()
+        {
+            var schema = new Statistica.DataInterchange.Avro.SchemaBuilder.LogicalTypeSchema(Statistica.DataInterchange.Avro.SchemaBuilder.LogicalTypeSchema.LogicalSchemaType.Null);
+            Assert.Equal(Statistica.DataInterchange.Avro.SchemaBuilder.Schema.SchemaType.Null, schema.Tag);
+            Assert.Equal(Statistica.DataInterchange.Avro.SchemaBuilder.PrimitiveTypeSchema.PrimitiveSchemaType.Null, schema.PrimitiveType);
+        }
+
+        [Fact]
         public void SeldonExportAndImportKeepCellsAndTextColumns()
         {
             string path = TempFile("s.seldon");

@@ -32,10 +32,13 @@ namespace Statistica.DataInterchange.Avro.SchemaBuilder
         public LogicalTypeSchema(LogicalSchemaType logicalType)
         {
             // Date and TimeMillis are stored as int, and the micros and timestamp kinds as long.
-            // Null assigns no primitive.
+            // Null is stored as null.
             _data._logicalType = logicalType;
             switch (logicalType)
             {
+                case LogicalSchemaType.Null:
+                    _data._primitiveType = new PrimitiveTypeSchema(PrimitiveTypeSchema.PrimitiveSchemaType.Null);
+                    break;
                 case LogicalSchemaType.Date:
                 case LogicalSchemaType.TimeMillis:
                     _data._primitiveType = new PrimitiveTypeSchema(PrimitiveTypeSchema.PrimitiveSchemaType.Int);
@@ -46,7 +49,7 @@ namespace Statistica.DataInterchange.Avro.SchemaBuilder
                     _data._primitiveType = new PrimitiveTypeSchema(PrimitiveTypeSchema.PrimitiveSchemaType.Long);
                     break;
             }
-            // Tag takes the underlying primitive's tag (Int or Long), not a logical tag.
+            // Tag takes the underlying primitive's tag (Null, Int or Long), not a logical tag.
             Tag = _data._primitiveType.Tag;
         }
         /// <summary>

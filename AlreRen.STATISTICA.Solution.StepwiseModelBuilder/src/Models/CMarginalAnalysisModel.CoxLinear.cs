@@ -77,7 +77,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                 {
                     string OpenSpreadsheetName3 = string.Empty;
                     InputSpreadsheet ssLocal;
-                    for (int i = 0; i < cp.Count; i++)
+                    for (int i = cp.Count - 1; i >= 0; i--)
                     {
                         cp.RemoveAt(i);
                     }

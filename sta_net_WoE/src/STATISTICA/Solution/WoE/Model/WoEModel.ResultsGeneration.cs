@@ -83,7 +83,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                 {
                     // Reaching here with no error while the specifications dialog is still active
                     // means the user cancelled it, so code 8 is used. Any other case gets code 2.
-                    if (WoEAnalysis.Dialog != null && WoEAnalysis.Dialog is STAITrees.ITreesSpecification)
+                    if (WoEAnalysis != null && WoEAnalysis.Dialog != null && WoEAnalysis.Dialog is STAITrees.ITreesSpecification)
                         ErrFlag = 8; // user has cancelled
                     else
                         ErrFlag = 2; // cancel flag

@@ -195,10 +195,10 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 if (NumberOfCases[i] > 0)
                 {
                     string clause = stratifaction[i];
-                    // The count is divided by 100 exactly like the percentage form, so a stratum
-                    // asking for 50 cases becomes "then 0.5"; the arms follow the same when/then
-                    // layout as the exact percentage sample.
-                    sampledItems.Append(string.Format(DelimitIdentifiers("when {0} then {1} "), clause.Replace("where", ""), (NumberOfCases[i] / 100).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat)));
+                    // The count is given as it is, which Teradata reads as a number of rows, so a
+                    // stratum asking for 50 cases becomes "then 50"; the arms follow the same
+                    // when/then layout as the exact percentage sample.
+                    sampledItems.Append(string.Format(DelimitIdentifiers("when {0} then {1} "), clause.Replace("where", ""), NumberOfCases[i].ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat)));
                 }
             }
 

@@ -262,10 +262,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Both;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.HorizontalTwoSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Horizontal;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_BothHorizontal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.HorizontalOneSidedBoxPlotsGraphTypeOptionIndex:
-                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_BothHorizontal;
+                    dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Horizontal;
                     break;
                 case Constants.ScatterPlotsWithBoxPlots2D.WhiskerPlotsGraphTypeOptionIndex:
                     dialog.BoxGraphType = global::STATISTICA.TypeOfBoxPlot.STA_BoxType_Whisker;

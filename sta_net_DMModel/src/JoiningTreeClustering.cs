@@ -326,10 +326,10 @@ namespace AlreRen.DataMinerNodes.Model
                         oClusterOpts.AmalgamationRule = CluLinkageRule.kCluCompleteLinkage;
                         break;
                     case (int)JoiningTreeClusteringUIIndexes.AmalgamationRuleIndices.Un_Weighted_Pair_Group_Method_Centroid:
-                        oClusterOpts.AmalgamationRule = CluLinkageRule.kCluUnweightedLinkage;
+                        oClusterOpts.AmalgamationRule = CluLinkageRule.kCluUnweightedLinkageCentroid;
                         break;
                     case (int)JoiningTreeClusteringUIIndexes.AmalgamationRuleIndices.Un_Weighted_Pair_Group_Method_Average:
-                        oClusterOpts.AmalgamationRule = CluLinkageRule.kCluUnweightedLinkageCentroid;
+                        oClusterOpts.AmalgamationRule = CluLinkageRule.kCluUnweightedLinkage;
                         break;
                     case (int)JoiningTreeClusteringUIIndexes.AmalgamationRuleIndices.Weighted_Pair_Group_Method_Centroid:
                         oClusterOpts.AmalgamationRule = CluLinkageRule.kCluWeightedLinkageCentroid;

@@ -287,8 +287,7 @@ namespace AlreRen.DataMinerNodes.Model
                 RegStartup dMRegressionV2 = (RegStartup)regressionAnalysis.Dialog;
                 
                 dMRegressionV2.set_Variables(varList);
-                // The raw setting is used even though the input is a correlation matrix.
-                dMRegressionV2.InputFile = RegInputFile.raw;
+                dMRegressionV2.InputFile = RegInputFile.scRegCorrelationMatrix;
                 dMRegressionV2.PerformNonDefaultStepwiseAnalysis = 0;
                 dMRegressionV2.ReviewDescriptiveStatistics = 0;
                 dMRegressionV2.BatchProcessingAndPrinting = 0;

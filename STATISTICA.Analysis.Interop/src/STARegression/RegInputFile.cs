@@ -7,7 +7,5 @@ namespace STARegression {
         scRegRawData = 0,
         
         scRegCorrelationMatrix = 1,
-        // names used by sta_net_DMModel: those set to a member above are its other names; the rest, values not confirmed
-        raw = scRegRawData,
     }
 }

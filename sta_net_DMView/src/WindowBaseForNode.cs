@@ -103,8 +103,10 @@ namespace AlreRen.DataMinerNodes.View
                 bool? ret = null;
                 // check upgrade
                 bool bTryAgain = true;
-                // Repeats ShowDialog until it ends without an exception or with a non-denied
-                // custom exception.
+                // set once another exception has been retried, so it is retried only once
+                bool bRetried = false;
+                // Repeats ShowDialog while a custom exception asks to show the dialog again, or
+                // once after any other exception.
                 do
                 {
                     // inner try/catch - in this case we check the Custom exceptions
@@ -151,9 +153,9 @@ namespace AlreRen.DataMinerNodes.View
                         }
                         else
                         {
-                            // Any other exception always retries, so an error that repeats on
-                            // every try keeps the loop running.
-                            bTryAgain = true; // the second try normal - e.g. after upgrade
+                            // Any other exception retries once; if it repeats, the loop ends.
+                            bTryAgain = !bRetried; // the second try normal - e.g. after upgrade
+                            bRetried = true;
                             MessageBox.Show(this, e.Message, Title);
                             Hide();
                         }

@@ -33,8 +33,8 @@ namespace SolteNor
 		scgAreasArray,
 		scgSurfaceColors,
 		/// <summary>
-		/// The explicit 25 equals the implicit value here, so it pins the numbering rather than
-		/// changing it; later members count up from 25.
+		/// The explicit 25 repeats the value of scgSurfaceColors, so both members are 25; later
+		/// members count on from there, scgLinesList being 26.
 		/// </summary>
 		scgColorsArray = 25,
 		scgLinesList,

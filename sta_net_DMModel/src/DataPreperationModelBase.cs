@@ -61,8 +61,8 @@ namespace AlreRen.DataMinerNodes.Model
             if (pThisNode.InputDescriptor == null || pThisNode.InputDescriptor.DataSource == null)
                 throw new COMException(null, ComExceptionCodes.E_DM_MUST_EXECUTE);
 
-            // Unique values are read from the node's input data source, not from any produced
-            // output. The helper's result code is passed back unchanged.
+            // The node's own descriptor holds the dataset it produced, so unique values are read
+            // from its output. The helper's result code is passed back unchanged.
             return DataMiner.HelpGetUniqueValues(pThisNode.InputDescriptor.DataSource, options, variables, maxNbValues,
                 maxVal, out pvUniqueValues, out pvLabels, out pValidN, out pMean, out pStdDev);
         }

@@ -741,14 +741,6 @@ namespace AlreRen.DataMinerNodes.Model {
 				if (specifications.FirstVariableString != null) {
 					//set the dependent variable
 					nonDistributionsDlg.set_Variable(specifications.FirstVariableString);
-					// The limits and parameters stored earlier by the selection handlers are
-					// pushed into the second page here. They are set before the distribution and
-					// test options, as the handlers read them.
-					nonDistributionsDlg.NumberOfCategories = specifications.NumberOfCategories;
-					nonDistributionsDlg.LowerLimit = specifications.LowerLimit;
-					nonDistributionsDlg.UpperLimit = specifications.UpperLimit;
-					nonDistributionsDlg.Parameter1 = specifications.Parameter1;
-					nonDistributionsDlg.Parameter2 = specifications.Parameter2;
                     if (specifications.ContinuousDistributions) {
 						switch ((int)specifications.ContinuousDistributionsIndex) {
 							case CONTINUOUS_EXPONENTIAL:
@@ -790,6 +782,14 @@ namespace AlreRen.DataMinerNodes.Model {
 								break;
 						}
                     }
+					// The limits and parameters stored earlier by the selection handlers are
+					// pushed into the second page here. They are set after the distribution,
+					// because setting it resets them to that distribution's defaults.
+					nonDistributionsDlg.NumberOfCategories = specifications.NumberOfCategories;
+					nonDistributionsDlg.LowerLimit = specifications.LowerLimit;
+					nonDistributionsDlg.UpperLimit = specifications.UpperLimit;
+					nonDistributionsDlg.Parameter1 = specifications.Parameter1;
+					nonDistributionsDlg.Parameter2 = specifications.Parameter2;
                     // The three Kolmogorov-Smirnov options act as one choice: exactly one is set
                     // to 1. When neither No nor Categorized is selected, Continuous is used.
                     if (res.KolmogorovSmirnovTestNo) {

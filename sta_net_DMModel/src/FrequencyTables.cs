@@ -96,7 +96,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         object aSelectedVariables1 = FSpecs._3DHistogramsFirstList;
                         object aSelectedVariables2 = FSpecs._3DHistogramsSecondList;
-                        System.Windows.Interop.WindowInteropHelper windowHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper windowHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
 
                         if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, windowHelper.Handle.ToInt32(), nLists, true, allVariables,
                             Resource.ID_SELECTTWOVARLISTSTITLE2, Resource.ID_FIRSTVARIABLE_LIST, 0, 1, nVarsSelected, ref aSelectedVariables1, 

@@ -887,13 +887,11 @@ StepID.ModelBuilding,StepID.Evaluation,StepID.Deployment};
    #region Results (After Run To Completion)
    public void ViewSummary()
    {
-        // This calls ResultsAllSteps_Click, and ViewResultsAllSteps below calls
-        // SummaryReport_Click.
-        this.TabPageSteps.buttonSummaryReport.ResultsAllSteps_Click(null, null);
+        this.TabPageSteps.buttonSummaryReport.SummaryReport_Click(null, null);
    }
    public void ViewResultsAllSteps()
    {
-    this.TabPageSteps.buttonSummaryReport.SummaryReport_Click(null, null);
+    this.TabPageSteps.buttonSummaryReport.ResultsAllSteps_Click(null, null);
    }
    #endregion
 }

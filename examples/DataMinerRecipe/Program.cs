@@ -16,6 +16,9 @@
 //                          (25 percent for testing), data redundancy (Pearson), feature selection,
 //                          model building with every method, evaluation, and deployment on new.sta;
 //                          the target is Y (continuous) or, with "categorical", Class
+//   serverresults <dir>    the steps of recipe up to model building, where the results of a neural
+//                          network job from the server are applied: a workbook with the summary of
+//                          the network and its PMML report (Y = 2 X2 + 3 X3)
 // The sample data (sample.sta) and the project (sample.dmr) are written into the directory.
 using System;
 using System.IO;
@@ -75,6 +78,9 @@ namespace DataMinerRecipeExample
                     break;
                 case "recipe":
                     code = Recipe(app, view, args[1], args.Length > 2 && args[2] == "categorical") ? 0 : 1;
+                    break;
+                case "serverresults":
+                    code = ServerResults(app, view, args[1]) ? 0 : 1;
                     break;
                 default:
                     Console.Error.WriteLine("unknown job: " + args[0]);
@@ -385,6 +391,66 @@ namespace DataMinerRecipeExample
                 Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "deployed case {0}: X2 {1}, X3 {2}, prediction {3}",
                     c, newData.get_Text(c, 2), newData.get_Text(c, 3), predictions.get_Text(c, 2)));
             return dpModel.IsValidated && predictions != null;
+        }
+
+        /// <summary>
+        /// The data definition, data cleaning, data redundancy and feature selection steps of the recipe
+        /// on recipe.sta; then the model building step applies the results of a neural network job that
+        /// the server ran, as the job dialog hands them over, and evaluates the network.
+        /// </summary>
+        static bool ServerResults(ApplicationClass app, ApplicationView view, string dir)
+        {
+            string data = RecipeData(app, Path.Combine(dir, "recipe.sta"), 60, 7);
+            DefineData(view, data, "5||1 2 3 4||");
+            view.RunAndValidate();
+            DataCleaning(view, QuarterForTesting);
+            NodeTag redundancy = Step(view, 2);
+            view.SelectNode(redundancy);
+            var dr = (AlreRen.DataMinerRecipe.Interfaces.DataRedundancyView)view.StepViewInterface(redundancy);
+            dr.CorrelationCoefficient = true;
+            dr.ApplyRedundancy(true);
+            view.RunAndValidate();
+            NodeTag selection = ((NodeTag)view.TabPageSteps.StepsTree.Nodes[3].Nodes[0].Tag).FirstChild;
+            view.SelectNode(selection);
+            ((AlreRen.DataMinerRecipe.Interfaces.FeatureSelectionView)view.StepViewInterface(selection)).FeatureSelection = true;
+            view.RunAndValidate();
+            NodeTag building = selection.NextSibling;
+            view.SelectNode(building);
+
+            // The job submitted for a neural network, with the model it was submitted for.
+            var mbModel = (AlreRen.DataMinerRecipe.Model.ModelBuilding)view.ProjectProperties.get_StepModel(building);
+            SingleModel network = null;
+            string id = mbModel.NewModel(AnalysisIdentifier.STA_SANN, ref network);
+            mbModel.WebSTATISTICAJobs = new System.Collections.ArrayList { new WebSTATISTICAJobDescription { ID = "job1", Key = AnalysisIdentifier.STA_SANN, AdditionalInfo = id } };
+
+            // The job's results as downloaded: the summary of the network and its PMML report.
+            var results = (StatisticaHost.WorkbookClass)app.Workbooks.New();
+            var summary = new StatisticaHost.SpreadsheetClass(app, "Summary of active networks");
+            summary.SetSize(1, 2);
+            summary.set_Value(1, 1, 1.0);
+            summary.set_Value(1, 2, "Linear");
+            results.InsertObject(summary, null);
+            var report = new StatisticaHost.ReportClass
+            {
+                Name = "PMML",
+                SelectionText = "<PMML xmlns=\"http://www.dmg.org/PMML-4_1\" version=\"4.1\"><RegressionModel functionName=\"regression\">"
+                    + "<MiningSchema><MiningField name=\"Y\" usageType=\"predicted\"/><MiningField name=\"X2\"/><MiningField name=\"X3\"/></MiningSchema>"
+                    + "<RegressionTable intercept=\"0\"><NumericPredictor name=\"X2\" coefficient=\"2\"/><NumericPredictor name=\"X3\" coefficient=\"3\"/></RegressionTable></RegressionModel></PMML>"
+            };
+            var reportDictionary = (StatisticaHost.DictionaryClass)(object)((StatisticaHost.WindowClass)report.Window).Dictionary;
+            reportDictionary.Set("VALUE_DEPLOYMENT", "PMML");
+            reportDictionary.Set("ModelId", "1");
+            results.InsertObject(report, null);
+            string file = Path.Combine(dir, "job1.stw");
+            results.SaveAs(file, true);
+            results.Close(false, null);
+
+            var engine = (AlreRen.DataMinerRecipe.Engine.ModelBuilding)view.ProjectProperties.get_StepEngine(building);
+            System.Collections.ArrayList applied = null;
+            bool ok = engine.PrepareResults(new System.Collections.ArrayList { file }, new System.Collections.ArrayList { "job1" }, ref applied);
+            Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "server results applied: {0}, model {1}: {2}, training error {3:0.###}",
+                ok, id, network.ModelName, network.PercentageTrainingError));
+            return ok;
         }
 
         static bool Project(ApplicationView view, string data, string file)

@@ -118,6 +118,16 @@ namespace DataMinerRecipe.Tests
         }
 
         [Fact]
+        public void ServerResults_OfANeuralNetwork_AreApplied_AndTheNetworkIsEvaluated()
+        {
+            var (code, output) = Run("serverresults");
+            Assert.True(code == 0, output);
+            // the network's PMML (Y = 2 X2 + 3 X3) misses Y by the noise, uniform in -0.5 to 0.5
+            string line = output.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("server results applied: "));
+            Assert.InRange(double.Parse(line.Substring(line.LastIndexOf(' ') + 1), System.Globalization.CultureInfo.InvariantCulture), 0.0, 0.2);
+        }
+
+        [Fact]
         public void ExtractItems_FindsTheSpreadsheets_InAFolder_AndAfterIt()
         {
             STATISTICA.Workbook workbook = new StatisticaHost.WorkbookClass();

@@ -545,7 +545,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
         /// <summary>
         /// Collect Deployment code from the given results workbook and place it in the Global dictionary.
         /// For neural networks the PMML files written to the given directory are collected instead,
-        /// one model per file.
+        /// one model per file. Without a directory, a neural network takes its code from the
+        /// workbook's report as well.
         /// </summary>
         /// <param name="workbook"></param>
         /// <returns>true if Deployment code was found and stored</returns>
@@ -564,8 +565,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
             // where the we can create more than one models per item
             bool bReturnValue = false;
             if (m_ListOfNNModelBuilt != null) m_ListOfNNModelBuilt.Clear();
-            // For neural networks the loop runs once per PMML file in directoryforpmml and stops
-            // when the directory is empty. Every other model type goes through the body once.
+            // For neural networks with a directoryforpmml the loop runs once per PMML file in it
+            // and stops when the directory is empty. Everything else goes through the body once.
             do {
                 object oDeploymentCodeItem = null;
                 // we will place deployment code property in the model dictinary.
@@ -573,13 +574,13 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 // Note all model (of same type) will share same deplyment code logic.
                 // So, save only one Deployment code which is being used to build model.
                 WorkbookItem item = workbook.Root.Child;
-                if (modelType != AnalysisIdentifier.STA_SANN) // Handle SANN
+                if (modelType != AnalysisIdentifier.STA_SANN || directoryforpmml == null) // Handle SANN
                     STASTISTICAWorkbookFunctions.ExtractItemWithDictionaryId(ref item, ref oDeploymentCodeItem, WorkbookExtractOptions.startFromCurrentSelection, WorkbookItemType.Report, ModelBuildingFactory.DeploymentCodeDictionaryValue, ModelBuildingFactory.PMMLCodeDictionaryValue);
                 if ((oDeploymentCodeItem != null && oDeploymentCodeItem is Report) || (modelType == AnalysisIdentifier.STA_SANN && directoryforpmml != null)) {
                     Report rep = null;
                     string selectText = null;
                     string volatilemodelid = null;
-                    if (modelType == AnalysisIdentifier.STA_SANN) {
+                    if (modelType == AnalysisIdentifier.STA_SANN && directoryforpmml != null) {
                         // Each pass takes the first file that is still present and deletes it
                         // after reading. Deleting the file is what moves the next pass on to the
                         // following file.
@@ -600,6 +601,10 @@ namespace AlreRen.DataMinerRecipe.Engine {
                         rep = oDeploymentCodeItem as Report;
                         rep.SelectAll();
                         selectText = rep.SelectionText;
+                        // The temporary id of a neural network read from the workbook is the
+                        // model id kept in the report's dictionary.
+                        if (modelType == AnalysisIdentifier.STA_SANN)
+                            volatilemodelid = Convert.ToString(STASTISTICAWorkbookFunctions.DictionaryValue(ref oDeploymentCodeItem, ModelBuildingFactory.ModelIdForDeploymentCodeObjectDictionaryKey));
                     }
                     iNumberOfModelsProcessed++;
                     // The first network keeps the model that was already created for this build.
@@ -631,7 +636,7 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 } else {
                     break; // done fetching Deployment Code object from given document
                 }
-            } while (modelType == AnalysisIdentifier.STA_SANN);
+            } while (modelType == AnalysisIdentifier.STA_SANN && directoryforpmml != null);
             return bReturnValue;
         }
         #region Set dictionary on DMWorkspace
@@ -746,9 +751,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 // model i.
                 tempIdsForDepCodeInFile = new string[skins.Length];
                 int iCnt = 0;
-                // This relies on GetGlobalDictionary having read at least one PMML file in this
-                // build. Otherwise m_TemporaryIdForFirstModelOfSANN is still null or left over
-                // from an earlier build.
+                // GetGlobalDictionary sets m_TemporaryIdForFirstModelOfSANN from the first PMML
+                // file, or from the deployment report when no PMML directory is given.
                 tempIdsForDepCodeInFile[iCnt] = m_TemporaryIdForFirstModelOfSANN.ToString();
                 skins[iCnt++] = modelid; // For first one
                 foreach (object item in m_ListOfNNModelBuilt) {

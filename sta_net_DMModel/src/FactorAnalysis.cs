@@ -127,7 +127,7 @@ namespace AlreRen.DataMinerNodes.Model
             // parsing.
             int[] firstVariables = VariablesStringToIntegerArray(specs.FirstVariableString);
             int num_first_vars = firstVariables.Length;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (Int32)window_handle,
                                                FLAGFOR_VARIABLE_DIALOG, firstVariables,
                                                Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_FIRSTVARIABLE,
@@ -161,7 +161,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             if (specs == null)
                 return;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             // With two or fewer factors there is nothing to arrange, and the 2D plot uses both
             // factors as they are.
             if (specs.NumberOfExtractedFactors <= 2)
@@ -221,7 +221,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             if (specs == null)
                 return;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             // With three or fewer factors there is nothing to arrange for the 3D plot.
             if (specs.NumberOfExtractedFactors <= 3)
             {
@@ -277,7 +277,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
             int numVars = input_structure.NumberOfVariables;
             object selectedVariables = specs.FirstVariableString;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog1(ThisNodePtr,
                                               1,
                                               (int)window_handle,
@@ -319,7 +319,7 @@ namespace AlreRen.DataMinerNodes.Model
             int[] firstVariables = VariablesStringToIntegerArray(specs.FirstVariableString);
             int numVars = firstVariables.Length;
 
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (!DataMinerHelper.VarSelDialog2(ThisNodePtr, 1,
                                                (Int32)window_handle,
                                                FLAGFOR_VARIABLE_DIALOG, true,
@@ -376,7 +376,7 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
             int numVars = firstVariables.Length;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (!DataMinerHelper.VarSelDialog3(ThisNodePtr, 1,
                                               (Int32)window_handle,
                                               1,
@@ -441,7 +441,7 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
             int numVars = firstVariables.Length;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (!DataMinerHelper.VarSelDialog3(ThisNodePtr, 1,
                                               (Int32)window_handle,
                                               1,
@@ -490,7 +490,7 @@ namespace AlreRen.DataMinerNodes.Model
             object selectedVariables = specs.FifthVariableString;
             int[] firstVariables = VariablesStringToIntegerArray(specs.FirstVariableString);
             int numVars = firstVariables.Length;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog1(ThisNodePtr,
                                               1,
                                               (int)window_handle,
@@ -525,7 +525,7 @@ namespace AlreRen.DataMinerNodes.Model
             }
 
             AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs specs = (AlreRen.DataMinerNodes.ViewModel.FactorAnalysisSpecs)((ViewModelEventArgs)e).Parameters;
-            Window window = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+            Window window = ModelBase.FindParent<Window>((FrameworkElement)sender);
             IntPtr window_handle = new WindowInteropHelper(window).Handle;
             // The box-whisker type is bound directly to the specs, so it is saved first and
             // restored if the dialog is cancelled.
@@ -584,7 +584,7 @@ namespace AlreRen.DataMinerNodes.Model
             object listAs = specs.NormalProbabilityPlotVariableList;
             int[] firstVariables = VariablesStringToIntegerArray(specs.FirstVariableString);
             int num_first_vars = firstVariables.Length;
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
             if (!DataMinerHelper.VarSelDialog1(ThisNodePtr, 1,
                                                   (Int32)window_handle,
@@ -623,7 +623,7 @@ namespace AlreRen.DataMinerNodes.Model
             int[] firstVariables = VariablesStringToIntegerArray(specs.FirstVariableString);
             int numVars = firstVariables.Length;
 
-            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr window_handle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (!DataMinerHelper.VarSelDialog2(ThisNodePtr, 1,
                                                (Int32)window_handle,
                                                FLAGFOR_VARIABLE_DIALOG, true,

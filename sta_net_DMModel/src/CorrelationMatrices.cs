@@ -79,9 +79,6 @@ namespace AlreRen.DataMinerNodes.Model
                     int nVars = inputStructure.NumberOfVariables;
                     Object firstVariables = null;
 
-                    // This handler casts sender itself to FrameworkElement, whereas the plot
-                    // handlers below take OriginalSource from a RoutedEventArgs sender. The two
-                    // senders have different shapes and the casts are not interchangeable.
                     System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                     IntPtr handle = wndHelper.Handle;
 
@@ -340,9 +337,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                             int nFirstVars = firstVariables.Length;
 
-                            // Here sender is a RoutedEventArgs and the owning window is found from
-                            // its OriginalSource, unlike the list handlers above.
-                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                             IntPtr handle = wndHelper.Handle;
 
                             // Only the first list's ordinals are offered, so nFirstVars is the
@@ -440,7 +435,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                             int nFirstVars = firstVariables.Length;
 
-                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                             IntPtr handle = wndHelper.Handle;
 
                             if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)handle, FLAGFOR_MULTIPLE_CHOICE, true, firstVariables, AlreRen.DataMinerNodes.Model.Support.Resource.ID_SELECTTWOVARLISTSTITLE, AlreRen.DataMinerNodes.Model.Support.Resource.ID_HORIZONTALVARIABLELIST, 2, 1, nFirstVars, ref selectedFirstVariables, AlreRen.DataMinerNodes.Model.Support.Resource.ID_VERTICAL_VARIABLELIST, 2, 1, nFirstVars, ref selectedSecondVariables))
@@ -528,7 +523,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                             int nFirstVars = firstVariables.Length;
 
-                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                            System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                             IntPtr handle = wndHelper.Handle;
 
                             // Different title and list labels from the scatterplot dialogs, but
@@ -595,7 +590,7 @@ namespace AlreRen.DataMinerNodes.Model
                         object firstSelectedVariables = spec.m_ScatterplotMatrixVariables.FirstVariableList;
                         object secondSelectedVariables = spec.m_ScatterplotMatrixVariables.SecondVariableList;
 
-                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                         IntPtr handle = wndHelper.Handle;
 
                         if (spec.IsTwoListsCorrelation)
@@ -695,7 +690,7 @@ namespace AlreRen.DataMinerNodes.Model
                         // three-variable handlers pass FLAGFOR_MULTIPLE_CHOICE alone.
                         Int16 holdAndMove = (Int16)(FLAGFOR_MULTIPLE_CHOICE | FLAGFOR_VARIABLE_DIALOG);
 
-                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                         IntPtr handle = wndHelper.Handle;
 
                         if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)handle, holdAndMove, false, mergedVarOrdinals, AlreRen.DataMinerNodes.Model.Support.Resource.ID_3DSCATTERPLOTSTITLE, AlreRen.DataMinerNodes.Model.Support.Resource.ID_FIRSTVARIABLE, 2, 1, 1, ref varName1, AlreRen.DataMinerNodes.Model.Support.Resource.ID_SECONDVARIABLE, 2, 1, 1, ref varName2, AlreRen.DataMinerNodes.Model.Support.Resource.ID_THIRDVARIABLE, 2, 1, 1, ref varName3))
@@ -799,7 +794,7 @@ namespace AlreRen.DataMinerNodes.Model
                         object varName3 = spec.ThreeDScatSixthVariableList;
                         Int16 flags = FLAGFOR_MULTIPLE_CHOICE;
 
-                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                         IntPtr handle = wndHelper.Handle;
 
                         if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)handle, flags, false, mergedVarOrdinals, AlreRen.DataMinerNodes.Model.Support.Resource.ID_3DSCATTERPLOTSTITLE, AlreRen.DataMinerNodes.Model.Support.Resource.ID_FIRSTVARIABLE, 2, 1, 1, ref varName1, AlreRen.DataMinerNodes.Model.Support.Resource.ID_SECONDVARIABLE, 2, 1, 1, ref varName2, AlreRen.DataMinerNodes.Model.Support.Resource.ID_THIRDVARIABLE, 2, 1, 1, ref varName3))
@@ -871,7 +866,7 @@ namespace AlreRen.DataMinerNodes.Model
                         object varName3 = spec.SurfaceplotThirdVariableList;
                         Int16 flags = FLAGFOR_MULTIPLE_CHOICE;
 
-                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                         IntPtr handle = wndHelper.Handle;
 
                         // The upper bound per axis is the number of selectable variables. For
@@ -919,7 +914,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     if (spec.IsOneListCorrelation)
                     {
-                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource));
+                        System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(FindParent<Window>((FrameworkElement)sender));
                         IntPtr handle = wndHelper.Handle;
 
                         bool bContinue = true;

@@ -303,7 +303,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (inputDataSource != null)
                 {
                     var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
-                    var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                    var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                     IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                     // The type is snapshotted before the dialog, because the dialog edits
@@ -408,7 +408,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         int numberOfDependentVars = dependentVarIDs.Length;
                         object data_VariableList1 = parameters._CategorizedHistogramsVariableList;
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
@@ -504,7 +504,7 @@ namespace AlreRen.DataMinerNodes.Model
 
             if (parameters != null)
             {
-                var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                 IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                 if (parameters.SecondVariableString != null)
@@ -633,7 +633,7 @@ namespace AlreRen.DataMinerNodes.Model
                 if (inputDataSource != null)
                 {
                     string orderFactorsCaption = Model.Support.Resource.ID_ORDEROFFACTORS + inputDataSource.Name;
-                    var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                    var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                     IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                     OrderFactorsDialog orderFactorsDialog = new OrderFactorsDialog();
@@ -724,7 +724,7 @@ namespace AlreRen.DataMinerNodes.Model
                     {
                         int numberOfDependentVars = dependentVarIDs.Length;
                         object data_VariableList1 = parameters._CategorizedNormalPPlotVariableList;
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
                                                     1,                                                //input port index
@@ -784,7 +784,7 @@ namespace AlreRen.DataMinerNodes.Model
                         int numberOfDependentVars = dependentVarIDs.Length;
                         object data_VariableList1 = parameters._CategorizedHalfNormalPPlotVariableList;
 
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
@@ -845,7 +845,7 @@ namespace AlreRen.DataMinerNodes.Model
                         int numberOfDependentVars = dependentVarIDs.Length;
                         object data_VariableList1 = parameters._CategorizedDetrendedNormalPPlotVariableList;
 
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
@@ -906,7 +906,7 @@ namespace AlreRen.DataMinerNodes.Model
                         int numberOfDependentVars = dependentVarIDs.Length;
                         object data_VariableList1 = parameters._Means_STDVsPlotVariableList;
 
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
@@ -958,7 +958,7 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     if (parameters != null)
                     {
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         int[] dependentVarIDs = VariablesStringToIntegerArray(parameters.FirstVariableString);
@@ -1085,7 +1085,7 @@ namespace AlreRen.DataMinerNodes.Model
                         }
                         object data_VariableList1 = parameters._InteractionPlotVariableList;
 
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool saveSettings = DataMinerHelper.VarSelDialog1(ThisNodePtr,
@@ -1204,7 +1204,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                         int dependentVarsCount = dependentVarIDs == null ? 0 : dependentVarIDs.Length;
 
-                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                        var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                         IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
 
                         bool retValue = DataMinerHelper.VarSelDialog2(ThisNodePtr,
@@ -1585,7 +1585,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (DataMinerHelper != null && ThisNodePtr != null && DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
-                var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                 IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
                 if (!SelectGroups(parameters, windowHandle1, 0))
                 {
@@ -1599,7 +1599,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (DataMinerHelper != null && ThisNodePtr != null && DataMinerHelper.GetInputDataSourceCount(ThisNodePtr) > 0)
             {
                 var parameters = (BreakdownANOVAIndividualTablesSpecs)((ViewModelEventArgs)e).Parameters;
-                var window1 = ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+                var window1 = ModelBase.FindParent<Window>((FrameworkElement)sender);
                 IntPtr windowHandle1 = new WindowInteropHelper(window1).Handle;
                 if (!SelectGroups(parameters, windowHandle1, 1))
                 {

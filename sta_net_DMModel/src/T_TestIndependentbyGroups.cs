@@ -162,7 +162,7 @@ namespace AlreRen.DataMinerNodes.Model
         /// <summary>
         /// Event handler for CategorizedScatterplotVariablesSelection event in Parameters
         /// </summary>
-        /// <param name="sender">Routed event arguments of the control that raised the event</param>
+        /// <param name="sender">Control that raised the event</param>
         /// <param name="e">Event arguments holding the parameters</param>
         public void Parameters_event_SelectCategorizedScatterplotVariables(object sender, EventArgs e)
         {
@@ -194,7 +194,7 @@ namespace AlreRen.DataMinerNodes.Model
                         int[] intVarArray = VariablesStringToIntegerArray(parametersSpecs.FirstVariableString);
                         int nbrOfVars = intVarArray.Length;
 
-                        var owner = ModelBase.FindParent<Window>(((RoutedEventArgs)sender).OriginalSource as FrameworkElement);
+                        var owner = ModelBase.FindParent<Window>(sender as FrameworkElement);
                         IntPtr hWndParent = new WindowInteropHelper(owner).Handle;
                         bool bUpdated = DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)hWndParent,
                             FLAGFOR_VARIABLE_DIALOG, true, intVarArray,

@@ -200,7 +200,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                 }
 
                 var numberOfVariables = inSpread.NumberOfVariables;
-                var parentWindowHandle = new WindowInteropHelper(FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                var parentWindowHandle = new WindowInteropHelper(FindParent<Window>((FrameworkElement)sender)).Handle;
                 object varList = null;
 
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)parentWindowHandle,

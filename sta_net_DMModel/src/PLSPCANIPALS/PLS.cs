@@ -273,7 +273,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             bool useBand = false;
             DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out useBand);
             IntPtr winHandle = new WindowInteropHelper(
-                ModelBase.FindParent<Window>((FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))
+                ModelBase.FindParent<Window>((FrameworkElement)sender))
                 .Handle;
             string[] varArray =
                 VariablesStringToArray(specifications.FirstVariableString)

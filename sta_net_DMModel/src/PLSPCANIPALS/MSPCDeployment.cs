@@ -231,7 +231,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             try
             {
                 ssDesc = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out isNewDataset);
-                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 ErrorCodes anErrorCode = ErrorCodes.None;
                 IModelComparisonFunctionBase[] providerNodes;
@@ -289,7 +289,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             try
             {
                 ssDesc = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out isNewDataset);
-                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 #region Get VariableCode
                 //Get all VariableCode
                 int[] nodeIndexSelected = null;
@@ -392,7 +392,7 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
             try
             {
                 ssDesc = DataMinerHelper.GetInputDatasetStructure(ThisNodePtr, 1, out isNewDataset);
-                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                IntPtr hWndParent = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 #region Get VariableCode
                 //Get all VariableCode
                 int[] nodeIndexSelected = null;

@@ -93,7 +93,7 @@ namespace AlreRen.DataMinerNodes.Model
             object myVarList = results.SaveCaseStatisticsResultsVariables;
             // The dialog is parented to the window that hosts the clicked control, so it stays
             // modal to the node editor.
-            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)thisControlHandle, FLAGFOR_VARIABLE_DIALOG, null, Resource.ID_PCCA_SAVECASESTATISTICS_DLGTITLE, Resource.ID_PCCA_SAVECASESTATISTICS_DLGEDITTITLE, 0, 1, numVars, ref myVarList))
             {
                 if (myVarList != null)
@@ -149,7 +149,7 @@ namespace AlreRen.DataMinerNodes.Model
             {
                 object twoDscatterPlotVariable1 = parameters.ScatterPlot2DVariable1;
                 object twoDscatterPlotVariable2 = parameters.ScatterPlot2DVariable2;
-                IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 // The two lists are stored as variable names, not indexes, so the selection
                 // survives column reordering. Cancel turns the 2D scatter plot off.
                 if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)thisControlHandle, FLAGFOR_VARIABLE_DIALOG, true, preSelectedVariablesList, Resource.ID_SELECTTWOVARLISTSTITLE2, Resource.ID_FIRSTVARIABLE_LIST, 2, 1, numVars, ref twoDscatterPlotVariable1, Resource.ID_SECONDVARIABLE_LIST2, 2, 1, numVars, ref twoDscatterPlotVariable2))
@@ -209,7 +209,7 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
 
-            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)thisControlHandle, FLAGFOR_VARIABLE_DIALOG, false, threeDpreSelectedVariablesList, Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_XLABEL, 2, 1, 1, ref threeDzVariableForScatterplot, Resource.ID_YLABEL, 2, 1, 1, ref threeDxVariableForScatterplot, Resource.ID_ZLABEL, 2, 1, 1, ref threeDyVariableForScatterplot))
             {
 
@@ -304,7 +304,7 @@ namespace AlreRen.DataMinerNodes.Model
                 return;
             }
 
-            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)thisControlHandle, FLAGFOR_VARIABLE_DIALOG, false, preSelectedVariablesList, Resource.ID_VARIABLESELECTION_TITLE, Resource.ID_XLABEL, 2, 1, 1, ref zVariableForScatterplot, Resource.ID_YLABEL, 2, 1, 1, ref xVariableForScatterplot, Resource.ID_ZLABEL, 2, 1, 1, ref yVariableForScatterplot))
             {
 
@@ -391,7 +391,7 @@ namespace AlreRen.DataMinerNodes.Model
                 }
 
                 object boxPlotVariables = parameters.BoxPlot;
-                IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                IntPtr thisControlHandle = new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 // The number of box plot variables is limited to the number of analysis and
                 // supplementary variables offered.

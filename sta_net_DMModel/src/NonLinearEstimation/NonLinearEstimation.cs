@@ -1179,7 +1179,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
             int iTotalVariablesNumber = pSpreadsheet.NumberOfVariables;
             object result = results.ResultVars;
 
-            int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
             bool bResult0 = true;
 
@@ -1271,7 +1271,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     oPreSelections = results.MatrixVars;
                 }
 
-                int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
 
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1,
                                        hWnd, 1, preSelectedVariableIndexList,
@@ -1351,7 +1351,7 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                     oPreSelections = results.VarsForBoxWhiskerPlot;
                 }
 
-                int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+                int hWnd = (int)new WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1,
                                                   hWnd, 1, null,
                                                   Resource.ID_NLE_VARSELECTIONDLG_TITLE,

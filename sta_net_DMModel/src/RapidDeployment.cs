@@ -142,8 +142,8 @@ namespace AlreRen.DataMinerNodes.Model
                 // otherwise the dialog opens empty.
                 object prevpredictionslist = CanApplySavedVariableList(results.SaveVariablesForPrediction) ? results.SaveVariablesForPrediction : string.Empty;
                 int totalvarsinput = psprOriginalData.NumberOfVariables;
-                // The dialog parent window is found from the element that raised the routed event.
-                int hWndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle.ToInt32();
+                // The dialog parent window is found from the button that runs the command.
+                int hWndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle.ToInt32();
                 if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, hWndParent, FLAGFOR_VARIABLE_DIALOG, null,
                     Resource.ID_SNN_SAVEDVARSELECTIONDLG_TITLE,
                     Resource.ID_VARIABLES_TO_SAVE, 0, 1, totalvarsinput, ref prevpredictionslist))

@@ -402,7 +402,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
             object savedVariables = results.SavedVariables; //Variable names.
 
             var numberOfVariablesInDataset = inputDataset.NumberOfVariables;
-            var hwndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource)).Handle;
+            var hwndParent = new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<Window>((FrameworkElement)sender)).Handle;
             if (DataMinerHelper.VarSelDialog1(ThisNodePtr,
                                               flagForAllowMissingSelection,
                                               unchecked((int)(nint)hwndParent),

@@ -868,7 +868,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 
                 object dependents = results.SavedVariables;
                 int numberOfVariables = pSpr.NumberOfVariables;
-                IntPtr hWnd = new WindowInteropHelper(ModelBase.FindParent<Window>(((RoutedEventArgs)sender).OriginalSource as FrameworkElement)).Handle;
+                IntPtr hWnd = new WindowInteropHelper(ModelBase.FindParent<Window>(sender as FrameworkElement)).Handle;
 
                 if (DataMinerHelper.VarSelDialog1(this.ThisNodePtr, 1, (int)hWnd, (short)1, null,
                             Resource.ID_SNN_SAVEDVARSELECTIONDLG_TITLE,

@@ -500,7 +500,7 @@ namespace AlreRen.DataMinerNodes.Model.MachineLearning
 				object savedVariables = results.SavedVariables;
 				int numOfMaxVariables = inputSpreadsheetStructure.NumberOfVariables;
 				IntPtr hWnd = new WindowInteropHelper(
-					FindParent<Window>((FrameworkElement) ((RoutedEventArgs) sender).OriginalSource)).Handle;
+					FindParent<Window>((FrameworkElement) sender)).Handle;
 				if (
 					DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int) hWnd, 1, null,
 					                              Resource.ID_SNN_SAVEDVARSELECTIONDLG_TITLE,

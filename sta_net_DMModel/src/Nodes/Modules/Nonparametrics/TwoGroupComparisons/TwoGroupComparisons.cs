@@ -522,9 +522,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoGroupComp
         private void BoxWhiskerPlotCommandMethod(object sender, EventArgs e)
         {
             AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroupComparisons.TwoGroupComparisonsSpecifications p = (AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.TwoGroupComparisons.TwoGroupComparisonsSpecifications)((ViewModelEventArgs)e).Parameters;
-            // Here the sender is routed event args, and the owner window is found from their
-            // original source.
-            Window parentWindow = FindParent<Window>((System.Windows.FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+            Window parentWindow = FindParent<Window>((System.Windows.FrameworkElement)sender);
             BoxWhiskerType _Dlg = new BoxWhiskerType()
             {
                 DataContext = p,

@@ -233,9 +233,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.TwoVariableC
         private void BoxWhiskerPlotCommandMethod(object sender, EventArgs e)
         {
             ViewModel.Nodes.Modules.Nonparametrics.TwoVariableComparisons.TwoVariableComparisonsSpecifications specs = (ViewModel.Nodes.Modules.Nonparametrics.TwoVariableComparisons.TwoVariableComparisonsSpecifications)((ViewModelEventArgs)e).Parameters;
-            // Here sender is the routed event args, so the owning window is found from its
-            // OriginalSource.
-            var Current = FindParent<Window>((FrameworkElement)((RoutedEventArgs)sender).OriginalSource);
+            var Current = FindParent<Window>((FrameworkElement)sender);
             var dialog = new BoxWhiskerType { DataContext = specs, Owner = Current };
             dialog.ShowDialog(HWNDParent, this);
         }

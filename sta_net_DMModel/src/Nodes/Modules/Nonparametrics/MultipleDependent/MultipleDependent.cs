@@ -125,9 +125,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleDepe
         private void BoxWhiskerPlotCommandMethod(object sender, EventArgs e)
         {
             MultipleDependentSpecifications msp = (MultipleDependentSpecifications)((ViewModel.ViewModelEventArgs)(e)).Parameters;
-            // Unlike the other handlers, sender here is routed event args, so the parent window is
-            // found from its OriginalSource.
-            Window parent = ModelBase.FindParent<Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)(sender)).OriginalSource);
+            Window parent = ModelBase.FindParent<Window>((System.Windows.FrameworkElement)sender);
             BoxWhiskerType bwt = new BoxWhiskerType() { DataContext = msp, Owner = parent };
             bwt.ShowDialog(HWNDParent, this);
         }

@@ -102,14 +102,13 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.OrdinalDescr
         }
 
         /// <summary>
-        /// Here the sender is routed event args, so the owner window is found from OriginalSource,
-        /// not from sender itself.
+        /// The owner window is found from the sender, the button that runs the command.
         /// </summary>
         private void BoxWhiskerPlotCommandMethod(object sender, EventArgs e)
         {
             ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics.OrdinalDescriptiveStatisticsSpecifications param = (ViewModel.Nodes.Modules.Nonparametrics.OrdinalDescriptiveStatistics.OrdinalDescriptiveStatisticsSpecifications)((ViewModelEventArgs)e).Parameters;
 
-            Window owner = FindParent<Window>(((FrameworkElement)(((System.Windows.RoutedEventArgs)(sender)).OriginalSource)));
+            Window owner = FindParent<Window>(((FrameworkElement)sender));
 
             new BoxWhiskerType() { DataContext = param, Owner = owner }.ShowDialog(this.HWNDParent, this);
         }

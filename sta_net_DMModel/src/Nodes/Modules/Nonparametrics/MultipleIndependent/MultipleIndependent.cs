@@ -206,9 +206,7 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.Nonparametrics.MultipleInde
 			AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleIndependent.MultipleIndependentSpecifications parameter =
 				(AlreRen.DataMinerNodes.ViewModel.Nodes.Modules.Nonparametrics.MultipleIndependent.MultipleIndependentSpecifications)(((AlreRen.DataMinerNodes.ViewModel.ViewModelEventArgs)e).Parameters);
 			
-			// Here sender is the routed event args, so its OriginalSource element is used to find
-			// the owner window.
-			Window thisWindow = FindParent<Window>((FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource);
+			Window thisWindow = FindParent<Window>((FrameworkElement)sender);
 			BoxWhiskerType dialog = new BoxWhiskerType()
 			{
 				DataContext = parameter,

@@ -171,7 +171,7 @@ namespace AlreRen.DataMinerNodes.Model
             if (Specs != null)
             {
 
-                var mainWindow = ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource);
+                var mainWindow = ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender);
                 IntPtr ipMainWindow = new System.Windows.Interop.WindowInteropHelper(mainWindow).Handle;
 
 

@@ -83,9 +83,9 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    // The dialog's owner window is found from the control that raised the routed
-                    // event, so the sender must be a RoutedEventArgs source inside a WPF Window.
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    // The dialog's owner window is found from the sender, the button that runs the
+                    // command, so the sender must be inside a WPF Window.
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)waitHandleGetParent, FLAGFOR_VARIABLE_DIALOG, true, Variables, Support.Resource.ID_SELECTTWOVARLISTSTITLE,
                         Support.Resource.ID_HORIZONTALVARIABLELIST, 2, 1, n_variables, ref TwoDVariableListsScatterplot1, Support.Resource.ID_VERTICAL_VARIABLELIST, 2, 1, n_variables, ref TwoDVariableListsScatterplot2))
@@ -135,7 +135,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)waitHandleGetParent, FLAGFOR_VARIABLE_DIALOG, true, Variables, Support.Resource.ID_SELECTTWOVARLISTSTITLE,
                         Support.Resource.ID_HORIZONTALVARIABLELIST, 2, 1, n_variables, ref TwoDVariableListsScatterplot1, Support.Resource.ID_VERTICAL_VARIABLELIST, 2, 1, n_variables, ref TwoDVariableListsScatterplot2))
@@ -202,7 +202,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)waitHandleGetParent, (short)1, false, Variables, Support.Resource.ID_3DSCATTERPLOTSTITLE,
                         Support.Resource.ID_FIRSTVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot1_1, Support.Resource.ID_SECONDVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot1_2, Support.Resource.ID_THIRDVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot1_3))
@@ -270,7 +270,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)waitHandleGetParent, (short)1, false, Variables, Support.Resource.ID_3DSCATTERPLOTSTITLE,
                         Support.Resource.ID_FIRSTVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot2_1, Support.Resource.ID_SECONDVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot2_2, Support.Resource.ID_THIRDVARIABLE, 2, 1, n_variables, ref ThreeDVariableListsScatterplot2_3))
@@ -334,7 +334,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog3(ThisNodePtr, 1, (int)waitHandleGetParent, (short)1, false, Variables, Support.Resource.ID_SURFACEPLOTTITLE,
                         Support.Resource.ID_FIRSTVARIABLE, 2, 1, n_variables, ref SurfaceVariableList1, Support.Resource.ID_SECONDVARIABLE, 2, 1, n_variables, ref SurfaceVariableList2, Support.Resource.ID_THIRDVARIABLE, 2, 1, n_variables, ref SurfaceVariableList3))
@@ -385,7 +385,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     int n_variables = Variables.Length;
 
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)waitHandleGetParent, FLAGFOR_VARIABLE_DIALOG, Variables, 
                         Support.Resource.ID_VARIABLESELECTION_TITLE, Support.Resource.ID_FIRSTVARIABLE, 2, 2, n_variables, ref ScatterplotMatrixVariableList))
@@ -445,7 +445,7 @@ namespace AlreRen.DataMinerNodes.Model
                         object _3DVariableListsPlot_1 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_3DHistogramsVariables.FirstVariableList;
                         object _3DVariableListsPlot_2 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_3DHistogramsVariables.SecondVariableList;
 
-                        IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                        IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                         if (DataMinerHelper.VarSelDialog2(ThisNodePtr, 1, (int)waitHandleGetParent, (short)1, true, Variables, Support.Resource.ID_SELECTTWOVARLISTSTITLE2,
                             Support.Resource.ID_FIRSTVARIABLE_LIST, 0, 1, n_variables, ref _3DVariableListsPlot_1, Support.Resource.ID_SECONDVARIABLE_LIST2, 0, 1, n_variables, ref _3DVariableListsPlot_2))
@@ -489,7 +489,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (InputDescriptorSpreadsheet != null)
                 {
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     object Variables1 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_CategorizedBoxWhiskerplotVariables.FirstCategorizationVariable;
                     object Variables2 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_CategorizedBoxWhiskerplotVariables.SecondCategorizationVariable;
@@ -589,7 +589,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (InputDescriptorSpreadsheet != null)
                 {
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     object Variables1 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_CategorizedMeansplotVariables.FirstCategorizationVariable;
                     object Variables2 = ((ViewModel.Descriptives.DescriptivesSpecifications)Parameters).m_CategorizedMeansplotVariables.SecondCategorizationVariable;
@@ -694,7 +694,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (InputDescriptorSpreadsheet != null)
                 {
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     object Variables1 = null;
                     object Variables2 = null;
@@ -867,7 +867,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                 if (InputDescriptorSpreadsheet != null)
                 {
-                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)((System.Windows.RoutedEventArgs)sender).OriginalSource))).Handle;
+                    IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     object Variables1 = null;
                     object Variables2 = null;
@@ -1071,8 +1071,7 @@ namespace AlreRen.DataMinerNodes.Model
 
                     object SelectedVariables = Parameters.FirstVariableString;
 
-                    // Here the sender itself must be a FrameworkElement inside a Window, unlike
-                    // the plot handlers, which use the event's OriginalSource.
+                    // Here too the sender itself must be a FrameworkElement inside a Window.
                     IntPtr waitHandleGetParent = (new System.Windows.Interop.WindowInteropHelper(ModelBase.FindParent<System.Windows.Window>((System.Windows.FrameworkElement)sender))).Handle;
 
                     if (DataMinerHelper.VarSelDialog1(ThisNodePtr, 1, (int)waitHandleGetParent, FLAGFOR_VARIABLE_DIALOG, null,

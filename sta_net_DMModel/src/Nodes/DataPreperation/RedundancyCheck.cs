@@ -863,6 +863,10 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
                 
             }
 
+            // Fills m_iPairwiseValidN. ComputeANOVA uses those counts to decide which continuous
+            // variables enter the breakdown.
+            GetPairWiseN();
+
             foreach (var subSummary in m_lVariableSummary)
             {
                 m_ssVariableSummary.set_CaseName(iRow, subSummary.m_sVarName);
@@ -979,10 +983,6 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.DataPreperation
             m_ssVariableSummary.Name = Resource.ID_DATAHEALTHCHECK_VARIABLESUMMARY;
             // Sorts the table by column 1, the variable number.
             m_ssVariableSummary.SortDataEx("1", 0, 0, false, true);
-
-            // Fills m_iPairwiseValidN. ComputeANOVA uses those counts to decide which continuous
-            // variables enter the breakdown.
-            GetPairWiseN();
             obj.ResumeLogging();
         }
 

@@ -474,6 +474,8 @@ namespace AlreRen.DataMinerNodes.Model.Nodes.Modules.InDBAnalytics.Trees
                 default:
                     throw new NotImplementedException();
             }
+            if (boundaries == null)
+                throw new Exception("Failed to compute intervals for all continuous variables");
             //remove the duplicates in each boundry list x1 | x2 | ...
             for(var ii = 0; ii< boundaries.Length; ii++)
             {

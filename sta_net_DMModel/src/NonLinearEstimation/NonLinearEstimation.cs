@@ -449,9 +449,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                                                arrIndex[0], "*"));
 
                             // The first two codes of the dependent variable become the defaults
-                            // for the two outcome codes; the check covers only the first entry, so
-                            // a variable with one code fails when the second is read.
-                            if (arrCodes != null && arrCodes[0] != null)
+                            // for the two outcome codes; a variable with fewer than two codes
+                            // leaves them as they are.
+                            if (arrCodes != null && arrCodes.Length > 1 && arrCodes[0] != null)
                             {
                                 specifications.Code0 = arrCodes[0];
                                 specifications.Code1 = arrCodes[1];

@@ -866,13 +866,13 @@ namespace AlreRen.DataMinerNodes.Model.PLSPCANIPALS
                                     pResultsDocs.Add(o_YResiduals);
 
                                 o_YResiduals = null;
-
-                                if (result.YDescriptiveStatistics)
-                                    pResultsDocs.Add(results.YDescriptiveStatistics);
-
-                                if (result.YScaledData)
-                                    pResultsDocs.Add(results.YScaledData);
                             }
+
+                            if (result.YDescriptiveStatistics)
+                                pResultsDocs.Add(results.YDescriptiveStatistics);
+
+                            if (result.YScaledData)
+                                pResultsDocs.Add(results.YScaledData);
 
                             // Add in the generated PMML documents
                             StaDocuments ppPMMLDocs = null;

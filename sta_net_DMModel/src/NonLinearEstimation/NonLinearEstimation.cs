@@ -467,14 +467,14 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         }
         /// <summary>
         /// Codes with any character other than letters or digits are quoted before they go to the
-        /// codes dialog; an empty code stays empty and a null code fails here.
+        /// codes dialog; an empty or null code stays as it is.
         /// </summary>
         private string NormalizeCode(string rawCode)
         {
             string normalized = rawCode;
 
             // If code contains ANY non-alphanumeric character, wrap it in double quotes
-            if (Enumerable.Any(normalized, c => !char.IsLetterOrDigit(c)))
+            if (normalized != null && Enumerable.Any(normalized, c => !char.IsLetterOrDigit(c)))
             {
                 normalized = $"\"{normalized}\"";
             }

@@ -1611,15 +1611,15 @@ namespace AlreRen.DataMinerNodes.ViewModel
                     case global::STATISTICA.TypeOfHistogramFit.FIT_GEOMETRIC:
                         return 8;
                     case global::STATISTICA.TypeOfHistogramFit.FIT_LOGNORMAL:
-                        return 10;
+                        return 9;
                     case global::STATISTICA.TypeOfHistogramFit.FIT_EXTREME:
-                        return 11;
+                        return 10;
                     case global::STATISTICA.TypeOfHistogramFit.FIT_RAYLEIGH:
-                        return 12;
+                        return 11;
                     case global::STATISTICA.TypeOfHistogramFit.FIT_BETA:
-                        return 13;
+                        return 12;
                     case global::STATISTICA.TypeOfHistogramFit.FIT_WEIBULL:
-                        return 14;
+                        return 13;
 
                     default:
                         throw new Exception();

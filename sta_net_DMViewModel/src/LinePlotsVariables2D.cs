@@ -61,8 +61,16 @@ namespace AlreRen.DataMinerNodes.ViewModel
         };
       }
 
-      // The checks below run only for the statistic graph. The check for index 2 nested inside
-      // this block can never succeed, so the lines graph is not checked for a second list.
+      if (Specifications.GraphTypesIndex == 2 && Specifications.SecondVariableString == null)
+      {
+        throw new ValidateOnOKException
+        {
+          Action = DialogAction.CallUIMethod,
+          UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" }
+        };
+      }
+
+      // The checks below run only for the statistic graph.
       if (Specifications.GraphTypesIndex == 3)
       {
         // The statistic graph accepts at most one variable in the first list.
@@ -71,15 +79,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
           throw new ValidateOnOKException(Support.Resource.ERROR_GRAPHICS_TOOMANYVARIABLESSELECTEDFIRSTGROUP)
           {
             Action = DialogAction.ShowDialogAgain
-          };
-        }
-        if (Specifications.GraphTypesIndex == 2)
-        if (Specifications.SecondVariableString == null)
-        {
-          throw new ValidateOnOKException
-          {
-            Action = DialogAction.CallUIMethod,
-            UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" }
           };
         }
 

@@ -741,11 +741,11 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
                 // order. If none is set, the importer keeps whatever delimiters it already had.
                 if ( (CaseDelimiterCR != null) && (CaseDelimiterCR == "1") )
                 {
-                    Importer.CaseDelimiters = "\n";
+                    Importer.CaseDelimiters = "\r";
                 }
                 else if ( (CaseDelimiterLF != null) && (CaseDelimiterLF == "1") )
                 {
-                    Importer.CaseDelimiters = "\r";
+                    Importer.CaseDelimiters = "\n";
                 }
                 else if ( (CaseDelimiterOther != null) && (CaseDelimiterOther.Length > 0) )
                 {

@@ -203,9 +203,9 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.GOF
             get
             {
                 if (ContinuousDependent)
-                    return Visibility.Hidden;
-                else
                     return Visibility.Visible;
+                else
+                    return Visibility.Hidden;
             }
             set
             {

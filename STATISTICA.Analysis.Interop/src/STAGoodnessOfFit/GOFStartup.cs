@@ -20,14 +20,14 @@ namespace STAGoodnessOfFit
         /// </summary>
         [DispId(0)]
         new string Name { [DispId(0), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
-        new int OK();
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
-        new void Cancel();
         [DispId(1)]
         new object Application { [DispId(1), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         [DispId(2)]
         new object Parent { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+        new int OK();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        new void Cancel();
 
         /// <summary>
         /// These write-only output settings mirror the base interface exactly, slot for slot. They

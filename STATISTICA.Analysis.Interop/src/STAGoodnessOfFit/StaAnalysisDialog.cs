@@ -14,6 +14,10 @@ namespace STAGoodnessOfFit
     {
         [DispId(0)]
         string Name { [DispId(0), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(1)]
+        object Application { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        [DispId(2)]
+        object Parent { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         /// <summary>
         /// Confirms the dialog. The int result is returned as the native method provides it, with
         /// no translation here.
@@ -22,10 +26,6 @@ namespace STAGoodnessOfFit
         int OK();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
         void Cancel();
-        [DispId(1)]
-        object Application { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
-        [DispId(2)]
-        object Parent { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 
         /// <summary>
         /// The results properties are set-only. A caller cannot read back what it assigned through

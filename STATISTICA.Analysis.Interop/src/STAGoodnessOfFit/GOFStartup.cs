@@ -30,26 +30,24 @@ namespace STAGoodnessOfFit
         new void Cancel();
 
         /// <summary>
-        /// These write-only output settings mirror the base interface exactly, slot for slot. They
-        /// stay in this order even though the DispIds are not sequential, because vtable position
-        /// follows declaration order.
+        /// These write-only output settings mirror the base interface exactly, slot for slot.
         /// </summary>
-        [DispId(12)]
-        new object ResultsOutputFields { [DispId(12), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(8)]
-        new int ResultsOption { [DispId(8), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
-        [DispId(6)]
-        new object ResultsSelectionOption { [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(11)]
-        new object ResultsValues { [DispId(11), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(5)]
         new object ResultsSelection { [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(10)]
-        new string ResultsSaveFileName { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(6)]
+        new object ResultsSelectionOption { [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(7)]
         new object ResultsVariables { [MethodImpl(MethodImplOptions.InternalCall), DispId(7)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(8)]
+        new int ResultsOption { [DispId(8), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         [DispId(9)]
         new object ResultsCodes { [DispId(9), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(10)]
+        new string ResultsSaveFileName { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(11)]
+        new object ResultsValues { [DispId(11), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(12)]
+        new object ResultsOutputFields { [DispId(12), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
         /// <summary>
         /// Members from 0x60030000 upward belong to this dialog only. Their declaration order here

@@ -31,24 +31,24 @@ namespace STAGoodnessOfFit
         /// The results properties are set-only. A caller cannot read back what it assigned through
         /// this interface.
         /// </summary>
-        [DispId(12)]
-        object ResultsOutputFields { [DispId(12), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(5)]
+        object ResultsSelection { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(6)]
+        object ResultsSelectionOption { [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(7)]
+        object ResultsVariables { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Unlike its neighbours, ResultsOption takes a plain int rather than a VARIANT.
         /// </summary>
         [DispId(8)]
         int ResultsOption { [DispId(8), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
-        [DispId(6)]
-        object ResultsSelectionOption { [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(11)]
-        object ResultsValues { [DispId(11), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(5)]
-        object ResultsSelection { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        [DispId(10)]
-        string ResultsSaveFileName { [DispId(10), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-        [DispId(7)]
-        object ResultsVariables { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(9)]
         object ResultsCodes { [DispId(9), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(10)]
+        string ResultsSaveFileName { [DispId(10), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(11)]
+        object ResultsValues { [DispId(11), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        [DispId(12)]
+        object ResultsOutputFields { [DispId(12), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
     }
 }

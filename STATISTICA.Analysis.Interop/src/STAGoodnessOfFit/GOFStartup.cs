@@ -53,12 +53,25 @@ namespace STAGoodnessOfFit
         /// Members from 0x60030000 upward belong to this dialog only. Their declaration order here
         /// fixes their vtable slots, independent of the DispId numbers.
         /// </summary>
-        [DispId(0x60030018)]
-        int QuadraticLoss
+        [DispId(0x60030000)]
+        int WeightedMoments
         {
-            [DispId(0x60030018), MethodImpl(MethodImplOptions.InternalCall)] get;
-            [DispId(0x60030018), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
+            [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
         }
+        /// <summary>
+        /// Getter for the same DispId as set_Variables.
+        /// </summary>
+        [DispId(0x60030002), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Variables();
+        /// <summary>
+        /// Variables is split into explicit accessors because the setter takes a VARIANT while the
+        /// getter returns a BSTR. A single C# property cannot have different types, and SpecialName
+        /// keeps them recognized as a property pair.
+        /// </summary>
+        [DispId(0x60030002), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        void set_Variables([In, MarshalAs(UnmanagedType.Struct)] object pVal);
         /// <summary>
         /// The variable type and fit measure options are exposed as int, not bool. Values are
         /// passed through to the dialog unchanged.
@@ -68,30 +81,6 @@ namespace STAGoodnessOfFit
         {
             [DispId(0x60030004), MethodImpl(MethodImplOptions.InternalCall)] get;
             [DispId(0x60030004), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
-        }
-        [DispId(0x6003001A)]
-        int InformationLoss
-        {
-            [DispId(0x6003001A), MethodImpl(MethodImplOptions.InternalCall)] get;
-            [DispId(0x6003001A), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
-        }
-        [DispId(0x60030012)]
-        int ChiSquare
-        {
-            [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall)] get;
-            [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
-        }
-        [DispId(0x6003000A)]
-        int AverageDeviation
-        {
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000A)] get;
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000A)] [param: In] set;
-        }
-        [DispId(0x6003000C)]
-        int RelativeSquaredError
-        {
-            [DispId(0x6003000C), MethodImpl(MethodImplOptions.InternalCall)] get;
-            [DispId(0x6003000C), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
         }
         [DispId(0x60030006)]
         int VariableTypeCategorical
@@ -105,6 +94,18 @@ namespace STAGoodnessOfFit
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030008)] get;
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030008)] [param: In] set;
         }
+        [DispId(0x6003000A)]
+        int AverageDeviation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000A)] get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000A)] [param: In] set;
+        }
+        [DispId(0x6003000C)]
+        int RelativeSquaredError
+        {
+            [DispId(0x6003000C), MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(0x6003000C), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
+        }
         [DispId(0x6003000E)]
         int RelativeAbsoluteError
         {
@@ -117,37 +118,35 @@ namespace STAGoodnessOfFit
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030010)] get;
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030010)] [param: In] set;
         }
+        [DispId(0x60030012)]
+        int ChiSquare
+        {
+            [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
+        }
         [DispId(0x60030014)]
         int GSquareMaximumLikelihood
         {
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030014)] get;
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030014)] [param: In] set;
         }
-        /// <summary>
-        /// Variables is split into explicit accessors because the setter takes a VARIANT while the
-        /// getter returns a BSTR. A single C# property cannot have different types, and SpecialName
-        /// keeps them recognized as a property pair.
-        /// </summary>
-        [DispId(0x60030002), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        void set_Variables([In, MarshalAs(UnmanagedType.Struct)] object pVal);
-        /// <summary>
-        /// Getter for the same DispId as set_Variables. It must follow the setter to keep the
-        /// vtable order.
-        /// </summary>
-        [DispId(0x60030002), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string get_Variables();
         [DispId(0x60030016)]
         int PercentDisagreement
         {
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030016)] get;
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030016)] [param: In] set;
         }
-        [DispId(0x60030000)]
-        int WeightedMoments
+        [DispId(0x60030018)]
+        int QuadraticLoss
         {
-            [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall)] get;
-            [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
+            [DispId(0x60030018), MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(0x60030018), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
+        }
+        [DispId(0x6003001A)]
+        int InformationLoss
+        {
+            [DispId(0x6003001A), MethodImpl(MethodImplOptions.InternalCall)] get;
+            [DispId(0x6003001A), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set;
         }
     }
 }

@@ -16,92 +16,6 @@ using System.Runtime.CompilerServices;
 [Guid("C9E2C33C-3D45-11D4-9FF4-00C04FA0D540")]
 public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 {
-	// Methods:
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(3)]
-	int OK();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(4)]
-	void Cancel();
-	
-	/// <summary>
-	/// Getter and setter share one dispatch id and form a single property on the COM side. They are
-	/// split into methods because the read side returns a BSTR while the write side takes a
-	/// VARIANT.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809368)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	string get_SelectedFirstListOfComponents();
-	
-	/// <summary>
-	/// The value travels as a VARIANT, so a string, a number or an array can be passed. Which of
-	/// these the dialog accepts is decided on the server side.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809368)]
-	void set_SelectedFirstListOfComponents([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809370)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	string get_SelectedSecondListOfComponents();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809370)]
-	void set_SelectedSecondListOfComponents([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809374)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	string get_SelectedTimeCode();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809374)]
-	void set_SelectedTimeCode([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809417)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	string get_TrajectoryVariable();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809417)]
-	void set_TrajectoryVariable([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809419)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	string get_SelectedBatchesForTrajectoryPlot();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809419)]
-	void set_SelectedBatchesForTrajectoryPlot([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
-	
-	/// <summary>
-	/// The component methods change the fitted model in place. FittedNumberOfComponents reads the
-	/// resulting count and is read-only, so the count is changed only through these calls.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809426)]
-	void AddNextComponent();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809427)]
-	void RemoveLastComponent();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809428)]
-	void RemoveAllComponent();
-	
-	[MethodImpl(MethodImplOptions.InternalCall)]
-	[DispId(1610809429)]
-	void AutoFitMoreComponents();
-
-	// Properties:
-	
 	[DispId(0)]
 	string Name
 	{
@@ -130,6 +44,14 @@ public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 		[DispId(2)]
 		get;
 	}
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(3)]
+	int OK();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(4)]
+	void Cancel();
 	
 	[DispId(5)]
 	object ResultsSelection
@@ -394,6 +316,33 @@ public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 		set;
 	}
 	
+	/// <summary>
+	/// Getter and setter share one dispatch id and form a single property on the COM side. They are
+	/// split into methods because the read side returns a BSTR while the write side takes a
+	/// VARIANT.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809368)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	string get_SelectedFirstListOfComponents();
+	
+	/// <summary>
+	/// The value travels as a VARIANT, so a string, a number or an array can be passed. Which of
+	/// these the dialog accepts is decided on the server side.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809368)]
+	void set_SelectedFirstListOfComponents([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809370)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	string get_SelectedSecondListOfComponents();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809370)]
+	void set_SelectedSecondListOfComponents([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
+	
 	[DispId(1610809372)]
 	int DisplayTextLabels
 	{
@@ -405,6 +354,15 @@ public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 		[param: In]
 		set;
 	}
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809374)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	string get_SelectedTimeCode();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809374)]
+	void set_SelectedTimeCode([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
 	
 	/// <summary>
 	/// ContributionBatch is write-only and takes a VARIANT. Setting it selects input for the
@@ -748,6 +706,24 @@ public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 		get;
 	}
 	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809417)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	string get_TrajectoryVariable();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809417)]
+	void set_TrajectoryVariable([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809419)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	string get_SelectedBatchesForTrajectoryPlot();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809419)]
+	void set_SelectedBatchesForTrajectoryPlot([In] [MarshalAs(UnmanagedType.Struct)] object pVal);
+	
 	[DispId(1610809421)]
 	object VariableTrajectoryPlot
 	{
@@ -796,6 +772,26 @@ public interface TMPLSResults : STAMSPC.StaAnalysisDialog
 		[DispId(1610809425)]
 		get;
 	}
+	
+	/// <summary>
+	/// The component methods change the fitted model in place. FittedNumberOfComponents reads the
+	/// resulting count and is read-only, so the count is changed only through these calls.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809426)]
+	void AddNextComponent();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809427)]
+	void RemoveLastComponent();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809428)]
+	void RemoveAllComponent();
+	
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[DispId(1610809429)]
+	void AutoFitMoreComponents();
 	
 	[DispId(1610809430)]
 	int FittedNumberOfComponents

@@ -205,9 +205,9 @@ namespace IronPythonEngine
                             onp.Name = msg["content"]["name"];
                             OutputContainer.Add(onp);
                         }
-                        // Each message replaces the report's selection text rather than adding to
-                        // it.
-                        onp.SelectionText = msg["content"]["text"];
+                        // Each message adds its text to the report's, as stdout's messages add to
+                        // the script output.
+                        onp.SelectionText += msg["content"]["text"];
                     }
                 }
                 else if (msg["msg_type"] == "execute_result" && msg["parent_header"]["msg_id"] == msg_id)

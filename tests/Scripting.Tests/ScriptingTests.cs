@@ -80,6 +80,13 @@ namespace Scripting.Tests
             Assert.Contains("--- Script Output ---" + Environment.NewLine + "cpython" + Environment.NewLine + "42", output);
         }
 
+        [Fact]
+        public void JupyterKernelKeepsEveryChunkOfAnotherStream()
+        {
+            var output = Run("import sys, time\nsys.stderr.write('first\\n')\nsys.stderr.flush()\ntime.sleep(0.5)\nsys.stderr.write('second\\n')\n", ".py", "Python 3 (ipykernel)");
+            Assert.Contains("--- stderr ---" + Environment.NewLine + "first\nsecond", output);
+        }
+
         [Theory]
         [InlineData("print('unclosed'\n", ".py", "SyntaxErrorException: unexpected EOF while parsing")]
         [InlineData("Console.WriteLine(1);\nvar x = ;\n", ".csx", "script(2,9): error CS1525")]

@@ -79,6 +79,27 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void ReaderRunsInsideTheOpenTransaction()
+        {
+            var odbc = new DbConnection();
+            Assert.True(odbc.Connect("System.Data.Odbc", $"Driver={{PostgreSQL Unicode}};Server={Db.Host};Port={Db.Port};Database={Db.Name};Uid={Db.User};Pwd={Db.Password}"));
+            try
+            {
+                Assert.True(odbc.BeginTransaction(0));
+                odbc.ExecuteNonQuery($"INSERT INTO {_table} VALUES (1, 'pending')", -1, null);
+                _DataReader r = odbc.ExecuteReader($"SELECT name FROM {_table}", -1, false);
+                Assert.True(r.Read());
+                Assert.Equal("pending", r.GetString(0));
+                r.Close();
+                odbc.RollbackTransaction();
+            }
+            finally
+            {
+                odbc.Disconnect();
+            }
+        }
+
+        [Fact]
         public void BadConnectionStringGivesTheWrappedError()
         {
             var bad = new DbConnection();

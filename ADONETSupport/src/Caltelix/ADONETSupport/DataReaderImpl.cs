@@ -273,12 +273,13 @@ namespace Caltelix.ADONETSupport
 
         /// <summary>
         /// Builds a command from the given text; a negative timeout keeps the provider's default.
-        /// The command is disposed here on failure, or kept for Close on success. No transaction is
-        /// attached to it.
+        /// The command is disposed here on failure, or kept for Close on success. It runs in the
+        /// given transaction, if any.
         /// </summary>
-        internal void Open(string provider, System.Data.Common.DbConnection cnt, string cmdText, bool cmdTextIsStoredProcedure, int timeOut, bool schemaOnly, ParameterList paramList)
+        internal void Open(string provider, System.Data.Common.DbConnection cnt, DbTransaction trans, string cmdText, bool cmdTextIsStoredProcedure, int timeOut, bool schemaOnly, ParameterList paramList)
         {
             DbCommand cmd = cnt.CreateCommand();
+            cmd.Transaction = trans;
             cmd.CommandText = cmdText;
             if (timeOut >= 0)
             {

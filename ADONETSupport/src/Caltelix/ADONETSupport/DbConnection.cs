@@ -90,8 +90,7 @@ namespace Caltelix.ADONETSupport
         }
 
         /// <summary>
-        /// Readers open without the current transaction; providers that require one on every
-        /// command while a transaction is active can reject this.
+        /// Readers open in the current transaction, if any, as the commands of createCommand do.
         /// </summary>
         public _DataReader ExecuteReader(string cmdText, int timeOut, bool schemaOnly)
         {
@@ -99,7 +98,7 @@ namespace Caltelix.ADONETSupport
             try
             {
                 DataReaderImpl reader = new DataReaderImpl();
-                reader.Open(this.Provider, _cnt, cmdText, false, timeOut, schemaOnly, null);
+                reader.Open(this.Provider, _cnt, _trans, cmdText, false, timeOut, schemaOnly, null);
 
                 return reader;
             }
@@ -116,7 +115,7 @@ namespace Caltelix.ADONETSupport
             try
             {
                 DataReaderImpl reader = new DataReaderImpl();
-                reader.Open(this.Provider, _cnt, cmdText, cmdTextIsStoredProcedure, timeOut, schemaOnly, paramList);
+                reader.Open(this.Provider, _cnt, _trans, cmdText, cmdTextIsStoredProcedure, timeOut, schemaOnly, paramList);
 
                 return reader;
             }

@@ -62,7 +62,7 @@ namespace ProcessDataExplorer.ViewModel
             _batches = state.BatchSpec.Batches;
             IncludeRawData = state.IncludeRawData;
             ShowFiltering = state.ShowFiltering;
-            OperationMode = state.OperationMode;
+            _operationMode = state.OperationMode;
             DebugMode = false;
 
             _checkedItems = new SysViewItemVMCollection();

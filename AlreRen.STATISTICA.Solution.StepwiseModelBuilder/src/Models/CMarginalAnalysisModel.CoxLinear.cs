@@ -308,7 +308,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                                 {
                                     sExp = Parameters.StepwiseAnalysisVariables.Count == 0 ? VarFunc.VariableNamesToMacroString(sCont, ssModelData) : VarFunc.VariableNamesToMacroString(sCont, ssModelData) + VarFunc.VariableNamesToMacroString(sCat, ssModelData);
                                     Parameters.CoxRegFormula = Parameters.CreateRegressionFormula(1, Parameters.Nointercept, sExp);
-                                    DoCoxMarginalAnalysis(lVars, lMarVars, Parameters);
+                                    DoExtendedCoxMarginalAnalysis(ssModelData, Parameters);
                                 }
                                 break;
                             }

@@ -490,8 +490,8 @@ namespace AlreRen.DataMinerRecipe.Engine
                 {
                     int cnt = 0;
                     // Only the first count of entries is read, and that count is the number of
-                    // non-blank tokens.
-                    while (cnt < cntAssignVars)
+                    // non-blank tokens, up to the number of output columns.
+                    while (cnt < Math.Min(cntAssignVars, AssignedVars.Length))
                     {
                         try
                         {

@@ -338,8 +338,9 @@ namespace AlreRen.DataMinerRecipe.Engine
                 {
                     ObjectWithKey keyvalueNumberofPredictorsToExtract = keyvaluecollection.GetAtKey("NumberOfPredictorsToExtract");
                     // This is the smaller of the force limit and the predictor count, as stored by
-                    // AddItemsToDictionary. If the dictionary is missing, the count stays at 1.
-                    numberOfPredictors = (int)keyvalueNumberofPredictorsToExtract.Value;
+                    // AddItemsToDictionary, and at most the rows of the screening output. If the
+                    // dictionary is missing, the count stays at 1.
+                    numberOfPredictors = Math.Min((int)keyvalueNumberofPredictorsToExtract.Value, spr.NumberOfCases);
                 }
             }
             

@@ -673,10 +673,10 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             // ruleError takes a copy of error, so the cubic and
                                             // bounded rule calls below leave error itself
-                                            // unchanged. Their flags are set from error.
+                                            // unchanged. Their flags are set from ruleError.
                                             ruleError = error;
                                             Parameters.WoEInfo.Rules_OneMinandOneMax = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_CubicWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_Rules_ErrFlag(error, ViewModel.GroupType.OneMinandOneMax);
+                                            Parameters.WoEInfo.set_Rules_ErrFlag(ruleError, ViewModel.GroupType.OneMinandOneMax);
                                         }
                                         catch (System.Exception exc)
                                         {
@@ -693,7 +693,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             ruleError = error;
                                             Parameters.WoEInfo.BoundedRules_Custom = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_CustomWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(error, ViewModel.GroupType.Custom);
+                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(ruleError, ViewModel.GroupType.Custom);
                                         }
                                         catch (System.Exception exc)
                                         {
@@ -707,7 +707,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             ruleError = error;
                                             Parameters.WoEInfo.BoundedRules_Monotone = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_LinearWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(error, ViewModel.GroupType.Monotone);
+                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(ruleError, ViewModel.GroupType.Monotone);
                                         }
                                         catch (System.Exception exc)
                                         {
@@ -721,7 +721,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             ruleError = error;
                                             Parameters.WoEInfo.BoundedRules_NoRestrictions = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_UnconstrainedWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(error, ViewModel.GroupType.NoRestrictions);
+                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(ruleError, ViewModel.GroupType.NoRestrictions);
                                         }
                                         catch (System.Exception exc)
                                         {
@@ -735,7 +735,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             ruleError = error;
                                             Parameters.WoEInfo.BoundedRules_OneMaxorMin = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_QuadraticWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(error, ViewModel.GroupType.OneMaxorMin);
+                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(ruleError, ViewModel.GroupType.OneMaxorMin);
                                         }
                                         catch (System.Exception exc)
                                         {
@@ -749,7 +749,7 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                                         {
                                             ruleError = error;
                                             Parameters.WoEInfo.BoundedRules_OneMinandOneMax = STATISTICAObjectToSerializedObjects.GetSerializedString(WoEAnalysisResultsDialog.get_CubicWOERules(ref ruleError));
-                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(error, ViewModel.GroupType.OneMinandOneMax);
+                                            Parameters.WoEInfo.set_BoundedRules_ErrFlag(ruleError, ViewModel.GroupType.OneMinandOneMax);
                                         }
                                         catch (System.Exception exc)
                                         {

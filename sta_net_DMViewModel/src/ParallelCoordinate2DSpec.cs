@@ -440,10 +440,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                // With definition 0 (by variable), the variable pickers are hidden and the value
-                // boxes are shown. With definition 1 it is the other way round. The names read
-                // reversed compared with this behavior.
-                return SLDefinitionIndex == 0 ? Visibility.Hidden : Visibility.Visible;
+                return SLDefinitionIndex == 0 ? Visibility.Visible : Visibility.Hidden;
             }
             set
             {
@@ -455,7 +452,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return SLDefinitionIndex == 0 ? Visibility.Visible : Visibility.Hidden;
+                return SLDefinitionIndex == 0 ? Visibility.Hidden : Visibility.Visible;
             }
             set
             {

@@ -619,7 +619,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return TVDefinitionIndex == 0 ? Visibility.Hidden : Visibility.Visible;
+                return TVDefinitionIndex == 0 ? Visibility.Visible : Visibility.Hidden;
             }
             set
             {
@@ -631,7 +631,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
         {
             get
             {
-                return TVDefinitionIndex == 0 ? Visibility.Visible : Visibility.Hidden;
+                return TVDefinitionIndex == 0 ? Visibility.Hidden : Visibility.Visible;
             }
             set
             {

@@ -108,7 +108,7 @@ namespace AlreRen.DataMinerNodes.ViewModel.Support
 
 		public static object StreamFromHDFS(SBDAServer server, string filepath)
 		{
-			return SBDASupport.StreamFromHdfs(FindHdfsServerId(server.ID), filepath);
+			return HDFSSupport.StreamFromHdfs(FindHdfsServerId(server.ID), filepath);
 		}
 
 		private static string GetUserName(SBDAServer server)

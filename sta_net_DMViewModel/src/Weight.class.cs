@@ -131,7 +131,6 @@ namespace AlreRen.DataMinerNodes.ViewModel
             }
         }
 
-        [XmlIgnore]
         public bool UseSpreadSheetWeights
         {
             get { return Paramter.UseSpreadSheetWeights; }
@@ -140,6 +139,12 @@ namespace AlreRen.DataMinerNodes.ViewModel
                 Paramter.UseSpreadSheetWeights = value;
                 OnPropertyChanged("UseSpreadSheetWeights");
             }
+        }
+
+        public bool ShouldSerializeUseSpreadSheetWeights()
+        {
+            // IWeight has no weight source, so a recorded macro could not set it.
+            return !IsFlagSet(XMLSerializationIdentifiers.xmlrecordMacro);
         }
         [XmlIgnore]
         public bool UseAnalysisWeights
@@ -275,8 +280,7 @@ namespace AlreRen.DataMinerNodes.ViewModel
 
         #region Save and Loading XML
         /// <summary>
-        /// Deep copy by an XML round trip; only serialized members survive, so Paramter state that
-        /// is marked XmlIgnore, such as the weight source, reverts to its default.
+        /// Deep copy by an XML round trip; only serialized members survive.
         /// </summary>
         public object CreateCopy()
         {

@@ -1,3 +1,4 @@
+using AlreRen.DataMinerNodes.ViewModel;
 using AlreRen.DataMinerNodes.ViewModel.Nodes;
 using AlreRen.DataMinerNodes.ViewModel.Support;
 using Xunit;
@@ -6,8 +7,8 @@ namespace DataMinerViewModel.Tests
 {
     /// <summary>
     /// Parts of the node view models that load no WPF: the PMML node's linked file path relative to
-    /// the workspace and the variables it reads from the PMML, and the macro helper that turns a
-    /// recorded value into an array.
+    /// the workspace and the variables it reads from the PMML, the macro helper that turns a
+    /// recorded value into an array, and the weight's copy.
     /// </summary>
     public class ViewModelPartsTests
     {
@@ -32,6 +33,13 @@ namespace DataMinerViewModel.Tests
         {
             Assert.Equal(new[] { "x" }, SupportFunctions.SetObjectValueOfArray<string>("x"));
             Assert.Equal(new[] { 2.5 }, SupportFunctions.SetObjectValueOfArray<double>(2.5));
+        }
+
+        [Fact]
+        public void ACopiedWeightKeepsSpreadsheetWeights()
+        {
+            var weight = new Weight { UseSpreadSheetWeights = true };
+            Assert.True(((Weight)weight.CreateCopy()).UseSpreadSheetWeights);
         }
     }
 }

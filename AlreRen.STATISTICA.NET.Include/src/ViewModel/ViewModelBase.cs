@@ -8,6 +8,7 @@ namespace AlreRen.STATISTICA.NET.Include.ViewModel
     /// <summary>
     /// Base of the view models: raises PropertyChanged, and finds the element that hosts a view.
     /// </summary>
+    [XmlType(Namespace = "urn:AlreRen.STATISTICA.NET.Include.ViewModel")]
     public abstract class ViewModelBase : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;

@@ -1174,7 +1174,7 @@ namespace STATISTICA
     public enum TypeOfPCPlotDefinition
     {
         VariableList = 0,
-        TPCPLOT_DEFINITIONVARIABLE = 1,
+        TPCPLOT_DEFINITIONVARIABLE = VariableList,
         TPCPLOT_DEFINITIONVALUES = 2,
         // names used by sta_net_DMModel; values not confirmed by the type library
         pcPlotDefinitionNONE = 3,

@@ -449,9 +449,9 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
                                                                arrIndex[0], "*"));
 
                             // The first two codes of the dependent variable become the defaults
-                            // for the two outcome codes; the check covers only the first entry, so
-                            // a variable with one code fails when the second is read.
-                            if (arrCodes != null && arrCodes[0] != null)
+                            // for the two outcome codes; a variable with fewer than two codes
+                            // leaves them as they are.
+                            if (arrCodes != null && arrCodes.Length > 1 && arrCodes[0] != null)
                             {
                                 specifications.Code0 = arrCodes[0];
                                 specifications.Code1 = arrCodes[1];
@@ -467,14 +467,14 @@ namespace AlreRen.DataMinerNodes.Model.NonLinearEstimation
         }
         /// <summary>
         /// Codes with any character other than letters or digits are quoted before they go to the
-        /// codes dialog; an empty code stays empty and a null code fails here.
+        /// codes dialog; an empty or null code stays as it is.
         /// </summary>
         private string NormalizeCode(string rawCode)
         {
             string normalized = rawCode;
 
             // If code contains ANY non-alphanumeric character, wrap it in double quotes
-            if (Enumerable.Any(normalized, c => !char.IsLetterOrDigit(c)))
+            if (normalized != null && Enumerable.Any(normalized, c => !char.IsLetterOrDigit(c)))
             {
                 normalized = $"\"{normalized}\"";
             }

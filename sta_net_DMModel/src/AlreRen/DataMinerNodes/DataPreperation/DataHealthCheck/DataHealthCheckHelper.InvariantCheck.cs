@@ -93,7 +93,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         {
 
                             // The most frequent level is tracked as the running maximum of column
-                            // 1. Using >= means that on a tie the later level supplies dNumber.
+                            // 1, its count, which dPercent keeps; dNumber keeps its percentage from
+                            // column 3. Using >= means that on a tie the later level supplies dNumber.
                             // dPercent and dNumber start at -1, so a table with no rows leaves
                             // them negative, and the code below writes 0 for those.
                             if (oSpreadSheet.get_Value(j, 1) >= dPercent)
@@ -110,11 +111,11 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                             // from adding 2 more than once.
                             if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Number_Of_Obs)
                             {
-                                dTestValue = dNumber;
+                                dTestValue = dPercent;
                             }
                             else if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Percent)
                             {
-                                dTestValue = dPercent;
+                                dTestValue = dNumber;
                             }
 
                             if (dTestValue > threshold)

@@ -64,11 +64,10 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 }
                 m_DataHealthCheck.VariableIndexesToVariableNamesLocal(vars, (global::STATISTICA.InputSpreadsheet)m_ssInput, 0);
 
-                if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Percent)
+                if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Number_Of_Obs)
                 {
-                    // The header resources appear swapped relative to the mode. In
-                    // Threshold_Percent mode the threshold argument is the number-of-observations
-                    // threshold that RunInvariantCheck passes in, not a percentage.
+                    // The threshold argument is the one threshold that RunInvariantCheck passes
+                    // in: a number of observations in this mode, a percentage in the other.
                     m_ssInvariantSummaryCategorical.Header.Value = Resource.ID_DATAHEALTHCHECK_Invariantthresholdgreaterthan + Convert.ToString(threshold) +
                                                                                                      Resource.ID_DATAHEALTHCHECK_numberofobservations;
                 }

@@ -158,8 +158,8 @@ namespace AlreRen.DataMinerNodes.Model
                         {
                             FSpecs.UptoEightVarsSelected = false;
 
-                            if (Parameters.Specifications.CategorizationMethod == CategorizationMethod.SpecificGroupingCodes)
-                                Parameters.Specifications.CategorizationMethod = CategorizationMethod.AllDistinctValues;
+                            if (FSpecs.CategorizationMethod == CategorizationMethod.SpecificGroupingCodes)
+                                FSpecs.CategorizationMethod = CategorizationMethod.AllDistinctValues;
                         }
 
                         FSpecs.SpecificGroupingCodes = "";

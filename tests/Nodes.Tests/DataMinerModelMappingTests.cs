@@ -53,5 +53,28 @@ namespace Nodes.Tests
             Assert.Contains("\"Region\" = 'North' then 50 ", sql);
             Assert.Contains("\"Region\" = 'South' then 20 ", sql);
         }
+
+        [Fact]
+        public void SqlServerPercentilesKeepEachBatchOfVariablesWithinTheUnionLimit()
+        {
+            var info = new Host<InDBAnalyticsInfo>();
+            info.Values["Query"] = "select * from sales";
+            var input = new Host<InputDescriptor>();
+            input.Values["InDBAnalyticsInfo"] = info.Object;
+            var parameters = new Host<IInDBViewModelParameter>();
+            var names = new string[101];
+            for (int i = 0; i < names.Length; i++)
+                names[i] = "x" + (i + 1);
+            parameters.Values["getContVarNamesUsingMeasureTypes"] = names;
+            var query = new DescriptiveStatsSQLQuery(input.Object, parameters.Object);
+
+            List<string> batches = query.Percentiles(new List<double> { 0.5 });
+
+            Assert.Equal(3, batches.Count);
+            Assert.Contains("[v50_percentiles]", batches[0]);
+            Assert.Contains("[v51_percentiles]", batches[1]);
+            Assert.DoesNotContain("[v101_percentiles]", batches[1]);
+            Assert.Contains("[v101_percentiles]", batches[2]);
+        }
     }
 }

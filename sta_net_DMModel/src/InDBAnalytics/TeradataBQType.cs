@@ -724,7 +724,7 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                     thisQueryList.Add(allQueries.ToString());
                     allQueries = new StringBuilder();
                     allQueries.Append(string.Format(countVariablesQuery, m_ParentNodeQuery, where.ToString().TrimEnd(m_AndSeparator.ToCharArray())));
-                    numberOfColsInQuery = 0;
+                    numberOfColsInQuery = 1;
                 }
 
                 allQueries.Append(QueryBuildingBlocks.m_Select);
@@ -751,9 +751,8 @@ namespace AlreRen.DataMinerNodes.Model.InDBAnalytics
                 i++;
             }
 
-            // Adds the last partial batch; the counter is reset to 0 when a batch is split and
-            // then raised again for the next variable, so this is always true when there are
-            // variables.
+            // Adds the last partial batch; the counter restarts at 1 for the variable that opens
+            // a new batch, so this is always true when there are variables.
             if (numberOfColsInQuery > 0)
             {
                 thisQueryList.Add(allQueries.ToString());

@@ -391,7 +391,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                text = text.Replace("\n", "").Replace("\r", "");
+                text = text.Replace("\n", " ").Replace("\r", " ");
                 // Split uses single spaces, so runs of spaces yield empty items. Those items are
                 // skipped below.
                 string[] items = text.Split(new char[] { ' ' });

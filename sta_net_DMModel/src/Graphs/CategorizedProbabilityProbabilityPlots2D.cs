@@ -473,7 +473,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                text = text.Replace("\n", "").Replace("\r", "");
+                text = text.Replace("\n", " ").Replace("\r", " ");
                 string[] items = text.Split(new char[] { ' ' });
                 double currentItem = 0, prevItem = 0;
                 bool itsFirstItem = true;

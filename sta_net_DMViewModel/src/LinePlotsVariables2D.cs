@@ -90,10 +90,10 @@ namespace AlreRen.DataMinerNodes.ViewModel
             UIEvent = new EventArgumentsForValidate { MethodToCall = "event_SelectVariables" }
           };
         }
-
-        if (Specifications.CaseLabelTypeIndex == 1 && Specifications.CaseLabelVariableList == null)
-           throw new ValidateOnOKException(Support.Resource.ERROR_GRAPHICS_CASELABELVARIABLENOTSELECTED) { Action = DialogAction.ShowDialogAgain };          
       }
+
+      if (Specifications.CaseLabelTypeIndex == 1 && Specifications.CaseLabelVariableList == null)
+         throw new ValidateOnOKException(Support.Resource.ERROR_GRAPHICS_CASELABELVARIABLENOTSELECTED) { Action = DialogAction.ShowDialogAgain };          
       return true;
     }
 

@@ -722,8 +722,8 @@ namespace AlreRen.DataMinerNodes.ViewModel.Nodes.DataManagement
         /// </summary>
         public void BuildImporter(ref SpreadsheetImporter.SpreadsheetImporterClass Importer)
         {
-            // The mode is always set to free format, whatever the Mode setting holds.
-            Importer.Mode = SpreadsheetImporter.ImportModeEnum.siFree;
+            // The mode is always set to fixed format, whatever the Mode setting holds.
+            Importer.Mode = SpreadsheetImporter.ImportModeEnum.siFixed;
             
             // Match type, separator characters and escape apply only when no fixed delimiter is
             // set.

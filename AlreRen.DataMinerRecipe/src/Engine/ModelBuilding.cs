@@ -251,6 +251,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
         /// id.
         /// </summary>
         public virtual string[] BuildModel(object key) {
+            string modelid = null;
+            string modelname = null;
             try {
                 /** Check If data file exists **/
                 if (ProjectProperties.DataFileNameIfExist() == null)
@@ -263,8 +265,8 @@ namespace AlreRen.DataMinerRecipe.Engine {
                 SingleModel modeldetail = null;
                 ModelBuildingFactory step = (ModelBuildingFactory)(ModelStep);
 
-                string modelid = step.NewModel((AnalysisIdentifier)key, ref modeldetail);
-                string modelname = modeldetail.ModelName;
+                modelid = step.NewModel((AnalysisIdentifier)key, ref modeldetail);
+                modelname = modeldetail.ModelName;
                 /** 
                  * Create user defined dictionary on, only if it has not being used before 
                  * for this model step.
@@ -362,7 +364,11 @@ namespace AlreRen.DataMinerRecipe.Engine {
                     } else
                         return filenamesOfBuiltDocuments;
                 }
-            } catch (Exception) {
+            } catch (Exception e) {
+                if (!IsProgressBarCanceled)
+                    sErrorsModelBuild = sErrorsModelBuild + (++m_iNumberOfModelFailed) + "-" + modelname + " " + DataMinerRecipeMessage.ID_STATISTICA_ModelBuilding_ModelsBuiltFailed + "\n" + e.Message + "\n\n";
+                if (modelid != null)
+                    DeleteModel(modelid);
             }
             return null;
         }

@@ -222,15 +222,16 @@ namespace AlreRen.DataMinerRecipe.Engine
             ValidationSampleSelectionDialog vlsd = new ValidationSampleSelectionDialog(
                         ProjectProperties, ref spr, ref VB, Step.ValidationSamplingTemporary, ValidationSampleVariableName);
             bool bAccept = false;
-            // The loop re-shows the dialog while OK is pressed with equal training and testing
-            // codes. Cancel leaves the loop without copying the dialog's settings.
+            // The loop re-shows the dialog while OK is pressed with equal or unselected training
+            // and testing codes. Cancel leaves the loop without copying the dialog's settings.
             while (!bAccept)
             {
                 if (vlsd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     if (vlsd.Sampling.SamplingMethod == ValidationSamplingMethod.SpreadsheetVariable)
                     {
-                        if (vlsd.Sampling.ClassificationCode[0].Trim().CompareTo(vlsd.Sampling.ClassificationCode[1]) == 0)
+                        if (vlsd.Sampling.ClassificationCode[0] == null || vlsd.Sampling.ClassificationCode[1] == null ||
+                            vlsd.Sampling.ClassificationCode[0].Trim().CompareTo(vlsd.Sampling.ClassificationCode[1]) == 0)
                             Resource.MessageBoxOK(ApplicationResource.ID_STATISTICA_ValidationSample_CodesSame, this.ProjectProperties);
                         else
                             bAccept = true;

@@ -917,15 +917,15 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     {
                         WoEAnalysisContainer.ReleaseAnalysis();   // Release Intializing Analysis
                     }
+                    if (WoEAnalysisContainer.ContainerAnalysis != null)
+                    {
+                        WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = bAnalysisOptionAutoMinimize;
+                    }
+                    // Called again after the inner vmPB.Close so the progress thread is also stopped
+                    // on the error and deployment paths.
+                    vmPB.Close();
+                    dlgPB = null;
                 }
-                if (WoEAnalysisContainer.ContainerAnalysis != null)
-                {
-                    WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = bAnalysisOptionAutoMinimize;
-                }
-                // Called again after the inner vmPB.Close so the progress thread is also stopped
-                // on the error and deployment paths.
-                vmPB.Close();
-                dlgPB = null;
             }
             return ErrFlag;
         }

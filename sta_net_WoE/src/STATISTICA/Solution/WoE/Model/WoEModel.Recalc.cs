@@ -136,22 +136,21 @@ namespace AlreRen.STATISTICA.Solution.WoE.Model
                     // by the run itself and not only exceptions.
                     if (ErrFlag != 0) WoEAnalysisContainer.ReleaseAnalysis();
 
-                }
+                    Trace.WriteLine("Before vmPB Close.", "WoE");
 
-                Trace.WriteLine("Before vmPB Close.", "WoE");
+                    // The progress view model is closed on every path that reaches here, including the
+                    // deployment node path where it was never bound to a dialog.
+                    vmPB.Close();
 
-                // The progress view model is closed on every path that reaches here, including the
-                // deployment node path where it was never bound to a dialog.
-                vmPB.Close();
+                    Trace.WriteLine("After vmPB Close.", "WoE");
 
-                Trace.WriteLine("After vmPB Close.", "WoE");
-
-                dlgPB = null;
-                // ContainerAnalysis is checked again because ReleaseAnalysis may have run on an
-                // error path before this point.
-                if (WoEAnalysisContainer.ContainerAnalysis != null)
-                {
-                    WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = b_AnalysisOptionAC;
+                    dlgPB = null;
+                    // ContainerAnalysis is checked again because ReleaseAnalysis may have run on an
+                    // error path before this point.
+                    if (WoEAnalysisContainer.ContainerAnalysis != null)
+                    {
+                        WoEAnalysisContainer.ContainerAnalysis.AnalysisOption.AutoMinimize = b_AnalysisOptionAC;
+                    }
                 }
             }
 

@@ -82,7 +82,11 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         cp.RemoveAt(i);
                     }
                     if (ssModelData == null)
+                    {
+                        KillDialog(PBdailog);
+                        MarginalAnalysis_HandleRunCompletion(Parameters, lMarVars, bFault);
                         return;
+                    }
                     OpenSpreadsheetName3 = (Parameters.ProcessMode == RunMode.Background) ? ssModelData.FileName : ssModelData.Name;
                     if (Parameters.ShowComments)
                     {

@@ -320,6 +320,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             break;
                         }
                     }
+                    KillDialog(PBdailog);
                     MarginalAnalysis_HandleRunCompletion(Parameters, lMarVars, bFault);
                 }
                 catch (Exception ex)

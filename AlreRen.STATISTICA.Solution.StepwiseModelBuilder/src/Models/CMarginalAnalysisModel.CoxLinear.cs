@@ -239,12 +239,12 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             
                             // The "Constant" column is removed first, and then the selected
                             // dependent, leaving a predictor-only copy of the data that the
-                            // regression runs on. Both lookups use ssModelData, so the second
-                            // index is taken from the original column layout.
+                            // regression runs on. The second lookup uses ssLocal, so its index
+                            // is taken from the column layout left by the first delete.
                             ssLocal = (InputSpreadsheet)ssModelData.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName("Constant", ssModelData));
                             if (Parameters.SelectedDep != string.Empty)
                             {
-                                ssLocal = (InputSpreadsheet)ssLocal.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName(Parameters.SelectedDep, ssModelData));
+                                ssLocal = (InputSpreadsheet)ssLocal.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName(Parameters.SelectedDep, ssLocal));
                             }
                             Analysis coxsReg = AlreRen.STATISTICA.NET.Include.Support.Funcs.CreateAnalysisNoRecording(Parameters.App, global::STATISTICA.AnalysisIdentifier.STA_LIN_REG, ssLocal);
                             ((dynamic)coxsReg.Dialog).Vars = arrVarIndices[0];

@@ -483,22 +483,6 @@ namespace STATISTICA.DatabaseHelper
                                 {
                                     strColumnValue = "NULL";
                                 }
-                                else 
-                                { 
-                                    switch (DBType)
-                                    {
-                                        case enDbType.scAccess:
-                                        case enDbType.scTeradata:
-                                            // no double up of single quotes with these drivers
-                                            break;
-                                        default:
-                                            // Single quotes are replaced with backticks for every
-                                            // database except Access and Teradata, even though the
-                                            // values are bound as parameters.
-                                            strColumnValue = strColumnValue.Replace("'", "`");
-                                            break;
-                                    }
-                                }
                             }
                             else if (oWSF.SpreadsheetInfo.bDateColumns[j - 1])
                             {

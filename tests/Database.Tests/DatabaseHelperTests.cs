@@ -103,6 +103,30 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void RowWriterKeepsApostrophesInText()
+        {
+            string table = "rowwriter_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var ss = NewSheet(1, ("Name", VariableType.scText, 12, ""));
+            ss.set_Value(1, 1, "O'Brien");
+
+            using (var pg = new NpgsqlConnection(Db.Npgsql))
+            {
+                pg.Open();
+                new NpgsqlCommand($"CREATE TABLE {table} (name varchar(12))", pg).ExecuteNonQuery();
+                try
+                {
+                    var writer = new RowWriter { ConnectionString = Db.OdbcViaMsdasql };
+                    Assert.True(writer.Write(ss, table, false, false, enDbType.scPostgreSQL));
+                    Assert.Equal("O'Brien", new NpgsqlCommand($"SELECT name FROM {table}", pg).ExecuteScalar());
+                }
+                finally
+                {
+                    new NpgsqlCommand($"DROP TABLE {table}", pg).ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
         public void RowWriterWithoutConnectionStringRaisesItsOwnMessage()
         {
             var ss = NewSheet(1, ("A", VariableType.scDouble, 8, ""));

@@ -234,7 +234,7 @@ namespace Statistica.Spotfire
                             {
                                 case SbdfValueTypeId.String:
                                     string str = value.ToString();
-                                    byte[] arrBytes = System.Text.Encoding.ASCII.GetBytes(str);
+                                    byte[] arrBytes = System.Text.Encoding.Default.GetBytes(str);
                                     int iStrLen = arrBytes.Count();
                                     int iTypeLen = arrTransferLengths[idxTemp];
                                     if (iStrLen > iTypeLen)

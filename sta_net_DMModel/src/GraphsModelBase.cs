@@ -512,9 +512,8 @@ namespace AlreRen.DataMinerNodes.Model
                     ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed without putting a space in their place. "1\n2" therefore
-                // becomes "12" and not two values.
-                xCatBoundaryText = xCatBoundaryText.Replace("\n", "").Replace("\r", "");
+                // Each line break is read as a space, so "1\n2" gives the two values 1 and 2.
+                xCatBoundaryText = xCatBoundaryText.Replace("\n", " ").Replace("\r", " ");
 
                 // Splitting on single spaces leaves empty entries for repeated spaces, and those
                 // are skipped below.
@@ -550,8 +549,8 @@ namespace AlreRen.DataMinerNodes.Model
                         first = false;
                     }
                 }
-                // Only the trimmed text with line breaks removed is saved, and only after every
-                // value has passed.
+                // Only the trimmed text, with line breaks read as spaces, is saved, and only after
+                // every value has passed.
                 thisSpecifications.XCatBoundaryText = xCatBoundaryText;
             }
 
@@ -616,9 +615,9 @@ namespace AlreRen.DataMinerNodes.Model
                     ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // As on the X side, line breaks are removed without a separator, so numbers on
-                // neighbouring lines join into one.
-                yCatBoundaryText = yCatBoundaryText.Replace("\n", "").Replace("\r", "");
+                // As on the X side, each line break is read as a space, so numbers on
+                // neighbouring lines stay separate values.
+                yCatBoundaryText = yCatBoundaryText.Replace("\n", " ").Replace("\r", " ");
 
                 string[] values = yCatBoundaryText.Split(' ');
                 double val = 0, prevVal = 0;

@@ -596,9 +596,8 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
-			// Line breaks are removed, not replaced by spaces, so "1\n2" becomes "12". Values must
-			// be separated by spaces even across lines.
-			_textBoundaryValues = _textBoundaryValues.Replace("\n", "").Replace("\r", "");
+			// Each line break is read as a space, so "1\n2" gives the two values 1 and 2.
+			_textBoundaryValues = _textBoundaryValues.Replace("\n", " ").Replace("\r", " ");
 			var _strSplitted = _textBoundaryValues.Split(' ');
 			var _newval = 0.0;
 			var _oldval = 0.0;
@@ -687,7 +686,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
-			_textBoundaryValues = _textBoundaryValues.Replace("\n", "").Replace("\r", "");
+			_textBoundaryValues = _textBoundaryValues.Replace("\n", " ").Replace("\r", " ");
 			var _strSplitted = _textBoundaryValues.Split(' ');
 			var _newval = 0.0;
 			var _oldval = 0.0;
@@ -764,7 +763,7 @@ public class CategorizedHistograms2D : GraphsModelBase, IModelUnitTesting, STATI
 				AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(AlreRen.DataMinerNodes.Model.Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
 				return;
 			}
-			_textBoundaryValues = _textBoundaryValues.Replace("\n", "").Replace("\r", "");
+			_textBoundaryValues = _textBoundaryValues.Replace("\n", " ").Replace("\r", " ");
 			var _strSplitted = _textBoundaryValues.Split(' ');
 			var _newval = 0.0;
 			var _oldval = 0.0;

@@ -300,8 +300,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else
                 {
-                    // strip new line characters
-                    nIntervalText = nIntervalText.Replace("\n", "").Replace("\r", "");
+                    // read new line characters as spaces
+                    nIntervalText = nIntervalText.Replace("\n", " ").Replace("\r", " ");
 
                     string[] numbers = nIntervalText.Split(' ');
                     double currValue = 0;

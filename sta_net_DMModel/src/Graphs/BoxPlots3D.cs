@@ -263,9 +263,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
           return;
         }
 
-        // Line breaks are removed, not turned into spaces, so "1\n2" becomes the single token
-        // "12". Boundaries are meant to be separated by spaces on one line.
-        boundary = boundary.Replace("\n", "").Replace("\r", "");
+        // Each line break is read as a space, so "1\n2" gives the two values 1 and 2.
+        boundary = boundary.Replace("\n", " ").Replace("\r", " ");
         // Splitting on single spaces leaves empty tokens for runs of spaces; the loop skips those
         // tokens.
         string[] values = boundary.Split(' ');

@@ -297,9 +297,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(DataMinerResource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed without inserting a separator, so values on adjacent
-                // lines run together into one token unless a space separates them.
-                BoundaryText = BoundaryText.Replace("\n", "").Replace("\r", "");
+                // Each line break is read as a space, so values on adjacent lines stay separate
+                // tokens.
+                BoundaryText = BoundaryText.Replace("\n", " ").Replace("\r", " ");
                 string[] BoundaryValues =BoundaryText.Split(' ');
                 double Boundary = 0, PreviousBoundary = 0;
                 bool First = true;
@@ -386,7 +386,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(DataMinerResource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                BoundaryText = BoundaryText.Replace("\n", "").Replace("\r", "");
+                BoundaryText = BoundaryText.Replace("\n", " ").Replace("\r", " ");
                 string[] BoundaryValues = BoundaryText.Split(' ');
                 double Boundary = 0, PreviousBoundary = 0;
                 bool First = true;

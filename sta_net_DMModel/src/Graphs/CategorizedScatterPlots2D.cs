@@ -268,9 +268,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed so the list is split on spaces only; empty pieces from
-                // repeated spaces are skipped below.
-                tmp3 = tmp3.Replace("\n", "").Replace("\r", "");
+                // Line breaks are read as spaces so the list is split on spaces only; empty
+                // pieces from repeated spaces are skipped below.
+                tmp3 = tmp3.Replace("\n", " ").Replace("\r", " ");
                 var tmp2 = tmp3.Split(' ');
                 var minimum = 0.0;
                 double current;
@@ -329,9 +329,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Support.Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed so the list is split on spaces only; empty pieces from
-                // repeated spaces are skipped below.
-                tmp3 = tmp3.Replace("\n", "").Replace("\r", "");
+                // Line breaks are read as spaces so the list is split on spaces only; empty
+                // pieces from repeated spaces are skipped below.
+                tmp3 = tmp3.Replace("\n", " ").Replace("\r", " ");
                 var tmp2 = tmp3.Split(' ');
                 var minimum = 0.0;
                 double current;

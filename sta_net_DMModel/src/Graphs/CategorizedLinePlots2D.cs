@@ -400,9 +400,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                // Line breaks are removed before splitting on single spaces; repeated spaces
-                // produce empty items, which the loop skips.
-                boundaryCategories = boundaryCategories.Replace("\n", "").Replace("\r", "");
+                // Line breaks are read as spaces before splitting on single spaces; repeated
+                // spaces produce empty items, which the loop skips.
+                boundaryCategories = boundaryCategories.Replace("\n", " ").Replace("\r", " ");
 
                 String[] splittedBoundaryCategories = boundaryCategories.Split(' ');
                 Double number = 0.0;
@@ -502,7 +502,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                boundaryCategories = boundaryCategories.Replace("\n", "").Replace("\r", "");
+                boundaryCategories = boundaryCategories.Replace("\n", " ").Replace("\r", " ");
 
                 String[] splittedBoundaryCategories = boundaryCategories.Split(' ');
                 Double number = 0.0;

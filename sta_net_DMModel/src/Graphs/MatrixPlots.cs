@@ -265,10 +265,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed rather than turned into spaces, so numbers separated
-                // only by a line break run together into one token, for example "1\n2" becomes
-                // "12".
-                strTextBoundaries = strTextBoundaries.Replace("\n", "").Replace("\r", "");
+                // Each line break is read as a space, so "1\n2" gives the two values 1 and 2.
+                strTextBoundaries = strTextBoundaries.Replace("\n", " ").Replace("\r", " ");
                 var strNumber = strTextBoundaries.Split(' ');
                 double dValuePrev = 0;
                 double dValueNew = 0;

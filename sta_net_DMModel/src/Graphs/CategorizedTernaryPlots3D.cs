@@ -277,9 +277,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     AlreRen.DataMinerNodes.Model.ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES); // Cannot execute. There is not enough data in the file.
                     return;
                 }
-                // Line breaks are removed, not turned into spaces, so numbers on adjacent lines
-                // merge, e.g. "1\n2" becomes "12".
-                boundary_text = boundary_text.Replace("\n", "").Replace("\r", "");
+                // Each line break is read as a space, so numbers on adjacent lines stay apart,
+                // e.g. "1\n2" gives the two values 1 and 2.
+                boundary_text = boundary_text.Replace("\n", " ").Replace("\r", " ");
                 // Splitting on single spaces gives empty pieces for repeated spaces; those pieces
                 // are skipped below.
                 string[] result = boundary_text.Split(' ');

@@ -288,7 +288,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 else
                 {
                     // validate the input for numbers
-                    enteredBoundary = enteredBoundary.Replace("\n", "").Replace("\r", "");
+                    enteredBoundary = enteredBoundary.Replace("\n", " ").Replace("\r", " ");
                     var boundaryArray = enteredBoundary.Split(' ');
                     double num = 0;
                     double prevNum = 0;

@@ -311,11 +311,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                // Remove the line breaks if any.
-                boundaryEntries = boundaryEntries.Replace("\n", "").Replace("\r", "");
+                // Read the line breaks, if any, as spaces.
+                boundaryEntries = boundaryEntries.Replace("\n", " ").Replace("\r", " ");
 
-                // The split runs on the text with line breaks removed but before Trim, so a
-                // leading or trailing space only adds empty entries, which the loop skips.
+                // The split runs on the text with line breaks read as spaces but before Trim,
+                // so a leading or trailing space only adds empty entries, which the loop skips.
                 string[] values = boundaryEntries.Split(' ');
                 double currentValue = 0;
                 double lastValue = 0;
@@ -410,11 +410,11 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                // Remove the line breaks if any.
-                boundaryEntries = boundaryEntries.Replace("\n", "").Replace("\r", "");
+                // Read the line breaks, if any, as spaces.
+                boundaryEntries = boundaryEntries.Replace("\n", " ").Replace("\r", " ");
 
-                // Same parsing rules as the first-category boundary list: line breaks are removed
-                // without adding a space, empty entries from repeated spaces are skipped, and
+                // Same parsing rules as the first-category boundary list: line breaks are read as
+                // spaces, empty entries from repeated spaces are skipped, and
                 // equal neighbours are allowed.
                 string[] values = boundaryEntries.Split(' ');
                 double currentValue = 0;

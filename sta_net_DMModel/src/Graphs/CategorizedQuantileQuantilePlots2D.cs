@@ -372,7 +372,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
                 // Clear from unnecessary symbols
-                txtBoundary = txtBoundary.Replace("\n", "").Replace("\r", "");
+                txtBoundary = txtBoundary.Replace("\n", " ").Replace("\r", " ");
                 var strBoundWords = txtBoundary.Split(' ');
 
                 double curNum = 0;
@@ -457,7 +457,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
                 // Clear from unnecessary symbols
-                txtBoundary = txtBoundary.Replace("\n", "").Replace("\r", "");
+                txtBoundary = txtBoundary.Replace("\n", " ").Replace("\r", " ");
                 var strBoundWords = txtBoundary.Split(' ');
 
                 double curNum = 0;

@@ -299,10 +299,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else
                 {
-                    // Line breaks are removed before the split, so only spaces separate the
-                    // values.
-                    AdvModeText = AdvModeText.Replace("\n", "");
-                    AdvModeText = AdvModeText.Replace("\r", "");
+                    // Line breaks are read as spaces before the split, so they separate the values
+                    // as spaces do.
+                    AdvModeText = AdvModeText.Replace("\n", " ");
+                    AdvModeText = AdvModeText.Replace("\r", " ");
 
                     // Repeated spaces produce empty tokens, and the IsNullOrEmpty check below
                     // skips them.

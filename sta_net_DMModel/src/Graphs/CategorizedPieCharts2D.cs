@@ -544,7 +544,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 				else
 				{
-					res = res.Replace("\n", "").Replace("\r", "");
+					res = res.Replace("\n", " ").Replace("\r", " ");
 					// Splitting on single spaces leaves empty entries for repeated spaces; those
 					// are skipped below.
 					var splis = res.Split(new char[] { ' ' });
@@ -634,7 +634,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 				else
 				{
-					res = res.Replace("\n", "").Replace("\r", "");
+					res = res.Replace("\n", " ").Replace("\r", " ");
 					var splis = res.Split(new char[] { ' ' });
 					Double fVal = 0;
 					Double fCham = 0;
@@ -713,7 +713,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
 				}
 				else
 				{
-					res = res.Replace("\n", "").Replace("\r", "");
+					res = res.Replace("\n", " ").Replace("\r", " ");
 					var splis = res.Split(new char[] { ' ' });
 					Double fVal = 0;
 					Double fCham = 0;

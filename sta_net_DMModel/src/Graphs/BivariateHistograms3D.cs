@@ -349,10 +349,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
 
                 // check the formatting of the boundary
-                strBoundaries = strBoundaries.Replace("\n", "").Replace("\r", "");
+                strBoundaries = strBoundaries.Replace("\n", " ").Replace("\r", " ");
                 // Splitting on single spaces yields empty entries for runs of spaces, and the loop
-                // below skips them; line breaks were removed first, so "1\n2" is read as "12", not
-                // as two values.
+                // below skips them; line breaks were read as spaces first, so "1\n2" is read as
+                // two values.
                 string[] strValues = strBoundaries.Split(' ');
                 double dVal = 0.0;
                 double dValBef = 0.0;
@@ -443,7 +443,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
 
                 // check the formatting of the boundary
-                strBoundaries = strBoundaries.Replace("\n", "").Replace("\r", "");
+                strBoundaries = strBoundaries.Replace("\n", " ").Replace("\r", " ");
                 string[] strValues = strBoundaries.Split(' ');
                 double dVal = 0.0;
                 double dValBef = 0.0;

@@ -255,9 +255,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ModelBase.ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Line breaks are removed, so values split across lines with no space between them
-                // run together into one token.
-                stBoundaryString = stBoundaryString.Replace("\n", "").Replace("\r", "");
+                // Line breaks are read as spaces, so values on separate lines stay separate tokens.
+                stBoundaryString = stBoundaryString.Replace("\n", " ").Replace("\r", " ");
                 string[] BoundaryValues = stBoundaryString.Split(' ');
                 double CurrentValue = 0.0F, PreviousValue = 0.0F;
                 bool firstVariable = true;

@@ -260,9 +260,8 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                // Line breaks are removed without inserting a space, so "1\n2" becomes "12".
-                // Values must therefore be separated by spaces.
-                strBoundary = strBoundary.Replace("\n", "").Replace("\r", "");
+                // Each line break is read as a space, so "1\n2" gives the two values 1 and 2.
+                strBoundary = strBoundary.Replace("\n", " ").Replace("\r", " ");
                 string[] delimiter = { " " };
                 // Splitting on single spaces with StringSplitOptions.None leaves empty items for
                 // repeated spaces. The loop skips those empty items.

@@ -1281,10 +1281,10 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                // Only line breaks are removed before the split, so tabs stay inside a token and
-                // fail the number pattern below. Only spaces separate values, and runs of spaces
-                // give empty tokens that are skipped.
-                exp = exp.Replace("\n", "").Replace("\r", "");
+                // Only line breaks are read as spaces before the split, so tabs stay inside a
+                // token and fail the number pattern below. Only spaces and line breaks separate
+                // values, and runs of spaces give empty tokens that are skipped.
+                exp = exp.Replace("\n", " ").Replace("\r", " ");
                 string[] lines = exp.Split(' ');
                 var value = 0.0d;
                 var prevValue = 0.0d;
@@ -1365,7 +1365,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                exp = exp.Replace("\n", "").Replace("\r", "");
+                exp = exp.Replace("\n", " ").Replace("\r", " ");
                 string[] lines = exp.Split(' ');
                 var value = 0.0d;
                 var prevValue = 0.0d;
@@ -1433,7 +1433,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     ShowErrorMessage(Resource.ID_GRAPHS_NOTENOUGHVALUES);
                     return;
                 }
-                exp = exp.Replace("\n", "").Replace("\r", "");
+                exp = exp.Replace("\n", " ").Replace("\r", " ");
                 string[] lines = exp.Split(' ');
                 var value = 0.0d;
                 var prevValue = 0.0d;

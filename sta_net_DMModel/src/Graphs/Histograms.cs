@@ -250,7 +250,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                boundaryText = boundaryText.Replace("\n", "").Replace("\r", "");
+                boundaryText = boundaryText.Replace("\n", " ").Replace("\r", " ");
                 // Values are separated by single spaces, so empty entries produced by repeated
                 // spaces are skipped in the loop below.
                 string[] values = boundaryText.Split(' ');

@@ -231,9 +231,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                 }
                 else
                 {
-                    // Line breaks are removed rather than replaced with spaces, so a value that
-                    // ends one line runs directly into the first value on the next line.
-                    bl = bl.Replace("\n", "").Replace("\r", "");
+                    // Each line break is read as a space, so a value that ends one line stays apart
+                    // from the first value on the next line.
+                    bl = bl.Replace("\n", " ").Replace("\r", " ");
                     string[] strResVal = bl.Split(' ');
                     double val = 0, previousval = 0;
                     bool isFirst = true;

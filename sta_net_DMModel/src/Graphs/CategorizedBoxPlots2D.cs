@@ -514,9 +514,9 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                // Line breaks are removed before splitting, so the list is split on single spaces
-                // only.
-                boundaryText = boundaryText.Replace("\n", "").Replace("\r", "");
+                // Line breaks are read as spaces before splitting, so the list is split on single
+                // spaces only.
+                boundaryText = boundaryText.Replace("\n", " ").Replace("\r", " ");
 
                 // Consecutive spaces produce empty tokens, for example "1  5" gives "1", "", "5".
                 // Those empty tokens are skipped below.
@@ -622,7 +622,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                boundaryText = boundaryText.Replace("\n", "").Replace("\r", "");
+                boundaryText = boundaryText.Replace("\n", " ").Replace("\r", " ");
 
                 String[] boundaryArray = boundaryText.Split(' ');
                 double boundary = 0;
@@ -713,7 +713,7 @@ namespace AlreRen.DataMinerNodes.Model.Graphs
                     return;
                 }
 
-                boundaryText = boundaryText.Replace("\n", "").Replace("\r", "");
+                boundaryText = boundaryText.Replace("\n", " ").Replace("\r", " ");
 
                 String[] boundaryArray = boundaryText.Split(' ');
                 double boundary = 0;

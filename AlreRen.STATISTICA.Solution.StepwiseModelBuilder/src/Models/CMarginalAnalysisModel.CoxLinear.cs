@@ -82,7 +82,11 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                         cp.RemoveAt(i);
                     }
                     if (ssModelData == null)
+                    {
+                        KillDialog(PBdailog);
+                        MarginalAnalysis_HandleRunCompletion(Parameters, lMarVars, bFault);
                         return;
+                    }
                     OpenSpreadsheetName3 = (Parameters.ProcessMode == RunMode.Background) ? ssModelData.FileName : ssModelData.Name;
                     if (Parameters.ShowComments)
                     {
@@ -235,12 +239,12 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             
                             // The "Constant" column is removed first, and then the selected
                             // dependent, leaving a predictor-only copy of the data that the
-                            // regression runs on. Both lookups use ssModelData, so the second
-                            // index is taken from the original column layout.
+                            // regression runs on. The second lookup uses ssLocal, so its index
+                            // is taken from the column layout left by the first delete.
                             ssLocal = (InputSpreadsheet)ssModelData.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName("Constant", ssModelData));
                             if (Parameters.SelectedDep != string.Empty)
                             {
-                                ssLocal = (InputSpreadsheet)ssLocal.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName(Parameters.SelectedDep, ssModelData));
+                                ssLocal = (InputSpreadsheet)ssLocal.VariablesDelete((object)8, (object)AlreRen.STATISTICA.NET.Include.Support.Funcs.GetIndexofVariableName(Parameters.SelectedDep, ssLocal));
                             }
                             Analysis coxsReg = AlreRen.STATISTICA.NET.Include.Support.Funcs.CreateAnalysisNoRecording(Parameters.App, global::STATISTICA.AnalysisIdentifier.STA_LIN_REG, ssLocal);
                             ((dynamic)coxsReg.Dialog).Vars = arrVarIndices[0];
@@ -316,6 +320,7 @@ namespace AlreRen.STATISTICA.Solution.StepwiseModelBuilder.Models
                             break;
                         }
                     }
+                    KillDialog(PBdailog);
                     MarginalAnalysis_HandleRunCompletion(Parameters, lMarVars, bFault);
                 }
                 catch (Exception ex)

@@ -64,11 +64,10 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                 }
                 m_DataHealthCheck.VariableIndexesToVariableNamesLocal(vars, (global::STATISTICA.InputSpreadsheet)m_ssInput, 0);
 
-                if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Percent)
+                if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Number_Of_Obs)
                 {
-                    // The header resources appear swapped relative to the mode. In
-                    // Threshold_Percent mode the threshold argument is the number-of-observations
-                    // threshold that RunInvariantCheck passes in, not a percentage.
+                    // The threshold argument is the one threshold that RunInvariantCheck passes
+                    // in: a number of observations in this mode, a percentage in the other.
                     m_ssInvariantSummaryCategorical.Header.Value = Resource.ID_DATAHEALTHCHECK_Invariantthresholdgreaterthan + Convert.ToString(threshold) +
                                                                                                      Resource.ID_DATAHEALTHCHECK_numberofobservations;
                 }
@@ -93,7 +92,8 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                         {
 
                             // The most frequent level is tracked as the running maximum of column
-                            // 1. Using >= means that on a tie the later level supplies dNumber.
+                            // 1, its count, which dPercent keeps; dNumber keeps its percentage from
+                            // column 3. Using >= means that on a tie the later level supplies dNumber.
                             // dPercent and dNumber start at -1, so a table with no rows leaves
                             // them negative, and the code below writes 0 for those.
                             if (oSpreadSheet.get_Value(j, 1) >= dPercent)
@@ -110,11 +110,11 @@ namespace AlreRen.DataMinerNodes.DataPreperation.DataHealthCheck
                             // from adding 2 more than once.
                             if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Number_Of_Obs)
                             {
-                                dTestValue = dNumber;
+                                dTestValue = dPercent;
                             }
                             else if (pSpecifications.CategoricalInvariantType == DataHealthCheckSpec.CategoricalInvariantTypes.Threshold_Percent)
                             {
-                                dTestValue = dPercent;
+                                dTestValue = dNumber;
                             }
 
                             if (dTestValue > threshold)

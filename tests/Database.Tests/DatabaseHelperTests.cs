@@ -70,7 +70,7 @@ namespace Database.Tests
             var ss = NewSheet(5, ("Weight", VariableType.scDouble, 8, ""), ("Count", VariableType.scInteger, 4, ""), ("Code", VariableType.scText, 10, ""),
                 ("Site", VariableType.scText, 10, ""), ("Day", VariableType.scDouble, 8, "YYYY-MM-DD"));
             // 45306 is 2024-01-15 as a day number
-            object[,] cells = { { 72.5, 1, "007", "L-101", 45306 }, { 80, 2, "042", "North", 45307 }, { null, 3, "", "", null }, { 65.25, 4, "100", "North", 45352 }, { 90.125, 5, "250", "L-101", 45657 } };
+            object[,] cells = { { 72.5, 1, "007", "L-101", 45306 }, { 80, 2, "042", "North", 45307 }, { null, 3, "", "", null }, { 65.25, 4, "100", "O'Brien", 45352 }, { 90.125, 5, "250", "L-101", 45657 } };
             for (int c = 0; c < 5; c++)
                 for (int v = 0; v < 5; v++)
                     ss.set_Value(c + 1, v + 1, cells[c, v]);
@@ -92,32 +92,8 @@ namespace Database.Tests
                             rows.Add($"{(r.IsDBNull(0) ? "NULL" : r.GetDouble(0).ToString(System.Globalization.CultureInfo.InvariantCulture))}|{r.GetInt32(1)}"
                                 + $"|{(r.IsDBNull(2) ? "NULL" : r.GetString(2))}|{(r.IsDBNull(3) ? "NULL" : r.GetString(3))}|{(r.IsDBNull(4) ? "NULL" : r.GetString(4))}");
                     rows.ForEach(_out.WriteLine);
-                    // Missing data lands as NULL; text stays text, whether or not it reads as a number; day numbers land as dates.
-                    Assert.Equal(new[] { "72.5|1|007|L-101|2024-01-15", "80|2|042|North|2024-01-16", "NULL|3|NULL|NULL|NULL", "65.25|4|100|North|2024-03-01", "90.125|5|250|L-101|2024-12-31" }, rows);
-                }
-                finally
-                {
-                    new NpgsqlCommand($"DROP TABLE {table}", pg).ExecuteNonQuery();
-                }
-            }
-        }
-
-        [Fact]
-        public void RowWriterKeepsApostrophesInText()
-        {
-            string table = "rowwriter_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var ss = NewSheet(1, ("Name", VariableType.scText, 12, ""));
-            ss.set_Value(1, 1, "O'Brien");
-
-            using (var pg = new NpgsqlConnection(Db.Npgsql))
-            {
-                pg.Open();
-                new NpgsqlCommand($"CREATE TABLE {table} (name varchar(12))", pg).ExecuteNonQuery();
-                try
-                {
-                    var writer = new RowWriter { ConnectionString = Db.OdbcViaMsdasql };
-                    Assert.True(writer.Write(ss, table, false, false, enDbType.scPostgreSQL));
-                    Assert.Equal("O'Brien", new NpgsqlCommand($"SELECT name FROM {table}", pg).ExecuteScalar());
+                    // Missing data lands as NULL; text stays text, whether or not it reads as a number, apostrophes included; day numbers land as dates.
+                    Assert.Equal(new[] { "72.5|1|007|L-101|2024-01-15", "80|2|042|North|2024-01-16", "NULL|3|NULL|NULL|NULL", "65.25|4|100|O'Brien|2024-03-01", "90.125|5|250|L-101|2024-12-31" }, rows);
                 }
                 finally
                 {

@@ -129,11 +129,12 @@ namespace AlreRen.DataMinerNodes.Model
             VM.GLMFactorialANOVA parameters = ((SM.ViewModelEventArgs)e).Parameters as VM.GLMFactorialANOVA;
             Window WindowsOwner = FindParent<System.Windows.Window>((FrameworkElement)sender);
             bool cds = false;
-            // The input name is used only in the dialog title.
+            // The input name is used only in the dialog title, which has no name when no input
+            // structure is available.
             _Stat.InputSpreadsheet u = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out cds);
             Window win = new View.GLMFactorialBetweenEffectDailog()
                             {
-                                Title = Resource.ID_GLMBETWEENEFFECTS + u.Name,
+                                Title = Resource.ID_GLMBETWEENEFFECTS + (u != null ? u.Name : ""),
                                 DataContext = parameters,
                                 Owner = WindowsOwner
                             };

@@ -143,7 +143,7 @@ namespace AlreRen.DataMinerNodes.Model
             InputSpreadsheet ispreadSheet;
             ispreadSheet = DataMinerHelper.GetInputDatasetStructure2(ThisNodePtr, 1, out isStringArray);
             GLMFactorialBetweenEffectDailog betweenEffectDlg = new GLMFactorialBetweenEffectDailog();
-            betweenEffectDlg.Title = Resource.ID_GLZBETWEENEFFECTS + ispreadSheet.Name;
+            betweenEffectDlg.Title = Resource.ID_GLZBETWEENEFFECTS + (ispreadSheet != null ? ispreadSheet.Name : "");
             betweenEffectDlg.DataContext = Parameters;
             betweenEffectDlg.Owner = thisWindow;
             betweenEffectDlg.ShowDialog();

@@ -323,18 +323,21 @@ namespace AlreRen.DataMinerNodes.Model
                 {
                     parameters.PutNodeParameters(pWoEDialogViewModel.SaveXML(XMLSerializationIdentifiers.DataMinerNodeXMLSerializationID));
                     parameters.Results.ShowUnboundedRules = false;
+                    fileSuccessfullyWritten = true;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    parameters.PutNodeParameters("");
+                    ModelBase.ShowWarningMessage(ex.Message);
                 }
                 finally
                 {
-                    // After a save into the node, the node is no longer tied to a project file,
-                    // even if serializing failed and the stored XML was cleared.
-                    parameters.Specifications.IsSavedAsProjectFile = false;
-                    parameters.Specifications.ProjectFileName = "";
-                    fileSuccessfullyWritten = true;
+                    // After a save into the node, the node is no longer tied to a project file.
+                    // If serializing failed, the stored XML and the project file stay as they were.
+                    if (fileSuccessfullyWritten)
+                    {
+                        parameters.Specifications.IsSavedAsProjectFile = false;
+                        parameters.Specifications.ProjectFileName = "";
+                    }
                 }
             }
 
